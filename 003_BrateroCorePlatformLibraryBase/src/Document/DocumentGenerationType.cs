@@ -1,0 +1,23 @@
+namespace Bratero.CorePlatform.Library.Base.Document
+{
+	/// <summary> 
+	/// Document Generation Types
+	/// </summary>
+	public enum DocumentGenerationType
+	{
+		/// <summary>
+		/// Document Manually generated
+		/// </summary>
+		Manual = 1,
+
+		/// <summary>
+		/// Document Scheduled
+		/// </summary>
+		Scheduled = 2,
+
+		/// <summary>
+		/// Document created On Demand
+		/// </summary>
+		OnDemand = 3
+	}
+}

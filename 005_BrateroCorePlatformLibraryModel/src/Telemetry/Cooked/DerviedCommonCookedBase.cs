@@ -1,0 +1,7 @@
+namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked
+{
+    public class DerviedCommonCookedBase : CommonCookedBase
+    {
+        public DerviedCommonCookedBase() { }
+    }
+}

@@ -1,0 +1,13 @@
+using Bratero.CorePlatform.Library.Base.Universal;
+using System.Collections.Generic;
+
+namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked
+{
+    /// <summary>
+    /// Wraps the task list so tasks of different concrete types can sit together.
+    /// </summary>
+    public class Tasks
+    {
+        public IList<ITask> TaskValues { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Bratero.EnvisionApps.ControllerApp.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class CustomersFilterOptionsPage : ContentPageBase
+    {
+        public CustomersFilterOptionsPage()
+        {
+            // Loads the paired XAML, which needs a PageBackgroundColor static resource in scope.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+namespace Bratero.EnvisionPlatform.Library.Model.Hierarchy
+{
+    /// <summary>
+    /// Subset of faccility information for facility headers
+    /// </summary>
+    public class DisplayFacility
+    {
+        /// <summary>
+        /// Gets or sets the id.
+        /// </summary>
+        public int Id { get; set; }
+        /// <summary>
+        /// Gets or sets the display text.
+        /// </summary>
+        public string DisplayText { get; set; }
+        /// <summary>
+        /// [CC-9425:N1.UC28_ONL] adding sold To Ship To
+        /// </summary>
+        public string SoldTo { get; set; }
+        public string ShipTo { get; set; }
+        /// <summary>
+        /// [TECH-5624] Added Account Guid to has the facility Header link in the UI for cross-acount access.
+        /// </summary>
+        public Guid AccountGuid { get; set; }
+        /// <summary>
+        /// Leaves AccountGuid as Guid.Empty and the strings null until they are set.
+        /// </summary>
+        public DisplayFacility() { }
+
+        /// <summary>
+        /// SoldTo, ShipTo and AccountGuid keep their defaults with this overload.
+        /// </summary>
+        public DisplayFacility(int id, string displayText)
+        {
+            this.Id = id;
+            this.DisplayText = displayText;
+        }
+        /// <summary>
+        /// DisplayText stays null with this overload.
+        /// </summary>
+        public DisplayFacility(int id, Guid accountGuid, string soldTo, string shipTo)
+        {
+            this.Id = id;
+            this.AccountGuid = accountGuid;
+            this.SoldTo = soldTo;
+            this.ShipTo = shipTo;
+        }
+        public DisplayFacility(int id, Guid accountGuid, string soldTo, string shipTo, string displayText)
+        {
+            this.Id = id;
+            this.AccountGuid = accountGuid;
+            this.SoldTo = soldTo;
+            this.ShipTo = shipTo;
+            this.DisplayText = displayText;
+        }
+    }
+}

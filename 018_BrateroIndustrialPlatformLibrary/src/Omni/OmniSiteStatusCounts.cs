@@ -1,0 +1,32 @@
+namespace Bratero.IndustrialPlatform.Library.Model.Omni
+{
+    /// <summary>
+    /// OmniSiteStatusCounts
+    /// </summary>
+    public class OmniSiteStatusCounts
+    {
+        /// <summary>
+        /// Gets or sets the count green.
+        /// </summary>
+        /// <value>
+        /// The count green.
+        /// </value>
+        public int CountGreen { get; set; }
+
+        /// <summary>
+        /// Gets or sets the count yellow.
+        /// </summary>
+        /// <value>
+        /// The count yellow.
+        /// </value>
+        public int CountYellow { get; set; }
+
+        /// <summary>
+        /// Gets or sets the count red.
+        /// </summary>
+        /// <value>
+        /// The count red.
+        /// </value>
+        public int CountRed { get; set; }
+    }
+}

@@ -1,0 +1,311 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
+using System.Resources;
+using System.Runtime.Serialization;
+using Velrirel.Numerics;
+using Velrirel.Numerics.SI;
+using SI = Velrirel.Numerics.SI;
+
+namespace Bratero.Modeling.Species
+{
+    [DataContract]
+    [GeneratedCode("Bratero.Modeling.Species", "1.0")]
+    [SuppressMessage("Microsoft.Performance", "CA1815:OverrideEqualsAndOperatorEqualsOnValueTypes")]
+    [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1")]
+    [DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
+    public struct Aluminum : ISpecies, IFormattable, IComparable, IComparable<Aluminum>, IScalar<SpeciesSubunit>
+    {
+        // --------------------------------------------------------------------
+        #region Constants
+
+        public const string SHORT_NAME = "Al";
+
+        public enum Subunit
+        {
+            MassFraction,
+            Percent,
+            Ppm,
+            Ppb,
+            PpmAsCaCO3,
+            PpbAsCaCO3,
+            MilligramPerLiter,
+            MicrogramPerLiter,
+            MilligramPerLiterAsCaCO3,
+            MicrogramPerLiterAsCaCO3,
+            MilligramPerLiter_SeaWater,
+            MilligramPerLiterAsCaCO3_SeaWater,
+        }
+
+        #endregion
+        // --------------------------------------------------------------------
+        #region Factors & Conversions
+
+        static internal MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(8.9938462, MolarMass.Subunit.GramPerMole); } }
+
+        static internal MolarMass FORMULA_WEIGHT { get { return new MolarMass(26.9815386, MolarMass.Subunit.GramPerMole); } }
+
+        public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(
+            Abbreviations.ResourceManager,
+            Descriptions.ResourceManager,
+
+            1.0,
+            1e-2,
+            1e-6,
+            1e-9,
+            EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6,
+            EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9,
+            1e-06,
+            1e-09,
+            EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06,
+            EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-09,
+            9.765625e-07,
+            EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06 * 0.9765625);
+        #endregion
+        // --------------------------------------------------------------------
+        #region Fields & Properties
+
+        private static readonly SI.MolarMass mWeight = new SI.MolarMass(26.9815386, SI.MolarMass.Subunit.GramPerMole);
+
+        [DataMember]
+        internal double mValue;
+
+        public SI.MolarMass Weight { get { return mWeight; } }
+
+        public SI.MolarMass EquivalentWeight { get { return EQUIVALENT_WEIGHT; } }
+
+        public int Charge { get { return 3; } }
+
+        public string Name { get { return Names.Aluminum; } }
+
+        public string ShortName { get { return SHORT_NAME; } }
+
+        public SpeciesType Type { get { return SpeciesType.Cation; } }
+
+        public SpeciesSubunit AvailableSubunits
+        {
+            get
+            {
+                return SpeciesSubunit.Percent
+                    | SpeciesSubunit.Ppm
+                    | SpeciesSubunit.Ppb
+                    | SpeciesSubunit.PpmAsCaCO3
+                    | SpeciesSubunit.PpbAsCaCO3
+                    | SpeciesSubunit.MilligramPerLiter
+                    | SpeciesSubunit.MicrogramPerLiter
+                    | SpeciesSubunit.MilligramPerLiterAsCaCO3
+                    | SpeciesSubunit.MicrogramPerLiterAsCaCO3
+                    | SpeciesSubunit.MilligramPerLiter_SeaWater;
+            }
+        }
+
+        #endregion
+        // --------------------------------------------------------------------
+        #region Init
+
+        public static readonly Aluminum Zero = new Aluminum(0.0);
+
+        internal Aluminum(double value)
+        {
+            mValue = value;
+        }
+
+        public Aluminum(double value, SpeciesSubunit subunit)
+            : this(Conversions.ToBase(value, ToTypeSubunit(subunit)))
+        { }
+        #endregion
+        // --------------------------------------------------------------------
+        #region Properties
+        public double this[SpeciesSubunit subunit]
+        {
+            get { return Conversions.FromBase(mValue, ToTypeSubunit(subunit)); }
+        }
+
+        public string Abbreviation(SpeciesSubunit subunit)
+        {
+            return Conversions.Abbreviation(ToTypeSubunit(subunit));
+        }
+
+        ISpecies ISpecies.ApplyFactor(double factor)
+        {
+            return this * factor;
+        }
+
+        public string Description(SpeciesSubunit subunit)
+        {
+            return Conversions.Description(ToTypeSubunit(subunit));
+        }
+        #endregion
+        // --------------------------------------------------------------------
+        #region Operators, Methods, and Functions
+
+        public override string ToString()
+        {
+            return Conversions.ToString(mValue, null, null);
+        }
+
+        public string ToString(string format, IFormatProvider provider)
+        {
+            return Conversions.ToString(mValue, format, provider);
+        }
+
+        public MolarConcentration ToMolarConcentration(Density solvent)
+        {
+            return mValue * solvent / Weight;
+        }
+
+        public static Aluminum FromMolarConcentration(MolarConcentration concentration, Density solvent)
+        {
+            return new Aluminum((concentration * mWeight) / solvent);
+        }
+
+        ISpecies ISpecies.FromMolarConcentration(MolarConcentration concentration, Density solvent)
+        {
+            return FromMolarConcentration(concentration, solvent);
+        }
+
+        public Density ToDensity(Density substanceDensity)
+        {
+            return mValue * substanceDensity;
+        }
+
+        public static Aluminum FromDensity(Density speciesDensity, Density substanceDensity)
+        {
+            return new Aluminum(speciesDensity / substanceDensity);
+        }
+
+        ISpecies ISpecies.FromDensity(Density speciesDensity, Density substanceDensity)
+        {
+            return FromDensity(speciesDensity, substanceDensity);
+        }
+
+        private static int ToTypeSubunit(SpeciesSubunit subunit)
+        {
+            return (int)Enum.Parse(typeof(Subunit), subunit.ToString());
+        }
+        #endregion
+        // --------------------------------------------------------------------
+        #region IComparable interface
+        public int CompareTo(object obj)
+        {
+            if (obj is Aluminum)
+                return mValue.CompareTo(((Aluminum)obj).mValue);
+
+            throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Exceptions.MustBeOfType, "Aluminum"));
+        }
+
+        public int CompareTo(Aluminum other)
+        {
+            return mValue.CompareTo(other.mValue);
+        }
+        #endregion
+        // --------------------------------------------------------------------
+        #region Equality methods and operators
+        public override int GetHashCode()
+        {
+            return mValue.GetHashCode();
+        }
+
+        public override bool Equals(object obj)
+        {
+            return ((obj is Aluminum) && (this == (Aluminum)obj));
+        }
+
+        public static bool operator ==(Aluminum l, Aluminum r)
+        {
+            return Math.Abs(l.mValue - r.mValue) == 0.0;
+        }
+
+        public static bool operator !=(Aluminum l, Aluminum r)
+        {
+            return Math.Abs(l.mValue - r.mValue) > 0.0;
+        }
+
+        public static bool operator <(Aluminum l, Aluminum r)
+        {
+            return l.mValue < r.mValue;
+        }
+
+        public static bool operator <=(Aluminum l, Aluminum r)
+        {
+            return (l.mValue <= r.mValue) || (l == r);
+        }
+
+        public static bool operator >=(Aluminum l, Aluminum r)
+        {
+            return (l.mValue >= r.mValue) || (l == r);
+        }
+
+        public static bool operator >(Aluminum l, Aluminum r)
+        {
+            return l.mValue > r.mValue;
+        }
+
+        #endregion
+
+        #region Indempotent operators
+
+        public static Aluminum operator +(Aluminum l, Aluminum r)
+        {
+            return new Aluminum(l.mValue + r.mValue);
+        }
+
+        public static Aluminum operator -(Aluminum l)
+        {
+            return new Aluminum(-l.mValue);
+        }
+
+        public static Aluminum operator -(Aluminum l, Aluminum r)
+        {
+            return new Aluminum(l.mValue - r.mValue);
+        }
+
+        public static Aluminum operator *(Aluminum l, double r)
+        {
+            return new Aluminum(l.mValue * r);
+        }
+
+        public static Aluminum operator *(double l, Aluminum r)
+        {
+            return new Aluminum(l * r.mValue);
+        }
+
+        public static MassRate operator *(Aluminum l, MassRate r)
+        {
+            return l.mValue * r;
+        }
+
+        public static MassRate operator *(MassRate l, Aluminum r)
+        {
+            return l * r.mValue;
+        }
+
+        public static Aluminum operator /(Aluminum l, double r)
+        {
+            return new Aluminum(l.mValue / r);
+        }
+
+        public static double operator /(Aluminum l, Aluminum r)
+        {
+            return l.mValue / r.mValue;
+        }
+
+        public static Aluminum operator %(Aluminum l, Aluminum r)
+        {
+            return new Aluminum(l.mValue % r.mValue);
+        }
+
+        public static Aluminum Min(Aluminum l, Aluminum r)
+        {
+            return l.mValue > r.mValue ? r : l;
+        }
+
+        public static Aluminum Max(Aluminum l, Aluminum r)
+        {
+            return l.mValue >= r.mValue ? l : r;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,324 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Globalization;
+using System.Linq;
+using System.Runtime.Serialization;
+using Velrirel.Numerics;
+using Velrirel.Numerics.SI;
+
+namespace Bratero.Modeling.Species
+{
+    /// <summary>
+    /// A data type intended to represent Barium. All math operations are intended to be used with 
+    /// <see cref="SpeciesSubunit.Ppm"/> of the instances involved. Other methods are defined for conversion to 
+    /// and from other units and other <see cref="ISpecies" />.
+    /// </summary>
+    [GeneratedCode("Bratero.Modeling.Species", "1.0")]
+    [DataContract]
+    [DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
+    public struct Barium : ISpecies, IFormattable, IComparable, IComparable<Barium>, IScalar<SpeciesSubunit>
+    {
+        #region Constructors
+
+        internal Barium(double value)
+        {
+            mValue = value;
+        }
+
+        #endregion
+        #region Fields
+
+        public const string SHORT_NAME = "Ba";
+
+        [DataMember]
+        internal double mValue;
+
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(68.6635, MolarMass.Subunit.GramPerMole); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(137.327, MolarMass.Subunit.GramPerMole); } }
+
+        /// <summary>
+        /// Gets this sepcies molar mass.
+        /// </summary>
+        public MolarMass Weight { get { return mWeight; } }
+
+
+        /// <summary>
+        /// Gets this species equivalent weight.
+        /// </summary>
+        public MolarMass EquivalentWeight { get { return EQUIVALENT_WEIGHT; } }
+
+        public int Charge { get { return 2; } }
+
+        public string Name { get { return Names.Barium; } }
+
+        public string ShortName { get { return SHORT_NAME; } }
+
+        public SpeciesType Type { get { return SpeciesType.Cation; } }
+
+        public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.PpbAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3 | SpeciesSubunit.MilligramPerLiter_SeaWater; } }
+
+               
+        #endregion
+        #region Options
+
+        private static int ToTypeSubunit(SpeciesSubunit subunit)
+        {
+            return (int)Enum.Parse(typeof(Subunit), subunit.ToString());
+        }
+
+        #endregion
+
+        #region ISpecies Implementation
+
+        public Barium(double value, SpeciesSubunit subunit) : 
+            this(Conversions.ToBase(value, ToTypeSubunit(subunit)))
+        {
+        }
+
+        /// <summary>
+        /// Slices this species using the <see cref="SpeciesSubunit" />.
+        /// </summary>
+        public double this[SpeciesSubunit subunit]
+        {
+            get
+            {
+                return Conversions.FromBase(mValue, ToTypeSubunit(subunit));
+            }
+        }
+  
+        public string Abbreviation(SpeciesSubunit subunit)
+        {
+            return Conversions.Abbreviation(ToTypeSubunit(subunit));
+        }
+
+        ISpecies ISpecies.ApplyFactor(double factor)
+        {
+            return this * factor;
+        }
+
+        public string Description(SpeciesSubunit subunit)
+        {
+            return Conversions.Description(ToTypeSubunit(subunit));
+        }
+
+        public override string ToString()
+        {
+            return Conversions.ToString(mValue, null, null);
+        }
+
+        public string ToString(string format, IFormatProvider provider)
+        {
+            return Conversions.ToString(mValue, format, provider);
+        }
+
+        public MolarConcentration ToMolarConcentration(Density solvent)
+        {
+            return mValue * solvent / Weight;
+        }
+
+        public static Barium FromMolarConcentration(MolarConcentration concentration, Density solvent)
+        {
+            return new Barium(concentration * mWeight / solvent);
+        }
+
+        ISpecies ISpecies.FromMolarConcentration(MolarConcentration concentration, Density solvent)
+        {
+            return FromMolarConcentration(concentration, solvent);
+        }
+
+        public Density ToDensity(Density substanceDensity)
+        {
+            return mValue * substanceDensity;
+        }
+
+        public static Barium FromDensity(Density speciesDensity, Density substanceDensity)
+        {
+            return new Barium(speciesDensity / substanceDensity);
+        }
+
+        ISpecies ISpecies.FromDensity(Density speciesDensity, Density substanceDensity)
+        {
+            return FromDensity(speciesDensity, substanceDensity);
+        }
+
+
+        #endregion
+        #region IComparable Implementation
+
+        public int CompareTo(object obj)
+        {
+            if (obj is Barium)
+            {
+                return mValue.CompareTo(((Barium)obj).mValue);
+            }
+            else
+            {
+                throw new ArgumentException(string.Format(CultureInfo.CurrentCulture,
+                    Exceptions.MustBeOfType, "Barium"));
+            }
+
+        }
+
+        #endregion
+        #region IComparable<Barium> Implementation
+
+        public int CompareTo(Barium other)
+        {
+            return mValue.CompareTo(other.mValue);
+        }
+
+        #endregion
+        #region IEquatable<Barium> Implementation
+
+        public override int GetHashCode()
+        {
+            return mValue.GetHashCode();
+        }
+
+        public override bool Equals(object obj)
+        {
+            return obj is Barium
+                && this == ((Barium)obj);
+        }
+
+        public static bool operator ==(Barium l, Barium r)
+        {
+            return Math.Abs(l.mValue - r.mValue) == 0;
+        }
+
+        public static bool operator !=(Barium l, Barium r)
+        {
+            return Math.Abs(l.mValue - r.mValue) > 0;
+        }
+
+        #endregion
+        #region IEquatable<Barium> Implementation
+
+        public static bool operator <(Barium l, Barium r)
+        {
+            return l.mValue < r.mValue;
+        }
+
+        public static bool operator <=(Barium l, Barium r)
+        {
+            return (l.mValue <= r.mValue) || l == r;
+        }
+
+        public static bool operator >=(Barium l, Barium r)
+        {
+            return (l.mValue >= r.mValue) || l == r;
+        }
+
+        public static bool operator >(Barium l, Barium r)
+        {
+            return l.mValue > r.mValue;
+        }
+        #endregion
+        #region Ops
+
+        public static Barium operator +(Barium l, Barium r)
+        {
+            return new Barium(l.mValue + r.mValue);
+        }
+
+        public static Barium operator -(Barium l)
+        {
+            return new Barium(-l.mValue);
+        }
+
+        public static Barium operator -(Barium l, Barium r)
+        {
+            return new Barium(l.mValue - r.mValue);
+        }
+
+        public static Barium operator *(Barium l, double r)
+        {
+            return new Barium(l.mValue * r);
+        }
+
+
+        public static Barium operator *(double l, Barium r)
+        {
+            return new Barium(l * r.mValue);
+        }
+
+        public static MassRate operator *(Barium l, MassRate r)
+        {
+            return l.mValue * r;
+        }
+
+
+        public static MassRate operator *(MassRate l, Barium r)
+        {
+            return l * r.mValue;
+        }
+
+
+
+        public static Barium operator /(Barium l, double r)
+        {
+            return new Barium(l.mValue / r);
+        }
+
+        public static double operator /(Barium l, Barium r)
+        {
+            return l.mValue / r.mValue;
+        }
+
+        public static Barium operator %(Barium l, Barium r)
+        {
+            return new Barium(l.mValue % r.mValue);
+        }
+
+        public static Barium Min(Barium l, Barium r)
+        {
+            return l.mValue > r.mValue ? r : l;
+        }
+
+        public static Barium Max(Barium l, Barium r)
+        {
+            return l.mValue >= r.mValue ? l : r;
+        }
+
+        #endregion
+        #region Enums
+
+        public enum Subunit
+        {
+            MassFraction,            
+            Percent,
+            Ppm,
+            Ppb,
+            PpmAsCaCO3,
+            PpbAsCaCO3,
+            MilligramPerLiter,
+            MicrogramPerLiter,
+            MilligramPerLiterAsCaCO3,
+            MicrogramPerLiterAsCaCO3,
+        }
+
+
+        #endregion
+        #region Conversion Helpers
+
+        public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(
+            Abbreviations.ResourceManager, Descriptions.ResourceManager, 
+            1, 
+            0.01, 
+            0.000001, 
+            0.000000001, 
+            EQUIVALENT_WEIGHT/CalciumCarbonate.EQUIVALENT_WEIGHT*0.000001, 
+            EQUIVALENT_WEIGHT/CalciumCarbonate.EQUIVALENT_WEIGHT*0.000000001, 
+            0.000001,
+            0.000000001,
+            EQUIVALENT_WEIGHT/CalciumCarbonate.EQUIVALENT_WEIGHT*0.000001, 
+            EQUIVALENT_WEIGHT/CalciumCarbonate.EQUIVALENT_WEIGHT*0.000000001);
+
+        private static readonly MolarMass mWeight = new MolarMass(137.327, MolarMass.Subunit.GramPerMole);
+
+        public static readonly Barium Zero = new Barium(0);
+        
+        #endregion
+    }
+}

@@ -1,0 +1,442 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Globalization;
+using System.Runtime.Serialization;
+
+using Velrirel.Numerics;
+using Velrirel.Numerics.SI;
+
+namespace Bratero.Modeling.Species {
+    /// <summary>
+    /// A type representing a boron.
+    /// </summary>
+    [GeneratedCode("Bratero.Modeling.Species", "1.0")]
+    [DataContract]
+    [DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
+    public struct Boron : ISpecies, IFormattable, IComparable, IComparable<Boron>, IScalar<SpeciesSubunit> {
+        /// <summary>
+        /// A conversion object for manipulating specific units.
+        /// </summary>
+        public static readonly Conversion<Subunit> Conversions =
+            new ProportionalConversion<Subunit>(
+                Abbreviations.ResourceManager,
+                Descriptions.ResourceManager,
+                1.0, // mass fraction
+                1.0E-02, // percent
+                1.0E-06, // ppm
+                1.0E-09, // ppb
+                EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0E-06, // ppm(CaCO3)
+                EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0E-09, // ppb(CaCO3)
+                1.0E-06, // mg/L
+                1.0E-09, // ug/L
+                EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0E-06, // mg/L(CaCO3)
+                EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0E-09 // ug/L(CaCO3)
+            );
+
+        public const string SHORT_NAME = "B";
+        private static readonly MolarMass mWeight =
+            new MolarMass(10.81, MolarMass.Subunit.GramPerMole);
+
+        public static readonly Boron Zero = new Boron(0.0);
+
+        [DataMember]
+        internal double mValue;
+
+        internal Boron(double value) {
+            mValue = value;
+        }
+
+        #region Properties
+        internal static MolarMass EQUIVALENT_WEIGHT {
+            get { return new MolarMass(3.60333333333333, MolarMass.Subunit.GramPerMole); }
+        }
+
+        internal static MolarMass FORMULA_WEIGHT {
+            get { return new MolarMass(10.81, MolarMass.Subunit.GramPerMole); }
+        }
+
+        public MolarMass Weight {
+            get { return mWeight; }
+        }
+
+        public Velrirel.Numerics.SI.MolarMass EquivalentWeight {
+            get { return EQUIVALENT_WEIGHT; }
+        }
+
+        public int Charge {
+            get { return 3; }
+        }
+
+        /// <summary>
+        /// Gets the name of the species.
+        /// </summary>
+        /// <value>
+        /// A string containing the name of the species.
+        /// </value>
+        public string Name {
+            get { return Names.Boron; }
+        }
+
+        /// <summary>
+        /// Gets the abbreviated name of the species.
+        /// </summary>
+        /// <value>
+        /// A string containing the abbreviated name of the species.
+        /// </value>
+        public string ShortName {
+            get { return "B"; }
+        }
+
+        /// <summary>
+        /// Gets the type of the species.
+        /// </summary>
+        /// <value>
+        /// A value of type <see cref="SpeciesType"/> containing the type of the species.
+        /// </value>
+        public SpeciesType Type {
+            get { return SpeciesType.Cation; }
+        }
+
+        /// <summary>
+        /// Gets the subunits available.
+        /// </summary>
+        /// <value>
+        /// A value of type <see cref="SpeciesSubunit"/> containing the subunits available.
+        /// </value>
+        public SpeciesSubunit AvailableSubunits {
+            get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.PpbAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3 |SpeciesSubunit.MilligramPerLiter_SeaWater ; }
+        }
+        #endregion
+
+        #region Constructors
+        /// <summary>
+        /// Initializes a new instance of a species with the specified value.
+        /// </summary>
+        /// <param name="value">The boron value.</param>
+        /// <param name="subunit">The subunit of the value.</param>
+        public Boron(double value, SpeciesSubunit subunit) :
+            this(Conversions.ToBase(value, ToTypeSubunit(subunit))) {
+        }
+
+        /// <summary>
+        /// Gets the value of the species in the specified subunit.
+        /// </summary>
+        /// <param name="subunit">The subunit of the value.</param>
+        /// <value>The boron value.</value>
+        public double this[SpeciesSubunit subunit] {
+            get { return Conversions.FromBase(mValue, ToTypeSubunit(subunit)); }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Returns the abbreviation for a specified subunit.
+        /// </summary>
+        /// <param name="subunit">The subunit of the value.</param>
+        /// <returns>The abbreviated name of the subunit.</returns>
+        public string Abbreviation(SpeciesSubunit subunit) {
+            return Conversions.Abbreviation(ToTypeSubunit(subunit));
+        }
+
+        ISpecies ISpecies.ApplyFactor(double factor) {
+            return (ISpecies)(this * factor);
+        }
+
+        /// <summary>
+        /// Returns the description of a specified subunit.
+        /// </summary>
+        /// <param name="subunit">The subunit of the value.</param>
+        /// <returns>The name of the subunit.</returns>
+        public string Description(SpeciesSubunit subunit) {
+            return Conversions.Description(ToTypeSubunit(subunit));
+        }
+        
+        /// <summary>
+        /// Returns the boron in default subunit as a string.
+        /// </summary>
+        /// <returns>A string containing the default representation.</returns>
+        public override string ToString() {
+            return Conversions.ToString(mValue, (string)null, null);
+        }
+
+        /// <summary>
+        /// Returns the boron in the specified format.
+        /// </summary>
+        /// <param name="format">The format of the property.</param>
+        /// <param name="provider">The culture.</param>
+        /// <returns>A string containing the specified format.</returns>
+        public string ToString(string format, IFormatProvider provider) {
+            return Conversions.ToString(mValue, format, provider);
+        }
+        
+        public Velrirel.Numerics.SI.MolarConcentration ToMolarConcentration(Velrirel.Numerics.SI.Density solvent) {
+            return mValue * solvent / Weight;
+        }
+
+        public static Boron FromMolarConcentration(Velrirel.Numerics.SI.MolarConcentration concentration, Velrirel.Numerics.SI.Density solvent) {
+            return new Boron(concentration * mWeight / solvent);
+        }
+
+        ISpecies ISpecies.FromMolarConcentration(MolarConcentration concentration, Density solvent) {
+            return (ISpecies)FromMolarConcentration(concentration, solvent);
+        }
+
+        public Velrirel.Numerics.SI.Density ToDensity(Velrirel.Numerics.SI.Density substanceDensity) {
+            return mValue * substanceDensity;
+        }
+
+        public static Boron FromDensity(Velrirel.Numerics.SI.Density speciesDensity, Velrirel.Numerics.SI.Density substanceDensity) {
+            return new Boron(speciesDensity / substanceDensity);
+        }
+
+        ISpecies ISpecies.FromDensity(Velrirel.Numerics.SI.Density speciesDensity, Velrirel.Numerics.SI.Density substanceDensity) {
+            return (ISpecies)FromDensity(speciesDensity, substanceDensity);
+        }
+
+        private static int ToTypeSubunit(SpeciesSubunit subunit) {
+            return (int)Enum.Parse(typeof(Subunit), subunit.ToString());
+        }
+
+        /// <summary>
+        /// Compares this instance with another object.
+        /// </summary>
+        /// <param name="obj">Another object to compare.</param>
+        /// <returns>An integer indicating the relative order of this instance and the argument.</returns>
+        public int CompareTo(object obj) {
+            if (obj is Boron) return mValue.CompareTo(((Boron)obj).mValue);
+            throw new ArgumentException(String.Format(
+                CultureInfo.CurrentCulture, Exceptions.MustBeOfType, "Boron"
+            ));
+        }
+
+        /// <summary>
+        /// Compares this instance with another boron.
+        /// </summary>
+        /// <param name="other">Another object to compare.</param>
+        /// <returns>An integer indicating the relative order of this instance and the argument.</returns>
+        public int CompareTo(Boron other) {
+            return mValue.CompareTo(other.mValue);
+        }
+
+        #region Operators
+        /// <summary>
+        /// Returns the hash code for this instance.
+        /// </summary>
+        /// <returns>An integer containing the hash code of this instance.</returns>
+        public override int GetHashCode() {
+            return mValue.GetHashCode();
+        }
+
+        /// <summary>
+        /// Tests this instance of this instance and another boron for equality.
+        /// </summary>
+        /// <param name="obj">A boron to test for equality.</param>
+        /// <returns>Returns true if the species is of the same type and value, false otherwise.</returns>
+        public override bool Equals(object obj) {
+            return obj is Boron && this == (Boron)obj;
+        }
+
+        /// <summary>
+        /// Determines if a <see cref="Boron" /> is equal to another <see cref="Boron"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">Another <see cref="Boron"/>.</param>
+        /// <returns>Returns true if the two species are equal, false otherwise.</returns>
+        public static bool operator ==(Boron l, Boron r) {
+            #pragma warning disable 1718
+            return Math.Abs(l.mValue - r.mValue) == 0.0;
+            #pragma warning restore
+        }
+
+        /// <summary>
+        /// Determines if a <see cref="Boron" /> is not equal to another <see cref="Boron"/> (inverted).
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">Another <see cref="Boron"/>.</param>
+        /// <returns>Returns false if the two species are equal, true otherwise.</returns>
+        public static bool operator !=(Boron l, Boron r) {
+            #pragma warning disable 1718
+            return Math.Abs(l.mValue - r.mValue) > 0.0;
+            #pragma warning restore
+        }
+
+        /// <summary>
+        /// Determines if a <see cref="Boron" /> is less than another <see cref="Boron"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">Another <see cref="Boron"/>.</param>
+        /// <returns>Returns true if the left-hand side is smaller, false otherwise.</returns>
+        public static bool operator <(Boron l, Boron r) {
+            return l.mValue < r.mValue;
+        }
+
+        /// <summary>
+        /// Determines if a <see cref="Boron" /> is less than or equal to another <see cref="Boron"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">Another <see cref="Boron"/>.</param>
+        /// <returns>Returns true if the left-hand side is smaller or equal, false otherwise.</returns>
+        public static bool operator <=(Boron l, Boron r) {
+            return l.mValue <= r.mValue || l == r;
+        }
+
+        /// <summary>
+        /// Determines if a <see cref="Boron" /> is greater than or equal to another <see cref="Boron"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">Another <see cref="Boron"/>.</param>
+        /// <returns>Returns true if the left-hand side is greater or equal, false otherwise.</returns>
+        public static bool operator >=(Boron l, Boron r) {
+            return l.mValue >= r.mValue || l == r;
+        }
+
+        /// <summary>
+        /// Determines if a <see cref="Boron" /> is greater than another <see cref="Boron"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">Another <see cref="Boron"/>.</param>
+        /// <returns>Returns true if the left-hand side is greater, false otherwise.</returns>
+        public static bool operator >(Boron l, Boron r) {
+            return l.mValue > r.mValue;
+        }
+
+        /// <summary>
+        /// Adds one <see cref="Boron"/> to another <see cref="Boron"/> to yield a new boron.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">A <see cref="Boron"/> to add to <paramref name="l"/>.</param>
+        /// <returns>A <see cref="Boron"/> containing the sum.</returns>
+        public static Boron operator +(Boron l, Boron r) {
+            return new Boron(l.mValue + r.mValue);
+        }
+
+        /// <summary>
+        /// Negates a <see cref="Boron"/> to yield a new boron.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/> to negate.</param>
+        /// <returns>A <see cref="Boron"/> containing the negation.</returns>
+        public static Boron operator -(Boron l) {
+            return new Boron(-l.mValue);
+        }
+
+        /// <summary>
+        /// Subtracts one <see cref="Boron"/> from another <see cref="Boron"/> to yield a new boron.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">A <see cref="Boron"/> to subtract from <paramref name="l"/>.</param>
+        /// <returns>A <see cref="Boron"/> containing the difference.</returns>
+        public static Boron operator -(Boron l, Boron r) {
+            return new Boron(l.mValue - r.mValue);
+        }
+
+        /// <summary>
+        /// Multiplies a <see cref="Boron"/> with scalar to yield a new boron.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">A scalar to multiply <paramref name="l"/>.</param>
+        /// <returns>A <see cref="Boron"/> containing the multiple.</returns>
+        public static Boron operator *(Boron l, double r) {
+            return new Boron(l.mValue * r);
+        }
+
+        /// <summary>
+        /// Multiplies a scalar with <see cref="Boron"/> to yield a new boron.
+        /// </summary>
+        /// <param name="l">A scalar to multiply <paramref name="r"/>.</param>
+        /// <param name="r">A <see cref="Boron"/>.</param>
+        /// <returns>A <see cref="Boron"/> containing the multiple.</returns>
+        public static Boron operator *(double l, Boron r) {
+            return new Boron(l * r.mValue);
+        }
+
+        /// <summary>
+        /// Multiplies a <see cref="Boron"/> with mass flow to yield a new mass flow.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">A mass flow to multiply <paramref name="l"/>.</param>
+        /// <returns>A mass flow containing the multiple.</returns>
+        public static MassRate operator *(Boron l, MassRate r) {
+            return l.mValue * r;
+        }
+
+        /// <summary>
+        /// Multiplies a mass flow with <see cref="Boron"/> to yield a new mass flow.
+        /// </summary>
+        /// <param name="l">A mass flow to multiply <paramref name="r"/>.</param>
+        /// <param name="r">A <see cref="Boron"/>.</param>
+        /// <returns>A mass flow containing the multiple.</returns>
+        public static MassRate operator *(MassRate l, Boron r) {
+            return l * r.mValue;
+        }
+
+        /// <summary>
+        /// Divides a <see cref="Boron"/> by a scalar to yield a new boron.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">A scalar to divide <paramref name="l"/>.</param>
+        /// <returns>A <see cref="Boron"/> containing the quotient.</returns>
+        public static Boron operator /(Boron l, double r) {
+            return new Boron(l.mValue / r);
+        }
+
+        /// <summary>
+        /// Divides a <see cref="Boron"/> with another <see cref="Boron"/> to yield a scalar.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">Another <see cref="Boron"/>.</param>
+        /// <returns>A scalar containing the quotient.</returns>
+        public static Double operator /(Boron l, Boron r) {
+            return l.mValue / r.mValue;
+        }
+
+        /// <summary>
+        /// Returns the remainder after dividing a <see cref="Boron"/> with another <see cref="Boron"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">Another <see cref="Boron"/>.</param>
+        /// <returns>A <see cref="Boron"/> containing the remainder.</returns>
+        public static Boron operator %(Boron l, Boron r) {
+            return new Boron(l.mValue % r.mValue);
+        }
+        #endregion
+
+        #region Comparisons
+        /// <summary>
+        /// Returns the minimum of two boron.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">Another <see cref="Boron"/>.</param>
+        /// <returns>A <see cref="Boron" /> containing the minimum.</returns>
+        public static Boron Min(Boron l, Boron r) {
+            return l.mValue > r.mValue ? r : l;
+        }
+
+        /// <summary>
+        /// Returns the maximum of two boron.
+        /// </summary>
+        /// <param name="l">A <see cref="Boron"/>.</param>
+        /// <param name="r">Another <see cref="Boron"/>.</param>
+        /// <returns>A <see cref="Boron" /> containing the maximum.</returns>
+        public static Boron Max(Boron l, Boron r) {
+            return l.mValue >= r.mValue ? l : r;
+        }
+        #endregion
+
+        /// <summary>
+        /// The subunits specific to boron.
+        /// </summary>
+        public enum Subunit {
+            MassFraction,
+            Percent,
+            Ppm,
+            Ppb,
+            PpmAsCaCO3,
+            PpbAsCaCO3,
+            MilligramPerLiter,
+            MicrogramPerLiter,
+            MilligramPerLiterAsCaCO3,
+            MicrogramPerLiterAsCaCO3
+        }
+    }
+}

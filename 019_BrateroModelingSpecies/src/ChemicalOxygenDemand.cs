@@ -1,0 +1,445 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Globalization;
+using System.Runtime.Serialization;
+using Velrirel.Numerics;
+using Velrirel.Numerics.SI;
+using SpeciesResources;
+
+
+namespace Bratero.Modeling.Species {
+	/// <summary>
+    /// ChemicalOxygenDemand is the uncharged amount of oxygen needed to oxidise
+    /// the matter in the water, held as a mass fraction.
+    /// </summary>
+    [DebuggerDisplay("{mValue} kg/kg")]
+    [GeneratedCode("Bratero.Modeling.Species", "1.0")]
+    [DataContract]
+    public struct ChemicalOxygenDemand : ISpecies, IFormattable, IComparable, IComparable<ChemicalOxygenDemand>, IScalar<SpeciesSubunit> {
+        /// <summary>
+        /// The short name abbreviation
+        /// </summary>
+        public const string SHORT_NAME = "COD";
+
+        /// <summary>
+        /// Unit conversions for this species
+        /// </summary>
+        public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager,
+                                                                                                                Descriptions.ResourceManager,
+                                                                                                                1.0, 1.0e-2, 1.0e-6,
+                                                                                                                1.0e-9, 1.0e-6, 1.0e-9);
+
+        /// <summary>
+        /// The equivalent weight of the species
+        /// </summary>
+        internal static MolarMass EQUIVALENT_WEIGHT {
+            get { return new MolarMass(1.0, MolarMass.Subunit.GramPerMole); }
+        }
+
+        internal static MolarMass FORMULA_WEIGHT {
+            get { return new MolarMass(1.0, MolarMass.Subunit.GramPerMole); }
+        }
+
+        /// <summary>
+        /// The molar mass of the species
+        /// </summary>
+		public Velrirel.Numerics.SI.MolarMass Weight { get { return mWeight; } }
+     
+        public Velrirel.Numerics.SI.MolarMass EquivalentWeight {
+            get { return EQUIVALENT_WEIGHT; }
+        }
+        public int Charge { get { return 0; } }
+        public string Name { get { return Names.ChemicalOxygenDemand; } }
+        public string ShortName { get { return SHORT_NAME; } }
+        public SpeciesType Type { get { return SpeciesType.Other; } }
+        public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater; }
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ChemicalOxygenDemand"/> struct.
+        /// </summary>
+        /// <param name="value">The double value.</param>
+        /// <param name="subunit">The subunit.</param>
+        public ChemicalOxygenDemand(double value, SpeciesSubunit subunit)
+            : this(Conversions.ToBase(value, ToTypeSubunit(subunit))) {
+        }
+
+        /// <summary>
+        /// Gets the value by subunit
+        /// </summary>
+        /// <value>The  value.</value>
+        public double this[SpeciesSubunit subunit] {
+            get {
+                return Conversions.FromBase(mValue, ToTypeSubunit(subunit));
+            }
+        }
+
+        /// <summary>
+        /// The short name for the subunit
+        /// </summary>
+        /// <param name="subunit">The unit of measure</param>
+		/// <returns>The string</returns>
+        public string Abbreviation(SpeciesSubunit subunit) {
+            return Conversions.Abbreviation(ToTypeSubunit(subunit));
+        }
+
+        /// <summary>
+        /// Interface method for applying a scalar factor to use in implementing the Indexer.
+        /// </summary>
+        /// <param name="factor">The scale factor to apple</param>
+        /// <returns>The species scaled by the factor</returns>
+        ISpecies ISpecies.ApplyFactor(double factor) {
+            return this * factor;
+        }
+
+        /// <summary>
+        /// Convert the value to subunit shortname
+        /// </summary>
+        /// <param name="subunit">The unit of measure</param>
+		/// <returns>The string</returns>
+        public string Description(SpeciesSubunit subunit) {
+            return Conversions.Description(ToTypeSubunit(subunit));
+        }
+
+        /// <summary>
+        /// Convert the amount to a string
+        /// </summary>
+		/// <returns>The string</returns>
+       public override string ToString() {
+            return Conversions.ToString(mValue, null, null);
+        }
+
+        /// <summary>
+        /// Converts to a string using the specified format and provider.
+        /// </summary>
+        /// <param name="format">The format.</param>
+        /// <param name="provider">The provider.</param>
+        /// <returns>The string.</returns>
+        public string ToString(string format, IFormatProvider provider) {
+            return Conversions.ToString(mValue, format, provider);
+        }
+
+        /// <summary>
+        /// Converts the species value to a concentation.
+        /// </summary>
+        /// <param name="solvent">The density of the solvent.</param>
+        /// <returns>The molar concentration.</returns>
+        public MolarConcentration ToMolarConcentration(Density solvent) {
+            return mValue * solvent / Weight;
+        }
+
+        /// <summary>
+        /// Converts the concentration to a species value.
+        /// </summary>
+        /// <param name="concentration">The concentration.</param>
+        /// <param name="solvent">The solvent.</param>
+        /// <returns>The species.</returns>
+        public static ChemicalOxygenDemand FromMolarConcentration(MolarConcentration concentration, Density solvent) {
+            return new ChemicalOxygenDemand(concentration * mWeight / solvent);
+        }
+
+        /// <summary>
+        /// Converts the concentration to a species value.  Used by the interface
+        /// and should not be called directly.
+        /// </summary>
+        /// <param name="concentration">The concentration.</param>
+        /// <param name="solvent">The solvent.</param>
+        /// <returns>The species.</returns>
+        ISpecies ISpecies.FromMolarConcentration(MolarConcentration concentration, Density solvent) {
+            return FromMolarConcentration(concentration, solvent);
+        }
+
+        /// <summary>
+        /// Converts the species value and character density to just the density for that species.
+        /// </summary>
+        /// <param name="substanceDensity">The density of the character.</param>
+        /// <returns>The density.</returns>
+        public Density ToDensity(Density substanceDensity) {
+            return mValue * substanceDensity;
+        }
+
+        /// <summary>
+        /// Converts the density to a species value.
+        /// </summary>
+        /// <param name="speciesDensity">The density.</param>
+        /// <param name="substanceDensity">The solvent.</param>
+        /// <returns>The species.</returns>
+        public static ChemicalOxygenDemand FromDensity(Density speciesDensity, Density substanceDensity) {
+            return new ChemicalOxygenDemand(speciesDensity / substanceDensity);
+        }
+
+        /// <summary>
+        /// Converts the density to a species value.  Used by the interface
+        /// and should not be called directly.
+        /// </summary>
+        /// <param name="speciesDensity">The density.</param>
+        /// <param name="substanceDensity">The solvent.</param>
+        /// <returns>The species.</returns>
+        ISpecies ISpecies.FromDensity(Density speciesDensity, Density substanceDensity) {
+            return FromDensity(speciesDensity, substanceDensity);
+        }
+
+        private static int ToTypeSubunit(SpeciesSubunit subunit) {
+            return (int)Enum.Parse(typeof(Subunit), subunit.ToString());
+        }
+
+        /// <summary>
+        /// Compares to other.
+        /// </summary>
+        /// <param name="obj">The other.</param>
+        /// <returns>The result.</returns>
+        /// <exception cref="System.ArgumentException">Thrown when the parameter's type is not correct.</exception>
+        public int CompareTo(object obj) {
+            if (obj is ChemicalOxygenDemand)
+                return mValue.CompareTo(((ChemicalOxygenDemand)obj).mValue);
+            throw new ArgumentException(string.Format(CultureInfo.CurrentCulture,
+                                                      Exceptions.MustBeOfType,
+                                                      "ChemicalOxygenDemand"));
+        }
+
+        /// <summary>
+        /// Compares to other using the IComparable generic interface of the type.
+        /// </summary>
+        /// <param name="other">The other.</param>
+        /// <returns>The result.</returns>
+        public int CompareTo(ChemicalOxygenDemand other) {
+            return mValue.CompareTo(other.mValue);
+        }
+
+        public override int GetHashCode() {
+            return mValue.GetHashCode();
+        }
+
+        public override bool Equals(object obj) {
+            return obj is ChemicalOxygenDemand && this == (ChemicalOxygenDemand)obj;
+        }
+
+        #region Operators
+
+        /// <summary>
+        /// Determines equality.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>True if equal, false otherwise.</returns>
+        public static bool operator ==(ChemicalOxygenDemand l, ChemicalOxygenDemand r) {
+            return Math.Abs(l.mValue - r.mValue) == 0.0;
+        }
+
+        /// <summary>
+        /// Determines inequality.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>True if not equal, false otherwise.</returns>
+        public static bool operator !=(ChemicalOxygenDemand l, ChemicalOxygenDemand r) {
+            return Math.Abs(l.mValue - r.mValue) > 0.0;
+        }
+
+        /// <summary>
+        /// Determines less than.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>True if less than, false otherwise.</returns>
+        public static bool operator <(ChemicalOxygenDemand l, ChemicalOxygenDemand r) {
+            return l.mValue < r.mValue;
+        }
+
+        /// <summary>
+        /// Determines less than or equal to.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>True if less than, or equal to, false otherwise.</returns>
+        public static bool operator <=(ChemicalOxygenDemand l, ChemicalOxygenDemand r) {
+            return l.mValue <= r.mValue || l == r;
+        }
+
+        /// <summary>
+        /// Determines greater than or equal to.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>True if greater than, or equal to, false otherwise.</returns>
+        public static bool operator >=(ChemicalOxygenDemand l, ChemicalOxygenDemand r) {
+            return l.mValue >= r.mValue || l == r;
+        }
+
+
+        /// <summary>
+        /// Determines greater than.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>True if greater than, false otherwise.</returns>
+        public static bool operator >(ChemicalOxygenDemand l, ChemicalOxygenDemand r) {
+            return l.mValue > r.mValue;
+        }
+
+
+        /// <summary>
+        /// Addition operator.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>The sum.</returns>
+        public static ChemicalOxygenDemand operator +(ChemicalOxygenDemand l, ChemicalOxygenDemand r) {
+            return new ChemicalOxygenDemand(l.mValue + r.mValue);
+        }
+
+
+        /// <summary>
+        /// Negation operator.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <returns>The negated value.</returns>
+        public static ChemicalOxygenDemand operator -(ChemicalOxygenDemand l) {
+            return new ChemicalOxygenDemand(-l.mValue);
+        }
+
+
+        /// <summary>
+        /// Subtraction operator.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>The difference.</returns>
+        public static ChemicalOxygenDemand operator -(ChemicalOxygenDemand l, ChemicalOxygenDemand r) {
+            return new ChemicalOxygenDemand(l.mValue - r.mValue);
+        }
+
+
+        /// <summary>
+        /// Multiplication operator.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>The product.</returns>
+        public static ChemicalOxygenDemand operator *(ChemicalOxygenDemand l, double r) {
+            return new ChemicalOxygenDemand(l.mValue * r);
+        }
+
+
+        /// <summary>
+        /// Multiplication operator.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>The product.</returns>
+        public static ChemicalOxygenDemand operator *(double l, ChemicalOxygenDemand r) {
+            return new ChemicalOxygenDemand(l * r.mValue);
+        }
+
+
+        /// <summary>
+        /// Multiplication operator.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>The product.</returns>
+        public static MassRate operator *(ChemicalOxygenDemand l, MassRate r) {
+            return l.mValue * r;
+        }
+
+
+        /// <summary>
+        /// Multiplication operator.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>The product.</returns>
+        public static MassRate operator *(MassRate l, ChemicalOxygenDemand r) {
+            return l * r.mValue;
+        }
+
+
+        /// <summary>
+        /// Division operator.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>The quotient.</returns>
+        public static ChemicalOxygenDemand operator /(ChemicalOxygenDemand l, double r) {
+            return new ChemicalOxygenDemand(l.mValue / r);
+        }
+
+
+        /// <summary>
+        /// Division operator.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>The quotient.</returns>
+        public static double operator /(ChemicalOxygenDemand l, ChemicalOxygenDemand r) {
+            return l.mValue / r.mValue;
+        }
+
+
+        /// <summary>
+        /// Modulus operator.
+        /// </summary>
+        /// <param name="l">Left-hand side.</param>
+        /// <param name="r">Right-hand side.</param>
+        /// <returns>The remainder.</returns>
+        public static ChemicalOxygenDemand operator %(ChemicalOxygenDemand l, ChemicalOxygenDemand r) {
+            return new ChemicalOxygenDemand(l.mValue % r.mValue);
+        }
+
+        public static ChemicalOxygenDemand Min(ChemicalOxygenDemand l, ChemicalOxygenDemand r) {
+            return l.mValue > r.mValue ? r : l;
+        }
+
+        public static ChemicalOxygenDemand Max(ChemicalOxygenDemand l, ChemicalOxygenDemand r) {
+            return l.mValue >= r.mValue ? l : r;
+        }
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ChemicalOxygenDemand"/> struct.
+        /// </summary>
+        /// <param name="value">The value.</param>
+        internal ChemicalOxygenDemand(double value) {
+			mValue = value;
+        }
+
+        #endregion
+
+		#region Data
+		
+		/// <summary>
+        /// Holds the value.
+        /// </summary>
+        [DataMember]
+		internal double mValue;
+
+        /// <summary>
+        /// The molar mass
+        /// </summary>
+		private static readonly MolarMass mWeight = new MolarMass(1.0, MolarMass.Subunit.GramPerMole);
+		
+        /// <summary>
+        /// Zero value.
+        /// </summary>
+        public static readonly ChemicalOxygenDemand Zero = new ChemicalOxygenDemand(0.0);
+
+        /// <summary>
+        /// Subunits that are available to the species
+        /// </summary>
+        
+        public enum Subunit {
+            MassFraction,
+            Percent,
+            Ppm,
+            Ppb,
+            MilligramPerLiter,
+
+            MicrogramPerLiter
+        }
+        #endregion
+    }
+}

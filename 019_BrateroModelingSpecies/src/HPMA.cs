@@ -1,0 +1,161 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Globalization;
+using System.Runtime.Serialization;
+using Velrirel.Numerics;
+using Velrirel.Numerics.SI;
+using Units = Velrirel.Numerics.SI;
+
+namespace Bratero.Modeling.Species
+{
+  [DebuggerDisplay("{mValue} kg/kg")]
+  [GeneratedCode("Bratero.Modeling.Species", "1.0")]
+  [DataContract]
+  public struct HPMA : ISpecies, IFormattable,
+                                    IComparable, IComparable<HPMA>, IScalar<SpeciesSubunit>
+  {
+    public enum Subunit
+    {
+      MassFraction,
+      Percent,
+      Ppm,
+      Ppb,
+      MilligramPerLiter,
+      MicrogramPerLiter
+    }
+
+    public static readonly Conversion<Subunit> Conversions =
+      new ProportionalConversion<Subunit>(Abbreviations.ResourceManager,
+                                          Descriptions.ResourceManager,
+                                          1, 0.01, 1e-6, 1e-9, 1e-6, 1e-9);
+
+    [DataMember] internal double mValue;
+
+    internal HPMA(double value) { this.mValue = value; }
+
+    internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(57.05, MolarMass.Subunit.GramPerMole); } }
+    internal static MolarMass FORMULA_WEIGHT    { get { return new MolarMass(114.1, MolarMass.Subunit.GramPerMole); } }
+
+    private static readonly MolarMass mWeight = new MolarMass(114.1, MolarMass.Subunit.GramPerMole);
+    public MolarMass Weight { get { return mWeight; } }
+    public MolarMass EquivalentWeight { get { return EQUIVALENT_WEIGHT; } }
+    public int Charge { get { return -2; } }
+
+    public string Name { get { return Names.HPMA; } }
+
+    public string ShortName { get { return SHORT_NAME; } }
+
+    public SpeciesType Type { get { return SpeciesType.Anion; } }
+
+    public SpeciesSubunit AvailableSubunits
+    {
+      get
+      {
+        return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb
+             | SpeciesSubunit.MilligramPerLiter
+             | SpeciesSubunit.MicrogramPerLiter
+             | SpeciesSubunit.MilligramPerLiter_SeaWater;
+      }
+    }
+
+    public HPMA(double value, SpeciesSubunit subunit): this(Conversions.ToBase(value, ToTypeSubunit(subunit))) {}
+
+    public const string SHORT_NAME = "HPMA";
+
+    public static readonly HPMA Zero = new HPMA(0.0);
+
+    public double this[SpeciesSubunit subunit] { get { return Conversions.FromBase(this.mValue, ToTypeSubunit(subunit)); } }
+
+    public string Abbreviation(SpeciesSubunit subunit) { return Conversions.Abbreviation(ToTypeSubunit(subunit)); }
+
+    ISpecies ISpecies.ApplyFactor(double factor) { return (ISpecies)(this * factor); }
+
+    public string Description(SpeciesSubunit subunit) { return Conversions.Description(ToTypeSubunit(subunit)); }
+
+    public override string ToString() { return Conversions.ToString(this.mValue, null, null); }
+
+    public string ToString(string format, IFormatProvider provider) { return Conversions.ToString(this.mValue, format, provider); }
+
+    /// <summary>
+    /// Converts species to mol/vol concentration.
+    /// </summary>
+    /// <param name="solvent">Solvent density.</param>
+    /// <returns>A mol/vol concentration.</returns>
+    public MolarConcentration ToMolarConcentration(Density solvent) { return (this.mValue * solvent) / this.Weight; }
+    /// <summary>
+    /// Converts a mol/vol concentration to a species ppm.
+    /// </summary>
+    /// <param name="concentration">A mol/vol concentration.</param>
+    /// <param name="solvent">Solvent density.</param>
+    /// <returns>A species ppm.</returns>
+    public static HPMA FromMolarConcentration(MolarConcentration concentration, Density solvent)
+    {
+      return new HPMA((concentration * HPMA.mWeight) / solvent);
+    }
+    ISpecies ISpecies.FromMolarConcentration(MolarConcentration concentration, Density solvent)
+    {
+      return (ISpecies)FromMolarConcentration(concentration, solvent);
+    }
+
+    public Density ToDensity(Density substanceDensity) { return  this.mValue * substanceDensity; }
+    public static HPMA FromDensity(Density speciesDensity, Density substanceDensity)
+    {
+      return new HPMA(speciesDensity / substanceDensity);
+    }
+  
+    ISpecies ISpecies.FromDensity(Density speciesDensity, Density substanceDensity)
+    {
+      return (ISpecies)FromDensity(speciesDensity, substanceDensity);
+    }
+
+    #region Operations
+
+    private static int ToTypeSubunit(SpeciesSubunit subunit) { return (int)Enum.Parse(typeof(Subunit), subunit.ToString()); }
+
+    // IComparable //
+    public int CompareTo(object obj)
+    {
+      if (obj is HPMA) return this.mValue.CompareTo(((HPMA)obj).mValue);
+      throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Exceptions.MustBeOfType, SHORT_NAME));
+    }
+    public int CompareTo(HPMA other)      { return this.mValue.CompareTo(other.mValue); }
+
+    public override int  GetHashCode()       { return this.mValue.GetHashCode(); }
+    public override bool Equals(object obj)  { return obj is HPMA && this == (HPMA)obj; }
+
+
+    // Comparison //
+    public static bool operator == (HPMA l, HPMA r) { return Math.Abs(l.mValue - r.mValue) <= 0.0; }
+    public static bool operator != (HPMA l, HPMA r) { return Math.Abs(l.mValue - r.mValue) >  0.0; }
+    public static bool operator <  (HPMA l, HPMA r) { return l.mValue <  r.mValue; }
+    public static bool operator <= (HPMA l, HPMA r) { return l.mValue <= r.mValue || l == r; }
+    public static bool operator >= (HPMA l, HPMA r) { return l.mValue >= r.mValue || l == r; }
+    public static bool operator >  (HPMA l, HPMA r) { return l.mValue >  r.mValue; }
+
+    // Addition and subtraction //
+    public static HPMA operator +  (HPMA l, HPMA r) { return new HPMA(l.mValue + r.mValue); }
+    public static HPMA operator -  (HPMA l)            { return new HPMA(-l.mValue); }
+    public static HPMA operator -  (HPMA l, HPMA r) { return new HPMA(l.mValue - r.mValue); }
+
+    // Multiplication //
+    public static HPMA operator *  (HPMA l, double r) { return new HPMA(l.mValue * r); }
+    public static HPMA operator *  (double l, HPMA r) { return new HPMA(l * r.mValue); }
+    public static Units.MassRate operator * (HPMA l, Units.MassRate r) { return l.mValue * r; }
+    public static Units.MassRate operator * (Units.MassRate l, HPMA r) { return l * r.mValue; }
+
+
+    // Division //
+    public static HPMA operator /  (HPMA l, double r) { return new HPMA(l.mValue / r); }
+    public static double  operator /  (HPMA l, HPMA r) { return l.mValue / r.mValue; }
+
+    // Modulus //
+    public static HPMA operator %  (HPMA l, HPMA r) { return new HPMA(l.mValue % r.mValue); }
+
+    // Min & Max //
+    public static HPMA Min(HPMA l, HPMA r) { return l.mValue > r.mValue ? r : l; }
+    public static HPMA Max(HPMA l, HPMA r) { return l.mValue >= r.mValue ? l : r; }
+
+    #endregion
+  }
+}

@@ -1,0 +1,134 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Globalization;
+using System.Runtime.Serialization;
+using Velrirel.Numerics;
+using Velrirel.Numerics.SI;
+
+namespace Bratero.Modeling.Species
+{
+    [DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
+    [DataContract]
+    [GeneratedCode("Bratero.Modeling.Species", "1.0")]
+    public struct MORPH : ISpecies, IFormattable, IComparable, IComparable<MORPH>, IScalar<SpeciesSubunit>
+    {
+        public enum Subunit
+        {
+            MassFraction = 0,
+            Percent,
+            Ppm,
+            Ppb,
+            PpmAsCaCO3,
+            PpbAsCaCO3,
+            PpmAsN,
+            MilligramPerLiter,
+            MicrogramPerLiter,
+            MilligramPerLiterAsCaCO3,
+            MicrogramPerLiterAsCaCO3,
+            MilligramPerLiterAsN
+        }
+
+        public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager,
+            1.0, 0.01, 1.0e-6, 1.0e-9, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9, 
+            FORMULA_WEIGHT / Nitrogen.FORMULA_WEIGHT * 1e-6, 1.0e-6, 1.0e-9, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9, 
+            FORMULA_WEIGHT / Nitrogen.FORMULA_WEIGHT * 1e-6) ;
+        private static readonly MolarMass mWeight = new MolarMass(87.1212, MolarMass.Subunit.GramPerMole);
+        public static readonly MORPH Zero = new MORPH(0.0);
+
+        public const string SHORT_NAME = "MORPH";
+
+        [DataMember] internal double mValue;
+
+        internal MORPH(double value)
+        {
+            mValue = value;
+        }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(87.1212, MolarMass.Subunit.GramPerMole); } }
+
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(87.1212, MolarMass.Subunit.GramPerMole); } }
+        public MolarMass Weight { get { return mWeight; } }
+        public MolarMass EquivalentWeight { get { return EQUIVALENT_WEIGHT; } }
+
+
+        public int Charge { get { return 0; } }
+        public string Name { get { return Names.MORPH; } }
+        public string ShortName { get { return SHORT_NAME; } }
+        
+        public SpeciesType Type { get { return SpeciesType.Volatile; } }
+        
+        public SpeciesSubunit AvailableSubunits 
+        {
+            get
+            {
+                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.PpmAsN | SpeciesSubunit.PpbAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3 | SpeciesSubunit.MilligramPerLiterAsN | SpeciesSubunit.MilligramPerLiter_SeaWater;
+            }
+        }
+        
+
+        public MORPH (double value, SpeciesSubunit subunit) : this(Conversions.ToBase(value, ToTypeSubunit(subunit))) { }
+        
+        public double this[SpeciesSubunit subunit] { get { return Conversions.FromBase(mValue, ToTypeSubunit(subunit)); } }
+        public string Abbreviation(SpeciesSubunit subunit) { return Conversions.Abbreviation(ToTypeSubunit(subunit)); }
+        ISpecies ISpecies.ApplyFactor(double factor)
+        {
+            return this * factor;
+        }
+
+        public string Description(SpeciesSubunit subunit) { return Conversions.Description(ToTypeSubunit(subunit)); }
+        public override string ToString()  { return Conversions.ToString(mValue, null, null); }
+        public string ToString(string format, IFormatProvider provider) { return Conversions.ToString(mValue, format, provider); }
+
+        public MolarConcentration ToMolarConcentration(Density solvent) { return mValue * solvent / Weight; }
+        
+        public static MORPH FromMolarConcentration(MolarConcentration concentration, Density solvent)
+        {
+            return new MORPH(concentration * mWeight / solvent);
+        }
+
+        ISpecies ISpecies.FromMolarConcentration(MolarConcentration concentration, Density solvent)
+        {
+            return FromMolarConcentration(concentration, solvent);
+        }
+
+        public Density ToDensity(Density substanceDensity) { return mValue * substanceDensity; }
+        
+        public static MORPH FromDensity(Density speciesDensity, Density substanceDensity)
+        {
+            return new MORPH(speciesDensity / substanceDensity);
+        }
+
+        ISpecies ISpecies.FromDensity(Density speciesDensity, Density substanceDensity)
+        {
+            return FromDensity(speciesDensity, substanceDensity);
+        }
+
+        private static int ToTypeSubunit(SpeciesSubunit subunit) { return (int) Enum.Parse(typeof (Subunit), subunit.ToString()); }
+        public int CompareTo(object obj)
+        {
+            if (obj is MORPH) return mValue.CompareTo(((MORPH) obj).mValue);
+            throw new ArgumentException(String.Format(CultureInfo.CurrentCulture, Exceptions.MustBeOfType, SHORT_NAME));
+        }
+        public int CompareTo(MORPH other) { return mValue.CompareTo(other.mValue); }
+        public override int GetHashCode() { return mValue.GetHashCode(); }
+        public override bool Equals(object obj) { return (obj is MORPH && this == (MORPH)obj); }
+        public static bool operator ==(MORPH l, MORPH r) { return Math.Abs(l.mValue - r.mValue) == 0.0; }
+        public static bool operator !=(MORPH l, MORPH r) { return Math.Abs(l.mValue - r.mValue) > 0.0; }
+        public static bool operator < (MORPH l, MORPH r) { return l.mValue < r.mValue; }
+        public static bool operator <= (MORPH l, MORPH r) { return l.mValue <= r.mValue || l == r; }
+        public static bool operator >= (MORPH l, MORPH r) { return l.mValue >= r.mValue || l == r; }
+        public static bool operator > (MORPH l, MORPH r) { return l.mValue > r.mValue; }
+        public static MORPH operator +(MORPH l, MORPH r) { return new MORPH(l.mValue + r.mValue); }
+        public static MORPH operator -(MORPH l) { return new MORPH(-l.mValue); }
+        public static MORPH operator -(MORPH l, MORPH r) { return new MORPH(l.mValue - r.mValue); }
+        public static MORPH operator *(MORPH l, double r) { return new MORPH(l.mValue * r); }
+        public static MORPH operator *(double l, MORPH r) { return new MORPH(l * r.mValue); }
+        public static MassRate operator *(MORPH l, MassRate r) { return l.mValue * r; }
+        public static MassRate operator *(MassRate l, MORPH r) { return l * r.mValue; }
+        public static MORPH operator /(MORPH l, double r) { return new MORPH(l.mValue / r); }
+        public static double operator /(MORPH l, MORPH r) { return l.mValue / r.mValue; }
+        public static MORPH operator %(MORPH l, MORPH r) { return new MORPH(l.mValue % r.mValue); }
+        public static MORPH Min(MORPH l, MORPH r) { return (l.mValue > r.mValue) ? r : l; }
+        public static MORPH Max(MORPH l, MORPH r) { return (l.mValue >= r.mValue) ? l : r; }
+    }
+}

@@ -1,0 +1,330 @@
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.Runtime.Serialization;
+using Velrirel.Numerics;
+using Velrirel.Numerics.SI;
+using Bratero.Modeling;
+
+namespace Bratero.Modeling.Species
+{
+    /// <summary>
+    /// Represents a mass concentration species, stored as a dimensionless fraction
+    /// (1.0 = 100% by weight).
+    /// </summary>
+	[DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
+	[System.CodeDom.Compiler.GeneratedCode("Bratero.Modeling.Species", "1.0")]
+	[DataContract]
+    public struct Mercaptobenzothiazole : ISpecies, IFormattable, IComparable, IComparable<Mercaptobenzothiazole>, IScalar<SpeciesSubunit>
+    {
+        public const string SHORT_NAME = "MBT";
+        #region Private Fields
+
+        [DataMember]
+        internal double mValue;
+		
+        #endregion
+
+        #region Species Members
+        
+        #region Constructors
+
+		internal Mercaptobenzothiazole(double value) 
+        {
+            mValue = value;
+        }
+
+    #endregion
+
+        #region Species Properties
+        #region IEquivalent Members
+
+        internal static MolarMass EQUIVALENT_WEIGHT
+        {
+            get { return new MolarMass(166.24746, MolarMass.Subunit.Kilogram); }
+        }
+
+        internal static MolarMass FORMULA_WEIGHT
+        {
+            get { return new MolarMass(166.24746, MolarMass.Subunit.Kilogram); }
+        }
+
+        public MolarMass Weight
+        {
+            get { return mWeight; }
+        }
+
+        public MolarMass EquivalentWeight
+        {
+            get { return EQUIVALENT_WEIGHT; }
+        }
+
+        #endregion
+
+        #region ISpecies Members
+
+        public int Charge
+        {
+          get{ return -1; }
+        }
+
+        public string Name
+        {
+            get{ return Names.Mercaptobenzothiazole; }
+        }
+
+        public string ShortName
+        {
+            get{ return SHORT_NAME; }
+        }
+
+        public SpeciesType Type
+        {
+            get { return SpeciesType.Other; }
+        }
+
+        public SpeciesSubunit AvailableSubunits
+        {
+            get 
+            {
+                return SpeciesSubunit.Percent |
+                       SpeciesSubunit.Ppm |
+                       SpeciesSubunit.Ppb |
+                       SpeciesSubunit.MilligramPerLiter |
+                       SpeciesSubunit.MicrogramPerLiter |
+                       SpeciesSubunit.MilligramPerLiter_SeaWater;
+            }
+        }
+
+        #endregion
+        #endregion Species Properties
+
+		#region IScalar Members
+		public Mercaptobenzothiazole(double value, SpeciesSubunit subunit) : 
+			this(Conversions.ToBase(value, ToTypeSubunit(subunit))) { }
+
+		public double this[SpeciesSubunit subunit]
+		{
+			get { return Conversions.FromBase(mValue, ToTypeSubunit(subunit)); }
+		}
+
+		public string Abbreviation(SpeciesSubunit subunit)
+		{
+			return Conversions.Abbreviation(ToTypeSubunit(subunit));
+		}
+
+		ISpecies ISpecies.ApplyFactor(double factor)
+		{
+			return (ISpecies)( this * factor );
+		}
+
+		public string Description(SpeciesSubunit subunit)
+		{
+			return Conversions.Description(ToTypeSubunit(subunit));
+		}
+		public override string ToString()
+		{
+			return Conversions.ToString(mValue, null, null);
+		}
+
+		public string ToString(string format, IFormatProvider provider)
+		{
+			return Conversions.ToString(mValue, format, provider);
+		}
+		#endregion
+
+		#region Conversions
+
+		public MolarConcentration ToMolarConcentration(Density solvent)
+		{
+			return mValue * solvent / Weight;
+		}
+
+        public static Mercaptobenzothiazole FromMolarConcentration(MolarConcentration concentration, Density solvent)
+		{
+			// Fraction = conc * ( SpeciesWeight / RefSubstWeight / SolventWeight )
+			//          = conc * ( SpeciesWeight / solvent );
+			return new Mercaptobenzothiazole(concentration*mWeight/solvent);
+		}
+
+		ISpecies ISpecies.FromMolarConcentration(MolarConcentration concentration, Density solvent)
+		{
+            return (ISpecies)FromMolarConcentration(concentration, solvent);
+		}
+
+		public Density ToDensity(Density substanceDensity)
+		{
+			return mValue * substanceDensity;
+		}
+
+        public static Mercaptobenzothiazole FromDensity(Density speciesDensity, Density substanceDensity)
+		{
+			return new Mercaptobenzothiazole(speciesDensity/substanceDensity);
+		}
+
+		ISpecies ISpecies.FromDensity(Density speciesDensity, Density substanceDensity)
+		{
+            return (ISpecies)FromDensity(speciesDensity, substanceDensity);
+		}
+		#endregion
+
+		#region Conversions
+        
+        public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(
+                                                                   Abbreviations.ResourceManager,
+                                                                   Descriptions.ResourceManager,
+                                                                   new double[]{ 1, 0.01, 1.0E-06, 1.0E-09, 1.0E-06, 1.0E-09});
+
+        private static int ToTypeSubunit(SpeciesSubunit subunit)
+        {
+            return (int)Enum.Parse(typeof(Subunit), subunit.ToString());
+        }
+
+        public enum Subunit : int { MassFraction, Percent, Ppm, Ppb, MilligramPerLiter, MicrogramPerLiter }
+		#endregion
+
+        #endregion
+
+        #region ISpecies, other common interface members
+
+        #region IComparable implementation
+
+        public int CompareTo(object obj)
+        {
+            if ( obj is Mercaptobenzothiazole )
+            {
+                return mValue.CompareTo(((Mercaptobenzothiazole)obj).mValue);
+            }
+            else
+                throw new ArgumentException(
+                  string.Format(CultureInfo.CurrentCulture, Exceptions.MustBeOfType, "Mercaptobenzothiazole") );
+        }
+
+        #endregion
+
+        #region IComparable<T> implementation
+
+        public int CompareTo( Mercaptobenzothiazole other )
+        {
+            return mValue.CompareTo(other.mValue);
+        }
+
+        #endregion
+
+        #region GetHashCode, Equals
+
+        public override int GetHashCode()
+        {
+            return mValue.GetHashCode();
+        }
+
+        public override bool Equals(object obj)
+        {
+           return obj is Mercaptobenzothiazole && this == ((Mercaptobenzothiazole)obj);
+        }
+
+        #endregion
+        #endregion
+
+        #region Operators
+
+        public static bool operator == ( Mercaptobenzothiazole l, Mercaptobenzothiazole r )
+        {
+            return  Math.Abs(l.mValue - r.mValue) == 0; 
+        }
+
+        public static bool operator != ( Mercaptobenzothiazole l, Mercaptobenzothiazole r )
+        {
+            return  Math.Abs(l.mValue - r.mValue) > 0; 
+        }
+
+        public static bool operator < ( Mercaptobenzothiazole l, Mercaptobenzothiazole r )
+        {
+            return l.mValue < r.mValue;
+        }
+
+        public static bool operator <= ( Mercaptobenzothiazole l, Mercaptobenzothiazole r )
+        {
+            return l.mValue <= r.mValue || l == r;
+        }
+
+        public static bool operator >= ( Mercaptobenzothiazole l, Mercaptobenzothiazole r )
+        {
+            return l.mValue >= r.mValue || l == r;
+        }
+
+        public static bool operator > ( Mercaptobenzothiazole l, Mercaptobenzothiazole r )
+        {
+            return l.mValue > r.mValue;
+        }
+
+        public static Mercaptobenzothiazole operator + ( Mercaptobenzothiazole l, Mercaptobenzothiazole r )
+        {
+            return new Mercaptobenzothiazole(l.mValue+r.mValue);
+        }
+		
+		public static Mercaptobenzothiazole operator - ( Mercaptobenzothiazole l )
+        {
+            return new Mercaptobenzothiazole(-l.mValue);
+        }
+
+        public static Mercaptobenzothiazole operator - ( Mercaptobenzothiazole l, Mercaptobenzothiazole r )
+        {
+            return new Mercaptobenzothiazole(l.mValue-r.mValue);
+        }
+
+        public static Mercaptobenzothiazole operator * ( Mercaptobenzothiazole l, double r )
+        {
+            return new Mercaptobenzothiazole(l.mValue*r);
+        }
+
+        public static Mercaptobenzothiazole operator * ( double l, Mercaptobenzothiazole r )
+        {
+            return new Mercaptobenzothiazole(l*r.mValue);
+        }
+
+		public static MassRate operator * ( Mercaptobenzothiazole l, MassRate r )
+		{
+			return l.mValue*r;
+		}
+
+		public static MassRate operator * ( MassRate l, Mercaptobenzothiazole r )
+		{
+			return l*r.mValue;
+		}
+
+        public static Mercaptobenzothiazole operator / ( Mercaptobenzothiazole l, double r )
+        {
+            return new Mercaptobenzothiazole(l.mValue/r);
+        }
+
+        public static double operator / ( Mercaptobenzothiazole l, Mercaptobenzothiazole r )
+        {
+            return l.mValue/r.mValue;
+        }
+
+        public static Mercaptobenzothiazole operator % ( Mercaptobenzothiazole l, Mercaptobenzothiazole r )
+        {
+            return new Mercaptobenzothiazole(l.mValue%r.mValue);
+        }
+
+		public static Mercaptobenzothiazole Min( Mercaptobenzothiazole l, Mercaptobenzothiazole r )
+		{
+			return l.mValue > r.mValue ? r : l;
+		}
+
+		public static Mercaptobenzothiazole Max( Mercaptobenzothiazole l, Mercaptobenzothiazole r )
+		{
+			return l.mValue >= r.mValue ? l : r;
+		}
+
+        #endregion
+
+        #region Constants
+
+        public static readonly Mercaptobenzothiazole Zero = new Mercaptobenzothiazole(0);
+        private static readonly MolarMass mWeight = new MolarMass(166.24746, MolarMass.Subunit.Kilogram);
+
+        #endregion
+    }
+}

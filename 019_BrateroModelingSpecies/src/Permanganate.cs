@@ -1,0 +1,281 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Globalization;
+using System.Resources;
+using System.Runtime.Serialization;
+using Velrirel.Numerics;
+using Velrirel.Numerics.SI;
+using static System.Math;
+
+namespace Bratero.Modeling.Species
+{
+    [DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
+    [GeneratedCode("Bratero.Modeling.Species", "1.0")]
+    [DataContract]
+    public struct Permanganate : ISpecies, IFormattable, IComparable, IComparable<Permanganate>, IScalar<SpeciesSubunit>
+    {
+        public const string SHORT_NAME = "MnO4";
+
+        [DataMember]
+        internal double mValue;
+
+        internal Permanganate(double value)
+        {
+            mValue = value;
+        }
+
+        internal static MolarMass EQUIVALENT_WEIGHT
+        {
+            get { return new MolarMass(118.934, MolarMass.Subunit.GramPerMole); }
+        }
+
+        internal static MolarMass FORMULA_WEIGHT
+        {
+            get { return new MolarMass(118.934, MolarMass.Subunit.GramPerMole); }
+        }
+
+        public MolarMass Weight
+        {
+            get { return mWeight; }
+        }
+
+        public MolarMass EquivalentWeight
+        {
+            get { return EQUIVALENT_WEIGHT; }
+        }
+
+        public int Charge
+        {
+            get { return -1; }
+        }
+
+        public string Name
+        {
+            get { return Names.Permanganate; }
+        }
+
+        public string ShortName
+        {
+            get { return SHORT_NAME; }
+        }
+
+        public SpeciesType Type
+        {
+            get { return SpeciesType.Anion; }
+        }
+
+        public SpeciesSubunit AvailableSubunits
+        {
+            get
+            {
+                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MilligramPerLiter_SeaWater;
+            }
+        }
+
+        public Permanganate(double value, SpeciesSubunit subunit)
+            : this(Conversions.ToBase(value, ToTypeSubunit(subunit)))
+        {
+        }
+
+        public double this[SpeciesSubunit subunit]
+        {
+            get { return Conversions.FromBase(mValue, ToTypeSubunit(subunit)); }
+        }
+
+        public string Abbreviation(SpeciesSubunit subunit)
+        {
+            return Conversions.Abbreviation(ToTypeSubunit(subunit));
+        }
+
+        ISpecies ISpecies.ApplyFactor(double factor)
+        {
+            return this * factor;
+        }
+
+        public string Description(SpeciesSubunit subunit)
+        {
+            return Conversions.Description(ToTypeSubunit(subunit));
+        }
+
+        public override string ToString()
+        {
+            return Conversions.ToString(mValue, null, null);
+        }
+
+        public string ToString(string format, IFormatProvider provider)
+        {
+            return Conversions.ToString(mValue, format, provider);
+        }
+
+        public MolarConcentration ToMolarConcentration(Density solvent)
+        {
+            return mValue * solvent / Weight;
+        }
+
+        public static Permanganate FromMolarConcentration(MolarConcentration concentration, Density solvent)
+        {
+            return new Permanganate(concentration * mWeight / solvent);
+        }
+
+        ISpecies ISpecies.FromMolarConcentration(MolarConcentration concentration, Density solvent)
+        {
+            return FromMolarConcentration(concentration, solvent);
+        }
+
+        public Density ToDensity(Density substanceDensity)
+        {
+            return mValue * substanceDensity;
+        }
+
+        public static Permanganate FromDensity(Density speciesDensity, Density substanceDensity)
+        {
+            return new Permanganate(speciesDensity / substanceDensity);
+        }
+
+        ISpecies ISpecies.FromDensity(Density speciesDensity, Density substanceDensity)
+        {
+            return FromDensity(speciesDensity, substanceDensity);
+        }
+
+        private static Subunit ToTypeSubunit(SpeciesSubunit subunit)
+        {
+            return (Subunit)Enum.Parse(typeof(Subunit), subunit.ToString());
+        }
+
+        public int CompareTo(object obj)
+        {
+            if (obj is Permanganate)
+            {
+                return mValue.CompareTo(((Permanganate)obj).mValue);
+            }
+            throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Exceptions.MustBeOfType, "Permanganate"));
+        }
+
+        public int CompareTo(Permanganate other)
+        {
+            return mValue.CompareTo(other.mValue);
+        }
+
+        public override int GetHashCode()
+        {
+            return mValue.GetHashCode();
+        }
+
+        public override bool Equals(object obj)
+        {
+            return obj is Permanganate && this == (Permanganate)obj;
+        }
+
+        public static bool operator ==(Permanganate l, Permanganate r)
+        {
+            return Abs(l.mValue - r.mValue) == 0d;
+        }
+
+        public static bool operator !=(Permanganate l, Permanganate r)
+        {
+            return Abs(l.mValue - r.mValue) > 0d;
+        }
+
+        public static bool operator <(Permanganate l, Permanganate r)
+        {
+            return l.mValue < r.mValue;
+        }
+
+        public static bool operator <=(Permanganate l, Permanganate r)
+        {
+            return l.mValue <= r.mValue || l == r;
+        }
+
+        public static bool operator >=(Permanganate l, Permanganate r)
+        {
+            return l.mValue >= r.mValue || l == r;
+        }
+
+        public static bool operator >(Permanganate l, Permanganate r)
+        {
+            return l.mValue > r.mValue;
+        }
+
+        public static Permanganate operator +(Permanganate l, Permanganate r)
+        {
+            return new Permanganate(l.mValue + r.mValue);
+        }
+
+        public static Permanganate operator -(Permanganate l)
+        {
+            return new Permanganate(-l.mValue);
+        }
+
+        public static Permanganate operator -(Permanganate l, Permanganate r)
+        {
+            return new Permanganate(l.mValue - r.mValue);
+        }
+
+        public static Permanganate operator *(Permanganate l, double r)
+        {
+            return new Permanganate(l.mValue * r);
+        }
+
+        public static Permanganate operator *(double l, Permanganate r)
+        {
+            return new Permanganate(l * r.mValue);
+        }
+
+        public static MassRate operator *(Permanganate l, MassRate r)
+        {
+            return l.mValue * r;
+        }
+
+        public static MassRate operator *(MassRate l, Permanganate r)
+        {
+            return l * r.mValue;
+        }
+
+        public static Permanganate operator /(Permanganate l, double r)
+        {
+            return new Permanganate(l.mValue / r);
+        }
+
+        public static double operator /(Permanganate l, Permanganate r)
+        {
+            return l.mValue / r.mValue;
+        }
+
+        public static Permanganate operator %(Permanganate l, Permanganate r)
+        {
+            return new Permanganate(l.mValue % r.mValue);
+        }
+
+        public static Permanganate Min(Permanganate l, Permanganate r)
+        {
+            return l.mValue > r.mValue ? r : l;
+        }
+
+        public static Permanganate Max(Permanganate l, Permanganate r)
+        {
+            return l.mValue >= r.mValue ? l : r;
+        }
+
+        public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(
+            Abbreviations.ResourceManager,
+            Descriptions.ResourceManager,
+            new double[] { 1d, 0.01, 1e-06, 1e-09, 1e-06, 1e-09, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06 });
+
+        private static readonly MolarMass mWeight = new MolarMass(118.934, MolarMass.Subunit.GramPerMole);
+
+        public static readonly Permanganate Zero = new Permanganate(0d);
+
+        public enum Subunit
+        {
+            MassFraction = 0,
+            Percent,
+            Ppm,
+            Ppb,
+            MilligramPerLiter,
+            MicrogramPerLiter,
+            PpmAsCaCO3
+        }
+    }
+}

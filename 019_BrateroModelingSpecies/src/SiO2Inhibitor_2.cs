@@ -1,0 +1,313 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Globalization;
+using System.Resources;
+using System.Runtime.Serialization;
+using Velrirel.Numerics;
+using Velrirel.Numerics.SI;
+
+namespace Bratero.Modeling.Species
+{
+	[DebuggerDisplay( "{this[SpeciesSubunit.Ppm]} ppm" )]
+	[GeneratedCode( "Bratero.Modeling.Species", "1.0" )]
+	[DataContract]
+	public struct SiO2Inhibitor_2 : ISpecies, IFormattable, IComparable, IComparable<SiO2Inhibitor_2>, IScalar<SpeciesSubunit>
+	{
+		public const string SHORT_NAME = "SiO2Inhibitor_2";
+
+		// mass fraction in water
+		[DataMember]
+		internal Double mValue;
+
+		internal SiO2Inhibitor_2( Double value )
+		{
+			mValue = value;
+		}
+
+		internal static MolarMass EQUIVALENT_WEIGHT
+		{
+			get
+			{
+				return new MolarMass( 1.0, MolarMass.Subunit.GramsPerMole );
+			}
+		}
+
+		internal static MolarMass FORMULA_WEIGHT
+		{
+			get
+			{
+				return new MolarMass( 1.0, MolarMass.Subunit.GramsPerMole );
+			}
+		}
+
+		#region ISpecies Members
+
+		public MolarMass Weight
+		{
+			get
+			{
+				return mWeight;
+			}
+		}
+
+		public MolarMass EquivalentWeight
+		{
+			get
+			{
+				return EQUIVALENT_WEIGHT;
+			}
+		}
+
+		public Int32 Charge
+		{
+			get
+			{
+				return 0;
+			}
+		}
+
+		public String Name
+		{
+			get
+			{
+				return Names.SiO2Inhibitor_2;
+			}
+		}
+
+		public String ShortName
+		{
+			get
+			{
+				return SHORT_NAME;
+			}
+		}
+
+		public SpeciesType Type
+		{
+			get
+			{
+				return SpeciesType.Other;
+			}
+		}
+
+		public SpeciesSubunit AvailableSubunits
+		{
+			get
+			{
+				return SpeciesSubunit.Percent
+					| SpeciesSubunit.Ppm
+					| SpeciesSubunit.Ppb
+					| SpeciesSubunit.MilligramPerLiter
+					| SpeciesSubunit.MicrogramPerLiter
+					| SpeciesSubunit.MilligramPerLiter_SeaWater;
+			}
+		}
+
+		public SiO2Inhibitor_2( Double value, SpeciesSubunit subunit )
+			: this( Conversions.ToBase( value, ToTypeSubunit( subunit ) ) )
+		{
+		}
+
+		public Double this[ SpeciesSubunit subunit ]
+		{
+			get
+			{
+				return Conversions.FromBase( mValue, ToTypeSubunit( subunit ) );
+			}
+		}
+
+		public String Abbreviation( SpeciesSubunit subunit )
+		{
+			return Conversions.Abbreviation( ToTypeSubunit( subunit ) );
+		}
+
+		ISpecies ISpecies.ApplyFactor( Double factor )
+		{
+			return this * factor;
+		}
+
+		public String Description( SpeciesSubunit subunit )
+		{
+			return Conversions.Description( ToTypeSubunit( subunit ) );
+		}
+
+		public override String ToString()
+		{
+			return Conversions.ToString( mValue, null, null );
+		}
+
+		public String ToString( String format, IFormatProvider provider )
+		{
+			return Conversions.ToString( mValue, format, provider );
+		}
+
+		public MolarConcentration ToMolarConcentration( Density solvent )
+		{
+			return (mValue * solvent) / Weight;
+		}
+
+		public static SiO2Inhibitor_2 FromMolarConcentration( MolarConcentration concentration, Density solvent )
+		{
+			return new SiO2Inhibitor_2( (concentration * mWeight) / solvent );
+		}
+
+		ISpecies ISpecies.FromMolarConcentration( MolarConcentration concentration, Density solvent )
+		{
+			return FromMolarConcentration( concentration, solvent );
+		}
+
+		public Density ToDensity( Density substanceDensity )
+		{
+			return mValue * substanceDensity;
+		}
+
+
+		public static SiO2Inhibitor_2 FromDensity( Density speciesDensity, Density substanceDensity )
+		{
+			return new SiO2Inhibitor_2( speciesDensity / substanceDensity );
+		}
+
+		ISpecies ISpecies.FromDensity( Density speciesDensity, Density substanceDensity )
+		{
+			return FromDensity( speciesDensity, substanceDensity );
+		}
+
+		#endregion
+
+		private static Int32 ToTypeSubunit( SpeciesSubunit subunit )
+		{
+			return (Int32) Enum.Parse( typeof( Subunit ), subunit.ToString() );
+		}
+
+		public Int32 CompareTo( Object obj )
+		{
+			if( obj is SiO2Inhibitor_2 )
+				return mValue.CompareTo( ( (SiO2Inhibitor_2) obj ).mValue );
+
+			throw new ArgumentException( String.Format( CultureInfo.CurrentCulture, Exceptions.MustBeOfType, SHORT_NAME ) );
+		}
+
+		public Int32 CompareTo( SiO2Inhibitor_2 other )
+		{
+			return mValue.CompareTo( other.mValue );
+		}
+
+		public override Int32 GetHashCode()
+		{
+			return mValue.GetHashCode();
+		}
+
+		public override Boolean Equals( Object obj )
+		{
+			return ( obj is SiO2Inhibitor_2 ) && ( this == ( (SiO2Inhibitor_2) obj ) );
+		}
+
+		public static Boolean operator ==( SiO2Inhibitor_2 l, SiO2Inhibitor_2 r )
+		{
+			return Math.Abs( l.mValue - r.mValue ) == 0;
+		}
+
+		public static Boolean operator !=( SiO2Inhibitor_2 l, SiO2Inhibitor_2 r )
+		{
+			return Math.Abs( l.mValue - r.mValue ) > 0;
+		}
+
+		public static Boolean operator <( SiO2Inhibitor_2 l, SiO2Inhibitor_2 r )
+		{
+			return l.mValue < r.mValue;
+		}
+
+		public static Boolean operator <=( SiO2Inhibitor_2 l, SiO2Inhibitor_2 r )
+		{
+			return l.mValue <= r.mValue || l == r;
+		}
+
+		public static Boolean operator >=( SiO2Inhibitor_2 l, SiO2Inhibitor_2 r )
+		{
+			return l.mValue >= r.mValue || l == r;
+		}
+
+		public static Boolean operator >( SiO2Inhibitor_2 l, SiO2Inhibitor_2 r )
+		{
+			return l.mValue > r.mValue;
+		}
+
+		public static SiO2Inhibitor_2 operator +( SiO2Inhibitor_2 l, SiO2Inhibitor_2 r )
+		{
+			return new SiO2Inhibitor_2( l.mValue + r.mValue );
+		}
+
+		public static SiO2Inhibitor_2 operator -( SiO2Inhibitor_2 l )
+		{
+			return new SiO2Inhibitor_2( -l.mValue );
+		}
+
+		public static SiO2Inhibitor_2 operator -( SiO2Inhibitor_2 l, SiO2Inhibitor_2 r )
+		{
+			return new SiO2Inhibitor_2( l.mValue - r.mValue );
+		}
+
+		public static SiO2Inhibitor_2 operator *( SiO2Inhibitor_2 l, Double r )
+		{
+			return new SiO2Inhibitor_2( l.mValue * r );
+		}
+
+		public static SiO2Inhibitor_2 operator *( Double l, SiO2Inhibitor_2 r )
+		{
+			return new SiO2Inhibitor_2( l * r.mValue );
+		}
+
+		public static MassRate operator *( SiO2Inhibitor_2 l, MassRate r )
+		{
+			return l.mValue * r;
+		}
+
+		public static MassRate operator *( MassRate l, SiO2Inhibitor_2 r )
+		{
+			return l * r.mValue;
+		}
+
+		public static SiO2Inhibitor_2 operator /( SiO2Inhibitor_2 l, Double r )
+		{
+			return new SiO2Inhibitor_2( l.mValue / r );
+		}
+
+		public static Double operator /( SiO2Inhibitor_2 l, SiO2Inhibitor_2 r )
+		{
+			return l.mValue / r.mValue;
+		}
+
+		public static SiO2Inhibitor_2 operator %( SiO2Inhibitor_2 l, SiO2Inhibitor_2 r )
+		{
+			return new SiO2Inhibitor_2( l.mValue % r.mValue );
+		}
+
+		public static SiO2Inhibitor_2 Min( SiO2Inhibitor_2 l, SiO2Inhibitor_2 r )
+		{
+			return ( l.mValue > r.mValue ) ? r : l;
+		}
+
+		public static SiO2Inhibitor_2 Max( SiO2Inhibitor_2 l, SiO2Inhibitor_2 r )
+		{
+			return ( l.mValue >= r.mValue ) ? l : r;
+		}
+
+		public enum Subunit
+		{
+			MassFraction,
+			Percent,
+			Ppm,
+			Ppb,
+			MilligramPerLiter,
+			MicrogramPerLiter,
+		}
+
+		public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>( Abbreviations.ResourceManager, Descriptions.ResourceManager,
+			1D, 1E-2D, 1E-6D, 1E-9D, 1E-6D, 1E-9D );
+
+		private static readonly MolarMass mWeight = new MolarMass( 1.0, MolarMass.Subunit.GramsPerMole );
+
+		public static readonly SiO2Inhibitor_2 Zero = new SiO2Inhibitor_2( 0.0 );
+	}
+}

@@ -1,0 +1,203 @@
+namespace Bratero.Modeling.Species
+{
+	using System;
+	using System.CodeDom.Compiler;
+	using System.Diagnostics;
+	using System.Globalization;
+	using System.Runtime.Serialization;
+	
+	using Velrirel.Numerics;
+	using Velrirel.Numerics.SI;
+	
+	using Bratero.Modeling.Species.Properties;
+	using Bratero.Modeling.Substance;
+	
+	using Substance = Bratero.Modeling.Substance.Substance;
+	
+	[DataContract]
+	[DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
+	[GeneratedCode("Bratero.Modeling.Species", "1.0")]
+	public struct Strontium : ISpecies, IFormattable, IComparable, IComparable<Strontium>, IScalar<SpeciesSubunit>
+	{
+		public const string SHORT_NAME = "Sr";
+		
+		/// <summary>
+		/// The equivalent weight of strontium (43.81 g/mol).
+		/// </summary>
+		internal static MolarMass EQUIVALENT_WEIGHT
+		{
+			get { return new MolarMass(43.81, MolarMass.Subunit.GramPerMole); }
+		}
+		
+		/// <summary>
+		/// The formula weight of strontium (87.62 g/mol).
+		/// </summary>
+		internal static MolarMass FORMULA_WEIGHT
+		{
+			get { return new MolarMass(87.62, MolarMass.Subunit.GramPerMole); }
+		}
+		
+		[DataMember]
+		internal double mValue;
+		
+		public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager,
+			1.0,
+			0.01,
+			1.0e-6,
+			1.0e-9,
+			EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0e-6,
+			EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0e-9,
+			1.0e-6,
+			1.0e-9,
+			EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0e-6,
+			EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0e-9
+		);
+		
+		private static readonly MolarMass mWeight = new MolarMass(87.62, MolarMass.Subunit.GramPerMole);
+		
+		public static readonly Strontium Zero = new Strontium(0.0);
+		
+		internal Strontium(double value)
+		{
+			mValue = value;
+		}
+		
+		public MolarMass Weight { get { return mWeight; } }
+		public MolarMass EquivalentWeight
+		{
+			get { return EQUIVALENT_WEIGHT; }
+		}
+		
+		public int Charge
+		{
+			get { return 2; }
+		}
+		
+		public string Name
+		{
+			get { return Names.Strontium; }
+		}
+		
+		public string ShortName
+		{
+			get { return Strontium.SHORT_NAME; }
+		}
+		
+		public SpeciesType Type
+		{
+			get { return SpeciesType.Cation; }
+		}
+		
+		public SpeciesSubunit AvailableSubunits
+		{
+			get
+			{
+				return (
+					SpeciesSubunit.Percent |
+					SpeciesSubunit.Ppm | SpeciesSubunit.Ppb |
+					SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.PpbAsCaCO3 |
+					SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter |
+					SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3
+				);
+			}
+		}
+		
+		public Strontium(double value, SpeciesSubunit subunit)
+			: this(Conversions.ToBase(value, ToTypeSubunit(subunit)))
+		{}
+		
+		public double this[SpeciesSubunit subunit] { get { return Conversions.FromBase(mValue, ToTypeSubunit(subunit)); } }
+		
+		public string Abbreviation(SpeciesSubunit subunit) { return Conversions.Abbreviation(ToTypeSubunit(subunit)); }
+		ISpecies ISpecies.ApplyFactor(double factor) { return this * factor; }
+		
+		public string Description(SpeciesSubunit subunit) { return Conversions.Description(ToTypeSubunit(subunit)); }
+		
+		public override string ToString() { return Conversions.ToString(mValue, null, null); }
+		public string ToString(string format, IFormatProvider provider) { return Conversions.ToString(mValue, format, provider); }
+		
+		public MolarConcentration ToMolarConcentration(Density solvent) { return mValue * solvent / Weight; }
+		public static Strontium FromMolarConcentration(MolarConcentration concentration, Density solvent) { return new Strontium(concentration * mWeight / solvent); }
+		ISpecies ISpecies.FromMolarConcentration(MolarConcentration concentration, Density solvent) { return FromMolarConcentration(concentration, solvent); }
+		
+		public Density ToDensity(Density substanceDensity) { return mValue * substanceDensity; }
+		public static Strontium FromDensity(Density speciesDensity, Density substanceDensity) { return new Strontium(speciesDensity / substanceDensity); }
+		ISpecies ISpecies.FromDensity(Density speciesDensity, Density substanceDensity) { return FromDensity(speciesDensity, substanceDensity); }
+										
+		private static int ToTypeSubunit(SpeciesSubunit subunit)
+		{
+			return (int) Enum.Parse(typeof(Subunit), subunit.ToString());
+		}
+		
+		public int CompareTo(object obj)
+		{
+    		if (obj is Strontium) return mValue.CompareTo(((Strontium) obj).mValue);
+    	
+    		throw new ArgumentException(
+    			string.Format(
+    				CultureInfo.CurrentCulture,
+    				Exceptions.MustBeOfType,
+    				"Strontium"
+    			)
+    		);
+		}
+		
+		public int CompareTo(Strontium other)
+		{
+    		return mValue.CompareTo(other.mValue);
+		}
+		
+		public override int GetHashCode()
+		{
+    		return mValue.GetHashCode();
+		}
+		
+		public override bool Equals(object obj)
+		{
+    		return
+    			obj is Strontium &&
+    			this == (Strontium) obj;
+		}
+		
+		public static bool operator ==(Strontium l, Strontium r) { return Math.Abs(l.mValue - r.mValue) == 0.0; }
+		public static bool operator !=(Strontium l, Strontium r) { return Math.Abs(l.mValue - r.mValue) > 0.0; }
+		
+		public static bool operator <(Strontium l, Strontium r) { return l.mValue < r.mValue; }
+		public static bool operator <=(Strontium l, Strontium r) { return l.mValue <= r.mValue || l == r; }
+		
+		public static bool operator >=(Strontium l, Strontium r) { return l.mValue >= r.mValue || l == r; }
+		public static bool operator >(Strontium l, Strontium r) { return l.mValue > r.mValue; }
+		
+		public static Strontium operator +(Strontium l, Strontium r) { return new Strontium(l.mValue + r.mValue); }
+		public static Strontium operator -(Strontium l) { return new Strontium(-l.mValue); }
+		public static Strontium operator -(Strontium l, Strontium r) { return new Strontium(l.mValue - r.mValue); }
+		
+		public static Strontium operator *(Strontium l, double r) { return new Strontium(l.mValue * r); }
+		public static Strontium operator *(double l, Strontium r) { return new Strontium(l * r.mValue); }
+		
+		public static MassRate operator *(Strontium l, MassRate r) { return l.mValue * r; }
+		public static MassRate operator *(MassRate l, Strontium r) { return l * r.mValue; }
+		
+		public static Strontium operator /(Strontium l, double r) { return new Strontium(l.mValue / r); }
+		public static double operator /(Strontium l, Strontium r) { return l.mValue / r.mValue; }
+		
+		public static Strontium operator %(Strontium l, Strontium r) { return new Strontium(l.mValue % r.mValue); }
+		
+		public static Strontium Min(Strontium l, Strontium r) { return l.mValue > r.mValue ? r : l; }
+		public static Strontium Max(Strontium l, Strontium r) { return l.mValue >= r.mValue ? l : r; }
+		
+		public enum Subunit
+		{
+			MassFraction = 0,
+			Percent = 1,
+			Ppm = 2,
+			Ppb = 3,
+			PpmAsCaCO3 = 4,
+			PpbAsCaCO3 = 5,
+			MilligramPerLiter = 6,
+			MicrogramPerLiter = 7,
+			MilligramPerLiterAsCaCO3 = 8,
+			MicrogramPerLiterAsCaCO3 = 9,
+		}
+	}
+}

@@ -1,0 +1,507 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Globalization;
+using System.Resources;
+using System.Runtime.Serialization;
+using Velrirel.Numerics;
+using Velrirel.Numerics.SI;
+
+namespace Bratero.Modeling.Species
+{
+    [DebuggerDisplay("{mValue} kg/kg")]
+    [GeneratedCode("Bratero.Modeling.Species", "1.0")]
+    [DataContract]
+    public struct SuspendedChemicalOxygenDemand : ISpecies, IFormattable, IComparable, IComparable<SuspendedChemicalOxygenDemand>, IScalar<SpeciesSubunit>
+    {
+        public const String SHORT_NAME = "SusCOD";
+
+        public enum Subunit
+        {
+            MassFraction,
+            Percent,
+            Ppm,
+            Ppb,
+            MilligramPerLiter,
+            MicrogramPerLiter,
+            PartsPerThousand,
+            MilliEquivalentPerLiter
+        }
+
+        public static readonly Conversion<Subunit> Conversions;
+
+        [DataMember]
+        internal Double mValue;
+
+        static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.GramPerMole);
+
+        static SuspendedChemicalOxygenDemand()
+        {
+            ResourceManager abbr = Abbreviations.ResourceManager;
+            ResourceManager desc = Descriptions.ResourceManager;
+
+            Conversions =
+                new ProportionalConversion<Subunit>
+                (
+                    abbr,
+                    desc,
+                    1,
+                    0.01,
+                    1e-6,
+                    1e-9,
+                    1e-6,
+                    1e-9,
+                    1e-3,
+                    EQUIVALENT_WEIGHT[MolarMass.Subunit.KilogramPerKilomole] * 1e-6
+                );
+        }
+
+        public static readonly SuspendedChemicalOxygenDemand Zero = new SuspendedChemicalOxygenDemand(0);
+
+        internal SuspendedChemicalOxygenDemand(Double value)
+        {
+            mValue = value;
+        }
+
+        public static ChemicalOxygenDemand operator +(SuspendedChemicalOxygenDemand l, SolubleChemicalOxygenDemand r)
+        {
+            return new ChemicalOxygenDemand(l.mValue + r.mValue);
+        }
+
+        internal static MolarMass EQUIVALENT_WEIGHT
+        {
+            get { return new MolarMass(1.0d, MolarMass.Subunit.GramPerMole); }
+        }
+
+        internal static MolarMass FORMULA_WEIGHT
+        {
+            get { return new MolarMass(1.0d, MolarMass.Subunit.GramPerMole); }
+        }
+
+        public MolarMass Weight
+        {
+            get { return mWeight; }
+        }
+
+        public MolarMass EquivalentWeight
+        {
+            get { return EQUIVALENT_WEIGHT; }
+        }
+
+        public int Charge
+        {
+            get { return 0; }
+        }
+
+        public string Name
+        {
+            get { return Names.SuspendedChemicalOxygenDemand; }
+        }
+
+        public string ShortName
+        {
+            get { return SHORT_NAME; }
+        }
+
+        public SpeciesType Type
+        {
+            get { return SpeciesType.Other; }
+        }
+
+
+        public SpeciesSubunit AvailableSubunits
+        {
+            get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater | SpeciesSubunit.MilliEquivalentPerLiter | SpeciesSubunit.PartsPerThousand; }
+        }
+
+        public double InfiniteDilutionConductivityContribution
+        {
+            get { return 0.0; }
+        }
+
+        public double ConductivityContributionSlope
+        {
+            get { return 0.0; }
+        }
+
+        public SuspendedChemicalOxygenDemand(double value, SpeciesSubunit subunit)
+            : this(Conversions.ToBase(value, ToTypeSubunit(subunit)))
+        {
+        }
+
+        public double this[SpeciesSubunit subunit]
+        {
+            get { return Conversions.FromBase(mValue, ToTypeSubunit(subunit)); }
+        }
+
+        public string Abbreviation(SpeciesSubunit subunit)
+        {
+            return Conversions.Abbreviation(ToTypeSubunit(subunit));
+        }
+
+        ISpecies ISpecies.ApplyFactor(Double factor)
+        {
+            return this * factor;
+        }
+
+        public string Description(SpeciesSubunit subunit)
+        {
+            return Conversions.Description(ToTypeSubunit(subunit));
+        }
+
+        public override String ToString()
+        {
+            return Conversions.ToString(mValue, null, null);
+        }
+
+        public String ToString(String format, IFormatProvider provider)
+        {
+            return Conversions.ToString(mValue, format, provider);
+        }
+
+        /// <summary>
+        /// Convert from dimensionless concentration (mass/mass) to molar concentration (mol/m^3)
+        /// </summary>
+        /// <param name="solvent"></param>
+        /// <returns></returns>
+        public MolarConcentration ToMolarConcentration(Density solvent)
+        {
+            return mValue * solvent / Weight;
+        }
+
+        public static SuspendedChemicalOxygenDemand FromMolarConcentration(MolarConcentration concentration, Density solvent)
+        {
+            return new SuspendedChemicalOxygenDemand(concentration * mWeight / solvent);
+        }
+
+        ISpecies ISpecies.FromMolarConcentration(MolarConcentration concentration, Density solvent)
+        {
+            return FromMolarConcentration(concentration, solvent);
+        }
+
+        /// <summary>
+        /// Convert from dimensionless concentration (mass/mass) to density (kg/m^3)
+        /// </summary>
+        /// <param name="substanceDensity"></param>
+        /// <returns></returns>
+        public Density ToDensity(Density substanceDensity)
+        {
+            return mValue * substanceDensity;
+        }
+
+        public static SuspendedChemicalOxygenDemand FromDensity(Density speciesDensity, Density substanceDensity)
+        {
+            return new SuspendedChemicalOxygenDemand(speciesDensity / substanceDensity);
+        }
+
+        ISpecies ISpecies.FromDensity(Density speciesDensity, Density substanceDensity)
+        {
+            return FromDensity(speciesDensity, substanceDensity);
+        }
+
+        static int ToTypeSubunit(SpeciesSubunit subunit)
+        {
+            return (int)Enum.Parse(typeof(Subunit), subunit.ToString());
+        }
+
+        /// <summary>
+        /// Compares this instance to a specified object.
+        /// </summary>
+        /// <param name="obj">An object to compare with this instance.</param>
+        /// <returns>A signed number indicating the relative values of this instance
+        /// and <paramref name="obj"/>.</returns>
+        public int CompareTo(Object obj)
+        {
+            if (obj is SuspendedChemicalOxygenDemand)
+            {
+                return mValue.CompareTo(((SuspendedChemicalOxygenDemand)obj).mValue);
+            }
+            else
+            {
+                throw new ArgumentException(String.Format(CultureInfo.CurrentCulture, Exceptions.MustBeOfType, "SuspendedChemicalOxygenDemand"));
+            }
+        }
+
+        public int CompareTo(SuspendedChemicalOxygenDemand other)
+        {
+            return mValue.CompareTo(other.mValue);
+        }
+
+        /// <summary>
+        /// Returns the hash code for this instance.
+        /// </summary>
+        /// <returns>A 32-bit signed integer that is the hash code for this instance.</returns>
+        public override int GetHashCode()
+        {
+            return mValue.GetHashCode();
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether this instance is equal to a specified object.
+        /// </summary>
+        /// <param name="obj">An object to compare with this instance.</param>
+        /// <returns>true if <paramref name="obj"/> and this instance are the
+        /// same type and represent the same value; otherwise, false.</returns>
+        public override Boolean Equals(Object? obj)
+        {
+            return obj is SuspendedChemicalOxygenDemand && this == (SuspendedChemicalOxygenDemand)obj;
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether a specified <see cref="SuspendedChemicalOxygenDemand"/>
+        /// is equal to another specified <see cref="SuspendedChemicalOxygenDemand"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <param name="r">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <returns>true if the values of <paramref name="l"/> and
+        /// <paramref name="r"/> are equal; otherwise, false.</returns>
+        public static Boolean operator ==(SuspendedChemicalOxygenDemand l, SuspendedChemicalOxygenDemand r)
+        {
+            return Math.Abs(l.mValue - r.mValue) == 0.0;
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether a specified <see cref="SuspendedChemicalOxygenDemand"/>
+        /// is not equal to another specified <see cref="SuspendedChemicalOxygenDemand"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <param name="r">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <returns>true if the values of <paramref name="l"/> and
+        /// <paramref name="r"/> are not equal; otherwise, false.</returns>
+        public static Boolean operator !=(SuspendedChemicalOxygenDemand l, SuspendedChemicalOxygenDemand r)
+        {
+            return Math.Abs(l.mValue - r.mValue) > 0.0;
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether a specified <see cref="SuspendedChemicalOxygenDemand"/>
+        /// is less than another specified <see cref="SuspendedChemicalOxygenDemand"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <param name="r">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <returns>true if <paramref name="l"/> is less than
+        /// <paramref name="r"/>; otherwise, false.</returns>
+        public static Boolean operator <(SuspendedChemicalOxygenDemand l, SuspendedChemicalOxygenDemand r)
+        {
+            return l.mValue < r.mValue;
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether a specified <see cref="SuspendedChemicalOxygenDemand"/>
+        /// is less than or equal to another specified <see cref="SuspendedChemicalOxygenDemand"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <param name="r">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <returns>true if <paramref name="l"/> is less than or equal
+        /// to <paramref name="r"/>; otherwise, false.</returns>
+        public static Boolean operator <=(SuspendedChemicalOxygenDemand l, SuspendedChemicalOxygenDemand r)
+        {
+            return (l.mValue <= r.mValue || l == r);
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether a specified <see cref="SuspendedChemicalOxygenDemand"/>
+        /// is greater than or equal to another specified <see cref="SuspendedChemicalOxygenDemand"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <param name="r">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <returns>true if <paramref name="l"/> is greater than or equal
+        /// to <paramref name="r"/>; otherwise, false.</returns>
+        public static Boolean operator >=(SuspendedChemicalOxygenDemand l, SuspendedChemicalOxygenDemand r)
+        {
+            return (l.mValue >= r.mValue || l == r);
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether a specified <see cref="SuspendedChemicalOxygenDemand"/>
+        /// is greater than another specified <see cref="SuspendedChemicalOxygenDemand"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <param name="r">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <returns>true if <paramref name="l"/> is greater than
+        /// <paramref name="r"/>; otherwise, false.</returns>
+        public static Boolean operator >(SuspendedChemicalOxygenDemand l, SuspendedChemicalOxygenDemand r)
+        {
+            return l.mValue > r.mValue;
+        }
+
+        /// <summary>
+        /// Returns the sum of its operands.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <param name="r">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <returns>A <see cref="SuspendedChemicalOxygenDemand"/> whose value the sum of the mValue of
+        /// <paramref name="l"/> and <paramref name="r"/>.</returns>
+        public static SuspendedChemicalOxygenDemand operator +(SuspendedChemicalOxygenDemand l, SuspendedChemicalOxygenDemand r)
+        {
+            return new SuspendedChemicalOxygenDemand(l.mValue + r.mValue);
+        }
+
+        /// <summary>
+        /// Returns the negation of a specified <see cref="SuspendedChemicalOxygenDemand"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <returns>A <see cref="SuspendedChemicalOxygenDemand"/> whose value the negative
+        /// of the value of <paramref name="l"/>.</returns>
+        public static SuspendedChemicalOxygenDemand operator -(SuspendedChemicalOxygenDemand l)
+        {
+            return new SuspendedChemicalOxygenDemand(-l.mValue);
+        }
+
+        /// <summary>
+        /// Subtracts a specified <see cref="SuspendedChemicalOxygenDemand"/> from another
+        /// specified <see cref="SuspendedChemicalOxygenDemand"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <param name="r">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <returns>A <see cref="SuspendedChemicalOxygenDemand"/> whose value is the result
+        /// of value of <paramref name="l"/> minus the value of
+        /// <paramref name="r"/>.</returns>
+        public static SuspendedChemicalOxygenDemand operator -(SuspendedChemicalOxygenDemand l, SuspendedChemicalOxygenDemand r)
+        {
+            return new SuspendedChemicalOxygenDemand(l.mValue - r.mValue);
+        }
+
+        /// <summary>
+        /// Multiplies two specified <see cref="SuspendedChemicalOxygenDemand"/> values.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/></param>
+        /// <param name="r">A <see cref="Double"/>.</param>
+        /// <returns>A <see cref="SuspendedChemicalOxygenDemand"/> whose value is the
+        /// result of the mValue of <paramref name="l"/> times <paramref name="r"/>.</returns>
+        public static SuspendedChemicalOxygenDemand operator *(SuspendedChemicalOxygenDemand l, double r)
+        {
+            return new SuspendedChemicalOxygenDemand(l.mValue * r);
+        }
+
+        /// <summary>
+        /// Multiplies two specified <see cref="SuspendedChemicalOxygenDemand"/> values.
+        /// </summary>
+        /// <param name="l">A <see cref="Double"/>.</param>
+        /// <param name="r">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <returns>A <see cref="SuspendedChemicalOxygenDemand"/> whose value is the
+        /// result of <paramref name="l"/> times the mValue of <paramref name="r"/></returns>
+        public static SuspendedChemicalOxygenDemand operator *(double l, SuspendedChemicalOxygenDemand r)
+        {
+            return new SuspendedChemicalOxygenDemand(l * r.mValue);
+        }
+
+        /// <summary>
+        /// Multiplies a specified <see cref="MassRate"/> by a specified
+        /// <see cref="SuspendedChemicalOxygenDemand"/> value.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <param name="r">A <see cref="MassRate"/>.</param>
+        /// <returns>A <see cref="MassRate"/> whose value is the
+        /// result of the mValue of <paramref name="l"/> times the value
+        /// of <paramref name="r"/></returns>
+        public static MassRate operator *(SuspendedChemicalOxygenDemand l, MassRate r)
+        {
+            return l.mValue * r;
+        }
+
+        /// <summary>
+        /// Multiplies a specified <see cref="MassRate"/> by a specified
+        /// <see cref="SuspendedChemicalOxygenDemand"/> value.
+        /// </summary>
+        /// <param name="l">A <see cref="MassRate"/>.</param>
+        /// <param name="r">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <returns>A <see cref="MassRate"/> whose value is the
+        /// result of the value of <paramref name="l"/> times the mValue
+        /// of <paramref name="r"/></returns>
+        public static MassRate operator *(MassRate l, SuspendedChemicalOxygenDemand r)
+        {
+            return l * r.mValue;
+        }
+
+        /// <summary>
+        /// Multiplies a specified <see cref="Mass"/> by a specified
+        /// <see cref="SuspendedChemicalOxygenDemand"/> value.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <param name="r">A <see cref="Mass"/>.</param>
+        /// <returns>A <see cref="Mass"/> whose value is the
+        /// result of the mValue of <paramref name="l"/> times the value
+        /// of <paramref name="r"/></returns>
+        public static Mass operator *(SuspendedChemicalOxygenDemand l, Mass r)
+        {
+            return l.mValue * r;
+        }
+
+        /// <summary>
+        /// Multiplies a specified <see cref="Mass"/> by a specified
+        /// <see cref="SuspendedChemicalOxygenDemand"/> value.
+        /// </summary>
+        /// <param name="l">A <see cref="Mass"/>.</param>
+        /// <param name="r">A <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <returns>A <see cref="Mass"/> whose value is the
+        /// result of the value of <paramref name="l"/> times the mValue
+        /// of <paramref name="r"/></returns>
+        public static Mass operator *(Mass l, SuspendedChemicalOxygenDemand r)
+        {
+            return l * r.mValue;
+        }
+
+        /// <summary>
+        /// Divides a specified <see cref="SuspendedChemicalOxygenDemand"/> value by another
+        /// specified <see cref="SuspendedChemicalOxygenDemand"/> value.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/>, the dividend.</param>
+        /// <param name="r">A <see cref="Double"/>, the divisor.</param>
+        /// <returns>A <see cref="SuspendedChemicalOxygenDemand"/> whose value is the result of
+        /// the value of <paramref name="l"/> divided by <paramref name="r"/>.</returns>
+        public static SuspendedChemicalOxygenDemand operator /(SuspendedChemicalOxygenDemand l, double r)
+        {
+            return new SuspendedChemicalOxygenDemand(l.mValue / r);
+        }
+
+        /// <summary>
+        /// Divides a specified <see cref="SuspendedChemicalOxygenDemand"/> value by another
+        /// specified <see cref="SuspendedChemicalOxygenDemand"/> value.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/>, the dividend.</param>
+        /// <param name="r">A <see cref="SuspendedChemicalOxygenDemand"/>, the divisor.</param>
+        /// <returns>A <see cref="Double"/> whose value is the result of the value of
+        /// <paramref name="l"/> divided by <paramref name="r"/>.</returns>
+        public static double operator /(SuspendedChemicalOxygenDemand l, SuspendedChemicalOxygenDemand r)
+        {
+            return l.mValue / r.mValue;
+        }
+
+        /// <summary>
+        /// Reduces a specified <see cref="SuspendedChemicalOxygenDemand"/> value to its
+        /// Division remainder by a specified
+        /// <see cref="SuspendedChemicalOxygenDemand"/> value.
+        /// </summary>
+        /// <param name="l">A <see cref="SuspendedChemicalOxygenDemand"/>, the dividend.</param>
+        /// <param name="r">A <see cref="SuspendedChemicalOxygenDemand"/>, the divisor.</param>
+        /// <returns>A <see cref="SuspendedChemicalOxygenDemand"/> whose value is the remainder of
+        /// the value of <paramref name="l"/> divided by <paramref name="r"/>.</returns>
+        public static SuspendedChemicalOxygenDemand operator %(SuspendedChemicalOxygenDemand l, SuspendedChemicalOxygenDemand r)
+        {
+            return new SuspendedChemicalOxygenDemand(l.mValue % r.mValue);
+        }
+
+        /// <summary>
+        /// Returns the smaller of two <see cref="SuspendedChemicalOxygenDemand"/> values.
+        /// </summary>
+        /// <param name="l">The first <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <param name="r">The second <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <returns>Parameter <paramref name="l"/> or <paramref name="r"/>, whichever has the lesser value.</returns>
+        public static SuspendedChemicalOxygenDemand Min(SuspendedChemicalOxygenDemand l, SuspendedChemicalOxygenDemand r)
+        {
+            return l.mValue > r.mValue ? r : l;
+        }
+
+        /// <summary>
+        /// Returns the larger of two <see cref="SuspendedChemicalOxygenDemand"/> values.
+        /// </summary>
+        /// <param name="l">The first <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <param name="r">The second <see cref="SuspendedChemicalOxygenDemand"/>.</param>
+        /// <returns>Parameter <paramref name="l"/> or <paramref name="r"/>, whichever has the greater value.</returns>
+        public static SuspendedChemicalOxygenDemand Max(SuspendedChemicalOxygenDemand l, SuspendedChemicalOxygenDemand r)
+        {
+            return l.mValue >= r.mValue ? l : r;
+        }
+    }
+}

@@ -1,0 +1,188 @@
+using System;
+using Tensor = System.Double;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+namespace Bratero.Modeling.Species {
+    [DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
+    [GeneratedCode("Bratero.Modeling.Species", "1.0")]
+    [DataContract]
+	public struct TBR_960 : ISpecies, IFormattable, IComparable, IComparable<TBR_960>, Velrirel.Numerics.IScalar<SpeciesSubunit> {
+		public const string SHORT_NAME = "TBR_960";
+		[DataMember]
+		internal Tensor mValue;
+		internal TBR_960(Tensor value) { mValue = value; }
+		internal static Velrirel.Numerics.SI.MolarMass  EQUIVALENT_WEIGHT {
+			get {
+				return new Velrirel.Numerics.SI.MolarMass(219.94647, Velrirel.Numerics.SI.MolarMass.Subunit.GramPerMol);
+			}
+		}
+		internal static Velrirel.Numerics.SI.MolarMass  FORMULA_WEIGHT {
+			get {
+				return new Velrirel.Numerics.SI.MolarMass(219.94647, Velrirel.Numerics.SI.MolarMass.Subunit.GramPerMol);
+			}
+		}
+		public Velrirel.Numerics.SI.MolarMass  Weight { get { return mWeight; } }
+        public Velrirel.Numerics.SI.MolarMass  EquivalentWeight { get { return TBR_960.EQUIVALENT_WEIGHT; } }
+        public int Charge { get { return 0; } }
+		public string Name { get { return Names.TBR_960; } }
+		public string ShortName { get { return TBR_960.SHORT_NAME; } }
+        public SpeciesType Type { get { return SpeciesType.Other; } }
+        public SpeciesSubunit AvailableSubunits { get { return (SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.Percent | SpeciesSubunit.Ppb | SpeciesSubunit.Ppm | SpeciesSubunit.MilligramPerLiter_SeaWater);} }
+        public TBR_960(double value, SpeciesSubunit subunit)
+            : this((Tensor)Conversions.ToBase(value, ToTypeSubunit(subunit))) { }
+        public double this[SpeciesSubunit subunit] {
+            get { return (double)Conversions.FromBase(mValue, ToTypeSubunit(subunit)); }
+        }
+        
+        public static readonly Velrirel.Numerics.Conversion<Subunit> Conversions =
+            new Velrirel.Numerics.ProportionalConversion<Subunit>(
+                Abbreviations.ResourceManager,
+                Descriptions.ResourceManager,
+                new double[]{
+                    1,
+                    0.01,
+                    1E-06,
+                    1E-09,
+                    1E-06,
+                    1E-09
+                }
+            );
+        
+        private static readonly Velrirel.Numerics.SI.MolarMass mWeight = 
+            new Velrirel.Numerics.SI.MolarMass(219.94647, Velrirel.Numerics.SI.MolarMass.Subunit.GramPerMol);
+        
+        public string Abbreviation(SpeciesSubunit subunit) {
+            return Conversions.Abbreviation(ToTypeSubunit(subunit));
+        }
+        public enum Subunit { 
+            MassFraction  = 0,
+            Percent  = 1,
+            Ppm  = 2,
+            Ppb  = 3,
+            MilligramPerLiter  = 4,
+            MicrogramPerLiter  = 5
+        };
+        ISpecies ISpecies.ApplyFactor(double factor) {
+            return this * (Tensor)factor;
+        }
+        public string Description(SpeciesSubunit subunit) {
+            return Conversions.Description(ToTypeSubunit(subunit));
+        }
+        public override string ToString() {
+            return Conversions.ToString(mValue, null, null);
+        }
+        public string ToString(string format, IFormatProvider provider) {
+            return Conversions.ToString(mValue, format, provider);
+        }
+
+        /// <summary>Chemical amount concentration of the molar mass in a solvent of given density.</summary>
+        /// <param name="solvent">Density of solvent.</param>
+        /// <returns>Chemical amount concentration.</returns>
+        public Velrirel.Numerics.SI.MolarConcentration ToMolarConcentration(Velrirel.Numerics.SI.Density solvent) {
+             return (Velrirel.Numerics.SI.MolarConcentration)(this.mValue * solvent / Weight);
+        }
+
+        /// <summary>Amount concentration of the molar mass in a mixture of given density.</summary>
+        /// <param name="concentration">Amount concentration of solute.</param>
+        /// <param name="solvent">Density of the mixture.</param>
+        /// <returns>Mass to amount concentration.</returns>
+        public static TBR_960 FromMolarConcentration(Velrirel.Numerics.SI.MolarConcentration concentration, Velrirel.Numerics.SI.Density solvent) {
+            return new TBR_960((Tensor)(concentration * mWeight / solvent));
+        }
+
+        ISpecies ISpecies.FromMolarConcentration(Velrirel.Numerics.SI.MolarConcentration concentration, Velrirel.Numerics.SI.Density solvent) {
+            return FromMolarConcentration(concentration, solvent);
+        }
+
+        /// <summary>Density of a chemical.</summary>
+        /// <param name="substanceDensity">Density of the substance.</param> 
+        /// <returns>Chemical concentration in kg/m3.</returns>
+        public Velrirel.Numerics.SI.Density ToDensity(Velrirel.Numerics.SI.Density substanceDensity) { return mValue * substanceDensity; }
+
+        /// <summary>Mass fraction of a species in a substance of given density.</summary>
+        /// <param name="speciesDensity">Density of the species.</param> 
+        /// <param name="substanceDensity">Density of the substance.</param> 
+        /// <returns>Dimensionless mass fraction.</returns>
+        public static TBR_960 FromDensity(Velrirel.Numerics.SI.Density speciesDensity, Velrirel.Numerics.SI.Density substanceDensity) { 
+            return new TBR_960((Tensor)(speciesDensity / substanceDensity)); 
+        }
+        ISpecies ISpecies.FromDensity(Velrirel.Numerics.SI.Density speciesDensity, Velrirel.Numerics.SI.Density substanceDensity) { 
+            return FromDensity(speciesDensity, substanceDensity); 
+        }
+        private static int ToTypeSubunit(SpeciesSubunit subunit) {
+            return (int)Enum.Parse(typeof(Subunit), subunit.ToString());
+        }
+        public int CompareTo(object obj) {
+            if (obj is TBR_960) {
+                return mValue.CompareTo(((TBR_960)obj).mValue);
+            }
+            throw new ArgumentException(string.Format(System.Globalization.CultureInfo.CurrentCulture, Exceptions.MustBeOfType, SHORT_NAME));
+        }
+        public int CompareTo(TBR_960 other) {
+            return mValue.CompareTo(other.mValue);
+        }
+        public override int GetHashCode() {
+            return mValue.GetHashCode();
+        }
+        public override bool Equals(object obj) {
+            return (obj is TBR_960) && (this == (TBR_960)obj);
+        }
+        public static bool operator ==(TBR_960 l, TBR_960 r) {
+            return System.Math.Abs(l.mValue - r.mValue) == 0;
+        }
+        public static bool operator !=(TBR_960 l, TBR_960 r) {
+            return System.Math.Abs(l.mValue - r.mValue) > 0;
+        }
+        public static bool operator <(TBR_960 l, TBR_960 r) {
+            return l.mValue < r.mValue;
+        }
+        public static bool operator <=(TBR_960 l, TBR_960 r) {
+            return l.mValue <= r.mValue || l == r;
+        }
+        public static bool operator >=(TBR_960 l, TBR_960 r) {
+            return l.mValue >= r.mValue || l == r;
+        }
+        public static bool operator >(TBR_960 l, TBR_960 r) {
+            return l.mValue > r.mValue;
+        }
+        public static TBR_960 operator +(TBR_960 l, TBR_960 r) {
+            return new TBR_960((Tensor)(l.mValue + r.mValue));
+        }
+        public static TBR_960 operator -(TBR_960 l) {
+            return new TBR_960((Tensor)(-l.mValue));
+        }
+        public static TBR_960 operator -(TBR_960 l, TBR_960 r) {
+            return new TBR_960((Tensor)(l.mValue - r.mValue));
+        }
+        public static TBR_960 operator *(TBR_960 l, double r) {
+            return new TBR_960((Tensor)(l.mValue * r));
+        }
+        public static TBR_960 operator *(double l, TBR_960 r) {
+            return new TBR_960((Tensor)(l * r.mValue));
+        }
+        public static Velrirel.Numerics.SI.MassRate operator *(TBR_960 l, Velrirel.Numerics.SI.MassRate r) {
+            return l.mValue * r;
+        }
+        public static Velrirel.Numerics.SI.MassRate operator *(Velrirel.Numerics.SI.MassRate l, TBR_960 r) {
+            return l * r.mValue;
+        }
+        public static TBR_960 operator /(TBR_960 l, double r) {
+            return new TBR_960((Tensor)(l.mValue / r));
+        }
+        public static Tensor operator /(TBR_960 l, TBR_960 r) {
+            return (Tensor)(l.mValue / r.mValue);
+        }
+        public static TBR_960 operator %(TBR_960 l, TBR_960 r) {
+            return new TBR_960((Tensor)(l.mValue % r.mValue));
+        }
+        public static TBR_960 Min(TBR_960 l, TBR_960 r) {
+            return l.mValue > r.mValue ? r : l;
+        }
+        public static TBR_960 Max(TBR_960 l, TBR_960 r) {
+            return l.mValue >= r.mValue ? l : r;
+        }
+        public static readonly TBR_960 Zero = new TBR_960(0.0);
+    }
+}

@@ -1,0 +1,522 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Globalization;
+using System.Linq;
+using System.Resources;
+using System.Runtime.Serialization;
+using Velrirel.Numerics;
+using Velrirel.Numerics.SI;
+
+namespace Bratero.Modeling.Species
+{
+    [DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
+    [GeneratedCode("Bratero.Modeling.Species", "1.0")]
+    [DataContract]
+    public struct Tars : ISpecies, IFormattable, IComparable, IComparable<Tars>, IScalar<SpeciesSubunit>
+    {
+        public const String SHORT_NAME = "Tars";
+
+        public enum Subunit
+        {
+            MassFraction,
+            Percent,
+            Ppm,
+            Ppb,
+            PpmAsCaCO3,
+            PpbAsCaCO3,
+            MilligramPerLiter,
+            MicrogramPerLiter,
+            MilligramPerLiterAsCaCO3,
+            MicrogramPerLiterAsCaCO3,
+            MilliEquivalentPerLiter
+        }
+
+        public static readonly Conversion<Subunit> Conversions;
+
+        [DataMember]
+        internal Double mValue;
+
+        static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.GramPerMole);
+
+        static Tars()
+        {
+            ResourceManager abbr = Abbreviations.ResourceManager;
+            ResourceManager desc = Descriptions.ResourceManager;
+
+            Conversions =
+                new ProportionalConversion<Subunit>
+                (
+                    abbr,
+                    desc,
+                    1,
+                    0.01,
+                    1e-6,
+                    1e-9,
+                    EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6,
+                    EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9,
+                    1e-6,
+                    1e-9,
+                    EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6,
+                    EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9,
+                    EQUIVALENT_WEIGHT[MolarMass.Subunit.KilogramPerKilomole] * 1e-6
+                );
+        }
+
+        public static readonly Tars Zero = new Tars(0);
+
+        internal Tars(Double value)
+        {
+            mValue = value;
+        }
+
+        internal static MolarMass EQUIVALENT_WEIGHT
+        {
+            get { return new MolarMass(1.0, MolarMass.Subunit.GramPerMole); }
+        }
+
+        internal static MolarMass FORMULA_WEIGHT
+        {
+            get { return new MolarMass(1.0, MolarMass.Subunit.GramPerMole); }
+        }
+
+        public MolarMass Weight
+        {
+            get { return mWeight; }
+        }
+
+        public MolarMass EquivalentWeight
+        {
+            get { return EQUIVALENT_WEIGHT; }
+        }
+
+        public int Charge
+        {
+            get { return 0; }
+        }
+
+        public string Name
+        {
+            get { return Names.Tars; }
+        }
+
+        public string ShortName
+        {
+            get { return SHORT_NAME; }
+        }
+
+        public SpeciesType Type
+        {
+            get { return SpeciesType.Other; }
+        }
+
+
+        public SpeciesSubunit AvailableSubunits
+        {
+            get
+            {
+                return SpeciesSubunit.Percent
+                  | SpeciesSubunit.Ppm
+                  | SpeciesSubunit.Ppb
+                  | SpeciesSubunit.PpmAsCaCO3
+                  | SpeciesSubunit.PpbAsCaCO3
+                  | SpeciesSubunit.MilligramPerLiter
+                  | SpeciesSubunit.MicrogramPerLiter
+                  | SpeciesSubunit.MilligramPerLiterAsCaCO3
+                  | SpeciesSubunit.MicrogramPerLiterAsCaCO3
+                  | SpeciesSubunit.MilligramPerLiter_SeaWater
+                  | SpeciesSubunit.MilliEquivalentPerLiter;
+            }
+        }
+
+        public double InfiniteDilutionConductivityContribution
+        {
+            get { return 0.0; }
+        }
+
+        public double ConductivityContributionSlope
+        {
+            get { return 0.0; }
+        }
+
+        public Tars(double value, SpeciesSubunit subunit)
+            : this(Conversions.ToBase(value, ToTypeSubunit(subunit)))
+        {
+        }
+
+        public double this[SpeciesSubunit subunit]
+        {
+            get { return Conversions.FromBase(mValue, ToTypeSubunit(subunit)); }
+        }
+
+        public string Abbreviation(SpeciesSubunit subunit)
+        {
+            return Conversions.Abbreviation(ToTypeSubunit(subunit));
+        }
+
+        ISpecies ISpecies.ApplyFactor(Double factor)
+        {
+            return this * factor;
+        }
+
+        public string Description(SpeciesSubunit subunit)
+        {
+            return Conversions.Description(ToTypeSubunit(subunit));
+        }
+
+        public override String ToString()
+        {
+            return Conversions.ToString(mValue, null, null);
+        }
+
+        public String ToString(String format, IFormatProvider provider)
+        {
+            return Conversions.ToString(mValue, format, provider);
+        }
+
+        /// <summary>
+        /// Convert from dimensionless concentration (mass/mass) to molar concentration (mol/m^3)
+        /// </summary>
+        /// <param name="solvent"></param>
+        /// <returns></returns>
+        public MolarConcentration ToMolarConcentration(Density solvent)
+        {
+            return mValue * solvent / Weight;
+        }
+
+        public static Tars FromMolarConcentration(MolarConcentration concentration, Density solvent)
+        {
+            return new Tars(concentration * mWeight / solvent);
+        }
+
+        ISpecies ISpecies.FromMolarConcentration(MolarConcentration concentration, Density solvent)
+        {
+            return FromMolarConcentration(concentration, solvent);
+        }
+
+        /// <summary>
+        /// Convert from dimensionless concentration (mass/mass) to density (kg/m^3)
+        /// </summary>
+        /// <param name="substanceDensity"></param>
+        /// <returns></returns>
+        public Density ToDensity(Density substanceDensity)
+        {
+            return mValue * substanceDensity;
+        }
+
+        public static Tars FromDensity(Density speciesDensity, Density substanceDensity)
+        {
+            return new Tars(speciesDensity / substanceDensity);
+        }
+
+        ISpecies ISpecies.FromDensity(Density speciesDensity, Density substanceDensity)
+        {
+            return FromDensity(speciesDensity, substanceDensity);
+        }
+
+        static int ToTypeSubunit(SpeciesSubunit subunit)
+        {
+            return (int)Enum.Parse(typeof(Subunit), subunit.ToString());
+        }
+
+        /// <summary>
+        /// Compares this instance to a specified object.
+        /// </summary>
+        /// <param name="obj">An object to compare with this instance.</param>
+        /// <returns>A signed number indicating the relative values of this instance
+        /// and <paramref name="obj"/>.</returns>
+        public int CompareTo(Object obj)
+        {
+            if (obj is Tars)
+            {
+                return mValue.CompareTo(((Tars)obj).mValue);
+            }
+            else
+            {
+                throw new ArgumentException(String.Format(CultureInfo.CurrentCulture, Exceptions.MustBeOfType, SHORT_NAME));
+            }
+        }
+
+        public int CompareTo(Tars other)
+        {
+            return mValue.CompareTo(other.mValue);
+        }
+
+        /// <summary>
+        /// Returns the hash code for this instance.
+        /// </summary>
+        /// <returns>A 32-bit signed integer that is the hash code for this instance.</returns>
+        public override int GetHashCode()
+        {
+            return mValue.GetHashCode();
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether this instance is equal to a specified object.
+        /// </summary>
+        /// <param name="obj">An object to compare with this instance.</param>
+        /// <returns>true if <paramref name="obj"/> and this instance are the
+        /// same type and represent the same value; otherwise, false.</returns>
+        public override Boolean Equals(Object? obj)
+        {
+            return (obj is Tars && this == (Tars)obj);
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether a specified <see cref="Tars"/>
+        /// is equal to another specified <see cref="Tars"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/>.</param>
+        /// <param name="r">A <see cref="Tars"/>.</param>
+        /// <returns>true if the values of <paramref name="l"/> and
+        /// <paramref name="r"/> are equal; otherwise, false.</returns>
+        public static Boolean operator ==(Tars l, Tars r)
+        {
+            return Math.Abs(l.mValue - r.mValue) == 0.0;
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether a specified <see cref="Tars"/>
+        /// is not equal to another specified <see cref="Tars"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/>.</param>
+        /// <param name="r">A <see cref="Tars"/>.</param>
+        /// <returns>true if the values of <paramref name="l"/> and
+        /// <paramref name="r"/> are not equal; otherwise, false.</returns>
+        public static Boolean operator !=(Tars l, Tars r)
+        {
+            return Math.Abs(l.mValue - r.mValue) > 0.0;
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether a specified <see cref="Tars"/>
+        /// is less than another specified <see cref="Tars"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/>.</param>
+        /// <param name="r">A <see cref="Tars"/>.</param>
+        /// <returns>true if <paramref name="l"/> is less than
+        /// <paramref name="r"/>; otherwise, false.</returns>
+        public static Boolean operator <(Tars l, Tars r)
+        {
+            return l.mValue < r.mValue;
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether a specified <see cref="Tars"/>
+        /// is less than or equal to another specified <see cref="Tars"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/>.</param>
+        /// <param name="r">A <see cref="Tars"/>.</param>
+        /// <returns>true if <paramref name="l"/> is less than or equal
+        /// to <paramref name="r"/>; otherwise, false.</returns>
+        public static Boolean operator <=(Tars l, Tars r)
+        {
+            return (l.mValue <= r.mValue || l == r);
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether a specified <see cref="Tars"/>
+        /// is greater than or equal to another specified <see cref="Tars"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/>.</param>
+        /// <param name="r">A <see cref="Tars"/>.</param>
+        /// <returns>true if <paramref name="l"/> is greater than or equal
+        /// to <paramref name="r"/>; otherwise, false.</returns>
+        public static Boolean operator >=(Tars l, Tars r)
+        {
+            return (l.mValue >= r.mValue || l == r);
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether a specified <see cref="Tars"/>
+        /// is greater than another specified <see cref="Tars"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/>.</param>
+        /// <param name="r">A <see cref="Tars"/>.</param>
+        /// <returns>true if <paramref name="l"/> is greater than
+        /// <paramref name="r"/>; otherwise, false.</returns>
+        public static Boolean operator >(Tars l, Tars r)
+        {
+            return l.mValue > r.mValue;
+        }
+
+        /// <summary>
+        /// Returns the sum of its operands.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/>.</param>
+        /// <param name="r">A <see cref="Tars"/>.</param>
+        /// <returns>A <see cref="Tars"/> whose value the sum of the mValue of
+        /// <paramref name="l"/> and <paramref name="r"/>.</returns>
+        public static Tars operator +(Tars l, Tars r)
+        {
+            return new Tars(l.mValue + r.mValue);
+        }
+
+        /// <summary>
+        /// Returns the negation of a specified <see cref="Tars"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/>.</param>
+        /// <returns>A <see cref="Tars"/> whose value the negative
+        /// of the value of <paramref name="l"/>.</returns>
+        public static Tars operator -(Tars l)
+        {
+            return new Tars(-l.mValue);
+        }
+
+        /// <summary>
+        /// Subtracts a specified <see cref="Tars"/> from another
+        /// specified <see cref="Tars"/>.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/>.</param>
+        /// <param name="r">A <see cref="Tars"/>.</param>
+        /// <returns>A <see cref="Tars"/> whose value is the result
+        /// of value of <paramref name="l"/> minus the value of
+        /// <paramref name="r"/>.</returns>
+        public static Tars operator -(Tars l, Tars r)
+        {
+            return new Tars(l.mValue - r.mValue);
+        }
+
+        /// <summary>
+        /// Multiplies two specified <see cref="Tars"/> values.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/></param>
+        /// <param name="r">A <see cref="Double"/>.</param>
+        /// <returns>A <see cref="Tars"/> whose value is the
+        /// result of the mValue of <paramref name="l"/> times <paramref name="r"/>.</returns>
+        public static Tars operator *(Tars l, double r)
+        {
+            return new Tars(l.mValue * r);
+        }
+
+        /// <summary>
+        /// Multiplies two specified <see cref="Tars"/> values.
+        /// </summary>
+        /// <param name="l">A <see cref="Double"/>.</param>
+        /// <param name="r">A <see cref="Tars"/>.</param>
+        /// <returns>A <see cref="Tars"/> whose value is the
+        /// result of <paramref name="l"/> times the mValue of <paramref name="r"/></returns>
+        public static Tars operator *(double l, Tars r)
+        {
+            return new Tars(l * r.mValue);
+        }
+
+        /// <summary>
+        /// Multiplies a specified <see cref="MassRate"/> by a specified
+        /// <see cref="Tars"/> value.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/>.</param>
+        /// <param name="r">A <see cref="MassRate"/>.</param>
+        /// <returns>A <see cref="MassRate"/> whose value is the
+        /// result of the mValue of <paramref name="l"/> times the value
+        /// of <paramref name="r"/></returns>
+        public static MassRate operator *(Tars l, MassRate r)
+        {
+            return l.mValue * r;
+        }
+
+        /// <summary>
+        /// Multiplies a specified <see cref="MassRate"/> by a specified
+        /// <see cref="Tars"/> value.
+        /// </summary>
+        /// <param name="l">A <see cref="MassRate"/>.</param>
+        /// <param name="r">A <see cref="Tars"/>.</param>
+        /// <returns>A <see cref="MassRate"/> whose value is the
+        /// result of the value of <paramref name="l"/> times the mValue
+        /// of <paramref name="r"/></returns>
+        public static MassRate operator *(MassRate l, Tars r)
+        {
+            return l * r.mValue;
+        }
+
+        /// <summary>
+        /// Multiplies a specified <see cref="Mass"/> by a specified
+        /// <see cref="Tars"/> value.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/>.</param>
+        /// <param name="r">A <see cref="Mass"/>.</param>
+        /// <returns>A <see cref="Mass"/> whose value is the
+        /// result of the mValue of <paramref name="l"/> times the value
+        /// of <paramref name="r"/></returns>
+        public static Mass operator *(Tars l, Mass r)
+        {
+            return l.mValue * r;
+        }
+
+        /// <summary>
+        /// Multiplies a specified <see cref="Mass"/> by a specified
+        /// <see cref="Tars"/> value.
+        /// </summary>
+        /// <param name="l">A <see cref="Mass"/>.</param>
+        /// <param name="r">A <see cref="Tars"/>.</param>
+        /// <returns>A <see cref="Mass"/> whose value is the
+        /// result of the value of <paramref name="l"/> times the mValue
+        /// of <paramref name="r"/></returns>
+        public static Mass operator *(Mass l, Tars r)
+        {
+            return l * r.mValue;
+        }
+
+        /// <summary>
+        /// Divides a specified <see cref="Tars"/> value by another
+        /// specified <see cref="Tars"/> value.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/>, the dividend.</param>
+        /// <param name="r">A <see cref="Double"/>, the divisor.</param>
+        /// <returns>A <see cref="Tars"/> whose value is the result of
+        /// the value of <paramref name="l"/> divided by <paramref name="r"/>.</returns>
+        public static Tars operator /(Tars l, double r)
+        {
+            return new Tars(l.mValue / r);
+        }
+
+        /// <summary>
+        /// Divides a specified <see cref="Tars"/> value by another
+        /// specified <see cref="Tars"/> value.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/>, the dividend.</param>
+        /// <param name="r">A <see cref="Tars"/>, the divisor.</param>
+        /// <returns>A <see cref="Double"/> whose value is the result of the value of
+        /// <paramref name="l"/> divided by <paramref name="r"/>.</returns>
+        public static double operator /(Tars l, Tars r)
+        {
+            return l.mValue / r.mValue;
+        }
+
+        /// <summary>
+        /// Reduces a specified <see cref="Tars"/> value to its
+        /// Division remainder by a specified
+        /// <see cref="Tars"/> value.
+        /// </summary>
+        /// <param name="l">A <see cref="Tars"/>, the dividend.</param>
+        /// <param name="r">A <see cref="Tars"/>, the divisor.</param>
+        /// <returns>A <see cref="Tars"/> whose value is the remainder of
+        /// the value of <paramref name="l"/> divided by <paramref name="r"/>.</returns>
+        public static Tars operator %(Tars l, Tars r)
+        {
+            return new Tars(l.mValue % r.mValue);
+        }
+
+        /// <summary>
+        /// Returns the smaller of two <see cref="Tars"/> values.
+        /// </summary>
+        /// <param name="l">The first <see cref="Tars"/>.</param>
+        /// <param name="r">The second <see cref="Tars"/>.</param>
+        /// <returns>Parameter <paramref name="l"/> or <paramref name="r"/>, whichever has the lesser value.</returns>
+        public static Tars Min(Tars l, Tars r)
+        {
+            return l.mValue > r.mValue ? r : l;
+        }
+
+        /// <summary>
+        /// Returns the larger of two <see cref="Tars"/> values.
+        /// </summary>
+        /// <param name="l">The first <see cref="Tars"/>.</param>
+        /// <param name="r">The second <see cref="Tars"/>.</param>
+        /// <returns>Parameter <paramref name="l"/> or <paramref name="r"/>, whichever has the greater value.</returns>
+        public static Tars Max(Tars l, Tars r)
+        {
+            return l.mValue >= r.mValue ? l : r;
+        }
+    }
+}

@@ -1,0 +1,317 @@
+namespace Bratero.Modeling.Species {
+    using System;
+    using System.Diagnostics;
+    using System.Runtime.Serialization;
+    using Velrirel.Numerics;
+    using System.Resources;
+    using System.Globalization;
+    using Velrirel.Numerics.SI;
+
+[System.CodeDom.Compiler.GeneratedCode("Bratero.Modeling.Species", "1.0")]
+    [DebuggerDisplay("{mValue} kg/kg")]
+    [DataContract]
+    public struct Tracer : ISpecies, IScalar<SpeciesSubunit>, IFormattable, IComparable, IComparable<Tracer> {
+        /// <summary>
+        /// The short name for <c>Tracer</c> objects.
+        /// </summary>
+        public const String SHORT_NAME = "Tracer";
+        
+        /// <summary>
+        /// The current conversion between subunits of <c>Tracer</c> objects.
+        /// </summary>
+        public static readonly Velrirel.Numerics.Conversion<Tracer.Subunit> Conversions = new ProportionalConversion<Tracer.Subunit> (
+            Abbreviations.ResourceManager, 
+            Descriptions.ResourceManager, 
+            new double[] { 1d, 1e-2, 1e-6, 1e-9 }
+        );        
+        [DataMember]
+        internal Double mValue;
+        
+        internal Tracer (Double value){
+            mValue = value;
+        }
+        
+        internal static string FormatShortName (string unitOpId) {
+            return string.Format ("{0}-{1}", SHORT_NAME, unitOpId);
+        }
+
+        internal static string GetUnitOpId (string formattedShortName) {
+            return formattedShortName.Split ('-') [1];
+        }
+
+        internal static MolarMass EQUIVALENT_WEIGHT { 
+            get { 
+                return new MolarMass (1, MolarMass.Subunit.Kilomole);
+            }
+        }
+        
+        internal static MolarMass FORMULA_WEIGHT { 
+            get { 
+                return new MolarMass (1, MolarMass.Subunit.Kilomole);
+            }
+        }
+        
+        private static readonly MolarMass mWeight = new MolarMass (1, MolarMass.Subunit.Kilomole);
+        public MolarMass Weight {
+            get { 
+                return mWeight;
+            }
+        }
+        
+        public MolarMass EquivalentWeight {
+            get { 
+                return EQUIVALENT_WEIGHT;
+            }
+        }
+        
+        public Int32 Charge {
+            get { 
+                return 0;
+            }
+        }
+        
+        public String Name {
+            get { 
+                return Names.Tracer;
+            }
+        }
+        
+        public String ShortName {
+            get { 
+                return SHORT_NAME;
+            }
+        }
+        
+        public SpeciesType Type {
+            get { 
+                return SpeciesType.Other;
+            }
+        }
+        
+        /// <summary>
+        /// Gets the combo box-friendly subunits available for this native type.
+        /// </summary>
+        public SpeciesSubunit AvailableSubunits {
+            get { 
+                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater;
+            }
+        }        
+
+        public Tracer (Double value, SpeciesSubunit subunit) :
+            this(Conversions.ToBase (value, ToTypeSubunit(subunit))) {
+        }
+
+        /// <summary>
+        /// Gets the value expressed in the specified subunit.
+        /// </summary>
+        public System.Double this[SpeciesSubunit subunit] { 
+            get { 
+                return Conversions.FromBase (mValue, ToTypeSubunit(subunit));
+            }
+        }
+
+        /// <summary>
+        /// Gets a short human-readable string description of the specified subunit.
+        /// </summary>
+        public String Abbreviation (SpeciesSubunit subunit) {
+            return Conversions.Abbreviation (ToTypeSubunit(subunit));
+        }
+
+        ISpecies ISpecies.ApplyFactor (double factor) {
+            return (ISpecies) (this * factor);
+        }
+
+        /// <summary>
+        /// Gets a human-readable string description of the specified subunit.
+        /// </summary>
+        public String Description (SpeciesSubunit subunit) {
+            return Conversions.Description (ToTypeSubunit(subunit));
+        }
+
+        public override String ToString () {
+            return Conversions.ToString (mValue, null, null);
+        }
+        
+        public String ToString (String format, IFormatProvider provider) {
+            return Conversions.ToString (mValue, format, provider);
+        }
+
+        public MolarConcentration ToMolarConcentration (Density solvent) {
+            return (mValue * solvent) / Weight;
+        }
+
+        public static Tracer FromMolarConcentration (MolarConcentration concentration, Density solvent) {
+            return new Tracer ((concentration * mWeight) / solvent);
+        }
+
+        ISpecies ISpecies.FromMolarConcentration (MolarConcentration concentration, Density solvent) {
+            return FromMolarConcentration (concentration, solvent);
+        }
+
+        public Density ToDensity (Density substanceDensity) {
+            return mValue * substanceDensity;
+        }
+
+        public static Tracer FromDensity (Density speciesDensity, Density substanceDensity) {
+            return new Tracer (speciesDensity / substanceDensity);
+        }
+
+        ISpecies ISpecies.FromDensity (Density speciesDensity, Density substanceDensity) {
+            return FromDensity (speciesDensity, substanceDensity);
+        }
+        
+        private static int ToTypeSubunit (SpeciesSubunit subunit) {
+			return (int) Enum.Parse (typeof (Subunit), subunit.ToString ());
+		}
+        
+        /// <summary>
+        /// For sorting, implements <c>System.IComparable.CompareTo()</c>
+        /// </summary>
+        public Int32 CompareTo (Object obj) {
+            if (obj is Tracer) {
+                return mValue.CompareTo (((Tracer) obj).mValue);
+            } else {
+                throw new ArgumentException (
+                    string.Format (CultureInfo.CurrentCulture, Bratero.Modeling.Species.Exceptions.MustBeOfType, SHORT_NAME)
+                );
+            }
+        }
+
+        /// <summary>
+        /// For sorting, implements <c>System.IComparable(of Tracer).CompareTo()</c>.
+        /// </summary>
+        public Int32 CompareTo (Tracer other) {
+            return mValue.CompareTo (other.mValue);
+        }
+
+        /// <summary>
+        /// Returns a hash code for the current instance.
+        /// </summary>
+        public override Int32 GetHashCode () {
+            return mValue.GetHashCode ();
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether this instance is equal to another specified object.
+        /// </summary>
+        public override Boolean Equals (Object obj) {
+            return (obj is Tracer) && this == ((Tracer) obj);
+        }
+
+        /// <summary>
+        /// Indicates whether two instances of <c>Tracer</c> are equal.
+        /// </summary>
+        public static Boolean operator == (Tracer l, Tracer r) {
+            return Math.Abs (l.mValue - r.mValue) == 0;
+        }
+
+        /// <summary>
+        /// Indicates whether two instances of <c>Tracer</c> are not equal.
+        /// </summary>
+        public static Boolean operator != (Tracer l, Tracer r) {
+            return Math.Abs (l.mValue - r.mValue) > 0;
+        }
+
+        /// <summary>
+        /// Indicates whether one instance of <c>Tracer</c> is less than another.
+        /// </summary>
+        public static Boolean operator < (Tracer l, Tracer r) {
+            return l.mValue < r.mValue;
+        }
+
+        /// <summary>
+        /// Indicates whether one instance of <c>Tracer</c> is less than or equal to another.
+        /// </summary>
+        public static Boolean operator <= (Tracer l, Tracer r) {
+            return l.mValue <= r.mValue || l == r;
+        }
+
+        /// <summary>
+        /// Indicates whether one instance of <c>Tracer</c> is greater than or equal to another.
+        /// </summary>
+        public static Boolean operator >= (Tracer l, Tracer r) {
+            return l.mValue >= r.mValue || l == r;
+        }
+
+        /// <summary>
+        /// Indicates whether one instance of <c>Tracer</c> is greater than another.
+        /// </summary>
+        public static Boolean operator > (Tracer l, Tracer r) {
+            return l.mValue > r.mValue;
+        }
+
+        /// <summary>
+        /// Adds an instance of <c>Tracer</c> to another</summary>
+        public static Tracer operator + (Tracer l, Tracer r) {
+            return new Tracer (l.mValue + r.mValue);
+        }
+
+        /// <summary>
+        /// Negates an instance of <c>Tracer</c>.
+        /// </summary>
+        public static Tracer operator - (Tracer l) {
+            return new Tracer (-l.mValue);
+        }
+
+        /// <summary>
+        /// Subtracts an instance of <c>Tracer</c> from another.
+        /// </summary>
+        public static Tracer operator - (Tracer l, Tracer r) {
+            return new Tracer (l.mValue - r.mValue);
+        }
+
+        public static Tracer operator * (Tracer l, Double r) {
+            return new Tracer (l.mValue * r);
+        }
+
+        public static Tracer operator * (Double l, Tracer r) {
+            return new Tracer (l * r.mValue);
+        }
+        
+        /// <summary>
+		/// Multiplies an instance of <c>Tracer</c> times an instance of mass flow rate.
+		/// </summary>
+        public static MassRate operator * (Tracer l, MassRate r) {
+            return l.mValue * r;
+        }
+
+        /// <summary>
+		/// Multiplies an instance of mass flow rate times an instance of <c>Tracer</c>.
+		/// </summary>
+        public static MassRate operator * (MassRate l, Tracer r) {
+            return l * r.mValue;
+        }
+
+        public static Tracer operator / (Tracer l, Double r) {
+            return new Tracer (l.mValue / r);
+        }
+
+        public static Double operator / (Tracer l, Tracer r) {
+            return l.mValue / r.mValue;
+        }
+
+        public static Tracer operator % (Tracer l, Tracer r) {
+            return new Tracer (l.mValue % r.mValue);
+        }
+
+        public static Tracer Min (Tracer l, Tracer r) {
+            return l.mValue <= r.mValue ? l : r;
+        }
+
+        public static Tracer Max (Tracer l, Tracer r) {
+            return l.mValue >= r.mValue ? l : r;
+        }
+        
+        /// <summary>
+        /// Provides the value of zero in the current units.
+        /// </summary>
+        public static readonly Tracer Zero = new Tracer (0d);
+        
+        public enum Subunit {
+            MassFraction,
+            Percent,
+            Ppm,
+            Ppb
+        }
+    }
+}

@@ -1,0 +1,311 @@
+namespace Bratero.Modeling.Species {
+    using System;
+    using System.Diagnostics;
+    using System.Runtime.Serialization;
+    using Velrirel.Numerics;
+    using System.Resources;
+    using System.Globalization;
+    using Velrirel.Numerics.SI;
+
+[System.CodeDom.Compiler.GeneratedCode("Bratero.Modeling.Species", "1.0")]
+    [DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
+    [DataContract]
+    public struct TriazineMSCorrInh : ISpecies, IScalar<SpeciesSubunit>, IFormattable, IComparable, IComparable<TriazineMSCorrInh> {
+        /// <summary>
+        /// The short name for <c>TriazineMSCorrInh</c> objects.
+        /// </summary>
+        public const String SHORT_NAME = "TriazineMSCorrInh";
+        
+        /// <summary>
+        /// The current conversion between subunits of <c>TriazineMSCorrInh</c> objects.
+        /// </summary>
+        public static readonly Velrirel.Numerics.Conversion<TriazineMSCorrInh.Subunit> Conversions = new ProportionalConversion<TriazineMSCorrInh.Subunit> (
+            Abbreviations.ResourceManager, 
+            Descriptions.ResourceManager, 
+            new double[] { 1d, 1e-2, 1e-6, 1e-9, 1e-6, 1e-9 }
+        );        
+        [DataMember]
+        internal Double mValue;
+        
+        internal TriazineMSCorrInh (Double value){
+            mValue = value;
+        }
+        
+        internal static MolarMass EQUIVALENT_WEIGHT { 
+            get { 
+                return new MolarMass (156.183333333333, MolarMass.Subunit.Kilomole);
+            }
+        }
+        
+        internal static MolarMass FORMULA_WEIGHT { 
+            get { 
+                return new MolarMass (468.55, MolarMass.Subunit.Kilomole);
+            }
+        }
+        
+        private static readonly MolarMass mWeight = new MolarMass (468.55, MolarMass.Subunit.Kilomole);
+        public MolarMass Weight {
+            get { 
+                return mWeight;
+            }
+        }
+        
+        public MolarMass EquivalentWeight {
+            get { 
+                return EQUIVALENT_WEIGHT;
+            }
+        }
+        
+        public Int32 Charge {
+            get { 
+                return -3;
+            }
+        }
+        
+        public String Name {
+            get { 
+                return Names.TriazineMSCorrInh;
+            }
+        }
+        
+        public String ShortName {
+            get { 
+                return SHORT_NAME;
+            }
+        }
+        
+        public SpeciesType Type {
+            get { 
+                return SpeciesType.Other;
+            }
+        }
+        
+        /// <summary>
+        /// Gets the combo box-friendly subunits available for this native type.
+        /// </summary>
+        public SpeciesSubunit AvailableSubunits {
+            get { 
+                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater;
+            }
+        }        
+
+        public TriazineMSCorrInh (Double value, SpeciesSubunit subunit) :
+            this(Conversions.ToBase (value, ToTypeSubunit(subunit))) {
+        }
+
+        /// <summary>
+        /// Gets the value expressed in the specified subunit.
+        /// </summary>
+        public System.Double this[SpeciesSubunit subunit] { 
+            get { 
+                return Conversions.FromBase (mValue, ToTypeSubunit(subunit));
+            }
+        }
+
+        /// <summary>
+        /// Gets a short human-readable string description of the specified subunit.
+        /// </summary>
+        public String Abbreviation (SpeciesSubunit subunit) {
+            return Conversions.Abbreviation (ToTypeSubunit(subunit));
+        }
+
+        ISpecies ISpecies.ApplyFactor (double factor) {
+            return (ISpecies) (this * factor);
+        }
+
+        /// <summary>
+        /// Gets a human-readable string description of the specified subunit.
+        /// </summary>
+        public String Description (SpeciesSubunit subunit) {
+            return Conversions.Description (ToTypeSubunit(subunit));
+        }
+
+        public override String ToString () {
+            return Conversions.ToString (mValue, null, null);
+        }
+        
+        public String ToString (String format, IFormatProvider provider) {
+            return Conversions.ToString (mValue, format, provider);
+        }
+
+        public MolarConcentration ToMolarConcentration (Density solvent) {
+            return (mValue * solvent) / Weight;
+        }
+
+        public static TriazineMSCorrInh FromMolarConcentration (MolarConcentration concentration, Density solvent) {
+            return new TriazineMSCorrInh ((concentration * mWeight) / solvent);
+        }
+
+        ISpecies ISpecies.FromMolarConcentration (MolarConcentration concentration, Density solvent) {
+            return FromMolarConcentration (concentration, solvent);
+        }
+
+        public Density ToDensity (Density substanceDensity) {
+            return mValue * substanceDensity;
+        }
+
+        public static TriazineMSCorrInh FromDensity (Density speciesDensity, Density substanceDensity) {
+            return new TriazineMSCorrInh (speciesDensity / substanceDensity);
+        }
+
+        ISpecies ISpecies.FromDensity (Density speciesDensity, Density substanceDensity) {
+            return FromDensity (speciesDensity, substanceDensity);
+        }
+        
+        private static int ToTypeSubunit (SpeciesSubunit subunit) {
+			return (int) Enum.Parse (typeof (Subunit), subunit.ToString ());
+		}
+        
+        /// <summary>
+        /// For sorting, implements <c>System.IComparable.CompareTo()</c>
+        /// </summary>
+        public Int32 CompareTo (Object obj) {
+            if (obj is TriazineMSCorrInh) {
+                return mValue.CompareTo (((TriazineMSCorrInh) obj).mValue);
+            } else {
+                throw new ArgumentException (
+                    string.Format (CultureInfo.CurrentCulture, Bratero.Modeling.Species.Exceptions.MustBeOfType, SHORT_NAME)
+                );
+            }
+        }
+
+        /// <summary>
+        /// For sorting, implements <c>System.IComparable(of TriazineMSCorrInh).CompareTo()</c>.
+        /// </summary>
+        public Int32 CompareTo (TriazineMSCorrInh other) {
+            return mValue.CompareTo (other.mValue);
+        }
+
+        /// <summary>
+        /// Returns a hash code for the current instance.
+        /// </summary>
+        public override Int32 GetHashCode () {
+            return mValue.GetHashCode ();
+        }
+
+        /// <summary>
+        /// Returns a value indicating whether this instance is equal to another specified object.
+        /// </summary>
+        public override Boolean Equals (Object obj) {
+            return (obj is TriazineMSCorrInh) && this == ((TriazineMSCorrInh) obj);
+        }
+
+        /// <summary>
+        /// Indicates whether two instances of <c>TriazineMSCorrInh</c> are equal.
+        /// </summary>
+        public static Boolean operator == (TriazineMSCorrInh l, TriazineMSCorrInh r) {
+            return Math.Abs (l.mValue - r.mValue) == 0;
+        }
+
+        /// <summary>
+        /// Indicates whether two instances of <c>TriazineMSCorrInh</c> are not equal.
+        /// </summary>
+        public static Boolean operator != (TriazineMSCorrInh l, TriazineMSCorrInh r) {
+            return Math.Abs (l.mValue - r.mValue) > 0;
+        }
+
+        /// <summary>
+        /// Indicates whether one instance of <c>TriazineMSCorrInh</c> is less than another.
+        /// </summary>
+        public static Boolean operator < (TriazineMSCorrInh l, TriazineMSCorrInh r) {
+            return l.mValue < r.mValue;
+        }
+
+        /// <summary>
+        /// Indicates whether one instance of <c>TriazineMSCorrInh</c> is less than or equal to another.
+        /// </summary>
+        public static Boolean operator <= (TriazineMSCorrInh l, TriazineMSCorrInh r) {
+            return l.mValue <= r.mValue || l == r;
+        }
+
+        /// <summary>
+        /// Indicates whether one instance of <c>TriazineMSCorrInh</c> is greater than or equal to another.
+        /// </summary>
+        public static Boolean operator >= (TriazineMSCorrInh l, TriazineMSCorrInh r) {
+            return l.mValue >= r.mValue || l == r;
+        }
+
+        /// <summary>
+        /// Indicates whether one instance of <c>TriazineMSCorrInh</c> is greater than another.
+        /// </summary>
+        public static Boolean operator > (TriazineMSCorrInh l, TriazineMSCorrInh r) {
+            return l.mValue > r.mValue;
+        }
+
+        /// <summary>
+        /// Adds an instance of <c>TriazineMSCorrInh</c> to another</summary>
+        public static TriazineMSCorrInh operator + (TriazineMSCorrInh l, TriazineMSCorrInh r) {
+            return new TriazineMSCorrInh (l.mValue + r.mValue);
+        }
+
+        /// <summary>
+        /// Negates an instance of <c>TriazineMSCorrInh</c>.
+        /// </summary>
+        public static TriazineMSCorrInh operator - (TriazineMSCorrInh l) {
+            return new TriazineMSCorrInh (-l.mValue);
+        }
+
+        /// <summary>
+        /// Subtracts an instance of <c>TriazineMSCorrInh</c> from another.
+        /// </summary>
+        public static TriazineMSCorrInh operator - (TriazineMSCorrInh l, TriazineMSCorrInh r) {
+            return new TriazineMSCorrInh (l.mValue - r.mValue);
+        }
+
+        public static TriazineMSCorrInh operator * (TriazineMSCorrInh l, Double r) {
+            return new TriazineMSCorrInh (l.mValue * r);
+        }
+
+        public static TriazineMSCorrInh operator * (Double l, TriazineMSCorrInh r) {
+            return new TriazineMSCorrInh (l * r.mValue);
+        }
+        
+        /// <summary>
+		/// Multiplies an instance of <c>TriazineMSCorrInh</c> times an instance of mass flow rate.
+		/// </summary>
+        public static MassRate operator * (TriazineMSCorrInh l, MassRate r) {
+            return l.mValue * r;
+        }
+
+        /// <summary>
+		/// Multiplies an instance of mass flow rate times an instance of <c>TriazineMSCorrInh</c>.
+		/// </summary>
+        public static MassRate operator * (MassRate l, TriazineMSCorrInh r) {
+            return l * r.mValue;
+        }
+
+        public static TriazineMSCorrInh operator / (TriazineMSCorrInh l, Double r) {
+            return new TriazineMSCorrInh (l.mValue / r);
+        }
+
+        public static Double operator / (TriazineMSCorrInh l, TriazineMSCorrInh r) {
+            return l.mValue / r.mValue;
+        }
+
+        public static TriazineMSCorrInh operator % (TriazineMSCorrInh l, TriazineMSCorrInh r) {
+            return new TriazineMSCorrInh (l.mValue % r.mValue);
+        }
+
+        public static TriazineMSCorrInh Min (TriazineMSCorrInh l, TriazineMSCorrInh r) {
+            return l.mValue <= r.mValue ? l : r;
+        }
+
+        public static TriazineMSCorrInh Max (TriazineMSCorrInh l, TriazineMSCorrInh r) {
+            return l.mValue >= r.mValue ? l : r;
+        }
+        
+        /// <summary>
+        /// Provides the value of zero in the current units.
+        /// </summary>
+        public static readonly TriazineMSCorrInh Zero = new TriazineMSCorrInh (0d);
+        
+        public enum Subunit {
+            MassFraction,
+            Percent,
+            Ppm,
+            Ppb,
+            MilligramPerLiter,
+            MicrogramPerLiter
+        }
+    }
+}

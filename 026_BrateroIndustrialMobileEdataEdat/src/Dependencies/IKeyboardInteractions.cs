@@ -1,0 +1,7 @@
+namespace Bratero.Industrial.Mobile.Edata.Edata.Dependencies
+{
+    public interface IKeyboardInteractions
+    {
+        void HideKeyboard();
+    }
+}

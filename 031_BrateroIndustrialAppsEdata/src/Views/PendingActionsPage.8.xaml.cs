@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Bratero.IndustrialApps.Edata.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class PendingActionsPage : ContentPage
+    {
+
+    }
+}
