@@ -35,8 +35,13 @@ namespace Bratero.CorePlatform.Library.Base.Chart
 		/// <summary>
 		/// S Control Chart
 		/// </summary>
-		S
+		S,
 
 		#endregion
+
+		/// <summary>
+		/// Individuals and moving range (I-MR) chart.
+		/// </summary>
+		I_MR
 	}
 }

@@ -41,6 +41,14 @@ namespace Bratero.CorePlatform.Library.Base.EData
 		/// E Notation default Attribute Type
 		/// </summary>
 		[Description("Display in (scientific) E-notation")]
-		ENotation = 6
+		ENotation = 6,
+		[Description("Integer boolean")]
+		IntegerBoolean = 7,
+		[Description("Integer")]
+		Integer = 8,
+		[Description("Float")]
+		Float = 9,
+		[Description("Boolean")]
+		Boolean = 10
 	}
 }

@@ -72,6 +72,8 @@ namespace Bratero.CorePlatform.Library.Base.EData
 		/// <summary>
 		/// 16
 		/// </summary>
-		EnvironmentalMonitoring = 16
+		EnvironmentalMonitoring = 16,
+		EDataApp = 17,
+		EDataMobile = 18
 	}
 }

@@ -131,6 +131,12 @@ namespace Bratero.CorePlatform.Library.Base.Event
 		/// SuppressOff = 20
 		/// </summary>
 		[Description("SuppressOff")]
-		SuppressOff = 20
+		SuppressOff = 20,
+
+		[Description("Normal")]
+		Normal = 21,
+
+		[Description("Alarm")]
+		Alarm = 22
 	}
 }

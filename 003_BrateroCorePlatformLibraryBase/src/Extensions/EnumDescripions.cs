@@ -9,6 +9,20 @@ namespace Bratero.CorePlatform.Library.Base.Extensions
 	/// </summary>
 	public static class EnumDescripions
 	{
+		/// <summary>
+		/// The [Description] text of an enum value, else its name (a value with no named member
+		/// gives its number).
+		/// </summary>
+		/// <typeparam name="T">type of enumerator (must be Enum type)</typeparam>
+		/// <param name="value">enum value</param>
+		/// <returns></returns>
+		public static string GetDescription<T>(this T value) where T: Enum
+		{
+			var name = value.ToString();
+			var field = value.GetType().GetField(name);
+			var attribute = field == null ? null : Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute)) as DescriptionAttribute;
+			return attribute?.Description ?? name;
+		}
 
 		/// <summary>
 		/// Attempt to find the first enum value that contains the specified description

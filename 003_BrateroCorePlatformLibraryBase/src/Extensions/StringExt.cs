@@ -10,6 +10,9 @@ namespace Bratero.CorePlatform.Library.Base.Extensions
 {
 	/// <summary>
 	/// Extensions for processing Mac and ASCII strings See: http://stackoverflow.com/questions/20242293/net-equivalent-of-string-format-that-supports-named-placeholders
+	/// FormatByName, GetNormalMac, ReplaceLastOccurrence and SplitList are plain static methods here:
+	/// the same extension methods come from 022 (System.StringExt, System.StringCgwHack,
+	/// System.Collections.Generic.IEnumerableStringExt), which this assembly references.
 	/// </summary>
 	public static class StringExt
 	{
@@ -28,7 +31,7 @@ namespace Bratero.CorePlatform.Library.Base.Extensions
 		/// <param name="format"></param>
 		/// <param name="args"></param>
 		/// <returns></returns>
-		public static string FormatByName(this string format, params object[] args)
+		public static string FormatByName(string format, params object[] args)
 		{
 			return mFormatExp.Replace(format, match =>
 			{
@@ -69,7 +72,7 @@ namespace Bratero.CorePlatform.Library.Base.Extensions
 		/// </summary>
 		/// <param name="expandedMac"></param>
 		/// <returns></returns>
-		public static string GetNormalMac(this string expandedMac)
+		public static string GetNormalMac(string expandedMac)
 		{
 			// Convert a typical-form Mac string into normal form
 			if (expandedMac.Length == mDashedLength)
@@ -143,7 +146,7 @@ namespace Bratero.CorePlatform.Library.Base.Extensions
 		/// <param name="find"></param>
 		/// <param name="replace"></param>
 		/// <returns></returns>
-		public static string ReplaceLastOccurrence(this string source, string find, string replace)
+		public static string ReplaceLastOccurrence(string source, string find, string replace)
 		{
 			// This uses a culture-sensitive LastIndexOf, and an empty find string returns a match
 			// position instead of -1.
@@ -164,7 +167,7 @@ namespace Bratero.CorePlatform.Library.Base.Extensions
 		/// <param name="splitString">string to parse</param>
 		/// <param name="delimiter">default ","</param>
 		/// <returns></returns>
-		public static List<string> SplitList(this string splitString, char delimiter = ',')
+		public static List<string> SplitList(string splitString, char delimiter = ',')
 		{
 			var state = CsvSplitState.Normal;
 			var fieldBuilder = new StringBuilder();

@@ -42,7 +42,16 @@ namespace Bratero.CorePlatform.Library.Base.Graph
         Building = 16000,
         Floor = 17000,
         [Description("Physical Area")]
-        PhysicalArea = 18000
+        PhysicalArea = 18000,
         #endregion
+
+        Corporate = 19000,
+        CorporateLimit = 20000,
+        LegislativeLimit = 21000,
+        MappingLocation = 22000,
+        WaterQualityAsset = 23000,
+        Collector = 24000,
+        ProductCoreController = 25000,
+        EquipmentDevice = 26000
     }
 }

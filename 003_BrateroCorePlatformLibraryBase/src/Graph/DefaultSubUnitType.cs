@@ -8,6 +8,7 @@ namespace Bratero.CorePlatform.Library.Base.Graph
         None = 0,
         USStandard = 1,
         Metric = 2,
-        Global = 3
+        Global = 3,
+        English = 4
     }
 }

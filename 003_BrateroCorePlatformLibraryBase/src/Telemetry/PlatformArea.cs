@@ -18,6 +18,12 @@ namespace Bratero.CorePlatform.Library.Base.Telemetry
         CosmosDbPath = 9,
         BatchCalculation = 10,
         CommandCenter = 11,
-        LiteConfig = 12
+        LiteConfig = 12,
+        IC3 = 13,
+        General = 14,
+        Ingress = 15,
+        MonitorControl = 16,
+        Pipeline = 17,
+        Action = 18
     }
 }

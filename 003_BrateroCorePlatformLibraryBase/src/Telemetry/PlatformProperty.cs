@@ -82,5 +82,35 @@ public enum PlatformProperty
 
     LimsFileMessage,
 
-    EquipmentContextIngestion
+    EquipmentContextIngestion,
+
+    BlobPath,
+
+    UniversalIdField,
+
+    Subscription,
+
+    RecipeName,
+
+    LocalTimeTz,
+
+    LimsTableRawMessage,
+
+    IsRecipeStart,
+
+    IsRecipeEnd,
+
+    DepreciatedProperty,
+
+    ActionValue,
+
+    RecipeSubSystemType,
+
+    RecipeCurrentStep,
+
+    Name,
+
+    IncrementOperations,
+
+    StepID
 }

@@ -18,4 +18,19 @@ public enum ConversionSource
     /// </summary>
     [Description("Species")]
     Species = 1,
+
+    [Description("Velrirel")]
+    Velrirel = 2,
+
+    [Description("CSEP")]
+    CSEP = 3,
+
+    [Description("Ecotune")]
+    Ecotune = 4,
+
+    [Description("Sidepak")]
+    Sidepak = 5,
+
+    [Description("self")]
+    self = 6,
 }

@@ -13,5 +13,9 @@ public enum UnitsOfMeasureType
     /// <summary>
     /// Metric: °C, 1.0 kg, 1.0 m³
     /// </summary>
-    Metric
+    Metric,
+
+    English,
+
+    ImperialUs
 }

@@ -16,5 +16,11 @@ public enum UserType
     /// <summary>
     /// ServiceAccount has no Description, unlike the other two members.
     /// </summary>
-    ServiceAccount = 3
+    ServiceAccount = 3,
+
+    InternalUser = 4,
+
+    InternalAdministrator = 5,
+
+    Consultant = 6
 }

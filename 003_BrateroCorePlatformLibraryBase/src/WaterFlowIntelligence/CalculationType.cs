@@ -396,5 +396,9 @@ public enum CalculationType
     /// This is the highest value at 210. Stored numbers depend on these explicit assignments, not
     /// on member order.
     /// </summary>
-    AnalogToVolume = 210
+    AnalogToVolume = 210,
+
+    Not = 211,
+
+    Measurement = 212
 }

@@ -119,5 +119,17 @@ public enum EroiValueType
     /// Raw Materials - Productivity
     /// </summary>
     [Description("Productivity - Raw Materials")]
-    ProductivityRawMaterials = 20
+    ProductivityRawMaterials = 20,
+
+    [Description("Process - Alkalinity Exhaust")]
+    Process_AlkalinityExhaust = 21,
+
+    [Description("Annual Savings")]
+    AnnualSavings = 22,
+
+    [Description("Annual Savings Goal")]
+    AnnualSavingsGoal = 23,
+
+    [Description("Cost Reduction")]
+    CostReduction = 24
 }

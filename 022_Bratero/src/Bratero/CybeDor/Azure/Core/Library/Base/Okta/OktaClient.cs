@@ -5,6 +5,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Base.Okta
 	using System.Net.Http;
 	using System.Net.Http.Headers;
 	using System.Threading.Tasks;
+	using Microsoft.IdentityModel.Protocols.OpenIdConnect;
 	using Newtonsoft.Json;
 
 	public class OktaClient
@@ -73,7 +74,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Base.Okta
 		public static Task<OktaUserInfo> GetUserInformationAsync(OpenIdConnectConfiguration config, string accessToken)
 		{
 			// A null body makes this a GET with the bearer token.
-			return GetOrPostAsync<OktaUserInfo>(config.UserinfoEndpoint, null, accessToken);
+			return GetOrPostAsync<OktaUserInfo>(config.UserInfoEndpoint, null, accessToken);
 		}
 
 		protected static HttpContent TransformContent(Dictionary<string, string> obj)
