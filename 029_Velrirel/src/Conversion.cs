@@ -8,7 +8,7 @@ using System.Linq;
 using System.Resources;
 using System.Text;
 
-namespace Velrirel
+namespace Velrirel.Numerics
 {
     /// <summary>
     /// Provides a unified interface for measurement unit conversions.
@@ -253,6 +253,15 @@ namespace Velrirel
             // An invalid subunit means the subunit is taken from the format's second field, or
             // defaults to index 0.
             return ToString(value, format, provider, INVALID_SUBUNIT);
+        }
+
+        /// <summary>
+        /// Returns the value in the base unit as a plain number in the current culture, as
+        /// ToString(value, null, null) does.
+        /// </summary>
+        public string ToString(double value)
+        {
+            return ToString(value, null, null, INVALID_SUBUNIT);
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using Bratero.CorePlatform.Library.Base.Measurements;
 using Bratero.CorePlatform.Library.Entity.MeasurementInstances;
 using System;
 

@@ -1,4 +1,3 @@
-using Bratero.CorePlatform.Library.Base.Measurements;
 
 namespace Bratero.CorePlatform.Library.Entity.Measurements
 {

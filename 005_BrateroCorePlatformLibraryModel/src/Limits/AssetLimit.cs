@@ -2,7 +2,6 @@ using Bratero.CorePlatform.Library.Base.Graph;
 using Bratero.CorePlatform.Library.Entity.Limits;
 using System;
 using Bratero.CorePlatform.Library.Base.Kpi;
-using Bratero.CorePlatform.Library.Base.Diagnostics;
 
 namespace Bratero.CorePlatform.Library.Model.Limits
 {

@@ -1,5 +1,4 @@
 using Bratero.CorePlatform.Library.Base.Graph;
-using Bratero.CorePlatform.Library.Base.Measurements;
 using Bratero.CorePlatform.Library.Model.Common;
 using Bratero.CorePlatform.Library.Model.MeasurementInstances;
 using Newtonsoft.Json;

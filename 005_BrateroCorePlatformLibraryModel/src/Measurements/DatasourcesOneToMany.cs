@@ -1,6 +1,4 @@
-using Bratero.CorePlatform.Library.Base.Common;
 using Bratero.CorePlatform.Library.Base.Graph;
-using Bratero.CorePlatform.Library.Base.Measurements;
 using Bratero.CorePlatform.Library.Model.Common;
 using System;
 using System.ComponentModel.DataAnnotations;

@@ -32,7 +32,7 @@ namespace Bratero.CorePlatform.Library.Model.Spc
         {
             n = nLower;
             d2 = d2Lower;
-            d3 = d3Lower;
+            this.d3 = d3Lower;
             C4 = c4;
             A2 = a2;
             D3 = d3;
@@ -119,7 +119,7 @@ namespace Bratero.CorePlatform.Library.Model.Spc
             new ControlChartFactor(2, 1.128, 0.8525, 0.7979, 1.880, NaN, 3.267, 2.659, NaN, 3.267),
             new ControlChartFactor(3, 1.693, 0.8884, 0.8862, 1.023, NaN, 2.574, 1.954, NaN, 2.568),
             new ControlChartFactor(4, 2.059, 0.8798, 0.9213, 0.729, NaN, 2.282, 1.628, NaN, 2.266),
-            new ControlChartFactor(5, 2.326, 0.8798, 0.94, 0.577, NaN, 2.114, 1.427, NaN, 2.089),
+            new ControlChartFactor(5, 2.326, 0.8641, 0.94, 0.577, NaN, 2.114, 1.427, NaN, 2.089),
             new ControlChartFactor(6, 2.534, 0.8480, 0.9515, 0.483, NaN, 2.004, 1.287, 0.030, 1.970),
             new ControlChartFactor(7, 2.704, 0.8332, 0.9594, 0.419, 0.076, 1.924, 1.182, 0.118, 1.882),
             new ControlChartFactor(8, 2.847, 0.8198, 0.9650, 0.373, 0.136, 1.864, 1.099, 0.185, 1.815),
@@ -131,13 +131,13 @@ namespace Bratero.CorePlatform.Library.Model.Spc
             new ControlChartFactor(14, 3.407, 0.7630, 0.9810, 0.235, 0.328, 1.672, 0.817, 0.406, 1.594),
             new ControlChartFactor(15, 3.472, 0.7562, 0.9823, 0.223, 0.347, 1.653, 0.789, 0.428, 1.572),
             new ControlChartFactor(16, 3.532, 0.7499, 0.9835, 0.212, 0.363, 1.637, 0.763, 0.448, 1.552),
-            new ControlChartFactor(17, 3.588, 0.7441, 0.9845, 0.203, 0.378, 1.662, 0.739, 0.466, 1.534),
+            new ControlChartFactor(17, 3.588, 0.7441, 0.9845, 0.203, 0.378, 1.621, 0.739, 0.466, 1.534),
             new ControlChartFactor(18, 3.640, 0.7386, 0.9854, 0.194, 0.391, 1.607, 0.718, 0.482, 1.518),
             new ControlChartFactor(19, 3.689, 0.7335, 0.9862, 0.187, 0.403, 1.597, 0.698, 0.497, 1.503),
             new ControlChartFactor(20, 3.735, 0.7287, 0.9869, 0.180, 0.415, 1.585, 0.680, 0.510, 1.490),
             new ControlChartFactor(21, 3.778, 0.7272, 0.9876, 0.173, 0.425, 1.575, 0.663, 0.523, 1.477),
             new ControlChartFactor(22, 3.819, 0.7199, 0.9882, 0.167, 0.434, 1.566, 0.647, 0.534, 1.466),
-            new ControlChartFactor(23, 3.858, 0.1759, 0.9887, 0.162, 0.443, 1.557, 0.633, 0.545, 1.455),
+            new ControlChartFactor(23, 3.858, 0.7159, 0.9887, 0.162, 0.443, 1.557, 0.633, 0.545, 1.455),
             new ControlChartFactor(24, 3.895, 0.7121, 0.9892, 0.157, 0.451, 1.548, 0.619, 0.555, 1.445),
             new ControlChartFactor(25, 3.931, 0.7084, 0.9896, 0.153, 0.459, 1.541, 0.606, 0.565, 1.435)
         };

@@ -1,4 +1,3 @@
-using Bratero.CorePlatform.Library.Entity.TimeZoneMap;
 
 namespace Bratero.CorePlatform.Library.Model.TimeZoneMap
 {

@@ -1,4 +1,3 @@
-using Bratero.CorePlatform.Library.Base.Tracking;
 using Bratero.CorePlatform.Library.Entity.Tracking;
 
 namespace Bratero.CorePlatform.Library.Model.Tracking

@@ -7,19 +7,19 @@ namespace Velrirel.Numerics
     public sealed class Dimensions
     {
         /// <summary>The length power.</summary>
-        public readonly int Length;
+        public readonly double Length;
         /// <summary>The mass power.</summary>
-        public readonly int Mass;
+        public readonly double Mass;
         /// <summary>The time power.</summary>
-        public readonly int Time;
+        public readonly double Time;
         /// <summary>The temperature power.</summary>
-        public readonly int Temperature;
+        public readonly double Temperature;
         /// <summary>The electric current power.</summary>
-        public readonly int Current;
+        public readonly double Current;
         /// <summary>The quantity power.</summary>
-        public readonly int Quantity;
+        public readonly double Quantity;
         /// <summary>The luminosity power.</summary>
-        public readonly int Luminosity;
+        public readonly double Luminosity;
 
         /// <summary>Initializes a new <see cref="Dimensions"/> instance.</summary>
         /// <param name="length">The length power.</param>
@@ -29,8 +29,24 @@ namespace Velrirel.Numerics
         /// <param name="current">The electric current power.</param>
         /// <param name="quantity">The quantity power.</param>
         /// <param name="luminosity">The luminosity power.</param>
-        public Dimensions(int length, int mass, int time, int temperature, int current, int quantity, int luminosity)
+        public Dimensions(int length = 0, int mass = 0, int time = 0, int temperature = 0, int current = 0, int quantity = 0, int luminosity = 0)
+            : this((double)length, mass, time, temperature, current, quantity, luminosity)
         {
+        }
+
+        /// <summary>Initializes a new <see cref="Dimensions"/> instance whose powers may be fractional,
+        /// e.g. m^3.5·kg^-0.5 for a flow per square root of pressure.</summary>
+        /// <param name="lengthInSiBaseUnits">The length power.</param>
+        /// <param name="massInSiBaseUnits">The mass power.</param>
+        /// <param name="timeInSiBaseUnits">The time power.</param>
+        /// <param name="thermodynamicTemperatureInSiBaseUnits">The temperature power.</param>
+        /// <param name="electricalCurrentInSiBaseUnits">The electric current power.</param>
+        /// <param name="amountOfSubstanceInSiBaseUnits">The quantity power.</param>
+        /// <param name="luminousIntensityInSiBaseUnits">The luminosity power.</param>
+        public Dimensions(double lengthInSiBaseUnits, double massInSiBaseUnits, double timeInSiBaseUnits, double thermodynamicTemperatureInSiBaseUnits, double electricalCurrentInSiBaseUnits, double amountOfSubstanceInSiBaseUnits, double luminousIntensityInSiBaseUnits)
+        {
+            double length = lengthInSiBaseUnits, mass = massInSiBaseUnits, time = timeInSiBaseUnits, temperature = thermodynamicTemperatureInSiBaseUnits,
+                   current = electricalCurrentInSiBaseUnits, quantity = amountOfSubstanceInSiBaseUnits, luminosity = luminousIntensityInSiBaseUnits;
             // No range check is made. Negative powers mean a reciprocal, e.g. Time -1 for a rate
             // per second.
             Length = length;
@@ -53,8 +69,7 @@ namespace Velrirel.Numerics
         public override int GetHashCode()
         {
             // Fields are folded in a fixed order from a seed of 19 with multiplier 7, so swapped
-            // powers hash differently. With all powers zero the hash is 19 * 7^6 = 2235331; with
-            // only Length 1 it is 20 * 7^6 = 2352980.
+            // powers hash differently.
             return (((((((19 + Length.GetHashCode()) * 7 + Mass.GetHashCode()) * 7 + Time.GetHashCode()) * 7 + Temperature.GetHashCode()) * 7 + Current.GetHashCode()) * 7 + Quantity.GetHashCode()) * 7 + Luminosity.GetHashCode());
         }
 
@@ -176,9 +191,8 @@ namespace Velrirel.Numerics
         public static Dimensions operator /(Dimensions l, int r)
         {
             if (null == l) throw new ArgumentNullException("l");
-            // Integer division truncates toward zero, so 3 / 2 gives 1. A zero divisor throws
-            // DivideByZeroException. Callers that need an exact result must check divisibility
-            // first.
+            // The powers are doubles, so 3 / 2 gives 1.5 and a zero divisor gives an infinity.
+            // Scalar.Root checks divisibility first, so a root keeps whole powers.
             return new Dimensions(
                 l.Length / r,
                 l.Mass / r,

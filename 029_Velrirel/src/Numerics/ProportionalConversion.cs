@@ -15,19 +15,19 @@ namespace Velrirel.Numerics
         /// <summary>Initializes a new <see cref="ProportionalConversion{Type}"/> instance.</summary>
         /// <param name="abbreviations">The string resource used for scalar instance suffix abbreviations.</param>
         /// <param name="descriptions">The string resource used for scalar instance suffixes.</param>
-        /// <param name="conversions">The conversions for each subunit.</param>
-        /// <exception cref="System.ArgumentOutOfRangeException"><paramref name="conversions"/> is an incorrent length.</exception>
+        /// <param name="factors">The conversions for each subunit.</param>
+        /// <exception cref="System.ArgumentOutOfRangeException"><paramref name="factors"/> is an incorrent length.</exception>
         /// <exception cref="System.Exception">Thrown when <typeparamref name="TSubunit"/> cannot be enumerated.</exception>
-        public ProportionalConversion(ResourceManager abbreviations, ResourceManager descriptions, double[] conversions)
+        public ProportionalConversion(ResourceManager abbreviations, ResourceManager descriptions, params double[] factors)
             : base(abbreviations, descriptions)
         {
             // There must be exactly one factor per name declared in TSubunit. The factor at index
             // i serves the subunit passed as i.
-            if (conversions.Length != Enum.GetNames(typeof(TSubunit)).Length)
-                throw new ArgumentOutOfRangeException("conversions", Resources.SubunitDetailsOutOfRange);
+            if (factors.Length != Enum.GetNames(typeof(TSubunit)).Length)
+                throw new ArgumentOutOfRangeException("factors", Resources.SubunitDetailsOutOfRange);
             // The array is stored as given, not copied, so later changes to it by the caller alter
             // these conversions.
-            mConversions = conversions;
+            mConversions = factors;
         }
 
         /// <inherit-doc/>

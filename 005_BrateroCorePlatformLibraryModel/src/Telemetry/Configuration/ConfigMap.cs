@@ -5,9 +5,8 @@ namespace Bratero.CorePlatform.Library.Model.Telemetry.Configuration
     /// <summary>
     /// Configuration mapping for one config id.
     /// </summary>
-    public class ConfigMap
+    public partial class ConfigMap
     {
-        public string ConfigId { get; set; }
         public List<MeasurementsConfig> Mappings { get; set; }
         /// <summary>
         /// These two collections start empty, never null, so callers can add without a check;

@@ -36,7 +36,7 @@ namespace Bratero.CorePlatform.Library.Model.Telemetry.Configuration
     /// <summary>
     /// Configuration map relating config to measurement Id
     /// </summary>
-    public class ConfigMap
+    public partial class ConfigMap
     {
         /// <summary>
         /// Gets or sets the incoming configuration id to map the desired measurements

@@ -1,5 +1,4 @@
 using Bratero.CorePlatform.Library.Base.Telemetry;
-using Bratero.CorePlatform.Library.Model.Cloud.CalculationEvents;
 using System.Collections.Generic;
 
 namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked

@@ -1,14 +1,9 @@
 using ClosedXML.Excel;
 using Bratero.CorePlatform.Library.Base;
 using Bratero.CorePlatform.Library.Base.Measurement;
-using Bratero.CorePlatform.Library.Entity.Machines;
 using Bratero.CorePlatform.Library.Entity.Telemetry;
-using Bratero.CorePlatform.Library.Entity.Telemetry.ScadaConfig;
-using Bratero.CorePlatform.Library.Model.General;
-using Bratero.CorePlatform.Library.Model.StuiForm;
 using Bratero.CorePlatform.Library.Model.Telemetry;
 using Bratero.CorePlatform.Library.Model.Telemetry.Cooked;
-using Bratero.CorePlatform.Library.Model.Telemetry.RawData;
 using Bratero.CorePlatform.Library.Model.Users;
 using System;
 using System.Runtime.Serialization;

@@ -1,11 +1,7 @@
 using Bratero.CorePlatform.Library.Base;
-using Bratero.CorePlatform.Library.Entity.Machines;
 using Bratero.CorePlatform.Library.Entity.Telemetry;
-using Bratero.CorePlatform.Library.Model.General;
-using Bratero.CorePlatform.Library.Model.StuiForm;
 using Bratero.CorePlatform.Library.Model.Telemetry;
 using Bratero.CorePlatform.Library.Model.Telemetry.Cooked;
-using Bratero.CorePlatform.Library.Model.Telemetry.RawData;
 using MathNet.Numerics;
 using System;
 using System.Collections.Generic;

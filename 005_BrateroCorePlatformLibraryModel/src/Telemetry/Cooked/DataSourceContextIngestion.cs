@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using Bratero.CorePlatform.Library.Base.Serializer;
-using Bratero.CorePlatform.Library.Model.Telemetry.Language;
 
 using Bratero.CorePlatform.Library.Base.Telemetry;
-using Bratero.CorePlatform.Library.Base.ContextObject;
 
 namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked
 {

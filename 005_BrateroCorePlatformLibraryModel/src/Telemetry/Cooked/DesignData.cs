@@ -1,5 +1,3 @@
-using Bratero.CorePlatform.Library.Entity.Container;
-using Bratero.CorePlatform.Library.Entity.Telemetry.Cooked;
 
 namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked
 {

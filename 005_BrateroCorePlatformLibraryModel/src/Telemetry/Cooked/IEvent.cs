@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Bratero.CorePlatform.Library.Entity.Event;
 using Bratero.CorePlatform.Library.Model.Interval;
 using Bratero.CorePlatform.Library.Model.Telemetry.Cooked;
-using Bratero.CorePlatform.Library.Model.Telemetry.Cooked.UoM;
 using Newtonsoft.Json;
 
 namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Bratero.CorePlatform.Library.Base.Measurement;
 using Bratero.CorePlatform.Library.Model.Telemetry.Cooked;
-using Bratero.CorePlatform.Library.Model.Telemetry.Cooked.UoM;
 using Bratero.CorePlatform.Library.Model.Users;
 
 namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked

@@ -1,4 +1,3 @@
-using Bratero.CorePlatform.Library.Model.Telemetry.Cooked.UoM;
 using Newtonsoft.Json;
 
 namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked

@@ -1,5 +1,3 @@
-using Bratero.CorePlatform.Library.Base.Universal;
-using Bratero.CorePlatform.Library.Entity.Omni;
 using Bratero.CorePlatform.Library.Model.Telemetry.AssetCreationConfig;
 
 namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked

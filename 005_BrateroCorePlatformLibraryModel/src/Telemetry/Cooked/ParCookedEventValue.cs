@@ -1,4 +1,3 @@
-using Bratero.CorePlatform.Library.Base.Universal;
 using Bratero.CorePlatform.Library.Model.Interval;
 using Newtonsoft.Json;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Bratero.CorePlatform.Library.Base.Universal;
 using Bratero.CorePlatform.Library.Model.Telemetry.AssetCreationConfig;
 using System;
 

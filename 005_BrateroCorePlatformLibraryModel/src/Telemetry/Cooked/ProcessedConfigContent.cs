@@ -80,7 +80,7 @@ namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked
         public List<SamplePoint> SamplePoints { get; set; }
 
         [DataMember]
-        public List<Product> Products { get; set; }
+        public List<Universal.Product> Products { get; set; }
 
         [DataMember]
         public string Customer { get; set; }

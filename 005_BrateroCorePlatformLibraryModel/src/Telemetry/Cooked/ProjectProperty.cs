@@ -14,7 +14,7 @@ namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked
         /// <summary>
         /// Nullable, so a project may exist before any stage is assigned.
         /// </summary>
-        public FinancialImpact.StageType? ProjectStage { get; set; }
+        public Base.WaterServices.FinancialImpact.StageType? ProjectStage { get; set; }
 
         /// <summary>
         /// The empty Guid is the default when no project id is set.

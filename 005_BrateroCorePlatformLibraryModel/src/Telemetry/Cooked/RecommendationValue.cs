@@ -1,5 +1,4 @@
 using Bratero.CorePlatform.Library.Base.Recommendation;
-using Bratero.CorePlatform.Library.Base.Universal;
 
 namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked
 {

@@ -1,4 +1,3 @@
-using Bratero.CorePlatform.Library.Base.Universal;
 using System.Collections.Generic;
 
 namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked

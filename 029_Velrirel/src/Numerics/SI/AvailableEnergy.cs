@@ -52,6 +52,11 @@ namespace Velrirel.Numerics.SI
 			/// Represents the value in kilojoule per kilogram (kJ/kg).
 			/// </summary>
 			kilojoule_per_kilogram,
+
+			/// <summary>
+			/// Represents the value in megajoule per kilogram (MJ/kg).
+			/// </summary>
+			megajoule_per_kilogram,
 		}
 
 		const Subunit INVALID_SUBUNIT = (Subunit)(-1);
@@ -77,7 +82,8 @@ namespace Velrirel.Numerics.SI
 				2324.444,
 				4186.8,
 				4184,
-				1000
+				1000,
+				1000000
 			);
 
 		/// <summary>

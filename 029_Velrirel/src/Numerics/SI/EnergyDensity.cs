@@ -20,7 +20,7 @@ namespace Velrirel.Numerics.SI
                                 , IFormattable
     {
         /// <summary>A constant representing internal unit for the base SI type.</summary>
-        public static readonly Dimensions Dimensions = new Dimensions(L: -1, M: 1, T: -2);
+        public static readonly Dimensions Dimensions = new Dimensions(length: -1, mass: 1, time: -2);
 
         /// <summary>The conversions of each subunit for the this physical attribute.</summary>
         public static readonly Conversion<Subunit> Conversions =
@@ -38,7 +38,9 @@ namespace Velrirel.Numerics.SI
                                                , 35314.662471285000
                                                , 37234014376.599000000000
                                                , 1054350000000.000000000000
-                                               , 1054350000.000000000000);
+                                               , 1054350000.000000000000
+                                               , 1000000.0
+                                               , 1000000.0);
         /// <summary>
         /// Always held in joule_per_cubic_meter, the subunit whose factor is 1.0. The public
         /// constructor converts through Conversions.ToBase first, so the serialized number carries
@@ -381,6 +383,10 @@ namespace Velrirel.Numerics.SI
             MillionBtu_th_per_liter,
 
             MillionBtu_th_per_cubic_meter,
+
+            megajoule_per_cubic_meter,
+
+            kilojoule_per_liter,
         }
     }
 }

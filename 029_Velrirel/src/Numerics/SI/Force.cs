@@ -39,7 +39,7 @@ public struct Force : System.IComparable, System.IComparable<Force>, IScalar<For
 	}
 
 	public static readonly Velrirel.Numerics.Dimensions Dimensions = new Velrirel.Numerics.Dimensions(1,1,-2,0,0,0,0);
-	public static readonly Velrirel.Numerics.SI.Conversion<Force.Subunit> Conversions = new Velrirel.Numerics.SI.ProportionalConversion<Force.Subunit>(Velrirel.Numerics.SI.Abbreviations.ResourceManager, Velrirel.Numerics.SI.Descriptions.ResourceManager, new double[] { 1, 1e24, 1e21, 1e18, 1e15, 1e12, 1e9, 1e6, 1e3, 1e2, 1e1, 1e-1, 1e-2, 1e-3, 1e-6, 1e-9, 1e-12, 1e-15, 1e-18, 1e-21, 1e-24, 1e-5, 9.80665, 9.80665, 4448.222, 0.2780139, 0.138255, 4.448222, 8.896443 });
+	public static readonly Velrirel.Numerics.Conversion<Force.Subunit> Conversions = new Velrirel.Numerics.ProportionalConversion<Force.Subunit>(Velrirel.Numerics.SI.Abbreviations.ResourceManager, Velrirel.Numerics.SI.Descriptions.ResourceManager, new double[] { 1, 1e24, 1e21, 1e18, 1e15, 1e12, 1e9, 1e6, 1e3, 1e2, 1e1, 1e-1, 1e-2, 1e-3, 1e-6, 1e-9, 1e-12, 1e-15, 1e-18, 1e-21, 1e-24, 1e-5, 9.80665, 9.80665, 4448.222, 0.2780139, 0.138255, 4.448222, 8.896443 });
 	public static readonly Force Zero = new Force(0);
 	private const Force.Subunit INVALID_SUBUNIT = (Force.Subunit)(-1);
 	[System.Runtime.Serialization.DataMemberAttribute]

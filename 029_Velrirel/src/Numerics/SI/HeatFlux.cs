@@ -20,7 +20,7 @@ namespace Velrirel.Numerics.SI
                                 , IFormattable
     {
         /// <summary>A constant representing internal unit for the base SI type.</summary>
-        public static readonly Dimensions Dimensions = new Dimensions(M: 1, T: -3);
+        public static readonly Dimensions Dimensions = new Dimensions(mass: 1, time: -3);
 
         /// <summary>The conversions of each subunit for the this physical attribute.</summary>
         public static readonly Conversion<Subunit> Conversions =

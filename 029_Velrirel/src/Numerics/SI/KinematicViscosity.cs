@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using Velrirel.Core;
 using Velrirel.Properties;
-using Abbreviations = Velrirel.Numerics.SI.Resources.KinematicViscosityConversions;
-using Descriptions = Velrirel.Numerics.SI.Resources.KinematicViscosityConversions;
 
 namespace Velrirel.Numerics.SI
 {

@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using Velrirel.Core;
 using Velrirel.Properties;
-using Abbreviations = Velrirel.Numerics.SI.Resources.MolalConcentrationConversions;
-using Descriptions = Velrirel.Numerics.SI.Resources.MolalConcentrationConversions;
 
 namespace Velrirel.Numerics.SI
 {

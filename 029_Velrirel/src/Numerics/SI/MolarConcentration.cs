@@ -18,7 +18,7 @@ namespace Velrirel.Numerics.SI
 		public static readonly Dimensions Dimensions = new Dimensions(-3, 0, 0, 0, 0, 1, 0);
 		
 		public static readonly Conversion<Subunit> Conversions
-			= new ProportionalConversion<Subunit>(Velrirel.Numerics.SI.Resources.MolarConcentration.Abbreviations.ResourceManager, Velrirel.Numerics.SI.Resources.MolarConcentration.Descriptions.ResourceManager, 1.0, 1000.0, 1000.0, 1000.0);
+			= new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, 1.0, 1000.0, 1000.0, 1000.0);
 
 		/// <summary>
 		/// Invalid subunit; do not pass as a real subunit
@@ -88,7 +88,7 @@ namespace Velrirel.Numerics.SI
 
 		public string Name
 		{
-			get { return Velrirel.Numerics.SI.Resources.Names.MolarConcentration; }
+			get { return Names.MolarConcentration; }
 		}
 		
 		public string Abbreviation(Subunit subunit)

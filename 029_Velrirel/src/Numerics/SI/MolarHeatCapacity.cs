@@ -20,7 +20,7 @@ namespace Velrirel.Numerics.SI
 		public static readonly MolarHeatCapacity UniversalGasConstant = new MolarHeatCapacity(8.3144598);
 		
 		public static readonly Conversion<Subunit> Conversions
-			= new ProportionalConversion<Subunit>(Velrirel.Numerics.SI.Resources.MolarHeatCapacity.Abbreviations.ResourceManager, Velrirel.Numerics.SI.Resources.MolarHeatCapacity.Descriptions.ResourceManager, 1.0);
+			= new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, 1.0);
 
 		/// <summary>
 		/// Invalid subunit; do not pass as a real subunit
@@ -70,7 +70,7 @@ namespace Velrirel.Numerics.SI
 
 		public string Name
 		{
-			get { return Velrirel.Numerics.SI.Resources.Names.MolarHeatCapacity; }
+			get { return Names.MolarHeatCapacity; }
 		}
 		
 		public string Abbreviation(Subunit subunit)

@@ -18,7 +18,7 @@ namespace Velrirel.Numerics.SI
 		public static readonly Dimensions Dimensions = new Dimensions(3, 0, -1, 0, 0, 0, 0);
 		
 		public static readonly Conversion<Subunit> Conversions
-			= new ProportionalConversion<Subunit>(Velrirel.Numerics.SI.Resources.NormalizedVolumeRate.Abbreviations.ResourceManager, Velrirel.Numerics.SI.Resources.NormalizedVolumeRate.Descriptions.ResourceManager, 1.0, 0.000471947443836996, 0.00000022273358047441, 0.00000786577984719116, 0.00000000786577984719116, 7.86577984719116e-12, 0.000000000188778716332588, 2.22733580474412e-10, 3599997.44, 0.00000786577984719116, 0.000277777916666667, 0.00000786577984719116, 0.00000000786577984719116, 7.86577984719116e-12, 0.000000000188778716332588, 2.22733580474412e-10, 1.15740741e-05);
+			= new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, 1.0, 0.000471947443836996, 0.00000022273358047441, 0.00000786577984719116, 0.00000000786577984719116, 7.86577984719116e-12, 0.000000000188778716332588, 2.22733580474412e-10, 3599997.44, 0.00000786577984719116, 0.000277777916666667, 0.00000786577984719116, 0.00000000786577984719116, 7.86577984719116e-12, 0.000000000188778716332588, 2.22733580474412e-10, 1.15740741e-05);
 
 		/// <summary>
 		/// Invalid subunit; do not pass as a real subunit
@@ -133,7 +133,7 @@ namespace Velrirel.Numerics.SI
 
 		public string Name
 		{
-			get { return Velrirel.Numerics.SI.Resources.Names.NormalizedVolumeRate; }
+			get { return Names.NormalizedVolumeRate; }
 		}
 		
 		public string Abbreviation(Subunit subunit)

@@ -37,12 +37,15 @@ namespace Velrirel.Numerics.SI
         reciprocal_million_standard_cubic_foot_68F_1atm_dry, 
         /// <summary>1/MMN m³ (20 °C 1 atm, dry)</summary>
         reciprocal_million_normal_cubic_meter_20C_1atm_dry, 
+        /// <summary>1/Mscf (68 °F 1 atm, dry)</summary>
+        reciprocal_thousand_standard_cubic_foot_68F_1atm_dry,
          } 
 
         public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, 
             1, // 1/N m³ (20 °C 1 atm, dry)
             3.531466e-05, // 1/MMscf (68 °F 1 atm, dry)
-            1e-06); // 1/MMN m³ (20 °C 1 atm, dry)
+            1e-06, // 1/MMN m³ (20 °C 1 atm, dry)
+            3.531466e-02); // 1/Mscf (68 °F 1 atm, dry)
         
         private const ReciprocalNormalizedVolume.Subunit INVALID_SUBUNIT = (ReciprocalNormalizedVolume.Subunit)(-1);
         public string Abbreviation(Subunit subunit)

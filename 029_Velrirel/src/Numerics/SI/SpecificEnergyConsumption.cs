@@ -12,12 +12,13 @@ namespace Velrirel.Numerics.SI
             joule_per_cubic_meter,
             kilowatt_hour_per_cubic_meter,
             kilowatt_hour_per_gallon,
+            watt_hour_per_cubic_meter,
         }
         private const Subunit INVALID_SUBUNIT = (Subunit)(-1);
 
         public static readonly Dimensions Dimensions = new Dimensions(-1, 1, -2, 0, 0, 0, 0);
 
-        public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, new[] { 1.0, 3600000.0, 951019334.223065 });
+        public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, new[] { 1.0, 3600000.0, 951019334.223065, 3600.0 });
 
         public static readonly SpecificEnergyConsumption Zero = new SpecificEnergyConsumption(0.0);
 

@@ -14,7 +14,7 @@ public struct SpecificHumidity : System.IComparable, System.IComparable<Specific
 	}
 
 	public static readonly Velrirel.Numerics.Dimensions Dimensions = new Velrirel.Numerics.Dimensions(0,0,0,0,0,0,0);
-	public static readonly Velrirel.Numerics.SI.Conversion<SpecificHumidity.Subunit> Conversions = new Velrirel.Numerics.SI.ProportionalConversion<SpecificHumidity.Subunit>(Velrirel.Numerics.SI.Abbreviations.ResourceManager, Velrirel.Numerics.SI.Descriptions.ResourceManager, new double[] { 1, 1e-3, 1.428571e-4, 1 });
+	public static readonly Velrirel.Numerics.Conversion<SpecificHumidity.Subunit> Conversions = new Velrirel.Numerics.ProportionalConversion<SpecificHumidity.Subunit>(Velrirel.Numerics.SI.Abbreviations.ResourceManager, Velrirel.Numerics.SI.Descriptions.ResourceManager, new double[] { 1, 1e-3, 1.428571e-4, 1 });
 	public static readonly SpecificHumidity Zero = new SpecificHumidity(0);
 	private const SpecificHumidity.Subunit INVALID_SUBUNIT = (SpecificHumidity.Subunit)(-1);
 	[System.Runtime.Serialization.DataMemberAttribute]

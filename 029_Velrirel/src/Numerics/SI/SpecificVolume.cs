@@ -28,7 +28,7 @@ public struct SpecificVolume : System.IComparable, System.IComparable<SpecificVo
 	}
 
 	public static readonly Velrirel.Numerics.Dimensions Dimensions = new Velrirel.Numerics.Dimensions(3,-1,0,0,0,0,0);
-	public static readonly Velrirel.Numerics.SI.Conversion<SpecificVolume.Subunit> Conversions = new Velrirel.Numerics.SI.ProportionalConversion<SpecificVolume.Subunit>(Velrirel.Numerics.SI.Abbreviations.ResourceManager, Velrirel.Numerics.SI.Descriptions.ResourceManager, new double[] { 1, 1000, 58.41783473127212, 1e-3, 5.780366734673837e-4, 0.1603586131738129, 0.1335264660137757, 0.0624279604746608, 3.612729814775342e-5, 1.685554995951297, 0.0100224131224658, 0.0083454063545262, 0.0019403204012272, 8.427773559208902e-4, 1, 1000, 436.9957069541749, 1e-3 });
+	public static readonly Velrirel.Numerics.Conversion<SpecificVolume.Subunit> Conversions = new Velrirel.Numerics.ProportionalConversion<SpecificVolume.Subunit>(Velrirel.Numerics.SI.Abbreviations.ResourceManager, Velrirel.Numerics.SI.Descriptions.ResourceManager, new double[] { 1, 1000, 58.41783473127212, 1e-3, 5.780366734673837e-4, 0.1603586131738129, 0.1335264660137757, 0.0624279604746608, 3.612729814775342e-5, 1.685554995951297, 0.0100224131224658, 0.0083454063545262, 0.0019403204012272, 8.427773559208902e-4, 1, 1000, 436.9957069541749, 1e-3 });
 	public static readonly SpecificVolume Zero = new SpecificVolume(0);
 	private const SpecificVolume.Subunit INVALID_SUBUNIT = (SpecificVolume.Subunit)(-1);
 	[System.Runtime.Serialization.DataMemberAttribute]

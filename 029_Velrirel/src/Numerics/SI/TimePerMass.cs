@@ -19,7 +19,7 @@ namespace Velrirel.Numerics.SI
 		/// <summary>
 		/// Describes the dimensions of the <see cref="TimePerMass"/> type in the International System of units.
 		/// </summary> 
-		public static readonly Dimensions Dimensions = new Dimensions(L:0, M:-1, T:1, I:0, Θ:0, N:0, J:0);
+		public static readonly Dimensions Dimensions = new Dimensions(length:0, mass:-1, time:1, current:0, temperature:0, quantity:0, luminosity:0);
 
 		public static readonly Conversion<Subunit>	Conversions	= new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager,
 			1,			// second_per_kilogram
@@ -268,7 +268,7 @@ namespace Velrirel.Numerics.SI
 		/// <summary>
 		/// Describes the dimensions of the <see cref="Torque"/> type in the International System of units.
 		/// </summary> 
-		public static readonly Dimensions Dimensions = new Dimensions(L:2, M:1, T:-2, I:0, Θ:0, N:0, J:0);
+		public static readonly Dimensions Dimensions = new Dimensions(length:2, mass:1, time:-2, current:0, temperature:0, quantity:0, luminosity:0);
 
 		public static readonly Conversion<Subunit>	Conversions	= new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager,
 			1,													  // newton_meter
@@ -473,7 +473,7 @@ namespace Velrirel.Numerics.SI
 		/// <summary>
 		/// Describes the dimensions of the <see cref="UA"/> type in the International System of units.
 		/// </summary> 
-		public static readonly Dimensions Dimensions = new Dimensions(L:2, M:1, T:-3, I:0, Θ:-1, N:0, J:0);
+		public static readonly Dimensions Dimensions = new Dimensions(length:2, mass:1, time:-3, current:0, temperature:-1, quantity:0, luminosity:0);
 
 		public static readonly Conversion<Subunit>	Conversions	= new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager,
 			1,				      							// watt_per_Kelvin
@@ -682,7 +682,7 @@ namespace Velrirel.Numerics.SI
 		/// <summary>
 		/// Describes the dimensions of the <see cref="Viscosity"/> type in the International System of units.
 		/// </summary> 
-		public static readonly Dimensions Dimensions = new Dimensions(L:-1, M:1, T:-1, I:0, Θ:0, N:0, J:0);
+		public static readonly Dimensions Dimensions = new Dimensions(length:-1, mass:1, time:-1, current:0, temperature:0, quantity:0, luminosity:0);
 
 		public static readonly Conversion<Subunit>	Conversions	= new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager,
 			1,											// pascal_second

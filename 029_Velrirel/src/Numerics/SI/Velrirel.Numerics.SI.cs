@@ -10,7 +10,7 @@ namespace Velrirel.Numerics.SI
 	[global::System.Runtime.Serialization.DataContract]
 	public struct ChemicalAmount : global::System.IComparable
 		, global::System.IComparable<ChemicalAmount>
-		, global::Velrirel.Numerics.SI.IScalar<ChemicalAmount.Subunit> 
+		, global::Velrirel.Numerics.IScalar<ChemicalAmount.Subunit> 
 		, global::System.IFormattable
 	{
 		///<summary>Names of the enum constants are in Abbreviation form, descriptions are in descrition.</summary>
@@ -25,11 +25,11 @@ namespace Velrirel.Numerics.SI
 		}
 	
 		///<summary>Represents a method to convert between the Base unit and the specified Subunit of the measurement .</summary>
-		public static readonly global::Velrirel.Numerics.SI.Conversion<Subunit> Conversions = new global::Velrirel.Numerics.SI.ProportionalConversion<Subunit>( Abbreviations.ResourceManager, Descriptions.ResourceManager, new double[]{ 1
+		public static readonly global::Velrirel.Numerics.Conversion<Subunit> Conversions = new global::Velrirel.Numerics.ProportionalConversion<Subunit>( Abbreviations.ResourceManager, Descriptions.ResourceManager, new double[]{ 1
 		} );
 			
 		///<summary>Represents a measurement for 1 dimensional quantities expressed in mol.</summary>
-		public static readonly global::Velrirel.Numerics.SI.Dimensions Dimensions = new global::Velrirel.Numerics.SI.Dimensions( Length:0, Mass:0, Time:0, ElectricCurrent:0, Temperature:0, ChemicalAmount:1, LuminousIntensity:0 );
+		public static readonly global::Velrirel.Numerics.Dimensions Dimensions = new global::Velrirel.Numerics.Dimensions( length:0, mass:0, time:0, current:0, temperature:0, quantity:1, luminosity:0 );
 			
 		///<summary>Subunit value that has no definition.</summary>
 		private const Subunit INVALID_SUBUNIT = (Subunit)(-1);
@@ -367,9 +367,9 @@ namespace Velrirel.Numerics.SI
 		/// </summary>
 		public static explicit operator Scalar( ChemicalAmount l )
 		{
-			return new global::Velrirel.Numerics.SI.Scalar( l.mValue, Dimensions );
+			return new global::Velrirel.Numerics.Scalar( l.mValue, Dimensions );
 		}
-		public static explicit operator ChemicalAmount( global::Velrirel.Numerics.SI.Scalar s )
+		public static explicit operator ChemicalAmount( global::Velrirel.Numerics.Scalar s )
 		{
 			// Dimensions must match exactly: only ChemicalAmount exponent 1 with every other
 			// exponent 0 passes. s.Value is then stored unscaled and taken to be in mol.
@@ -399,7 +399,7 @@ namespace Velrirel.Numerics.SI
 	[global::System.Runtime.Serialization.DataContract]
 	public struct Percentage : global::System.IComparable
 		, global::System.IComparable<Percentage>
-		, global::Velrirel.Numerics.SI.IScalar<Percentage.Subunit> 
+		, global::Velrirel.Numerics.IScalar<Percentage.Subunit> 
 		, global::System.IFormattable
 	{
 		///<summary>Names of the enum constants are in Abbreviation form, descriptions are in descrition.</summary>
@@ -424,12 +424,12 @@ namespace Velrirel.Numerics.SI
 		}
 	
 		///<summary>Represents a method to convert between the Base unit and the specified Subunit of the measurement.</summary>
-		public static readonly global::Velrirel.Numerics.SI.Conversion<Subunit> Conversions = new global::Velrirel.Numerics.SI.ProportionalConversion<Subunit>( Abbreviations.ResourceManager, Descriptions.ResourceManager, new double[]{ 1
+		public static readonly global::Velrirel.Numerics.Conversion<Subunit> Conversions = new global::Velrirel.Numerics.ProportionalConversion<Subunit>( Abbreviations.ResourceManager, Descriptions.ResourceManager, new double[]{ 1
 							   , 1.0e-2d
 																	   , 1 } );
 			
 		///<summary>Represents a measurement for dimensionless quantities.</summary>
-		public static readonly global::Velrirel.Numerics.SI.Dimensions Dimensions = new global::Velrirel.Numerics.SI.Dimensions( Length:0, Mass:0, Time:0, ElectricCurrent:0, Temperature:0, ChemicalAmount:0, LuminousIntensity:0 );
+		public static readonly global::Velrirel.Numerics.Dimensions Dimensions = new global::Velrirel.Numerics.Dimensions( length:0, mass:0, time:0, current:0, temperature:0, quantity:0, luminosity:0 );
 			
 		///<summary>Subunit value that has no definition.</summary>
 		private const Subunit INVALID_SUBUNIT = (Subunit)(-1);
@@ -733,9 +733,9 @@ namespace Velrirel.Numerics.SI
 		/// </summary>
 		public static explicit operator Scalar( Percentage l )
 		{
-			return new global::Velrirel.Numerics.SI.Scalar( l.mValue, Dimensions );
+			return new global::Velrirel.Numerics.Scalar( l.mValue, Dimensions );
 		}
-		public static explicit operator Percentage( global::Velrirel.Numerics.SI.Scalar s )
+		public static explicit operator Percentage( global::Velrirel.Numerics.Scalar s )
 		{
 			// Percentage's Dimensions are all zero, so any Scalar whose exponents are all zero
 			// passes this check, whatever ratio it came from.
@@ -765,7 +765,7 @@ namespace Velrirel.Numerics.SI
 	[global::System.Runtime.Serialization.DataContract]
 	public struct ReciprocalEnergy : global::System.IComparable
 		, global::System.IComparable<ReciprocalEnergy>
-		, global::Velrirel.Numerics.SI.IScalar<ReciprocalEnergy.Subunit> 
+		, global::Velrirel.Numerics.IScalar<ReciprocalEnergy.Subunit> 
 		, global::System.IFormattable
 	{
 		///<summary>Names of the enum constants are in Abbreviation form, descriptions are in descrition.</summary>
@@ -808,20 +808,35 @@ namespace Velrirel.Numerics.SI
 			/// kilowatt hour entry.
 			/// </summary>
 			reciprocal_megawatt_hour = 6,
+			/// <summary>
+			/// One Btu (IT) is 1055.05585262 J, so its entry is about 9.478171e-04.
+			/// </summary>
+			reciprocal_Btu_IT = 7,
+			/// <summary>
+			/// One megajoule is 1e6 J.
+			/// </summary>
+			reciprocal_megajoule = 8,
+			/// <summary>
+			/// One gigawatt day is 1e9 W × 86400 s = 8.64e13 J.
+			/// </summary>
+			reciprocal_gigawatt_day = 9,
 		}
 	
 		///<summary>Represents a method to convert between the Base unit and the specified Subunit of the measurement .</summary>
-		public static readonly global::Velrirel.Numerics.SI.Conversion<Subunit> Conversions = new global::Velrirel.Numerics.SI.ProportionalConversion<Subunit>( Abbreviations.ResourceManager, Descriptions.ResourceManager, new double[]{ 1
+		public static readonly global::Velrirel.Numerics.Conversion<Subunit> Conversions = new global::Velrirel.Numerics.ProportionalConversion<Subunit>( Abbreviations.ResourceManager, Descriptions.ResourceManager, new double[]{ 1
 						 , 2.777778e-07
 						, 2.390057e-10
 						, 9.484517e-10
 						, 1e-09
 						, 9.478673e-09
 					 , 2.777778e-10
+						, 9.478171e-04
+						, 1e-06
+						, 1.157407e-14
 		} );
 			
 		///<summary>Represents a measurement for 1 dimensional quantities expressed in 1/J .</summary>
-		public static readonly global::Velrirel.Numerics.SI.Dimensions Dimensions = new global::Velrirel.Numerics.SI.Dimensions( Length:-2, Mass:-1, Time:2, ElectricCurrent:0, Temperature:0, ChemicalAmount:0, LuminousIntensity:0 );
+		public static readonly global::Velrirel.Numerics.Dimensions Dimensions = new global::Velrirel.Numerics.Dimensions( length:-2, mass:-1, time:2, current:0, temperature:0, quantity:0, luminosity:0 );
 			
 		///<summary>Subunit value that has no definition.</summary>
 		private const Subunit INVALID_SUBUNIT = (Subunit)(-1);
@@ -1128,9 +1143,9 @@ namespace Velrirel.Numerics.SI
 		/// </summary>
 		public static explicit operator Scalar( ReciprocalEnergy l )
 		{
-			return new global::Velrirel.Numerics.SI.Scalar( l.mValue, Dimensions );
+			return new global::Velrirel.Numerics.Scalar( l.mValue, Dimensions );
 		}
-		public static explicit operator ReciprocalEnergy( global::Velrirel.Numerics.SI.Scalar s )
+		public static explicit operator ReciprocalEnergy( global::Velrirel.Numerics.Scalar s )
 		{
 			// The required exponents are Length -2, Mass -1 and Time 2, with the rest 0. That is
 			// the joule's kg·m²/s² with every sign reversed. A Scalar with any other set throws
@@ -1161,7 +1176,7 @@ namespace Velrirel.Numerics.SI
 	[global::System.Runtime.Serialization.DataContract]
 	public struct ReciprocalMass : global::System.IComparable
 		, global::System.IComparable<ReciprocalMass>
-		, global::Velrirel.Numerics.SI.IScalar<ReciprocalMass.Subunit> 
+		, global::Velrirel.Numerics.IScalar<ReciprocalMass.Subunit> 
 		, global::System.IFormattable
 	{
 		///<summary>Names of the enum constants are in Abbreviation form, descriptions are in descrition.</summary>
@@ -1199,7 +1214,7 @@ namespace Velrirel.Numerics.SI
 		}
 	
 		///<summary>Represents a method to convert between the Base unit and the specified Subunit of the measurement .</summary>
-		public static readonly global::Velrirel.Numerics.SI.Conversion<Subunit> Conversions = new global::Velrirel.Numerics.SI.ProportionalConversion<Subunit>( Abbreviations.ResourceManager, Descriptions.ResourceManager, new double[]{ 1
+		public static readonly global::Velrirel.Numerics.Conversion<Subunit> Conversions = new global::Velrirel.Numerics.ProportionalConversion<Subunit>( Abbreviations.ResourceManager, Descriptions.ResourceManager, new double[]{ 1
 						 , 2.2046224760379585 
 						, 0.0022046224760379584
 						  , 1000
@@ -1208,7 +1223,7 @@ namespace Velrirel.Numerics.SI
 		} );
 			
 		///<summary>Represents a measurement for 1 dimensional quantities expressed in 1/kg .</summary>
-		public static readonly global::Velrirel.Numerics.SI.Dimensions Dimensions = new global::Velrirel.Numerics.SI.Dimensions( Length:0, Mass:-1, Time:0, ElectricCurrent:0, Temperature:0, ChemicalAmount:0, LuminousIntensity:0 );
+		public static readonly global::Velrirel.Numerics.Dimensions Dimensions = new global::Velrirel.Numerics.Dimensions( length:0, mass:-1, time:0, current:0, temperature:0, quantity:0, luminosity:0 );
 			
 		///<summary>Subunit value that has no definition.</summary>
 		private const Subunit INVALID_SUBUNIT = (Subunit)(-1);
@@ -1514,9 +1529,9 @@ namespace Velrirel.Numerics.SI
 		/// </summary>
 		public static explicit operator Scalar( ReciprocalMass l )
 		{
-			return new global::Velrirel.Numerics.SI.Scalar( l.mValue, Dimensions );
+			return new global::Velrirel.Numerics.Scalar( l.mValue, Dimensions );
 		}
-		public static explicit operator ReciprocalMass( global::Velrirel.Numerics.SI.Scalar s )
+		public static explicit operator ReciprocalMass( global::Velrirel.Numerics.Scalar s )
 		{
 			// Only Mass -1 with every other exponent zero passes. A Scalar for mass itself (Mass
 			// 1) is rejected, not inverted.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteria.DataComputations;
 using MathNet.Numerics.LinearAlgebra;
 
 namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteria.Data
