@@ -1,6 +1,7 @@
 using Bratero.CorePlatform.Library.Base.Helper;
 using Newtonsoft.Json;
 using System.ComponentModel;
+using StringConverter = Bratero.CorePlatform.Library.Base.Helper.StringConverter;
 
 namespace Bratero.IndustrialPlatform.Library.Base.Alarm
 {

@@ -121,6 +121,58 @@ namespace Bratero.IndustrialPlatform.Library.Base.Crm
         ///<remarks>
         ///806460019
         ///</remarks>
-        Productivity_Raw_Materials = 806460019
+        Productivity_Raw_Materials = 806460019,
+        ///<summary>
+        ///PerformanceOptimization (eROI financial chart category; code chosen after the CRM codes above)
+        ///</summary>
+        PerformanceOptimization = 806460020,
+        ///<summary>
+        ///BillToReportAudit (eROI financial chart category; code chosen after the CRM codes above)
+        ///</summary>
+        BillToReportAudit = 806460021,
+        ///<summary>
+        ///BillToReconciliation (eROI financial chart category; code chosen after the CRM codes above)
+        ///</summary>
+        BillToReconciliation = 806460022,
+        ///<summary>
+        ///RecoveryEnergy (eROI financial chart category; code chosen after the CRM codes above)
+        ///</summary>
+        RecoveryEnergy = 806460023,
+        ///<summary>
+        ///UtilityOptimization (eROI financial chart category; code chosen after the CRM codes above)
+        ///</summary>
+        UtilityOptimization = 806460024,
+        ///<summary>
+        ///RecoveryWater (eROI financial chart category; code chosen after the CRM codes above)
+        ///</summary>
+        RecoveryWater = 806460025,
+        ///<summary>
+        ///CapitalAvoidance (eROI financial chart category; code chosen after the CRM codes above)
+        ///</summary>
+        CapitalAvoidance = 806460026,
+        ///<summary>
+        ///CostAvoidance (eROI financial chart category; code chosen after the CRM codes above)
+        ///</summary>
+        CostAvoidance = 806460027,
+        ///<summary>
+        ///ProductivityGain (eROI financial chart category; code chosen after the CRM codes above)
+        ///</summary>
+        ProductivityGain = 806460028,
+        ///<summary>
+        ///AssetTurns (eROI financial chart category; code chosen after the CRM codes above)
+        ///</summary>
+        AssetTurns = 806460029,
+        ///<summary>
+        ///WaterRecoveryRevenue (eROI financial chart category; code chosen after the CRM codes above)
+        ///</summary>
+        WaterRecoveryRevenue = 806460030,
+        ///<summary>
+        ///WaterReuseRevenue (eROI financial chart category; code chosen after the CRM codes above)
+        ///</summary>
+        WaterReuseRevenue = 806460031,
+        ///<summary>
+        ///ProductDepositRevenue (eROI financial chart category; code chosen after the CRM codes above)
+        ///</summary>
+        ProductDepositRevenue = 806460032
     }
 }

@@ -5,7 +5,7 @@ namespace Bratero.IndustrialPlatform.Library.Base.LiteConfigurator
     /// <summary>
     /// Enumerator containing Values for Manual Control Overrides Types.
     /// </summary>
-    [JsonConverter(typeof(System.ComponentModel.StringConverter))]
+    [JsonConverter(typeof(Bratero.CorePlatform.Library.Base.Helper.StringConverter))]
     public enum ManualControlOverridesTypes
     {
         /// <summary>

@@ -48,6 +48,17 @@ namespace Bratero.IndustrialPlatform.Library.Base.Tco
         /// <summary>
         /// The multiplication
         /// </summary>
-        Multiplication = 8
+        Multiplication = 8,
+
+        /// <summary>
+        /// Sets the outputs' values even when they are calculated, and leaves their enabled state
+        /// as it is
+        /// </summary>
+        ApplyEvenIfCalculated = 9,
+
+        /// <summary>
+        /// Enables (input 1) or disables (input 2) the outputs by the value of a type reading
+        /// </summary>
+        ApplyBasedOnType = 10
     }
 }

@@ -23,6 +23,12 @@ namespace Bratero.IndustrialPlatform.Library.Base.WaterServices
         /// The corporate country limit
         /// </summary>
         [Description("CorporateCountry Limit")]
-        CorporateCountryLimit = 2
+        CorporateCountryLimit = 2,
+
+        /// <summary>
+        /// The legislative limit
+        /// </summary>
+        [Description("Legislative Limit")]
+        LegislativeRangeLimits = 3
     }
 }
