@@ -140,7 +140,7 @@ namespace Velrirel.Steam
         /// pressure. These fields are shared instance state, with no locking.
         /// </summary>
         Enumerations.IF97Region r = Enumerations.IF97Region.NoRegion;
-        Temperature oldTemperature = new Temperature(-1, Temperature.Subunit.degC);
+        Temperature oldTemperature = new Temperature(-1, Temperature.Subunit.Celsius);
         Pressure oldPressure = new Pressure(-1, Pressure.Subunit.bar);
         Pressure region4Pressure;
         /// <summary>

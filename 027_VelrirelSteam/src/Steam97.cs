@@ -29,9 +29,9 @@ namespace Velrirel.Steam
         #region Local Data Members
 
         private Numerics.SI.SpecificVolume m_SpecificVolumeTolerance;
-        private static Numerics.SI.SpecificEnthalpy InitHTolerance = new Numerics.SI.SpecificEnthalpy(1.0E-07, Numerics.SI.SpecificEnthalpy.Subunit.kJ_kg);
-        private static Numerics.SI.SpecificVolume InitVTolerance = new Numerics.SI.SpecificVolume(1.0E-07, Numerics.SI.SpecificVolume.Subunit.m3_kg);
-        private static Numerics.SI.SpecificEntropy InitSTolerance = new Numerics.SI.SpecificEntropy(1.0E-07, Numerics.SI.SpecificEntropy.Subunit.kJ_kgK);
+        private static Numerics.SI.SpecificEnthalpy InitHTolerance = new Numerics.SI.SpecificEnthalpy(1.0E-07, Numerics.SI.SpecificEnthalpy.Subunit.kilojoule_per_kilogram);
+        private static Numerics.SI.SpecificVolume InitVTolerance = new Numerics.SI.SpecificVolume(1.0E-07, Numerics.SI.SpecificVolume.Subunit.cubic_meter_per_kilogram);
+        private static Numerics.SI.SpecificEntropy InitSTolerance = new Numerics.SI.SpecificEntropy(1.0E-07, Numerics.SI.SpecificEntropy.Subunit.kilojoule_per_kilogram_kelvin);
         private Numerics.SI.SpecificEnthalpy m_EnthalpyTolerance;
         private Numerics.SI.SpecificEntropy m_EntropyTolerance;
         private Int32 m_MaxIterations;
@@ -45,10 +45,10 @@ namespace Velrirel.Steam
         private Double m_VolumeSatFactor;
         private Boolean m_ExceptionOnInvalid;
 
-        private static Numerics.SI.Temperature InvalidTemperature = new Numerics.SI.Temperature(InvalidValue, Numerics.SI.Temperature.Subunit.K);
-        private static Numerics.SI.SpecificEnthalpy InvalidSpecificEnthalpy = new Numerics.SI.SpecificEnthalpy(InvalidValue, Numerics.SI.SpecificEnthalpy.Subunit.J_kg);
-        private static Numerics.SI.SpecificHeatCapacity InvalidSpecificHeatCapacity = new Numerics.SI.SpecificHeatCapacity(InvalidValue, Numerics.SI.SpecificHeatCapacity.Subunit.J_kgK);
-        private static Numerics.SI.Pressure InvalidPressure = new Numerics.SI.Pressure(InvalidValue, Numerics.SI.Pressure.Subunit.Pa);
+        private static Numerics.SI.Temperature InvalidTemperature = new Numerics.SI.Temperature(InvalidValue, Numerics.SI.Temperature.Subunit.kelvin);
+        private static Numerics.SI.SpecificEnthalpy InvalidSpecificEnthalpy = new Numerics.SI.SpecificEnthalpy(InvalidValue, Numerics.SI.SpecificEnthalpy.Subunit.joule_per_kilogram);
+        private static Numerics.SI.SpecificHeatCapacity InvalidSpecificHeatCapacity = new Numerics.SI.SpecificHeatCapacity(InvalidValue, Numerics.SI.SpecificHeatCapacity.Subunit.joule_per_kilogram_kelvin);
+        private static Numerics.SI.Pressure InvalidPressure = new Numerics.SI.Pressure(InvalidValue, Numerics.SI.Pressure.Subunit.pascal);
 
         private SteamAccess SA;
         private Saturation R4;
@@ -185,7 +185,7 @@ namespace Velrirel.Steam
             // IsValid, because the state has been cleared.
             if (m_ExceptionOnInvalid && !Check)
             {
-                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", P:" + pressure[Numerics.SI.Pressure.Subunit.Pa] + " Pa, T:" + temperature[Numerics.SI.Temperature.Subunit.K] + " K");
+                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", P:" + pressure[Numerics.SI.Pressure.Subunit.pascal] + " Pa, T:" + temperature[Numerics.SI.Temperature.Subunit.kelvin] + " K");
             }
         }
 
@@ -202,7 +202,7 @@ namespace Velrirel.Steam
             Check = SolvePV();
             if (m_ExceptionOnInvalid && !Check)
             {
-                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", P:" + pressure[Numerics.SI.Pressure.Subunit.Pa] + " Pa, V:" + specificVolume[Numerics.SI.SpecificVolume.Subunit.m3_kg] + " m3/kg");
+                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", P:" + pressure[Numerics.SI.Pressure.Subunit.pascal] + " Pa, V:" + specificVolume[Numerics.SI.SpecificVolume.Subunit.cubic_meter_per_kilogram] + " m3/kg");
             }
         }
 
@@ -218,7 +218,7 @@ namespace Velrirel.Steam
             Check = SolvePH();
             if (m_ExceptionOnInvalid && !Check)
             {
-                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", P:" + pressure[Numerics.SI.Pressure.Subunit.Pa] + " Pa, H:" + enthalpy[Numerics.SI.SpecificEnthalpy.Subunit.J_kg] + " J/kg");
+                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", P:" + pressure[Numerics.SI.Pressure.Subunit.pascal] + " Pa, H:" + enthalpy[Numerics.SI.SpecificEnthalpy.Subunit.joule_per_kilogram] + " J/kg");
             }
         }
 
@@ -235,7 +235,7 @@ namespace Velrirel.Steam
             Check = SolvePS();
             if (m_ExceptionOnInvalid && !Check)
             {
-                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", P:" + pressure[Numerics.SI.Pressure.Subunit.Pa] + " Pa, S:" + entropy[Numerics.SI.SpecificEntropy.Subunit.J_kgK] + " J/(kg-K)");
+                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", P:" + pressure[Numerics.SI.Pressure.Subunit.pascal] + " Pa, S:" + entropy[Numerics.SI.SpecificEntropy.Subunit.joule_per_kilogram_kelvin] + " J/(kg-K)");
             }
         }
 
@@ -256,7 +256,7 @@ namespace Velrirel.Steam
             Check = SolvePQ();
             if (m_ExceptionOnInvalid && !Check)
             {
-                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", P:" + pressure[Numerics.SI.Pressure.Subunit.Pa] + " Pa, Q:" + quality);
+                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", P:" + pressure[Numerics.SI.Pressure.Subunit.pascal] + " Pa, Q:" + quality);
             }
         }
 
@@ -273,7 +273,7 @@ namespace Velrirel.Steam
             Check = SolveTV();
             if (m_ExceptionOnInvalid && !Check)
             {
-                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", T:" + temperature[Numerics.SI.Temperature.Subunit.K] + " K, V:" + specificVolume[Numerics.SI.SpecificVolume.Subunit.m3_kg] + " m3/kg");
+                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", T:" + temperature[Numerics.SI.Temperature.Subunit.kelvin] + " K, V:" + specificVolume[Numerics.SI.SpecificVolume.Subunit.cubic_meter_per_kilogram] + " m3/kg");
             }
         }
 
@@ -290,7 +290,7 @@ namespace Velrirel.Steam
             Check = SolveTH();
             if (m_ExceptionOnInvalid && !Check)
             {
-                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", T:" + temperature[Numerics.SI.Temperature.Subunit.K] + " K, H:" + enthalpy[Numerics.SI.SpecificEnthalpy.Subunit.J_kg] + " J/kg");
+                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", T:" + temperature[Numerics.SI.Temperature.Subunit.kelvin] + " K, H:" + enthalpy[Numerics.SI.SpecificEnthalpy.Subunit.joule_per_kilogram] + " J/kg");
             }
         }
 
@@ -307,7 +307,7 @@ namespace Velrirel.Steam
             Check = SolveTS();
             if (m_ExceptionOnInvalid && !Check)
             {
-                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", T:" + temperature[Numerics.SI.Temperature.Subunit.K] + " K, S:" + entropy[Numerics.SI.SpecificEntropy.Subunit.J_kgK] + " J/(kg-K)");
+                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", T:" + temperature[Numerics.SI.Temperature.Subunit.kelvin] + " K, S:" + entropy[Numerics.SI.SpecificEntropy.Subunit.joule_per_kilogram_kelvin] + " J/(kg-K)");
             }
         }
 
@@ -324,7 +324,7 @@ namespace Velrirel.Steam
             Check = SolveTQ();
             if (m_ExceptionOnInvalid && !Check)
             {
-                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", T:" + temperature[Numerics.SI.Temperature.Subunit.K] + " K, Q:" + quality);
+                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", T:" + temperature[Numerics.SI.Temperature.Subunit.kelvin] + " K, Q:" + quality);
             }
         }
 
@@ -342,7 +342,7 @@ namespace Velrirel.Steam
             Check = SolveHQ();
             if (m_ExceptionOnInvalid && !Check)
             {
-                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", H:" + enthalpy[Numerics.SI.SpecificEnthalpy.Subunit.J_kg] + " J/kg, Q:" + quality);
+                throw new GalroRiaException(My.Resources.Resources.ErrSteamFinalStateInvalid + ", H:" + enthalpy[Numerics.SI.SpecificEnthalpy.Subunit.joule_per_kilogram] + " J/kg, Q:" + quality);
             }
         }
 
@@ -1239,7 +1239,7 @@ namespace Velrirel.Steam
             }
             set
             {
-                double tol = value[Numerics.SI.SpecificEnthalpy.Subunit.kJ_kg];
+                double tol = value[Numerics.SI.SpecificEnthalpy.Subunit.kilojoule_per_kilogram];
                 if (tol > MaxTolerance)
                 {
                     tol = MaxTolerance;
@@ -1248,7 +1248,7 @@ namespace Velrirel.Steam
                 {
                     tol = MinTolerance;
                 }
-                m_EnthalpyTolerance = new Numerics.SI.SpecificEnthalpy(tol, Numerics.SI.SpecificEnthalpy.Subunit.J_kg);
+                m_EnthalpyTolerance = new Numerics.SI.SpecificEnthalpy(tol, Numerics.SI.SpecificEnthalpy.Subunit.joule_per_kilogram);
             }
         }
 
@@ -1260,7 +1260,7 @@ namespace Velrirel.Steam
             }
             set
             {
-                double tol = value[Numerics.SI.SpecificVolume.Subunit.m3_kg];
+                double tol = value[Numerics.SI.SpecificVolume.Subunit.cubic_meter_per_kilogram];
                 if (tol > MaxTolerance)
                 {
                     tol = MaxTolerance;
@@ -1269,7 +1269,7 @@ namespace Velrirel.Steam
                 {
                     tol = MinTolerance;
                 }
-                m_SpecificVolumeTolerance = new Numerics.SI.SpecificVolume(tol, Numerics.SI.SpecificVolume.Subunit.m3_kg);
+                m_SpecificVolumeTolerance = new Numerics.SI.SpecificVolume(tol, Numerics.SI.SpecificVolume.Subunit.cubic_meter_per_kilogram);
             }
         }
 
@@ -1281,7 +1281,7 @@ namespace Velrirel.Steam
             }
             set
             {
-                double tol = value[Numerics.SI.SpecificEntropy.Subunit.kJ_kgK];
+                double tol = value[Numerics.SI.SpecificEntropy.Subunit.kilojoule_per_kilogram_kelvin];
                 if (tol > MaxTolerance)
                 {
                     tol = MaxTolerance;
@@ -1290,7 +1290,7 @@ namespace Velrirel.Steam
                 {
                     tol = MinTolerance;
                 }
-                m_EntropyTolerance = new Numerics.SI.SpecificEntropy(tol, Numerics.SI.SpecificEntropy.Subunit.kJ_kgK);
+                m_EntropyTolerance = new Numerics.SI.SpecificEntropy(tol, Numerics.SI.SpecificEntropy.Subunit.kilojoule_per_kilogram_kelvin);
             }
         }
 
@@ -1983,7 +1983,7 @@ namespace Velrirel.Steam
                 }
                 Iter = Iter + 1;
             }
-            while (val > m_SpecificVolumeTolerance[Numerics.SI.SpecificVolume.Subunit.m3_kg] && Iter <= m_MaxIterations);
+            while (val > m_SpecificVolumeTolerance[Numerics.SI.SpecificVolume.Subunit.cubic_meter_per_kilogram] && Iter <= m_MaxIterations);
             // -1.0 marks failure, and callers test it with ValidateQuality, which rejects values
             // below 0.
             return Iter >= m_MaxIterations ? -1.0 : z;
@@ -2024,7 +2024,7 @@ namespace Velrirel.Steam
                 }
                 iter = iter + 1;
             }
-            while (val > m_EnthalpyTolerance[Numerics.SI.SpecificEnthalpy.Subunit.kJ_kg] && iter < m_MaxIterations);
+            while (val > m_EnthalpyTolerance[Numerics.SI.SpecificEnthalpy.Subunit.kilojoule_per_kilogram] && iter < m_MaxIterations);
             return iter >= m_MaxIterations ? -1.0 : z;
         }
 
@@ -2061,7 +2061,7 @@ namespace Velrirel.Steam
                 }
                 Iter = Iter + 1;
             }
-            while (val > m_EntropyTolerance[Numerics.SI.SpecificEntropy.Subunit.kJ_kgK] & Iter < m_MaxIterations);
+            while (val > m_EntropyTolerance[Numerics.SI.SpecificEntropy.Subunit.kilojoule_per_kilogram_kelvin] & Iter < m_MaxIterations);
             return Iter >= m_MaxIterations ? -1.0 : z;
         }
 
@@ -2072,9 +2072,9 @@ namespace Velrirel.Steam
         /// </summary>
         private Numerics.SI.Temperature Iterate(Numerics.SI.SpecificVolume vol, double qual, ref int Iter)
         {
-            if (vol <= new Numerics.SI.SpecificVolume(0, Numerics.SI.SpecificVolume.Subunit.m3_kg))
+            if (vol <= new Numerics.SI.SpecificVolume(0, Numerics.SI.SpecificVolume.Subunit.cubic_meter_per_kilogram))
             {
-                return new Numerics.SI.Temperature(-1.0, Numerics.SI.Temperature.Subunit.K);
+                return new Numerics.SI.Temperature(-1.0, Numerics.SI.Temperature.Subunit.kelvin);
             }
             Numerics.SI.Temperature x= Constants.Constants.SatMinTemperature;
             Numerics.SI.Temperature y= Constants.Constants.SatMaxTemperature;
@@ -2100,8 +2100,8 @@ namespace Velrirel.Steam
                 }
                 Iter = Iter + 1;
             }
-            while (val > m_SpecificVolumeTolerance[Numerics.SI.SpecificVolume.Subunit.m3_kg] && Iter <= m_MaxIterations);
-            return Iter >= m_MaxIterations ? new Numerics.SI.Temperature(-1.0, Numerics.SI.Temperature.Subunit.K) : z;
+            while (val > m_SpecificVolumeTolerance[Numerics.SI.SpecificVolume.Subunit.cubic_meter_per_kilogram] && Iter <= m_MaxIterations);
+            return Iter >= m_MaxIterations ? new Numerics.SI.Temperature(-1.0, Numerics.SI.Temperature.Subunit.kelvin) : z;
         }
 
         /// <summary>
@@ -2116,9 +2116,9 @@ namespace Velrirel.Steam
             // rejected up front and Iter is set to the cap, which the caller reads as no solution.
             if (enth <= Numerics.SI.SpecificEnthalpy.Zero)
             {
-                enth = new Numerics.SI.SpecificEnthalpy(-1.0, Numerics.SI.SpecificEnthalpy.Subunit.kJ_kg);
+                enth = new Numerics.SI.SpecificEnthalpy(-1.0, Numerics.SI.SpecificEnthalpy.Subunit.kilojoule_per_kilogram);
                 Iter = m_MaxIterations;
-                return new Numerics.SI.Temperature(InvalidValue, Numerics.SI.Temperature.Subunit.K);
+                return new Numerics.SI.Temperature(InvalidValue, Numerics.SI.Temperature.Subunit.kelvin);
             }
 
             Iter = 0;
@@ -2149,8 +2149,8 @@ namespace Velrirel.Steam
                 }
                 Iter = Iter + 1;
             }
-            while (val > m_EnthalpyTolerance[Numerics.SI.SpecificEnthalpy.Subunit.kJ_kg] & Iter < m_MaxIterations);
-            return Iter >= m_MaxIterations ? temp= new Numerics.SI.Temperature(InvalidValue, Numerics.SI.Temperature.Subunit.K):temp;
+            while (val > m_EnthalpyTolerance[Numerics.SI.SpecificEnthalpy.Subunit.kilojoule_per_kilogram] & Iter < m_MaxIterations);
+            return Iter >= m_MaxIterations ? temp= new Numerics.SI.Temperature(InvalidValue, Numerics.SI.Temperature.Subunit.kelvin):temp;
         }
 
         /// <summary>
@@ -2163,7 +2163,7 @@ namespace Velrirel.Steam
             Numerics.SI.Temperature temp = new Numerics.SI.Temperature();
             // The relative error divides by vol, so only positive volumes are searched. Anything
             // else sets Iter to the cap and returns the invalid temperature.
-            if (vol > new Numerics.SI.SpecificVolume(0, Numerics.SI.SpecificVolume.Subunit.m3_kg))
+            if (vol > new Numerics.SI.SpecificVolume(0, Numerics.SI.SpecificVolume.Subunit.cubic_meter_per_kilogram))
             {
                 Iter = 0;
                 Enumerations.IF97Region Reg;
@@ -2177,7 +2177,7 @@ namespace Velrirel.Steam
                     if (Reg == Enumerations.IF97Region.NoRegion)
                     {
                         Iter = m_MaxIterations;
-                        return new Numerics.SI.Temperature(InvalidValue, Numerics.SI.Temperature.Subunit.K);
+                        return new Numerics.SI.Temperature(InvalidValue, Numerics.SI.Temperature.Subunit.kelvin);
                     }
                     volG = SA.SpecificVolume(pres, temp, Reg);
                     val = Math.Abs((volG - vol) / vol);
@@ -2191,13 +2191,13 @@ namespace Velrirel.Steam
                     }
                     Iter = checked(Iter + 1);
                 }
-                while (val > m_SpecificVolumeTolerance[Numerics.SI.SpecificVolume.Subunit.m3_kg] & Iter < m_MaxIterations);
+                while (val > m_SpecificVolumeTolerance[Numerics.SI.SpecificVolume.Subunit.cubic_meter_per_kilogram] & Iter < m_MaxIterations);
             }
             else
             {
                 Iter = m_MaxIterations;
             }
-            return Iter >= m_MaxIterations ? new Numerics.SI.Temperature(InvalidValue, Numerics.SI.Temperature.Subunit.K) : temp;
+            return Iter >= m_MaxIterations ? new Numerics.SI.Temperature(InvalidValue, Numerics.SI.Temperature.Subunit.kelvin) : temp;
 
         }
 
@@ -2210,7 +2210,7 @@ namespace Velrirel.Steam
         {
             Numerics.SI.Temperature temp = default(Numerics.SI.Temperature); 
             // Positive entropy only, because the relative error divides by the target.
-            if (entr > new Numerics.SI.SpecificEntropy(0.0, Numerics.SI.SpecificEntropy.Subunit.J_kgK))
+            if (entr > new Numerics.SI.SpecificEntropy(0.0, Numerics.SI.SpecificEntropy.Subunit.joule_per_kilogram_kelvin))
             {
                 Iter = 0;
                 do
@@ -2228,7 +2228,7 @@ namespace Velrirel.Steam
                         minT = temp;
                     }
                     Iter = checked(Iter + 1);
-                    if (val <= m_EntropyTolerance[Numerics.SI.SpecificEntropy.Subunit.kJ_kgK])
+                    if (val <= m_EntropyTolerance[Numerics.SI.SpecificEntropy.Subunit.kilojoule_per_kilogram_kelvin])
                     {
                         break;
                     }
@@ -2239,7 +2239,7 @@ namespace Velrirel.Steam
             {
                 Iter = m_MaxIterations;
             }
-            return Iter >= m_MaxIterations ? new Numerics.SI.Temperature(InvalidValue, Numerics.SI.Temperature.Subunit.K) : temp;
+            return Iter >= m_MaxIterations ? new Numerics.SI.Temperature(InvalidValue, Numerics.SI.Temperature.Subunit.kelvin) : temp;
         }
 
         /// <summary>
@@ -2250,7 +2250,7 @@ namespace Velrirel.Steam
         private Numerics.SI.Pressure Iterate(Numerics.SI.SpecificEnthalpy enth, Numerics.SI.Temperature temp, Numerics.SI.Pressure minP, Numerics.SI.Pressure maxP, ref int Iter)
         {
             Numerics.SI.Pressure pres = default(Numerics.SI.Pressure);
-            if (enth > new Numerics.SI.SpecificEnthalpy(0.0, Numerics.SI.SpecificEnthalpy.Subunit.J_kg))
+            if (enth > new Numerics.SI.SpecificEnthalpy(0.0, Numerics.SI.SpecificEnthalpy.Subunit.joule_per_kilogram))
             {
                 Iter = 0;
                 double val;
@@ -2270,13 +2270,13 @@ namespace Velrirel.Steam
                     }
                     Iter = checked(Iter + 1);
                 }
-                while (val > m_EnthalpyTolerance[Numerics.SI.SpecificEnthalpy.Subunit.kJ_kg] & Iter < m_MaxIterations);
+                while (val > m_EnthalpyTolerance[Numerics.SI.SpecificEnthalpy.Subunit.kilojoule_per_kilogram] & Iter < m_MaxIterations);
             }
             else
             {
                 Iter = m_MaxIterations;
             }
-            return Iter >= m_MaxIterations ? new Numerics.SI.Pressure(InvalidValue, Numerics.SI.Pressure.Subunit.Pa) : pres;
+            return Iter >= m_MaxIterations ? new Numerics.SI.Pressure(InvalidValue, Numerics.SI.Pressure.Subunit.pascal) : pres;
         }
 
         /// <summary>
@@ -2287,7 +2287,7 @@ namespace Velrirel.Steam
         private Numerics.SI.Pressure Iterate(Numerics.SI.SpecificVolume vol, Numerics.SI.Temperature temp, Numerics.SI.Pressure minP, Numerics.SI.Pressure maxP, ref int Iter)
         {
             Numerics.SI.Pressure pres = new Numerics.SI.Pressure();
-            if (vol > new Numerics.SI.SpecificVolume(0.0, Numerics.SI.SpecificVolume.Subunit.m3_kg))
+            if (vol > new Numerics.SI.SpecificVolume(0.0, Numerics.SI.SpecificVolume.Subunit.cubic_meter_per_kilogram))
             {
                 Iter = 0;
 
@@ -2299,12 +2299,12 @@ namespace Velrirel.Steam
                 //check for invalid region
                 if (RegHigh == Enumerations.IF97Region.NoRegion || RegLow == Enumerations.IF97Region.NoRegion)
                 {
-                    return new Numerics.SI.Pressure(InvalidValue, Numerics.SI.Pressure.Subunit.Pa);
+                    return new Numerics.SI.Pressure(InvalidValue, Numerics.SI.Pressure.Subunit.pascal);
                 }
                 //check for no solution set
                 else if (vol < SA.SpecificVolume(maxP, temp, RegHigh) || vol > SA.SpecificVolume(minP, temp, RegLow))
                 {
-                    return new Numerics.SI.Pressure(InvalidValue, Numerics.SI.Pressure.Subunit.Pa);
+                    return new Numerics.SI.Pressure(InvalidValue, Numerics.SI.Pressure.Subunit.pascal);
                 }
 
                 double val;
@@ -2324,13 +2324,13 @@ namespace Velrirel.Steam
                     }
                     Iter = checked(Iter + 1);
                 }
-                while (val > m_SpecificVolumeTolerance[Numerics.SI.SpecificVolume.Subunit.m3_kg] & Iter < m_MaxIterations);
+                while (val > m_SpecificVolumeTolerance[Numerics.SI.SpecificVolume.Subunit.cubic_meter_per_kilogram] & Iter < m_MaxIterations);
             }
             else
             {
                 Iter = m_MaxIterations;
             }
-            return Iter >= m_MaxIterations ? new Numerics.SI.Pressure(InvalidValue, Numerics.SI.Pressure.Subunit.Pa) : pres;
+            return Iter >= m_MaxIterations ? new Numerics.SI.Pressure(InvalidValue, Numerics.SI.Pressure.Subunit.pascal) : pres;
         }
 
         /// <summary>
@@ -2341,7 +2341,7 @@ namespace Velrirel.Steam
         private Numerics.SI.Pressure Iterate(Numerics.SI.SpecificEntropy entr, Numerics.SI.Temperature temp, Numerics.SI.Pressure minP, Numerics.SI.Pressure maxP, ref int Iter)
         {
             Numerics.SI.Pressure pres = default(Numerics.SI.Pressure);
-            if (entr > new Numerics.SI.SpecificEntropy(0.0,Numerics.SI.SpecificEntropy.Subunit.J_kgK))
+            if (entr > new Numerics.SI.SpecificEntropy(0.0,Numerics.SI.SpecificEntropy.Subunit.joule_per_kilogram_kelvin))
             {
                 Iter = 0;
                 do
@@ -2359,7 +2359,7 @@ namespace Velrirel.Steam
                         maxP = pres;
                     }
                     Iter = checked(Iter + 1);
-                    if (val <= m_EntropyTolerance[Numerics.SI.SpecificEntropy.Subunit.kJ_kgK])
+                    if (val <= m_EntropyTolerance[Numerics.SI.SpecificEntropy.Subunit.kilojoule_per_kilogram_kelvin])
                     {
                         break;
                     }
@@ -2370,7 +2370,7 @@ namespace Velrirel.Steam
             {
                 Iter = m_MaxIterations;
             }
-            return Iter >= m_MaxIterations ? new Numerics.SI.Pressure(InvalidValue, Numerics.SI.Pressure.Subunit.Pa) : pres;
+            return Iter >= m_MaxIterations ? new Numerics.SI.Pressure(InvalidValue, Numerics.SI.Pressure.Subunit.pascal) : pres;
         }
 
         /// <summary>
@@ -2407,7 +2407,7 @@ namespace Velrirel.Steam
                     Sdata.Entropy = SA.Entropy(Sdata.Pressure, Sdata.Temperature, Sdata.Region);
                     Sdata.SpecificVolume = SA.SpecificVolume(Sdata.Pressure, Sdata.Temperature, Sdata.Region);
                     Sdata.HeatCapacity = SA.IsobaricHeatCapacity(Sdata.Pressure, Sdata.Temperature, Sdata.Region);
-                    Sdata.LatentHeat = new Numerics.SI.SpecificEnthalpy(InvalidValue, Numerics.SI.SpecificEnthalpy.Subunit.J_kg);
+                    Sdata.LatentHeat = new Numerics.SI.SpecificEnthalpy(InvalidValue, Numerics.SI.SpecificEnthalpy.Subunit.joule_per_kilogram);
                 }
                 else
                 {
@@ -2664,7 +2664,7 @@ namespace Velrirel.Steam
                     // On saturation, the speed of sound is taken from the Region 2 equations at
                     // 0.001 K above t, which lies on the vapour side.
                     case Enumerations.IF97Region.Region4:
-                        t = t + new Numerics.SI.TemperatureInterval(0.001, Numerics.SI.TemperatureInterval.Subunit.K);
+                        t = t + new Numerics.SI.TemperatureInterval(0.001, Numerics.SI.TemperatureInterval.Subunit.kelvin);
                         Sound = evalIF97.Region2().SpeedOfSound(p, t);
                         break;
                 }

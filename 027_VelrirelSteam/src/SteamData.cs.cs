@@ -64,13 +64,13 @@ namespace Velrirel.Steam
         public override string ToString() {
             return "Region=" + Region.ToString() +
                 ", P=" + Pressure[Pressure.Subunit.bar].ToString() +
-                ", T=" + Temperature[Temperature.Subunit.degC] +
+                ", T=" + Temperature[Temperature.Subunit.Celsius] +
                 ", Q=" + Quality.ToString() +
-				", H=" + Enthalpy[SpecificEnthalpy.Subunit.kJPerKg].ToString() +
-				", S=" + Entropy[SpecificEntropy.Subunit.kJPerKgK].ToString() +
-				", V=" + SpecificVolume[SpecificVolume.Subunit.mPerKg].ToString() +
-				", Cp=" + HeatCapacity[SpecificHeatCapacity.Subunit.kJPerKgK].ToString() +
-				", Hv=" + LatentHeat[SpecificEnthalpy.Subunit.kJPerKg].ToString();
+				", H=" + Enthalpy[SpecificEnthalpy.Subunit.kilojoule_per_kilogram].ToString() +
+				", S=" + Entropy[SpecificEntropy.Subunit.kilojoule_per_kilogram_kelvin].ToString() +
+				", V=" + SpecificVolume[SpecificVolume.Subunit.cubic_meter_per_kilogram].ToString() +
+				", Cp=" + HeatCapacity[SpecificHeatCapacity.Subunit.kilojoule_per_kilogram_kelvin].ToString() +
+				", Hv=" + LatentHeat[SpecificEnthalpy.Subunit.kilojoule_per_kilogram].ToString();
         }
     }
 

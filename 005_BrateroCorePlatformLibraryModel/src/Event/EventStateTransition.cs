@@ -1,4 +1,4 @@
-using Bratero.CorePlatform.Library.Entity.Event;
+using Bratero.IndustrialPlatform.Library.Entity.Event;
 
 namespace Bratero.CorePlatform.Library.Model.Event
 {

@@ -26,29 +26,29 @@ namespace Velrirel.Steam.BackwardHS
 
 		private DataCache VPSData;
 
-		private readonly SpecificEnthalpy TPHEnthalpyR = new SpecificEnthalpy(2800.0, SpecificEnthalpy.Subunit.KilojoulePerKilogram);
+		private readonly SpecificEnthalpy TPHEnthalpyR = new SpecificEnthalpy(2800.0, SpecificEnthalpy.Subunit.kilojoule_per_kilogram);
 
-		private readonly Pressure TPHPressureR = new Pressure(100.0, Pressure.Subunit.Megapascal);
+		private readonly Pressure TPHPressureR = new Pressure(100.0, Pressure.Subunit.megapascal);
 
-		private readonly Temperature TPHTemperatureR = new Temperature(860.0, Temperature.Subunit.Kelvin);
+		private readonly Temperature TPHTemperatureR = new Temperature(860.0, Temperature.Subunit.kelvin);
 
-		private readonly SpecificEntropy TPSEntropyR = new SpecificEntropy(5.3, SpecificEntropy.Subunit.KilojoulePerKilogramKelvin);
+		private readonly SpecificEntropy TPSEntropyR = new SpecificEntropy(5.3, SpecificEntropy.Subunit.kilojoule_per_kilogram_kelvin);
 
-		private readonly Pressure TPSPressureR = new Pressure(100.0, Pressure.Subunit.Megapascal);
+		private readonly Pressure TPSPressureR = new Pressure(100.0, Pressure.Subunit.megapascal);
 
-		private readonly Temperature TPSTemperatureR = new Temperature(860.0, Temperature.Subunit.Kelvin);
+		private readonly Temperature TPSTemperatureR = new Temperature(860.0, Temperature.Subunit.kelvin);
 
-		private readonly SpecificEnthalpy VPHEnthalpyR = new SpecificEnthalpy(2800.0, SpecificEnthalpy.Subunit.KilojoulePerKilogram);
+		private readonly SpecificEnthalpy VPHEnthalpyR = new SpecificEnthalpy(2800.0, SpecificEnthalpy.Subunit.kilojoule_per_kilogram);
 
-		private readonly Pressure VPHPressureR = new Pressure(100.0, Pressure.Subunit.Megapascal);
+		private readonly Pressure VPHPressureR = new Pressure(100.0, Pressure.Subunit.megapascal);
 
-		private readonly SpecificVolume VPHSpecificVolumeR = new SpecificVolume(0.0088, SpecificVolume.Subunit.CubicMeterPerKilogram);
+		private readonly SpecificVolume VPHSpecificVolumeR = new SpecificVolume(0.0088, SpecificVolume.Subunit.cubic_meter_per_kilogram);
 
-		private readonly SpecificEntropy VPSEntropyR = new SpecificEntropy(5.3, SpecificEntropy.Subunit.KilojoulePerKilogramKelvin);
+		private readonly SpecificEntropy VPSEntropyR = new SpecificEntropy(5.3, SpecificEntropy.Subunit.kilojoule_per_kilogram_kelvin);
 
-		private readonly Pressure VPSPressureR = new Pressure(100.0, Pressure.Subunit.Megapascal);
+		private readonly Pressure VPSPressureR = new Pressure(100.0, Pressure.Subunit.megapascal);
 
-		private readonly SpecificVolume VPSSpecificVolumeR = new SpecificVolume(0.0088, SpecificVolume.Subunit.CubicMeterPerKilogram);
+		private readonly SpecificVolume VPSSpecificVolumeR = new SpecificVolume(0.0088, SpecificVolume.Subunit.cubic_meter_per_kilogram);
 
 		internal Region3B()
 		{

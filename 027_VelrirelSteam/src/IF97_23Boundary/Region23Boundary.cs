@@ -38,14 +38,14 @@ namespace Velrirel.Steam.IF97_23Boundary
         {
             // This inverts Eq. (5). Below n5 MPa the root argument is negative, and Math.Sqrt
             // returns NaN rather than throwing an exception.
-            return new Temperature(B23_n4 + Math.Sqrt((pressure[Velrirel.Numerics.SI.Pressure.Subunit.MPa] - B23_n5) * B23_n3Inv), Velrirel.Numerics.SI.Temperature.Subunit.K);
+            return new Temperature(B23_n4 + Math.Sqrt((pressure[Velrirel.Numerics.SI.Pressure.Subunit.megapascal] - B23_n5) * B23_n3Inv), Velrirel.Numerics.SI.Temperature.Subunit.kelvin);
         }
         // IF97 Eq. (5)
         public Pressure Pressure(Temperature temperature)
         {
-            double T = temperature[Velrirel.Numerics.SI.Temperature.Subunit.K];
+            double T = temperature[Velrirel.Numerics.SI.Temperature.Subunit.kelvin];
             // Quadratic in T in kelvin: the result is n1 + n2*T + n3*T^2 in MPa.
-            return new Pressure(B23_n1 + (B23_n2 * T) + ((B23_n3 * (T * T))), Velrirel.Numerics.SI.Pressure.Subunit.MPa);
+            return new Pressure(B23_n1 + (B23_n2 * T) + ((B23_n3 * (T * T))), Velrirel.Numerics.SI.Pressure.Subunit.megapascal);
         }
 
         public bool ValidateTemperature(Temperature temperature)

@@ -1,4 +1,3 @@
-using Velrirel.Numerics.Ext;
 using Velrirel.Steam.Constants;
 using Velrirel.Numerics.SI;
 using System;
@@ -33,12 +32,12 @@ namespace Velrirel.Steam.IF97_Region2
         private double mfPi2;
 
         // IF97 region min/max values
-        public static Pressure MaxPressure = new Pressure(10, Pressure.Subunit.MPa);
+        public static Pressure MaxPressure = new Pressure(10, Pressure.Subunit.megapascal);
         public static Temperature MinTemperature = Constants.Constants.TriplePointTemperature;
 
         // Reducing values
-        private static Temperature ReducingTemperature = new Temperature(540, Temperature.Subunit.K);
-        private static Pressure ReducingPressure = new Pressure(1, Pressure.Subunit.MPa);
+        private static Temperature ReducingTemperature = new Temperature(540, Temperature.Subunit.kelvin);
+        private static Pressure ReducingPressure = new Pressure(1, Pressure.Subunit.megapascal);
 
         internal Region2ms()
         {
@@ -166,7 +165,7 @@ namespace Velrirel.Steam.IF97_Region2
             double t = Math.Pow(1 + (mfPi * r.SumPi()) + (mfPi * mfTau * r.SumPiTau()), 2) / (1 - (mfPi2 * r.SumPi2()));
             // Calling this sets the same pressure and temperature again, so the setters change
             // nothing and the cached sums stay valid.
-            return IsoBaricHeatCapacity(pressure, temperature) - new SpecificHeatCapacity(t, SpecificHeatCapacity.Subunit.kJkgK);
+            return IsoBaricHeatCapacity(pressure, temperature) - new SpecificHeatCapacity(t, SpecificHeatCapacity.Subunit.kilojoule_per_kilogram_kelvin);
         }
         internal SpecificEnthalpy InternalEnergy(Pressure pressure, Temperature temperature)
         {

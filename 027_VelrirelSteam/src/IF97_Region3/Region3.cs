@@ -1,4 +1,3 @@
-using Velrirel.Numerics.Ext;
 using Velrirel.Numerics.SI;
 using Velrirel.Steam.Constants;
 using Velrirel.Steam.BackwardHS;

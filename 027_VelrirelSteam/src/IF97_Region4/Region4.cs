@@ -36,11 +36,11 @@ namespace Velrirel.Steam.IF97_Region4
         private const double Dp = (double)2319.52460000000;
 
         /// <summary>
-        /// The equations work on plain numbers in K and bar, so values are read out in these units
+        /// The equations work on plain numbers in K and MPa, so values are read out in these units
         /// before use.
         /// </summary>
-        private static Temperature ReducingTemperature = new Temperature(1, Velrirel.Numerics.SI.Temperature.Subunit.K);
-        private static Pressure ReducingPressure = new Pressure(1, Velrirel.Numerics.SI.Pressure.Subunit.bar);
+        private static Temperature ReducingTemperature = new Temperature(1, Velrirel.Numerics.SI.Temperature.Subunit.kelvin);
+        private static Pressure ReducingPressure = new Pressure(1, Velrirel.Numerics.SI.Pressure.Subunit.megapascal);
 
         #region "Shared"
 
@@ -100,9 +100,9 @@ namespace Velrirel.Steam.IF97_Region4
         {
             if (psat != satTemperaturePressure)
             {
-                // This is the fourth root of the pressure in bar. Squaring it below gives the
-                // square root, e.g. 16 bar gives 2, then 4.
-                var sqrt_psat = Math.Pow(psat[Velrirel.Numerics.SI.Pressure.Subunit.bar], 0.25);
+                // This is the fourth root of the pressure in MPa. Squaring it below gives the
+                // square root, e.g. 16 MPa gives 2, then 4.
+                var sqrt_psat = Math.Pow(psat[Velrirel.Numerics.SI.Pressure.Subunit.megapascal], 0.25);
                 var Psat = sqrt_psat * sqrt_psat;
 
                 double A = Psat + N3 * sqrt_psat + N6;
@@ -115,7 +115,7 @@ namespace Velrirel.Steam.IF97_Region4
 
                 // The cached value is stored before its key, so the key never points at a value
                 // from another input.
-                satTemperature = new Temperature((-Math.Sqrt(Math.Pow(N10 + G, 2) - 4 * (N9 + N10 * G)) + N10 + G) / 2, Velrirel.Numerics.SI.Temperature.Subunit.K);
+                satTemperature = new Temperature((-Math.Sqrt(Math.Pow(N10 + G, 2) - 4 * (N9 + N10 * G)) + N10 + G) / 2, Velrirel.Numerics.SI.Temperature.Subunit.kelvin);
                 satTemperaturePressure = psat;
             }
 
@@ -132,15 +132,15 @@ namespace Velrirel.Steam.IF97_Region4
             {
                 // Dividing by T - N10 means a temperature equal to N10 in K gives a division by
                 // zero.
-                var Tsat = tsat[Velrirel.Numerics.SI.Temperature.Subunit.K] + N9 / (tsat[Velrirel.Numerics.SI.Temperature.Subunit.K] - N10);
+                var Tsat = tsat[Velrirel.Numerics.SI.Temperature.Subunit.kelvin] + N9 / (tsat[Velrirel.Numerics.SI.Temperature.Subunit.kelvin] - N10);
 
                 double A = Tsat * Tsat + N1 * Tsat + N2;
                 double B = N3 * Tsat * Tsat + N4 * Tsat + N5;
                 double C = N6 * Tsat * Tsat + N7 * Tsat + N8;
 
-                // The bracket yields the fourth root of the pressure in bar, so it is raised to
-                // the fourth power, e.g. 2 gives 16 bar.
-                satPressure = new Pressure(Math.Pow(2 * C / (-B + Math.Sqrt(B * B - 4 * A * C)), 4), Velrirel.Numerics.SI.Pressure.Subunit.bar);
+                // The bracket yields the fourth root of the pressure in MPa, so it is raised to
+                // the fourth power, e.g. 2 gives 16 MPa.
+                satPressure = new Pressure(Math.Pow(2 * C / (-B + Math.Sqrt(B * B - 4 * A * C)), 4), Velrirel.Numerics.SI.Pressure.Subunit.megapascal);
                 satPressureTemperature = tsat;
             }
 
@@ -199,10 +199,10 @@ namespace Velrirel.Steam.IF97_Region4
         {
             double Result = 0;
             var alpha = this.alpha(tsat);
-            var dPdT_sat = dPdT(tsat); // Requires MPa
-            dPdT_sat = Velrirel.Numerics.SI.Pressure.Conversions.Convert(dPdT_sat, Velrirel.Numerics.SI.Pressure.Subunit.bar, Velrirel.Numerics.SI.Pressure.Subunit.MPa);
-            Result = alpha + tsat[Velrirel.Numerics.SI.Temperature.Subunit.K] / VaporDensity(tsat)[Density.Subunit.kgm3] * dPdT_sat;
-            return new SpecificEnthalpy(Result, SpecificEnthalpy.Subunit.kJkg);
+            var dPdT_sat = dPdT(tsat); // Requires Pa
+            dPdT_sat = Velrirel.Numerics.SI.Pressure.Conversions.Convert(dPdT_sat, Velrirel.Numerics.SI.Pressure.Subunit.bar, Velrirel.Numerics.SI.Pressure.Subunit.pascal);
+            Result = alpha + tsat[Velrirel.Numerics.SI.Temperature.Subunit.kelvin] / VaporDensity(tsat)[Density.Subunit.kilogram_per_cubic_meter] * dPdT_sat;
+            return new SpecificEnthalpy(Result, SpecificEnthalpy.Subunit.joule_per_kilogram);
         }
 
         /// <summary>
@@ -213,10 +213,10 @@ namespace Velrirel.Steam.IF97_Region4
         {
             double Result = 0;
             var phi = this.phi(tsat);
-            var dPdT_sat = dPdT(tsat); // Requires MPa
-            dPdT_sat = Velrirel.Numerics.SI.Pressure.Conversions.Convert(dPdT_sat, Velrirel.Numerics.SI.Pressure.Subunit.bar, Velrirel.Numerics.SI.Pressure.Subunit.MPa);
-            Result = phi + 1 / VaporDensity(tsat)[Density.Subunit.kgm3] * dPdT_sat;
-            return new Velrirel.Numerics.SI.SpecificEntropy(Result, Velrirel.Numerics.SI.SpecificEntropy.Subunit.kJkgK);
+            var dPdT_sat = dPdT(tsat); // Requires Pa
+            dPdT_sat = Velrirel.Numerics.SI.Pressure.Conversions.Convert(dPdT_sat, Velrirel.Numerics.SI.Pressure.Subunit.bar, Velrirel.Numerics.SI.Pressure.Subunit.pascal);
+            Result = phi + 1 / VaporDensity(tsat)[Density.Subunit.kilogram_per_cubic_meter] * dPdT_sat;
+            return new Velrirel.Numerics.SI.SpecificEntropy(Result, Velrirel.Numerics.SI.SpecificEntropy.Subunit.joule_per_kilogram_kelvin);
         }
 
         internal Density LiquidDensity(Temperature tsat)
@@ -242,21 +242,21 @@ namespace Velrirel.Steam.IF97_Region4
         {
             double Result = 0;
             var alpha = this.alpha(tsat);
-            var dPdT_sat = dPdT(tsat); // Requires MPa
-            dPdT_sat = Velrirel.Numerics.SI.Pressure.Conversions.Convert(dPdT_sat, Velrirel.Numerics.SI.Pressure.Subunit.bar, Velrirel.Numerics.SI.Pressure.Subunit.MPa);
-            Result = alpha + tsat[Velrirel.Numerics.SI.Temperature.Subunit.K] / LiquidDensity(tsat)[Density.Subunit.kgm3] * dPdT_sat;
+            var dPdT_sat = dPdT(tsat); // Requires Pa
+            dPdT_sat = Velrirel.Numerics.SI.Pressure.Conversions.Convert(dPdT_sat, Velrirel.Numerics.SI.Pressure.Subunit.bar, Velrirel.Numerics.SI.Pressure.Subunit.pascal);
+            Result = alpha + tsat[Velrirel.Numerics.SI.Temperature.Subunit.kelvin] / LiquidDensity(tsat)[Density.Subunit.kilogram_per_cubic_meter] * dPdT_sat;
 
-            return new SpecificEnthalpy(Result, Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.kJkg);
+            return new SpecificEnthalpy(Result, Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.joule_per_kilogram);
         }
 
         internal SpecificEntropy LiquidEntropy(Temperature tsat)
         {
             double Result = 0;
             var phi = this.phi(tsat);
-            var dPdT_sat = dPdT(tsat); // Requires MPa
-            dPdT_sat = Velrirel.Numerics.SI.Pressure.Conversions.Convert(dPdT_sat, Velrirel.Numerics.SI.Pressure.Subunit.bar, Velrirel.Numerics.SI.Pressure.Subunit.MPa);
-            Result = phi + 1 / LiquidDensity(tsat)[Density.Subunit.kgm3] * dPdT_sat;
-            return new SpecificEntropy(Result, Velrirel.Numerics.SI.SpecificEntropy.Subunit.kJkgK);
+            var dPdT_sat = dPdT(tsat); // Requires Pa
+            dPdT_sat = Velrirel.Numerics.SI.Pressure.Conversions.Convert(dPdT_sat, Velrirel.Numerics.SI.Pressure.Subunit.bar, Velrirel.Numerics.SI.Pressure.Subunit.pascal);
+            Result = phi + 1 / LiquidDensity(tsat)[Density.Subunit.kilogram_per_cubic_meter] * dPdT_sat;
+            return new SpecificEntropy(Result, Velrirel.Numerics.SI.SpecificEntropy.Subunit.joule_per_kilogram_kelvin);
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace Velrirel.Steam.IF97_Region4
                 // This is the log of the reduced pressure, taken from the Region 4 pressure rather
                 // than from VaporPressure.
                 var sub_P = Math.Log(psat / Constants.Constants.CriticalPressure);
-                dPdTValue = -psat[Velrirel.Numerics.SI.Pressure.Subunit.bar] * (vapTerms + sub_P) / tsat[Velrirel.Numerics.SI.Temperature.Subunit.K];
+                dPdTValue = -psat[Velrirel.Numerics.SI.Pressure.Subunit.bar] * (vapTerms + sub_P) / tsat[Velrirel.Numerics.SI.Temperature.Subunit.kelvin];
             }
             return dPdTValue;
         }
@@ -311,7 +311,7 @@ namespace Velrirel.Steam.IF97_Region4
 
             // This factor is 1000 divided by the critical temperature in K. It does not depend on
             // the input, so it is outside the cache check.
-            var Tcrit = 1000 / Constants.Constants.CriticalTemperature[Velrirel.Numerics.SI.Temperature.Subunit.K];
+            var Tcrit = 1000 / Constants.Constants.CriticalTemperature[Velrirel.Numerics.SI.Temperature.Subunit.kelvin];
             if (!phiTemperature.HasValue || tsat != phiTemperature)
             {
                 phiTemperature = tsat;

@@ -6,7 +6,6 @@ namespace Velrirel.Steam.Transport
 	using Velrirel.Numerics.SI;
 	using SI = Velrirel.Numerics.SI;
 	using My.Resources;
-	using TelraRen;
 
 	/// <summary>
 	/// Transport Class for the WaterSteam system
@@ -80,9 +79,9 @@ namespace Velrirel.Steam.Transport
 		public Viscosity Viscosity(Density d, Temperature t)
 		{
 			double s0 = default(double);
-			Temperature tstar = new Temperature(647.096, Temperature.Subunit.Kelvin);
-			Density pstar = new Density(322, Density.Subunit.kgPerm3);
-			Viscosity eta0 = new Viscosity(1E-6, SI.Viscosity.Subunit.PaS);
+			Temperature tstar = new Temperature(647.096, Temperature.Subunit.kelvin);
+			Density pstar = new Density(322, Density.Subunit.kilogram_per_cubic_meter);
+			Viscosity eta0 = new Viscosity(1E-6, SI.Viscosity.Subunit.pascal_second);
 			// Hi alone is tested, so Hij must be assigned in the same initializer before any
 			// caller reads it.
 			if(Hi == null)
@@ -139,10 +138,10 @@ namespace Velrirel.Steam.Transport
 				// MeltingTemperature is evaluated for every pressure at or above the triple point,
 				// so it can throw before any band check runs.
 				Temperature MeltT = MeltingTemperature(p);
-				Pressure p2 = new Pressure(300, Pressure.Subunit.MPa);
-				Pressure p3 = new Pressure(350, Pressure.Subunit.MPa);
-				Pressure p5 = new Pressure(500, Pressure.Subunit.MPa);
-				Pressure p10 = new Pressure(1000, Pressure.Subunit.MPa);
+				Pressure p2 = new Pressure(300, Pressure.Subunit.megapascal);
+				Pressure p3 = new Pressure(350, Pressure.Subunit.megapascal);
+				Pressure p5 = new Pressure(500, Pressure.Subunit.megapascal);
+				Pressure p10 = new Pressure(1000, Pressure.Subunit.megapascal);
 				// From the triple point pressure to 300, valid from melting up to 900 C
 				if(p >= Constants.Constants.TriplePointPressure && p <= p2)
 				{
@@ -233,10 +232,10 @@ namespace Velrirel.Steam.Transport
 
 				// The power term makes t = 228 K divide by zero, and below 228 K the base is
 				// negative, giving NaN.
-				er += 0.00196096504426 * cr.Pi * Math.Pow((t[Temperature.Subunit.Kelvin] / 228) - 1, -1.2);
+				er += 0.00196096504426 * cr.Pi * Math.Pow((t[Temperature.Subunit.kelvin] / 228) - 1, -1.2);
 				cr = null;
-				double A = 0.1855965221248221 * er * mc[MolarConcentration.Subunit.MolesPerCubicMeter] / t[Temperature.Subunit.Kelvin];
-				double B = 3.7090631179238746E-06 * mc[MolarConcentration.Subunit.MolesPerCubicMeter];
+				double A = 0.1855965221248221 * er * mc[MolarConcentration.Subunit.mole_per_cubic_meter] / t[Temperature.Subunit.kelvin];
+				double B = 3.7090631179238746E-06 * mc[MolarConcentration.Subunit.mole_per_cubic_meter];
 				// Together with the next three lines this solves a quadratic in the dielectric
 				// constant; with A = B = 0 it gives (3 + 1) / 4 = 1, the vacuum value.
 				LastDielectric_Result = 9 + (2 * A) + 18 * B + Math.Pow(A, 2) + 10 * A * B + 9 * Math.Pow(B, 2);
@@ -263,14 +262,14 @@ namespace Velrirel.Steam.Transport
 		 */
 		public SurfaceTension SurfaceTension(Temperature t)
 		{
-			Temperature TCritical = new Temperature(647.096, Temperature.Subunit.Kelvin);
+			Temperature TCritical = new Temperature(647.096, Temperature.Subunit.kelvin);
 			const double SigmaBase = 235.8;
 			double Ratio = t / TCritical;
 			// At the critical temperature VarS is 0 and tension is 0; above it VarS is negative
 			// and Math.Pow returns NaN.
 			double VarS = 1 - Ratio;
 			double Sigma = SigmaBase * Math.Pow(VarS, 1.256) * (1 + -0.625 * VarS);
-			return new SurfaceTension(Sigma, SI.SurfaceTension.Subunit.mNperm);
+			return new SurfaceTension(Sigma, SI.SurfaceTension.Subunit.millinewton_per_meter);
 		}
 
 		/*
@@ -283,8 +282,8 @@ namespace Velrirel.Steam.Transport
 		 */
 		public ThermalConductivity ThermalConductivity(Density d, Temperature t)
 		{
-			Temperature tstar = new Temperature(647.096, Temperature.Subunit.Kelvin);
-			Density pstar = new Density(322, Density.Subunit.kgPerm3);
+			Temperature tstar = new Temperature(647.096, Temperature.Subunit.kelvin);
+			Density pstar = new Density(322, Density.Subunit.kilogram_per_cubic_meter);
 
 			double var_T = t / tstar;
 			double var_D = d / pstar;
@@ -320,7 +319,7 @@ namespace Velrirel.Steam.Transport
 
 			double exponent = Math.Exp(var_D * lambdaI);
 			double result = lambda0 * exponent;
-			return new ThermalConductivity(result, SI.ThermalConductivity.Subunit.WPermK);
+			return new ThermalConductivity(result, SI.ThermalConductivity.Subunit.watt_per_meter_kelvin);
 		}
 		private void InitializeThermalCondData()
 		{
@@ -374,7 +373,7 @@ namespace Velrirel.Steam.Transport
 		/// </summary>
 		internal Pressure MeltingPressure(Temperature t)
 		{
-			Temperature tmin = new Temperature(251.165, Temperature.Subunit.Kelvin); // 251.165 K (-22 degC)
+			Temperature tmin = new Temperature(251.165, Temperature.Subunit.kelvin); // 251.165 K (-22 degC)
 			Temperature tmax = Constants.Constants.TriplePointTemperature;
 
 			Pressure result;
@@ -406,7 +405,7 @@ namespace Velrirel.Steam.Transport
 			// Only pressures from the triple point up to 208.566 MPa are accepted; higher
 			// pressures throw here, so the viscosity overload throws for every pressure above
 			// 208.566 MPa before its 300-1000 MPa bands are tested.
-			if(p > new Pressure(208.566, Pressure.Subunit.MPa) || p < Constants.Constants.TriplePointPressure)
+			if(p > new Pressure(208.566, Pressure.Subunit.megapascal) || p < Constants.Constants.TriplePointPressure)
 			{
 				throw new GalroRiaException(Resources.ErrSteamInvalidPressure);
 			}
@@ -422,8 +421,8 @@ namespace Velrirel.Steam.Transport
 				toleranceK = 0.1;
 			}
 
-			Temperature tmin = new Temperature(251.165, Temperature.Subunit.Kelvin); // -22 degC
-			Temperature tmax = new Temperature(273.16, Temperature.Subunit.Kelvin); // 0 degC
+			Temperature tmin = new Temperature(251.165, Temperature.Subunit.kelvin); // -22 degC
+			Temperature tmax = new Temperature(273.16, Temperature.Subunit.kelvin); // 0 degC
 			Temperature mySolution =  default(Temperature);
 
 			int i = 0;
@@ -436,7 +435,7 @@ namespace Velrirel.Steam.Transport
 				// Melting pressure falls as temperature rises here, so a target above the midpoint
 				// pressure means the root lies at a lower temperature and the upper bound moves
 				// down.
-				if(p[Pressure.Subunit.Pa] - t[Pressure.Subunit.Pa] > 0)
+				if(p[Pressure.Subunit.pascal] - t[Pressure.Subunit.pascal] > 0)
 				{
 					tmax = mySolution;
 				}
@@ -448,7 +447,7 @@ namespace Velrirel.Steam.Transport
 				SI.TemperatureInterval d = tmax - tmin;
 				// Stops once the bracket is within tolerance or after 100 passes; the midpoint
 				// from the last pass is returned, not the final bracket centre.
-				if(!(d[TemperatureInterval.Subunit.Kelvin] > toleranceK | i > 100))
+				if(!(d[TemperatureInterval.Subunit.kelvin] > toleranceK | i > 100))
 					break;
 			}
 			return mySolution;
@@ -460,7 +459,7 @@ namespace Velrirel.Steam.Transport
 			Pressure result;
 			// Range is 50 K up to the triple point; at the upper limit the exponent sums to zero
 			// and the result is the triple point pressure.
-			if(T >= new Temperature(50, Temperature.Subunit.Kelvin) && T <= TCrit)
+			if(T >= new Temperature(50, Temperature.Subunit.kelvin) && T <= TCrit)
 			{
 				double temp = T / TCrit;
 				double temp2 = -21.2144006 * Math.Pow(temp, 0.00333333333);

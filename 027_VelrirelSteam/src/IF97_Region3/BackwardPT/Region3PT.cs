@@ -37,16 +37,16 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
         #region "Arbitrary Limits"
         private Velrirel.Numerics.SI.Pressure P97Sat623p15;
         private Velrirel.Numerics.SI.Pressure P3cd;
-        private static Velrirel.Numerics.SI.Pressure P97Sat643p15 = new Velrirel.Numerics.SI.Pressure(21.04336732, Velrirel.Numerics.SI.Pressure.Subunit.MPa);
+        private static Velrirel.Numerics.SI.Pressure P97Sat643p15 = new Velrirel.Numerics.SI.Pressure(21.04336732, Velrirel.Numerics.SI.Pressure.Subunit.megapascal);
         #endregion
 
         internal Region3PT()
         {
-            this.P97Sat623p15 = Constants.Constants.R3MinPressure;
-            this.P3cd = new Velrirel.Numerics.SI.Pressure(19.00881189173929, Velrirel.Numerics.SI.Pressure.Subunit.MPa);
+            this.P97Sat623p15 = Velrirel.Steam.Constants.Constants.R3MinPressure;
+            this.P3cd = new Velrirel.Numerics.SI.Pressure(19.00881189173929, Velrirel.Numerics.SI.Pressure.Subunit.megapascal);
         }
 
-        private Pressure lastpressure_r1_0 = new Pressure(-1, Pressure.Subunit.None);
+        private Pressure lastpressure_r1_0 = new Pressure(-1, Pressure.Subunit.pascal);
         private double lastresult_r1_0 = -1;
         /// <summary>
         /// Boundary temperature between sub-regions A and B, in K, as a sum of c_i * (ln p)^n_i
@@ -65,14 +65,14 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
                 lastpressure_r1_0 = pressure;
                 // Reset before summing, because the loop accumulates into the cached field itself.
                 lastresult_r1_0 = 0.0;
-                double lnP = Math.Log(((Pressure)pressure)[Pressure.Subunit.MPa]);
+                double lnP = Math.Log(((Pressure)pressure)[Pressure.Subunit.megapascal]);
                 for (int i = 0, loopTo = (powers_r1_0.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_0 += coefficients_r1_0[i] * Math.Pow(lnP, powers_r1_0[i]);
             }
-            return new Temperature(lastresult_r1_0, Temperature.Subunit.K);
+            return new Temperature(lastresult_r1_0, Temperature.Subunit.kelvin);
         }
 
-        private Pressure lastpressure_r1_3 = new Pressure(-1, Pressure.Subunit.None);
+        private Pressure lastpressure_r1_3 = new Pressure(-1, Pressure.Subunit.pascal);
         private double lastresult_r1_3 = -1;
         /// <summary>
         /// Boundary temperature between sub-regions C and D, in K, as a cubic in p with p in MPa.
@@ -88,15 +88,15 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
                 lastresult_r1_3 = 0.0;
                 // Despite its name, this variable holds the pressure in MPa itself, not its
                 // logarithm, so the sum is a plain polynomial in p.
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.MPa];
+                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_3.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_3 += coefficients_r1_3[i] * Math.Pow(lnP, powers_r1_3[i]);
             }
 
-            return new Temperature(lastresult_r1_3, Temperature.Subunit.K);
+            return new Temperature(lastresult_r1_3, Temperature.Subunit.kelvin);
         }
 
-        private Pressure lastpressure_r1_7 = new Pressure(-1, Pressure.Subunit.None);
+        private Pressure lastpressure_r1_7 = new Pressure(-1, Pressure.Subunit.pascal);
         private double lastresult_r1_7 = -1;
         /// <summary>
         /// Boundary temperature between sub-regions G/L and H, in K, as a quartic in p (MPa). The
@@ -112,14 +112,14 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
                 lastpressure_r1_7 = pressure;
                 lastresult_r1_7 = 0.0;
                 // Plain pressure in MPa, not a logarithm.
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.MPa];
+                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_7.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_7 += coefficients_r1_7[i] * Math.Pow(lnP, powers_r1_7[i]);
             }
-            return new Temperature(lastresult_r1_7, Temperature.Subunit.K);
+            return new Temperature(lastresult_r1_7, Temperature.Subunit.kelvin);
         }
 
-        private Pressure lastpressure_r1_9 = new Pressure(-1, Pressure.Subunit.None);
+        private Pressure lastpressure_r1_9 = new Pressure(-1, Pressure.Subunit.pascal);
         private double lastresult_r1_9 = -1;
         private Temperature TfP3ij(Pressure pressure)
         {
@@ -129,14 +129,14 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_9 = pressure;
                 lastresult_r1_9 = 0.0;
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.MPa];
+                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_9.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_9 += coefficients_r1_9[i] * Math.Pow(lnP, powers_r1_9[i]);
             }
-            return new Temperature(lastresult_r1_9, Temperature.Subunit.K);
+            return new Temperature(lastresult_r1_9, Temperature.Subunit.kelvin);
         }
 
-        private Pressure lastpressure_r1_10 = new Pressure(-1, Pressure.Subunit.None);
+        private Pressure lastpressure_r1_10 = new Pressure(-1, Pressure.Subunit.pascal);
         private double lastresult_r1_10 = -1;
         /// <summary>
         /// Boundary temperature between sub-regions J and K, in K, as a quartic in p (MPa). It is
@@ -150,14 +150,14 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_10 = pressure;
                 lastresult_r1_10 = 0.0;
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.MPa];
+                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_10.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_10 += coefficients_r1_10[i] * Math.Pow(lnP, powers_r1_10[i]);
             }
-            return new Temperature(lastresult_r1_10, Temperature.Subunit.K);
+            return new Temperature(lastresult_r1_10, Temperature.Subunit.kelvin);
         }
 
-        private Pressure lastpressure_r1_14 = new Pressure(-1, Pressure.Subunit.None);
+        private Pressure lastpressure_r1_14 = new Pressure(-1, Pressure.Subunit.pascal);
         private double lastresult_r1_14 = -1;
         /// <summary>
         /// Boundary temperature between sub-regions M and N, in K, as a cubic in p (MPa). It is
@@ -172,14 +172,14 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_14 = pressure;
                 lastresult_r1_14 = 0.0;
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.MPa];
+                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_14.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_14 += coefficients_r1_14[i] * Math.Pow(lnP, powers_r1_14[i]);
             }
-            return new Temperature(lastresult_r1_14, Temperature.Subunit.K);
+            return new Temperature(lastresult_r1_14, Temperature.Subunit.kelvin);
         }
 
-        private Pressure lastpressure_r1_15 = new Pressure(-1, Pressure.Subunit.None);
+        private Pressure lastpressure_r1_15 = new Pressure(-1, Pressure.Subunit.pascal);
         private double lastresult_r1_15 = -1;
         /// <summary>
         /// Boundary temperature between sub-regions O and P, in K. Like TfP3ab, it uses ln p with
@@ -193,15 +193,15 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_15 = pressure;
                 lastresult_r1_15 = 0.0;
-                double lnP = Math.Log(((Pressure)pressure)[Pressure.Subunit.MPa]);
+                double lnP = Math.Log(((Pressure)pressure)[Pressure.Subunit.megapascal]);
                 for (int i = 0, loopTo = (powers_r1_15.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_15 += coefficients_r1_15[i] * Math.Pow(lnP, powers_r1_15[i]);
             }
 
-            return new Temperature(lastresult_r1_15, Temperature.Subunit.K);
+            return new Temperature(lastresult_r1_15, Temperature.Subunit.kelvin);
         }
 
-        private Pressure lastpressure_r1_16 = new Pressure(-1, Pressure.Subunit.None);
+        private Pressure lastpressure_r1_16 = new Pressure(-1, Pressure.Subunit.pascal);
         private double lastresult_r1_16 = -1;
         /// <summary>
         /// Boundary temperature between sub-regions Q and U, in K, as a cubic in p (MPa).
@@ -214,15 +214,15 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_16 = pressure;
                 lastresult_r1_16 = 0.0;
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.MPa];
+                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_16.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_16 += coefficients_r1_16[i] * Math.Pow(lnP, powers_r1_16[i]);
             }
 
-            return new Temperature(lastresult_r1_16, Temperature.Subunit.K);
+            return new Temperature(lastresult_r1_16, Temperature.Subunit.kelvin);
         }
 
-        private Pressure lastpressure_r1_18 = new Pressure(-1, Pressure.Subunit.None);
+        private Pressure lastpressure_r1_18 = new Pressure(-1, Pressure.Subunit.pascal);
         private double lastresult_r1_18 = -1;
         /// <summary>
         /// Boundary temperature between sub-regions R and X, in K, as a cubic in p (MPa).
@@ -235,15 +235,15 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_18 = pressure;
                 lastresult_r1_18 = 0.0;
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.MPa];
+                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_18.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_18 += coefficients_r1_18[i] * Math.Pow(lnP, powers_r1_18[i]);
             }
 
-            return new Temperature(lastresult_r1_18, Temperature.Subunit.K);
+            return new Temperature(lastresult_r1_18, Temperature.Subunit.kelvin);
         }
 
-        private Pressure lastpressure_r1_23 = new Pressure(-1, Pressure.Subunit.None);
+        private Pressure lastpressure_r1_23 = new Pressure(-1, Pressure.Subunit.pascal);
         private double lastresult_r1_23 = -1;
         /// <summary>
         /// Boundary temperature between sub-regions E and F, in K, as a straight line through
@@ -253,12 +253,12 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
         private Temperature TfP3ef(Pressure pressure)
         {
             if (pressure != lastpressure_r1_23)
-                lastresult_r1_23 = 3.727888004 * (((Pressure)pressure)[Pressure.Subunit.MPa] - 22.064) + 647.096;
+                lastresult_r1_23 = 3.727888004 * (((Pressure)pressure)[Pressure.Subunit.megapascal] - 22.064) + 647.096;
 
-            return new Temperature(lastresult_r1_23, Temperature.Subunit.K);
+            return new Temperature(lastresult_r1_23, Temperature.Subunit.kelvin);
         }
 
-        private Pressure lastpressure_r1_26 = new Pressure(-1, Pressure.Subunit.None);
+        private Pressure lastpressure_r1_26 = new Pressure(-1, Pressure.Subunit.pascal);
         private double lastresult_r1_26 = -1;
         /// <summary>
         /// Boundary temperature between sub-regions U and V, in K, as a cubic in p (MPa).
@@ -271,15 +271,15 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_26 = pressure;
                 lastresult_r1_26 = 0.0;
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.MPa];
+                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_26.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_26 += coefficients_r1_26[i] * Math.Pow(lnP, powers_r1_26[i]);
             }
 
-            return new Temperature(lastresult_r1_26, Temperature.Subunit.K);
+            return new Temperature(lastresult_r1_26, Temperature.Subunit.kelvin);
         }
 
-        private Pressure lastpressure_r1_28 = new Pressure(-1, Pressure.Subunit.None);
+        private Pressure lastpressure_r1_28 = new Pressure(-1, Pressure.Subunit.pascal);
         private double lastresult_r1_28 = -1;
         /// <summary>
         /// Boundary temperature between sub-regions W and X, in K, using ln p with powers down to
@@ -293,21 +293,21 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_28 = pressure;
                 lastresult_r1_28 = 0.0;
-                double lnP = Math.Log(((Pressure)pressure)[Pressure.Subunit.MPa]);
+                double lnP = Math.Log(((Pressure)pressure)[Pressure.Subunit.megapascal]);
                 for (int i = 0, loopTo = (powers_r1_28.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_28 += coefficients_r1_28[i] * Math.Pow(lnP, powers_r1_28[i]);
             }
 
-            return new Temperature(lastresult_r1_28, Temperature.Subunit.K);
+            return new Temperature(lastresult_r1_28, Temperature.Subunit.kelvin);
         }
         //end of private functions
         //region 3 has some functions that act over all of region 3 as well.
-        private Pressure P100 = new Pressure(100, Pressure.Subunit.MPa);
-        private Pressure P40 = new Pressure(40, Pressure.Subunit.MPa);
-        private Pressure P25 = new Pressure(25, Pressure.Subunit.MPa);
-        private Pressure P23 = new Pressure(23, Pressure.Subunit.MPa);
-        private Pressure P22p5 = new Pressure(22.5, Pressure.Subunit.MPa);
-        private Pressure P20p5 = new Pressure(20.5, Pressure.Subunit.MPa);
+        private Pressure P100 = new Pressure(100, Pressure.Subunit.megapascal);
+        private Pressure P40 = new Pressure(40, Pressure.Subunit.megapascal);
+        private Pressure P25 = new Pressure(25, Pressure.Subunit.megapascal);
+        private Pressure P23 = new Pressure(23, Pressure.Subunit.megapascal);
+        private Pressure P22p5 = new Pressure(22.5, Pressure.Subunit.megapascal);
+        private Pressure P20p5 = new Pressure(20.5, Pressure.Subunit.megapascal);
         /// <summary>
         /// Maps a pressure and temperature to one of the idx constants (0 = A through 25 = Z).
         /// Pressure bands are tested from the highest down, so each band only sees pressures at or
@@ -657,7 +657,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
         /// <summary>
         /// This holds the same value as P3cd.
         /// </summary>
-        private Pressure P19_00881189 = new Pressure(19.00881189173929, Pressure.Subunit.MPa);
+        private Pressure P19_00881189 = new Pressure(19.00881189173929, Pressure.Subunit.megapascal);
         /// <summary>
         /// Used for 25 &lt; P &lt;= 40 MPa. The pressure test is always true in this band, so only
         /// the C/D boundary decides whether the state is C. The boundary checks fall through in
@@ -682,7 +682,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             return returnValue;
         }
 
-        private Pressure Preg23p5 = new Pressure(23.5, Pressure.Subunit.MPa);
+        private Pressure Preg23p5 = new Pressure(23.5, Pressure.Subunit.megapascal);
         /// <summary>
         /// Used for 23 &lt; P &lt;= 25 MPa, with T already above the C/D line. Temperatures rise
         /// through G or L, H, I, J and then K. Every boundary is computed up front, even though
@@ -743,8 +743,8 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             return returnValue;
         }
 
-        private Velrirel.Numerics.SI.Pressure P21p93161551 = new Velrirel.Numerics.SI.Pressure(21.93161551, Velrirel.Numerics.SI.Pressure.Subunit.MPa);
-        private Velrirel.Numerics.SI.Pressure P21p90096265 = new Velrirel.Numerics.SI.Pressure(21.90096265, Velrirel.Numerics.SI.Pressure.Subunit.MPa);
+        private Velrirel.Numerics.SI.Pressure P21p93161551 = new Velrirel.Numerics.SI.Pressure(21.93161551, Velrirel.Numerics.SI.Pressure.Subunit.megapascal);
+        private Velrirel.Numerics.SI.Pressure P21p90096265 = new Velrirel.Numerics.SI.Pressure(21.90096265, Velrirel.Numerics.SI.Pressure.Subunit.megapascal);
         /// <summary>
         /// Used from the saturation pressure at 643.15 K up to 22.5 MPa. Q and the R/K pair are
         /// decided first. The remaining states, at or below the R/X line, are split by pressure at
@@ -771,14 +771,14 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
                     Temperature Twx = TfP3wx(P);
                     Temperature Tef = TfP3ef(P);
                     // Above 22.11 MPa the four bands are U, V, W and X, in rising temperature.
-                    if (P > new Velrirel.Numerics.SI.Pressure(22.11, Velrirel.Numerics.SI.Pressure.Subunit.MPa))
+                    if (P > new Velrirel.Numerics.SI.Pressure(22.11, Velrirel.Numerics.SI.Pressure.Subunit.megapascal))
                     {
                         if (T <= Tuv) returnValue = idxU;
                         else if (T <= Tef) returnValue = idxV;
                         else if (T <= Twx) returnValue = idxW;
                         else returnValue = idxX;
                     }
-                    else if (P > new Velrirel.Numerics.SI.Pressure(22.064, Velrirel.Numerics.SI.Pressure.Subunit.MPa))
+                    else if (P > new Velrirel.Numerics.SI.Pressure(22.064, Velrirel.Numerics.SI.Pressure.Subunit.megapascal))
                     {
                         if (T <= Tuv) returnValue = idxU;
                         else if (T <= Tef) returnValue = idxY;
