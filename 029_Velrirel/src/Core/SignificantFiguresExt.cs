@@ -32,7 +32,7 @@ namespace Velrirel.Core
             return String.Format(formatInfo, sigFigFormat, rounded);
         }
 
-        public static double RoundSignificantFigures(double value, int significantFigures, out int roundingPosition)
+        public static double RoundSignificantFigures(this double value, int significantFigures, out int roundingPosition)
         {
             roundingPosition = 0;
 

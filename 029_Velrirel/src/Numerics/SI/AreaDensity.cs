@@ -44,6 +44,13 @@ namespace Velrirel.Numerics.SI
 
         internal AreaDensity( double value ) { mValue = value; }
 
+
+        // dimensional analysis operator overloads
+        public static Mass operator *( AreaDensity l, Area r ) { return new Mass( l.mValue * r.mValue ); }
+        public static Mass operator *( Area l, AreaDensity r ) { return new Mass( l.mValue * r.mValue ); }
+        public static Density operator /( AreaDensity l, Length r ) { return new Density( l.mValue / r.mValue ); }
+        public static LinearDensity operator *( AreaDensity l, Length r ) { return new LinearDensity( l.mValue * r.mValue ); }
+
         public AreaDensity( double value, AreaDensity.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ AreaDensity.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }

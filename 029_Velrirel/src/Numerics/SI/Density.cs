@@ -78,6 +78,19 @@ namespace Velrirel.Numerics.SI
 
         internal Density( double value ) { mValue = value; }
 
+
+        /// <summary>The density of water taken as standard, 1000 kg/m³.</summary>
+        public static Density STANDARD_WATER() { return new Density( 1000.0 ); }
+
+        // dimensional analysis operator overloads
+        public static MolarConcentration operator /( Density l, MolarMass r ) { return new MolarConcentration( l.mValue / r.mValue ); }
+        public static MassRate operator *( Density l, VolumeRate r ) { return new MassRate( l.mValue * r.mValue ); }
+        public static MassRate operator *( VolumeRate l, Density r ) { return new MassRate( l.mValue * r.mValue ); }
+        public static Mass operator *( Density l, Volume r ) { return new Mass( l.mValue * r.mValue ); }
+        public static Mass operator *( Volume l, Density r ) { return new Mass( l.mValue * r.mValue ); }
+        public static Pressure operator *( Density l, SpecificEnthalpy r ) { return new Pressure( l.mValue * r.mValue ); }
+        public static explicit operator Density( SpecificVolume v ) { return new Density( 1 / v.mValue ); }
+
         public Density( double value, Density.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ Density.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }

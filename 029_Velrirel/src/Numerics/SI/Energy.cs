@@ -56,6 +56,12 @@ namespace Velrirel.Numerics.SI
 
         internal Energy( double value ) { mValue = value; }
 
+
+        // dimensional analysis operator overloads
+        public static Power operator /( Energy l, Time r ) { return new Power( l.mValue / r.mValue ); }
+        public static Time operator /( Energy l, Power r ) { return new Time( l.mValue / r.mValue ); }
+        public static double operator *( Energy l, ReciprocalEnergy r ) { return l.mValue * r.mValue; }
+
         public Energy( double value, Energy.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ Energy.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }

@@ -66,6 +66,11 @@ namespace Velrirel.Numerics.SI
 
         internal Frequency( double value ) { mValue = value; }
 
+
+        // dimensional analysis operator overloads
+        public static double operator *( Frequency l, Time r ) { return l.mValue * r.mValue; }
+        public static Time operator /( double l, Frequency r ) { return new Time( l / r.mValue ); }
+
         public Frequency( double value, Frequency.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ Frequency.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }

@@ -78,6 +78,14 @@ namespace Velrirel.Numerics.SI
 
         internal Length( double value ) { mValue = value; }
 
+
+        /// <summary>The area of a square with the given side.</summary>
+        public static Area Square( Length side ) { return new Area( side.mValue * side.mValue ); }
+
+        // dimensional analysis operator overloads
+        public static Area operator *( Length l, Length r ) { return new Area( l.mValue * r.mValue ); }
+        public static Volume operator *( Length l, Area r ) { return new Volume( l.mValue * r.mValue ); }
+
         public Length( double value, Length.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ Length.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }

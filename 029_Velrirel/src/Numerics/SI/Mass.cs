@@ -69,6 +69,14 @@ namespace Velrirel.Numerics.SI
 
         internal Mass( double value ) { mValue = value; }
 
+
+        // dimensional analysis operator overloads
+        public static Density operator /( Mass l, Volume r ) { return new Density( l.mValue / r.mValue ); }
+        public static Volume operator /( Mass l, Density r ) { return new Volume( l.mValue / r.mValue ); }
+        public static MassRate operator /( Mass l, Time r ) { return new MassRate( l.mValue / r.mValue ); }
+        public static Time operator /( Mass l, MassRate r ) { return new Time( l.mValue / r.mValue ); }
+        public static double operator *( Mass l, ReciprocalMass r ) { return l.mValue * r.mValue; }
+
         public Mass( double value, Mass.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ Mass.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }

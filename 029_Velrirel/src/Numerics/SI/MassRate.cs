@@ -84,6 +84,16 @@ namespace Velrirel.Numerics.SI
 
         internal MassRate( double value ) { mValue = value; }
 
+
+        // dimensional analysis operator overloads
+        public static VolumeRate operator /( MassRate l, Density r ) { return new VolumeRate( l.mValue / r.mValue ); }
+        public static Density operator /( MassRate l, VolumeRate r ) { return new Density( l.mValue / r.mValue ); }
+        public static Mass operator *( MassRate l, Time r ) { return new Mass( l.mValue * r.mValue ); }
+        public static Mass operator *( Time l, MassRate r ) { return new Mass( l.mValue * r.mValue ); }
+        public static VolumeRate operator *( MassRate l, SpecificVolume r ) { return new VolumeRate( l.mValue * r.mValue ); }
+        public static Area operator /( MassRate l, MassFlux r ) { return new Area( l.mValue / r.mValue ); }
+        public static MassFlux operator /( MassRate l, Area r ) { return new MassFlux( l.mValue / r.mValue ); }
+
         public MassRate( double value, MassRate.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ MassRate.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }

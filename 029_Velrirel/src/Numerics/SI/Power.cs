@@ -83,6 +83,20 @@ namespace Velrirel.Numerics.SI
 
         internal Power( double value ) { mValue = value; }
 
+
+        // dimensional analysis operator overloads
+        public static SpecificEnthalpy operator /( Power l, MassRate r ) { return new SpecificEnthalpy( l.mValue / r.mValue ); }
+        public static MassRate operator /( Power l, SpecificEnthalpy r ) { return new MassRate( l.mValue / r.mValue ); }
+        public static HeatFlux operator /( Power l, Area r ) { return new HeatFlux( l.mValue / r.mValue ); }
+        public static Energy operator *( Power l, Time r ) { return new Energy( l.mValue * r.mValue ); }
+        public static Energy operator *( Time l, Power r ) { return new Energy( l.mValue * r.mValue ); }
+        public static VolumeRate operator /( Power l, Pressure r ) { return new VolumeRate( l.mValue / r.mValue ); }
+        public static VolumeRate operator /( Power l, EnergyDensity r ) { return new VolumeRate( l.mValue / r.mValue ); }
+        public static MassRate operator *( Power l, EmissionFactor r ) { return new MassRate( l.mValue * r.mValue ); }
+        public static Power operator *( Power l, PowerEfficiency r ) { return new Power( l.mValue * r.mValue ); }
+        public static ReciprocalTime operator *( Power l, ReciprocalEnergy r ) { return new ReciprocalTime( l.mValue * r.mValue ); }
+        public static ReciprocalTime operator *( ReciprocalEnergy l, Power r ) { return new ReciprocalTime( l.mValue * r.mValue ); }
+
         public Power( double value, Power.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ Power.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }

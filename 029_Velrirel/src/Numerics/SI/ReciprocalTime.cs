@@ -178,6 +178,9 @@ namespace Velrirel.Numerics.SI {
     /// <summary><see cref="OperatorOverloadExtensions.op_Multiply(ReciprocalTime,Double)"/></summary>
     public static ReciprocalTime operator *(ReciprocalTime l, double r) { return new ReciprocalTime(l.mValue * r); }
 
+    /// <summary>A count over a rate is the time it takes, e.g. 3 / (1/day) = 3 days.</summary>
+    public static Time operator /(double l, ReciprocalTime r) { return new Time(l / r.mValue); }
+
     /// <summary><see cref="OperatorOverloadExtensions.op_Multiply(Double,ReciprocalTime)"/></summary>
     public static ReciprocalTime operator *(double l, ReciprocalTime r) { return new ReciprocalTime(l * r.mValue); }
 

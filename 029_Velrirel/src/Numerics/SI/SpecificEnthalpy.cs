@@ -54,6 +54,14 @@ namespace Velrirel.Numerics.SI
 
         internal SpecificEnthalpy( double value ) { mValue = value; }
 
+
+        // dimensional analysis operator overloads
+        public static Pressure operator *( SpecificEnthalpy l, Density r ) { return new Pressure( l.mValue * r.mValue ); }
+        public static SpecificVolume operator /( SpecificEnthalpy l, Pressure r ) { return new SpecificVolume( l.mValue / r.mValue ); }
+        public static Power operator *( SpecificEnthalpy l, MassRate r ) { return new Power( l.mValue * r.mValue ); }
+        public static Power operator *( MassRate l, SpecificEnthalpy r ) { return new Power( l.mValue * r.mValue ); }
+        public static SpecificHeatCapacity operator /( SpecificEnthalpy l, TemperatureInterval r ) { return new SpecificHeatCapacity( l.mValue / r.mValue ); }
+
         public SpecificEnthalpy( double value, SpecificEnthalpy.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ SpecificEnthalpy.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }

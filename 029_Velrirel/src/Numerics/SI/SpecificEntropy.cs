@@ -50,6 +50,10 @@ namespace Velrirel.Numerics.SI
 
         internal SpecificEntropy( double value ) { mValue = value; }
 
+
+        // dimensional analysis operator overloads
+        public static explicit operator SpecificEntropy( SpecificHeatCapacity c ) { return new SpecificEntropy( c.mValue ); }
+
         public SpecificEntropy( double value, SpecificEntropy.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ SpecificEntropy.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }

@@ -45,6 +45,25 @@ namespace Velrirel.Numerics.SI
 
         internal Temperature( double value ) { mValue = value; }
 
+
+        /// <summary>The freezing point of water at one atmosphere, 0 °C.</summary>
+        public static readonly Temperature FreezingPoint = new Temperature( 273.15 );
+
+        /// <summary>The key under which a temperature is listed, the same text as <see cref="Name"/>.</summary>
+        public static readonly string Identifier = Names.Temperature;
+
+        /// <summary>The arithmetic mean of the values, taken in kelvin.</summary>
+        public static Temperature Average( params Temperature[] values ) { double sum = 0; foreach( var v in values ) { sum += v.mValue; } return new Temperature( sum / values.Length ); }
+
+        // dimensional analysis operator overloads; the difference of two temperatures is an interval, not a temperature
+        public static TemperatureInterval operator -( Temperature l, Temperature r ) { return new TemperatureInterval( l.mValue - r.mValue ); }
+        public static Temperature operator +( Temperature l, TemperatureInterval r ) { return new Temperature( l.mValue + r.mValue ); }
+        public static Temperature operator +( TemperatureInterval l, Temperature r ) { return new Temperature( l.mValue + r.mValue ); }
+        public static Temperature operator -( Temperature l, TemperatureInterval r ) { return new Temperature( l.mValue - r.mValue ); }
+        public static SpecificEnthalpy operator *( Temperature l, SpecificHeatCapacity r ) { return new SpecificEnthalpy( l.mValue * r.mValue ); }
+        public static MolarEnthalpy operator *( Temperature l, MolarHeatCapacity r ) { return new MolarEnthalpy( l.mValue * r.mValue ); }
+        public static MolarEnthalpy operator *( MolarHeatCapacity l, Temperature r ) { return new MolarEnthalpy( l.mValue * r.mValue ); }
+
         public Temperature( double value, Temperature.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ Temperature.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }
@@ -95,7 +114,6 @@ namespace Velrirel.Numerics.SI
 
         public static Temperature operator +( Temperature l, Temperature r ) { return new Temperature( l.mValue + r.mValue ); }
         public static Temperature operator -( Temperature l ) { return new Temperature( -l.mValue ); }
-        public static Temperature operator -( Temperature l, Temperature r ) { return new Temperature( l.mValue - r.mValue ); }
         public static Temperature operator *( Temperature l, double r ) { return new Temperature( l.mValue * r ); }
         public static Temperature operator *( double l, Temperature r ) { return new Temperature( l * r.mValue ); }
         public static Temperature operator /( Temperature l, double r ) { return new Temperature( l.mValue / r ); }

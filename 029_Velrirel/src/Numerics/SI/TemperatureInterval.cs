@@ -43,6 +43,10 @@ namespace Velrirel.Numerics.SI
 
         internal TemperatureInterval( double value ) { mValue = value; }
 
+
+        /// <summary>A temperature read as its distance from absolute zero, e.g. the HeatFlux / HeatTransferCoefficient result.</summary>
+        public static explicit operator TemperatureInterval( Temperature t ) { return new TemperatureInterval( t.mValue ); }
+
         public TemperatureInterval( double value, TemperatureInterval.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ TemperatureInterval.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }

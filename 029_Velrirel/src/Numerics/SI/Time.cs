@@ -65,6 +65,14 @@ namespace Velrirel.Numerics.SI
 
         internal Time( double value ) { mValue = value; }
 
+
+        // dimensional analysis operator overloads
+        public static double operator *( Time l, ReciprocalTime r ) { return l.mValue * r.mValue; }
+        public static double operator *( ReciprocalTime l, Time r ) { return l.mValue * r.mValue; }
+        public static double operator *( Time l, Frequency r ) { return l.mValue * r.mValue; }
+        public static Area operator *( Time l, KinematicViscosity r ) { return new Area( l.mValue * r.mValue ); }
+        public static Area operator *( KinematicViscosity l, Time r ) { return new Area( l.mValue * r.mValue ); }
+
         public Time( double value, Time.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ Time.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }

@@ -84,6 +84,13 @@ namespace Velrirel.Numerics.SI
 
         internal Volume( double value ) { mValue = value; }
 
+
+        // dimensional analysis operator overloads
+        public static VolumeRate operator /( Volume l, Time r ) { return new VolumeRate( l.mValue / r.mValue ); }
+        public static Time operator /( Volume l, VolumeRate r ) { return new Time( l.mValue / r.mValue ); }
+        public static Area operator /( Volume l, Length r ) { return new Area( l.mValue / r.mValue ); }
+        public static Length operator /( Volume l, Area r ) { return new Length( l.mValue / r.mValue ); }
+
         public Volume( double value, Volume.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ Volume.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }

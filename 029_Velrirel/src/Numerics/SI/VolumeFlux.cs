@@ -44,6 +44,11 @@ namespace Velrirel.Numerics.SI
 
         internal VolumeFlux( double value ) { mValue = value; }
 
+
+        // dimensional analysis operator overloads
+        /// <summary>m³/(m²·s) reduces to m/s, a superficial velocity.</summary>
+        public static explicit operator Velocity( VolumeFlux l ) { return new Velocity( l.mValue ); }
+
         public VolumeFlux( double value, VolumeFlux.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ VolumeFlux.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }

@@ -100,6 +100,17 @@ namespace Velrirel.Numerics.SI
 
         internal VolumeRate( double value ) { mValue = value; }
 
+
+        // dimensional analysis operator overloads
+        public static Volume operator *( VolumeRate l, Time r ) { return new Volume( l.mValue * r.mValue ); }
+        public static Volume operator *( Time l, VolumeRate r ) { return new Volume( l.mValue * r.mValue ); }
+        public static VolumeFlux operator /( VolumeRate l, Area r ) { return new VolumeFlux( l.mValue / r.mValue ); }
+        public static Area operator /( VolumeRate l, Velocity r ) { return new Area( l.mValue / r.mValue ); }
+        public static Power operator *( VolumeRate l, Pressure r ) { return new Power( l.mValue * r.mValue ); }
+        public static MassRate operator /( VolumeRate l, SpecificVolume r ) { return new MassRate( l.mValue / r.mValue ); }
+        public static VolumeRatioRate operator /( VolumeRate l, Volume r ) { return new VolumeRatioRate( l.mValue / r.mValue ); }
+        public static explicit operator VolumeRate( NormalizedVolumeRate v ) { return new VolumeRate( v.mValue ); }
+
         public VolumeRate( double value, VolumeRate.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 
         public double this[ VolumeRate.Subunit subunit ] { get { return Conversions.FromBase( mValue, (int) subunit ); } }
