@@ -29,12 +29,12 @@ namespace Bratero.Modeling.Species
 
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(71.052, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(71.052, MolarMass.Subunit.gram_per_mole); }
         }
 
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(71.052, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(71.052, MolarMass.Subunit.gram_per_mole); }
         }
 
         #endregion Internals
@@ -537,7 +537,7 @@ namespace Bratero.Modeling.Species
         /// <summary>
         /// Molar mass (grams/mole)
         /// </summary>
-        static readonly MolarMass mWeight = new MolarMass(71.052, MolarMass.Subunit.GramPerMole);
+        static readonly MolarMass mWeight = new MolarMass(71.052, MolarMass.Subunit.gram_per_mole);
         /// <summary>
         /// Zero
         /// </summary>

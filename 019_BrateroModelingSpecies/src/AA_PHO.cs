@@ -19,14 +19,14 @@ namespace Bratero.Modeling.Species
         /// <summary>EquivalentWeight of AA_PHO</summary>
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(71.052, MolarMass.Subunit.Gram); }
+            get { return new MolarMass(71.052, MolarMass.Subunit.gram_per_mole); }
         }
 
 
         /// <summary>Formula Weight of AA_PHO</summary>
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(71.052, MolarMass.Subunit.Gram); }
+            get { return new MolarMass(71.052, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>Subunits of AA_PHO</summary>
@@ -91,7 +91,7 @@ namespace Bratero.Modeling.Species
         public static readonly Conversion<Subunit> Conversions =
             new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, 1, 0.01, 1E-06, 1E-09, 1E-06, 1E-09);
 
-        private static readonly MolarMass mWeight = new MolarMass(71.052, MolarMass.Subunit.Gram);
+        private static readonly MolarMass mWeight = new MolarMass(71.052, MolarMass.Subunit.gram_per_mole);
 
         [DataMember]
         internal double mValue;

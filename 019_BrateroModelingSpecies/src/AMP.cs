@@ -13,7 +13,6 @@ namespace Bratero.Modeling.Species
   using System.Security;
   using Velrirel.Numerics;
   using Velrirel.Numerics.SI;
-  using Velrirel.Resources;
   using Newtonsoft.Json;
   using Newtonsoft.Json.Converters;
 
@@ -36,7 +35,7 @@ namespace Bratero.Modeling.Species
     /// </summary>
     internal static MolarMass EQUIVALENT_WEIGHT
     {
-      get { return new MolarMass(48.83387, MolarMass.Subunit.GramPerMole); }
+      get { return new MolarMass(48.83387, MolarMass.Subunit.gram_per_mole); }
     }
 
     /// <summary>
@@ -44,7 +43,7 @@ namespace Bratero.Modeling.Species
     /// </summary>
     internal static MolarMass FORMULA_WEIGHT
     {
-      get { return new MolarMass(293.00322, MolarMass.Subunit.GramPerMole); }
+      get { return new MolarMass(293.00322, MolarMass.Subunit.gram_per_mole); }
     }
 
     /// <summary>
@@ -76,7 +75,7 @@ namespace Bratero.Modeling.Species
           1e-9,   // microgram per liter (ug/l)
         });
 
-    static readonly MolarMass mWeight = new MolarMass(293.00322, MolarMass.Subunit.GramPerMole);
+    static readonly MolarMass mWeight = new MolarMass(293.00322, MolarMass.Subunit.gram_per_mole);
     public static readonly AMP
           Zero = new AMP(0.0);
 

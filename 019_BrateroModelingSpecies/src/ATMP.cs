@@ -74,14 +74,14 @@ namespace Bratero.Modeling.Species
         }
 		internal static MolarMass EQUIVALENT_WEIGHT
 		{
-			get{return new MolarMass(58.802, MolarMass.Subunit.GramPerMole);}
+			get{return new MolarMass(58.802, MolarMass.Subunit.gram_per_mole);}
 		}
 		internal static MolarMass FORMULA_WEIGHT
 		{
-			get{return new MolarMass(294.01, MolarMass.Subunit.GramPerMole);}
+			get{return new MolarMass(294.01, MolarMass.Subunit.gram_per_mole);}
 		}
 
-		static readonly MolarMass mWeight = new MolarMass(294.01, MolarMass.Subunit.GramPerMole);
+		static readonly MolarMass mWeight = new MolarMass(294.01, MolarMass.Subunit.gram_per_mole);
 		/// <summary>
 		/// Gets the weight of this species.
 		/// </summary>

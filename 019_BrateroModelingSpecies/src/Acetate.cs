@@ -42,12 +42,12 @@ namespace Bratero.Modeling.Species
 
       internal static MolarMass EQUIVALENT_WEIGHT
       {
-         get { return new MolarMass(59.04, MolarMass.Subunit.GramPerMole); }
+         get { return new MolarMass(59.04, MolarMass.Subunit.gram_per_mole); }
       }
 
       internal static MolarMass FORMULA_WEIGHT
       {
-         get { return new MolarMass(59.04, MolarMass.Subunit.GramPerMole); }
+         get { return new MolarMass(59.04, MolarMass.Subunit.gram_per_mole); }
       }
 
       public Acetate(double value, SpeciesSubunit subunit) :
@@ -129,7 +129,7 @@ namespace Bratero.Modeling.Species
       }
       #endregion
 
-      private static readonly MolarMass mWeight = new MolarMass(59.04, MolarMass.Subunit.GramPerMole);
+      private static readonly MolarMass mWeight = new MolarMass(59.04, MolarMass.Subunit.gram_per_mole);
 
       public MolarConcentration ToMolarConcentration(Density solvent)
       {

@@ -43,9 +43,9 @@ namespace Bratero.Modeling.Species
         // --------------------------------------------------------------------
         #region Factors & Conversions
 
-        static internal MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(8.9938462, MolarMass.Subunit.GramPerMole); } }
+        static internal MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(8.9938462, MolarMass.Subunit.gram_per_mole); } }
 
-        static internal MolarMass FORMULA_WEIGHT { get { return new MolarMass(26.9815386, MolarMass.Subunit.GramPerMole); } }
+        static internal MolarMass FORMULA_WEIGHT { get { return new MolarMass(26.9815386, MolarMass.Subunit.gram_per_mole); } }
 
         public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(
             Abbreviations.ResourceManager,
@@ -67,7 +67,7 @@ namespace Bratero.Modeling.Species
         // --------------------------------------------------------------------
         #region Fields & Properties
 
-        private static readonly SI.MolarMass mWeight = new SI.MolarMass(26.9815386, SI.MolarMass.Subunit.GramPerMole);
+        private static readonly SI.MolarMass mWeight = new SI.MolarMass(26.9815386, SI.MolarMass.Subunit.gram_per_mole);
 
         [DataMember]
         internal double mValue;

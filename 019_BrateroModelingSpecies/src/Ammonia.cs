@@ -46,9 +46,9 @@ namespace Bratero.Modeling.Species
         // --------------------------------------------------------------------
         #region Factors & Conversions
 
-        static internal MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(17.03052, MolarMass.Subunit.GramPerMole); } }
+        static internal MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(17.03052, MolarMass.Subunit.gram_per_mole); } }
 
-        static internal MolarMass FORMULA_WEIGHT { get { return new MolarMass(17.03052, MolarMass.Subunit.GramPerMole); } }
+        static internal MolarMass FORMULA_WEIGHT { get { return new MolarMass(17.03052, MolarMass.Subunit.gram_per_mole); } }
 
         public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(
             Abbreviations.ResourceManager,
@@ -73,7 +73,7 @@ namespace Bratero.Modeling.Species
         // --------------------------------------------------------------------
         #region Fields & Properties
 
-        private static readonly SI.MolarMass mWeight = new SI.MolarMass(17.03052, SI.MolarMass.Subunit.GramPerMole);
+        private static readonly SI.MolarMass mWeight = new SI.MolarMass(17.03052, SI.MolarMass.Subunit.gram_per_mole);
 
         [DataMember]
         internal double mValue;

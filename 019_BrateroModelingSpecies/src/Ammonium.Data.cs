@@ -30,9 +30,9 @@ namespace Bratero.Modeling.Species {
 	[GeneratedCode("Bratero.Modeling.Species", "1.0")]
 	public partial struct Ammonium : ISpecies, IFormattable, IComparable, IComparable<Ammonium>, IScalar<SpeciesSubunit> {
 		/// <summary> The formula weight of Ammonium. </summary>
-		internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(18.039, MolarMass.Subunit.GramPerMole); } }
+		internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(18.039, MolarMass.Subunit.gram_per_mole); } }
 		/// <summary> The equivalent weight of Ammonium. </summary>
-		internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(18.039, MolarMass.Subunit.GramPerMole); } }
+		internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(18.039, MolarMass.Subunit.gram_per_mole); } }
 		/// <summary> The short name of Ammonium. This field is immutable. </summary>
 		public const string SHORT_NAME = "NH4";
 
@@ -56,7 +56,7 @@ namespace Bratero.Modeling.Species {
 			9.765625e-7,
 			EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6 * 0.9765625,
 			FORMULA_WEIGHT / Nitrogen.FORMULA_WEIGHT * 1e-6 * 0.9765625,
-			EQUIVALENT_WEIGHT[MolarMass.Subunit.Basic] * 1e-6}
+			EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6}
 			);
 
 

@@ -82,14 +82,14 @@ namespace Bratero.Modeling.Species
         }
 		internal static MolarMass EQUIVALENT_WEIGHT
 		{
-			get{return new MolarMass(24.352, MolarMass.Subunit.GramPerMole);}
+			get{return new MolarMass(24.352, MolarMass.Subunit.gram_per_mole);}
 		}
 		internal static MolarMass FORMULA_WEIGHT
 		{
-			get{return new MolarMass(121.76, MolarMass.Subunit.GramPerMole);}
+			get{return new MolarMass(121.76, MolarMass.Subunit.gram_per_mole);}
 		}
 
-		static readonly MolarMass mWeight = new MolarMass(121.76, MolarMass.Subunit.GramPerMole);
+		static readonly MolarMass mWeight = new MolarMass(121.76, MolarMass.Subunit.gram_per_mole);
 		/// <summary>
 		/// Gets the weight of this species.
 		/// </summary>

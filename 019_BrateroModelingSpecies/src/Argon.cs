@@ -67,11 +67,11 @@ namespace Bratero.Modeling.Species
 		}
 
 		internal static MolarMass EQUIVALENT_WEIGHT {
-			get { return new MolarMass(39.947, MolarMass.Subunit.Dalton); }
+			get { return new MolarMass(39.947, MolarMass.Subunit.dalton); }
 		}
 
 		internal static MolarMass FORMULA_WEIGHT {
-			get { return new MolarMass(39.947, MolarMass.Subunit.Dalton); }
+			get { return new MolarMass(39.947, MolarMass.Subunit.dalton); }
 		}
 
 		/// <summary>
@@ -518,12 +518,12 @@ namespace Bratero.Modeling.Species
 			ResourceManager abbreviations = Abbreviations.ResourceManager;
 			ResourceManager descriptions = Descriptions.ResourceManager;
 			double[] factors = new double[] { 1d, 0.01, 1e-06, 1e-09, 1e-06, 1e-09, 0d, 0d, 0d, 0d };
-			factors[(int)Subunit.MilliEquivalentPerLiter] = EQUIVALENT_WEIGHT[MolarMass.Subunit.GramPerMole] * 1e-06;
-			factors[(int)Subunit.MilliMolePerKGH2O] = FORMULA_WEIGHT[MolarMass.Subunit.GramPerMole] * 1e-06;
-			factors[(int)Subunit.MilliMolePerMoleH2O] = FORMULA_WEIGHT[MolarMass.Subunit.GramPerMole] * 1e-06 * 55.45;
-			factors[(int)Subunit.MilliMolePerHundredMoleH2O] = FORMULA_WEIGHT[MolarMass.Subunit.GramPerMole] * 1e-06 * 55.45 / 100d;
+			factors[(int)Subunit.MilliEquivalentPerLiter] = EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-06;
+			factors[(int)Subunit.MilliMolePerKGH2O] = FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-06;
+			factors[(int)Subunit.MilliMolePerMoleH2O] = FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-06 * 55.45;
+			factors[(int)Subunit.MilliMolePerHundredMoleH2O] = FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-06 * 55.45 / 100d;
 			Conversions = new ProportionalConversion<Subunit>(abbreviations, descriptions, factors);
-			mWeight = new MolarMass(39.947, MolarMass.Subunit.Dalton);
+			mWeight = new MolarMass(39.947, MolarMass.Subunit.dalton);
 			Zero = new Argon(0d);
 		}
 	}

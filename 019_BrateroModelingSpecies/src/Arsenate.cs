@@ -34,8 +34,8 @@ namespace Bratero.Modeling.Species
         [DataMember]
         internal double mValue;
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(46.3064, MolarMass.Subunit.GramPerMole); } }
-        internal static MolarMass FORMULA_WEIGHT    { get { return new MolarMass(138.9192, MolarMass.Subunit.GramPerMole); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(46.3064, MolarMass.Subunit.gram_per_mole); } }
+        internal static MolarMass FORMULA_WEIGHT    { get { return new MolarMass(138.9192, MolarMass.Subunit.gram_per_mole); } }
 
         /// <summary>
         /// Gets this sepcies molar mass.
@@ -315,7 +315,7 @@ namespace Bratero.Modeling.Species
             EQUIVALENT_WEIGHT/CalciumCarbonate.EQUIVALENT_WEIGHT*0.000001, 
             EQUIVALENT_WEIGHT/CalciumCarbonate.EQUIVALENT_WEIGHT*0.000000001);
 
-        private static readonly MolarMass mWeight = new MolarMass(138.9192, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(138.9192, MolarMass.Subunit.gram_per_mole);
 
         public static readonly Arsenate Zero = new Arsenate(0);
         

@@ -24,8 +24,8 @@ namespace Bratero.Modeling.Species
             mValue = value;
         }
 
-        internal static NSI.MolarMass EQUIVALENT_WEIGHT { get { return new NSI.MolarMass(174.22538, NSI.MolarMass.Subunit.GramPerMole); } }
-        internal static NSI.MolarMass FORMULA_WEIGHT { get { return new NSI.MolarMass(174.22538, NSI.MolarMass.Subunit.GramPerMole); } }
+        internal static NSI.MolarMass EQUIVALENT_WEIGHT { get { return new NSI.MolarMass(174.22538, NSI.MolarMass.Subunit.gram_per_mole); } }
+        internal static NSI.MolarMass FORMULA_WEIGHT { get { return new NSI.MolarMass(174.22538, NSI.MolarMass.Subunit.gram_per_mole); } }
         public NSI.MolarMass Weight { get { return mWeight; } }
         public NSI.MolarMass EquivalentWeight { get { return BBT.EQUIVALENT_WEIGHT; } }
         public Int32 Charge { get { return -1; } }
@@ -118,6 +118,6 @@ private static int ToTypeSubunit(SpeciesSubunit subunit) {
         public static BBT Min (BBT l, BBT r) { return l.mValue > r.mValue ? r : l; }
         public static BBT Max (BBT l, BBT r) { return l.mValue >= r.mValue ? l : r;  }
 
-        static readonly NSI.MolarMass mWeight = new NSI.MolarMass(174.22538, NSI.MolarMass.Subunit.GramPerMole);
+        static readonly NSI.MolarMass mWeight = new NSI.MolarMass(174.22538, NSI.MolarMass.Subunit.gram_per_mole);
     }
 }

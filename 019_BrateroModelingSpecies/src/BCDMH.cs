@@ -34,8 +34,8 @@ namespace Bratero.Modeling.Species
         [DataMember]
         internal double mValue;
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(241.47154, MolarMass.Subunit.GramPerMole); } }
-        internal static MolarMass FORMULA_WEIGHT    { get { return new MolarMass(241.47154, MolarMass.Subunit.GramPerMole); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(241.47154, MolarMass.Subunit.gram_per_mole); } }
+        internal static MolarMass FORMULA_WEIGHT    { get { return new MolarMass(241.47154, MolarMass.Subunit.gram_per_mole); } }
 
         /// <summary>
         /// Gets this sepcies molar mass.
@@ -307,7 +307,7 @@ namespace Bratero.Modeling.Species
             0.000001,
             0.000000001);
 
-        private static readonly MolarMass mWeight = new MolarMass(241.47154, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(241.47154, MolarMass.Subunit.gram_per_mole);
 
         public static readonly BCDMH Zero = new BCDMH(0);
         

@@ -68,11 +68,11 @@ namespace Bratero.Modeling.Species
 		}
 
 		internal static MolarMass EQUIVALENT_WEIGHT {
-			get { return new MolarMass(78.11, MolarMass.Subunit.Dalton); }
+			get { return new MolarMass(78.11, MolarMass.Subunit.dalton); }
 		}
 
 		internal static MolarMass FORMULA_WEIGHT {
-			get { return new MolarMass(78.11, MolarMass.Subunit.Dalton); }
+			get { return new MolarMass(78.11, MolarMass.Subunit.dalton); }
 		}
 
 		/// <summary>
@@ -523,9 +523,9 @@ namespace Bratero.Modeling.Species
 			factors[(int)Subunit.PpbAsCaCO3] = EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-09;
 			factors[(int)Subunit.MilligramPerLiterAsCaCO3] = EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06;
 			factors[(int)Subunit.MicrogramPerLiterAsCaCO3] = EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-09;
-			factors[(int)Subunit.MilliEquivalentPerLiter] = EQUIVALENT_WEIGHT[MolarMass.Subunit.GramPerMole] * 1e-06;
+			factors[(int)Subunit.MilliEquivalentPerLiter] = EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-06;
 			Conversions = new ProportionalConversion<Subunit>(abbreviations, descriptions, factors);
-			mWeight = new MolarMass(78.11, MolarMass.Subunit.Dalton);
+			mWeight = new MolarMass(78.11, MolarMass.Subunit.dalton);
 			Zero = new Benzene(0d);
 		}
 	}

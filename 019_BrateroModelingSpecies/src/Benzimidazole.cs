@@ -26,11 +26,11 @@ namespace Bratero.Modeling.Species
     /// <summary>
     /// Gets the weight of the species in kg/kgmol
     /// </summary>
-    internal static Velrirel.Numerics.SI.MolarMass EQUIVALENT_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(118.11786, Velrirel.Numerics.SI.MolarMass.Subunit.KilogramPerKilogramMole); } }
+    internal static Velrirel.Numerics.SI.MolarMass EQUIVALENT_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(118.11786, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole); } }
     /// <summary>
     /// Gets the weight of the species in kg/kgmol
     /// </summary>
-    internal static Velrirel.Numerics.SI.MolarMass FORMULA_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(118.11786, Velrirel.Numerics.SI.MolarMass.Subunit.KilogramPerKilogramMole); } }
+    internal static Velrirel.Numerics.SI.MolarMass FORMULA_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(118.11786, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole); } }
 
     #endregion
 
@@ -331,7 +331,7 @@ namespace Bratero.Modeling.Species
     [DataMember]
     internal double mValue;
 
-    private static readonly Velrirel.Numerics.SI.MolarMass mWeight = new Velrirel.Numerics.SI.MolarMass(118.11786, Velrirel.Numerics.SI.MolarMass.Subunit.KilogramPerKilogramMole);
+    private static readonly Velrirel.Numerics.SI.MolarMass mWeight = new Velrirel.Numerics.SI.MolarMass(118.11786, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole);
     public static readonly Benzimidazole Zero = new Benzimidazole(0);
 
     #endregion

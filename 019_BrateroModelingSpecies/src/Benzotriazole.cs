@@ -40,7 +40,7 @@ namespace Bratero.Modeling.Species
 			 , 1e-9
 			 );
 
-		private static readonly MolarMass mWeight = new MolarMass(118.11786, MolarMass.Subunit.GramPerMol);
+		private static readonly MolarMass mWeight = new MolarMass(118.11786, MolarMass.Subunit.gram_per_mole);
 
 		public static readonly Benzotriazole Zero = new Benzotriazole(0.0);
 
@@ -56,12 +56,12 @@ namespace Bratero.Modeling.Species
 
 		internal static MolarMass EQUIVALENT_WEIGHT
 		{
-			get { return new MolarMass(118.11786, MolarMass.Subunit.GramPerMol); }
+			get { return new MolarMass(118.11786, MolarMass.Subunit.gram_per_mole); }
 		}
 
 		internal static MolarMass FORMULA_WEIGHT
 		{
-			get { return new MolarMass(118.11786, MolarMass.Subunit.GramPerMol); }
+			get { return new MolarMass(118.11786, MolarMass.Subunit.gram_per_mole); }
 		}
 
 		public MolarMass Weight

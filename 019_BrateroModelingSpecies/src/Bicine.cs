@@ -66,7 +66,7 @@ namespace Bratero.Modeling.Species
             // Constructs a new MolarMass per read, equal to mWeight and FORMULA_WEIGHT.
             get
             {
-                return new MolarMass(163.17, MolarMass.Subunit.KilogramPerKilomole);
+                return new MolarMass(163.17, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -78,7 +78,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(163.17, MolarMass.Subunit.KilogramPerKilomole);
+                return new MolarMass(163.17, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -99,7 +99,7 @@ namespace Bratero.Modeling.Species
         /// MATLAB model will use 163.17.  This invalidates our Bicine
         /// computations previously.
         /// </remarks>
-        private static readonly MolarMass mWeight = new MolarMass(163.17, MolarMass.Subunit.KilogramPerKilomole);
+        private static readonly MolarMass mWeight = new MolarMass(163.17, MolarMass.Subunit.gram_per_mole);
 
         /// <summary>
         /// Only this field is serialized, so weights and names are not part of the contract. It is

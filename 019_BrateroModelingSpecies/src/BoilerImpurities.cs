@@ -32,7 +32,7 @@ namespace Bratero.Modeling.Species {
 
         public const string SHORT_NAME = "BoilerImpurities";
         private static readonly MolarMass mWeight =
-            new MolarMass(1.0, MolarMass.Subunit.GramPerMole);
+            new MolarMass(1.0, MolarMass.Subunit.gram_per_mole);
 
         public static readonly BoilerImpurities Zero = new BoilerImpurities(0.0);
 
@@ -45,11 +45,11 @@ namespace Bratero.Modeling.Species {
 
         #region Properties
         internal static MolarMass EQUIVALENT_WEIGHT {
-            get { return new MolarMass(1.0, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(1.0, MolarMass.Subunit.gram_per_mole); }
         }
 
         internal static MolarMass FORMULA_WEIGHT {
-            get { return new MolarMass(1.0, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(1.0, MolarMass.Subunit.gram_per_mole); }
         }
 
         public MolarMass Weight {

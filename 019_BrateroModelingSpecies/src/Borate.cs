@@ -28,14 +28,14 @@ namespace Bratero.Modeling.Species
         /// <summary>The equivalent weight of this species.</summary>
         internal static MolarMass EQUIVALENT_WEIGHT { 
         	get {
-        		return new MolarMass ( 78.84036, MolarMass.Subunit.GramPerMole);
+        		return new MolarMass ( 78.84036, MolarMass.Subunit.gram_per_mole);
         	}
         }
 
         /// <summary>The formula weight of this species.</summary>
         internal static MolarMass FORMULA_WEIGHT { 
         	get {
-        		return new MolarMass ( 78.84036, MolarMass.Subunit.GramPerMole);
+        		return new MolarMass ( 78.84036, MolarMass.Subunit.gram_per_mole);
         	}
         }
 
@@ -91,7 +91,7 @@ namespace Bratero.Modeling.Species
                                                                                                EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-09});
 
         /// <summary>The formula weight of this species.</summary>
-        private static readonly MolarMass mWeight = new MolarMass(78.84036, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(78.84036, MolarMass.Subunit.gram_per_mole);
 
         /// <summary>
         ///     Creates a new species from a value in given subunit.

@@ -36,7 +36,7 @@ namespace Bratero.Modeling.Species {
 
         public const string SHORT_NAME = "B";
         private static readonly MolarMass mWeight =
-            new MolarMass(10.81, MolarMass.Subunit.GramPerMole);
+            new MolarMass(10.81, MolarMass.Subunit.gram_per_mole);
 
         public static readonly Boron Zero = new Boron(0.0);
 
@@ -49,11 +49,11 @@ namespace Bratero.Modeling.Species {
 
         #region Properties
         internal static MolarMass EQUIVALENT_WEIGHT {
-            get { return new MolarMass(3.60333333333333, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(3.60333333333333, MolarMass.Subunit.gram_per_mole); }
         }
 
         internal static MolarMass FORMULA_WEIGHT {
-            get { return new MolarMass(10.81, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(10.81, MolarMass.Subunit.gram_per_mole); }
         }
 
         public MolarMass Weight {

@@ -27,13 +27,13 @@ namespace Bratero.Modeling.Species {
         
         internal static MolarMass EQUIVALENT_WEIGHT {
             get {
-                return new MolarMass(85.4678, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(85.4678, MolarMass.Subunit.gram_per_mole);
             }
         }
         
         internal static MolarMass FORMULA_WEIGHT {
             get {
-                return new MolarMass(85.4678, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(85.4678, MolarMass.Subunit.gram_per_mole);
             }
         }
         
@@ -118,7 +118,7 @@ namespace Bratero.Modeling.Species {
                 EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT *  0.000001, 
                 EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT *  0.000000001);
         
-        private static readonly MolarMass mWeight = new MolarMass(85.4678, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(85.4678, MolarMass.Subunit.gram_per_mole);
         
         public Rubidium(double value, SpeciesSubunit subunit)
             : this(Conversions.ToBase(value, Rubidium.ToTypeSubunit(subunit))) {
@@ -299,13 +299,13 @@ namespace Bratero.Modeling.Species {
         
         internal static MolarMass EQUIVALENT_WEIGHT {
             get {
-                return new MolarMass(38.04185, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(38.04185, MolarMass.Subunit.gram_per_mole);
             }
         }
         
         internal static MolarMass FORMULA_WEIGHT {
             get {
-                return new MolarMass(76.0837, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(76.0837, MolarMass.Subunit.gram_per_mole);
             }
         }
         
@@ -372,7 +372,7 @@ namespace Bratero.Modeling.Species {
                 0.000001, 
                 0.000000001);
         
-        private static readonly MolarMass mWeight = new MolarMass(76.0837, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(76.0837, MolarMass.Subunit.gram_per_mole);
         
         public Silicate(double value, SpeciesSubunit subunit)
             : this(Conversions.ToBase(value, Silicate.ToTypeSubunit(subunit))) {
@@ -553,13 +553,13 @@ namespace Bratero.Modeling.Species {
         
         internal static MolarMass EQUIVALENT_WEIGHT {
             get {
-                return new MolarMass(200, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(200, MolarMass.Subunit.gram_per_mole);
             }
         }
         
         internal static MolarMass FORMULA_WEIGHT {
             get {
-                return new MolarMass(200, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(200, MolarMass.Subunit.gram_per_mole);
             }
         }
         
@@ -632,7 +632,7 @@ namespace Bratero.Modeling.Species {
                 0.000001, 
                 0.000000001);
         
-        private static readonly MolarMass mWeight = new MolarMass(200, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(200, MolarMass.Subunit.gram_per_mole);
         
         public SiO2Inhibitor_1(double value, SpeciesSubunit subunit)
             : this(Conversions.ToBase(value, SiO2Inhibitor_1.ToTypeSubunit(subunit))) {

@@ -27,16 +27,16 @@ namespace Bratero.Modeling.Species
         
         [System.Runtime.Serialization.DataMember]
         internal double mValue;
-        private static readonly MolarMass mWeight = new MolarMass(199.989, MolarMass.Subunit.Gmol);
+        private static readonly MolarMass mWeight = new MolarMass(199.989, MolarMass.Subunit.gram_per_mole);
 
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(199.989, MolarMass.Subunit.Gmol); }
+            get { return new MolarMass(199.989, MolarMass.Subunit.gram_per_mole); }
         }
 
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(199.989, MolarMass.Subunit.Gmol); }
+            get { return new MolarMass(199.989, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>

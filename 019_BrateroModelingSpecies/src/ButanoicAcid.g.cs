@@ -74,7 +74,7 @@ public struct ButanoicAcid : ISpecies, IFormattable, IComparable, IComparable<Bu
     /// Equivalent weight is calculated on this basis and rounded to 4 digits of precision.  Changes to these entries can affect this calculation.
     /// </summary>
     [SuppressMessage("StyleCop.CSharp.NamingRules", "SA1310:FieldNamesMustNotContainUnderscore", Justification = "Reviewed. Naming governed by a fixed protocol.")]
-    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(88.1100, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(88.1100, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>
     /// ASTM Formula Weight (extends the DIN formula mass to include ionic species) 
@@ -86,7 +86,7 @@ public struct ButanoicAcid : ISpecies, IFormattable, IComparable, IComparable<Bu
     /// @note Reference: Annual Book of ASTM Standards, Water and Environmental Technology; Committee D-19 on Water; ASTM: Conshohocken, PA, 2005; Vol. 11.01.
     /// </summary>
     [SuppressMessage("StyleCop.CSharp.NamingRules", "SA1310:FieldNamesMustNotContainUnderscore", Justification = "Reviewed. Naming governed by a fixed protocol.")]
-    internal static MolarMass FORMULA_WEIGHT => new MolarMass(88.1100, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass FORMULA_WEIGHT => new MolarMass(88.1100, MolarMass.Subunit.gram_per_mole);
 
     public MolarMass Weight => ButanoicAcid.mWeight;
     public MolarMass EquivalentWeight => EQUIVALENT_WEIGHT;
@@ -471,8 +471,8 @@ public struct ButanoicAcid : ISpecies, IFormattable, IComparable, IComparable<Bu
             1e-9,
             ButanoicAcid.EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6,
             ButanoicAcid.EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9,
-            ButanoicAcid.EQUIVALENT_WEIGHT[MolarMass.Subunit.MilliGramPerKilogramSeaWater] * 1e-6 });
-        mWeight = new MolarMass(88.1100, MolarMass.Subunit.GramPerMole);
+            ButanoicAcid.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6 });
+        mWeight = new MolarMass(88.1100, MolarMass.Subunit.gram_per_mole);
         Zero = new ButanoicAcid(0.0);
     }
     #endregion

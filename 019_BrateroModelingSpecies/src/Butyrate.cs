@@ -31,10 +31,10 @@ namespace Bratero.Modeling.Species
 
     internal Butyrate(double value) { this.mValue = value; }
 
-    internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(87.098, MolarMass.Subunit.GramPerMole); } }
-    internal static MolarMass FORMULA_WEIGHT    { get { return new MolarMass(87.098, MolarMass.Subunit.GramPerMole); } }
+    internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(87.098, MolarMass.Subunit.gram_per_mole); } }
+    internal static MolarMass FORMULA_WEIGHT    { get { return new MolarMass(87.098, MolarMass.Subunit.gram_per_mole); } }
 
-    private static readonly MolarMass mWeight = new MolarMass(87.098, MolarMass.Subunit.GramPerMole);
+    private static readonly MolarMass mWeight = new MolarMass(87.098, MolarMass.Subunit.gram_per_mole);
     public MolarMass Weight { get { return mWeight; } }
     public MolarMass EquivalentWeight { get { return EQUIVALENT_WEIGHT; } }
     public int Charge { get { return -1; } }

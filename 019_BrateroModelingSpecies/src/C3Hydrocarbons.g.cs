@@ -74,7 +74,7 @@ public struct C3Hydrocarbons : ISpecies, IFormattable, IComparable, IComparable<
     /// Equivalent weight is calculated on this basis and rounded to 4 digits of precision.  Changes to these entries can affect this calculation.
     /// </summary>
     [SuppressMessage("StyleCop.CSharp.NamingRules", "SA1310:FieldNamesMustNotContainUnderscore", Justification = "Reviewed. Naming governed by a fixed protocol.")]
-    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(1.0000, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(1.0000, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>
     /// ASTM Formula Weight (extends the DIN formula mass to include ionic species) 
@@ -86,7 +86,7 @@ public struct C3Hydrocarbons : ISpecies, IFormattable, IComparable, IComparable<
     /// @note Reference: Annual Book of ASTM Standards, Water and Environmental Technology; Committee D-19 on Water; ASTM: Conshohocken, PA, 2005; Vol. 11.01.
     /// </summary>
     [SuppressMessage("StyleCop.CSharp.NamingRules", "SA1310:FieldNamesMustNotContainUnderscore", Justification = "Reviewed. Naming governed by a fixed protocol.")]
-    internal static MolarMass FORMULA_WEIGHT => new MolarMass(1.0000, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass FORMULA_WEIGHT => new MolarMass(1.0000, MolarMass.Subunit.gram_per_mole);
 
     public MolarMass Weight => C3Hydrocarbons.mWeight;
     public MolarMass EquivalentWeight => EQUIVALENT_WEIGHT;
@@ -471,8 +471,8 @@ public struct C3Hydrocarbons : ISpecies, IFormattable, IComparable, IComparable<
             1e-9,
             C3Hydrocarbons.EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6,
             C3Hydrocarbons.EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9,
-            C3Hydrocarbons.EQUIVALENT_WEIGHT[MolarMass.Subunit.MilliGramPerKilogramSeaWater] * 1e-6 });
-        mWeight = new MolarMass(1.0000, MolarMass.Subunit.GramPerMole);
+            C3Hydrocarbons.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6 });
+        mWeight = new MolarMass(1.0000, MolarMass.Subunit.gram_per_mole);
         Zero = new C3Hydrocarbons(0.0);
     }
     #endregion

@@ -141,7 +141,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(99.1754, MolarMass.Subunit.kgkmol);
+                return new MolarMass(99.1754, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -149,7 +149,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(99.1754, MolarMass.Subunit.kgkmol);
+                return new MolarMass(99.1754, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -492,6 +492,6 @@ namespace Bratero.Modeling.Species
         /// </summary>
         public static readonly CHA Zero = new CHA(0);
 
-        private static readonly MolarMass mWeight = /*(CHA.Weight)*/new MolarMass(99.1754, MolarMass.Subunit.kgkmol);
+        private static readonly MolarMass mWeight = /*(CHA.Weight)*/new MolarMass(99.1754, MolarMass.Subunit.gram_per_mole);
     }
 }

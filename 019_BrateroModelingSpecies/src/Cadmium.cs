@@ -28,12 +28,12 @@ namespace Bratero.Modeling.Species
 
     internal static MolarMass EQUIVALENT_WEIGHT
     {
-      get { return new MolarMass( 56.2055, MolarMass.Subunit.Gram_Mole ); }
+      get { return new MolarMass( 56.2055, MolarMass.Subunit.gram_per_mole ); }
     }
 
     internal static MolarMass FORMULA_WEIGHT
     {
-      get { return new MolarMass( 112.411, MolarMass.Subunit.Gram_Mole ); }
+      get { return new MolarMass( 112.411, MolarMass.Subunit.gram_per_mole ); }
     }
 
     #endregion
@@ -329,7 +329,7 @@ namespace Bratero.Modeling.Species
     /// static instance of 0.0 level concentration
     /// </summary>
     public readonly static Cadmium Zero = new Cadmium( 0.0 );
-    private readonly static MolarMass mWeight = new MolarMass( 112.411, MolarMass.Subunit.Gram_Mole );
+    private readonly static MolarMass mWeight = new MolarMass( 112.411, MolarMass.Subunit.gram_per_mole );
 
     #endregion
   }

@@ -28,7 +28,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(40.0780/2, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(40.0780/2, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -39,7 +39,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(40.0780, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(40.0780, MolarMass.Subunit.gram_per_mole);
             }
         }
         
@@ -261,7 +261,7 @@ namespace Bratero.Modeling.Species
         /// <returns>Concentration of the product.</returns>
         public static Calcium FromDensity(Density speciesDensity, Density substanceDensity)
         {
-            return new Calcium(speciesDensity.Value / substanceDensity.Value);
+            return new Calcium(speciesDensity[Density.Subunit.kilogram_per_cubic_meter] / substanceDensity[Density.Subunit.kilogram_per_cubic_meter]);
         }
         ISpecies ISpecies.FromDensity(Density speciesDensity, Density substanceDensity)
         {
@@ -294,7 +294,7 @@ namespace Bratero.Modeling.Species
         , EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6 * 0.9765625 //Mg/l as CaCO3 SeaWater
         );
 
-        private static readonly MolarMass mWeight = new MolarMass(40.0780, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(40.0780, MolarMass.Subunit.gram_per_mole);
 
         /// <summary>Zero concentration.</summary>
         public static readonly Calcium Zero = new Calcium(0d);

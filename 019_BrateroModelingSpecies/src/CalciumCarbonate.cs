@@ -28,7 +28,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(100.0869/2, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(100.0869/2, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -39,7 +39,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(100.0869, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(100.0869, MolarMass.Subunit.gram_per_mole);
             }
         }
         
@@ -257,7 +257,7 @@ namespace Bratero.Modeling.Species
         /// <returns>Concentration of the product.</returns>
         public static CalciumCarbonate FromDensity(Density speciesDensity, Density substanceDensity)
         {
-            return new CalciumCarbonate(speciesDensity.Value / substanceDensity.Value);
+            return new CalciumCarbonate(speciesDensity[Density.Subunit.kilogram_per_cubic_meter] / substanceDensity[Density.Subunit.kilogram_per_cubic_meter]);
         }
         ISpecies ISpecies.FromDensity(Density speciesDensity, Density substanceDensity)
         {
@@ -284,7 +284,7 @@ namespace Bratero.Modeling.Species
         , 1e-9 //Ug/l
         );
 
-        private static readonly MolarMass mWeight = new MolarMass(100.0869, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(100.0869, MolarMass.Subunit.gram_per_mole);
 
         /// <summary>Zero concentration.</summary>
         public static readonly CalciumCarbonate Zero = new CalciumCarbonate(0d);

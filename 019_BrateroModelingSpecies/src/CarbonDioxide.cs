@@ -103,7 +103,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(44.0095, MolarMass.Subunit.kgkmol);
+                return new MolarMass(44.0095, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -111,7 +111,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(44.0095, MolarMass.Subunit.kgkmol);
+                return new MolarMass(44.0095, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -454,6 +454,6 @@ namespace Bratero.Modeling.Species
         /// </summary>
         public static readonly CarbonDioxide Zero = new CarbonDioxide(0);
 
-        private static readonly MolarMass mWeight = /*(CarbonDioxide.Weight)*/new MolarMass(44.0095, MolarMass.Subunit.kgkmol);
+        private static readonly MolarMass mWeight = /*(CarbonDioxide.Weight)*/new MolarMass(44.0095, MolarMass.Subunit.gram_per_mole);
     }
 }

@@ -28,7 +28,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(61.0092/2, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(61.0092/2, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -39,7 +39,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(61.0092, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(61.0092, MolarMass.Subunit.gram_per_mole);
             }
         }
         
@@ -261,7 +261,7 @@ namespace Bratero.Modeling.Species
         /// <returns>Concentration of the product.</returns>
         public static Carbonate FromDensity(Density speciesDensity, Density substanceDensity)
         {
-            return new Carbonate(speciesDensity.Value / substanceDensity.Value);
+            return new Carbonate(speciesDensity[Density.Subunit.kilogram_per_cubic_meter] / substanceDensity[Density.Subunit.kilogram_per_cubic_meter]);
         }
         ISpecies ISpecies.FromDensity(Density speciesDensity, Density substanceDensity)
         {
@@ -292,7 +292,7 @@ namespace Bratero.Modeling.Species
         , EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9 //Ug/l as CaCO3
         );
 
-        private static readonly MolarMass mWeight = new MolarMass(61.0092, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(61.0092, MolarMass.Subunit.gram_per_mole);
 
         /// <summary>Zero concentration.</summary>
         public static readonly Carbonate Zero = new Carbonate(0d);

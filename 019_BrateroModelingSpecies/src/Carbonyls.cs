@@ -42,7 +42,7 @@ namespace Bratero.Modeling.Species
                 1e-9 / 1.0,                                                                      //  MicrogramPerLiter
                 EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6 / 1.0,        //  MilligramPerLiterAsCaCO3
                 EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9 / 1.0,        //  MicrogramPerLiterAsCaCO3
-                EQUIVALENT_WEIGHT[MolarMass.Subunit.GramPerMole] * 1e-6 / 1.0                             //  MilliEquivalentPerLiter
+                EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6 / 1.0                             //  MilliEquivalentPerLiter
             );
 
         public const string SHORT_NAME = @"Carbonyls";
@@ -55,10 +55,10 @@ namespace Bratero.Modeling.Species
             mValue = value;
         }
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(1, MolarMass.Subunit.PoundPerPoundMole); } }
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(1, MolarMass.Subunit.PoundPerPoundMole); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(1, MolarMass.Subunit.gram_per_mole); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(1, MolarMass.Subunit.gram_per_mole); } }
 
-        private static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.PoundPerPoundMole);
+        private static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.gram_per_mole);
         public MolarMass Weight { get { return mWeight; } }
         public MolarMass EquivalentWeight { get { return EQUIVALENT_WEIGHT; } }
         public int Charge { get { return 0; } }

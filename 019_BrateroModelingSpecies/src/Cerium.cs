@@ -32,7 +32,7 @@ namespace Bratero.Modeling.Species
         /// </summary>
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(46.7053333333333, MolarMass.Subunit.Gram); }
+            get { return new MolarMass(46.7053333333333, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace Bratero.Modeling.Species
         /// <remarks>Obtained from the Handbook of Chemistry and Physics, 83rd Edition.</remarks>
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(140.116, MolarMass.Subunit.Gram); }
+            get { return new MolarMass(140.116, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace Bratero.Modeling.Species
                 Descriptions.ResourceManager,
                 1.0, 1e-2, 1e-6, 1e-9, 1e-6, 1e-9);
 
-        private static readonly MolarMass mWeight = new MolarMass(140.116, MolarMass.Subunit.Gram);
+        private static readonly MolarMass mWeight = new MolarMass(140.116, MolarMass.Subunit.gram_per_mole);
 
         /// <summary>
         /// A species containing 0.0 units of salt

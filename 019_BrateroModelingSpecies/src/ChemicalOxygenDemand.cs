@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Runtime.Serialization;
 using Velrirel.Numerics;
 using Velrirel.Numerics.SI;
-using SpeciesResources;
 
 
 namespace Bratero.Modeling.Species {
@@ -34,11 +33,11 @@ namespace Bratero.Modeling.Species {
         /// The equivalent weight of the species
         /// </summary>
         internal static MolarMass EQUIVALENT_WEIGHT {
-            get { return new MolarMass(1.0, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(1.0, MolarMass.Subunit.gram_per_mole); }
         }
 
         internal static MolarMass FORMULA_WEIGHT {
-            get { return new MolarMass(1.0, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(1.0, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -420,7 +419,7 @@ namespace Bratero.Modeling.Species {
         /// <summary>
         /// The molar mass
         /// </summary>
-		private static readonly MolarMass mWeight = new MolarMass(1.0, MolarMass.Subunit.GramPerMole);
+		private static readonly MolarMass mWeight = new MolarMass(1.0, MolarMass.Subunit.gram_per_mole);
 		
         /// <summary>
         /// Zero value.

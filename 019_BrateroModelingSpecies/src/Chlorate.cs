@@ -45,10 +45,10 @@ namespace Bratero.Modeling.Species
 
         public const string SHORT_NAME = "Chlorate";
 
-        private static readonly MolarMass mWeight = new MolarMass(83.4509, MolarMass.Subunit.GramsPerMole);   // [mass]/mol
+        private static readonly MolarMass mWeight = new MolarMass(83.4509, MolarMass.Subunit.gram_per_mole);   // [mass]/mol
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(83.4509, MolarMass.Subunit.GramsPerMole); } }   // [mass]/mol
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(83.4509, MolarMass.Subunit.GramsPerMole); } }   // [mass]/mol
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(83.4509, MolarMass.Subunit.gram_per_mole); } }   // [mass]/mol
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(83.4509, MolarMass.Subunit.gram_per_mole); } }   // [mass]/mol
 
         [DataMember]
         internal double mValue;

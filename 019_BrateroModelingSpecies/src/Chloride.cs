@@ -55,10 +55,10 @@ namespace Bratero.Modeling.Species
 
         public const string SHORT_NAME = "Cl";
 
-        private static readonly MolarMass mWeight = new MolarMass(35.4527, MolarMass.Subunit.GramsPerMole);   // [mass]/mol
+        private static readonly MolarMass mWeight = new MolarMass(35.4527, MolarMass.Subunit.gram_per_mole);   // [mass]/mol
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(35.4527, MolarMass.Subunit.GramsPerMole); } }   // [mass]/mol
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(35.4527, MolarMass.Subunit.GramsPerMole); } }   // [mass]/mol
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(35.4527, MolarMass.Subunit.gram_per_mole); } }   // [mass]/mol
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(35.4527, MolarMass.Subunit.gram_per_mole); } }   // [mass]/mol
 
         [DataMember]
         internal double mValue;

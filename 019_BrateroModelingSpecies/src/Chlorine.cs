@@ -25,14 +25,14 @@ namespace Bratero.Modeling.Species
 
 		internal static MolarMass EQUIVALENT_WEIGHT
 		{
-			get { return new MolarMass( 70.906, MolarMass.Subunit.GramPerMole ); }
+			get { return new MolarMass( 70.906, MolarMass.Subunit.gram_per_mole ); }
 		}
 		internal static MolarMass FORMULA_WEIGHT
 		{
-			get { return new MolarMass( 70.906, MolarMass.Subunit.GramPerMole ); }
+			get { return new MolarMass( 70.906, MolarMass.Subunit.gram_per_mole ); }
 		}
 
-		private static readonly MolarMass mWeight = new MolarMass( 70.906, MolarMass.Subunit.GramPerMole );
+		private static readonly MolarMass mWeight = new MolarMass( 70.906, MolarMass.Subunit.gram_per_mole );
 
 		public enum Subunit
 		{

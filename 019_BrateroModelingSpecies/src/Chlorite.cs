@@ -26,9 +26,9 @@ namespace Bratero.Modeling.Species
 			mValue = value;
         }
 
-		internal static Velrirel.Numerics.SI.MolarMass EQUIVALENT_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(6.745150e+01, MolarMass.Subunit.GramPerMole); } }
+		internal static Velrirel.Numerics.SI.MolarMass EQUIVALENT_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(6.745150e+01, MolarMass.Subunit.gram_per_mole); } }
 
-		internal static Velrirel.Numerics.SI.MolarMass FORMULA_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(6.745150e+01, MolarMass.Subunit.GramPerMole); } }
+		internal static Velrirel.Numerics.SI.MolarMass FORMULA_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(6.745150e+01, MolarMass.Subunit.gram_per_mole); } }
 
 		public Velrirel.Numerics.SI.MolarMass Weight
 		{
@@ -74,7 +74,7 @@ namespace Bratero.Modeling.Species
                 EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 0.000001, // Subunit.PpmAsCaCO3,
 			});
         
-		static readonly Velrirel.Numerics.SI.MolarMass mWeight = new Velrirel.Numerics.SI.MolarMass(6.745150e+01, MolarMass.Subunit.GramPerMole);
+		static readonly Velrirel.Numerics.SI.MolarMass mWeight = new Velrirel.Numerics.SI.MolarMass(6.745150e+01, MolarMass.Subunit.gram_per_mole);
 		public enum Subunit
         {
             MassFraction,

@@ -30,9 +30,9 @@ namespace Bratero.Modeling.Species {
 	[GeneratedCode("Bratero.Modeling.Species", "1.0")]
 	public partial struct Chloroform : ISpecies, IFormattable, IComparable, IComparable<Chloroform>, IScalar<SpeciesSubunit> {
 		/// <summary> The formula weight of Chloroform. </summary>
-		internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(119.38, MolarMass.Subunit.GramPerMole); } }
+		internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(119.38, MolarMass.Subunit.gram_per_mole); } }
 		/// <summary> The equivalent weight of Chloroform. </summary>
-		internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(119.38, MolarMass.Subunit.GramPerMole); } }
+		internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(119.38, MolarMass.Subunit.gram_per_mole); } }
 		/// <summary> The short name of Chloroform. This field is immutable. </summary>
 		public const string SHORT_NAME = "CHCl3";
 
@@ -51,7 +51,7 @@ namespace Bratero.Modeling.Species {
 			1e-6, 1e-9,
 			EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6,
 			EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9,
-			EQUIVALENT_WEIGHT[MolarMass.Subunit.Basic] * 1e-6}
+			EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6}
 			);
 
 

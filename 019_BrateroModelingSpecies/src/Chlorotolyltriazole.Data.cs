@@ -30,9 +30,9 @@ namespace Bratero.Modeling.Species {
 	[GeneratedCode("Bratero.Modeling.Species", "1.0")]
 	public partial struct Chlorotolyltriazole : ISpecies, IFormattable, IComparable, IComparable<Chlorotolyltriazole>, IScalar<SpeciesSubunit> {
 		/// <summary> The formula weight of Chlorotolyltriazole. </summary>
-		internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(168.6, MolarMass.Subunit.GramPerMole); } }
+		internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(168.6, MolarMass.Subunit.gram_per_mole); } }
 		/// <summary> The equivalent weight of Chlorotolyltriazole. </summary>
-		internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(168.6, MolarMass.Subunit.GramPerMole); } }
+		internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(168.6, MolarMass.Subunit.gram_per_mole); } }
 		/// <summary> The short name of Chlorotolyltriazole. This field is immutable. </summary>
 		public const string SHORT_NAME = "ChloroTT";
 
@@ -47,7 +47,7 @@ namespace Bratero.Modeling.Species {
 			Abbreviations.ResourceManager, Descriptions.ResourceManager, new double[] {
 			1, 0.01, 1e-6, 1e-9,
 			1e-6, 1e-9,
-			EQUIVALENT_WEIGHT[MolarMass.Subunit.Basic] * 1e-6}
+			EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6}
 			);
 
 

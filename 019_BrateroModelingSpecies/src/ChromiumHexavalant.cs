@@ -26,8 +26,8 @@ namespace Bratero.Modeling.Species
         internal double mValue;
         internal ChromiumHexavalant(double value) => mValue = value;
 
-        internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(57.997, MolarMass.Subunit.Gram_per_mol);
-        internal static MolarMass FORMULA_WEIGHT => new MolarMass(115.994, MolarMass.Subunit.Gram_per_mol);
+        internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(57.997, MolarMass.Subunit.gram_per_mole);
+        internal static MolarMass FORMULA_WEIGHT => new MolarMass(115.994, MolarMass.Subunit.gram_per_mole);
         /// <summary>
         /// Weight of species.
         /// </summary>
@@ -360,7 +360,7 @@ namespace Bratero.Modeling.Species
             Descriptions.ResourceManager,
             new[] { 1, 0.01, 0.000001, 0.000000001, 0.000001, 0.000000001});
 
-        private static readonly MolarMass mWeight = new MolarMass(115.994, MolarMass.Subunit.Gram_per_mol);
+        private static readonly MolarMass mWeight = new MolarMass(115.994, MolarMass.Subunit.gram_per_mole);
         /// <summary>
         /// Zero value.
         /// </summary>

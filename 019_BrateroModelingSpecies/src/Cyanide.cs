@@ -21,7 +21,7 @@ namespace Bratero.Modeling.Species
 		[DataMember]
 		internal double mValue;
 
-		internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(26.01770000, MolarMass.Subunit.GramsPerMole); internal static MolarMass FORMULA_WEIGHT => new MolarMass(26.01770000, MolarMass.Subunit.GramsPerMole);
+		internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(26.01770000, MolarMass.Subunit.gram_per_mole); internal static MolarMass FORMULA_WEIGHT => new MolarMass(26.01770000, MolarMass.Subunit.gram_per_mole);
 
 		internal Cyanide(double value) { mValue = value; }
         
@@ -194,7 +194,7 @@ namespace Bratero.Modeling.Species
 		/// <summary>
 		///   Represents molar mass of the species.
 		/// </summary>
-		private static readonly MolarMass mWeight = new MolarMass(26.01770000, MolarMass.Subunit.GramsPerMole);
+		private static readonly MolarMass mWeight = new MolarMass(26.01770000, MolarMass.Subunit.gram_per_mole);
 		/// <summary>
 		///   Represents zero concentration of the species.
 		/// </summary>

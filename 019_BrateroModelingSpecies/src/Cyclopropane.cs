@@ -30,9 +30,9 @@ public struct Cyclopropane : ISpecies, IFormattable, IComparable, IComparable<Cy
 
     #region Properties
 
-    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(42.08, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(42.08, MolarMass.Subunit.gram_per_mole);
 
-    internal static MolarMass FORMULA_WEIGHT => new MolarMass(42.08, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass FORMULA_WEIGHT => new MolarMass(42.08, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>Gets the weight of Cyclopropane.</summary>
     /// <value>The weight.</value>
@@ -435,10 +435,10 @@ public struct Cyclopropane : ISpecies, IFormattable, IComparable, IComparable<Cy
         1e-9,
         EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6,
         EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9,
-        EQUIVALENT_WEIGHT[MolarMass.Subunit.KilogramPerKilomole] * 1e-6
+        EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6
     );
 
-    private static readonly MolarMass mWeight = new MolarMass(42.08, MolarMass.Subunit.GramPerMole);
+    private static readonly MolarMass mWeight = new MolarMass(42.08, MolarMass.Subunit.gram_per_mole);
     /// <summary>Represents zero Cyclopropane.</summary>
     public static readonly Cyclopropane Zero = new Cyclopropane(0.0);
 

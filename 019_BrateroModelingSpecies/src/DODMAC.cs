@@ -15,12 +15,12 @@ namespace Bratero.Modeling.Species {
         internal DODMAC(Tensor value) { mValue = value; }
         internal static Velrirel.Numerics.SI.MolarMass  EQUIVALENT_WEIGHT {
             get {
-                return new Velrirel.Numerics.SI.MolarMass(270.5223, Velrirel.Numerics.SI.MolarMass.Subunit.GramPerMol);
+                return new Velrirel.Numerics.SI.MolarMass(270.5223, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole);
             }
         }
         internal static Velrirel.Numerics.SI.MolarMass  FORMULA_WEIGHT {
             get {
-                return new Velrirel.Numerics.SI.MolarMass(270.5223, Velrirel.Numerics.SI.MolarMass.Subunit.GramPerMol);
+                return new Velrirel.Numerics.SI.MolarMass(270.5223, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole);
             }
         }
         public Velrirel.Numerics.SI.MolarMass  Weight { get { return mWeight; } }
@@ -51,7 +51,7 @@ namespace Bratero.Modeling.Species {
             );
         
         private static readonly Velrirel.Numerics.SI.MolarMass mWeight = 
-            new Velrirel.Numerics.SI.MolarMass(270.5223, Velrirel.Numerics.SI.MolarMass.Subunit.GramPerMol);
+            new Velrirel.Numerics.SI.MolarMass(270.5223, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole);
         
         public string Abbreviation(SpeciesSubunit subunit) {
             return Conversions.Abbreviation(ToTypeSubunit(subunit));

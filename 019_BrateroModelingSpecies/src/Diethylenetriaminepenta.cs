@@ -54,13 +54,13 @@ namespace Bratero.Modeling.Species
         /// </summary>
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass (81.8857142857143, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass (81.8857142857143, MolarMass.Subunit.gram_per_mole); }
         }
         
         
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass (    573.2, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass (    573.2, MolarMass.Subunit.gram_per_mole); }
         }
         
         
@@ -257,7 +257,7 @@ namespace Bratero.Modeling.Species
         /// Weight and both molar conversions read this field. FORMULA_WEIGHT and the summary repeat
         /// 573.2, so change all of them together.
         /// </summary>
-        private readonly static MolarMass     mWeight         = new MolarMass (573.2, MolarMass.Subunit.GramPerMole);
+        private readonly static MolarMass     mWeight         = new MolarMass (573.2, MolarMass.Subunit.gram_per_mole);
         
         #endregion
 

@@ -55,13 +55,13 @@ namespace Bratero.Modeling.Species
         /// </summary>
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass (    89.137, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass (    89.137, MolarMass.Subunit.gram_per_mole); }
         }
         
         
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass (    89.137, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass (    89.137, MolarMass.Subunit.gram_per_mole); }
         }
         
         
@@ -255,7 +255,7 @@ namespace Bratero.Modeling.Species
         /// The molar conversions and Weight use this value. FORMULA_WEIGHT, EQUIVALENT_WEIGHT and
         /// the summary repeat 89.137 and must be kept equal to it.
         /// </summary>
-        private readonly static MolarMass     mWeight         = new MolarMass (89.137, MolarMass.Subunit.GramPerMole);
+        private readonly static MolarMass     mWeight         = new MolarMass (89.137, MolarMass.Subunit.gram_per_mole);
         
         #endregion
 

@@ -30,9 +30,9 @@ public struct DihydrogenPhosphate : ISpecies, IFormattable, IComparable, ICompar
 
     #region Properties
 
-    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(96.986, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(96.986, MolarMass.Subunit.gram_per_mole);
 
-    internal static MolarMass FORMULA_WEIGHT => new MolarMass(96.986, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass FORMULA_WEIGHT => new MolarMass(96.986, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>Gets the weight of DihydrogenPhosphate.</summary>
     /// <value>The weight.</value>
@@ -426,7 +426,7 @@ public struct DihydrogenPhosphate : ISpecies, IFormattable, IComparable, ICompar
         EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6
     );
 
-    private static readonly MolarMass mWeight = new MolarMass(96.986, MolarMass.Subunit.GramPerMole);
+    private static readonly MolarMass mWeight = new MolarMass(96.986, MolarMass.Subunit.gram_per_mole);
     /// <summary>Represents zero DihydrogenPhosphate.</summary>
     public static readonly DihydrogenPhosphate Zero = new DihydrogenPhosphate(0.0);
 

@@ -51,13 +51,13 @@ namespace Bratero.Modeling.Species
         internal static MolarMass EQUIVALENT_WEIGHT
         {
             // Same as the formula weight, 45.084, since Charge is 0.
-            get { return new MolarMass (    45.084, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass (    45.084, MolarMass.Subunit.gram_per_mole); }
         }
         
         
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass (    45.084, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass (    45.084, MolarMass.Subunit.gram_per_mole); }
         }
         
         
@@ -248,7 +248,7 @@ namespace Bratero.Modeling.Species
         /// Read by Weight and the molar conversions. The 45.084 in FORMULA_WEIGHT,
         /// EQUIVALENT_WEIGHT and the summary must match it.
         /// </summary>
-        private readonly static MolarMass     mWeight         = new MolarMass (45.084, MolarMass.Subunit.GramPerMole);
+        private readonly static MolarMass     mWeight         = new MolarMass (45.084, MolarMass.Subunit.gram_per_mole);
         
         #endregion
 

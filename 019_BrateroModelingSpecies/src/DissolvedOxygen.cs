@@ -25,12 +25,12 @@ namespace Bratero.Modeling.Species
 
 		internal static MolarMass EQUIVALENT_WEIGHT
 		{
-			get {return new MolarMass(1, MolarMass.Subunit.Gram);}
+			get {return new MolarMass(1, MolarMass.Subunit.gram_per_mole);}
 		}
 
 		internal static MolarMass FORMULA_WEIGHT
 		{
-			get {return new MolarMass(1, MolarMass.Subunit.Gram);}
+			get {return new MolarMass(1, MolarMass.Subunit.gram_per_mole);}
 		}
 
 		public MolarMass Weight
@@ -123,7 +123,7 @@ namespace Bratero.Modeling.Species
 			return Conversions.ToString(mValue, format, provider);
 		}
 
-		private static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.Gram);
+		private static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.gram_per_mole);
 
 		public MolarConcentration ToMolarConcentration(Density solvent)
 		{

@@ -30,9 +30,9 @@ public struct Divinylbenzene : ISpecies, IFormattable, IComparable, IComparable<
 
     #region Properties
 
-    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(130.19, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(130.19, MolarMass.Subunit.gram_per_mole);
 
-    internal static MolarMass FORMULA_WEIGHT => new MolarMass(130.19, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass FORMULA_WEIGHT => new MolarMass(130.19, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>Gets the weight of Divinylbenzene.</summary>
     /// <value>The weight.</value>
@@ -435,10 +435,10 @@ public struct Divinylbenzene : ISpecies, IFormattable, IComparable, IComparable<
         1e-9,
         EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6,
         EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9,
-        EQUIVALENT_WEIGHT[MolarMass.Subunit.KilogramPerKilomole] * 1e-6
+        EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6
     );
 
-    private static readonly MolarMass mWeight = new MolarMass(130.19, MolarMass.Subunit.GramPerMole);
+    private static readonly MolarMass mWeight = new MolarMass(130.19, MolarMass.Subunit.gram_per_mole);
     /// <summary>Represents zero Divinylbenzene.</summary>
     public static readonly Divinylbenzene Zero = new Divinylbenzene(0.0);
 

@@ -51,12 +51,12 @@ namespace Bratero.Modeling.Species
         #region properties
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(1d, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(1d, MolarMass.Subunit.gram_per_mole); }
         }
 
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(1d, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(1d, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -179,8 +179,8 @@ namespace Bratero.Modeling.Species
         /// <returns>The molar concentration.</returns>
         public MolarConcentration ToMolarConcentration(Density solvent)
         {
-            Mass milligram = new Mass(1d, Mass.Subunit.Milligram);
-            Mass kilogram = new Mass(1d, Mass.Subunit.Kilogram);
+            Mass milligram = new Mass(1d, Mass.Subunit.milligram);
+            Mass kilogram = new Mass(1d, Mass.Subunit.kilogram);
             Density density = solvent * (milligram / kilogram);
             return this[SpeciesSubunit.PpmAsCaCO3] * density / CalciumCarbonate.EQUIVALENT_WEIGHT;
         }
@@ -193,8 +193,8 @@ namespace Bratero.Modeling.Species
         /// <returns>The <see cref="PAlkalinity" />.</returns>
         public static PAlkalinity FromMolarConcentration(MolarConcentration concentration, Density solvent)
         {
-            Mass milligram = new Mass(1d, Mass.Subunit.Milligram);
-            Mass kilogram = new Mass(1d, Mass.Subunit.Kilogram);
+            Mass milligram = new Mass(1d, Mass.Subunit.milligram);
+            Mass kilogram = new Mass(1d, Mass.Subunit.kilogram);
             Density density = solvent * (milligram / kilogram);
             return new PAlkalinity(concentration * CalciumCarbonate.EQUIVALENT_WEIGHT / density, SpeciesSubunit.PpmAsCaCO3);
         }
@@ -393,7 +393,7 @@ namespace Bratero.Modeling.Species
             Descriptions.ResourceManager,
             new double[] { 1d, 1d, 1d });
 
-        private static readonly MolarMass mWeight = new MolarMass(1d, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(1d, MolarMass.Subunit.gram_per_mole);
 
         /// <summary>
         /// The zero value.
@@ -509,12 +509,12 @@ namespace Bratero.Modeling.Species
         #region properties
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(43.48583, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(43.48583, MolarMass.Subunit.gram_per_mole); }
         }
 
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(173.94332, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(173.94332, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -859,7 +859,7 @@ namespace Bratero.Modeling.Species
                 EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06
             });
 
-        private static readonly MolarMass mWeight = new MolarMass(173.94332, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(173.94332, MolarMass.Subunit.gram_per_mole);
 
         /// <summary>
         /// The zero value.
@@ -981,12 +981,12 @@ namespace Bratero.Modeling.Species
         #region properties
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(50.583056, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(50.583056, MolarMass.Subunit.gram_per_mole); }
         }
 
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(252.91528, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(252.91528, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -1335,7 +1335,7 @@ namespace Bratero.Modeling.Species
                 FORMULA_WEIGHT / 3d / Phosphorus.FORMULA_WEIGHT * 1e-06 * 0.9765625
             });
 
-        private static readonly MolarMass mWeight = new MolarMass(252.91528, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(252.91528, MolarMass.Subunit.gram_per_mole);
 
         /// <summary>
         /// The zero value.

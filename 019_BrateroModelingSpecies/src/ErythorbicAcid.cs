@@ -25,7 +25,7 @@ namespace Bratero.Modeling.Species
     /// <summary>
     /// The molar mass of the species.
     /// </summary>
-    private static readonly MolarMass mWeight = new MolarMass(176.1256, MolarMass.Subunit.GramsPerMol);
+    private static readonly MolarMass mWeight = new MolarMass(176.1256, MolarMass.Subunit.gram_per_mole);
     /// <summary>
     /// A standard zero value that can be used with calculations involving this type.
     /// </summary>
@@ -38,7 +38,7 @@ namespace Bratero.Modeling.Species
       {
           get
           {
-              return new MolarMass(176.1256, MolarMass.Subunit.GramsPerMol);
+              return new MolarMass(176.1256, MolarMass.Subunit.gram_per_mole);
           }
       }
 
@@ -49,7 +49,7 @@ namespace Bratero.Modeling.Species
       {
           get
           {
-              return new MolarMass(176.1256, MolarMass.Subunit.GramsPerMol);
+              return new MolarMass(176.1256, MolarMass.Subunit.gram_per_mole);
           }
       }
 

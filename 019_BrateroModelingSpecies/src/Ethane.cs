@@ -24,11 +24,11 @@ namespace Bratero.Modeling.Species
         public const string SHORT_NAME = "C2H6";
         public static readonly Conversion<Subunit> Conversions;
 
-        private static readonly MolarMass mWeight = new MolarMass(30.07, MolarMass.Subunit.kg_kmol);
+        private static readonly MolarMass mWeight = new MolarMass(30.07, MolarMass.Subunit.gram_per_mole);
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(30.07, MolarMass.Subunit.kg_kmol); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(30.07, MolarMass.Subunit.gram_per_mole); } }
 
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(30.07, MolarMass.Subunit.kg_kmol); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(30.07, MolarMass.Subunit.gram_per_mole); } }
 
         public static readonly Ethane Zero = new Ethane(0);
 
@@ -67,7 +67,7 @@ namespace Bratero.Modeling.Species
                 1.0e-9,
                 EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0e-6,
                 EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0e-9,
-                EQUIVALENT_WEIGHT[MolarMass.Subunit.g_mol] * 1.0e-6
+                EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1.0e-6
             );
         }
 

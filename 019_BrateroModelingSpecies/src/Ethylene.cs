@@ -52,12 +52,12 @@ namespace Bratero.Modeling.Species
         /// <summary>
         /// 28.05 kg/kmol
         /// </summary>
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(28.05, MolarMass.Subunit.kgpkmol); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(28.05, MolarMass.Subunit.gram_per_mole); } }
 
         /// <summary>
         /// 28.05 kg/kmol
         /// </summary>
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(28.05, MolarMass.Subunit.kgpkmol); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(28.05, MolarMass.Subunit.gram_per_mole); } }
 
         /// <summary>
         /// 28.05 kg/kmol
@@ -299,9 +299,9 @@ namespace Bratero.Modeling.Species
                 /* MicrogramPerLiter */ 1 / 1000000000d,
                 /* MilligramPerLiterAsCaCO3 */ EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6,
                 /* MicrogramPerLiterAsCaCO3 */ EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9,
-                /* MilliEquivalentPerLiter */ EQUIVALENT_WEIGHT[MolarMass.Subunit.gpmol] * 1e-6
+                /* MilliEquivalentPerLiter */ EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6
                 );
-            mWeight = new MolarMass(28.05, MolarMass.Subunit.kgpkmol);
+            mWeight = new MolarMass(28.05, MolarMass.Subunit.gram_per_mole);
             Zero = new Ethylene(0.0);
         }
     }

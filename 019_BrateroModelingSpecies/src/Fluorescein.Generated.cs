@@ -54,7 +54,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(165.1482, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(165.1482, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -66,7 +66,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(330.2964, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(330.2964, MolarMass.Subunit.gram_per_mole);
             }
         }
 

@@ -60,7 +60,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(18.9984032, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(18.9984032, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -72,7 +72,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(18.9984032, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(18.9984032, MolarMass.Subunit.gram_per_mole);
             }
         }
 

@@ -48,12 +48,12 @@ namespace Bratero.Modeling.Species
         /// <summary>
         /// 116.158 kg/kmol
         /// </summary>
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(116.158, MolarMass.Subunit.kgpkmol); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(116.158, MolarMass.Subunit.gram_per_mole); } }
 
         /// <summary>
         /// 116.158 kg/kmol
         /// </summary>
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(116.158, MolarMass.Subunit.kgpkmol); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(116.158, MolarMass.Subunit.gram_per_mole); } }
 
         /// <summary>
         /// 116.158 kg/kmol
@@ -295,9 +295,9 @@ namespace Bratero.Modeling.Species
                 /* MicrogramPerLiter */ 1 / 1000000000d,
                 /* MilligramPerLiterAsCaCO3 */ EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6,
                 /* MicrogramPerLiterAsCaCO3 */ EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9,
-                /* MilliEquivalentPerLiter */ EQUIVALENT_WEIGHT[MolarMass.Subunit.gpmol] * 1e-6
+                /* MilliEquivalentPerLiter */ EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6
                 );
-            mWeight = new MolarMass(116.158, MolarMass.Subunit.kgpkmol);
+            mWeight = new MolarMass(116.158, MolarMass.Subunit.gram_per_mole);
             Zero = new FourMethylpentanoicAcid(0.0);
         }
     }

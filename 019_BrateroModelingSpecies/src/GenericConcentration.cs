@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
-using Bratero.Modeling.Data.Exceptions;
 using Velrirel.Numerics;
 using Velrirel.Numerics.SI;
 
@@ -23,7 +22,7 @@ namespace Bratero.Modeling.Species
             Abbreviations.ResourceManager,
             Descriptions.ResourceManager,
             new[] { 1, 0.01, 1e-6, 1e-9 });
-        private static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.KgPerKmol);
+        private static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.gram_per_mole);
         public enum Subunit
         {
             MassFraction,
@@ -42,11 +41,11 @@ namespace Bratero.Modeling.Species
         /// <summary>
         /// Contains equivalent weight of this species.
         /// </summary>
-        internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(1, MolarMass.Subunit.KgPerKmol);
+        internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(1, MolarMass.Subunit.gram_per_mole);
         /// <summary>
         /// Contains weight of the formula of this species.
         /// </summary>
-        internal static MolarMass FORMULA_WEIGHT => new MolarMass(1, MolarMass.Subunit.KgPerKmol);
+        internal static MolarMass FORMULA_WEIGHT => new MolarMass(1, MolarMass.Subunit.gram_per_mole);
 
         /// <summary>
         /// Initializes instance of this species with default value.

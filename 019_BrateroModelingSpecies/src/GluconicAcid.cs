@@ -68,9 +68,9 @@ namespace Bratero.Modeling.Species
 		/// Gets the weight of a molecule or formula.
 		public Velrirel.Numerics.SI.MolarMass Weight { get { return mWeight; } }
 	
-		internal static Velrirel.Numerics.SI.MolarMass EQUIVALENT_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(196.156600000000, Velrirel.Numerics.SI.MolarMass.Subunit.GramPerMole); } }
+		internal static Velrirel.Numerics.SI.MolarMass EQUIVALENT_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(196.156600000000, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole); } }
 	
-		internal static Velrirel.Numerics.SI.MolarMass FORMULA_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(196.156600000000, Velrirel.Numerics.SI.MolarMass.Subunit.GramPerMole); } }
+		internal static Velrirel.Numerics.SI.MolarMass FORMULA_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(196.156600000000, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole); } }
 	
 		/// Gets the equivalent weight of a molecule or formula.
 		public Velrirel.Numerics.SI.MolarMass EquivalentWeight { get { return EQUIVALENT_WEIGHT; } }

@@ -23,11 +23,11 @@ namespace Bratero.Modeling.Species
 			Ppb
 		}
         public const string SHORT_NAME = "Glycolate";
-        public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Species.Resources.Abbreviations.ResourceManager, Species.Resources.Descriptions.ResourceManager,
+        public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager,
                                                                                           new double[] { 1.0,
                                                                                                          1.0E-6,
                                                                                                          1.0E-9});
-        private static readonly MolarMass mWeight = new MolarMass (75.05, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass (75.05, MolarMass.Subunit.gram_per_mole);
         [DataMember]
         internal double mValue;
         static public readonly Glycolate Zero = new Glycolate(0);
@@ -36,7 +36,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(75.05, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(75.05, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -44,7 +44,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(75.05, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(75.05, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -76,7 +76,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return Species.Resources.Names.Glycolate;
+                return Names.Glycolate;
             }
         }
 
@@ -189,7 +189,7 @@ namespace Bratero.Modeling.Species
 			if (obj is Glycolate)
 				return mValue.CompareTo(((Glycolate)obj).mValue);
 			else
-				throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, ResourceStrings.Exceptions.MustBeOfType, Species.Glycolate.SHORT_NAME));
+				throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Exceptions.MustBeOfType, Species.Glycolate.SHORT_NAME));
 		}
 
 		public int CompareTo(Glycolate other) 

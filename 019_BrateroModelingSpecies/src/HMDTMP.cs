@@ -95,7 +95,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(60.521255, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(60.521255, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -107,7 +107,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(484.17004, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(484.17004, MolarMass.Subunit.gram_per_mole);
             }
         }
 

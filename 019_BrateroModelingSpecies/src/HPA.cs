@@ -38,8 +38,8 @@ namespace Bratero.Modeling.Species {
         /// </summary>
         public const string SHORT_NAME = "HPA";
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(51.00268, MolarMass.Subunit.Gram); } }
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(153.00804, MolarMass.Subunit.Gram); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(51.00268, MolarMass.Subunit.gram_per_mole); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(153.00804, MolarMass.Subunit.gram_per_mole); } }
 
         public MolarMass Weight { get { return mWeight; } }
         public MolarMass EquivalentWeight { get { return EQUIVALENT_WEIGHT; } }
@@ -69,7 +69,7 @@ namespace Bratero.Modeling.Species {
         }
         public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, new double[] { 1.0, 1e-2, 1e-6, 1e-9, FORMULA_WEIGHT / 1.0 / Orthophosphate.FORMULA_WEIGHT * 1e-6, 1e-6, 1e-9 });
 
-        private static readonly MolarMass mWeight = new MolarMass(153.00804, MolarMass.Subunit.Gram);
+        private static readonly MolarMass mWeight = new MolarMass(153.00804, MolarMass.Subunit.gram_per_mole);
         internal HPA(double value)
         {
             mValue = value;

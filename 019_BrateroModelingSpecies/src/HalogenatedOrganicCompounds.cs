@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
-using Bratero.Modeling.Data.Exceptions;
 using Velrirel.Numerics;
 using Velrirel.Numerics.SI;
 
@@ -47,7 +46,7 @@ static HalogenatedOrganicCompounds()
         // mg/L and ug/L as CaCO3
             EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9,
         // mEq/L
-            EQUIVALENT_WEIGHT[MolarMass.Subunit.GramPerMol] * 1e-6,
+            EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6,
             });
 }
 
@@ -67,12 +66,12 @@ static HalogenatedOrganicCompounds()
         /// <summary>
         /// Gets equivalent weight of this species.
         /// </summary>
-        internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(1, MolarMass.Subunit.KgPerKmol);
+        internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(1, MolarMass.Subunit.gram_per_mole);
         /// <summary>
         /// Gets weight of the formula of this species.
         /// </summary>
-        internal static MolarMass FORMULA_WEIGHT => new MolarMass(1, MolarMass.Subunit.KgPerKmol);
-        private static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.KgPerKmol);
+        internal static MolarMass FORMULA_WEIGHT => new MolarMass(1, MolarMass.Subunit.gram_per_mole);
+        private static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.gram_per_mole);
 
         /// <summary>
         /// Initializes instance of this species with default value.

@@ -13,7 +13,6 @@ namespace Bratero.Modeling.Species
   using System.Security;
   using Velrirel.Numerics;
   using Velrirel.Numerics.SI;
-  using Velrirel.Resources;
   using Newtonsoft.Json;
   using Newtonsoft.Json.Converters;
 
@@ -34,7 +33,7 @@ namespace Bratero.Modeling.Species
     /// </summary>
     internal static MolarMass EQUIVALENT_WEIGHT
     {
-      get { return new MolarMass(1.0, MolarMass.Subunit.GramPerMole); }
+      get { return new MolarMass(1.0, MolarMass.Subunit.gram_per_mole); }
     }
 
     /// <summary>
@@ -42,7 +41,7 @@ namespace Bratero.Modeling.Species
     /// </summary>
     internal static MolarMass FORMULA_WEIGHT
     {
-      get { return new MolarMass(1.0, MolarMass.Subunit.GramPerMole); }
+      get { return new MolarMass(1.0, MolarMass.Subunit.gram_per_mole); }
     }
 
     /// <summary>
@@ -74,7 +73,7 @@ namespace Bratero.Modeling.Species
           EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0e-6 * 100.0 / 5.62, // °dH, German degree hardness
         });
 
-    static readonly MolarMass mWeight = new MolarMass(1.0, MolarMass.Subunit.GramPerMole);
+    static readonly MolarMass mWeight = new MolarMass(1.0, MolarMass.Subunit.gram_per_mole);
     public static readonly Hardness
           Zero = new Hardness(0.0);
 

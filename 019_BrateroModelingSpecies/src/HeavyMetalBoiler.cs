@@ -41,12 +41,12 @@ namespace Bratero.Modeling.Species
 		/// An declaration of Weight per Equialance in MolarMass using Velrirel.Core.
 		/// </summary>
 		/// <remarks>This property is static and read-only.</remarks>
-		internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass( 1.0, MolarMass.Subunit.gPerMol ); } }
+		internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass( 1.0, MolarMass.Subunit.gram_per_mole ); } }
 		/// <summary>
 		/// An declaration of Formula Weight in MolarMass using Velrirel.Core.
 		/// </summary>
 		/// <remarks>This property is static and read-only.</remarks>
-		internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass( 1.0, MolarMass.Subunit.gPerMol ); } }
+		internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass( 1.0, MolarMass.Subunit.gram_per_mole ); } }
 
 		/// <summary>
 		/// Gets the weight of the Species.
@@ -99,7 +99,7 @@ namespace Bratero.Modeling.Species
 		/// Sets the equivalent weight.
 		/// </summary>
 		/// <remarks>This field is static and read-only.</remarks>
-		private static readonly MolarMass mWeight = new MolarMass( 1.0, MolarMass.Subunit.gPerMol );
+		private static readonly MolarMass mWeight = new MolarMass( 1.0, MolarMass.Subunit.gram_per_mole );
 
 		/// <summary>
 		/// Gets the Zero value for HeavyMetalBoiler.

@@ -32,11 +32,11 @@ namespace Bratero.Modeling.Species
 
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-          get { return new MolarMass(4.002602, MolarMass.Subunit.KilogramPerKiloMole); }
+          get { return new MolarMass(4.002602, MolarMass.Subunit.gram_per_mole); }
         }
 internal static MolarMass FORMULA_WEIGHT
         {
-          get { return new MolarMass(4.002602, MolarMass.Subunit.KilogramPerKiloMole); }
+          get { return new MolarMass(4.002602, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -535,12 +535,12 @@ internal static MolarMass FORMULA_WEIGHT
                 0.000000001,       // Parts per Billion in ppb (μg/kg)
                 0.000001,          // Milligrams per Liter
                 0.000000001,       // Micrograms per Liter
-                EQUIVALENT_WEIGHT[MolarMass.Subunit.GramPerMole] * 0.000001, // mEq/L
-                FORMULA_WEIGHT[MolarMass.Subunit.GramPerMole] * 0.000001,          // mmol/kg
-                FORMULA_WEIGHT[MolarMass.Subunit.GramPerMole] * 0.000001 * 55.45,  // mmol/mol
-                FORMULA_WEIGHT[MolarMass.Subunit.GramPerMole] * 0.000001 * 55.45 / 100); // mmol/(100 mol)
+                EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 0.000001, // mEq/L
+                FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] * 0.000001,          // mmol/kg
+                FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] * 0.000001 * 55.45,  // mmol/mol
+                FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] * 0.000001 * 55.45 / 100); // mmol/(100 mol)
 
-            mWeight = new MolarMass(4.002602, MolarMass.Subunit.KilogramPerKiloMole);
+            mWeight = new MolarMass(4.002602, MolarMass.Subunit.gram_per_mole);
 
             Zero = new Helium(0);
         }

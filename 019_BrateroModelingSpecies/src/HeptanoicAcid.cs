@@ -32,11 +32,11 @@ namespace Bratero.Modeling.Species
 
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-          get { return new MolarMass(130.1849, MolarMass.Subunit.KilogramPerKiloMole); }
+          get { return new MolarMass(130.1849, MolarMass.Subunit.gram_per_mole); }
         }
 internal static MolarMass FORMULA_WEIGHT
         {
-          get { return new MolarMass(130.1849, MolarMass.Subunit.KilogramPerKiloMole); }
+          get { return new MolarMass(130.1849, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -545,9 +545,9 @@ internal static MolarMass FORMULA_WEIGHT
                 0.000000001,       // Micrograms per Liter
                 EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 0.000001,             // Milligrams per Liter as CaCO3 in mg/L CaCO3
                 EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 0.000000001,          // Micrograms per Liter as CaCO3 in μg/L CaCO3
-                EQUIVALENT_WEIGHT[MolarMass.Subunit.GramPerMole] * 0.000001); // mEq/L
+                EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 0.000001); // mEq/L
 
-            mWeight = new MolarMass(130.1849, MolarMass.Subunit.KilogramPerKiloMole);
+            mWeight = new MolarMass(130.1849, MolarMass.Subunit.gram_per_mole);
 
             Zero = new HeptanoicAcid(0);
         }

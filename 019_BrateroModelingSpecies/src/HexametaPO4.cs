@@ -42,7 +42,7 @@ namespace Bratero.Modeling.Species
                 EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06
             });
 
-        static readonly MolarMass mWeight = new MolarMass(473.83176, MolarMass.Subunit.GramPerMol);
+        static readonly MolarMass mWeight = new MolarMass(473.83176, MolarMass.Subunit.gram_per_mole);
 
         public static readonly HexametaPO4 Zero = new HexametaPO4(0d);
 
@@ -60,9 +60,9 @@ namespace Bratero.Modeling.Species
         public HexametaPO4(double value, SpeciesSubunit subunit) : this(Conversions.ToBase(value, ToTypeSubunit(subunit)))
         { }
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(78.97196, MolarMass.Subunit.GramPerMol); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(78.97196, MolarMass.Subunit.gram_per_mole); } }
 
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(473.83176, MolarMass.Subunit.GramPerMol); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(473.83176, MolarMass.Subunit.gram_per_mole); } }
 
         public MolarMass Weight { get { return mWeight; } }
 

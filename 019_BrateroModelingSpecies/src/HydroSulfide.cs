@@ -32,10 +32,10 @@ namespace Bratero.Modeling.Species
             1.0e-9,    // ppb         
             1.0e-6,    // mg/L          
             1.0e-9,    // ug/L          
-            EQUIVALENT_WEIGHT[MW.Subunit.KilogramPerKilomole] * 1.0e-6       // meq/L
+            EQUIVALENT_WEIGHT[MW.Subunit.gram_per_mole] * 1.0e-6       // meq/L
             );
 
-        private static readonly SI.MolarMass mWeight = new SI.MolarMass(33.068, MW.Subunit.GramPerMole);
+        private static readonly SI.MolarMass mWeight = new SI.MolarMass(33.068, MW.Subunit.gram_per_mole);
 
         /// <summary>
         /// The amount, as a multiple of the base unit (MassFraction).
@@ -83,7 +83,7 @@ namespace Bratero.Modeling.Species
         /// </summary>
         internal static SI.MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new SI.MolarMass(33.068, MW.Subunit.GramPerMole); }
+            get { return new SI.MolarMass(33.068, MW.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace Bratero.Modeling.Species
         /// </summary>
         internal static SI.MolarMass FORMULA_WEIGHT
         {
-            get { return new SI.MolarMass(33.068, MW.Subunit.GramPerMole); }
+            get { return new SI.MolarMass(33.068, MW.Subunit.gram_per_mole); }
         }
         #endregion
 

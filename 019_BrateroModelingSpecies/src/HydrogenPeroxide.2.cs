@@ -26,11 +26,11 @@ namespace Bratero.Modeling.Species
 
         internal static SI.MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new SI.MolarMass(34.0147, SI.MolarMass.Subunit.KilogramPerMole); }
+            get { return new SI.MolarMass(34.0147, SI.MolarMass.Subunit.gram_per_mole); }
         }
         internal static SI.MolarMass FORMULA_WELIGHT
         {
-            get { return new SI.MolarMass(34.0147, SI.MolarMass.Subunit.KilogramPerMole); }
+            get { return new SI.MolarMass(34.0147, SI.MolarMass.Subunit.gram_per_mole); }
         }
 
         #endregion

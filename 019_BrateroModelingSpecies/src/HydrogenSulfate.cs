@@ -38,7 +38,7 @@ namespace Bratero.Modeling.Species
 
         [DataMember]
         internal Double mValue;
-        private static readonly SI.MolarMass mWeight = new SI.MolarMass(98.07788, SI.MolarMass.Subunit.KilogramPerKilomole);
+        private static readonly SI.MolarMass mWeight = new SI.MolarMass(98.07788, SI.MolarMass.Subunit.gram_per_mole);
 
         #endregion //Fields
 
@@ -46,11 +46,11 @@ namespace Bratero.Modeling.Species
 
         internal static SI.MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new SI.MolarMass(49.03894, SI.MolarMass.Subunit.KilogramPerKilomole); }
+            get { return new SI.MolarMass(49.03894, SI.MolarMass.Subunit.gram_per_mole); }
         }
         internal static SI.MolarMass FORMULA_WEIGHT
         {
-            get { return new SI.MolarMass(98.07788, SI.MolarMass.Subunit.KilogramPerKilomole); }
+            get { return new SI.MolarMass(98.07788, SI.MolarMass.Subunit.gram_per_mole); }
         }
 
         #endregion //Properties

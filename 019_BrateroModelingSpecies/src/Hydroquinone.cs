@@ -37,8 +37,8 @@ namespace Bratero.Modeling.Species
 			mValue = value;
 		}
 
-		internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass( 110.1014, MolarMass.Subunit.kilogram_per_kilomole );
-		internal static MolarMass FORMULA_WEIGHT => new MolarMass( 110.1014, MolarMass.Subunit.kilogram_per_kilomole );
+		internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass( 110.1014, MolarMass.Subunit.gram_per_mole );
+		internal static MolarMass FORMULA_WEIGHT => new MolarMass( 110.1014, MolarMass.Subunit.gram_per_mole );
 
 		/// <summary>
 		/// Gets the molar mass of the species.
@@ -250,7 +250,7 @@ namespace Bratero.Modeling.Species
 			MicrogramPerLiter
 		}
 
-		static readonly MolarMass mWeight = new MolarMass( 110.1014, MolarMass.Subunit.kilogram_per_kilomole );
+		static readonly MolarMass mWeight = new MolarMass( 110.1014, MolarMass.Subunit.gram_per_mole );
 		#endregion
 
 		/// <summary>

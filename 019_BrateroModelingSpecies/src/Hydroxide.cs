@@ -31,12 +31,12 @@ namespace Bratero.Modeling.Species
 		/// <summary>
 		/// Equivalent weight of this species (used when converting counter species (like calcium))
 		/// </summary>
-		internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(17.00734, MolarMass.Subunit.GramPerMole); } }
+		internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(17.00734, MolarMass.Subunit.gram_per_mole); } }
 
 		/// <summary>
 		/// Formula weight of this species
 		/// </summary>
-		internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(17.00734, MolarMass.Subunit.GramPerMole); } }
+		internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(17.00734, MolarMass.Subunit.gram_per_mole); } }
 		
 		/// <summary>
 		/// Weight of the species
@@ -444,7 +444,7 @@ namespace Bratero.Modeling.Species
 				EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9
 			});
 
-		private static readonly MolarMass mWeight = new MolarMass(17.00734, MolarMass.Subunit.GramPerMole);
+		private static readonly MolarMass mWeight = new MolarMass(17.00734, MolarMass.Subunit.gram_per_mole);
 
 		/// <summary>
 		/// Zero amount of the species

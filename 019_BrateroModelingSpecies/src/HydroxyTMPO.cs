@@ -36,10 +36,10 @@ namespace Bratero.Modeling.Species
             1.0e-9,    // ug/L          
             EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0e-6,   // mg/L as CaCO3        
             EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0e-9,   // ug/L as CaCO3        
-            EQUIVALENT_WEIGHT[MW.Subunit.KilogramPerKilomole] * 1.0e-6       // meq/L
+            EQUIVALENT_WEIGHT[MW.Subunit.gram_per_mole] * 1.0e-6       // meq/L
             );
 
-        private static readonly SI.MolarMass mWeight = new SI.MolarMass(172.25, MW.Subunit.GramPerMole);
+        private static readonly SI.MolarMass mWeight = new SI.MolarMass(172.25, MW.Subunit.gram_per_mole);
 
         /// <summary>
         /// The amount, as a multiple of the base unit (MassFraction).
@@ -87,7 +87,7 @@ namespace Bratero.Modeling.Species
         /// </summary>
         internal static SI.MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new SI.MolarMass(172.25, MW.Subunit.GramPerMole); }
+            get { return new SI.MolarMass(172.25, MW.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace Bratero.Modeling.Species
         /// </summary>
         internal static SI.MolarMass FORMULA_WEIGHT
         {
-            get { return new SI.MolarMass(172.25, MW.Subunit.GramPerMole); }
+            get { return new SI.MolarMass(172.25, MW.Subunit.gram_per_mole); }
         }
         #endregion
 

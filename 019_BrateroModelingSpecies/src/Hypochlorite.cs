@@ -50,7 +50,7 @@ namespace Bratero.Modeling.Species
 			 , EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9
 			 );
 
-		private static readonly MolarMass mWeight = new MolarMass(51.4521, MolarMass.Subunit.GramPerMol);
+		private static readonly MolarMass mWeight = new MolarMass(51.4521, MolarMass.Subunit.gram_per_mole);
 
 		public static readonly Hypochlorite Zero = new Hypochlorite(0.0);
 
@@ -71,12 +71,12 @@ namespace Bratero.Modeling.Species
 
 		internal static MolarMass EQUIVALENT_WEIGHT
 		{
-			get { return new MolarMass(51.4521, MolarMass.Subunit.GramPerMol); }
+			get { return new MolarMass(51.4521, MolarMass.Subunit.gram_per_mole); }
 		}
 
 		internal static MolarMass FORMULA_WEIGHT
 		{
-			get { return new MolarMass(51.4521, MolarMass.Subunit.GramPerMol); }
+			get { return new MolarMass(51.4521, MolarMass.Subunit.gram_per_mole); }
 		}
 
 		public MolarMass Weight

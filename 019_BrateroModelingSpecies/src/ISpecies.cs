@@ -128,7 +128,7 @@ namespace Bratero.Modeling.Species
     /// The species subunit enumerator.
     /// </summary>
     [Flags]
-    public enum SpeciesSubunit
+    public enum SpeciesSubunit : long
     {
         /// <summary>
         /// Mass fraction subunit.
@@ -276,12 +276,63 @@ namespace Bratero.Modeling.Species
         MilligramPerLiterAsN_SeaWater = 1 << 27,
 
         /// <summary>
+        /// meq/L subunit.
+        /// </summary>
+        MilliEquivalentPerLiter = 1L << 28,
+
+        /// <summary>
+        /// Parts per thousand subunit.
+        /// </summary>
+        PartsPerThousand = 1L << 29,
+
+        /// <summary>
+        /// PPB as N subunit.
+        /// </summary>
+        PpbAsN = 1L << 30,
+
+        /// <summary>
+        /// PPB as NH3 subunit.
+        /// </summary>
+        PpbAsNH3 = 1L << 31,
+
+        /// <summary>
+        /// mg/L as NH3 subunit.
+        /// </summary>
+        MilligramPerLiterAsNH3 = 1L << 32,
+
+        /// <summary>
+        /// µg/L as N subunit.
+        /// </summary>
+        MicrogramPerLiterAsN = 1L << 33,
+
+        /// <summary>
+        /// µg/L as NH3 subunit.
+        /// </summary>
+        MicrogramPerLiterAsNH3 = 1L << 34,
+
+        /// <summary>
+        /// mmol per kg of water subunit.
+        /// </summary>
+        MilliMolePerKGH2O = 1L << 35,
+
+        /// <summary>
+        /// mmol per mol of water subunit.
+        /// </summary>
+        MilliMolePerMoleH2O = 1L << 36,
+
+        /// <summary>
+        /// mmol per 100 mol of water subunit.
+        /// </summary>
+        MilliMolePerHundredMoleH2O = 1L << 37,
+
+        /// <summary>
         /// All subunits available.
         /// </summary>
         All = MassFraction | Percent | Ppm | Ppb | PpmAsCaCO3 | PpmAsN | PpmAsP | PpmAsPO4 | PpmAsNH3 |
               PpmAsCl2 | PpbAsCaCO3 | PpmAsMo | MilligramPerLiter | MicrogramPerLiter | MilligramPerLiterAsCaCO3 | MicrogramPerLiterAsCaCO3 |
               MilligramPerLiterAsN | MilligramPerLiterAsP | PpmAsMoO4 | PpbAsMoO4 | MilligramPerLiterAsPO4 | MicrogramPerLiterAsPO4 |
-              FrenchDegreeHardness | GermanDegreeHardness | MilligramPerLiter_SeaWater | MilligramPerLiterAsCaCO3_SeaWater | MilligramPerLiterAsPO4_SeaWater | MilligramPerLiterAsP_SeaWater | MilligramPerLiterAsN_SeaWater
+              FrenchDegreeHardness | GermanDegreeHardness | MilligramPerLiter_SeaWater | MilligramPerLiterAsCaCO3_SeaWater | MilligramPerLiterAsPO4_SeaWater | MilligramPerLiterAsP_SeaWater | MilligramPerLiterAsN_SeaWater |
+              MilliEquivalentPerLiter | PartsPerThousand | PpbAsN | PpbAsNH3 | MilligramPerLiterAsNH3 | MicrogramPerLiterAsN | MicrogramPerLiterAsNH3 | MilliMolePerKGH2O | MilliMolePerMoleH2O | MilliMolePerHundredMoleH2O
     }
 
     /// <summary>

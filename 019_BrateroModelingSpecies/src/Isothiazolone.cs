@@ -41,12 +41,12 @@ public struct Isothiazolone : ISpecies, IFormattable, IComparable, IComparable<I
     /// <summary>
     ///     Equivalent weight of Isothiazolone.
     /// </summary>
-    internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(114.1476, MolarMass.Subunit.KilogramPerKiloMole); } }
+    internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(114.1476, MolarMass.Subunit.gram_per_mole); } }
 
     /// <summary>
     ///     Formula weight of Isothiazolone.
     /// </summary>
-    internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(114.1476, MolarMass.Subunit.KilogramPerKiloMole); } }
+    internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(114.1476, MolarMass.Subunit.gram_per_mole); } }
 
     /// <summary>
     ///     The molecular weight of this species in units of kg/kmol (or g/mol).
@@ -191,7 +191,7 @@ public struct Isothiazolone : ISpecies, IFormattable, IComparable, IComparable<I
         return FromDensity(speciesDensity, substanceDensity);
     }
 
-    private static readonly MolarMass mWeight = new MolarMass(114.1476, MolarMass.Subunit.KilogramPerKiloMole);
+    private static readonly MolarMass mWeight = new MolarMass(114.1476, MolarMass.Subunit.gram_per_mole);
 
     public static readonly Isothiazolone Zero = new Isothiazolone(0.0);
 

@@ -101,7 +101,7 @@ namespace Bratero.Modeling.Species
             1E-9,
             EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1E-6,
             EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1E-9,
-            EQUIVALENT_WEIGHT[MolarMass.Subunit.KilogramPerKilomole] * 1E-6});
+            EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1E-6});
         
         /// <summary>
         /// IsovalericAcid Name.
@@ -121,15 +121,15 @@ namespace Bratero.Modeling.Species
         
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(102.13, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(102.13, MolarMass.Subunit.gram_per_mole); }
         }
         
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(102.13, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(102.13, MolarMass.Subunit.gram_per_mole); }
         }
         
-        private static readonly MolarMass mWeight = new MolarMass(102.13, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(102.13, MolarMass.Subunit.gram_per_mole);
         
         /// <summary>
         /// IsovalericAcid Weight.

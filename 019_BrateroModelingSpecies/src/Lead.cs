@@ -24,8 +24,8 @@ namespace Bratero.Modeling.Species
         [DataMember]
         internal Double mValue;
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass (103.6, MolarMass.Subunit.GramPerMole); } }
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass (207.2, MolarMass.Subunit.GramPerMole); } }  // Pb
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass (103.6, MolarMass.Subunit.gram_per_mole); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass (207.2, MolarMass.Subunit.gram_per_mole); } }  // Pb
 
         #region ISpecies Members
 
@@ -309,7 +309,7 @@ namespace Bratero.Modeling.Species
 
         #region Weight Constants
 
-        static readonly MolarMass mWeight = new MolarMass (207.20, MolarMass.Subunit.GramPerMole);
+        static readonly MolarMass mWeight = new MolarMass (207.20, MolarMass.Subunit.gram_per_mole);
 
         #endregion // Weight Constants
 

@@ -24,8 +24,8 @@ namespace Bratero.Modeling.Species
         [DataMember]
         internal Double mValue;
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass (6.94, MolarMass.Subunit.GramPerMole); } }
-        internal static MolarMass FORMULA_WEIGHT    { get { return new MolarMass (6.94, MolarMass.Subunit.GramPerMole); } } // Li
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass (6.94, MolarMass.Subunit.gram_per_mole); } }
+        internal static MolarMass FORMULA_WEIGHT    { get { return new MolarMass (6.94, MolarMass.Subunit.gram_per_mole); } } // Li
 
         #region ISpecies Members
 
@@ -309,7 +309,7 @@ namespace Bratero.Modeling.Species
 
         #region Weight Constants
 
-        static readonly MolarMass mWeight = new MolarMass (6.94, MolarMass.Subunit.GramPerMole);
+        static readonly MolarMass mWeight = new MolarMass (6.94, MolarMass.Subunit.gram_per_mole);
 
         #endregion // Weight Constants
 

@@ -43,7 +43,7 @@ namespace Bratero.Modeling.Species
 		[DataMember]
 		internal double mValue;
 
-		private static readonly Velrirel.Numerics.SI.MolarMass mWeight = new Velrirel.Numerics.SI.MolarMass(1.0, Velrirel.Numerics.SI.MolarMass.Subunit.MilligramPerMole);
+		private static readonly Velrirel.Numerics.SI.MolarMass mWeight = new Velrirel.Numerics.SI.MolarMass(1.0, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole);
 
 		public static readonly MAlkalinity Zero = new MAlkalinity(0.0);
 
@@ -51,14 +51,14 @@ namespace Bratero.Modeling.Species
 
 		public Velrirel.Numerics.SI.MolarMass Weight { get { return mWeight; } }
 
-		internal static Velrirel.Numerics.SI.MolarMass EQUIVALENT_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(1.0, Velrirel.Numerics.SI.MolarMass.Subunit.MilligramPerMole); } }
-		internal static Velrirel.Numerics.SI.MolarMass FORMULA_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(1.0, Velrirel.Numerics.SI.MolarMass.Subunit.MilligramPerMole); } }
+		internal static Velrirel.Numerics.SI.MolarMass EQUIVALENT_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(1.0, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole); } }
+		internal static Velrirel.Numerics.SI.MolarMass FORMULA_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(1.0, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole); } }
 
 		public Velrirel.Numerics.SI.MolarMass EquivalentWeight { get { return EQUIVALENT_WEIGHT; } }
 
 		public int Charge { get { return 0; } }
 
-		public string Name { get { return Bratero.Modeling.Resources.Names.MAlkalinity; } }
+		public string Name { get { return Names.MAlkalinity; } }
 
 		public string ShortName { get { return SHORT_NAME; } }
 
@@ -79,15 +79,15 @@ namespace Bratero.Modeling.Species
 		public string ToString(string format, IFormatProvider provider) { return Conversions.ToString(mValue, format, provider); }
 
 		public Velrirel.Numerics.SI.MolarConcentration ToMolarConcentration(Velrirel.Numerics.SI.Density solvent) {
-			Mass mgpl = new Velrirel.Numerics.SI.Mass(1, Velrirel.Numerics.SI.Mass.Subunit.MilliGram);
-			Mass kg = new Velrirel.Numerics.SI.Mass(1, Velrirel.Numerics.SI.Mass.Subunit.Kilogram);
+			Mass mgpl = new Velrirel.Numerics.SI.Mass(1, Velrirel.Numerics.SI.Mass.Subunit.milligram);
+			Mass kg = new Velrirel.Numerics.SI.Mass(1, Velrirel.Numerics.SI.Mass.Subunit.kilogram);
 			var density = solvent * (mgpl / kg);
 			return this[SpeciesSubunit.PpmAsCaCO3] * density / CalciumCarbonate.EQUIVALENT_WEIGHT;
 		}
 
 		public static MAlkalinity FromMolarConcentration(Velrirel.Numerics.SI.MolarConcentration concentration, Velrirel.Numerics.SI.Density solvent) { 
-			Mass mgpl = new Velrirel.Numerics.SI.Mass(1, Velrirel.Numerics.SI.Mass.Subunit.MilliGram);
-			Mass kg = new Velrirel.Numerics.SI.Mass(1, Velrirel.Numerics.SI.Mass.Subunit.Kilogram);
+			Mass mgpl = new Velrirel.Numerics.SI.Mass(1, Velrirel.Numerics.SI.Mass.Subunit.milligram);
+			Mass kg = new Velrirel.Numerics.SI.Mass(1, Velrirel.Numerics.SI.Mass.Subunit.kilogram);
 			var density = solvent * (mgpl / kg);
 			return new MAlkalinity(concentration * CalciumCarbonate.EQUIVALENT_WEIGHT / density, SpeciesSubunit.PpmAsCaCO3); 
 		}
@@ -100,7 +100,7 @@ namespace Bratero.Modeling.Species
 
 		public int CompareTo(object obj) {
 			if(obj is MAlkalinity) return mValue.CompareTo(((MAlkalinity)obj).mValue);
-			else throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Bratero.Modeling.Resources.Exceptions.MustBeOfType, SHORT_NAME));
+			else throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Exceptions.MustBeOfType, SHORT_NAME));
 		}
 		public int CompareTo(MAlkalinity other) { return mValue.CompareTo(other.mValue); }
 

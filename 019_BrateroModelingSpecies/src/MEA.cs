@@ -56,14 +56,14 @@ namespace Bratero.Modeling.Species
 		[DataMember]
 		internal double mValue;
 
-		private static readonly Velrirel.Numerics.SI.MolarMass mWeight = new Velrirel.Numerics.SI.MolarMass(61.0834, Velrirel.Numerics.SI.MolarMass.Subunit.MilligramPerMole);
+		private static readonly Velrirel.Numerics.SI.MolarMass mWeight = new Velrirel.Numerics.SI.MolarMass(61.0834, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole);
 
 		public static readonly MEA Zero = new MEA(0.0);
 
 		internal MEA(double value) { mValue = value; }
 
-		internal static Velrirel.Numerics.SI.MolarMass EQUIVALENT_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(61.0834, Velrirel.Numerics.SI.MolarMass.Subunit.MilligramPerMole); } }
-		internal static Velrirel.Numerics.SI.MolarMass FORMULA_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(61.0834, Velrirel.Numerics.SI.MolarMass.Subunit.MilligramPerMole); } }
+		internal static Velrirel.Numerics.SI.MolarMass EQUIVALENT_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(61.0834, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole); } }
+		internal static Velrirel.Numerics.SI.MolarMass FORMULA_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(61.0834, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole); } }
 
 		public Velrirel.Numerics.SI.MolarMass Weight { get { return mWeight; } }
 
@@ -71,7 +71,7 @@ namespace Bratero.Modeling.Species
 
 		public int Charge { get { return 0; } }
 
-		public string Name { get { return Bratero.Modeling.Resources.Names.MEA; } }
+		public string Name { get { return Names.MEA; } }
 
 		public string ShortName { get { return SHORT_NAME; } }
 
@@ -105,7 +105,7 @@ namespace Bratero.Modeling.Species
 
 		public int CompareTo(object obj) {
 			if(obj is MEA) return mValue.CompareTo(((MEA)obj).mValue);
-			else throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Bratero.Modeling.Resources.Exceptions.MustBeOfType, SHORT_NAME));
+			else throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Exceptions.MustBeOfType, SHORT_NAME));
 		}
 		public int CompareTo(MEA other) { return mValue.CompareTo(other.mValue); }
 

@@ -56,9 +56,9 @@ namespace Bratero.Modeling.Species
       FORMULA_WEIGHT / Nitrogen.FORMULA_WEIGHT * 1e-6
       );
 
-    private static readonly MolarMass mWeight = new MolarMass(89.1370, MolarMass.Subunit.AmuPerParticle);
-    internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(89.1370, MolarMass.Subunit.AmuPerParticle); } }
-    internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(89.1370, MolarMass.Subunit.AmuPerParticle); } }
+    private static readonly MolarMass mWeight = new MolarMass(89.1370, MolarMass.Subunit.gram_per_mole);
+    internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(89.1370, MolarMass.Subunit.gram_per_mole); } }
+    internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(89.1370, MolarMass.Subunit.gram_per_mole); } }
     /// <summary>
     /// The molecular weight of the species.
     /// </summary>

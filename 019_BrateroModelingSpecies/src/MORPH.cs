@@ -33,7 +33,7 @@ namespace Bratero.Modeling.Species
             1.0, 0.01, 1.0e-6, 1.0e-9, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9, 
             FORMULA_WEIGHT / Nitrogen.FORMULA_WEIGHT * 1e-6, 1.0e-6, 1.0e-9, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9, 
             FORMULA_WEIGHT / Nitrogen.FORMULA_WEIGHT * 1e-6) ;
-        private static readonly MolarMass mWeight = new MolarMass(87.1212, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(87.1212, MolarMass.Subunit.gram_per_mole);
         public static readonly MORPH Zero = new MORPH(0.0);
 
         public const string SHORT_NAME = "MORPH";
@@ -44,9 +44,9 @@ namespace Bratero.Modeling.Species
         {
             mValue = value;
         }
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(87.1212, MolarMass.Subunit.GramPerMole); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(87.1212, MolarMass.Subunit.gram_per_mole); } }
 
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(87.1212, MolarMass.Subunit.GramPerMole); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(87.1212, MolarMass.Subunit.gram_per_mole); } }
         public MolarMass Weight { get { return mWeight; } }
         public MolarMass EquivalentWeight { get { return EQUIVALENT_WEIGHT; } }
 

@@ -24,8 +24,8 @@ namespace Bratero.Modeling.Species
         [DataMember]
         internal Double mValue;
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass (12.1525, MolarMass.Subunit.GramPerMole); } }
-        internal static MolarMass FORMULA_WEIGHT    { get { return new MolarMass (24.305, MolarMass.Subunit.GramPerMole); } } // Mg
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass (12.1525, MolarMass.Subunit.gram_per_mole); } }
+        internal static MolarMass FORMULA_WEIGHT    { get { return new MolarMass (24.305, MolarMass.Subunit.gram_per_mole); } } // Mg
 
         #region ISpecies Members
 
@@ -313,7 +313,7 @@ namespace Bratero.Modeling.Species
 
         #region Weight Constants
 
-        static readonly MolarMass mWeight = new MolarMass (24.305, MolarMass.Subunit.GramPerMole);
+        static readonly MolarMass mWeight = new MolarMass (24.305, MolarMass.Subunit.gram_per_mole);
 
         #endregion // Weight Constants
 

@@ -55,14 +55,14 @@ namespace Bratero.Modeling.Species
 		[DataMember]
 		internal double mValue;
 
-		private static readonly Velrirel.Numerics.SI.MolarMass mWeight = new Velrirel.Numerics.SI.MolarMass(54.938045, Velrirel.Numerics.SI.MolarMass.Subunit.MilligramPerMole);
+		private static readonly Velrirel.Numerics.SI.MolarMass mWeight = new Velrirel.Numerics.SI.MolarMass(54.938045, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole);
 
 		public static readonly Manganese Zero = new Manganese(0.0);
 
 		internal Manganese(double value) { mValue = value; }
 
-		internal static Velrirel.Numerics.SI.MolarMass EQUIVALENT_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(27.4690225, Velrirel.Numerics.SI.MolarMass.Subunit.MilligramPerMole); } }
-		internal static Velrirel.Numerics.SI.MolarMass FORMULA_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(54.938045, Velrirel.Numerics.SI.MolarMass.Subunit.MilligramPerMole); } }
+		internal static Velrirel.Numerics.SI.MolarMass EQUIVALENT_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(27.4690225, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole); } }
+		internal static Velrirel.Numerics.SI.MolarMass FORMULA_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(54.938045, Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole); } }
 
 		public Velrirel.Numerics.SI.MolarMass Weight { get { return mWeight; } }
 
@@ -70,7 +70,7 @@ namespace Bratero.Modeling.Species
 
 		public int Charge { get { return 2; } }
 
-		public string Name { get { return Bratero.Modeling.Resources.Names.Manganese; } }
+		public string Name { get { return Names.Manganese; } }
 
 		public string ShortName { get { return SHORT_NAME; } }
 
@@ -104,7 +104,7 @@ namespace Bratero.Modeling.Species
 
 		public int CompareTo(object obj) {
 			if(obj is Manganese) return mValue.CompareTo(((Manganese)obj).mValue);
-			else throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Bratero.Modeling.Resources.Exceptions.MustBeOfType, "Manganese"));
+			else throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Exceptions.MustBeOfType, "Manganese"));
 		}
 		public int CompareTo(Manganese other) { return mValue.CompareTo(other.mValue); }
 

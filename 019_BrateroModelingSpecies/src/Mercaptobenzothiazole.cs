@@ -41,12 +41,12 @@ namespace Bratero.Modeling.Species
 
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(166.24746, MolarMass.Subunit.Kilogram); }
+            get { return new MolarMass(166.24746, MolarMass.Subunit.gram_per_mole); }
         }
 
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(166.24746, MolarMass.Subunit.Kilogram); }
+            get { return new MolarMass(166.24746, MolarMass.Subunit.gram_per_mole); }
         }
 
         public MolarMass Weight
@@ -323,7 +323,7 @@ namespace Bratero.Modeling.Species
         #region Constants
 
         public static readonly Mercaptobenzothiazole Zero = new Mercaptobenzothiazole(0);
-        private static readonly MolarMass mWeight = new MolarMass(166.24746, MolarMass.Subunit.Kilogram);
+        private static readonly MolarMass mWeight = new MolarMass(166.24746, MolarMass.Subunit.gram_per_mole);
 
         #endregion
     }

@@ -52,9 +52,9 @@ namespace Bratero.Modeling.Species
       EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9
       );
 
-    private static readonly MolarMass mWeight = new MolarMass(200.59, MolarMass.Subunit.AmuPerParticle);
-    internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(100.295, MolarMass.Subunit.AmuPerParticle); } }
-    internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(200.59, MolarMass.Subunit.AmuPerParticle); } }
+    private static readonly MolarMass mWeight = new MolarMass(200.59, MolarMass.Subunit.gram_per_mole);
+    internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(100.295, MolarMass.Subunit.gram_per_mole); } }
+    internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(200.59, MolarMass.Subunit.gram_per_mole); } }
     /// <summary>
     /// The molecular weight of the species.
     /// </summary>

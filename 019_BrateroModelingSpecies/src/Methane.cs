@@ -41,12 +41,12 @@ namespace Bratero.Modeling.Species
 
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(16.04, MolarMass.Subunit.Kilogram); }
+            get { return new MolarMass(16.04, MolarMass.Subunit.gram_per_mole); }
         }
 
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(16.04, MolarMass.Subunit.Kilogram); }
+            get { return new MolarMass(16.04, MolarMass.Subunit.gram_per_mole); }
         }
 
         public MolarMass Weight
@@ -323,7 +323,7 @@ namespace Bratero.Modeling.Species
         #region Constants
 
         public static readonly Methane Zero = new Methane(0);
-        private static readonly MolarMass mWeight = new MolarMass(16.04, MolarMass.Subunit.Kilogram);
+        private static readonly MolarMass mWeight = new MolarMass(16.04, MolarMass.Subunit.gram_per_mole);
 
         #endregion
     }

@@ -58,9 +58,9 @@ namespace Bratero.Modeling.Species
       1e-9
       );
 
-    private static readonly MolarMass mWeight = new MolarMass(159.9376, MolarMass.Subunit.AmuPerParticle);
-    internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(79.9688, MolarMass.Subunit.AmuPerParticle); } }
-    internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(159.9376, MolarMass.Subunit.AmuPerParticle); } }
+    private static readonly MolarMass mWeight = new MolarMass(159.9376, MolarMass.Subunit.gram_per_mole);
+    internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(79.9688, MolarMass.Subunit.gram_per_mole); } }
+    internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(159.9376, MolarMass.Subunit.gram_per_mole); } }
     /// <summary>
     /// The molecular weight of the species.
     /// </summary>

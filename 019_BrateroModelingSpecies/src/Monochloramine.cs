@@ -1,6 +1,5 @@
 using System;
 using Velrirel.Numerics;
-using Velrirel.Numerics.Species;
 using Velrirel.Numerics.SI;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
@@ -293,13 +292,13 @@ namespace Bratero.Modeling.Species
     /// Returned by EquivalentWeight. It holds the same 51.48 g/mol as the formula weight, and a new
     /// MolarMass is built on every access.
     /// </summary>
-    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass (51.48, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass (51.48, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>
     /// No factor in Conversions depends on this value. mWeight holds the same 51.48 g/mol for the
     /// molar conversions, so keep the two in step.
     /// </summary>
-    internal static MolarMass FORMULA_WEIGHT => new MolarMass (51.48, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass FORMULA_WEIGHT => new MolarMass (51.48, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>
     /// The existing <see cref="Subunit"/> names for <see cref="Monochloramine"/>.
@@ -329,7 +328,7 @@ namespace Bratero.Modeling.Species
     /// For example, a mass fraction of 1e-6 in a 1000 kg/m³ solvent gives 1 g/m³. Divided by 51.48
     /// g/mol, that is about 0.0194 mol/m³.
     /// </summary>
-    private static readonly MolarMass mWeight = new MolarMass (51.48, MolarMass.Subunit.GramPerMole);
+    private static readonly MolarMass mWeight = new MolarMass (51.48, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>
     /// A read-only field that represents 0 (zero <see cref="Monochloramine">Monochloramine</see>).

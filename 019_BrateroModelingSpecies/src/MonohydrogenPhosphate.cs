@@ -73,15 +73,15 @@ namespace Bratero.Modeling.Species
 
     internal static MolarMass EQUIVALENT_WEIGHT
     {
-      get { return (new MolarMass(47.9895, MolarMass.Subunit.GramPerMole)); }
+      get { return (new MolarMass(47.9895, MolarMass.Subunit.gram_per_mole)); }
     }
 
     internal static MolarMass FORMULA_WEIGHT
     {
-      get { return (new MolarMass(95.9790, MolarMass.Subunit.GramPerMole)); }
+      get { return (new MolarMass(95.9790, MolarMass.Subunit.gram_per_mole)); }
     }
 
-    private static readonly MolarMass mWeight = new MolarMass(95.9790, MolarMass.Subunit.GramPerMole);
+    private static readonly MolarMass mWeight = new MolarMass(95.9790, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>
     /// Gets the molar mass of this chemical.

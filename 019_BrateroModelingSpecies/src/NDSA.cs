@@ -31,7 +31,7 @@ namespace Bratero.Modeling.Species
             Descriptions.ResourceManager,
             new double[] { 1d, 0.01, 1e-06, 1e-09, 1e-06, 1e-09 });
 
-        static readonly MolarMass mWeight = new MolarMass(286.28604, MolarMass.Subunit.GramPerMol);
+        static readonly MolarMass mWeight = new MolarMass(286.28604, MolarMass.Subunit.gram_per_mole);
 
         public static readonly NDSA Zero = new NDSA(0d);
 
@@ -49,9 +49,9 @@ namespace Bratero.Modeling.Species
         public NDSA(double value, SpeciesSubunit subunit) : this(Conversions.ToBase(value, ToTypeSubunit(subunit)))
         { }
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(143.14302, MolarMass.Subunit.GramPerMol); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(143.14302, MolarMass.Subunit.gram_per_mole); } }
 
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(286.28604, MolarMass.Subunit.GramPerMol); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(286.28604, MolarMass.Subunit.gram_per_mole); } }
 
         public MolarMass Weight { get { return mWeight; } }
 

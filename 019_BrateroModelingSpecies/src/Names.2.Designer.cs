@@ -10,7 +10,7 @@ namespace Bratero.Modeling.Species
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Names {
+    internal partial class Names {
 
         private static global::System.Resources.ResourceManager resourceMan;
 
@@ -1247,5 +1247,378 @@ namespace Bratero.Modeling.Species
                 return ResourceManager.GetString("Zirconium", resourceCulture);
             }
         }
+        
+        internal static string Argon {
+            get {
+                return ResourceManager.GetString("Argon", resourceCulture);
+            }
+        }
+        
+        internal static string Benzene {
+            get {
+                return ResourceManager.GetString("Benzene", resourceCulture);
+            }
+        }
+        
+        internal static string BenzeneTolueneXylene {
+            get {
+                return ResourceManager.GetString("BenzeneTolueneXylene", resourceCulture);
+            }
+        }
+        
+        internal static string Butadiene {
+            get {
+                return ResourceManager.GetString("Butadiene", resourceCulture);
+            }
+        }
+        
+        internal static string ButanoicAcid {
+            get {
+                return ResourceManager.GetString("ButanoicAcid", resourceCulture);
+            }
+        }
+        
+        internal static string C3Hydrocarbons {
+            get {
+                return ResourceManager.GetString("C3Hydrocarbons", resourceCulture);
+            }
+        }
+        
+        internal static string C4Hydrocarbons {
+            get {
+                return ResourceManager.GetString("C4Hydrocarbons", resourceCulture);
+            }
+        }
+        
+        internal static string C5Hydrocarbons {
+            get {
+                return ResourceManager.GetString("C5Hydrocarbons", resourceCulture);
+            }
+        }
+        
+        internal static string Carbonyls {
+            get {
+                return ResourceManager.GetString("Carbonyls", resourceCulture);
+            }
+        }
+        
+        internal static string Chloroform {
+            get {
+                return ResourceManager.GetString("Chloroform", resourceCulture);
+            }
+        }
+        
+        internal static string Chlorotolyltriazole {
+            get {
+                return ResourceManager.GetString("Chlorotolyltriazole", resourceCulture);
+            }
+        }
+        
+        internal static string ChromiumHexavalant {
+            get {
+                return ResourceManager.GetString("ChromiumHexavalant", resourceCulture);
+            }
+        }
+        
+        internal static string Cyclopropane {
+            get {
+                return ResourceManager.GetString("Cyclopropane", resourceCulture);
+            }
+        }
+        
+        internal static string DihydrogenPhosphate {
+            get {
+                return ResourceManager.GetString("DihydrogenPhosphate", resourceCulture);
+            }
+        }
+        
+        internal static string Divinylbenzene {
+            get {
+                return ResourceManager.GetString("Divinylbenzene", resourceCulture);
+            }
+        }
+        
+        internal static string Ethane {
+            get {
+                return ResourceManager.GetString("Ethane", resourceCulture);
+            }
+        }
+        
+        internal static string Ethanol {
+            get {
+                return ResourceManager.GetString("Ethanol", resourceCulture);
+            }
+        }
+        
+        internal static string EthylAcetylene {
+            get {
+                return ResourceManager.GetString("EthylAcetylene", resourceCulture);
+            }
+        }
+        
+        internal static string Ethylene {
+            get {
+                return ResourceManager.GetString("Ethylene", resourceCulture);
+            }
+        }
+        
+        internal static string FourMethylpentanoicAcid {
+            get {
+                return ResourceManager.GetString("FourMethylpentanoicAcid", resourceCulture);
+            }
+        }
+        
+        internal static string GenericConcentration {
+            get {
+                return ResourceManager.GetString("GenericConcentration", resourceCulture);
+            }
+        }
+        
+        internal static string HaloaceticAcids {
+            get {
+                return ResourceManager.GetString("HaloaceticAcids", resourceCulture);
+            }
+        }
+        
+        internal static string HalogenatedOrganicCompounds {
+            get {
+                return ResourceManager.GetString("HalogenatedOrganicCompounds", resourceCulture);
+            }
+        }
+        
+        internal static string Helium {
+            get {
+                return ResourceManager.GetString("Helium", resourceCulture);
+            }
+        }
+        
+        internal static string HeptanoicAcid {
+            get {
+                return ResourceManager.GetString("HeptanoicAcid", resourceCulture);
+            }
+        }
+        
+        internal static string HexanoicAcid {
+            get {
+                return ResourceManager.GetString("HexanoicAcid", resourceCulture);
+            }
+        }
+        
+        internal static string HydroSulfide {
+            get {
+                return ResourceManager.GetString("HydroSulfide", resourceCulture);
+            }
+        }
+        
+        internal static string HydroxyTMPO {
+            get {
+                return ResourceManager.GetString("HydroxyTMPO", resourceCulture);
+            }
+        }
+        
+        internal static string IsobutyricAcid {
+            get {
+                return ResourceManager.GetString("IsobutyricAcid", resourceCulture);
+            }
+        }
+        
+        internal static string IsovalericAcid {
+            get {
+                return ResourceManager.GetString("IsovalericAcid", resourceCulture);
+            }
+        }
+        
+        internal static string LacticAcid {
+            get {
+                return ResourceManager.GetString("LacticAcid", resourceCulture);
+            }
+        }
+        
+        internal static string MethylMethacrylate {
+            get {
+                return ResourceManager.GetString("MethylMethacrylate", resourceCulture);
+            }
+        }
+        
+        internal static string Monochloramine {
+            get {
+                return ResourceManager.GetString("Monochloramine", resourceCulture);
+            }
+        }
+        
+        internal static string MonohydrogenPhosphate {
+            get {
+                return ResourceManager.GetString("MonohydrogenPhosphate", resourceCulture);
+            }
+        }
+        
+        internal static string NOx {
+            get {
+                return ResourceManager.GetString("NOx", resourceCulture);
+            }
+        }
+        
+        internal static string OneFourDiSecButylphenylenediamine {
+            get {
+                return ResourceManager.GetString("OneFourDiSecButylphenylenediamine", resourceCulture);
+            }
+        }
+        
+        internal static string Ozone {
+            get {
+                return ResourceManager.GetString("Ozone", resourceCulture);
+            }
+        }
+        
+        internal static string PentanoicAcid {
+            get {
+                return ResourceManager.GetString("PentanoicAcid", resourceCulture);
+            }
+        }
+        
+        internal static string Phenols {
+            get {
+                return ResourceManager.GetString("Phenols", resourceCulture);
+            }
+        }
+        
+        internal static string PhosphorousPentoxide {
+            get {
+                return ResourceManager.GetString("PhosphorousPentoxide", resourceCulture);
+            }
+        }
+        
+        internal static string PotassiumHydroxide {
+            get {
+                return ResourceManager.GetString("PotassiumHydroxide", resourceCulture);
+            }
+        }
+        
+        internal static string Propane {
+            get {
+                return ResourceManager.GetString("Propane", resourceCulture);
+            }
+        }
+        
+        internal static string PropionicAcid {
+            get {
+                return ResourceManager.GetString("PropionicAcid", resourceCulture);
+            }
+        }
+        
+        internal static string Propylene {
+            get {
+                return ResourceManager.GetString("Propylene", resourceCulture);
+            }
+        }
+        
+        internal static string Silicon {
+            get {
+                return ResourceManager.GetString("Silicon", resourceCulture);
+            }
+        }
+        
+        internal static string SodiumChloride {
+            get {
+                return ResourceManager.GetString("SodiumChloride", resourceCulture);
+            }
+        }
+        
+        internal static string SodiumSulfide {
+            get {
+                return ResourceManager.GetString("SodiumSulfide", resourceCulture);
+            }
+        }
+        
+        internal static string SolubleBiologicalOxygenDemand5Day {
+            get {
+                return ResourceManager.GetString("SolubleBiologicalOxygenDemand5Day", resourceCulture);
+            }
+        }
+        
+        internal static string SolubleChemicalOxygenDemand {
+            get {
+                return ResourceManager.GetString("SolubleChemicalOxygenDemand", resourceCulture);
+            }
+        }
+        
+        internal static string Styrene {
+            get {
+                return ResourceManager.GetString("Styrene", resourceCulture);
+            }
+        }
+        
+        internal static string SulfurDioxide {
+            get {
+                return ResourceManager.GetString("SulfurDioxide", resourceCulture);
+            }
+        }
+        
+        internal static string Sulphur {
+            get {
+                return ResourceManager.GetString("Sulphur", resourceCulture);
+            }
+        }
+        
+        internal static string SuspendedBiologicalOxygenDemand5Day {
+            get {
+                return ResourceManager.GetString("SuspendedBiologicalOxygenDemand5Day", resourceCulture);
+            }
+        }
+        
+        internal static string SuspendedChemicalOxygenDemand {
+            get {
+                return ResourceManager.GetString("SuspendedChemicalOxygenDemand", resourceCulture);
+            }
+        }
+        
+        internal static string Tars {
+            get {
+                return ResourceManager.GetString("Tars", resourceCulture);
+            }
+        }
+        
+        internal static string Tin {
+            get {
+                return ResourceManager.GetString("Tin", resourceCulture);
+            }
+        }
+        
+        internal static string TotalAmine {
+            get {
+                return ResourceManager.GetString("TotalAmine", resourceCulture);
+            }
+        }
+        
+        internal static string TotalAmmonia {
+            get {
+                return ResourceManager.GetString("TotalAmmonia", resourceCulture);
+            }
+        }
+        
+        internal static string TotalTrihalomethane {
+            get {
+                return ResourceManager.GetString("TotalTrihalomethane", resourceCulture);
+            }
+        }
+        
+        internal static string Vinylacetylene {
+            get {
+                return ResourceManager.GetString("Vinylacetylene", resourceCulture);
+            }
+        }
+        
+        internal static string VolatileSuspendedSolids {
+            get {
+                return ResourceManager.GetString("VolatileSuspendedSolids", resourceCulture);
+            }
+        }
+        
+        internal static string VolitaleOrganicCompounds {
+            get {
+                return ResourceManager.GetString("VolitaleOrganicCompounds", resourceCulture);
+            }
+        }
     }
+
 }

@@ -8,56 +8,8 @@ namespace Bratero.Modeling.Species {
     // class via a tool like ResGen or Visual Studio.
     // To add or remove a member, edit your .ResX file then rerun ResGen
     // with the /str option, or rebuild your VS project.
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0")]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Names {
+    internal partial class Names {
         
-        private static global::System.Resources.ResourceManager resourceMan;
-        
-        private static global::System.Globalization.CultureInfo resourceCulture;
-        
-        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-        internal Names() {
-        }
-        
-        /// <summary>
-        ///   Returns the cached ResourceManager instance used by this class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager ResourceManager {
-            get {
-                if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Bratero.Modeling.Species.Names", typeof(Names).Assembly);
-                    resourceMan = temp;
-                }
-                return resourceMan;
-            }
-        }
-        
-        /// <summary>
-        ///   Overrides the current thread's CurrentUICulture property for all
-        ///   resource lookups using this strongly typed resource class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo Culture {
-            get {
-                return resourceCulture;
-            }
-            set {
-                resourceCulture = value;
-            }
-        }
-
-        /// <summary>
-        ///   Looks up a localized string similar to Ammonia.
-        /// </summary>
-        internal static string Ammonia {
-            get {
-                return ResourceManager.GetString("Ammonia", resourceCulture);
-            }
-        }
-
         /// <summary>
         ///   Looks up a localized string similar to Ammonium ion.
         /// </summary>
@@ -131,29 +83,11 @@ namespace Bratero.Modeling.Species {
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Hydrazine.
-        /// </summary>
-        internal static string Hydrazine {
-            get {
-                return ResourceManager.GetString("Hydrazine", resourceCulture);
-            }
-        }
-
-        /// <summary>
         ///   Looks up a localized string similar to Methanol.
         /// </summary>
         internal static string Methanol {
             get {
                 return ResourceManager.GetString("Methanol", resourceCulture);
-            }
-        }
-
-        /// <summary>
-        ///   Looks up a localized string similar to MEA.
-        /// </summary>
-        internal static string MEA {
-            get {
-                return ResourceManager.GetString("MEA", resourceCulture);
             }
         }
 
@@ -212,15 +146,6 @@ namespace Bratero.Modeling.Species {
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Oxygen.
-        /// </summary>
-        internal static string Oxygen {
-            get {
-                return ResourceManager.GetString("Oxygen", resourceCulture);
-            }
-        }
-
-        /// <summary>
         ///   Looks up a localized string similar to PPA42.
         /// </summary>
         internal static string PPA42 {
@@ -265,14 +190,6 @@ namespace Bratero.Modeling.Species {
             }
         }
 
-        /// <summary>
-        ///   Looks up a localized string similar to Tween 60.
-        /// </summary>
-        internal static string Tween60 {
-            get {
-                return ResourceManager.GetString("Tween60", resourceCulture);
-            }
-        }
     }
 }
 #pragma warning restore 1591

@@ -43,7 +43,7 @@ namespace Bratero.Modeling.Species
                 EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-09
             });
 
-        static readonly MolarMass mWeight = new MolarMass(58.6934, MolarMass.Subunit.GramPerMol);
+        static readonly MolarMass mWeight = new MolarMass(58.6934, MolarMass.Subunit.gram_per_mole);
 
         public static readonly Nickel Zero = new Nickel(0d);
 
@@ -61,9 +61,9 @@ namespace Bratero.Modeling.Species
         public Nickel(double value, SpeciesSubunit subunit) : this(Conversions.ToBase(value, ToTypeSubunit(subunit)))
         { }
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(29.3467, MolarMass.Subunit.GramPerMol); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(29.3467, MolarMass.Subunit.gram_per_mole); } }
 
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(58.6934, MolarMass.Subunit.GramPerMol); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(58.6934, MolarMass.Subunit.gram_per_mole); } }
 
         public MolarMass Weight { get { return mWeight; } }
 

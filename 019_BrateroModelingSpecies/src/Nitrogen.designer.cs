@@ -48,12 +48,12 @@ namespace Bratero.Modeling.Species
             this.mValue = value;
         }
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(14.0067, MolarMass.Subunit.GramPerMole); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(14.0067, MolarMass.Subunit.gram_per_mole); } }
 
         /// <summary>
         /// Holds the FORMULA_WEIGHT of Nitrogen.
         /// </summary>
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(14.0067, MolarMass.Subunit.GramPerMole); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(14.0067, MolarMass.Subunit.gram_per_mole); } }
 
         /// <summary>
         /// Gets the Weight of Nitrogen in g/mol.
@@ -261,7 +261,7 @@ namespace Bratero.Modeling.Species
         /// <summary>
         /// Holds the molar mass of this species.
         /// </summary>
-        private static readonly MolarMass mWeight = new MolarMass(14.0067, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(14.0067, MolarMass.Subunit.gram_per_mole);
         /// <summary>
         /// Represents a zero of this kind.
         /// </summary>

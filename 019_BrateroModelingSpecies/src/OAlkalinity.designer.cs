@@ -48,12 +48,12 @@ namespace Bratero.Modeling.Species
             this.mValue = value;
         }
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(1.0, MolarMass.Subunit.GramPerMole); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(1.0, MolarMass.Subunit.gram_per_mole); } }
 
         /// <summary>
         /// Holds the FORMULA_WEIGHT of OAlkalinity.
         /// </summary>
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(1.0, MolarMass.Subunit.GramPerMole); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(1.0, MolarMass.Subunit.gram_per_mole); } }
 
         /// <summary>
         /// Gets the Weight of OAlkalinity in g/mol.
@@ -167,8 +167,8 @@ namespace Bratero.Modeling.Species
         /// This method assumes that the volume of the solute does not add to the volume of the solvent.
         public MolarConcentration ToMolarConcentration(Density solvent)
         {
-            Mass numerator = new Mass(1, Mass.Subunit.Gram);
-            Mass denominator = new Mass(1, Mass.Subunit.Kilogram);
+            Mass numerator = new Mass(1, Mass.Subunit.gram);
+            Mass denominator = new Mass(1, Mass.Subunit.kilogram);
             Density dummy = solvent * (numerator / denominator);
 
             return this[SpeciesSubunit.PpmAsCaCO3] * dummy / CalciumCarbonate.EQUIVALENT_WEIGHT;
@@ -184,8 +184,8 @@ namespace Bratero.Modeling.Species
         /// This method assumes that the volume of the solute does not add to the volume of the solvent.
         public static OAlkalinity FromMolarConcentration (MolarConcentration concentration, Density solvent)
         {
-            Mass numerator = new Mass(1, Mass.Subunit.Gram);
-            Mass denominator = new Mass(1, Mass.Subunit.Kilogram);
+            Mass numerator = new Mass(1, Mass.Subunit.gram);
+            Mass denominator = new Mass(1, Mass.Subunit.kilogram);
             Density dummy = solvent * (numerator / denominator);
 
             return new OAlkalinity(concentration * CalciumCarbonate.EQUIVALENT_WEIGHT / dummy, SpeciesSubunit.PpmAsCaCO3);
@@ -259,7 +259,7 @@ namespace Bratero.Modeling.Species
         /// <summary>
         /// Holds the molar mass of this species.
         /// </summary>
-        private static readonly MolarMass mWeight = new MolarMass(1.0, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(1.0, MolarMass.Subunit.gram_per_mole);
         /// <summary>
         /// Represents a zero of this kind.
         /// </summary>

@@ -28,9 +28,9 @@ namespace Bratero.Modeling.Species
 
 		public const string SHORT_NAME = "ODA";
 			public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(
-				resAbbrev: Abbreviations.ResourceManager,
-				resDesc: Descriptions.ResourceManager,
-				factors: new[]
+				Abbreviations.ResourceManager,
+				Descriptions.ResourceManager,
+				new[]
 				{
 					1d, // massFraction
 					1.0E-2, // percent
@@ -53,12 +53,12 @@ namespace Bratero.Modeling.Species
 
 			internal static MolarMass EQUIVALENT_WEIGHT
 			{
-				get { return new MolarMass(269.5128, MolarMass.Subunit.GramPerMole); }
+				get { return new MolarMass(269.5128, MolarMass.Subunit.gram_per_mole); }
 			}
 
 			internal static MolarMass FORMULA_WEIGHT
 			{
-				get { return new MolarMass(269.5128, MolarMass.Subunit.GramPerMole); }
+				get { return new MolarMass(269.5128, MolarMass.Subunit.gram_per_mole); }
 			}
 
             public MolarMass Weight

@@ -79,15 +79,15 @@ namespace Bratero.Modeling.Species
 
     internal static MolarMass EQUIVALENT_WEIGHT
     {
-      get { return (new MolarMass(220.350, MolarMass.Subunit.GramPerMole)); }
+      get { return (new MolarMass(220.350, MolarMass.Subunit.gram_per_mole)); }
     }
 
     internal static MolarMass FORMULA_WEIGHT
     {
-      get { return (new MolarMass(220.350, MolarMass.Subunit.GramPerMole)); }
+      get { return (new MolarMass(220.350, MolarMass.Subunit.gram_per_mole)); }
     }
 
-    private static readonly MolarMass mWeight = new MolarMass(220.350, MolarMass.Subunit.GramPerMole);
+    private static readonly MolarMass mWeight = new MolarMass(220.350, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>
     /// Gets the molar mass of this chemical.

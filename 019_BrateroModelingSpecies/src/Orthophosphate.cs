@@ -79,14 +79,14 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(31.6571206666667, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(31.6571206666667, MolarMass.Subunit.gram_per_mole);
             }
         }
         internal static MolarMass FORMULA_WEIGHT
         {
             get
             {
-                return new MolarMass(94.971362, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(94.971362, MolarMass.Subunit.gram_per_mole);
             }
         }
         public MolarMass Weight
@@ -96,7 +96,7 @@ namespace Bratero.Modeling.Species
                 return mWeight;
             }
         }
-        private static readonly MolarMass mWeight = new MolarMass(94.971362, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(94.971362, MolarMass.Subunit.gram_per_mole);
 
         public MolarMass EquivalentWeight
         {

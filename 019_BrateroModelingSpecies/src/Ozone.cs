@@ -32,13 +32,13 @@ namespace Bratero.Modeling.Species
             1e-9,           //Subunit.MicrogramPerLiter
              EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06            ,//Subunit.MilligramPerLiterAsCaCO3
              EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-09            ,//Subunit.MicrogramPerLiterAsCaCO3
-            EQUIVALENT_WEIGHT[MolarMass.Subunit.GramPerMole] * 1e-6, //Subunit.MilliEquivalentPerLiter
+            EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6, //Subunit.MilliEquivalentPerLiter
             }
         );
 
-        private static readonly MolarMass mWeight = new MolarMass(47.997, MolarMass.Subunit.GramPerMole);
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(47.997, MolarMass.Subunit.GramPerMole); } }
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(47.997, MolarMass.Subunit.GramPerMole); } }
+        private static readonly MolarMass mWeight = new MolarMass(47.997, MolarMass.Subunit.gram_per_mole);
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(47.997, MolarMass.Subunit.gram_per_mole); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(47.997, MolarMass.Subunit.gram_per_mole); } }
 
         public const string SHORT_NAME = "O3";
 

@@ -14,7 +14,7 @@ namespace Bratero.Modeling.Species
     /// PAPEMP
     /// </summary>
     /// <see ref="http://www.chemicool.com/elements/phosphorus.html"/>
-    [Diagnostics.DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
+    [global::System.Diagnostics.DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
     [CodeDom.Compiler.GeneratedCodeAttribute("Bratero.Modeling.Species", "1.0")]
     [Serialization.DataContract]
     public struct PAPEMP : ISpecies, System.IFormattable, System.IComparable, System.IComparable<PAPEMP>, IScalar<SpeciesSubunit>
@@ -51,7 +51,7 @@ namespace Bratero.Modeling.Species
         /// <summary>
         /// The conversion mWeight of this species.
         /// </summary>
-        private static readonly MolarMass mWeight = new MolarMass(543.2351, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(543.2351, MolarMass.Subunit.gram_per_mole);
         /// <summary>
         /// The Zero value for the PAPEMP structure.
         /// </summary>
@@ -125,7 +125,7 @@ namespace Bratero.Modeling.Species
         /// The equivalent weight of this species.
         /// </summary>
         internal static MolarMass EQUIVALENT_WEIGHT {
-            get { return new MolarMass(67.9043875, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(67.9043875, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace Bratero.Modeling.Species
         /// </summary>
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(543.2351, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(543.2351, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>

@@ -81,7 +81,7 @@ namespace Bratero.Modeling.Species
         #endregion Conversions
 
         /// <summary>The formula weight of this species.</summary>
-        private readonly static MolarMass mWeight = new MolarMass(287.05576, MolarMass.Subunit.GramPerMole);
+        private readonly static MolarMass mWeight = new MolarMass(287.05576, MolarMass.Subunit.gram_per_mole);
 
         /// <summary>Represents a PSO species that has no value.</summary>
         /// <remarks>A public readonly static field is used because the return type is public in IScalar.</remarks>
@@ -218,11 +218,11 @@ namespace Bratero.Modeling.Species
 
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(57.411152, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(57.411152, MolarMass.Subunit.gram_per_mole); }
         }
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(287.05576, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(287.05576, MolarMass.Subunit.gram_per_mole); }
         }
         public MolarMass Weight
         {

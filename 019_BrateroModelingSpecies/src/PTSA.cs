@@ -66,7 +66,7 @@ namespace Bratero.Modeling.Species
       {
         // Exactly a quarter of FORMULA_WEIGHT: 518.4564 / 4 = 129.6141 g/mol, matching the
         // magnitude of Charge. No conversion factor here uses it.
-        return new MolarMass(129.6141, MolarMass.Subunit.GramPerMole);
+        return new MolarMass(129.6141, MolarMass.Subunit.gram_per_mole);
       }
     }
 
@@ -78,7 +78,7 @@ namespace Bratero.Modeling.Species
       get
       {
         // Molar conversions divide by this formula weight, not by the equivalent weight.
-        return new MolarMass(518.4564, MolarMass.Subunit.GramPerMole);
+        return new MolarMass(518.4564, MolarMass.Subunit.gram_per_mole);
       }
     }
 

@@ -26,14 +26,14 @@ namespace Bratero.Modeling.Species
 
         internal static SI.MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new SI.MolarMass(100, SI.MolarMass.Subunit.GramPerMole); }
+            get { return new SI.MolarMass(100, SI.MolarMass.Subunit.gram_per_mole); }
         }
         internal static SI.MolarMass FORMULA_WEIGHT
         {
-            get { return new SI.MolarMass(100, SI.MolarMass.Subunit.GramPerMole); }
+            get { return new SI.MolarMass(100, SI.MolarMass.Subunit.gram_per_mole); }
         }
 
-        private static readonly SI.MolarMass mWeight = new SI.MolarMass(100, SI.MolarMass.Subunit.GramPerMole);
+        private static readonly SI.MolarMass mWeight = new SI.MolarMass(100, SI.MolarMass.Subunit.gram_per_mole);
 
         public static readonly Pac3Impurities Zero = new Pac3Impurities(0);
 

@@ -28,12 +28,12 @@ namespace Bratero.Modeling.Species
 
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(118.934, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(118.934, MolarMass.Subunit.gram_per_mole); }
         }
 
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(118.934, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(118.934, MolarMass.Subunit.gram_per_mole); }
         }
 
         public MolarMass Weight
@@ -263,7 +263,7 @@ namespace Bratero.Modeling.Species
             Descriptions.ResourceManager,
             new double[] { 1d, 0.01, 1e-06, 1e-09, 1e-06, 1e-09, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06 });
 
-        private static readonly MolarMass mWeight = new MolarMass(118.934, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(118.934, MolarMass.Subunit.gram_per_mole);
 
         public static readonly Permanganate Zero = new Permanganate(0d);
 

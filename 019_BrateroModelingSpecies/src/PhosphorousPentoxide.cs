@@ -28,9 +28,9 @@ namespace Bratero.Modeling.Species
             }
         );
 
-        private static readonly MolarMass mWeight = new MolarMass(283.886, MolarMass.Subunit.GramPerMole);
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(283.886, MolarMass.Subunit.GramPerMole); } }
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(283.886, MolarMass.Subunit.GramPerMole); } }
+        private static readonly MolarMass mWeight = new MolarMass(283.886, MolarMass.Subunit.gram_per_mole);
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(283.886, MolarMass.Subunit.gram_per_mole); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(283.886, MolarMass.Subunit.gram_per_mole); } }
 
         public const string SHORT_NAME = "P2O5";
 

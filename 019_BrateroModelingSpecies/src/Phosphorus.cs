@@ -43,14 +43,14 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(30.973762, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(30.973762, MolarMass.Subunit.gram_per_mole);
             }
         }
         internal static MolarMass FORMULA_WEIGHT
         {
             get
             {
-                return new MolarMass(30.973762, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(30.973762, MolarMass.Subunit.gram_per_mole);
             }
         }
         public MolarMass Weight
@@ -60,7 +60,7 @@ namespace Bratero.Modeling.Species
                 return mWeight;
             }
         }
-        private static readonly MolarMass mWeight = new MolarMass(30.973762, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(30.973762, MolarMass.Subunit.gram_per_mole);
 
         public MolarMass EquivalentWeight
         {

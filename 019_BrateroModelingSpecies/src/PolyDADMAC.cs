@@ -34,7 +34,7 @@ namespace Bratero.Modeling.Species
 		{
 			get
 			{
-				return new MolarMass(161.6744, MolarMass.Subunit.Gram);
+				return new MolarMass(161.6744, MolarMass.Subunit.gram_per_mole);
 			}
 		}
 
@@ -43,11 +43,11 @@ namespace Bratero.Modeling.Species
 		{
 			get
 			{
-				return new MolarMass(161.6744, MolarMass.Subunit.Gram);
+				return new MolarMass(161.6744, MolarMass.Subunit.gram_per_mole);
 			}
 		}
 
-		private static readonly MolarMass mWeight = new MolarMass(161.6744, MolarMass.Subunit.Gram);
+		private static readonly MolarMass mWeight = new MolarMass(161.6744, MolarMass.Subunit.gram_per_mole);
 		public MolarMass Weight
 		{
 			get

@@ -26,9 +26,9 @@ namespace Bratero.Modeling.Species
 			mValue = value;
         }
 
-		internal static Velrirel.Numerics.SI.MolarMass EQUIVALENT_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(7.10556200e+01, MolarMass.Subunit.GramPerMole); } }
+		internal static Velrirel.Numerics.SI.MolarMass EQUIVALENT_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(7.10556200e+01, MolarMass.Subunit.gram_per_mole); } }
 
-		internal static Velrirel.Numerics.SI.MolarMass FORMULA_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(7.10556200e+01, MolarMass.Subunit.GramPerMole); } }
+		internal static Velrirel.Numerics.SI.MolarMass FORMULA_WEIGHT { get { return new Velrirel.Numerics.SI.MolarMass(7.10556200e+01, MolarMass.Subunit.gram_per_mole); } }
 
 		public Velrirel.Numerics.SI.MolarMass Weight
 		{
@@ -73,7 +73,7 @@ namespace Bratero.Modeling.Species
 				0.000000001, // Subunit.MicrogramPerLiter,
 			});
         
-		static readonly Velrirel.Numerics.SI.MolarMass mWeight = new Velrirel.Numerics.SI.MolarMass(7.10556200e+01, MolarMass.Subunit.GramPerMole);
+		static readonly Velrirel.Numerics.SI.MolarMass mWeight = new Velrirel.Numerics.SI.MolarMass(7.10556200e+01, MolarMass.Subunit.gram_per_mole);
 		public enum Subunit
         {
             MassFraction,

@@ -41,12 +41,12 @@ public struct PolymaleicAcid : ISpecies, IFormattable, IComparable, IComparable<
     /// <summary>
     ///     Equivalent weight of PolymaleicAcid.
     /// </summary>
-    internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(56.53205, MolarMass.Subunit.KilogramPerKiloMole); } }
+    internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(56.53205, MolarMass.Subunit.gram_per_mole); } }
 
     /// <summary>
     ///     Formula weight of PolymaleicAcid.
     /// </summary>
-    internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(113.0641, MolarMass.Subunit.KilogramPerKiloMole); } }
+    internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(113.0641, MolarMass.Subunit.gram_per_mole); } }
 
     /// <summary>
     ///     The molecular weight of this species in units of kg/kmol (or g/mol).
@@ -191,7 +191,7 @@ public struct PolymaleicAcid : ISpecies, IFormattable, IComparable, IComparable<
         return FromDensity(speciesDensity, substanceDensity);
     }
 
-    private static readonly MolarMass mWeight = new MolarMass(113.0641, MolarMass.Subunit.KilogramPerKiloMole);
+    private static readonly MolarMass mWeight = new MolarMass(113.0641, MolarMass.Subunit.gram_per_mole);
 
     public static readonly PolymaleicAcid Zero = new PolymaleicAcid(0.0);
 

@@ -83,7 +83,7 @@ namespace Bratero.Modeling.Species
       {
         // For a singly charged ion the equivalent weight equals the formula weight, so both
         // properties return 39.0983 g/mol.
-        return new MolarMass(39.0983, MolarMass.Subunit.GramPerMole);
+        return new MolarMass(39.0983, MolarMass.Subunit.gram_per_mole);
       }
     }
 
@@ -94,7 +94,7 @@ namespace Bratero.Modeling.Species
     {
       get
       {
-        return new MolarMass(39.0983, MolarMass.Subunit.GramPerMole);
+        return new MolarMass(39.0983, MolarMass.Subunit.gram_per_mole);
       }
     }
 

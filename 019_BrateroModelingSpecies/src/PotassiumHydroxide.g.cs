@@ -1,6 +1,5 @@
 namespace Bratero.Modeling.Species
 {
-    using Bratero.Modeling.Species.Properties;
     using Velrirel.Numerics;
     using Velrirel.Numerics.SI;
     using Newtonsoft.Json;
@@ -45,11 +44,11 @@ namespace Bratero.Modeling.Species
 
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(56.1056, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(56.1056, MolarMass.Subunit.gram_per_mole); }
         }
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(56.1056, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(56.1056, MolarMass.Subunit.gram_per_mole); }
         }
         public MolarMass Weight
         {
@@ -326,10 +325,10 @@ namespace Bratero.Modeling.Species
                 factors[5] =    EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9;
                 factors[8] =    EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6; 
                 factors[9] =    EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9; 
-                factors[10] =   EQUIVALENT_WEIGHT[MolarMass.Subunit.KilogramPerMole]     * 1e-6; 
+                factors[10] =   EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole]     * 1e-6; 
 
             Conversions = new ProportionalConversion<Subunit>(abbreviations, descriptions, factors);
-            mWeight = new MolarMass(56.1056, MolarMass.Subunit.GramPerMole);
+            mWeight = new MolarMass(56.1056, MolarMass.Subunit.gram_per_mole);
             Zero = new PotassiumHydroxide(0.0);
         }
     }

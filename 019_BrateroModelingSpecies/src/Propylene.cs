@@ -41,10 +41,10 @@ public struct Propylene : ISpecies, IFormattable, IComparable, IComparable<Propy
 		0.000000001, //MicrogramPerLiter
 		EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6, //MilligramPerLiterAsCaCO3
 		EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9, //MicrogramPerLiterAsCaCO3
-		EQUIVALENT_WEIGHT[MolarMass.Subunit.GramPerMole] * 1e-6 //MilliEquivalentPerLiter
+		EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6 //MilliEquivalentPerLiter
 	);
 
-	private static readonly MolarMass mWeight = new MolarMass(42.08, MolarMass.Subunit.MoleculeGram);
+	private static readonly MolarMass mWeight = new MolarMass(42.08, MolarMass.Subunit.gram_per_mole);
 
 	/// <summary>
 	/// The Provider.ShortName for Propylene
@@ -68,7 +68,7 @@ public struct Propylene : ISpecies, IFormattable, IComparable, IComparable<Propy
 	{
 		get
 		{
-			return new MolarMass(42.08, MolarMass.Subunit.MoleculeGram);
+			return new MolarMass(42.08, MolarMass.Subunit.gram_per_mole);
 		}
 	}
 
@@ -76,7 +76,7 @@ public struct Propylene : ISpecies, IFormattable, IComparable, IComparable<Propy
 	{
 		get
 		{
-			return new MolarMass(42.08, MolarMass.Subunit.MoleculeGram);
+			return new MolarMass(42.08, MolarMass.Subunit.gram_per_mole);
 		}
 	}
 

@@ -72,7 +72,7 @@ namespace Bratero.Modeling.Species
       {
         // Half of FORMULA_WEIGHT: 126.9582 / 2 = 63.4791 g/mol, matching the magnitude of Charge.
         // Only the CaCO3 factors depend on it.
-        return new MolarMass(63.4791, MolarMass.Subunit.GramPerMole);
+        return new MolarMass(63.4791, MolarMass.Subunit.gram_per_mole);
       }
     }
 
@@ -85,7 +85,7 @@ namespace Bratero.Modeling.Species
       {
         // Used for molar conversions through mWeight. Changing it shifts every molar result but no
         // mass-based subunit.
-        return new MolarMass(126.9582, MolarMass.Subunit.GramPerMole);
+        return new MolarMass(126.9582, MolarMass.Subunit.gram_per_mole);
       }
     }
 

@@ -29,7 +29,7 @@ namespace Bratero.Modeling.Species
 		{
 			get
 			{
-				return new MolarMass( 1.0, MolarMass.Subunit.GramsPerMole );
+				return new MolarMass( 1.0, MolarMass.Subunit.gram_per_mole );
 			}
 		}
 
@@ -37,7 +37,7 @@ namespace Bratero.Modeling.Species
 		{
 			get
 			{
-				return new MolarMass( 1.0, MolarMass.Subunit.GramsPerMole );
+				return new MolarMass( 1.0, MolarMass.Subunit.gram_per_mole );
 			}
 		}
 
@@ -306,7 +306,7 @@ namespace Bratero.Modeling.Species
 		public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>( Abbreviations.ResourceManager, Descriptions.ResourceManager,
 			1D, 1E-2D, 1E-6D, 1E-9D, 1E-6D, 1E-9D );
 
-		private static readonly MolarMass mWeight = new MolarMass( 1.0, MolarMass.Subunit.GramsPerMole );
+		private static readonly MolarMass mWeight = new MolarMass( 1.0, MolarMass.Subunit.gram_per_mole );
 
 		public static readonly SiO2Inhibitor_2 Zero = new SiO2Inhibitor_2( 0.0 );
 	}

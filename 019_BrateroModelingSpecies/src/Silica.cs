@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Globalization;
 using System.Runtime.Serialization;
-using Bratero.Properties;
 using Velrirel.Numerics;
 using Velrirel.Numerics.SI;
 
@@ -48,10 +47,10 @@ namespace Bratero.Modeling.Species
         }
             );
 
-        internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(30.04215, MolarMass.Subunit.GramPerMole);
-        internal static MolarMass FORMULA_WEIGHT => new MolarMass(60.0843,MolarMass.Subunit.GramPerMole);
+        internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(30.04215, MolarMass.Subunit.gram_per_mole);
+        internal static MolarMass FORMULA_WEIGHT => new MolarMass(60.0843,MolarMass.Subunit.gram_per_mole);
 
-        static readonly MolarMass mWeight = new MolarMass(60.0843,MolarMass.Subunit.GramPerMole);
+        static readonly MolarMass mWeight = new MolarMass(60.0843,MolarMass.Subunit.gram_per_mole);
 
         public MolarMass Weight => mWeight;
 

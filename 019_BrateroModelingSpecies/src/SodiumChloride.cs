@@ -40,10 +40,10 @@ public struct SodiumChloride : ISpecies, IFormattable, IComparable, IComparable<
 		0.000000001, //MicrogramPerLiter
 		EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6, //MilligramPerLiterAsCaCO3
 		EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9, //MicrogramPerLiterAsCaCO3
-		EQUIVALENT_WEIGHT[MolarMass.Subunit.GramPerMole] * 1e-6 //MilliEquivalentPerLiter
+		EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6 //MilliEquivalentPerLiter
 	);
 
-	private static readonly MolarMass mWeight = new MolarMass(58.44, MolarMass.Subunit.MoleculeGram);
+	private static readonly MolarMass mWeight = new MolarMass(58.44, MolarMass.Subunit.gram_per_mole);
 
 	/// <summary>
 	/// The Provider.ShortName for SodiumChloride
@@ -67,7 +67,7 @@ public struct SodiumChloride : ISpecies, IFormattable, IComparable, IComparable<
 	{
 		get
 		{
-			return new MolarMass(58.44, MolarMass.Subunit.MoleculeGram);
+			return new MolarMass(58.44, MolarMass.Subunit.gram_per_mole);
 		}
 	}
 
@@ -75,7 +75,7 @@ public struct SodiumChloride : ISpecies, IFormattable, IComparable, IComparable<
 	{
 		get
 		{
-			return new MolarMass(58.44, MolarMass.Subunit.MoleculeGram);
+			return new MolarMass(58.44, MolarMass.Subunit.gram_per_mole);
 		}
 	}
 

@@ -31,7 +31,7 @@ namespace Bratero.Modeling.Species
 
 		public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, new double[] { 1, 0.01, .000001, .000000001, .000001, .000000001 });
 
-		private static readonly MolarMass mWeight = new MolarMass(39.99710928, MolarMass.Subunit.GramPerMole);
+		private static readonly MolarMass mWeight = new MolarMass(39.99710928, MolarMass.Subunit.gram_per_mole);
 
 		[DataMember]
 		internal double mValue;
@@ -47,7 +47,7 @@ namespace Bratero.Modeling.Species
 		{
 			get
 			{
-				return new MolarMass(39.99710928, MolarMass.Subunit.GramPerMole);
+				return new MolarMass(39.99710928, MolarMass.Subunit.gram_per_mole);
 			}
 		}
 
@@ -55,7 +55,7 @@ namespace Bratero.Modeling.Species
 		{
 			get
 			{
-				return new MolarMass(39.99710928, MolarMass.Subunit.GramPerMole);
+				return new MolarMass(39.99710928, MolarMass.Subunit.gram_per_mole);
 			}
 		}
 

@@ -45,14 +45,14 @@ namespace Bratero.Modeling.Species
         {
             return new ChemicalOxygenDemand(l.mValue + r.mValue);
         }
-        private static readonly MolarMass mWeight = new MolarMass(1.0,MolarMass.Subunit.KilogramPerKilomole);
+        private static readonly MolarMass mWeight = new MolarMass(1.0,MolarMass.Subunit.gram_per_mole);
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(1.0,MolarMass.Subunit.KilogramPerKilomole);}
+            get { return new MolarMass(1.0,MolarMass.Subunit.gram_per_mole);}
         }
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(1.0,MolarMass.Subunit.KilogramPerKilomole); }
+            get { return new MolarMass(1.0,MolarMass.Subunit.gram_per_mole); }
         }
                                         
         
@@ -289,7 +289,7 @@ namespace Bratero.Modeling.Species
                 1e-6, // MgPerLiter
                 1e-9, // MicrogPerLiter
                 0.001 , //PartsPerThousand
-                EQUIVALENT_WEIGHT[MolarMass.Subunit.GramPerMole] * (1e-6)
+                EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * (1e-6)
             ); 
         }
     }

@@ -9,10 +9,7 @@ namespace Bratero.Modeling.Species
 	using Velrirel.Numerics;
 	using Velrirel.Numerics.SI;
 	
-	using Bratero.Modeling.Species.Properties;
-	using Bratero.Modeling.Substance;
 	
-	using Substance = Bratero.Modeling.Substance.Substance;
 	
 	[DataContract]
 	[DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
@@ -26,7 +23,7 @@ namespace Bratero.Modeling.Species
 		/// </summary>
 		internal static MolarMass EQUIVALENT_WEIGHT
 		{
-			get { return new MolarMass(43.81, MolarMass.Subunit.GramPerMole); }
+			get { return new MolarMass(43.81, MolarMass.Subunit.gram_per_mole); }
 		}
 		
 		/// <summary>
@@ -34,7 +31,7 @@ namespace Bratero.Modeling.Species
 		/// </summary>
 		internal static MolarMass FORMULA_WEIGHT
 		{
-			get { return new MolarMass(87.62, MolarMass.Subunit.GramPerMole); }
+			get { return new MolarMass(87.62, MolarMass.Subunit.gram_per_mole); }
 		}
 		
 		[DataMember]
@@ -53,7 +50,7 @@ namespace Bratero.Modeling.Species
 			EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0e-9
 		);
 		
-		private static readonly MolarMass mWeight = new MolarMass(87.62, MolarMass.Subunit.GramPerMole);
+		private static readonly MolarMass mWeight = new MolarMass(87.62, MolarMass.Subunit.gram_per_mole);
 		
 		public static readonly Strontium Zero = new Strontium(0.0);
 		

@@ -45,14 +45,14 @@ namespace Bratero.Modeling.Species
         public static readonly Conversion<Subunit> Conversions;
 
         
-        private static readonly MolarMass mWeight = new MolarMass(104.15, MolarMass.Subunit.KilogramPerKilomole);
+        private static readonly MolarMass mWeight = new MolarMass(104.15, MolarMass.Subunit.gram_per_mole);
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(104.15,MolarMass.Subunit.KilogramPerKilomole);}
+            get { return new MolarMass(104.15,MolarMass.Subunit.gram_per_mole);}
         }
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(104.15 , MolarMass.Subunit.KilogramPerKilomole); }
+            get { return new MolarMass(104.15 , MolarMass.Subunit.gram_per_mole); }
         }
                                         
         
@@ -292,7 +292,7 @@ namespace Bratero.Modeling.Species
                 1e-9, // MicrogPerLiter
                 EQUIVALENT_WEIGHT/CalciumCarbonate.EQUIVALENT_WEIGHT * (1e-6), // Mg per liter as CaCO3
                 EQUIVALENT_WEIGHT/CalciumCarbonate.EQUIVALENT_WEIGHT * (1e-9), // ug per liter as CaCO3
-                EQUIVALENT_WEIGHT[MolarMass.Subunit.GramPerMole] * (1e-6)
+                EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * (1e-6)
             ); 
         }
     }

@@ -59,7 +59,7 @@ namespace Bratero.Modeling.Species
 		/// </summary>
 		internal static MolarMass EQUIVALENT_WEIGHT
 		{
-			get { return new MolarMass(96.08678,MolarMass.Subunit.GramPerMole); }
+			get { return new MolarMass(96.08678,MolarMass.Subunit.gram_per_mole); }
 		}
 
 		/// <summary>
@@ -67,7 +67,7 @@ namespace Bratero.Modeling.Species
 		/// </summary>
 		internal static MolarMass FORMULA_WEIGHT
 		{
-			get { return new MolarMass(96.08678, MolarMass.Subunit.GramPerMole); }
+			get { return new MolarMass(96.08678, MolarMass.Subunit.gram_per_mole); }
 		}
 
 		/// <summary>
@@ -78,7 +78,7 @@ namespace Bratero.Modeling.Species
 		#endregion
 		#region Static
 
-		private static readonly MolarMass mWeight=new MolarMass(96.08678,MolarMass.Subunit.GramPerMole);
+		private static readonly MolarMass mWeight=new MolarMass(96.08678,MolarMass.Subunit.gram_per_mole);
 
 		/// <summary>
 		/// Predefined 0

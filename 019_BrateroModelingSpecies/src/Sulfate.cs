@@ -9,10 +9,7 @@ namespace Bratero.Modeling.Species
 	using Velrirel.Numerics;
 	using Velrirel.Numerics.SI;
 	
-	using Bratero.Modeling.Species.Properties;
-	using Bratero.Modeling.Substance;
 	
-	using Substance = Bratero.Modeling.Substance.Substance;
 	
 	[DataContract]
 	[DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
@@ -26,7 +23,7 @@ namespace Bratero.Modeling.Species
 		/// </summary>
 		internal static MolarMass EQUIVALENT_WEIGHT
 		{
-			get { return new MolarMass(48.0313, MolarMass.Subunit.GramPerMole); }
+			get { return new MolarMass(48.0313, MolarMass.Subunit.gram_per_mole); }
 		}
 		
 		/// <summary>
@@ -34,7 +31,7 @@ namespace Bratero.Modeling.Species
 		/// </summary>
 		internal static MolarMass FORMULA_WEIGHT
 		{
-			get { return new MolarMass(96.0626, MolarMass.Subunit.GramPerMole); }
+			get { return new MolarMass(96.0626, MolarMass.Subunit.gram_per_mole); }
 		}
 		
 		[DataMember]
@@ -55,7 +52,7 @@ namespace Bratero.Modeling.Species
 			EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0e-6 * 0.9765625
 		);
 		
-		private static readonly MolarMass mWeight = new MolarMass(96.0626, MolarMass.Subunit.GramPerMole);
+		private static readonly MolarMass mWeight = new MolarMass(96.0626, MolarMass.Subunit.gram_per_mole);
 		
 		public static readonly Sulfate Zero = new Sulfate(0.0);
 		

@@ -1,5 +1,4 @@
 using System;
-using Velrirel.Globalization;
 using Velrirel.Numerics;
 using Velrirel.Numerics.SI;
 using Bratero.Modeling.Species;
@@ -30,7 +29,7 @@ namespace Bratero.Modeling.Species
         /// </summary>
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(40.028, MolarMass.Subunit.GramsPerMole); }
+            get { return new MolarMass(40.028, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -38,7 +37,7 @@ namespace Bratero.Modeling.Species
         /// </summary>
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(80.056, MolarMass.Subunit.GramsPerMole); }
+            get { return new MolarMass(80.056, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -186,7 +185,7 @@ namespace Bratero.Modeling.Species
             MicrogramPerLiterAsCaCO3,
         }
 
-        private static readonly MolarMass mWeight = new MolarMass(80.056, MolarMass.Subunit.GramsPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(80.056, MolarMass.Subunit.gram_per_mole);
 
         public static readonly Sulfite Zero = new Sulfite(0.0);
 

@@ -44,13 +44,13 @@ namespace Bratero.Modeling.Species
         /// Gets equivalent weight (molecular weight) in a given subunit.
         /// </summary>
         /// <value>The equivalent weight (molecular weight).</value>
-        internal static NnetUnits.MolarMass EQUIVALENT_WEIGHT => new NnetUnits.MolarMass(64.066, NnetUnits.MolarMass.Subunit.GramPerMole);
+        internal static NnetUnits.MolarMass EQUIVALENT_WEIGHT => new NnetUnits.MolarMass(64.066, NnetUnits.MolarMass.Subunit.gram_per_mole);
 
         /// <summary>
         /// Gets formula weight in a given subunit.
         /// </summary>
         /// <value>The formula weight.</value>
-        internal static NnetUnits.MolarMass FORMULA_WEIGHT => new NnetUnits.MolarMass(64.066, NnetUnits.MolarMass.Subunit.GramPerMole);
+        internal static NnetUnits.MolarMass FORMULA_WEIGHT => new NnetUnits.MolarMass(64.066, NnetUnits.MolarMass.Subunit.gram_per_mole);
 
         public NnetUnits.MolarMass Weight => mWeight;
 
@@ -554,7 +554,7 @@ namespace Bratero.Modeling.Species
         });
 
         /// <summary>Default formula weight.</summary>
-        static readonly NnetUnits.MolarMass mWeight = new NnetUnits.MolarMass(64.066, NnetUnits.MolarMass.Subunit.GramPerMole);
+        static readonly NnetUnits.MolarMass mWeight = new NnetUnits.MolarMass(64.066, NnetUnits.MolarMass.Subunit.gram_per_mole);
 
         /// <summary>Static zero instance.</summary>
         public static readonly SulfurDioxide Zero = new SulfurDioxide(0);

@@ -36,7 +36,7 @@ namespace Bratero.Modeling.Species
 
         private static readonly Velrirel.Numerics.SI.MolarMass mWeight = new Velrirel.Numerics.SI.MolarMass(
               1.00000000e+00
-            , Velrirel.Numerics.SI.MolarMass.Subunit.AmuPerMole
+            , Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole
         );
 
         internal SuspendedBOD(double value)
@@ -49,7 +49,7 @@ namespace Bratero.Modeling.Species
             get {
                 return new Velrirel.Numerics.SI.MolarMass(
                       1.00000000e+00
-                    , Velrirel.Numerics.SI.MolarMass.Subunit.AmuPerMole
+                    , Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole
                 );
             }
         }
@@ -58,7 +58,7 @@ namespace Bratero.Modeling.Species
             get {
                 return new Velrirel.Numerics.SI.MolarMass(
                       1.00000000e+00
-                    , Velrirel.Numerics.SI.MolarMass.Subunit.AmuPerMole
+                    , Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole
                 );
             }
         }

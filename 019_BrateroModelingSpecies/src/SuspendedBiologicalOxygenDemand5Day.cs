@@ -43,13 +43,13 @@ namespace Bratero.Modeling.Species
         /// Gets equivalent weight (molecular weight) in a given subunit.
         /// </summary>
         /// <value>The equivalent weight (molecular weight).</value>
-        internal static NnetUnits.MolarMass EQUIVALENT_WEIGHT => new NnetUnits.MolarMass(1.0, NnetUnits.MolarMass.Subunit.GramPerMole);
+        internal static NnetUnits.MolarMass EQUIVALENT_WEIGHT => new NnetUnits.MolarMass(1.0, NnetUnits.MolarMass.Subunit.gram_per_mole);
 
         /// <summary>
         /// Gets formula weight in a given subunit.
         /// </summary>
         /// <value>The formula weight.</value>
-        internal static NnetUnits.MolarMass FORMULA_WEIGHT => new NnetUnits.MolarMass(1.0, NnetUnits.MolarMass.Subunit.GramPerMole);
+        internal static NnetUnits.MolarMass FORMULA_WEIGHT => new NnetUnits.MolarMass(1.0, NnetUnits.MolarMass.Subunit.gram_per_mole);
 
         public NnetUnits.MolarMass Weight => mWeight;
 
@@ -561,11 +561,11 @@ namespace Bratero.Modeling.Species
             1e-6, // MilligramPerLiter
             1e-9, // MicrogramPerLiter
             1e-3, //PartsPerThousand
-            EQUIVALENT_WEIGHT[NnetUnits.MolarMass.Subunit.GramPerMole0] * 1e-6 // MilliEquivalentPerLiter
+            EQUIVALENT_WEIGHT[NnetUnits.MolarMass.Subunit.gram_per_mole] * 1e-6 // MilliEquivalentPerLiter
         });
 
         /// <summary>Default formula weight.</summary>
-        static readonly NnetUnits.MolarMass mWeight = new NnetUnits.MolarMass(1.0, NnetUnits.MolarMass.Subunit.GramPerMole);
+        static readonly NnetUnits.MolarMass mWeight = new NnetUnits.MolarMass(1.0, NnetUnits.MolarMass.Subunit.gram_per_mole);
 
         /// <summary>Static zero instance.</summary>
         public static readonly SuspendedBiologicalOxygenDemand5Day Zero = new SuspendedBiologicalOxygenDemand5Day(0);

@@ -33,7 +33,7 @@ namespace Bratero.Modeling.Species
         [DataMember]
         internal Double mValue;
 
-        static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.GramPerMole);
+        static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.gram_per_mole);
 
         static SuspendedChemicalOxygenDemand()
         {
@@ -52,7 +52,7 @@ namespace Bratero.Modeling.Species
                     1e-6,
                     1e-9,
                     1e-3,
-                    EQUIVALENT_WEIGHT[MolarMass.Subunit.KilogramPerKilomole] * 1e-6
+                    EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6
                 );
         }
 
@@ -70,12 +70,12 @@ namespace Bratero.Modeling.Species
 
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(1.0d, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(1.0d, MolarMass.Subunit.gram_per_mole); }
         }
 
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(1.0d, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(1.0d, MolarMass.Subunit.gram_per_mole); }
         }
 
         public MolarMass Weight

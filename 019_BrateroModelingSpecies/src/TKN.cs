@@ -32,12 +32,12 @@ namespace Bratero.Modeling.Species
 
 		internal static MolarMass EQUIVALENT_WEIGHT
 		{
-			get { return new MolarMass( 14.0067, MolarMass.Subunit.GramPerMole );  }
+			get { return new MolarMass( 14.0067, MolarMass.Subunit.gram_per_mole );  }
 		}
 
 		internal static MolarMass FORMULA_WEIGHT
 		{
-			get { return new MolarMass( 14.0067, MolarMass.Subunit.GramPerMole ); }
+			get { return new MolarMass( 14.0067, MolarMass.Subunit.gram_per_mole ); }
 		}
 
 		#endregion Constants
@@ -324,7 +324,7 @@ namespace Bratero.Modeling.Species
 				FORMULA_WEIGHT / Ammonia.FORMULA_WEIGHT * 1e-06
 			} );
 
-		private static readonly MolarMass mWeight = new MolarMass( 14.0067, MolarMass.Subunit.GramPerMole );
+		private static readonly MolarMass mWeight = new MolarMass( 14.0067, MolarMass.Subunit.gram_per_mole );
 
 		/// <summary>	A TKN of zero.	</summary>
 		public static readonly TKN Zero = new TKN( 0d );

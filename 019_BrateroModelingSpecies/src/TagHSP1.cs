@@ -1,5 +1,4 @@
 using System;
-using Velrirel.Globalization;
 using Velrirel.Numerics;
 using Velrirel.Numerics.SI;
 using Bratero.Modeling.Species;
@@ -30,7 +29,7 @@ namespace Bratero.Modeling.Species
         /// </summary>
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(95.13235, MolarMass.Subunit.GramsPerMole); }
+            get { return new MolarMass(95.13235, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -38,7 +37,7 @@ namespace Bratero.Modeling.Species
         /// </summary>
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(95.13235, MolarMass.Subunit.GramsPerMole); }
+            get { return new MolarMass(95.13235, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -178,7 +177,7 @@ namespace Bratero.Modeling.Species
             MicrogramPerLiter,
         }
 
-        private static readonly MolarMass mWeight = new MolarMass(95.13235, MolarMass.Subunit.GramsPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(95.13235, MolarMass.Subunit.gram_per_mole);
 
         public static readonly TagHSP1 Zero = new TagHSP1(0.0);
 

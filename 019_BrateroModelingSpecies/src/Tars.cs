@@ -37,7 +37,7 @@ namespace Bratero.Modeling.Species
         [DataMember]
         internal Double mValue;
 
-        static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.GramPerMole);
+        static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.gram_per_mole);
 
         static Tars()
         {
@@ -59,7 +59,7 @@ namespace Bratero.Modeling.Species
                     1e-9,
                     EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-6,
                     EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-9,
-                    EQUIVALENT_WEIGHT[MolarMass.Subunit.KilogramPerKilomole] * 1e-6
+                    EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1e-6
                 );
         }
 
@@ -72,12 +72,12 @@ namespace Bratero.Modeling.Species
 
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(1.0, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(1.0, MolarMass.Subunit.gram_per_mole); }
         }
 
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(1.0, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(1.0, MolarMass.Subunit.gram_per_mole); }
         }
 
         public MolarMass Weight

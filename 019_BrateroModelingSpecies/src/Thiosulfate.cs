@@ -22,11 +22,11 @@ namespace Bratero.Modeling.Species
 			Ppb
 		}
         public const string SHORT_NAME = "S2O3_2";
-        public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Species.Resources.Abbreviations.ResourceManager, Species.Resources.Descriptions.ResourceManager,
+        public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager,
                                                                                           new double[] { 1.0,
                                                                                                          1.0E-6,
                                                                                                          1.0E-9});
-        private static readonly MolarMass mWeight = new MolarMass (112.1282, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass (112.1282, MolarMass.Subunit.gram_per_mole);
         [DataMember]
         internal double mValue;
         static public readonly Thiosulfate Zero = new Thiosulfate(0);
@@ -35,7 +35,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(56.0641, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(56.0641, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -43,7 +43,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(112.1282, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(112.1282, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -75,7 +75,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return Species.Resources.Names.Thiosulfate;
+                return Names.Thiosulfate;
             }
         }
 
@@ -188,7 +188,7 @@ namespace Bratero.Modeling.Species
 			if (obj is Thiosulfate)
 				return mValue.CompareTo(((Thiosulfate)obj).mValue);
 			else
-				throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, ResourceStrings.Exceptions.MustBeOfType, "Thiosulfate"));
+				throw new ArgumentException(string.Format(CultureInfo.CurrentCulture, Exceptions.MustBeOfType, "Thiosulfate"));
 		}
 
 		public int CompareTo(Thiosulfate other) 

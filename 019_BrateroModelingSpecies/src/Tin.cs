@@ -1,6 +1,5 @@
 using System;
 using Velrirel.Numerics;
-using Velrirel.Numerics.Species;
 using Velrirel.Numerics.SI;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
@@ -291,13 +290,13 @@ namespace Bratero.Modeling.Species
     /// This is half of FORMULA_WEIGHT, in line with a Charge of 2: 118.71 / 2 = 59.355 g/mol. A new
     /// MolarMass is built on every access.
     /// </summary>
-    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass (59.355, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass (59.355, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>
     /// No factor in Conversions depends on this value. mWeight holds the same 118.71 g/mol for the
     /// molar conversions, so keep the two in step.
     /// </summary>
-    internal static MolarMass FORMULA_WEIGHT => new MolarMass (118.71, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass FORMULA_WEIGHT => new MolarMass (118.71, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>
     /// The existing <see cref="Subunit"/> names for <see cref="Tin"/>.
@@ -327,7 +326,7 @@ namespace Bratero.Modeling.Species
     /// fraction of 1e-6 in a 1000 kg/m³ solvent gives 1 g/m³. Divided by 118.71 g/mol, that is
     /// about 0.00842 mol/m³.
     /// </summary>
-    private static readonly MolarMass mWeight = new MolarMass (118.71, MolarMass.Subunit.GramPerMole);
+    private static readonly MolarMass mWeight = new MolarMass (118.71, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>
     /// A read-only field that represents 0 (zero <see cref="Tin">Tin</see>).

@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 
 using Newtonsoft.Json;
 
-using Velrirel.Diagnostics;
 using Velrirel.Numerics;
 using Velrirel.Numerics.SI;
 
@@ -33,7 +32,7 @@ namespace Bratero.Modeling.Species
 		/// </summary>
 		internal static MolarMass EQUIVALENT_WEIGHT
 		{
-			get { return new MolarMass(31.9332, MolarMass.Subunit.GramsPerMole); }
+			get { return new MolarMass(31.9332, MolarMass.Subunit.gram_per_mole); }
 		}
 
 		/// <summary>
@@ -41,7 +40,7 @@ namespace Bratero.Modeling.Species
 		/// </summary>
 		internal static MolarMass FORMULA_WEIGHT
 		{
-			get { return new MolarMass(63.8664, MolarMass.Subunit.GramsPerMole); }
+			get { return new MolarMass(63.8664, MolarMass.Subunit.gram_per_mole); }
 		}
 
 		/// <summary>
@@ -145,7 +144,7 @@ namespace Bratero.Modeling.Species
 		/// <summary>
 		/// Weight field.
 		/// </summary>
-		static readonly MolarMass mWeight = new MolarMass(63.8664, MolarMass.Subunit.GramsPerMole);
+		static readonly MolarMass mWeight = new MolarMass(63.8664, MolarMass.Subunit.gram_per_mole);
 
 		/// <summary>
 		/// Zero value.

@@ -36,7 +36,7 @@ namespace Bratero.Modeling.Species
 
         private static readonly Velrirel.Numerics.SI.MolarMass mWeight = new Velrirel.Numerics.SI.MolarMass(
               1.32144830e+02
-            , Velrirel.Numerics.SI.MolarMass.Subunit.AmuPerMole
+            , Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole
         );
 
         internal Tolyltriazole(double value)
@@ -49,7 +49,7 @@ namespace Bratero.Modeling.Species
             get {
                 return new Velrirel.Numerics.SI.MolarMass(
                       1.32144830e+02
-                    , Velrirel.Numerics.SI.MolarMass.Subunit.AmuPerMole
+                    , Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole
                 );
             }
         }
@@ -58,7 +58,7 @@ namespace Bratero.Modeling.Species
             get {
                 return new Velrirel.Numerics.SI.MolarMass(
                       1.32144830e+02
-                    , Velrirel.Numerics.SI.MolarMass.Subunit.AmuPerMole
+                    , Velrirel.Numerics.SI.MolarMass.Subunit.gram_per_mole
                 );
             }
         }

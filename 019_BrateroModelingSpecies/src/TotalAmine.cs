@@ -55,7 +55,7 @@ namespace Bratero.Modeling.Species
         /// <summary>
         /// molar weight of NH3
         /// </summary>
-        static readonly MolarMass mWeight = new MolarMass(17.03052, MolarMass.Subunit.GramPerMole);
+        static readonly MolarMass mWeight = new MolarMass(17.03052, MolarMass.Subunit.gram_per_mole);
 
         public static readonly TotalAmine Zero = new TotalAmine(0);
 
@@ -69,12 +69,12 @@ namespace Bratero.Modeling.Species
 
         internal static MolarMass EQUIVALENT_WEIGHT
         {
-            get { return new MolarMass(17.03052, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(17.03052, MolarMass.Subunit.gram_per_mole); }
         }
 
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(17.03052, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(17.03052, MolarMass.Subunit.gram_per_mole); }
         }
 
         public MolarMass Weight

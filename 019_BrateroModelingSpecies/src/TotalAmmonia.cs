@@ -1,6 +1,5 @@
 using System;
 using Velrirel.Numerics;
-using Velrirel.Numerics.Species;
 using Velrirel.Numerics.SI;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
@@ -292,14 +291,14 @@ namespace Bratero.Modeling.Species
     /// Returned by EquivalentWeight. It holds the same 17.03052 g/mol as the formula weight, and a
     /// new MolarMass is built on every access.
     /// </summary>
-    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass (17.03052, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass (17.03052, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>
     /// This is the numerator of the as-N factors in Conversions and is built anew on every access.
     /// Keep it equal to mWeight, because changing one alone makes the molar conversions disagree
     /// with the as-N factors.
     /// </summary>
-    internal static MolarMass FORMULA_WEIGHT => new MolarMass (17.03052, MolarMass.Subunit.GramPerMole);
+    internal static MolarMass FORMULA_WEIGHT => new MolarMass (17.03052, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>
     /// The existing <see cref="Subunit"/> names for <see cref="TotalAmmonia"/>.
@@ -330,7 +329,7 @@ namespace Bratero.Modeling.Species
     /// For example, a mass fraction of 1e-6 in a 1000 kg/m³ solvent gives 1e-3 kg/m³, or 1 g/m³.
     /// Divided by 17.03052 g/mol, that is about 0.0587 mol/m³.
     /// </summary>
-    private static readonly MolarMass mWeight = new MolarMass (17.03052, MolarMass.Subunit.GramPerMole);
+    private static readonly MolarMass mWeight = new MolarMass (17.03052, MolarMass.Subunit.gram_per_mole);
 
     /// <summary>
     /// A read-only field that represents 0 (zero <see cref="TotalAmmonia">Total Ammonia</see>).

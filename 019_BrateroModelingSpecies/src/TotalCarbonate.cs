@@ -32,12 +32,12 @@ namespace Bratero.Modeling.Species
 
 		internal static MolarMass EQUIVALENT_WEIGHT
 		{
-			get { return new MolarMass( 30.00445, MolarMass.Subunit.GramPerMole );  }
+			get { return new MolarMass( 30.00445, MolarMass.Subunit.gram_per_mole );  }
 		}
 
 		internal static MolarMass FORMULA_WEIGHT
 		{
-			get { return new MolarMass( 60.0089, MolarMass.Subunit.GramPerMole ); }
+			get { return new MolarMass( 60.0089, MolarMass.Subunit.gram_per_mole ); }
 		}
 
 		#endregion Constants
@@ -342,7 +342,7 @@ namespace Bratero.Modeling.Species
 				EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-09
 			} );
 
-		private static readonly MolarMass mWeight = new MolarMass( 60.0089, MolarMass.Subunit.GramPerMole );
+		private static readonly MolarMass mWeight = new MolarMass( 60.0089, MolarMass.Subunit.gram_per_mole );
 
 		/// <summary>	A TotalCarbonate of zero.	</summary>
 		public static readonly TotalCarbonate Zero = new TotalCarbonate( 0d );

@@ -27,9 +27,9 @@ namespace Bratero.Modeling.Species
         [DataMember] internal double mValue;        
         internal TotalDissolvedSolids(double value) { mValue = value; }
 
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(1, MolarMass.Subunit.GramPerMole); } }
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(1, MolarMass.Subunit.GramPerMole); } }
-        private static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.GramPerMole);
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(1, MolarMass.Subunit.gram_per_mole); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(1, MolarMass.Subunit.gram_per_mole); } }
+        private static readonly MolarMass mWeight = new MolarMass(1, MolarMass.Subunit.gram_per_mole);
         public MolarMass Weight { get { return mWeight; } }
         public MolarMass EquivalentWeight { get { return EQUIVALENT_WEIGHT; } }
 

@@ -124,7 +124,7 @@ namespace Bratero.Modeling.Species
             }
         }
 
-        private static readonly MolarMass mWeight = new MolarMass(94.971362, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(94.971362, MolarMass.Subunit.gram_per_mole);
 
         public static readonly TotalInorganicPhosphate Zero = new TotalInorganicPhosphate(0.0);
 

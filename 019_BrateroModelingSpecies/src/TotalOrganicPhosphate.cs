@@ -14,7 +14,7 @@ namespace Bratero.Modeling.Species
     /// Stores a concentration of total organic phosphate.
     /// </summary>
     /// <see href="http://www.chemicool.com/elements/phosphorus.html"/>
-    [Diagnostics.DebuggerDisplay("{this[SpeciesSubunit.PpmAsPO4]} ppm as PO4")]
+    [global::System.Diagnostics.DebuggerDisplay("{this[SpeciesSubunit.PpmAsPO4]} ppm as PO4")]
     [CodeDom.Compiler.GeneratedCodeAttribute("Bratero.Modeling.Species", "1.0")]
     [Serialization.DataContract]
     public struct TotalOrganicPhosphate : ISpecies, System.IFormattable, System.IComparable, System.IComparable<TotalOrganicPhosphate>, IScalar<SpeciesSubunit>
@@ -44,7 +44,7 @@ namespace Bratero.Modeling.Species
         /// <summary>
         /// The conversion mWeight of this species.
         /// </summary>
-        private readonly static MolarMass mWeight = new MolarMass(94.971362, MolarMass.Subunit.GramPerMole);
+        private readonly static MolarMass mWeight = new MolarMass(94.971362, MolarMass.Subunit.gram_per_mole);
         /// <summary>
         /// The Zero value for the TotalOrganicPhosphate structure.
         /// </summary>
@@ -142,7 +142,7 @@ namespace Bratero.Modeling.Species
         /// The equivalent weight of this species.
         /// </summary>
         internal static MolarMass EQUIVALENT_WEIGHT {
-            get { return new MolarMass(31.6571206666667, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(31.6571206666667, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace Bratero.Modeling.Species
         /// </summary>
         internal static MolarMass FORMULA_WEIGHT
         {
-            get { return new MolarMass(94.971362, MolarMass.Subunit.GramPerMole); }
+            get { return new MolarMass(94.971362, MolarMass.Subunit.gram_per_mole); }
         }
 
         /// <summary>

@@ -75,7 +75,7 @@ namespace Bratero.Modeling.Species
             // FORMULA_WEIGHT.
             get
             {
-                return new MolarMass(30.973762, MolarMass.Subunit.KilogramPerKilomole);
+                return new MolarMass(30.973762, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -87,7 +87,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(30.973762, MolarMass.Subunit.KilogramPerKilomole);
+                return new MolarMass(30.973762, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -101,7 +101,7 @@ namespace Bratero.Modeling.Species
         /// Total Phosphorus molecular weight (30.973762 kg/kmol).
         /// </summary>
         /// <see cref="http://en.wikipedia.org/wiki/Phosphorus"/>
-        private static readonly MolarMass mWeight = new MolarMass(30.973762, MolarMass.Subunit.KilogramPerKilomole);
+        private static readonly MolarMass mWeight = new MolarMass(30.973762, MolarMass.Subunit.gram_per_mole);
 
         /// <summary>
         /// This is the only serialized member, so a data contract round trip carries just the mass

@@ -71,7 +71,7 @@ namespace Bratero.Modeling.Species
             // Returns a freshly built MolarMass each time, equal to mWeight and FORMULA_WEIGHT.
             get
             {
-                return new MolarMass(94.971362, MolarMass.Subunit.KilogramPerKilomole);
+                return new MolarMass(94.971362, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -83,7 +83,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(94.971362, MolarMass.Subunit.KilogramPerKilomole);
+                return new MolarMass(94.971362, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -97,7 +97,7 @@ namespace Bratero.Modeling.Species
         /// Total Soluble Phosphorus molecular weight (94.971362 kg/kmol).
         /// </summary>
         /// <see cref="http://en.wikipedia.org/wiki/Phosphorus"/>
-        private static readonly MolarMass mWeight = new MolarMass(94.971362, MolarMass.Subunit.KilogramPerKilomole);
+        private static readonly MolarMass mWeight = new MolarMass(94.971362, MolarMass.Subunit.gram_per_mole);
 
         /// <summary>
         /// The single serialized member: serialization stores only the mass fraction. The contract

@@ -33,17 +33,17 @@ namespace Bratero.Modeling.Species {
         
         internal static MolarMass EQUIVALENT_WEIGHT { 
             get { 
-                return new MolarMass (156.183333333333, MolarMass.Subunit.Kilomole);
+                return new MolarMass (156.183333333333, MolarMass.Subunit.gram_per_mole);
             }
         }
         
         internal static MolarMass FORMULA_WEIGHT { 
             get { 
-                return new MolarMass (468.55, MolarMass.Subunit.Kilomole);
+                return new MolarMass (468.55, MolarMass.Subunit.gram_per_mole);
             }
         }
         
-        private static readonly MolarMass mWeight = new MolarMass (468.55, MolarMass.Subunit.Kilomole);
+        private static readonly MolarMass mWeight = new MolarMass (468.55, MolarMass.Subunit.gram_per_mole);
         public MolarMass Weight {
             get { 
                 return mWeight;

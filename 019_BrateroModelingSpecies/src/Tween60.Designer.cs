@@ -26,7 +26,7 @@ namespace Bratero.Modeling.Species {
         
         public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, 1.0, 0.01, 0.000001, 0.000000001, 0.000001, 0.000000001);
         
-        private static readonly MolarMass mWeight = new MolarMass(1311.6838, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(1311.6838, MolarMass.Subunit.gram_per_mole);
         
         /// <summary>
         /// A zero concentration of this species.
@@ -38,7 +38,7 @@ namespace Bratero.Modeling.Species {
         /// </summary>
         internal static MolarMass EQUIVALENT_WEIGHT {
             get {
-                return new MolarMass(1311.6838, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(1311.6838, MolarMass.Subunit.gram_per_mole);
             }
         }
         
@@ -47,7 +47,7 @@ namespace Bratero.Modeling.Species {
         /// </summary>
         internal static MolarMass FORMULA_WEIGHT {
             get {
-                return new MolarMass(1311.6838, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(1311.6838, MolarMass.Subunit.gram_per_mole);
             }
         }
 

@@ -78,19 +78,19 @@ namespace Bratero.Modeling.Species {
     #region Property relating to EquivalentWeight
     /// <summary>Gets the Equvalent Weight in Grams of UnspecifiedOrganicPhosphate</summary>
     internal static MolarMass EQUIVALENT_WEIGHT {
-      get { return new MolarMass(31.6571206666667, MolarMass.Subunit.GramsPerMole); }
+      get { return new MolarMass(31.6571206666667, MolarMass.Subunit.gram_per_mole); }
     }
     #endregion
     
     #region Property relating to FormulaWeight
     /// <summary>Gets the Formula Weight in Grams of UnspecifiedOrganicPhosphate</summary>
     internal static MolarMass FORMULA_WEIGHT {
-      get { return new MolarMass(94.971362, MolarMass.Subunit.GramsPerMole); }
+      get { return new MolarMass(94.971362, MolarMass.Subunit.gram_per_mole); }
     }
     #endregion
     
     #region Weight
-    static readonly MolarMass mWeight = new MolarMass(94.971362, MolarMass.Subunit.GramsPerMole);
+    static readonly MolarMass mWeight = new MolarMass(94.971362, MolarMass.Subunit.gram_per_mole);
     /// <summary>Gets the Weight in Grams of UnspecifiedOrganicPhosphate</summary>
     public MolarMass Weight {
       get { return mWeight; }

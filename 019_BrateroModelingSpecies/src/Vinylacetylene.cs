@@ -22,11 +22,11 @@ namespace Bratero.Modeling.Species
         /// <summary>
         /// Equivalent weight of species.
         /// </summary>
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(52.075, MolarMass.Subunit.KilogramsPerKilomole); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(52.075, MolarMass.Subunit.gram_per_mole); } }
         /// <summary>
         /// Formula weight of species.
         /// </summary>
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(52.075, MolarMass.Subunit.KilogramsPerKilomole); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(52.075, MolarMass.Subunit.gram_per_mole); } }
         /// <summary>
         /// Shortened name of the comp for use in debugging and other tools.
         /// </summary>
@@ -34,7 +34,7 @@ namespace Bratero.Modeling.Species
         /// <summary>
         /// Molar mass of substance.
         /// </summary>
-        private static readonly MolarMass mWeight = new MolarMass(52.075, MolarMass.Subunit.KilogramsPerKilomole);
+        private static readonly MolarMass mWeight = new MolarMass(52.075, MolarMass.Subunit.gram_per_mole);
         /// <summary>
         /// Molar mass of substance.
         /// </summary>
@@ -82,7 +82,7 @@ namespace Bratero.Modeling.Species
                                                                                                      1E-9,       // As Mass
                                                                                                      EQUIVALENT_WEIGHT/CalciumCarbonate.EQUIVALENT_WEIGHT*1.0e-6,
                                                                                                      EQUIVALENT_WEIGHT/CalciumCarbonate.EQUIVALENT_WEIGHT*1.0e-9,
-                                                                                                     EQUIVALENT_WEIGHT[MolarMass.Subunit.GramsPerMole]*1.0E-6);
+                                                                                                     EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole]*1.0E-6);
 
         /// <summary>
         /// Subunits for Vinylacetylene.

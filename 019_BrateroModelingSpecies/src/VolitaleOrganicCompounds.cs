@@ -19,8 +19,8 @@ namespace Bratero.Modeling.Species
             Abbreviations.ResourceManager, Descriptions.ResourceManager, ConversionFactors());
 
         private static readonly MolarMass mWeight = FORMULA_WEIGHT;
-        internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(1, MolarMass.Subunit.PoundPerPoundMole);
-        internal static MolarMass FORMULA_WEIGHT => new MolarMass(1, MolarMass.Subunit.PoundPerPoundMole);
+        internal static MolarMass EQUIVALENT_WEIGHT => new MolarMass(1, MolarMass.Subunit.gram_per_mole);
+        internal static MolarMass FORMULA_WEIGHT => new MolarMass(1, MolarMass.Subunit.gram_per_mole);
 
         [DataMember]
         internal double mValue;
@@ -33,7 +33,7 @@ namespace Bratero.Modeling.Species
             factors[5] = EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0e-9;
             factors[8] = EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0e-6;
             factors[9] = EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0e-9;
-            factors[10] = EQUIVALENT_WEIGHT[MolarMass.Subunit.GramPerMole] * 1.0e-6;
+            factors[10] = EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 1.0e-6;
             return factors;
         }
 

@@ -22,8 +22,8 @@ namespace Bratero.Modeling.Species {
         /// White rust inhibitor is a small molecule of a certain mass with a charge of zero when in solution.  It has a name (White rust inhibitor) and a short name (WhiteRustInh).
         /// </summary>
         public const string SHORT_NAME = "WhiteRustInh";
-        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(1.0, MolarMass.Subunit.Gram); } }
-        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(1.0, MolarMass.Subunit.Gram); } }
+        internal static MolarMass EQUIVALENT_WEIGHT { get { return new MolarMass(1.0, MolarMass.Subunit.gram_per_mole); } }
+        internal static MolarMass FORMULA_WEIGHT { get { return new MolarMass(1.0, MolarMass.Subunit.gram_per_mole); } }
 
         public MolarMass Weight { get { return mWeight; } }
         public MolarMass EquivalentWeight { get { return EQUIVALENT_WEIGHT; } }
@@ -53,7 +53,7 @@ namespace Bratero.Modeling.Species {
 
         public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, new double[] { 1.0, 1e-2, 1e-6, 1e-9, 1e-6, 1e-9 });
 
-        private static readonly MolarMass mWeight = new MolarMass(1.0, MolarMass.Subunit.Gram);
+        private static readonly MolarMass mWeight = new MolarMass(1.0, MolarMass.Subunit.gram_per_mole);
         internal WhiteRustInhibitor(double value)
         {
             mValue = value;

@@ -23,7 +23,7 @@ namespace Bratero.Modeling.Species
         }
 
         public const string SHORT_NAME = "DABDMAC";
-        private static readonly MolarMass mWeight = new MolarMass(654.54684, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(654.54684, MolarMass.Subunit.gram_per_mole);
         public static readonly Dialkylbenzyldimethylammonium Zero = new Dialkylbenzyldimethylammonium(0);
         [DataMember]
         internal Double mValue;
@@ -32,7 +32,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(654.54684, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(654.54684, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -40,7 +40,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(654.54684, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(654.54684, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -321,7 +321,7 @@ namespace Bratero.Modeling.Species
         }
 
         public const string SHORT_NAME = "V";
-        private static readonly MolarMass mWeight = new MolarMass(115.94704, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(115.94704, MolarMass.Subunit.gram_per_mole);
         public static readonly Vanadate Zero = new Vanadate(0);
         [DataMember]
         internal Double mValue;
@@ -330,7 +330,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(57.97352, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(57.97352, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -338,7 +338,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(115.94704, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(115.94704, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -621,7 +621,7 @@ namespace Bratero.Modeling.Species
         }
 
         public const string SHORT_NAME = "Zn";
-        private static readonly MolarMass mWeight = new MolarMass(65.38, MolarMass.Subunit.GramPerMole);
+        private static readonly MolarMass mWeight = new MolarMass(65.38, MolarMass.Subunit.gram_per_mole);
         public static readonly Zinc Zero = new Zinc(0);
         [DataMember]
         internal Double mValue;
@@ -630,7 +630,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(32.69, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(32.69, MolarMass.Subunit.gram_per_mole);
             }
         }
 
@@ -638,7 +638,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return new MolarMass(65.38, MolarMass.Subunit.GramPerMole);
+                return new MolarMass(65.38, MolarMass.Subunit.gram_per_mole);
             }
         }
 

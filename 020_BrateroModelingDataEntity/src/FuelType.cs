@@ -75,14 +75,14 @@ namespace Bratero.Modeling.Data.Entity
         {
             this.Id = id;
             this.Descripton = description;
-            this.CombustionEfficiency = new Percentage(efficiency, Percentage.Subunit.Base);
-            this.CO2EmissionFactor = new EmissionFactor(emissionFactor, EmissionFactor.Subunit.Base);
+            this.CombustionEfficiency = new Percentage(efficiency, Percentage.Subunit.ratio);
+            this.CO2EmissionFactor = new EmissionFactor(emissionFactor, EmissionFactor.Subunit.kilogram_per_joule);
             // A null heating value or cost gives a default-constructed quantity rather than null,
             // so readers never meet a null property here.
-            this.HeatingValueOfFuelByVolume = !heatingValueByVolume.HasValue ? new EnergyDensity() : new EnergyDensity(heatingValueByVolume.Value, EnergyDensity.Subunit.Base);
-            this.FuelCostByVolume = !fuelCostByVolume.HasValue ? new ReciprocalVolume() : new ReciprocalVolume(fuelCostByVolume.Value, ReciprocalVolume.Subunit.Base);
-            this.HeatingValueOfFuelByMass = !heatingValueByMass.HasValue ? new SpecificEnthalpy() : new SpecificEnthalpy(heatingValueByMass.Value, SpecificEnthalpy.Subunit.Base);
-            this.FuelCostByMass = !fuelCostByMass.HasValue ? new ReciprocalMass() : new ReciprocalMass(fuelCostByMass.Value, ReciprocalMass.Subunit.Base);
+            this.HeatingValueOfFuelByVolume = !heatingValueByVolume.HasValue ? new EnergyDensity() : new EnergyDensity(heatingValueByVolume.Value, EnergyDensity.Subunit.joule_per_cubic_meter);
+            this.FuelCostByVolume = !fuelCostByVolume.HasValue ? new ReciprocalVolume() : new ReciprocalVolume(fuelCostByVolume.Value, ReciprocalVolume.Subunit.reciprocal_cubic_meter);
+            this.HeatingValueOfFuelByMass = !heatingValueByMass.HasValue ? new SpecificEnthalpy() : new SpecificEnthalpy(heatingValueByMass.Value, SpecificEnthalpy.Subunit.joule_per_kilogram);
+            this.FuelCostByMass = !fuelCostByMass.HasValue ? new ReciprocalMass() : new ReciprocalMass(fuelCostByMass.Value, ReciprocalMass.Subunit.reciprocal_kilogram);
 
         }
     }

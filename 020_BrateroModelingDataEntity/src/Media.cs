@@ -62,10 +62,10 @@ namespace Bratero.Modeling.Data.Entity
                 if (mFilterMedia == null)
                 {
                     mFilterMedia = new System.Collections.Generic.Dictionary<MediaType, (Length, double)>();
-                    mFilterMedia.Add(MediaType.Sand, (new Length(0.5, Length.Subunit.mili), 0.4));
-                    mFilterMedia.Add(MediaType.Anthracite, (new Length(1.2, Length.Subunit.mili), 0.56));
-                    mFilterMedia.Add(MediaType.Garnet, (new Length(0.25, Length.Subunit.mili), 0.42));
-                    mFilterMedia.Add(MediaType.Gravel, (new Length(3, Length.Subunit.mili), 0.6));
+                    mFilterMedia.Add(MediaType.Sand, (new Length(0.5, Length.Subunit.millimeter), 0.4));
+                    mFilterMedia.Add(MediaType.Anthracite, (new Length(1.2, Length.Subunit.millimeter), 0.56));
+                    mFilterMedia.Add(MediaType.Garnet, (new Length(0.25, Length.Subunit.millimeter), 0.42));
+                    mFilterMedia.Add(MediaType.Gravel, (new Length(3, Length.Subunit.millimeter), 0.6));
                 }
             }
         }

@@ -88,19 +88,19 @@ namespace Bratero.Modeling.Data.Entity
                 if (mBwgSizes == null)
                 {
                     mBwgSizes = new Dictionary<BWG, Length>();
-                    mBwgSizes.Add(BWG.Eight, new Length(0.165, Length.Subunit.Inch));
-                    mBwgSizes.Add(BWG.Nine, new Length(0.148, Length.Subunit.Inch));
-                    mBwgSizes.Add(BWG.Ten, new Length(0.134, Length.Subunit.Inch));
-                    mBwgSizes.Add(BWG.Eleven, new Length(0.120, Length.Subunit.Inch));
-                    mBwgSizes.Add(BWG.Twelve, new Length(0.109, Length.Subunit.Inch));
-                    mBwgSizes.Add(BWG.Thirteen, new Length(0.095, Length.Subunit.Inch));
-                    mBwgSizes.Add(BWG.Fourteen, new Length(0.083, Length.Subunit.Inch));
-                    mBwgSizes.Add(BWG.Fifteen, new Length(0.072, Length.Subunit.Inch));
-                    mBwgSizes.Add(BWG.Sixteen, new Length(0.065, Length.Subunit.Inch));
-                    mBwgSizes.Add(BWG.Seventeen, new Length(0.058, Length.Subunit.Inch));
-                    mBwgSizes.Add(BWG.Eighteen, new Length(0.049, Length.Subunit.Inch));
-                    mBwgSizes.Add(BWG.Twenty, new Length(0.035, Length.Subunit.Inch));
-                    mBwgSizes.Add(BWG.TwentyTwo, new Length(0.028, Length.Subunit.Inch));
+                    mBwgSizes.Add(BWG.Eight, new Length(0.165, Length.Subunit.inch));
+                    mBwgSizes.Add(BWG.Nine, new Length(0.148, Length.Subunit.inch));
+                    mBwgSizes.Add(BWG.Ten, new Length(0.134, Length.Subunit.inch));
+                    mBwgSizes.Add(BWG.Eleven, new Length(0.120, Length.Subunit.inch));
+                    mBwgSizes.Add(BWG.Twelve, new Length(0.109, Length.Subunit.inch));
+                    mBwgSizes.Add(BWG.Thirteen, new Length(0.095, Length.Subunit.inch));
+                    mBwgSizes.Add(BWG.Fourteen, new Length(0.083, Length.Subunit.inch));
+                    mBwgSizes.Add(BWG.Fifteen, new Length(0.072, Length.Subunit.inch));
+                    mBwgSizes.Add(BWG.Sixteen, new Length(0.065, Length.Subunit.inch));
+                    mBwgSizes.Add(BWG.Seventeen, new Length(0.058, Length.Subunit.inch));
+                    mBwgSizes.Add(BWG.Eighteen, new Length(0.049, Length.Subunit.inch));
+                    mBwgSizes.Add(BWG.Twenty, new Length(0.035, Length.Subunit.inch));
+                    mBwgSizes.Add(BWG.TwentyTwo, new Length(0.028, Length.Subunit.inch));
                 }
 
                 if (mData == null)
@@ -108,68 +108,68 @@ namespace Bratero.Modeling.Data.Entity
                     mData = new List<Tube>();
 
                     // 1/4" ////////////////////////////////////
-                    mData.Add(new Tube(new Length(0.25, Length.Subunit.Inch), BWG.TwentyTwo));
+                    mData.Add(new Tube(new Length(0.25, Length.Subunit.inch), BWG.TwentyTwo));
 
                     // 3/8" ////////////////////////////////////
-                    mData.Add(new Tube(new Length(0.375, Length.Subunit.Inch), BWG.TwentyTwo));
+                    mData.Add(new Tube(new Length(0.375, Length.Subunit.inch), BWG.TwentyTwo));
 
                     // 1/2" ////////////////////////////////////
-                    mData.Add(new Tube(new Length(0.5, Length.Subunit.Inch), BWG.Twelve));
-                    mData.Add(new Tube(new Length(0.5, Length.Subunit.Inch), BWG.Fourteen));
-                    mData.Add(new Tube(new Length(0.5, Length.Subunit.Inch), BWG.Sixteen));
-                    mData.Add(new Tube(new Length(0.5, Length.Subunit.Inch), BWG.Eighteen));
-                    mData.Add(new Tube(new Length(0.5, Length.Subunit.Inch), BWG.Twenty));
-                    mData.Add(new Tube(new Length(0.5, Length.Subunit.Inch), BWG.TwentyTwo));
+                    mData.Add(new Tube(new Length(0.5, Length.Subunit.inch), BWG.Twelve));
+                    mData.Add(new Tube(new Length(0.5, Length.Subunit.inch), BWG.Fourteen));
+                    mData.Add(new Tube(new Length(0.5, Length.Subunit.inch), BWG.Sixteen));
+                    mData.Add(new Tube(new Length(0.5, Length.Subunit.inch), BWG.Eighteen));
+                    mData.Add(new Tube(new Length(0.5, Length.Subunit.inch), BWG.Twenty));
+                    mData.Add(new Tube(new Length(0.5, Length.Subunit.inch), BWG.TwentyTwo));
 
                     // 3/4" ////////////////////////////////////
-                    mData.Add(new Tube(new Length(0.75, Length.Subunit.Inch), BWG.Ten));
-                    mData.Add(new Tube(new Length(0.75, Length.Subunit.Inch), BWG.Eleven));
-                    mData.Add(new Tube(new Length(0.75, Length.Subunit.Inch), BWG.Twelve));
-                    mData.Add(new Tube(new Length(0.75, Length.Subunit.Inch), BWG.Thirteen));
-                    mData.Add(new Tube(new Length(0.75, Length.Subunit.Inch), BWG.Fourteen));
-                    mData.Add(new Tube(new Length(0.75, Length.Subunit.Inch), BWG.Fifteen));
-                    mData.Add(new Tube(new Length(0.75, Length.Subunit.Inch), BWG.Sixteen));
-                    mData.Add(new Tube(new Length(0.75, Length.Subunit.Inch), BWG.Seventeen));
-                    mData.Add(new Tube(new Length(0.75, Length.Subunit.Inch), BWG.Eighteen));
+                    mData.Add(new Tube(new Length(0.75, Length.Subunit.inch), BWG.Ten));
+                    mData.Add(new Tube(new Length(0.75, Length.Subunit.inch), BWG.Eleven));
+                    mData.Add(new Tube(new Length(0.75, Length.Subunit.inch), BWG.Twelve));
+                    mData.Add(new Tube(new Length(0.75, Length.Subunit.inch), BWG.Thirteen));
+                    mData.Add(new Tube(new Length(0.75, Length.Subunit.inch), BWG.Fourteen));
+                    mData.Add(new Tube(new Length(0.75, Length.Subunit.inch), BWG.Fifteen));
+                    mData.Add(new Tube(new Length(0.75, Length.Subunit.inch), BWG.Sixteen));
+                    mData.Add(new Tube(new Length(0.75, Length.Subunit.inch), BWG.Seventeen));
+                    mData.Add(new Tube(new Length(0.75, Length.Subunit.inch), BWG.Eighteen));
 
                     // 1" ////////////////////////////////////
-                    mData.Add(new Tube(new Length(1.0, Length.Subunit.Inch), BWG.Eight));
-                    mData.Add(new Tube(new Length(1.0, Length.Subunit.Inch), BWG.Nine));
-                    mData.Add(new Tube(new Length(1.0, Length.Subunit.Inch), BWG.Ten));
-                    mData.Add(new Tube(new Length(1.0, Length.Subunit.Inch), BWG.Eleven));
-                    mData.Add(new Tube(new Length(1.0, Length.Subunit.Inch), BWG.Twelve));
-                    mData.Add(new Tube(new Length(1.0, Length.Subunit.Inch), BWG.Thirteen));
-                    mData.Add(new Tube(new Length(1.0, Length.Subunit.Inch), BWG.Fourteen));
-                    mData.Add(new Tube(new Length(1.0, Length.Subunit.Inch), BWG.Fifteen));
-                    mData.Add(new Tube(new Length(1.0, Length.Subunit.Inch), BWG.Sixteen));
-                    mData.Add(new Tube(new Length(1.0, Length.Subunit.Inch), BWG.Seventeen));
-                    mData.Add(new Tube(new Length(1.0, Length.Subunit.Inch), BWG.Eighteen));
+                    mData.Add(new Tube(new Length(1.0, Length.Subunit.inch), BWG.Eight));
+                    mData.Add(new Tube(new Length(1.0, Length.Subunit.inch), BWG.Nine));
+                    mData.Add(new Tube(new Length(1.0, Length.Subunit.inch), BWG.Ten));
+                    mData.Add(new Tube(new Length(1.0, Length.Subunit.inch), BWG.Eleven));
+                    mData.Add(new Tube(new Length(1.0, Length.Subunit.inch), BWG.Twelve));
+                    mData.Add(new Tube(new Length(1.0, Length.Subunit.inch), BWG.Thirteen));
+                    mData.Add(new Tube(new Length(1.0, Length.Subunit.inch), BWG.Fourteen));
+                    mData.Add(new Tube(new Length(1.0, Length.Subunit.inch), BWG.Fifteen));
+                    mData.Add(new Tube(new Length(1.0, Length.Subunit.inch), BWG.Sixteen));
+                    mData.Add(new Tube(new Length(1.0, Length.Subunit.inch), BWG.Seventeen));
+                    mData.Add(new Tube(new Length(1.0, Length.Subunit.inch), BWG.Eighteen));
 
                     // 1 1/4" ////////////////////////////////////
-                    mData.Add(new Tube(new Length(1.25, Length.Subunit.Inch), BWG.Eight));
-                    mData.Add(new Tube(new Length(1.25, Length.Subunit.Inch), BWG.Nine));
-                    mData.Add(new Tube(new Length(1.25, Length.Subunit.Inch), BWG.Ten));
-                    mData.Add(new Tube(new Length(1.25, Length.Subunit.Inch), BWG.Eleven));
-                    mData.Add(new Tube(new Length(1.25, Length.Subunit.Inch), BWG.Twelve));
-                    mData.Add(new Tube(new Length(1.25, Length.Subunit.Inch), BWG.Thirteen));
-                    mData.Add(new Tube(new Length(1.25, Length.Subunit.Inch), BWG.Fourteen));
-                    mData.Add(new Tube(new Length(1.25, Length.Subunit.Inch), BWG.Fifteen));
-                    mData.Add(new Tube(new Length(1.25, Length.Subunit.Inch), BWG.Sixteen));
-                    mData.Add(new Tube(new Length(1.25, Length.Subunit.Inch), BWG.Seventeen));
-                    mData.Add(new Tube(new Length(1.25, Length.Subunit.Inch), BWG.Eighteen));
+                    mData.Add(new Tube(new Length(1.25, Length.Subunit.inch), BWG.Eight));
+                    mData.Add(new Tube(new Length(1.25, Length.Subunit.inch), BWG.Nine));
+                    mData.Add(new Tube(new Length(1.25, Length.Subunit.inch), BWG.Ten));
+                    mData.Add(new Tube(new Length(1.25, Length.Subunit.inch), BWG.Eleven));
+                    mData.Add(new Tube(new Length(1.25, Length.Subunit.inch), BWG.Twelve));
+                    mData.Add(new Tube(new Length(1.25, Length.Subunit.inch), BWG.Thirteen));
+                    mData.Add(new Tube(new Length(1.25, Length.Subunit.inch), BWG.Fourteen));
+                    mData.Add(new Tube(new Length(1.25, Length.Subunit.inch), BWG.Fifteen));
+                    mData.Add(new Tube(new Length(1.25, Length.Subunit.inch), BWG.Sixteen));
+                    mData.Add(new Tube(new Length(1.25, Length.Subunit.inch), BWG.Seventeen));
+                    mData.Add(new Tube(new Length(1.25, Length.Subunit.inch), BWG.Eighteen));
 
                     // 1 1/2" ////////////////////////////////////
-                    mData.Add(new Tube(new Length(1.5, Length.Subunit.Inch), BWG.Eight));
-                    mData.Add(new Tube(new Length(1.5, Length.Subunit.Inch), BWG.Nine));
-                    mData.Add(new Tube(new Length(1.5, Length.Subunit.Inch), BWG.Ten));
-                    mData.Add(new Tube(new Length(1.5, Length.Subunit.Inch), BWG.Eleven));
-                    mData.Add(new Tube(new Length(1.5, Length.Subunit.Inch), BWG.Twelve));
-                    mData.Add(new Tube(new Length(1.5, Length.Subunit.Inch), BWG.Thirteen));
-                    mData.Add(new Tube(new Length(1.5, Length.Subunit.Inch), BWG.Fourteen));
-                    mData.Add(new Tube(new Length(1.5, Length.Subunit.Inch), BWG.Fifteen));
-                    mData.Add(new Tube(new Length(1.5, Length.Subunit.Inch), BWG.Sixteen));
-                    mData.Add(new Tube(new Length(1.5, Length.Subunit.Inch), BWG.Seventeen));
-                    mData.Add(new Tube(new Length(1.5, Length.Subunit.Inch), BWG.Eighteen));
+                    mData.Add(new Tube(new Length(1.5, Length.Subunit.inch), BWG.Eight));
+                    mData.Add(new Tube(new Length(1.5, Length.Subunit.inch), BWG.Nine));
+                    mData.Add(new Tube(new Length(1.5, Length.Subunit.inch), BWG.Ten));
+                    mData.Add(new Tube(new Length(1.5, Length.Subunit.inch), BWG.Eleven));
+                    mData.Add(new Tube(new Length(1.5, Length.Subunit.inch), BWG.Twelve));
+                    mData.Add(new Tube(new Length(1.5, Length.Subunit.inch), BWG.Thirteen));
+                    mData.Add(new Tube(new Length(1.5, Length.Subunit.inch), BWG.Fourteen));
+                    mData.Add(new Tube(new Length(1.5, Length.Subunit.inch), BWG.Fifteen));
+                    mData.Add(new Tube(new Length(1.5, Length.Subunit.inch), BWG.Sixteen));
+                    mData.Add(new Tube(new Length(1.5, Length.Subunit.inch), BWG.Seventeen));
+                    mData.Add(new Tube(new Length(1.5, Length.Subunit.inch), BWG.Eighteen));
                 }
             }
         }

@@ -351,6 +351,8 @@ namespace Velrirel.Numerics.SI
 		public static AvailableEnergy operator /(AvailableEnergy l, double r) { return new AvailableEnergy(l.mValue / r); }
 		public static double operator /(AvailableEnergy l, AvailableEnergy r) { return l.mValue / r.mValue; }
 		public static AvailableEnergy operator %(AvailableEnergy l, AvailableEnergy r) { return new AvailableEnergy(l.mValue % r.mValue); }
+		/// <summary>A cost per mass over an energy per mass is a cost per energy.</summary>
+		public static ReciprocalEnergy operator /(ReciprocalMass l, AvailableEnergy r) { return new ReciprocalEnergy(l.mValue / r.mValue); }
 		public static explicit operator Scalar(AvailableEnergy l)
 		{
 			return new Scalar(l.mValue, Dimensions);

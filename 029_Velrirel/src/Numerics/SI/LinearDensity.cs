@@ -154,6 +154,8 @@ namespace Velrirel.Numerics.SI
             return new LinearDensity( l.mValue % r.mValue );
         }
         
+        public static MassRate operator *( LinearDensity l, Velocity r ) { return new MassRate( l.mValue * r.mValue ); }
+
         public static explicit operator Scalar( LinearDensity l )
         {
             return new Scalar( l.mValue, Dimensions );

@@ -93,6 +93,8 @@ namespace Velrirel.Numerics.SI
         public static VolumeRate operator *( MassRate l, SpecificVolume r ) { return new VolumeRate( l.mValue * r.mValue ); }
         public static Area operator /( MassRate l, MassFlux r ) { return new Area( l.mValue / r.mValue ); }
         public static MassFlux operator /( MassRate l, Area r ) { return new MassFlux( l.mValue / r.mValue ); }
+        public static MassRate operator *( MassRate l, SpecificMass r ) { return new MassRate( l.mValue * r.mValue ); }
+        public static MassRate operator *( SpecificMass l, MassRate r ) { return new MassRate( l.mValue * r.mValue ); }
 
         public MassRate( double value, MassRate.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 

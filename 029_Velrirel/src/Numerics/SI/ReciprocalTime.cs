@@ -199,6 +199,9 @@ namespace Velrirel.Numerics.SI {
     /// <summary><see cref="CastExtensions.cast(Scalar,Scalar)"/></summary>
     public static explicit operator Scalar(ReciprocalTime l) { return new Scalar(l.mValue, ReciprocalTime.Dimensions); }
 
+    /// <summary>A volume per volume per time is a rate per time.</summary>
+    public static explicit operator ReciprocalTime(VolumeRatioRate l) { return new ReciprocalTime(l.mValue); }
+
     /// <summary><see cref="OperatorOverloadExtensions.op_Explicit(Scalar,ScalarDimensions)"/></summary>
     public static explicit operator ReciprocalTime(Scalar s) { if (ReciprocalTime.Dimensions != s.Dimensions) throw new ArgumentException(Properties.Resources.DimensionalMismatch); return new ReciprocalTime(s.Value); }
     #endregion

@@ -229,6 +229,11 @@ namespace Velrirel.Numerics.SI
             return new SpecificMass(l.mValue % r.mValue);
         }
 
+        static public ReciprocalMass operator *(SpecificMass l, ReciprocalMass r)
+        {
+            return new ReciprocalMass(l.mValue * r.mValue);
+        }
+
         static public explicit operator Scalar(SpecificMass l)
         {
             return new Scalar(l.mValue, SpecificMass.Dimensions);

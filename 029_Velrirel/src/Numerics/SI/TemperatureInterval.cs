@@ -45,7 +45,13 @@ namespace Velrirel.Numerics.SI
 
 
         /// <summary>A temperature read as its distance from absolute zero, e.g. the HeatFlux / HeatTransferCoefficient result.</summary>
-        public static explicit operator TemperatureInterval( Temperature t ) { return new TemperatureInterval( t.mValue ); }
+        public static implicit operator TemperatureInterval( Temperature t ) { return new TemperatureInterval( t.mValue ); }
+
+        // dimensional analysis operator overloads
+        public static HeatFlux operator *( HeatTransferCoefficient l, TemperatureInterval r ) { return new HeatFlux( l.mValue * r.mValue ); }
+        public static SpecificEnthalpy operator *( TemperatureInterval l, SpecificHeatCapacity r ) { return new SpecificEnthalpy( l.mValue * r.mValue ); }
+        public static ThermalInsulance operator /( TemperatureInterval l, HeatFlux r ) { return new ThermalInsulance( l.mValue / r.mValue ); }
+        public static FlowRatePerDeltaT operator /( VolumeRate l, TemperatureInterval r ) { return new FlowRatePerDeltaT( l.mValue / r.mValue ); }
 
         public TemperatureInterval( double value, TemperatureInterval.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 

@@ -735,6 +735,13 @@ namespace Velrirel.Numerics.SI
 		{
 			return new global::Velrirel.Numerics.Scalar( l.mValue, Dimensions );
 		}
+		/// <summary>
+		/// A percentage used as a plain number is its ratio, so 50 % gives 0.5.
+		/// </summary>
+		public static implicit operator double( Percentage l )
+		{
+			return l.mValue;
+		}
 		public static explicit operator Percentage( global::Velrirel.Numerics.Scalar s )
 		{
 			// Percentage's Dimensions are all zero, so any Scalar whose exponents are all zero
@@ -1144,6 +1151,13 @@ namespace Velrirel.Numerics.SI
 		public static explicit operator Scalar( ReciprocalEnergy l )
 		{
 			return new global::Velrirel.Numerics.Scalar( l.mValue, Dimensions );
+		}
+		/// <summary>
+		/// A number over a per-energy value is an energy, e.g. a cost over a cost per joule.
+		/// </summary>
+		public static global::Velrirel.Numerics.SI.Energy operator /( double l, ReciprocalEnergy r )
+		{
+			return new global::Velrirel.Numerics.SI.Energy( l / r.mValue );
 		}
 		public static explicit operator ReciprocalEnergy( global::Velrirel.Numerics.Scalar s )
 		{

@@ -47,7 +47,7 @@ namespace Velrirel.Numerics.SI
 
         // dimensional analysis operator overloads
         /// <summary>m³/(m²·s) reduces to m/s, a superficial velocity.</summary>
-        public static explicit operator Velocity( VolumeFlux l ) { return new Velocity( l.mValue ); }
+        public static implicit operator Velocity( VolumeFlux l ) { return new Velocity( l.mValue ); }
 
         public VolumeFlux( double value, VolumeFlux.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 

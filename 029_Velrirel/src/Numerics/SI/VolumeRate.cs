@@ -110,6 +110,7 @@ namespace Velrirel.Numerics.SI
         public static MassRate operator /( VolumeRate l, SpecificVolume r ) { return new MassRate( l.mValue / r.mValue ); }
         public static VolumeRatioRate operator /( VolumeRate l, Volume r ) { return new VolumeRatioRate( l.mValue / r.mValue ); }
         public static explicit operator VolumeRate( NormalizedVolumeRate v ) { return new VolumeRate( v.mValue ); }
+        public static ReciprocalTime operator *( VolumeRate l, ReciprocalVolume r ) { return new ReciprocalTime( l.mValue * r.mValue ); }
 
         public VolumeRate( double value, VolumeRate.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 

@@ -97,6 +97,22 @@ namespace Bratero.Modeling.Streams
 			}
         
         
+		//BOD5, COD and TSS of the stream, held in its nonconventional species
+		public BiologicalOxygenDemand5Day BOD5 {
+			get { return this.mNonconventionalSpecies.BOD5; }
+			set { this.mNonconventionalSpecies.BOD5 = value; }
+			}
+
+		public ChemicalOxygenDemand COD {
+			get { return this.mNonconventionalSpecies.COD; }
+			set { this.mNonconventionalSpecies.COD = value; }
+			}
+
+		public TotalSuspendedSolids TotalTSS {
+			get { return this.mNonconventionalSpecies.TSS; }
+			set { this.mNonconventionalSpecies.TSS = value; }
+			}
+
         #endregion Hardness, PolyPO4, TotalOrganicPO4
 
         
@@ -159,6 +175,9 @@ namespace Bratero.Modeling.Streams
 		public DissolvedOxygen DO { get; set; }
 		public Hydrogen FreeHPlus { get; set; }
 		public Gluconate Gluconate { get; set; }
+		public Calcium FreeCa { get; set; }
+		public Ammonia FreeNH3 { get; set; }
+		public Orthophosphate FreePO4 { get; set; }
 
 		#endregion Properties
 
@@ -199,6 +218,9 @@ namespace Bratero.Modeling.Streams
                 hash = (hash * 16777619) ^ this.DO.GetHashCode();
                 hash = (hash * 16777619) ^ this.FreeHPlus.GetHashCode();
                 hash = (hash * 16777619) ^ this.Gluconate.GetHashCode();
+                hash = (hash * 16777619) ^ this.FreeCa.GetHashCode();
+                hash = (hash * 16777619) ^ this.FreeNH3.GetHashCode();
+                hash = (hash * 16777619) ^ this.FreePO4.GetHashCode();
                 return hash;
             }
         }
@@ -232,7 +254,10 @@ namespace Bratero.Modeling.Streams
                 && this.TotalSolublePhosphorus.Equals(otherObj.TotalSolublePhosphorus) 
                 && this.DO.Equals(otherObj.DO) 
                 && this.FreeHPlus.Equals(otherObj.FreeHPlus) 
-                && this.Gluconate.Equals(otherObj.Gluconate))
+                && this.Gluconate.Equals(otherObj.Gluconate)
+                && this.FreeCa.Equals(otherObj.FreeCa)
+                && this.FreeNH3.Equals(otherObj.FreeNH3)
+                && this.FreePO4.Equals(otherObj.FreePO4))
             {
                 return true;
             }
@@ -257,6 +282,9 @@ namespace Bratero.Modeling.Streams
 			other.DO = this.DO;
 			other.FreeHPlus = this.FreeHPlus;
 			other.Gluconate = this.Gluconate;
+			other.FreeCa = this.FreeCa;
+			other.FreeNH3 = this.FreeNH3;
+			other.FreePO4 = this.FreePO4;
 			return other;
 			}
 

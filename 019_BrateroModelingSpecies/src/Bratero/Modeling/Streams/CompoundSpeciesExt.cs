@@ -13,8 +13,8 @@ namespace Bratero.Modeling.Streams
 
 		static readonly Dictionary<string, MolarMass> SPECIES_TOC_FACTOR = new Dictionary<string, MolarMass>()
                 {
-                    {"Ac",new MolarMass( 24.02162737, MolarMass.Subunit.MolarMass )},
-                    {"Citrate", new MolarMass( 23.64180415, MolarMass.Subunit.MolarMass)}
+                    {"Ac",new MolarMass( 24.02162737, MolarMass.Subunit.gram_per_mole )},
+                    {"Citrate", new MolarMass( 23.64180415, MolarMass.Subunit.gram_per_mole)}
                 };
 
 

@@ -602,10 +602,14 @@ namespace Bratero.Modeling.Streams
 
         public bool IsSpeciated { get; internal set; }
 
+        /// <summary>Amounts of precipitated solids, by their speciation (MinEql) solid id.</summary>
+        public Dictionary<int, double> PrecipitatedSpecies { get; set; }
+
 		public ConventionalSpecies()
 		{
 			this.instanceID = Guid.NewGuid();
 			this.IsSpeciated = false;
+			this.PrecipitatedSpecies = new Dictionary<int, double>();
 		}
 
         public override int GetHashCode()
@@ -1647,6 +1651,7 @@ namespace Bratero.Modeling.Streams
 				DMAE = this.DMAE,
 				NH3 = this.NH3,
 				IsSpeciated = this.IsSpeciated,
+				PrecipitatedSpecies = new Dictionary<int, double>(this.PrecipitatedSpecies),
 			};
 		}
 	}

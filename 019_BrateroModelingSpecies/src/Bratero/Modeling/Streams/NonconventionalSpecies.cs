@@ -369,6 +369,22 @@ public sealed class NonconventionalSpecies
    {
       get;set;
    }
+   public Chlorotolyltriazole ChloroTT
+   {
+      get;set;
+   }
+   public SolubleBiologicalOxygenDemand5Day SolBOD5
+   {
+      get;set;
+   }
+   public SolubleChemicalOxygenDemand SolCOD
+   {
+      get;set;
+   }
+   public SuspendedBiologicalOxygenDemand5Day SusBOD5
+   {
+      get;set;
+   }
    public TriazineMSCorrInh TriazineMSCorrInh 
    {
       get;set;
@@ -397,7 +413,7 @@ public sealed class NonconventionalSpecies
    {
       get;set;
    }
-   internal static HashSet<string> SPECIES = new HashSet<string> {"AA", "AA_AMPS", "AA_Amps_Mining", "AA_PHO", "AA_Telomer", "AAEA", "AMP", "ATMP", "BBT", "BCDMH", "Bicine", "Biodispersant", "BOD5", "Bioreporter", "BMDZ", "BZT", "BoilerImpurities", "Butyrate", "CHz", "CBOD", "COD", "Chlorate", "ClO2", "Chlorite", "DABDMAC", "DTPMPA", "DEHA", "DMA", "DBNPA", "DDDMAC", "DODMAC", "EDTA", "EDA", "Erya", "FOG", "T3", "Formate", "OBr", "Glutaraldehyde", "Glycolate", "HAcAm90", "HAcSS90", "HeavyMetalBoiler", "HEDP", "HexametaPO4", "HMDTMP", "HPA", "HPMA", "HSP1", "HSP2", "Hydrazine", "HQ", "Isothiazolone", "LignoDeSulph", "HMAc", "metaPO4", "MBT", "NaAcSS99", "NDSA", "ODA", "Octylisothiazolone", "Oxalate", "Pac3Impurities", "PAPEMP", "PBTC", "POAA", "PolyacrylicAcid", "PAAQuad", "PolymaleicAcid", "Polyquat", "Propionate", "PSO", "PTSA", "Rb", "SiO2Inhibitor_1", "SiO2Inhibitor_2", "Span60", "Sulfamate", "SBOD", "tagHSP1", "tagHSP2", "tagHCP", "Tannin", "TBR_960", "TBR_991", "TEAP", "TT", "TOC", "TSS", "TriazineMSCorrInh", "Tween20", "Tween60", "uOrgPO4", "WhiteRustInh", "DCCA", "Bronopol"};
+   internal static HashSet<string> SPECIES = new HashSet<string> {"AA", "AA_AMPS", "AA_Amps_Mining", "AA_PHO", "AA_Telomer", "AAEA", "AMP", "ATMP", "BBT", "BCDMH", "Bicine", "Biodispersant", "BOD5", "Bioreporter", "BMDZ", "BZT", "BoilerImpurities", "Butyrate", "CHz", "CBOD", "COD", "Chlorate", "ClO2", "Chlorite", "DABDMAC", "DTPMPA", "DEHA", "DMA", "DBNPA", "DDDMAC", "DODMAC", "EDTA", "EDA", "Erya", "FOG", "T3", "Formate", "OBr", "Glutaraldehyde", "Glycolate", "HAcAm90", "HAcSS90", "HeavyMetalBoiler", "HEDP", "HexametaPO4", "HMDTMP", "HPA", "HPMA", "HSP1", "HSP2", "Hydrazine", "HQ", "Isothiazolone", "LignoDeSulph", "HMAc", "metaPO4", "MBT", "NaAcSS99", "NDSA", "ODA", "Octylisothiazolone", "Oxalate", "Pac3Impurities", "PAPEMP", "PBTC", "POAA", "PolyacrylicAcid", "PAAQuad", "PolymaleicAcid", "Polyquat", "Propionate", "PSO", "PTSA", "Rb", "SiO2Inhibitor_1", "SiO2Inhibitor_2", "Span60", "Sulfamate", "SBOD", "tagHSP1", "tagHSP2", "tagHCP", "Tannin", "TBR_960", "TBR_991", "TEAP", "TT", "TOC", "TSS", "ChloroTT", "SolBOD5", "SolCOD", "SusBOD5", "TriazineMSCorrInh", "Tween20", "Tween60", "uOrgPO4", "WhiteRustInh", "DCCA", "Bronopol"};
 
    readonly Guid instanceID;
 
@@ -496,6 +512,10 @@ public sealed class NonconventionalSpecies
          yield return TT;
          yield return TOC;
          yield return TSS;
+         yield return ChloroTT;
+         yield return SolBOD5;
+         yield return SolCOD;
+         yield return SusBOD5;
          yield return TriazineMSCorrInh;
          yield return Tween20;
          yield return Tween60;
@@ -697,6 +717,14 @@ public sealed class NonconventionalSpecies
                   return TOC;
             case "TSS":
                   return TSS;
+            case "ChloroTT":
+                  return ChloroTT;
+            case "SolBOD5":
+                  return SolBOD5;
+            case "SolCOD":
+                  return SolCOD;
+            case "SusBOD5":
+                  return SusBOD5;
             case "TriazineMSCorrInh":
                   return TriazineMSCorrInh;
             case "Tween20":
@@ -869,6 +897,10 @@ public sealed class NonconventionalSpecies
       hash = (hash * p) ^ TT.GetHashCode();
       hash = (hash * p) ^ TOC.GetHashCode();
       hash = (hash * p) ^ TSS.GetHashCode();
+      hash = (hash * p) ^ ChloroTT.GetHashCode();
+      hash = (hash * p) ^ SolBOD5.GetHashCode();
+      hash = (hash * p) ^ SolCOD.GetHashCode();
+      hash = (hash * p) ^ SusBOD5.GetHashCode();
       hash = (hash * p) ^ TriazineMSCorrInh.GetHashCode();
       hash = (hash * p) ^ Tween20.GetHashCode();
       hash = (hash * p) ^ Tween60.GetHashCode();
@@ -982,6 +1014,10 @@ public sealed class NonconventionalSpecies
            TT.Equals(e.TT) &&
            TOC.Equals(e.TOC) &&
            TSS.Equals(e.TSS) &&
+           ChloroTT.Equals(e.ChloroTT) &&
+           SolBOD5.Equals(e.SolBOD5) &&
+           SolCOD.Equals(e.SolCOD) &&
+           SusBOD5.Equals(e.SusBOD5) &&
            TriazineMSCorrInh.Equals(e.TriazineMSCorrInh) &&
            Tween20.Equals(e.Tween20) &&
            Tween60.Equals(e.Tween60) &&
@@ -1082,6 +1118,10 @@ public sealed class NonconventionalSpecies
        final.TT = l.TT + r.TT;
        final.TOC = l.TOC + r.TOC;
        final.TSS = l.TSS + r.TSS;
+       final.ChloroTT = l.ChloroTT + r.ChloroTT;
+       final.SolBOD5 = l.SolBOD5 + r.SolBOD5;
+       final.SolCOD = l.SolCOD + r.SolCOD;
+       final.SusBOD5 = l.SusBOD5 + r.SusBOD5;
        final.TriazineMSCorrInh = l.TriazineMSCorrInh + r.TriazineMSCorrInh;
        final.Tween20 = l.Tween20 + r.Tween20;
        final.Tween60 = l.Tween60 + r.Tween60;
@@ -1197,6 +1237,10 @@ public sealed class NonconventionalSpecies
        final.TT = l.TT - r.TT;
        final.TOC = l.TOC - r.TOC;
        final.TSS = l.TSS - r.TSS;
+       final.ChloroTT = l.ChloroTT - r.ChloroTT;
+       final.SolBOD5 = l.SolBOD5 - r.SolBOD5;
+       final.SolCOD = l.SolCOD - r.SolCOD;
+       final.SusBOD5 = l.SusBOD5 - r.SusBOD5;
        final.TriazineMSCorrInh = l.TriazineMSCorrInh - r.TriazineMSCorrInh;
        final.Tween20 = l.Tween20 - r.Tween20;
        final.Tween60 = l.Tween60 - r.Tween60;
@@ -1307,6 +1351,10 @@ public sealed class NonconventionalSpecies
        final.TT = l.TT * r;
        final.TOC = l.TOC * r;
        final.TSS = l.TSS * r;
+       final.ChloroTT = l.ChloroTT * r;
+       final.SolBOD5 = l.SolBOD5 * r;
+       final.SolCOD = l.SolCOD * r;
+       final.SusBOD5 = l.SusBOD5 * r;
        final.TriazineMSCorrInh = l.TriazineMSCorrInh * r;
        final.Tween20 = l.Tween20 * r;
        final.Tween60 = l.Tween60 * r;
@@ -1412,6 +1460,10 @@ public sealed class NonconventionalSpecies
        final.TT = r.TT * l;
        final.TOC = r.TOC * l;
        final.TSS = r.TSS * l;
+       final.ChloroTT = r.ChloroTT * l;
+       final.SolBOD5 = r.SolBOD5 * l;
+       final.SolCOD = r.SolCOD * l;
+       final.SusBOD5 = r.SusBOD5 * l;
        final.TriazineMSCorrInh = r.TriazineMSCorrInh * l;
        final.Tween20 = r.Tween20 * l;
        final.Tween60 = r.Tween60 * l;
@@ -1518,6 +1570,10 @@ public sealed class NonconventionalSpecies
        final.TT = l.TT * (r.ContainsKey(nameof(TT)) ? r[nameof(TT)] : 1.0);
        final.TOC = l.TOC * (r.ContainsKey(nameof(TOC)) ? r[nameof(TOC)] : 1.0);
        final.TSS = l.TSS * (r.ContainsKey(nameof(TSS)) ? r[nameof(TSS)] : 1.0);
+       final.ChloroTT = l.ChloroTT * (r.ContainsKey(nameof(ChloroTT)) ? r[nameof(ChloroTT)] : 1.0);
+       final.SolBOD5 = l.SolBOD5 * (r.ContainsKey(nameof(SolBOD5)) ? r[nameof(SolBOD5)] : 1.0);
+       final.SolCOD = l.SolCOD * (r.ContainsKey(nameof(SolCOD)) ? r[nameof(SolCOD)] : 1.0);
+       final.SusBOD5 = l.SusBOD5 * (r.ContainsKey(nameof(SusBOD5)) ? r[nameof(SusBOD5)] : 1.0);
        final.TriazineMSCorrInh = l.TriazineMSCorrInh * (r.ContainsKey(nameof(TriazineMSCorrInh)) ? r[nameof(TriazineMSCorrInh)] : 1.0);
        final.Tween20 = l.Tween20 * (r.ContainsKey(nameof(Tween20)) ? r[nameof(Tween20)] : 1.0);
        final.Tween60 = l.Tween60 * (r.ContainsKey(nameof(Tween60)) ? r[nameof(Tween60)] : 1.0);
@@ -1623,6 +1679,10 @@ public sealed class NonconventionalSpecies
        final.TT = r.TT * (l.ContainsKey(nameof(TT)) ? l[nameof(TT)] : 1.0);
        final.TOC = r.TOC * (l.ContainsKey(nameof(TOC)) ? l[nameof(TOC)] : 1.0);
        final.TSS = r.TSS * (l.ContainsKey(nameof(TSS)) ? l[nameof(TSS)] : 1.0);
+       final.ChloroTT = r.ChloroTT * (l.ContainsKey(nameof(ChloroTT)) ? l[nameof(ChloroTT)] : 1.0);
+       final.SolBOD5 = r.SolBOD5 * (l.ContainsKey(nameof(SolBOD5)) ? l[nameof(SolBOD5)] : 1.0);
+       final.SolCOD = r.SolCOD * (l.ContainsKey(nameof(SolCOD)) ? l[nameof(SolCOD)] : 1.0);
+       final.SusBOD5 = r.SusBOD5 * (l.ContainsKey(nameof(SusBOD5)) ? l[nameof(SusBOD5)] : 1.0);
        final.TriazineMSCorrInh = r.TriazineMSCorrInh * (l.ContainsKey(nameof(TriazineMSCorrInh)) ? l[nameof(TriazineMSCorrInh)] : 1.0);
        final.Tween20 = r.Tween20 * (l.ContainsKey(nameof(Tween20)) ? l[nameof(Tween20)] : 1.0);
        final.Tween60 = r.Tween60 * (l.ContainsKey(nameof(Tween60)) ? l[nameof(Tween60)] : 1.0);
@@ -1729,6 +1789,10 @@ public sealed class NonconventionalSpecies
        final.TT = l.TT / r;
        final.TOC = l.TOC / r;
        final.TSS = l.TSS / r;
+       final.ChloroTT = l.ChloroTT / r;
+       final.SolBOD5 = l.SolBOD5 / r;
+       final.SolCOD = l.SolCOD / r;
+       final.SusBOD5 = l.SusBOD5 / r;
        final.TriazineMSCorrInh = l.TriazineMSCorrInh / r;
        final.Tween20 = l.Tween20 / r;
        final.Tween60 = l.Tween60 / r;
@@ -2014,6 +2078,18 @@ public sealed class NonconventionalSpecies
             case "TSS":
                 TSS = new TotalSuspendedSolids(value);
                 break;
+            case "ChloroTT":
+                ChloroTT = new Chlorotolyltriazole(value);
+                break;
+            case "SolBOD5":
+                SolBOD5 = new SolubleBiologicalOxygenDemand5Day(value);
+                break;
+            case "SolCOD":
+                SolCOD = new SolubleChemicalOxygenDemand(value);
+                break;
+            case "SusBOD5":
+                SusBOD5 = new SuspendedBiologicalOxygenDemand5Day(value);
+                break;
             case "TriazineMSCorrInh":
                 TriazineMSCorrInh = new TriazineMSCorrInh(value);
                 break;
@@ -2141,6 +2217,10 @@ public sealed class NonconventionalSpecies
             sd.TT = TT;
             sd.TOC = TOC;
             sd.TSS = TSS;
+            sd.ChloroTT = ChloroTT;
+            sd.SolBOD5 = SolBOD5;
+            sd.SolCOD = SolCOD;
+            sd.SusBOD5 = SusBOD5;
             sd.TriazineMSCorrInh = TriazineMSCorrInh;
             sd.Tween20 = Tween20;
             sd.Tween60 = Tween60;

@@ -103,6 +103,59 @@ namespace Bratero.Modeling.Streams
         /// <summary>
         /// Larson Skjold Index
         /// </summary>
-        Larson_Skjold_Index
+        Larson_Skjold_Index,
+
+        /// <summary>
+        /// Calcite saturation index at the reverse osmosis concentrate's osmotic pressure.
+        /// </summary>
+        CalciteROsmoticPressure,
+
+        /// <summary>
+        /// Amorphous silica hydroxide (H2SiO2).
+        /// </summary>
+        AmorphousSilicaHydroxide,
+
+        /// <summary>
+        /// Kaolinite - aluminium silicate hydroxide.
+        /// </summary>
+        Kaolinite,
+
+        /// <summary>
+        /// Rhodonite - manganese silicate.
+        /// </summary>
+        Rhodonite,
+
+        /// <summary>
+        /// Fayalite - iron silicate.
+        /// </summary>
+        Fayalite,
+
+        /// <summary>
+        /// Cobaliticollumbite - magnesium phosphate.
+        /// </summary>
+        Cobaliticollumbite,
+
+        // Mineral names that callers use for the formula names above (same values).
+        Calcite = CaCO3_Calcite,
+        CaCO3 = CaCO3_Calcite,
+        Hemihydrate = CaSO4_Hemihydrate,
+        Anhydrite = CaSO4_Anhydrite,
+        Gypsum = CaSO4_Gypsum,
+        CaSO4 = CaSO4_Gypsum,
+        Aragonite = CaCO3_Aragonite,
+        Fluorite = CaF2,
+        CalciumFluoride = CaF2,
+        Monetite = CaHPO4,
+        AmorphousCalciumPhosphate = Ca3PO42,
+        Tricalcium = Ca3PO42_TCP,
+        Brucite = MgOH2,
+        Celestite = SrSO4,
+        Ferrihydrite = FeOH3,
+        Barite = BaSO4,
+        AmorphousSilica = SiO2,
+        Alumina = AlOH3,
+        LangelierIndex = Langelier,
+        RyznarIndex = Ryznar,
+        LarsonSkjold = Larson_Skjold_Index
     }
 }

@@ -157,8 +157,8 @@ namespace Bratero.Modeling.Streams
             Calculated = new CalculatedSpecies(Conventional, Nonconventional);
 
             // setup amounts
-            MassRate = new MassRate(0.0, MassRate.Subunit.PoundPerHour);
-            VolumeRate = new VolumeRate(0.0, VolumeRate.Subunit.CubicMeterPerHour);
+            MassRate = new MassRate(0.0, MassRate.Subunit.pound_per_hour);
+            VolumeRate = new VolumeRate(0.0, VolumeRate.Subunit.cubic_meter_per_hour);
 
             // initialize dictionary
             SaturationIndices = new Dictionary<ScalingSpecies, double>();
@@ -189,13 +189,13 @@ namespace Bratero.Modeling.Streams
 
             switch (parameter)
             {
-                case "MassRate": value = MassRate[MassRate.Subunit.PoundPerHour]; break;
-                case "VolumeRate": value = VolumeRate[VolumeRate.Subunit.CubicMeterPerHour]; break;
-                case "Pressure": value = Pressure[Pressure.Subunit.KiloPascal]; break;
+                case "MassRate": value = MassRate[MassRate.Subunit.pound_per_hour]; break;
+                case "VolumeRate": value = VolumeRate[VolumeRate.Subunit.cubic_meter_per_hour]; break;
+                case "Pressure": value = Pressure[Pressure.Subunit.kilopascal]; break;
                 case "Temperature": value = Temperature[Temperature.Subunit.Fahrenheit]; break;
                 case "pH": value = pH; break;
                 case "VaporFraction": value = VaporFraction; break;
-                case "SpecificEnthalpy": value = SpecificEnthalpy[SpecificEnthalpy.Subunit.BTUPerPound]; break;
+                case "SpecificEnthalpy": value = SpecificEnthalpy[SpecificEnthalpy.Subunit.Btu_IT_per_pound]; break;
                 default:
                     if (ConventionalSpecies.SPECIES.Contains(parameter))
                         value = Conventional[parameter][SpeciesSubunit.MassFraction];
@@ -214,18 +214,18 @@ namespace Bratero.Modeling.Streams
         {
             switch (parameter)
             {
-                case "MassRate": MassRate = new MassRate(value, MassRate.Subunit.PoundPerHour); break;
-                case "VolumeRate": VolumeRate = new VolumeRate(value, VolumeRate.Subunit.CubicMeterPerHour); break;
-                case "Pressure": Pressure = new Pressure(value, Pressure.Subunit.KiloPascal); break;
+                case "MassRate": MassRate = new MassRate(value, MassRate.Subunit.pound_per_hour); break;
+                case "VolumeRate": VolumeRate = new VolumeRate(value, VolumeRate.Subunit.cubic_meter_per_hour); break;
+                case "Pressure": Pressure = new Pressure(value, Pressure.Subunit.kilopascal); break;
                 case "Temperature": Temperature = new Temperature(value, Temperature.Subunit.Fahrenheit); break;
                 case "pH": pH = value; break;
                 case "VaporFraction": VaporFraction = value; break;
-                case "SpecificEnthalpy": SpecificEnthalpy = new SpecificEnthalpy(value, SpecificEnthalpy.Subunit.BTUPerPound); break;
+                case "SpecificEnthalpy": SpecificEnthalpy = new SpecificEnthalpy(value, SpecificEnthalpy.Subunit.Btu_IT_per_pound); break;
 
                 case "CO2": Calculated.CO2 = new CarbonDioxide(value, SpeciesSubunit.MassFraction); break;
                 case "CO3": Calculated.CO3 = new Carbonate(value, SpeciesSubunit.MassFraction); break;
-                case "Conductivity": Calculated.Conductivity = new ConductivityElectrolytic(value, ConductivityElectrolytic.Subunit.Microsiemens); break;
-                case "Density": Calculated.Density = new Density(value, Density.Subunit.PoundPerFootCubed); break;
+                case "Conductivity": Calculated.Conductivity = new ConductivityElectrolytic(value, ConductivityElectrolytic.Subunit.microSiemens_per_centimeter); break;
+                case "Density": Calculated.Density = new Density(value, Density.Subunit.pound_per_cubic_foot); break;
                 case "DO": Calculated.DO = new DissolvedOxygen(value, SpeciesSubunit.MassFraction); break;
                 case "HCO3": Calculated.HCO3 = new Bicarbonate(value, SpeciesSubunit.MassFraction); break;
                 case "MAlkalinity": Calculated.MAlkalinity = new MAlkalinity(value, SpeciesSubunit.MassFraction); break;
@@ -426,7 +426,7 @@ namespace Bratero.Modeling.Streams
         /// <summary>
         /// The standard pressure, defined to be 1 atm
         /// </summary>
-        public static readonly Pressure STANDARD_PRESSURE = new Pressure(1.0, Pressure.Subunit.Atmosphere);
+        public static readonly Pressure STANDARD_PRESSURE = new Pressure(1.0, Pressure.Subunit.atmosphere);
 
         /// <summary>
         /// A standard M-Alkalinity value.
