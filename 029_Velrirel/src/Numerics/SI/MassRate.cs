@@ -95,6 +95,8 @@ namespace Velrirel.Numerics.SI
         public static MassFlux operator /( MassRate l, Area r ) { return new MassFlux( l.mValue / r.mValue ); }
         public static MassRate operator *( MassRate l, SpecificMass r ) { return new MassRate( l.mValue * r.mValue ); }
         public static MassRate operator *( SpecificMass l, MassRate r ) { return new MassRate( l.mValue * r.mValue ); }
+        public static ReciprocalTime operator *( ReciprocalMass l, MassRate r ) { return new ReciprocalTime( l.mValue * r.mValue ); }
+        public static ReciprocalTime operator *( MassRate l, ReciprocalMass r ) { return new ReciprocalTime( l.mValue * r.mValue ); }
 
         public MassRate( double value, MassRate.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
 

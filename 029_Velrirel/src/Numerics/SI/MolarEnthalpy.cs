@@ -136,6 +136,9 @@ namespace Velrirel.Numerics.SI {
 
     #region Binary
 
+    /// <summary>J/mol over kg/mol is J/kg.</summary>
+    public static SpecificEnthalpy operator /(MolarEnthalpy l, MolarMass r) { return new SpecificEnthalpy(l.mValue / r.mValue); }
+
     /// <summary><see cref="OperatorOverloadExtensions.op_Equal(MolarEnthalpy,MolarEnthalpy)"/></summary>
     public static bool operator ==(MolarEnthalpy l, MolarEnthalpy r) { return l.mValue == r.mValue; }
 

@@ -94,6 +94,7 @@ namespace Velrirel.Numerics.SI
         public static VolumeRate operator /( Power l, EnergyDensity r ) { return new VolumeRate( l.mValue / r.mValue ); }
         public static MassRate operator *( Power l, EmissionFactor r ) { return new MassRate( l.mValue * r.mValue ); }
         public static Power operator *( Power l, PowerEfficiency r ) { return new Power( l.mValue * r.mValue ); }
+        public static SpecificPower operator /( Power l, Mass r ) { return new SpecificPower( l.mValue / r.mValue ); }
         public static ReciprocalTime operator *( Power l, ReciprocalEnergy r ) { return new ReciprocalTime( l.mValue * r.mValue ); }
         public static ReciprocalTime operator *( ReciprocalEnergy l, Power r ) { return new ReciprocalTime( l.mValue * r.mValue ); }
 

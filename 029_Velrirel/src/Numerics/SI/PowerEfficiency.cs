@@ -23,7 +23,14 @@ namespace Velrirel.Numerics.SI
 
 		public PowerEfficiency(double value, Subunit subunit)
             : this(Conversions.ToBase(value, (int)subunit)) { } 
+
+        /// <summary>The ratio of two powers in W/W, e.g. the electrical input over the heat moved.</summary>
+        public PowerEfficiency(Power numerator, Power denominator)
+            : this(numerator.mValue / denominator.mValue) { }
         #endregion
+
+        /// <summary>The inverse ratio in W/W, e.g. a coefficient of performance from a kW/kW figure.</summary>
+        public PowerEfficiency Reciprocal() { return new PowerEfficiency(1.0 / mValue); }
         #region Properties
         [SuppressMessage("Microsoft.Design","CA1024:UsePropertiesWhereAppropriate")]
         public double this[Subunit subunit] { get { return Conversions.FromBase(mValue, (int)subunit); } }

@@ -61,6 +61,8 @@ namespace Velrirel.Numerics.SI
         public static Power operator *( SpecificEnthalpy l, MassRate r ) { return new Power( l.mValue * r.mValue ); }
         public static Power operator *( MassRate l, SpecificEnthalpy r ) { return new Power( l.mValue * r.mValue ); }
         public static SpecificHeatCapacity operator /( SpecificEnthalpy l, TemperatureInterval r ) { return new SpecificHeatCapacity( l.mValue / r.mValue ); }
+        public static Energy operator *( Mass l, SpecificEnthalpy r ) { return new Energy( l.mValue * r.mValue ); }
+        public static Energy operator *( SpecificEnthalpy l, Mass r ) { return new Energy( l.mValue * r.mValue ); }
         public static TemperatureInterval operator /( SpecificEnthalpy l, SpecificHeatCapacity r ) { return new TemperatureInterval( l.mValue / r.mValue ); }
 
         public SpecificEnthalpy( double value, SpecificEnthalpy.Subunit subunit ) : this( Conversions.ToBase( value, (int) subunit ) ) { }
