@@ -40,7 +40,7 @@ namespace Bratero.Speciation
         public void Initialize(double temperatureC, int maxComponents = 5)
         {
             //assume celsius
-            mMinEql = new MinEql(new Temperature(temperatureC, Temperature.Subunit.C), 
+            mMinEql = new MinEql(new Temperature(temperatureC, Temperature.Subunit.Celsius), 
                 80, 
                 maxComponents);
             scalingIndicespH = new Dictionary<int, double>();
@@ -124,7 +124,7 @@ namespace Bratero.Speciation
 
         public double Temp
         {
-            get { return mMinEql.Temp[Temperature.Subunit.C]; }
+            get { return mMinEql.Temp[Temperature.Subunit.Celsius]; }
         }
 
         public bool Solved
@@ -136,7 +136,7 @@ namespace Bratero.Speciation
         {
             // Each call replaces the whole dictionary, so only indices from the latest temperature
             // can be read.
-            this.scalingIndicesT = this.mMinEql.ScalingIndexAtT(new Temperature(temperature, Temperature.Subunit.C));
+            this.scalingIndicesT = this.mMinEql.ScalingIndexAtT(new Temperature(temperature, Temperature.Subunit.Celsius));
         }
 
         public void CalculateScalingIndicesAtpH(double targetpH)

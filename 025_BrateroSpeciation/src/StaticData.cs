@@ -145,9 +145,9 @@ namespace Bratero.Speciation
                 return logK;
             }
 
-            // The result is log10(10^-logK × factor), so its sign is flipped from the stored
-            // value. Example: logK 2, factor 10 gives log10(0.01 × 10) = -1, not 3.
-            return Math.Log10(Math.Pow(10, -logK) * kMulitiplicationFactor);
+            // The factor multiplies the solubility product 10^-logK, so the formation log K is
+            // -log10(10^-logK × factor). Example: logK 2, factor 10 gives -log10(0.01 × 10) = 1.
+            return -Math.Log10(Math.Pow(10, -logK) * kMulitiplicationFactor);
         }
         
         /// <summary>

@@ -1,0 +1,34 @@
+using Bratero.Modeling.Species;
+using Bratero.Modeling.Streams;
+using Bratero.Speciation;
+using Velrirel.Numerics.SI;
+using Xunit;
+
+namespace Speciation.Tests
+{
+    public class StreamBridgeTests
+    {
+        [Fact]
+        public void SpeciatedByPhThenByTotalsGivesSamepH()
+        {
+            // 021 StreamExt: an inlet is speciated from pH and alkalinity, its proton and carbonate
+            // totals are written back, and later units re-speciate from those totals alone.
+            var stream = new Stream();
+            stream.Temperature = new Temperature(25, Temperature.Subunit.Celsius);
+            stream.Calculated.Density = Density.STANDARD_WATER();
+            stream.Conventional.Ca = new Calcium(100, SpeciesSubunit.MilligramPerLiter);
+
+            var byPh = new MinEql(25);
+            byPh.AssignComponentsToMinEql(stream);
+            byPh.FromAnalyticalInput(7.5, 4.0, false);
+            byPh.SetComponentsFromMinEql(stream);
+            Assert.Equal(byPh.GetComponentInputConcentration(Components.CO3),
+                stream.Conventional.TotalCO3.ToMolarConcentration(stream.Calculated.Density)[MolarConcentration.Subunit.mole_per_liter], 9);
+
+            var byH = new MinEql(25);
+            byH.AssignComponentsToMinEql(stream);
+            Assert.Equal(7.5, byH.SolvedpH(), 6);
+            Assert.InRange(byH.ScalingIndexAtStreamTemperature()[ScalingSpecies.Calcite], 0.35, 0.5);
+        }
+    }
+}
