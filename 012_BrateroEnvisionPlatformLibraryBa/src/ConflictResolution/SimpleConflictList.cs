@@ -9,7 +9,7 @@ namespace Bratero.EnvisionPlatform.Library.Base.ConflictResolution
     /// simplify the implementation of the resolver.  The resolver expects this class to follow the specified interface,
     /// specifically inserts / deletes changing the Conflict property of the item.
     /// </summary>
-    public class SimpleConflictList<T> : List<SimpleConflictListItem<T>>, INotifyCollectionChanged
+    public class SimpleConflictList<T> : List<SimpleConflictListItem<T>>, ISimpleConflictList<T>, INotifyCollectionChanged
     {
         /// <summary>
         /// Raised only by the Add(T) and Delete methods. The inherited List methods change the list
@@ -22,6 +22,8 @@ namespace Bratero.EnvisionPlatform.Library.Base.ConflictResolution
         /// them.
         /// </summary>
         public IEnumerable<T> Undeleted => this.Where(x => ConflictType.Delete != x.Conflict).Select(x => x.Value);
+
+        ISimpleConflictListItem<T> ISimpleConflictList<T>.this[int index] => this[index];
 
         public SimpleConflictList()
         {

@@ -1,4 +1,4 @@
-using Velrirel.Numerics.SI.Volume;
+using static Velrirel.Numerics.SI.Volume;
 using System;
 using System.Collections.Generic;
 

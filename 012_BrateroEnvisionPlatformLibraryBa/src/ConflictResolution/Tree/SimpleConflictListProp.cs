@@ -35,8 +35,11 @@ namespace Bratero.EnvisionPlatform.Library.Base.ConflictResolution.Tree
             {
                 throw new ArgumentException("Property Type (" + PropertyInfo.PropertyType.FullName + ") does not implement IList<T>.");
             }
-            RemoveMethodInfo = tList.GetRuntimeMethod("Remove", types);
-            AddMethodInfo = tList.GetRuntimeMethod("Add", types);
+            // Add and Remove are declared on ICollection<item>, not on IList<item>, and take the
+            // list's item type.
+            var tCollection = typeof(ICollection<>).MakeGenericType(tList.GenericTypeArguments);
+            RemoveMethodInfo = tCollection.GetRuntimeMethod("Remove", tList.GenericTypeArguments);
+            AddMethodInfo = tCollection.GetRuntimeMethod("Add", tList.GenericTypeArguments);
             Children.Add(new ItemProp(this, propertyInfo, types[0])); // IList<T> or T[]
         }
 
@@ -67,8 +70,8 @@ namespace Bratero.EnvisionPlatform.Library.Base.ConflictResolution.Tree
         {
             var child = (ItemProp)Children[0];
             var index = new object[] { null };
-            // originalCount is read once, before any Add or Remove, so the searches only look at
-            // items that were stored before this call.
+            // originalCount is read before any Add or Remove, so the searches only look at items
+            // that were stored before this call.
             var originalCount = (int)CountPropertyInfo.GetValue(originalList);
             var modifiedCount = (int)CountPropertyInfo.GetValue(modifiedList);
             var retVal = false;
@@ -84,7 +87,8 @@ namespace Bratero.EnvisionPlatform.Library.Base.ConflictResolution.Tree
                 switch (oConflictType)
                 {
                     case ConflictType.None:
-                        if (child.Resolve(oOriginalValue, oModifiedValue))
+                        // The item node describes the wrapped value, so both items are unwrapped.
+                        if (child.Resolve(ValuePropertyInfo.GetValue(oOriginalValue), ValuePropertyInfo.GetValue(oModifiedValue)))
                         {
                             retVal = true;
                         }
@@ -92,7 +96,12 @@ namespace Bratero.EnvisionPlatform.Library.Base.ConflictResolution.Tree
                     case ConflictType.Delete:
                         // If no stored item has this id, null is passed to Remove, and the result
                         // is still reported as a change.
-                        RemoveMethodInfo.Invoke(originalList, new object[] { oOriginalValue });
+                        // A removed stored item shortens the part of the list that the searches
+                        // look at, so later searches stay inside the list.
+                        if ((bool)RemoveMethodInfo.Invoke(originalList, new object[] { oOriginalValue }))
+                        {
+                            originalCount--;
+                        }
                         retVal = true;
                         break;
                     case ConflictType.Insert:

@@ -51,7 +51,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.Core.Community
             {
                 // Help-desk users always qualify. Internal users qualify only with the help-desk
                 // Admin role.
-                return this.UserType == UserType.HDesk || (this.UserType == UserType.Internal && this.HelpDeskRole == HelpDeskRole.Admin);
+                return this.UserType == UserType.Helpdesk || (this.UserType == UserType.Internal && this.HelpDeskRole == HelpDeskRole.Admin);
             }
         }
 

@@ -1,8 +1,8 @@
 using Bratero.CybeDor.Azure.Core.Library;
 using Bratero.CybeDor.Azure.Core.Library.Base;
 using Bratero.CybeDor.Azure.Core.Library.Base.Identity;
-using Bratero.CybeDor.Azure.Core.Library.Base.Telemetry.Iot;
-using Bratero.CybeDor.Azure.Core.Library.Base.Extensions;
+using Bratero.IndustrialPlatform.Library.Base.Telemetry;
+using Bratero.CorePlatform.Library.Base.Extensions;
 using Newtonsoft.Json;
 using System;
 
@@ -41,7 +41,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.Telemetry.Iot
         /// Optional data value associated with the event. It would be only available in the floater tracker touchpoint view
         /// </summary>
         [JsonProperty("inputId")]
-        public CgwInputId InputType { get; set; }
+        public CgwAppInputType InputType { get; set; }
 
         /// <summary>
         /// The received signal strentgh
@@ -65,7 +65,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.Telemetry.Iot
         /// The event code.  Event can be alarm events, input pulse events, output dispense events or metric events
         /// </summary>
         [JsonProperty("eventCode")]
-        public CgwEventCode EventCode { get; set; }
+        public CgwAppEventCode EventCode { get; set; }
 
         /// <summary>
         /// The subEventCode is corresponded to InputId when eventCode is IN_PULSE, which is the same value as the InputPortNo in the old Vertex gateway

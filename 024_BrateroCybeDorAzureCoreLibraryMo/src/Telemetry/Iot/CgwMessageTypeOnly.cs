@@ -1,4 +1,3 @@
-using Bratero.CybeDor.Azure.Core.Library.Base.Telemetry.Iot;
 using System.Linq;
 using Newtonsoft.Json;
 using Bratero.CybeDor.Azure.Core.Library;
