@@ -1,0 +1,273 @@
+// Stand-in for the Envision API's Foundation (010 and 011), MultiConfig (010 MultiConfigOperationsExtensions and the
+// LiteConfigurator client's SaveConfiguration/SendRequestToSAC) and OIP (010 IOIPOperations) operations.
+// Collections: Users (024 User), Features ({FeatureId, Name}), UserFeatures (015 UserEnabledFeatures),
+// ControllerConfigurations (015 LiteConfigurator.ControllerConfiguration, by ControllerId), ConfigRequests
+// (015 AlarmManagerRequest), RequestReports (014 AlarmManagerRequestReportEntity), Messages, OipAssets (015 OipAsset
+// + SoldTo, ShipTo, SerialNo), OipUsers (015 OipUser + SoldTo, ShipTo), Recommendations (015 RecommendationInstance
+// + SoldTo, ShipTo). The configuration requests that a real controller answers are answered from the stored
+// configuration of the controller.
+using Newtonsoft.Json.Linq;
+
+namespace PlatformServer
+{
+    public partial class EnvisionApi
+    {
+        JObject UserOf(Call c)
+        {
+            long? impersonate = c.Long("impersonationUserId");
+            return impersonate is long id and > 0 ? mStore.FindOne("Users", u => Json.Long(u, "UserId") == id) : c.User;
+        }
+
+        void AddFoundation()
+        {
+            Op("Foundation", "GetVersion", c => mStore.Setting("Version"));
+            Op("Foundation", "GetUser", c => UserOf(c));
+            Op("Foundation", "GetUserObsolete1", c => UserOf(c));
+            Op("Foundation", "GetUserObsolete2", c => UserOf(c));
+            Op("Foundation", "WhoAmI", c => c.Email);
+            Op("Foundation", "AzureIdentity", c => c.Claims.Value<string>("oid"));
+            Op("Foundation", "GetUserFeatures", c =>
+            {
+                long userId = Json.Long(UserOf(c), "UserId") ?? -1;
+                return Array(mStore.Find("UserFeatures", f => Json.Long(f, "UserId") == userId));
+            });
+            Op("Foundation", "UpdateUserFeature", c =>
+            {
+                string userId = c.Required("userId"), featureId = c.Required("featureId");
+                var feature = mStore.FindOne("Features", f => Json.Same(Json.Get(f, "FeatureId"), featureId));
+                if (feature == null)
+                    throw new CallException(404, "No feature " + featureId);
+                mStore.Remove("UserFeatures", f => Json.Same(Json.Get(f, "UserId"), userId) && Json.Same(Json.Get(f, "FeatureId"), featureId));
+                if (c.Bool("shouldEnable") ?? false)
+                {
+                    mStore.Add("UserFeatures", new JObject { ["UserId"] = long.Parse(userId), ["FeatureId"] = long.Parse(featureId), ["Name"] = Json.Get(feature, "Name") });
+                    return "Feature " + Json.Str(feature, "Name") + " enabled for user " + userId;
+                }
+                return "Feature " + Json.Str(feature, "Name") + " disabled for user " + userId;
+            });
+        }
+
+        JObject NewRequest(Call c, string controllerId, string type, string userId = null)
+        {
+            var request = new JObject
+            {
+                ["RequestGUID"] = Guid.NewGuid().ToString(),
+                ["RequestedBy"] = long.TryParse(userId, out var u) ? u : c.UserId,
+                ["ControllerId"] = long.Parse(controllerId),
+                ["RequestedOn"] = Stamp(Now),
+                ["CompletedOn"] = null,
+                ["RequestType"] = type,
+                ["RequestStatusType"] = "InProgress",
+                ["ResponseType"] = null,
+            };
+            mStore.Add("ConfigRequests", request);
+            return request;
+        }
+
+        void CompleteRequest(string guid, string status, string response)
+        {
+            mStore.Update("ConfigRequests", r => Json.Same(Json.Get(r, "RequestGUID"), guid), r =>
+            {
+                r["RequestStatusType"] = status;
+                r["ResponseType"] = response;
+                r["CompletedOn"] = status == "InProgress" ? null : Stamp(Now);
+            });
+        }
+
+        /// <summary>A notification to the requesting user that a configuration request ended.</summary>
+        void Notify(JObject request, string response)
+        {
+            var controller = mStore.FindOne("Controllers", x => Json.Same(Json.Get(x, "ControllerId"), Json.Get(request, "ControllerId")));
+            mStore.Upsert("Notifications", new JObject
+            {
+                ["NotificationId"] = 0,
+                ["UserId"] = Json.Get(request, "RequestedBy"),
+                ["ControllerId"] = Json.Get(request, "ControllerId"),
+                ["ControllerName"] = Json.Get(controller, "ControllerName"),
+                ["ControllerSerialNo"] = Json.Get(controller, "SerialNo"),
+                ["FacilityId"] = Json.Get(controller, "FacilityId"),
+                ["NotificationTitle"] = Json.Str(request, "RequestType"),
+                ["NotificationBody"] = response,
+                ["GeneratedOn"] = Stamp(Now),
+                ["IsRead"] = false,
+                ["RequestGUID"] = Json.Get(request, "RequestGUID"),
+                ["ResponseType"] = response,
+                ["ContTechId"] = Json.Get(controller, "ConTechId"),
+                ["IsNextGenController"] = Json.Get(controller, "IsNextGenController") ?? false,
+            }, "NotificationId");
+        }
+
+        JObject Configuration(JToken controllerId) =>
+            mStore.FindOne("ControllerConfigurations", x => Json.Same(Json.Get(x, "ControllerId"), controllerId));
+
+        void AddMultiConfig()
+        {
+            // Fetch request: answered at once from the stored configuration; returns the request GUID.
+            Op("MultiConfig", "GetControllerConfiguration", c =>
+            {
+                string controllerId = c.Required("controllerId");
+                var request = NewRequest(c, controllerId, "GetControllerConfig", c.Q("userId"));
+                string guid = Json.Str(request, "RequestGUID");
+                bool found = Configuration(controllerId) != null;
+                string response = found ? "Success" : "FailedToRetrieveData";
+                CompleteRequest(guid, found ? "Completed" : "Failed", response);
+                Notify(request, response);
+                return guid;
+            });
+            Op("MultiConfig", "GetConfigurationByRequestId", c =>
+            {
+                var request = mStore.FindOne("ConfigRequests", r => Json.Same(Json.Get(r, "RequestGUID"), c.Required("requestGuid")));
+                var config = request == null ? null : Configuration(Json.Get(request, "ControllerId"));
+                if (config != null)
+                    config["CacheId"] = Json.Get(request, "RequestGUID");
+                return config;
+            });
+            Op("MultiConfig", "GetCachedConfiguration", c => Configuration(c.Required("controllerId")));
+            Op("MultiConfig", "GetPendingRequests", c => Array(mStore.Find("ConfigRequests", r => Json.Same(Json.Get(r, "ControllerId"), c.Required("controllerId"))
+                && (c.Q("userId") == null || Json.Same(Json.Get(r, "RequestedBy"), c.Q("userId"))) && Json.Same(Json.Get(r, "RequestStatusType"), "InProgress"))));
+            Op("MultiConfig", "MarkConfigStorageComplete", c =>
+            {
+                CompleteRequest(c.Required("requestGuid"), c.Q("requestStatusType") ?? "Completed", c.Q("responseType") ?? "Success");
+                return Void;
+            });
+            Op("MultiConfig", "UpdateIpAddress", c =>
+            {
+                string ip = c.Q("ipAddress");
+                mStore.Update("Controllers", x => Json.Same(Json.Get(x, "ControllerId"), c.Required("controllerId")), x => x["IpAddress"] = ip);
+                return Void;
+            });
+            Op("MultiConfig", "GetReportForSave", c =>
+            {
+                DateTime? start = c.Date("startDate"), end = c.Date("endDate");
+                return Array(mStore.Find("RequestReports", r => (start == null || Json.Date(r, "RequestedOn") >= start) && (end == null || Json.Date(r, "RequestedOn") <= end)));
+            });
+            Op("MultiConfig", "SendMessage", c =>
+            {
+                mStore.Add("Messages", new JObject { ["Queue"] = c.Q("targetQueue"), ["Message"] = c.Body, ["SentOn"] = Stamp(Now) });
+                return Void;
+            });
+            // Save request (LiteConfigurator client): the control-loop configuration is stored for the
+            // controller; the controller's part (SendRequestToSAC) completes the request.
+            Op("MultiConfig", "SaveConfiguration", c =>
+            {
+                var config = c.BodyObject;
+                string controllerId = Json.Str(config, "ControllerId") ?? throw new CallException(400, "ControllerId is required.");
+                string guid = c.Q("requestGUID");
+                var request = guid == null ? null : mStore.FindOne("ConfigRequests", r => Json.Same(Json.Get(r, "RequestGUID"), guid));
+                if (request == null)
+                {
+                    request = NewRequest(c, controllerId, "SaveConfig");
+                    if (guid != null)
+                    {
+                        mStore.Update("ConfigRequests", r => Json.Same(Json.Get(r, "RequestGUID"), Json.Get(request, "RequestGUID")), r => r["RequestGUID"] = guid);
+                        request["RequestGUID"] = guid;
+                    }
+                }
+                config["ModifiedOn"] = Stamp(Now);
+                config["CacheId"] = Json.Get(request, "RequestGUID");
+                mStore.Remove("ControllerConfigurations", x => Json.Same(Json.Get(x, "ControllerId"), controllerId));
+                mStore.Add("ControllerConfigurations", config);
+                if (c.Q("ipAddress") != null)
+                    mStore.Update("Controllers", x => Json.Same(Json.Get(x, "ControllerId"), controllerId), x => x["IpAddress"] = c.Q("ipAddress"));
+                return Json.Str(request, "RequestGUID");
+            });
+            Op("MultiConfig", "SendRequestToSAC", c =>
+            {
+                string guid = c.Required("requestGUID");
+                var request = mStore.FindOne("ConfigRequests", r => Json.Same(Json.Get(r, "RequestGUID"), guid));
+                if (request == null)
+                    return "RequestCouldNotBeSent";
+                CompleteRequest(guid, "Completed", "Success");
+                Notify(request, "Success");
+                return "Success";
+            });
+        }
+
+        List<JObject> SiteItems(string collection, Call c) =>
+            mStore.Find(collection, a => Json.Same(Json.Get(a, "SoldTo"), c.Q("soldTo")) && Json.Same(Json.Get(a, "ShipTo"), c.Q("shipTo")));
+
+        /// <summary>The sold-to/ship-to of the facility a controller belongs to.</summary>
+        JObject SiteOfController(string controllerId)
+        {
+            var controller = mStore.FindOne("Controllers", x => Json.Same(Json.Get(x, "ControllerId"), controllerId));
+            return controller == null ? null : Facility(Json.Get(controller, "FacilityId"));
+        }
+
+        JObject AssetsBySerial(IEnumerable<JObject> assets, IEnumerable<string> serialNos)
+        {
+            var result = new JObject();
+            foreach (var serial in serialNos)
+                result[serial] = Array(assets.Where(a => Json.Same(Json.Get(a, "SerialNo"), serial)));
+            return result;
+        }
+
+        JObject RecommendationSet(Call c)
+        {
+            DateTime? start = c.Date("startDate"), end = c.Date("endDate");
+            string status = c.Q("actionStatus") ?? c.Q("actionStatusType");
+            bool all = status == null || status.Equals("All", StringComparison.OrdinalIgnoreCase) || status == "7";
+            // 010 Models.ActionStatusType is sent by name; 003's numbers are Deferred 1, Open 2, Closed 4.
+            string statusName = status switch { "1" => "Deferred", "2" => "Open", "4" => "Closed", _ => status };
+            var recommendations = SiteItems("Recommendations", c).Where(r =>
+                (start == null || Json.Date(r, "RecommendedOn") >= start) && (end == null || Json.Date(r, "RecommendedOn") <= end)
+                && (all || Json.Same(Json.Get(r, "ActionStatusTypeName"), statusName) || Json.Same(Json.Get(r, "ActionStatusTypeId"), statusName)
+                    || Json.Same(Json.Get(r, "ActionStatusTypeId"), statusName switch { "Deferred" => "1", "Open" => "2", "Closed" => "4", _ => statusName }))).ToList();
+            // Saved items may carry the enums as numbers (003 ActionImpactType Low 0..Safety 3; ActionStatusType flags).
+            string[] impacts = { "Low", "Medium", "High", "Safety" };
+            string Name(JToken t, string field) => t?.Type == JTokenType.Integer
+                ? (field == "ActionImpactTypeId" ? impacts.ElementAtOrDefault(t.Value<int>()) : t.Value<int>() switch { 1 => "Deferred", 2 => "Open", 4 => "Closed", _ => null })
+                : t?.ToString();
+            int Count(string field, string value) => recommendations.Count(r => string.Equals(Name(Json.Get(r, field), field), value, StringComparison.OrdinalIgnoreCase));
+            var facility = mStore.FindOne("Facilities", f => Json.Same(Json.Get(f, "SoldTo"), c.Q("soldTo")) && Json.Same(Json.Get(f, "ShipTo"), c.Q("shipTo")));
+            return new JObject
+            {
+                ["ContextPointName"] = Json.Get(facility, "DisplayText"),
+                ["ContextPointId"] = Json.Get(facility, "Id"),
+                ["TotalSitesWithActions"] = recommendations.Select(r => Json.Str(r, "SiteId")).Distinct().Count(),
+                ["TotalActions"] = recommendations.Count,
+                ["TotalSafetyImpactActions"] = Count("ActionImpactTypeId", "Safety"),
+                ["TotalHighImpactActions"] = Count("ActionImpactTypeId", "High"),
+                ["TotalMediumImpactActions"] = Count("ActionImpactTypeId", "Medium"),
+                ["TotalLowImpactActions"] = Count("ActionImpactTypeId", "Low"),
+                ["TotalOpenActions"] = Count("ActionStatusTypeId", "Open"),
+                ["TotalClosedActions"] = Count("ActionStatusTypeId", "Closed"),
+                ["TotalDeferredActions"] = Count("ActionStatusTypeId", "Deferred"),
+                ["Recommendations"] = Array(recommendations),
+            };
+        }
+
+        void AddOip()
+        {
+            Op("OIP", "GetAssets", c => Array(SiteItems("OipAssets", c)));
+            Op("OIP", "GetAssetsOfSiteByControllerId", c =>
+            {
+                var site = SiteOfController(c.Required("controllerId"));
+                return Array(mStore.Find("OipAssets", a => site != null && Json.Same(Json.Get(a, "SoldTo"), Json.Get(site, "SoldTo")) && Json.Same(Json.Get(a, "ShipTo"), Json.Get(site, "ShipTo"))));
+            });
+            Op("OIP", "GetAssetsByController", c =>
+            {
+                var serials = c.List("serialNos");
+                if (serials.Count == 0) serials = c.List("serialNo");
+                return AssetsBySerial(SiteItems("OipAssets", c), serials);
+            });
+            Op("OIP", "GetAssetsByControllerId", c =>
+            {
+                var controller = mStore.FindOne("Controllers", x => Json.Same(Json.Get(x, "ControllerId"), c.Required("controllerId")));
+                return controller == null ? new JObject() : AssetsBySerial(mStore.Find("OipAssets"), new[] { Json.Str(controller, "SerialNo") });
+            });
+            Op("OIP", "GetUserDetails", c => Array(SiteItems("OipUsers", c).Where(u => Matches(u, c.Q("searchKeyWord"), "FirstName", "LastName", "EmailAddress"))));
+            Op("OIP", "GetUserByEmailAddress", c => mStore.FindOne("OipUsers", u => Json.Same(Json.Get(u, "EmailAddress"), c.Email)));
+            Op("OIP", "GetRecommendations", c => RecommendationSet(c));
+            Op("OIP", "SaveRecommendations", c =>
+            {
+                var recommendation = c.BodyObject;
+                recommendation["SoldTo"] = c.Q("soldTo");
+                recommendation["ShipTo"] = c.Q("shipTo");
+                recommendation["ModifiedOn"] = Stamp(Now);
+                if ((Json.Long(recommendation, "ModifiedBy") ?? 0) == 0)
+                    recommendation["ModifiedBy"] = c.UserId;
+                return mStore.Upsert("Recommendations", recommendation, "RecommendationId");
+            });
+        }
+    }
+}
