@@ -45,7 +45,7 @@ namespace Plugins
         }
 
         /// <summary>The next queued answer, or null when none is queued.</summary>
-        internal static string NextAnswer()
+        public static string NextAnswer()
         {
             lock (sLock) return sAnswers.Count > 0 ? sAnswers.Dequeue() : null;
         }

@@ -6,6 +6,11 @@ namespace Bratero.CorePlatform.Library.Base.Document
 	public enum DocumentGenerationType
 	{
 		/// <summary>
+		/// No generation type (a document with no schedule type)
+		/// </summary>
+		Undefined = 0,
+
+		/// <summary>
 		/// Document Manually generated
 		/// </summary>
 		Manual = 1,

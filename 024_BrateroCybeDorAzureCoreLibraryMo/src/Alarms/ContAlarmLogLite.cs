@@ -1,3 +1,4 @@
+using System;
 using Bratero.CybeDor.Azure.Core.Library.Entity.Alarms;
 
 namespace Bratero.CybeDor.Azure.Core.Library.Model.Alarms
@@ -8,6 +9,12 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.Alarms
     public class ContAlarmLogLite : ContAlarmLogLiteEntity
     {
         public ContAlarmLogLite()
+        {
+        }
+
+        public ContAlarmLogLite(int contAlarmLogID, int alarmId, int controllerId, int ctrlAlarmMsgId,
+            string alarm, DateTime? alarmTime, double? value, byte? status, byte? criticality, DateTime? clearedOn)
+            : base(contAlarmLogID, alarmId, controllerId, ctrlAlarmMsgId, alarm, alarmTime, value, status, criticality, clearedOn)
         {
         }
     }

@@ -48,6 +48,16 @@ namespace Xamarin.CommunityToolkit.ObjectModel
         public ObservableRangeCollection(IEnumerable<T> collection) : base(collection)
         {
         }
+
+        /// <summary>Adds the items, then raises one Reset notice.</summary>
+        public void AddRange(IEnumerable<T> collection)
+        {
+            foreach (var item in collection)
+                Items.Add(item);
+            OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(Count)));
+            OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs("Item[]"));
+            OnCollectionChanged(new System.Collections.Specialized.NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Reset));
+        }
     }
 }
 

@@ -52,6 +52,8 @@ namespace Velrirel.Numerics.SI
         reciprocal_100_milliliter, 
         /// <summary>1/cf</summary>
         reciprocal_cubic_foot, 
+        /// <summary>1/gal (imp)</summary>
+        reciprocal_gallon_imperial, 
          } 
 
         public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, 
@@ -63,7 +65,8 @@ namespace Velrirel.Numerics.SI
             264.1721769, // 1/gal
             1e+06, // 1/mL
             10000, // 1/daL
-            35.31466); // 1/cf
+            35.31466, // 1/cf
+            219.9692483); // 1/gal (imp)
         
         private const ReciprocalVolume.Subunit INVALID_SUBUNIT = (ReciprocalVolume.Subunit)(-1);
         public string Abbreviation(Subunit subunit)

@@ -827,6 +827,10 @@ namespace Velrirel.Numerics.SI
 			/// One gigawatt day is 1e9 W × 86400 s = 8.64e13 J.
 			/// </summary>
 			reciprocal_gigawatt_day = 9,
+			/// <summary>
+			/// One ton of coal equivalent is 29.3076e9 J.
+			/// </summary>
+			reciprocal_ton_coal_equivalent = 10,
 		}
 	
 		///<summary>Represents a method to convert between the Base unit and the specified Subunit of the measurement .</summary>
@@ -840,6 +844,7 @@ namespace Velrirel.Numerics.SI
 						, 9.478171e-04
 						, 1e-06
 						, 1.157407e-14
+						, 3.412084e-11
 		} );
 			
 		///<summary>Represents a measurement for 1 dimensional quantities expressed in 1/J .</summary>
