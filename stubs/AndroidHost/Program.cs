@@ -57,7 +57,12 @@ namespace AndroidHost
             // The app's home (Environment.SpecialFolder.Personal) is its files folder, as on Android.
             var files = Path.Combine(data, "files");
             Directory.CreateDirectory(files);
-            Environment.SetEnvironmentVariable("HOME", files);
+            // .NET on Linux takes Personal from $HOME/Documents (and returns "" while it is missing),
+            // so $HOME/Documents is a link to the files folder.
+            var home = Path.Combine(data, "home");
+            Directory.CreateDirectory(home);
+            if (!Directory.Exists(Path.Combine(home, "Documents"))) Directory.CreateSymbolicLink(Path.Combine(home, "Documents"), files);
+            Environment.SetEnvironmentVariable("HOME", home);
             Telemetry.TelemetryLog.FilePath = Path.Combine(data, "telemetry.log");
             if (camera != null) Android.Hardware.Camera2.CameraManager.ImageFile = Path.GetFullPath(camera);
 
