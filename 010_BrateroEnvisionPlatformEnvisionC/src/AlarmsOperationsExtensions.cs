@@ -12,9 +12,7 @@ namespace Bratero.EnvisionPlatform.EnvisionContAlarmsClient
     using Models;
     using Library.Model.Alarms;
     using CybeDor.Azure.Core.Library.Model.Telemetry;
-    using Library.Model.Chart;
     using CybeDor.Azure.Core.Library.Model.Alarms;
-    using Library.Model.Common;
     using CybeDor.Azure.Core.Library.Model.Core.Community;
 
     /// <summary>

@@ -114,7 +114,7 @@ namespace Bratero.EnvisionPlatform.EnvisionContAlarmsClient
         /// </param>
         /// <param name='endDate'>
         /// </param>
-        /// <param name='actionStatus'>
+        /// <param name='actionStatusType'>
         /// </param>
         /// <param name='customHeaders'>
         /// Headers that will be added to request.
@@ -128,7 +128,7 @@ namespace Bratero.EnvisionPlatform.EnvisionContAlarmsClient
         /// <return>
         /// A response object containing the response body and response headers.
         /// </return>
-        Task<AzureOperationResponse<RecommendationSet>> GetRecommendationsWithHttpMessagesAsync(string soldTo, string shipTo, System.DateTime startDate, System.DateTime endDate, ActionStatusType actionStatus, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default);
+        Task<AzureOperationResponse<RecommendationSet>> GetRecommendationsWithHttpMessagesAsync(string soldTo, string shipTo, System.DateTime startDate, System.DateTime endDate, ActionStatusType actionStatusType, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Save recommendations
@@ -160,7 +160,7 @@ namespace Bratero.EnvisionPlatform.EnvisionContAlarmsClient
         /// </param>
         /// <param name='shipTo'>
         /// </param>
-        /// <param name='serialNos'>
+        /// <param name='serialNo'>
         /// </param>
         /// <param name='duration'>
         /// </param>
@@ -180,7 +180,7 @@ namespace Bratero.EnvisionPlatform.EnvisionContAlarmsClient
         /// <return>
         /// A response object containing the response body and response headers.
         /// </return>
-        Task<AzureOperationResponse<IDictionary<string, IList<OipAsset>>>> GetAssetsByControllerWithHttpMessagesAsync(string soldTo, string shipTo, IList<string> serialNos, int? duration = default, System.DateTime? startDate = default, System.DateTime? endDate = default, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default);
+        Task<AzureOperationResponse<IDictionary<string, IList<OipAsset>>>> GetAssetsByControllerWithHttpMessagesAsync(string soldTo, string shipTo, IList<string> serialNo, int? duration = default, System.DateTime? startDate = default, System.DateTime? endDate = default, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default);
         /// <summary>
         /// Gets assets of shipTo by controller Id
         /// </summary>

@@ -83,6 +83,110 @@ namespace Bratero.EnvisionPlatform.EnvisionContAlarmsClient.Models
         [EnumMember(Value = "Flow")]
         Flow,
         [EnumMember(Value = "FailedToValidateLatestConfig")]
-        FailedToValidateLatestConfig
+        FailedToValidateLatestConfig,
+        [EnumMember(Value = "AppInterpreterIssue")]
+        AppInterpreterIssue,
+        [EnumMember(Value = "ConfigurationFetchedFailed")]
+        ConfigurationFetchedFailed,
+        [EnumMember(Value = "ConfigurationFetchedSuccess")]
+        ConfigurationFetchedSuccess,
+        [EnumMember(Value = "ControllerBusy")]
+        ControllerBusy,
+        [EnumMember(Value = "ControllerPickInProgress")]
+        ControllerPickInProgress,
+        [EnumMember(Value = "FirmwareVersionMismatch")]
+        FirmwareVersionMismatch,
+        [EnumMember(Value = "GenericError")]
+        GenericError,
+        [EnumMember(Value = "HistoricCollectorAuditListFailure")]
+        HistoricCollectorAuditListFailure,
+        [EnumMember(Value = "HistoricFtpFailure")]
+        HistoricFtpFailure,
+        [EnumMember(Value = "IncompatibleProject")]
+        IncompatibleProject,
+        [EnumMember(Value = "InputValueInvalid")]
+        InputValueInvalid,
+        [EnumMember(Value = "InvalidPhoneUser")]
+        InvalidPhoneUser,
+        [EnumMember(Value = "MACAddressNotFound")]
+        MACAddressNotFound,
+        [EnumMember(Value = "ModbusCommunicationBusy")]
+        ModbusCommunicationBusy,
+        [EnumMember(Value = "ModbusCommunicationFail")]
+        ModbusCommunicationFail,
+        [EnumMember(Value = "NoChangesOnController")]
+        NoChangesOnController,
+        [EnumMember(Value = "NoValidResponseFromController")]
+        NoValidResponseFromController,
+        [EnumMember(Value = "NotInitialized")]
+        NotInitialized,
+        [EnumMember(Value = "OldConfigurationFetched")]
+        OldConfigurationFetched,
+        [EnumMember(Value = "PickReadyToSave")]
+        PickReadyToSave,
+        [EnumMember(Value = "PickReadyToSaveNoChanges")]
+        PickReadyToSaveNoChanges,
+        [EnumMember(Value = "PickRejected")]
+        PickRejected,
+        [EnumMember(Value = "PickSaveRejected")]
+        PickSaveRejected,
+        [EnumMember(Value = "RejectedByController")]
+        RejectedByController,
+        [EnumMember(Value = "RequestCouldNotBeSent")]
+        RequestCouldNotBeSent,
+        [EnumMember(Value = "SaveConfigurationControllerConfigIncorrect")]
+        SaveConfigurationControllerConfigIncorrect,
+        [EnumMember(Value = "SaveConfigurationFailed")]
+        SaveConfigurationFailed,
+        [EnumMember(Value = "SaveConfigurationFailedAttemptEditLoop")]
+        SaveConfigurationFailedAttemptEditLoop,
+        [EnumMember(Value = "SaveConfigurationFailedAttemptLaterRetry")]
+        SaveConfigurationFailedAttemptLaterRetry,
+        [EnumMember(Value = "SaveConfigurationFailedAttemptRetrievalAfterTimeoutSink")]
+        SaveConfigurationFailedAttemptRetrievalAfterTimeoutSink,
+        [EnumMember(Value = "SaveConfigurationFailedAttemptRetrievalAfterTimeoutSorbit3PRO")]
+        SaveConfigurationFailedAttemptRetrievalAfterTimeoutSorbit3PRO,
+        [EnumMember(Value = "SaveConfigurationFailedAttemptRetrievalAfterTimeoutSource")]
+        SaveConfigurationFailedAttemptRetrievalAfterTimeoutSource,
+        [EnumMember(Value = "SaveConfigurationFailedAttemptRetrievalAfterTimeoutSource3PRO")]
+        SaveConfigurationFailedAttemptRetrievalAfterTimeoutSource3PRO,
+        [EnumMember(Value = "SaveConfigurationFailedAttemptRetry")]
+        SaveConfigurationFailedAttemptRetry,
+        [EnumMember(Value = "SaveConfigurationFailedMoreThanOneLoop")]
+        SaveConfigurationFailedMoreThanOneLoop,
+        [EnumMember(Value = "SaveConfigurationFailedTimeoutExceededMaxAlert")]
+        SaveConfigurationFailedTimeoutExceededMaxAlert,
+        [EnumMember(Value = "SaveConfigurationLimitNotSufficient")]
+        SaveConfigurationLimitNotSufficient,
+        [EnumMember(Value = "SaveConfigurationLoopSetupLimitNotMet")]
+        SaveConfigurationLoopSetupLimitNotMet,
+        [EnumMember(Value = "SaveConfigurationMACAddressNotFound")]
+        SaveConfigurationMACAddressNotFound,
+        [EnumMember(Value = "SaveConfigurationModbusCommunicationBusy")]
+        SaveConfigurationModbusCommunicationBusy,
+        [EnumMember(Value = "SaveConfigurationModbusCommunicationFail")]
+        SaveConfigurationModbusCommunicationFail,
+        [EnumMember(Value = "SaveConfigurationProcessingByAnother")]
+        SaveConfigurationProcessingByAnother,
+        [EnumMember(Value = "SaveConfigurationRequestCouldNotBeSent")]
+        SaveConfigurationRequestCouldNotBeSent,
+        [EnumMember(Value = "SaveConfigurationSetupFetchRequestCouldNotBeSent")]
+        SaveConfigurationSetupFetchRequestCouldNotBeSent,
+        [EnumMember(Value = "SaveConfigurationSucceeded")]
+        SaveConfigurationSucceeded,
+        [EnumMember(Value = "SaveFailed")]
+        SaveFailed,
+        [EnumMember(Value = "SaveInProgress")]
+        SaveInProgress,
+        [EnumMember(Value = "SetupFetchRequestCouldNotBeSent")]
+        SetupFetchRequestCouldNotBeSent,
+        [EnumMember(Value = "TimedOut")]
+        TimedOut,
+        [EnumMember(Value = "Unauthorized")]
+        Unauthorized,
+        [EnumMember(Value = "UploadExceededMaxFailedByController")]
+        UploadExceededMaxFailedByController,
+        [EnumMember(Value = "UploadQueued")]
+        UploadQueued
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using Bratero.EnvisionPlatform.Library.Base.Mde;
+using Bratero.CorePlatform.Library.Base.Measurement;
 
 namespace Bratero.EnvisionPlatform.Library.Entity.Mde
 {

@@ -1,10 +1,8 @@
-using Bratero.EnvisionPlatform.Library.Model.Cip;
 using Bratero.EnvisionPlatform.Library.Model.Component;
 using Bratero.CybeDor.Azure.Core.Library.Entity.Hierarchy;
 using Bratero.CybeDor.Azure.Core.Library.Entity.Reference;
 using Bratero.CybeDor.Azure.Core.Library.Entity.Telemetry;
 using Bratero.CybeDor.Azure.Core.Library.Model.Reference;
-using Bratero.CybeDor.Azure.Core.Library.Model.Telemetry.Raw;
 using System;
 namespace Bratero.EnvisionPlatform.Library.Model.Alarms
 {

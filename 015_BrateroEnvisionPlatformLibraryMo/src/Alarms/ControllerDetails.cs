@@ -1,8 +1,6 @@
 using System;
 using Bratero.CybeDor.Azure.Core.Library.Base.Telemetry;
-using Bratero.CybeDor.Azure.Core.Library.Base.Extensions;
 using Bratero.EnvisionPlatform.Library.Model.Hierarchy;
-using static Bratero.EnvisionPlatform.Library.Base.Telemetry.TelemetryConstants;
 
 namespace Bratero.EnvisionPlatform.Library.Model.Alarms
 {

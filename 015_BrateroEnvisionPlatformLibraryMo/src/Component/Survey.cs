@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Bratero.CybeDor.Azure.Core.Library.Base;
-using Bratero.CybeDor.Azure.Core.Library.Component.Base;
 using Bratero.CybeDor.Azure.Core.Library.Model.Reference;
 
 namespace Bratero.EnvisionPlatform.Library.Model.Component

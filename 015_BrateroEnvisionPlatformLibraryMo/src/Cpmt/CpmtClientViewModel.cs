@@ -1,5 +1,4 @@
 using Bratero.CybeDor.Azure.Core.Library.Model.Reference;
-using Bratero.CybeDor.Azure.Core.Library.Telemetry.Model;
 using Bratero.CybeDor.Azure.Core.Library.Model.Telemetry.Cooked;
 
 namespace Bratero.EnvisionPlatform.Library.Model.Cpmt

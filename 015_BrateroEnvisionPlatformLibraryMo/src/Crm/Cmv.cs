@@ -1,5 +1,6 @@
 using System;
 using Bratero.EnvisionPlatform.Library.Model.DimensionalUnit;
+using Bratero.CorePlatform.Library.Base.Users;
 
 namespace Bratero.EnvisionPlatform.Library.Model.Crm
 {
@@ -14,7 +15,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Crm
 
         public Currency Currency { get; set; }
 
-        public UnitOfMeasureType Unit { get; set; }
+        public UnitsOfMeasureType Unit { get; set; }
 
         public Guid AccountGuid { get; set; }
 

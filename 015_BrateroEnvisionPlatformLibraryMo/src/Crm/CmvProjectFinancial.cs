@@ -48,7 +48,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Crm
                 switch (type)
                 {
 
-                    case CmvProjectFinancialType.WaterCostSaving:
+                    case CmvProjectFinancialType.Water:
                         {
                             // Parameter ids are matched case-insensitively and the first match
                             // wins; a duplicate id later in the list is ignored.
@@ -57,7 +57,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Crm
                         }
                         break;
 
-                    case CmvProjectFinancialType.WasteCostSaving:
+                    case CmvProjectFinancialType.Waste:
                         {
                             reading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIReducedWaste_Cost", StringComparison.OrdinalIgnoreCase));
                             unitReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIReducedWaste", StringComparison.OrdinalIgnoreCase));
@@ -66,7 +66,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Crm
 
                     // Both energy types read the same pair of parameters, so they produce
                     // identical figures.
-                    case CmvProjectFinancialType.EqCostSaving:
+                    case CmvProjectFinancialType.Energy:
                     case CmvProjectFinancialType.ETCostSaving:
                         {
                             unitReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROISavedEnergy", StringComparison.OrdinalIgnoreCase));
@@ -74,7 +74,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Crm
                             break;
                         }
 
-                    case CmvProjectFinancialType.ACCostSaving:
+                    case CmvProjectFinancialType.AirQuality:
                         {
                             // The improved and plain air quality ids are both accepted; whichever
                             // appears first in the list is used.
@@ -83,7 +83,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Crm
                             break;
                         }
 
-                    case CmvProjectFinancialType.ALCostSaving:
+                    case CmvProjectFinancialType.Asset:
                         {
                             unitReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIAssetLife", StringComparison.OrdinalIgnoreCase));
                             // Asset life falls back to the reliability reading for the unit value,
@@ -96,20 +96,20 @@ namespace Bratero.EnvisionPlatform.Library.Model.Crm
                             break;
                         }
 
-                    case CmvProjectFinancialType.CostReduction:
+                    case CmvProjectFinancialType.ReducedCost:
                         {
                             unitReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIReducedCost", StringComparison.OrdinalIgnoreCase));
                             reading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIReducedCost_Cost", StringComparison.OrdinalIgnoreCase));
                             break;
                         }
-                    case CmvProjectFinancialType.ProfitabilityImprovement:
+                    case CmvProjectFinancialType.Profitability:
                         {
                             unitReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIProfitability", StringComparison.OrdinalIgnoreCase));
                             reading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIProfitability_Cost", StringComparison.OrdinalIgnoreCase));
                             break;
                         }
 
-                    case CmvProjectFinancialType.ProductionImprovement:
+                    case CmvProjectFinancialType.Productivity:
                         {
                             unitReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIProductivity", StringComparison.OrdinalIgnoreCase));
                             reading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIProductivity_Cost", StringComparison.OrdinalIgnoreCase));

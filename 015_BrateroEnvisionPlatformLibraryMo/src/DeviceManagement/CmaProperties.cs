@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using Bratero.Cloud.Library.Entity.Base.DocumentDb;
 
 namespace Bratero.EnvisionPlatform.Library.Model.DeviceManagement
 {

@@ -1,4 +1,3 @@
-using Bratero.Cloud.Library.DataType.Composite;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using Bratero.EnvisionPlatform.Library.Entity.Hierarchy;
-using Bratero.EnvisionPlatform.Library.Entity.Telemetry;
 using Bratero.EnvisionPlatform.Library.Model.Hierarchy;
 using Bratero.CybeDor.Azure.Core.Library.Base.Telemetry;
 using System;
@@ -167,7 +166,12 @@ namespace Bratero.EnvisionPlatform.Library.Model.LiteConfigurator
 
         Timer = 13,
 
-        NDM = 14
+        NDM = 14,
+
+        // Loop types that the configuration templates name (ControlLoopTypeId holds the name).
+        SHRED,
+
+        STANDALONE_SLUG_FEEDER
     }
 
     #endregion
@@ -297,7 +301,49 @@ namespace Bratero.EnvisionPlatform.Library.Model.LiteConfigurator
 
         CassadySmallCooling,
 
-        EnergyCommonPlatform = 100
+        EnergyCommonPlatform = 100,
+
+        // The Hero and Lite controllers that the configuration pages ask for; numbered after the
+        // energy platform so that they meet no number of the CybeDor ControllerType.
+        Hero = 101,
+
+        Lite = 102,
+
+        // The further controller kinds that the app's configuration pages tell apart, by the
+        // names those pages use.
+        HERO_2OBC,
+
+        HERO_2NXC,
+
+        NextGen,
+
+        NextGenPt,
+
+        Esmall,
+
+        ELargeClassic,
+
+        ELargeNextGen,
+
+        CM,
+
+        UB3UL,
+
+        GENI,
+
+        PeakController,
+
+        Velrirel6000,
+
+        pH,
+
+        pHIER,
+
+        oxidizer,
+
+        ORP,
+
+        LiteSensor
     }
 
     #endregion

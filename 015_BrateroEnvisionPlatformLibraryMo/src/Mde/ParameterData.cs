@@ -1,4 +1,5 @@
 using Bratero.EnvisionPlatform.Library.Base.Mde;
+using Bratero.IndustrialPlatform.Library.Base.Edata;
 using System;
 using System.ComponentModel;
 
@@ -48,7 +49,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Mde
 
         public string ShipTo { get; set; }
 
-        public RapidBioBlobImage ImageType { get; set; }
+        public RapidBioBlobImageType ImageType { get; set; }
 
         public decimal? ReadingValue
         {

@@ -1,4 +1,3 @@
-using Bratero.EnvisionPlatform.Library.Entity.MultiConfig;
 using Newtonsoft.Json;
 
 namespace Bratero.EnvisionPlatform.Library.Model.MultiConfig

@@ -1,6 +1,4 @@
-using Bratero.CybeDor.Azure.Core.Library.Base.Util;
 using Bratero.CybeDor.Azure.Core.Library.Model;
-using Bratero.CybeDor.Azure.Core.Library.Model.Core.Base;
 using Bratero.CybeDor.Azure.Core.Library.Model.Core.Community;
 using System;
 using System.Collections.Generic;

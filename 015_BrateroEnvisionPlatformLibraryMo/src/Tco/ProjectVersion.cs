@@ -10,10 +10,9 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tco
     using DimensionalUnit;
     using Hierarchy;
     using Newtonsoft.Json;
-    using CybeDor.Azure.Core.Library.Base.Core;
+    using CybeDor.Azure.Core.Library.Base.Core.Community;
     using CybeDor.Azure.Core.Library.Model.Contextualization;
     using CybeDor.Azure.Core.Library.Model.Core.Community;
-    using Entity.Crm;
     using Entity.Tco;
 
     /// <summary>
@@ -927,41 +926,41 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tco
 
                     switch (tile.TileType)
                     {
-                        case TileType.WaterVolumeEroiTile:
+                        case TileType.eROISavedWater:
                             this.SyncParametersToReadings(parameters, this.EroiWaterReadings, parameterToReadingMap);
                             break;
 
-                        case TileType.WasteVolumeEroiTile:
+                        case TileType.eROIReducedWaste:
                             this.SyncParametersToReadings(parameters, this.EroiWasteReadings, parameterToReadingMap);
 
                             break;
 
-                        case TileType.AssetPenetrationEroiTile:
+                        case TileType.eROIAssetLife:
                             this.SyncParametersToReadings(parameters, this.EroiAssetReadings, parameterToReadingMap);
                             break;
 
-                        case TileType.EnergyUsageEroiTile:
+                        case TileType.eROISavedEnergy:
                             this.SyncParametersToReadings(parameters, this.EroiEnergyReadings, parameterToReadingMap);
                             break;
 
-                        case TileType.AirQualityEroiTile:
+                        case TileType.eROIAirQuality:
                             this.SyncParametersToReadings(parameters, this.EroiAirQualityReadings, parameterToReadingMap);
                             break;
 
-                        case TileType.ReliabilityEroiTile:
+                        case TileType.eROIReliability:
                             this.SyncParametersToReadings(parameters, this.EroiReliabilityReadings, parameterToReadingMap);
 
                             break;
 
-                        case TileType.ProductivityEroiTile:
+                        case TileType.eROIProductivity:
                             this.SyncParametersToReadings(parameters, this.EroiProductivityReadings, parameterToReadingMap);
                             break;
 
-                        case TileType.ProfitabilityEroiTile:
+                        case TileType.eROIProfitability:
                             this.SyncParametersToReadings(parameters, this.EroiProfitabilityReadings, parameterToReadingMap);
                             break;
 
-                        case TileType.ReducedCostEroiTile:
+                        case TileType.eROIReducedCost:
                             this.SyncParametersToReadings(parameters, this.EroiReducedCostReadings, parameterToReadingMap);
 
                             break;

@@ -28,7 +28,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
             {
                 Energy total = new Energy( 0d, default( Energy.Subunit ) );
 
-                foreach( var row in Rows.Where( x => x.Conflict != ConflictType.Remove ) )
+                foreach( var row in Rows.Where( x => x.Conflict != ConflictType.Delete ) )
                 {
                     if( row.Value.Usage.Value != null ) { total += row.Value.Usage.Value.Value; }
                 }
@@ -46,7 +46,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
         {
             get
             {
-                return (from x in Rows where x.Conflict != ConflictType.Remove && x.Value.TotalCost.Value != null select x.Value.TotalCost.Value.Value).Sum();
+                return (from x in Rows where x.Conflict != ConflictType.Delete && x.Value.TotalCost.Value != null select x.Value.TotalCost.Value.Value).Sum();
             }
         }
 

@@ -23,7 +23,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
 				// than null.
 				var total = new Energy(0, 0);
 
-				foreach(var u in Rows.Where(x => x.Conflict != ConflictType.CLOSED))
+				foreach(var u in Rows.Where(x => x.Conflict != ConflictType.Delete))
 				{
 					// Each open row adds its own total usage, and closed rows are skipped
 					// entirely.
@@ -41,7 +41,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
 			get
 			{
 				// Sums the cost of open rows only, and an empty sequence sums to 0.
-				return Rows.Where(x => x.Conflict != ConflictType.CLOSED)
+				return Rows.Where(x => x.Conflict != ConflictType.Delete)
 					.Select(x => x.Value.TotalCost)
 						.Sum();
 			}

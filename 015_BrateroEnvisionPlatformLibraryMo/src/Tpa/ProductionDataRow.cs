@@ -25,7 +25,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
 				// Starts at zero volume, so it gives zero when there are no open entries with a
 				// value.
 				var total = new Volume(0, 0);
-				foreach (var u in ProductionTypes.Where(x => x.Conflict != ConflictType.CLOSED))
+				foreach (var u in ProductionTypes.Where(x => x.Conflict != ConflictType.Delete))
 				{
 					// An entry without a volume is skipped rather than counted as zero. For
 					// example, volumes of 2 and empty total 2.
@@ -43,7 +43,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
 			{
 				// Same rules as the volume total: closed entries and empty masses are ignored.
 				var total = new Mass(0, 0);
-				foreach (var u in ProductionTypes.Where(x => x.Conflict != ConflictType.CLOSED))
+				foreach (var u in ProductionTypes.Where(x => x.Conflict != ConflictType.Delete))
 				{
 					if (u.Value.Mass.Value.HasValue)
 						total += u.Value.Mass.Value.Value;
@@ -59,7 +59,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
 			{
 				// Counts are summed only from open entries that have a value, and with none the
 				// result is 0.
-				return ProductionTypes.Where(x => x.Conflict != ConflictType.CLOSED && x.Value.Count.Value.HasValue).Select(x => x.Value.Count.Value.Value).Sum();
+				return ProductionTypes.Where(x => x.Conflict != ConflictType.Delete && x.Value.Count.Value.HasValue).Select(x => x.Value.Count.Value.Value).Sum();
 			}
 		}
 
@@ -70,7 +70,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
 			{
 				var total = new Volume(0, 0);
 				// Closed entries and entries without ingredient water are left out of the sum.
-				foreach (var u in ProductionTypes.Where(x => x.Conflict != ConflictType.CLOSED))
+				foreach (var u in ProductionTypes.Where(x => x.Conflict != ConflictType.Delete))
 				{
 					if (u.Value.IngredientWater.Value.HasValue)
 						total += u.Value.IngredientWater.Value.Value;
@@ -85,7 +85,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
 			get
 			{
 				// Open entries without a cost are skipped, and with none the result is 0.
-				return ProductionTypes.Where(x => x.Conflict != ConflictType.CLOSED && x.Value.TotalCost.Value.HasValue).Select(x => x.Value.TotalCost.Value.Value).Sum();
+				return ProductionTypes.Where(x => x.Conflict != ConflictType.Delete && x.Value.TotalCost.Value.HasValue).Select(x => x.Value.TotalCost.Value.Value).Sum();
 			}
 		}
 		#endregion

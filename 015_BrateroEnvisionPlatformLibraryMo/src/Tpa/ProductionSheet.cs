@@ -23,10 +23,10 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
           {
             // Starts at zero gallons so an empty or fully removed list still yields a valid zero
             // Volume rather than null.
-            Volume vol = new Volume(0.0, Volume.Subunit.Gal);
+            Volume vol = new Volume(0.0, Volume.Subunit.gallon);
             // Rows marked ToBeRemoved are still in the list during conflict resolution but must
             // not count toward any total.
-            foreach (SimpleConflictListItem<ProductionDataRow> row in Rows.Where(x => x.Conflict != ConflictType.ToBeRemoved))
+            foreach (SimpleConflictListItem<ProductionDataRow> row in Rows.Where(x => x.Conflict != ConflictType.Delete))
             {
               vol += row.Value.TotalVolume;
             }
@@ -40,8 +40,8 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
           get
           {
             // Starts at zero pounds so an empty list yields a zero Mass.
-            Mass mass = new Mass(0.0, Mass.Subunit.LbsMass);
-            foreach (SimpleConflictListItem<ProductionDataRow> row in Rows.Where(x => x.Conflict != ConflictType.ToBeRemoved))
+            Mass mass = new Mass(0.0, Mass.Subunit.pound);
+            foreach (SimpleConflictListItem<ProductionDataRow> row in Rows.Where(x => x.Conflict != ConflictType.Delete))
             {
               mass += row.Value.TotalMass;
             }
@@ -55,7 +55,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
           get
           {
             // Sum over no rows is 0, so an empty sheet reports a count of zero.
-            return Rows.Where(x => x.Conflict != ConflictType.ToBeRemoved).Select(x => x.Value.TotalCount).Sum();
+            return Rows.Where(x => x.Conflict != ConflictType.Delete).Select(x => x.Value.TotalCount).Sum();
           }
         }
 
@@ -65,8 +65,8 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
           get
           {
             // Same zero-gallon seed as TotalVolume; only ingredient water from live rows is added.
-            Volume vol = new Volume(0.0, Volume.Subunit.Gal);
-            foreach (SimpleConflictListItem<ProductionDataRow> row in Rows.Where(x => x.Conflict != ConflictType.ToBeRemoved))
+            Volume vol = new Volume(0.0, Volume.Subunit.gallon);
+            foreach (SimpleConflictListItem<ProductionDataRow> row in Rows.Where(x => x.Conflict != ConflictType.Delete))
             {
               vol += row.Value.TotalIngredientWater;
             }
@@ -81,7 +81,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
           {
             // Rows pending removal are excluded here too, so all five totals cover the same set of
             // rows.
-            return Rows.Where(x => x.Conflict != ConflictType.ToBeRemoved).Select(x => x.Value.TotalCost).Sum();
+            return Rows.Where(x => x.Conflict != ConflictType.Delete).Select(x => x.Value.TotalCost).Sum();
           }
         }
 

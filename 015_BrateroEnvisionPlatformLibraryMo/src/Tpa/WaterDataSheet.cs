@@ -1,9 +1,7 @@
 using System.Linq;
 using Bratero.CybeDor.Azure.Core.Library.Base;
-using Bratero.CybeDor.Azure.Core.Library.Base.Cache;
 using Bratero.EnvisionPlatform.Library.Base.ConflictResolution;
 using Bratero.CybeDor.Azure.Core.Library.Model;
-using Bratero.CybeDor.Azure.Core.Library.Model.Core.Base;
 using Newtonsoft.Json;
 using Velrirel.Numerics.SI;
 
@@ -31,8 +29,8 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
             // rather than null.
             get
             {
-                Volume totalVolume = new Volume(0, Volume.Subunit.M3);
-                foreach (var data in Rows.Where(x => x.Conflict != ConflictType.Dropped))
+                Volume totalVolume = new Volume(0, Volume.Subunit.cubic_meter);
+                foreach (var data in Rows.Where(x => x.Conflict != ConflictType.Delete))
                 {
                     totalVolume += data.Value.InTotalVolume;
                 }
@@ -47,7 +45,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
             {
                 // Uses the same Dropped filter as InTotalVolume so the per-cubic-metre figure
                 // divides matching sets of rows.
-                return Rows.Where(x => ConflictType.Dropped != x.Conflict).Select(x => x.Value.InTotalCost).Sum();
+                return Rows.Where(x => ConflictType.Delete != x.Conflict).Select(x => x.Value.InTotalCost).Sum();
             }
         }
 
@@ -59,10 +57,10 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
                 Volume totalVolume = InTotalVolume;
                 // Zero total volume gives null instead of dividing by zero; for example 300 cost
                 // over 150 m3 gives 2.0, but any cost over 0 m3 gives null.
-                if (totalVolume.Value == 0.0) { return null; }
+                if (totalVolume[Volume.Subunit.cubic_meter] == 0.0) { return null; }
                 // Volume.Value is read as cubic metres here, matching the M3 subunit the total was
                 // built in.
-                return InTotalCost / totalVolume.Value;
+                return InTotalCost / totalVolume[Volume.Subunit.cubic_meter];
             }
         }
 
@@ -71,8 +69,8 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
         {
             get
             {
-                Volume totalVolume = new Volume(0, Volume.Subunit.M3);
-                foreach (var data in Rows.Where(x => x.Conflict != ConflictType.Dropped))
+                Volume totalVolume = new Volume(0, Volume.Subunit.cubic_meter);
+                foreach (var data in Rows.Where(x => x.Conflict != ConflictType.Delete))
                 {
                     totalVolume += data.Value.OutTotalVolume;
                 }
@@ -85,7 +83,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
         {
             get
             {
-                return Rows.Where(x => ConflictType.Dropped != x.Conflict).Select(x => x.Value.OutTotalCost).Sum();
+                return Rows.Where(x => ConflictType.Delete != x.Conflict).Select(x => x.Value.OutTotalCost).Sum();
             }
         }
 
@@ -96,8 +94,8 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
             {
                 Volume totalVolume = OutTotalVolume;
                 // Same zero-volume guard as the incoming side.
-                if (totalVolume.Value == 0.0) { return null; }
-                return OutTotalCost / totalVolume.Value;
+                if (totalVolume[Volume.Subunit.cubic_meter] == 0.0) { return null; }
+                return OutTotalCost / totalVolume[Volume.Subunit.cubic_meter];
             }
         }
 
@@ -130,8 +128,8 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
 
             // Per-type incoming total over live rows only; a type absent from every row yields 0
             // m3.
-            Volume totalVolume = new Volume(0, Volume.Subunit.M3);
-            foreach (var data in Rows.Where(x => x.Conflict != ConflictType.Dropped))
+            Volume totalVolume = new Volume(0, Volume.Subunit.cubic_meter);
+            foreach (var data in Rows.Where(x => x.Conflict != ConflictType.Delete))
             {
                 totalVolume += data.Value.GetTotalInVolumeForType(typeName);
             }
@@ -141,8 +139,8 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
         public Volume GetTotalOutVolumeForType(string typeName)
         {
 
-            Volume totalVolume = new Volume(0, Volume.Subunit.M3);
-            foreach (var data in Rows.Where(x => x.Conflict != ConflictType.Dropped))
+            Volume totalVolume = new Volume(0, Volume.Subunit.cubic_meter);
+            foreach (var data in Rows.Where(x => x.Conflict != ConflictType.Delete))
             {
                 totalVolume += data.Value.GetTotalOutVolumeForType(typeName);
             }

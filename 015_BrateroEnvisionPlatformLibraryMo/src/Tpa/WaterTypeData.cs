@@ -1,6 +1,5 @@
 using Bratero.CybeDor.Azure.Core.Library.Base;
 using Bratero.EnvisionPlatform.Library.Base.ConflictResolution;
-using Bratero.CybeDor.Azure.Core.Library.Model.Core.Base;
 using Velrirel.Numerics.SI;
 
 namespace Bratero.EnvisionPlatform.Library.Model.Tpa
@@ -24,7 +23,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
             CostPerCubicMeter.Value = costPerCubicMeter;
             if (Volume.Value.HasValue)
             {
-                TotalCost.Value = (costPerCubicMeter * Volume.Value.Value).Value;
+                TotalCost.Value = (costPerCubicMeter * Volume.Value.Value)[Velrirel.Numerics.SI.Volume.Subunit.cubic_meter];
             }
             else
             {
@@ -55,7 +54,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
             TotalCost.Value = totalCost;
             if (Volume.Value.HasValue)
             {
-                double totalM3 = Volume.Value.Value.Value;
+                double totalM3 = Volume.Value.Value[Velrirel.Numerics.SI.Volume.Subunit.cubic_meter];
                 // A zero volume clears the rate instead of dividing by zero; 50 over 25 m3 gives
                 // 2.0.
                 if (0 == totalM3)

@@ -1,8 +1,6 @@
 using Bratero.CybeDor.Azure.Core.Library.Base;
-using Bratero.CybeDor.Azure.Core.Library.Base.Cache;
 using Bratero.EnvisionPlatform.Library.Base.ConflictResolution;
 using Bratero.CybeDor.Azure.Core.Library.Model;
-using Bratero.CybeDor.Azure.Core.Library.Model.Core.Base;
 using Newtonsoft.Json;
 
 namespace Bratero.EnvisionPlatform.Library.Model.Tpa

@@ -1,5 +1,8 @@
 using System;
 using Bratero.CybeDor.Azure.Core.Library.Base.Telemetry;
+// The properties below are named after their types; these names reach the enum members.
+using ControllerKind = Bratero.CybeDor.Azure.Core.Library.Base.Telemetry.ControllerType;
+using TechnologyKind = Bratero.CybeDor.Azure.Core.Library.Base.Telemetry.ControllerTechnologyType;
 
 namespace Bratero.EnvisionPlatform.Library.Model.DeviceManagement.Energy
 {
@@ -34,38 +37,38 @@ namespace Bratero.EnvisionPlatform.Library.Model.DeviceManagement.Energy
                 {
                     case "3DTCW":
                     case "Cooling Water":
-                        this.ControllerType = ControllerType.Controller;
-                        this.ControllerTechnologyType = ControllerTechnologyType.CoolingWater;
+                        this.ControllerType = ControllerKind.Controller;
+                        this.ControllerTechnologyType = TechnologyKind.CoolingWater;
                         break;
                     case "3DTBLR":
                     case "Steam System":
-                        this.ControllerType = ControllerType.ZM;
-                        this.ControllerTechnologyType = ControllerTechnologyType.BoilerWater;
+                        this.ControllerType = ControllerKind.ZM;
+                        this.ControllerTechnologyType = TechnologyKind.Boilers;
                         break;
                     case "3DTRO":
                     case "Membranes":
-                        this.ControllerType = ControllerType.ZM;
-                        this.ControllerTechnologyType = ControllerTechnologyType.Membranes;
+                        this.ControllerType = ControllerKind.ZM;
+                        this.ControllerTechnologyType = TechnologyKind.Membranes;
                         break;
                     case "3DTWW":
                     case "Waste Water":
-                        this.ControllerType = ControllerType.ZM;
-                        this.ControllerTechnologyType = ControllerTechnologyType.WasteWaterTreatment;
+                        this.ControllerType = ControllerKind.ZM;
+                        this.ControllerTechnologyType = TechnologyKind.WasteWater;
                         break;
                     case "3DTTD":
                     case "Thermal Desalination":
-                        this.ControllerType = ControllerType.ZM;
-                        this.ControllerTechnologyType = ControllerTechnologyType.ThermalDesalination;
+                        this.ControllerType = ControllerKind.ZM;
+                        this.ControllerTechnologyType = TechnologyKind.ThermalDesalination;
                         break;
                     case "3DTBRI":
                     case "Brine":
-                        this.ControllerType = ControllerType.ZM;
-                        this.ControllerTechnologyType = ControllerTechnologyType.BrineSoftener;
+                        this.ControllerType = ControllerKind.ZM;
+                        this.ControllerTechnologyType = TechnologyKind.Brine;
                         break;
                     // This entry has a display name only, with no short code.
                     case "Innovation Skid":
-                        this.ControllerType = ControllerType.ZM;
-                        this.ControllerTechnologyType = ControllerTechnologyType.TestMonitoring;
+                        this.ControllerType = ControllerKind.ZM;
+                        this.ControllerTechnologyType = TechnologyKind.InnovationSkid;
                         break;
                     // Both the original and the v2 crude overhead codes map to the same kind and
                     // technology.
@@ -73,13 +76,13 @@ namespace Bratero.EnvisionPlatform.Library.Model.DeviceManagement.Energy
                     case "Crude Overhead":
                     case "3DTCOSV2":
                     case "Crude Overhead v2":
-                        this.ControllerType = ControllerType.Esolid;
-                        this.ControllerTechnologyType = ControllerTechnologyType.CrudeOverheads;
+                        this.ControllerType = ControllerKind.Esolid;
+                        this.ControllerTechnologyType = TechnologyKind.CrudeOverhead;
                         break;
                     case "3DTPUR":
                     case "Purate":
-                        this.ControllerType = ControllerType.Purate;
-                        this.ControllerTechnologyType = ControllerTechnologyType.Purate;
+                        this.ControllerType = ControllerKind.Purate;
+                        this.ControllerTechnologyType = TechnologyKind.Purate;
                         break;
                     // The v2 and NexGen cooling codes share the CoolingWater technology with
                     // "3DTCW", but use NGControllerV2 instead of Controller.
@@ -87,13 +90,13 @@ namespace Bratero.EnvisionPlatform.Library.Model.DeviceManagement.Energy
                     case "Cooling Water v2":
                     case "3DTNGCW":
                     case "NexGen Cooling Water":
-                        this.ControllerType = ControllerType.NGControllerV2;
-                        this.ControllerTechnologyType = ControllerTechnologyType.CoolingWater;
+                        this.ControllerType = ControllerKind.NGControllerV2;
+                        this.ControllerTechnologyType = TechnologyKind.CoolingWater;
                         break;
                     case "3DTDSS":
                     case "Dilution Steam System":
-                        this.ControllerType = ControllerType.ZM;
-                        this.ControllerTechnologyType = ControllerTechnologyType.DilutionSteamSystem;
+                        this.ControllerType = ControllerKind.ZM;
+                        this.ControllerTechnologyType = TechnologyKind.DilutionSteam;
                         break;
                     // These codes, and any unlisted or null value, clear ControllerType only.
                     // ControllerTechnologyType keeps whatever it held before.

@@ -1,4 +1,3 @@
-using Bratero.CybeDor.Azure.Core.Library.Entity.Base.Legacy;
 using System;
 
 namespace Bratero.EnvisionPlatform.Library.Model.OipModels.Inventory
