@@ -247,11 +247,12 @@ namespace Bratero.EnvisionApps.Library.AppCore
             {
                 throw ex;
             }
-            catch (Microsoft.Rest.Azure.CloudException ex)
+            catch (Microsoft.Rest.HttpOperationException ex)
             {
                 // A 500 response whose body contains the text "Unauthorized" is treated as an
                 // unknown or unauthorized user, and null is returned instead of an exception.
-                // Every other CloudException, and every other exception type, reaches the caller.
+                // Every other HttpOperationException (the client's error for a non-success
+                // status), and every other exception type, reaches the caller.
                 if (ex.Response.StatusCode == System.Net.HttpStatusCode.InternalServerError)
                 {
                     if (ex.Response.Content.Contains(System.Net.HttpStatusCode.Unauthorized.ToString()))
@@ -421,7 +422,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
             // correlation headers are not attached here. The token is also not checked for expiry
             // first.
             var webResponse =
-                await this.Alarms.UpdateAlarmSnoozeDetailsWithHttpMessagesAsync(new AlarmSnooze(alarmId, userId, controllerId, true, totalTime, createdOn.AddHours(snoozeExpireTime), createdOn ));
+                await this.Alarms.UpdateAlarmSnoozeDetailsWithHttpMessagesAsync(new AlarmSnooze(alarmId, userId, controllerId, true, totalTime, createdOn.AddHours(snoozeExpireTime), createdOn, null));
 
             //Performance
             if (webResponse != null && webResponse.Request != null && webResponse.Response != null)

@@ -9,6 +9,7 @@ using Android.Preferences;
 using Android.Webkit;
 using Plugin.CurrentActivity;
 using Microsoft.Identity.Client;
+using Microsoft.Identity.Client.Broker;
 using Microsoft.Rest;
 using Xamarin.Auth;
 using Xamarin.Essentials;
@@ -60,7 +61,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
                 bool broker = DetectBroker();
                 clientApplication = PublicClientApplicationBuilder.Create(clientId)
                     .WithAuthority(authority, true)
-                    .WithBroker(broker)
+                    .WithBroker(new BrokerOptions(broker ? BrokerOptions.OperatingSystems.Linux : BrokerOptions.OperatingSystems.None))
                     .WithRedirectUri(returnUri)
                     .Build();
             }
@@ -129,7 +130,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
                 editor.Apply();
             }
             //************End: remove temporarying to remove stale entries.***************
-            var accounts = await AppCore.Helpers.SecureStorageAccountStore.FindAccountsForServiceAsync(AppCore.Constants.SecureStorageKey);
+            var accounts = await AppCore.Helpers.SecureStorageAccountStore.FindAccountsForServiceAsync(AppCore.ClientGlobalConstants.BRATERO_ENVISION_SECURE_STORAGE_KEY);
             if (accounts != null)
             {
                 if (accounts.Count > 0)
@@ -159,7 +160,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
             {
                 Account account = new Account(ar.UniqueId);
                 account.Properties.Add("token", ar.AccessToken);
-                await AppCore.Helpers.SecureStorageAccountStore.SaveAsync(account, AppCore.Constants.SecureStorageKey);
+                await AppCore.Helpers.SecureStorageAccountStore.SaveAsync(account, AppCore.ClientGlobalConstants.BRATERO_ENVISION_SECURE_STORAGE_KEY);
             }
         }
 
@@ -170,14 +171,14 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
         public async Task RemoveTokenFromSecureStore()
         {
             // First check Xamarin.Auth store and remove accounts from it.
-            var accounts = await AppCore.Helpers.SecureStorageAccountStore.FindAccountsForServiceAsync(AppCore.Constants.SecureStorageKey);
+            var accounts = await AppCore.Helpers.SecureStorageAccountStore.FindAccountsForServiceAsync(AppCore.ClientGlobalConstants.BRATERO_ENVISION_SECURE_STORAGE_KEY);
             if (accounts != null)
             {
                 if (accounts.Count() > 0)
                 {
                     foreach (Account acct in accounts)
                     {
-                        await AppCore.Helpers.SecureStorageAccountStore.DeleteAsync(acct, AppCore.Constants.SecureStorageKey);
+                        await AppCore.Helpers.SecureStorageAccountStore.DeleteAsync(acct, AppCore.ClientGlobalConstants.BRATERO_ENVISION_SECURE_STORAGE_KEY);
                     }
                 }
             }
@@ -228,7 +229,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
                     bool broker = DetectBroker();
                     clientApplication = PublicClientApplicationBuilder.Create(clientId)
                         .WithAuthority(authority, true)
-                        .WithBroker(broker)
+                        .WithBroker(new BrokerOptions(broker ? BrokerOptions.OperatingSystems.Linux : BrokerOptions.OperatingSystems.None))
                         .WithRedirectUri(returnUri)
                         .Build();
                 }

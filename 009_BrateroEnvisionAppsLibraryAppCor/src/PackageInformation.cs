@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using Android.App;
 using Android.Content;
+using Android.Content.PM;
 using Android.Net;
 using Android.OS;
 using Android.Runtime;

@@ -15,7 +15,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
             Device.BeginInvokeOnMainThread(
                 () =>
                 {
-                    Toast.MakeText(Application.Context, message, ToastLength.Long).Show();
+                    Toast.MakeText(Android.App.Application.Context, message, ToastLength.Long).Show();
                 });
         }
     }

@@ -10,7 +10,6 @@ namespace Bratero.EnvisionApps.Library.AppCore.CustomControls
 	using Xamarin.Forms;
 	using Xamarin.Forms.Xaml;
 
-	[XamlFilePath("CustomControls\\AutoComplete.xaml")]
 	public partial class AutoComplete : ContentView, IDisposable
 	{
 		/// <summary>

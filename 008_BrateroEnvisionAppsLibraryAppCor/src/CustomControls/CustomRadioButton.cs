@@ -1,5 +1,7 @@
 namespace Bratero.EnvisionApps.Library.AppCore.CustomControls
 {
+	using System;
+
 	using Extensions;
 
 	using Helpers;

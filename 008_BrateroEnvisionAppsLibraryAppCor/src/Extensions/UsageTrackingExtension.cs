@@ -30,7 +30,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.Extensions
             usageTracking.NetworkStatus = packageInformation.GetNetworkStatus();
             // Null or the type's default (0 for int, for example) is stored as an empty string,
             // not JSON.
-            usageTracking.AdditionalData = additionalData == null || additionalData.Equals(default(T))
+            usageTracking.AddionalData = additionalData == null || additionalData.Equals(default(T))
                 ? ""
                 : Newtonsoft.Json.JsonConvert.SerializeObject(additionalData);
         }
