@@ -22,7 +22,17 @@ namespace Bratero.Modeling.Data.Entity
         /// Second pass Seawater system
         /// </summary>
         [Display(Name = "2nd Pass Seawater")]
-        SecondPassSeawater
+        SecondPassSeawater,
+        /// <summary>
+        /// CWI system (its concentrate checks treat a calcium-free feed apart)
+        /// </summary>
+        [Display(Name = "CWI")]
+        CWI,
+        /// <summary>
+        /// High-silica brackish system
+        /// </summary>
+        [Display(Name = "High Silica")]
+        HighSilica
     }
 
     /// <summary>

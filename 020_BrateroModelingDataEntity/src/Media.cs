@@ -22,7 +22,11 @@ namespace Bratero.Modeling.Data.Entity
         /// <summary>
         /// Sand
         /// </summary>
-        Sand
+        Sand,
+        /// <summary>
+        /// F-1 grade activated alumina
+        /// </summary>
+        F_aluminium
     }
 
     /// <summary>
@@ -66,6 +70,8 @@ namespace Bratero.Modeling.Data.Entity
                     mFilterMedia.Add(MediaType.Anthracite, (new Length(1.2, Length.Subunit.millimeter), 0.56));
                     mFilterMedia.Add(MediaType.Garnet, (new Length(0.25, Length.Subunit.millimeter), 0.42));
                     mFilterMedia.Add(MediaType.Gravel, (new Length(3, Length.Subunit.millimeter), 0.6));
+                    // Granular activated alumina: bed voids = 1 - bulk / particle density, about 1 - 0.7 / 1.4.
+                    mFilterMedia.Add(MediaType.F_aluminium, (new Length(1.0, Length.Subunit.millimeter), 0.5));
                 }
             }
         }

@@ -43,6 +43,16 @@ namespace Bratero.Modeling.UnitOperation
         public bool SteelCaster { get; set; }
 
         /// <summary>
+        /// The tower serves an aluminum caster.
+        /// </summary>
+        public bool AluminumCaster { get; set; }
+
+        /// <summary>
+        /// The aluminum caster's mold body is cooled by the tower water.
+        /// </summary>
+        public bool AluminumMoldBody { get; set; }
+
+        /// <summary>
         /// Used with basin volume to derive oxidizer or biocide dosing, according to the
         /// constructor notes.
         /// </summary>

@@ -207,8 +207,8 @@ namespace Bratero.Modeling.UnitOperation
 			// Fouling is the ratio of current to design U-value, so 1 means clean and values below
 			// 1 mean degraded. For example, 400 divided by 500 gives 0.8.
 			return new PerformanceMetrics(
-				currentCondenserHeatDuty: currentMetrics.HeatDuty, currentCondenserUValue: currentMetrics.UValue, condenserUValueFouling: (currentMetrics.UValue / designMetrics.UValue), 
-				currentEvaporatorHeatDuty: currentMetrics2.HeatDuty, currentEvaporatorUValue: currentMetrics2.UValue, evaporatorUValueFouling: (currentMetrics2.UValue / designMetrics2.UValue));
+				condensorHeatDuty: currentMetrics.HeatDuty, condensorUValue: currentMetrics.UValue, condensorCleanlinessFactor: (currentMetrics.UValue / designMetrics.UValue), 
+				evaporatorHeatDuty: currentMetrics2.HeatDuty, evaporatorUValue: currentMetrics2.UValue, evaporatorCleanlinessFactor: (currentMetrics2.UValue / designMetrics2.UValue));
 		}
 
 		/// <summary>
@@ -294,7 +294,7 @@ namespace Bratero.Modeling.UnitOperation
 		{
 			// This is a linear fit in degrees Celsius, in Btu/lbm·F. At 20 °C it gives 0.000247 ×
 			// 20 + 0.9023, which is about 0.9072.
-			return new SpecificHeatCapacity((0.000247 * temp[Temperature.Subunit.c]) + 0.9023, SpecificHeatCapacity.Subunit.Btu_lbmF);
+			return new SpecificHeatCapacity((0.000247 * temp[Temperature.Subunit.Celsius]) + 0.9023, SpecificHeatCapacity.Subunit.Btu_IT_per_pound_Fahrenheit);
 		}
 
 		//Density of the ethylene glycol circulating water
@@ -302,7 +302,7 @@ namespace Bratero.Modeling.UnitOperation
 		{
 			// This is a linear fit in degrees Celsius, using the default Density unit. At 20 °C it
 			// gives 1.0606 − 0.0054, which is 1.0552.
-			return new Density(-0.00027 * temp[Temperature.Subunit.c] + 1.0606);
+			return new Density(-0.00027 * temp[Temperature.Subunit.Celsius] + 1.0606);
 		}
 
 		/// <summary>

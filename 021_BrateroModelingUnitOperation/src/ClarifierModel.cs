@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
-using Bratero.Modeling.Transform;
 using Bratero.Modeling.UnitOperation.Helpers;
 using Bratero.Modeling.UnitOperation.Utilities;
 using Velrirel.Numerics.SI;
@@ -134,15 +133,15 @@ namespace Bratero.Modeling.UnitOperation
 			if (SolidsRecovery <= 0)
 			{
 				// The total input mass rate multiplied by the total input TSS will give us the total mass rate of solids in the inputs.
-				var totalInputSolids = inStream.Conventional.AllSolids().Sum(species => species[SpeciesSubunit.uM]) +
-									   inStream.Nonconventional.AllSolids().Sum(species => species[SpeciesSubunit.uM]);
+				var totalInputSolids = inStream.Conventional.AllSolids().Sum(species => species[SpeciesSubunit.MassFraction]) +
+									   inStream.Nonconventional.AllSolids().Sum(species => species[SpeciesSubunit.MassFraction]);
 				// Solids concentrations are in uM units and are scaled by lbm/hr mass rates. The
 				// same units are used in every term below, so SolidsRecovery is a dimensionless
 				// fraction.
-				var totalInputSolidsMass = totalInputSolids * inStream.MassRate[MassRate.Subunit.lbm_Hr];
+				var totalInputSolidsMass = totalInputSolids * inStream.MassRate[MassRate.Subunit.pound_per_hour];
 
 				// The overflow mass rate multiplied by the overflow TSS will give us the total mass rate of solids in the overflow stream.
-				var totalOutputSolids = TSSInOverFlow[SpeciesSubunit.uM] * (conventionalSolidsUnderflowStream.VolumeRate * conventionalSolidsUnderflowStream.Calculated.Density)[MassRate.Subunit.lbm_Hr];
+				var totalOutputSolids = TSSInOverFlow[SpeciesSubunit.MassFraction] * (conventionalSolidsUnderflowStream.VolumeRate * conventionalSolidsUnderflowStream.Calculated.Density)[MassRate.Subunit.pound_per_hour];
 
 				// If the feed carries no solids, this divides by zero. SolidsRecovery is a
 				// property, so a recovery calculated here is kept by DeepClone and by later
@@ -155,15 +154,15 @@ namespace Bratero.Modeling.UnitOperation
 			{
 				// SolidsRecovery is the fraction of each species' mass sent to the underflow. The
 				// rest goes to overflow, so species mass balances across the two outlets.
-				var massRate = specie[SpeciesSubunit.uM] * inStream.MassRate[MassRate.Subunit.lbm_Hr];
+				var massRate = specie[SpeciesSubunit.MassFraction] * inStream.MassRate[MassRate.Subunit.pound_per_hour];
 				var underflow = massRate * SolidsRecovery;
 				// A zero underflow mass rate, which happens when WaterRecovery is 1, makes these
 				// concentrations divide by zero.
-				var underflowSpeciesConcentration = underflow / nonConventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.lbm_Hr];
+				var underflowSpeciesConcentration = underflow / nonConventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.pound_per_hour];
 				nonConventionalSolidsUnderflowStream.Conventional.SetValueByName(specie.ShortName, underflowSpeciesConcentration);
 
-				var overflow = specie[SpeciesSubunit.uM] * inStream.MassRate[MassRate.Subunit.lbm_Hr] - underflowSpeciesConcentration * nonConventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.lbm_Hr];
-				var overflowSpeciesConcentration = overflow / conventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.lbm_Hr];
+				var overflow = specie[SpeciesSubunit.MassFraction] * inStream.MassRate[MassRate.Subunit.pound_per_hour] - underflowSpeciesConcentration * nonConventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.pound_per_hour];
+				var overflowSpeciesConcentration = overflow / conventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.pound_per_hour];
 				conventionalSolidsUnderflowStream.Conventional.SetValueByName(specie.ShortName, overflowSpeciesConcentration);
 			}
 
@@ -171,13 +170,13 @@ namespace Bratero.Modeling.UnitOperation
 			// solids.
 			foreach (var specie in inStream.Nonconventional.AllSolids())
 			{
-				var massRate = specie[SpeciesSubunit.uM] * inStream.MassRate[MassRate.Subunit.lbm_Hr];
+				var massRate = specie[SpeciesSubunit.MassFraction] * inStream.MassRate[MassRate.Subunit.pound_per_hour];
 				var underflow = massRate * SolidsRecovery;
-				var underflowSpeciesConcentration = underflow / nonConventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.lbm_Hr];
+				var underflowSpeciesConcentration = underflow / nonConventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.pound_per_hour];
 				nonConventionalSolidsUnderflowStream.Nonconventional.SetValueByName(specie.ShortName, underflowSpeciesConcentration);
 
-				var overflow = specie[SpeciesSubunit.uM] * inStream.MassRate[MassRate.Subunit.lbm_Hr] - underflowSpeciesConcentration * nonConventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.lbm_Hr];
-				var overflowSpeciesConcentration = overflow / conventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.lbm_Hr];
+				var overflow = specie[SpeciesSubunit.MassFraction] * inStream.MassRate[MassRate.Subunit.pound_per_hour] - underflowSpeciesConcentration * nonConventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.pound_per_hour];
+				var overflowSpeciesConcentration = overflow / conventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.pound_per_hour];
 				conventionalSolidsUnderflowStream.Nonconventional.SetValueByName(specie.ShortName, overflowSpeciesConcentration);
 			}
 

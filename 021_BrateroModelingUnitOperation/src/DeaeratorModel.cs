@@ -3,7 +3,6 @@ using System.Linq;
 using Velrirel.Numerics.SI;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
-using Bratero.Modeling.Transform;
 using Bratero.Modeling.UnitOperation.Helpers;
 using Bratero.Modeling.UnitOperation.Resources;
 
@@ -125,11 +124,11 @@ namespace Bratero.Modeling.UnitOperation
             var strmPreT = inStream;
 
             // Apply energy loss to the inStream
-            var stateStrm = AdjustEnergy(inStream, (-EnergyLossRate[Velrirel.Numerics.SI.Percentage.Subunit.Fraction]), messages);
+            var stateStrm = AdjustEnergy(inStream, (-EnergyLossRate[Velrirel.Numerics.SI.Percentage.Subunit.ratio]), messages);
 
             // The stream is flashed at vent pressure with the vent quality as a fraction,
             // splitting it into vapor and liquid.
-            var results = Flash(stateStrm, VentPressure, VentQuality[Percentage.Subunit.Fraction]);
+            var results = Flash(stateStrm, VentPressure, VentQuality[Percentage.Subunit.ratio]);
 
             if (results.HasExcessInputEnergy)
             {
@@ -146,7 +145,7 @@ namespace Bratero.Modeling.UnitOperation
             liquidOut.Id = TreatedStreamId;
 
             // Apply deaerator cycles / Removal of dissolved solids - amount going out in vapor stream
-            var adj = VentRate[Percentage.Subunit.Fraction];
+            var adj = VentRate[Percentage.Subunit.ratio];
 
             // A VentRate below 1 keeps that fraction of the flashed vapor as vent and mixes the
             // rest back into the treated liquid at liquid pressure. For example, 0.1 vents 10%.
@@ -162,7 +161,7 @@ namespace Bratero.Modeling.UnitOperation
 
             // Calculate CarbonDioxideRemoved
             // Always Assume CarbonDioxideRemoved at 99.9%.
-            CarbonDioxideRemoved = new Percentage(99.9, Percentage.Subunit.Percent);
+            CarbonDioxideRemoved = new Percentage(99.9, Percentage.Subunit.percent);
 
             // Calculate OxygenRemoved
             if (liquidOut.Calculated.DO != DissolvedOxygen.Zero && stateStrm.Calculated.DO != DissolvedOxygen.Zero)

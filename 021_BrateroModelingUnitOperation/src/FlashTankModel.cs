@@ -3,7 +3,6 @@ using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
 using Bratero.Modeling.UnitOperation.Helpers;
 using Bratero.Modeling.UnitOperation.Resources;
-using Velrirel.Extensions;
 using Velrirel.Numerics.SI;
 using Velrirel.Steam;
 using System.Collections.Generic;
@@ -163,12 +162,12 @@ namespace Bratero.Modeling.UnitOperation
             var stream = inStreams.First();
             // The loss is passed to AdjustEnergy as a negative percent, so a 5% EnergyLossRate
             // removes 5% of the inlet heat before flashing; zero leaves the energy unchanged.
-            var loss = EnergyLossRate[Percentage.Subunit.Percent];
+            var loss = EnergyLossRate[Percentage.Subunit.percent];
             var flashedStream = AdjustEnergy(stream, -1 * loss, messages);
 
             // Flashing uses the energy-reduced stream, not the original, so the vapor/liquid split
             // reflects heat lost to the surroundings.
-            var flashResult = Flash(flashedStream, Pressure, SteamQuality[Percentage.Subunit.Percent]);
+            var flashResult = Flash(flashedStream, Pressure, SteamQuality[Percentage.Subunit.percent]);
             var blowdownStream = flashResult.Liquid;
             // The flash result streams are renamed so downstream connectors can find them by the
             // configured identifiers.

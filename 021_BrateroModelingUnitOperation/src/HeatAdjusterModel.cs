@@ -1,7 +1,6 @@
 using Bratero.Modeling.Diagnostics.Logging;
 using Bratero.Modeling.Streams;
 using Bratero.Modeling.UnitOperation.Helpers;
-using Velrirel.Encapsulation;
 using Velrirel.Numerics.SI;
 using Velrirel.Steam;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 namespace Bratero.Modeling.UnitOperation
 {
-    using Bratero.Modeling.Speciation.Interfaces;
     using Bratero.Modeling.Species;
     using Bratero.Modeling.Streams;
     using Bratero.Modeling.UnitOperation.Utilities.Json;

@@ -128,7 +128,7 @@ namespace Bratero.Modeling.UnitOperation
 			}
 			else 
 			{
-				UnitModel.ValidateSolveInputs(this, targetStreamIds, streams, new List<String> { OutputStreamId }, 2);
+				ValidateSolveInputs(this, targetStreamIds, streams, new List<String> { OutputStreamId }, 2);
 				mixedStream = UnitModel.Mix(OutletPressure, streams.ToArray());
 			}
 

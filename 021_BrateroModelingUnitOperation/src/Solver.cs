@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Velrirel.Extensions;
 
 namespace Bratero.Modeling.UnitOperation
 {
@@ -57,11 +56,11 @@ namespace Bratero.Modeling.UnitOperation
 
         private static void Solve(Diagram diagram, CancellationToken cancelToken)
         {
-            Log.Write(Level.Debug, Logger, "{0}#### Starting to process diagram {1}", Environment.NewLine, diagram.Id);
-            Log.TimeStudy(Level.Debug, Logger, diagram, () =>
+            Log.Write(Level.Information, Logger, "{0}#### Starting to process diagram {1}", Environment.NewLine, diagram.Id);
+            Log.TimeStudy(Level.Information, Logger, diagram, () =>
             {
                 diagram.Initialize();
-                Log.Write(Level.Debug, Logger, "{0}", diagram);
+                Log.Write(Level.Information, Logger, "{0}", diagram);
 
                 // Stop if cancellation was requested during initialization.
                 if (cancelToken.IsCancellationRequested)
@@ -122,7 +121,7 @@ namespace Bratero.Modeling.UnitOperation
                         }
 
                         diagram.Attempts++;
-                        Log.Write(Level.Trace, Logger, "{0}", diagram);
+                        Log.Write(Level.Verbose, Logger, "{0}", diagram);
 
                         // Stops on cancellation, convergence, or reaching MaxIterations; at least
                         // one pass always runs.
@@ -144,7 +143,7 @@ namespace Bratero.Modeling.UnitOperation
                 {
                     if (diagram.Exception != null)
                     {
-                        Log.Write(Level.Trace, Logger, "{0}", diagram);
+                        Log.Write(Level.Verbose, Logger, "{0}", diagram);
                     }
                     diagram.IsSolving = false;
                     // Every unit gets PostSolveProcess, with the convergence flag, even after an
@@ -179,6 +178,7 @@ namespace Bratero.Modeling.UnitOperation
                 switch (option.Type)
                 {
                     case SolverMethodType.Broyden:
+                    case SolverMethodType.NumericalBFGS:
                         solver = new Broyden(diagram.Option);
                         break;
                     case SolverMethodType.DirectSubstitution:

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 using Velrirel.Numerics.SI;
 using Bratero.Modeling.UnitOperation.ControlLoop;
+using Bratero.Modeling.UnitOperation.Helpers;
 using Bratero.Modeling.Streams;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.UnitOperation.Resources;
@@ -289,18 +290,18 @@ namespace Bratero.Modeling.UnitOperation
 					// A volume-based control stream converts the controlled mass rate to a volume
 					// rate through the inlet density, so the same volume entry is then turned into
 					// a fraction below.
-					model.StreamVolumeValues[streamId] = new MassRate(parameterValue, MassRate.Subunit.KilogramsPerSecond) / inputStream.Calculated.Density;
+					model.StreamVolumeValues[streamId] = new MassRate(parameterValue, MassRate.Subunit.kilogram_per_second) / inputStream.Calculated.Density;
 				} 
 				else if (model.HasMassValues && model.StreamMassValues.ContainsKey(streamId))
 				{
-					model.StreamMassValues[streamId] = new MassRate(parameterValue, MassRate.Subunit.KilogramsPerSecond);
+					model.StreamMassValues[streamId] = new MassRate(parameterValue, MassRate.Subunit.kilogram_per_second);
 				}
 				else if(model.HasFractions && model.StreamFractions.ContainsKey(streamId))
 				{
 					var streamFraction = model.StreamFractions[streamId];
 					// The controlled mass rate becomes a fraction of the inlet, for example 2 kg/s
 					// out of 10 kg/s gives 0.2.
-					var controlFraction = parameterValue / inputStream.MassRate[MassRate.Subunit.KilogramsPerSecond];
+					var controlFraction = parameterValue / inputStream.MassRate[MassRate.Subunit.kilogram_per_second];
 					// The other fractions are rescaled so the total stays one. With a stored
 					// fraction of 0.5 and a control fraction of 0.2 the factor is 0.8 / 0.5 = 1.6,
 					// so an entry of 0.3 becomes 0.48 and the sum is 0.2 + 0.8 = 1. A stored
@@ -455,7 +456,7 @@ namespace Bratero.Modeling.UnitOperation
 			}
 
 			// solve specific validation
-			UnitModel.ValidateSolveInputs(model, targetStreamIds, inStreams, allStreamIds, 0, 1);
+			model.ValidateSolveInputs(model, targetStreamIds, inStreams, allStreamIds, 0, 1);
 
 			// The earlier solve validation is relied on to leave exactly one inlet, so First does
 			// not fail here.
@@ -469,7 +470,7 @@ namespace Bratero.Modeling.UnitOperation
 				{
 					throw new ArgumentOutOfRangeException("StreamMassValues", String.Format(ErrorStrings.ActualValuesExceedsInput, inStream.MassRate.Name));
 				}
-				else if (!model.HasFractions && Math.Abs((sum - inStream.MassRate)[MassRate.Subunit.KilogramsPerSecond]) > UnitModel.CALCULATION_TOLERANCE)
+				else if (!model.HasFractions && Math.Abs((sum - inStream.MassRate)[MassRate.Subunit.kilogram_per_second]) > UnitModel.CALCULATION_TOLERANCE)
 				{
 					throw new ArgumentException(String.Format(ErrorStrings.ActualValuesNotEqualInput, inStream.MassRate.Name), "StreamMassValues");
 				}
@@ -483,7 +484,7 @@ namespace Bratero.Modeling.UnitOperation
 				{
 					throw new ArgumentOutOfRangeException("StreamVolumeValues", String.Format(ErrorStrings.ActualValuesExceedsInput, inStream.VolumeRate.Name));
 				}
-				else if (!model.HasFractions && Math.Abs((sum - inStream.VolumeRate)[VolumeRate.Subunit.CubicMetersPerSecond]) > UnitModel.CALCULATION_TOLERANCE)
+				else if (!model.HasFractions && Math.Abs((sum - inStream.VolumeRate)[VolumeRate.Subunit.cubic_meter_per_second]) > UnitModel.CALCULATION_TOLERANCE)
 				{
 					throw new ArgumentException(String.Format(ErrorStrings.ActualValuesNotEqualInput, inStream.VolumeRate.Name), "StreamVolumeValues");
 				}

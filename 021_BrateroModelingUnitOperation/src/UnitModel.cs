@@ -22,8 +22,8 @@ namespace Bratero.Modeling.UnitOperation
 		protected const double CALCULATION_TOLERANCE = 1e-6;
 		private const int MIN_MIX_STREAMS = 2;
 		protected const double MIN_FLASH_LIQUID_MASSRATE_FACTOR = 1e-5;
-		protected static readonly MassRate MIN_FLASH_STEAM_MASSRATE = new MassRate(1e-20, MassRate.Subunit.kg_s);
-		public static readonly Temperature MIN_TEMP_FOR_ADJUST_ENERGY = new Temperature(4, Temperature.Subunit.C);
+		protected static readonly MassRate MIN_FLASH_STEAM_MASSRATE = new MassRate(1e-20, MassRate.Subunit.kilogram_per_second);
+		public static readonly Temperature MIN_TEMP_FOR_ADJUST_ENERGY = new Temperature(4, Temperature.Subunit.Celsius);
 		protected internal IEnumerable<string> RecycleStreamIds { get; protected set; }
 		public IEnumerable<Stream> OutputStreams { get; protected set; }
 		public IEnumerable<Message> Messages { get; protected set; }
@@ -33,6 +33,12 @@ namespace Bratero.Modeling.UnitOperation
 		protected Dictionary<string, int> ProductAdjustmentCount { get; set; }
 		public string Id { get; protected set; }
 		protected internal IControlLoop ControlLoop { get; protected set; }
+
+		/// <summary>
+		/// Control loops of the newer models, which set a named unit parameter
+		/// (see <see cref="SetControlParameterValue"/>) to reach a target stream value.
+		/// </summary>
+		protected internal IEnumerable<BaseControlLoop> ControlLoops { get; set; }
 
 		/// <summary>
 		/// Indicates whether the [stream dissipates].
@@ -175,6 +181,49 @@ namespace Bratero.Modeling.UnitOperation
 		protected internal abstract void Solve(IEnumerable<string> targetStreamIds, IEnumerable<Stream> inStreams);
 
 		/// <summary>
+		/// Gets the value of a parameter that a control loop may set. A unit that offers no control
+		/// parameter throws <see cref="NotSupportedException"/>.
+		/// </summary>
+		/// <param name="parameterName">Name of the unit parameter.</param>
+		protected internal virtual double? GetControlParameterValue(string parameterName)
+		{
+			throw new NotSupportedException(string.Format(Resources.ErrorStrings.ParameterNotSupported, parameterName));
+		}
+
+		/// <summary>
+		/// Sets the value of a parameter that a control loop drives. A unit that offers no control
+		/// parameter throws <see cref="NotSupportedException"/>.
+		/// </summary>
+		/// <param name="parameterName">Name of the unit parameter.</param>
+		/// <param name="value">The new value, in the unit that the getter returns.</param>
+		protected internal virtual void SetControlParameterValue(string parameterName, double value)
+		{
+			throw new NotSupportedException(string.Format(Resources.ErrorStrings.ParameterNotSupported, parameterName));
+		}
+
+		/// <summary>
+		/// Builds the speciation modifications for the species to precipitate: each one is treated
+		/// as a solid whose formation constant is the database value times its K multiplication factor.
+		/// </summary>
+		/// <param name="speciesToPrecipitate">The precipitation parameters.</param>
+		protected internal static IEnumerable<Bratero.Speciation.SpeciesModification> GetSpeciesModification(IEnumerable<PrecipitationParameters> speciesToPrecipitate)
+		{
+			var modifications = new List<Bratero.Speciation.SpeciesModification>();
+			if (speciesToPrecipitate == null)
+				return modifications;
+
+			foreach (var item in speciesToPrecipitate)
+			{
+				Bratero.Speciation.Species species;
+				if (!Bratero.Speciation.StaticData.PreciptableSpeciesToSpeciesMap.TryGetValue(item.SpeciesToPrecipitate, out species))
+					continue;
+				modifications.Add(new Bratero.Speciation.SpeciesModification(species, Bratero.Speciation.SpeciesClass.PrecipitableSolid,
+					Bratero.Speciation.StaticData.GetLogKWithKMultiplication(species, item.KMultiplicationFactor), Bratero.Speciation.MinEql.NotSupplied));
+			}
+			return modifications;
+		}
+
+		/// <summary>
 		/// Validates the solve inputs.
 		/// </summary>
 		/// <param name="model">The model.</param>
@@ -190,7 +239,7 @@ namespace Bratero.Modeling.UnitOperation
 			if (modelSourceIds.GroupBy(s => s).Any(grouping => grouping.Count() > 1))
 				throw new ArgumentException(Resources.ErrorStrings.StreamIdDuplicate, "modelSourceIds");
 
-			ValidateSolveInputs(model, targetStreamIds, inStreams, modelTargetIds);
+			model.ValidateSolveInputs(model, targetStreamIds, inStreams, modelTargetIds);
 			// Every source id must have an input stream, and every input stream must be a source,
 			// so the two sets are equal.
 			if (modelSourceIds.Any(t => inStreams.Any(s => s.Id == t) == false))
@@ -208,7 +257,7 @@ namespace Bratero.Modeling.UnitOperation
 		/// <param name="modelTargetIds">The model target ids.</param>
 		/// <param name="minInputStreams">The minimum input streams.</param>
 		/// <param name="maxInputStreams">The maximum input streams.</param>
-		protected static void ValidateSolveInputs(UnitModel model, IEnumerable<string> targetStreamIds, IEnumerable<Stream> inStreams, IEnumerable<string> modelTargetIds, int minInputStreams = -1, int maxInputStreams = -1)
+		protected virtual void ValidateSolveInputs(UnitModel model, IEnumerable<string> targetStreamIds, IEnumerable<Stream> inStreams, IEnumerable<string> modelTargetIds, int minInputStreams = -1, int maxInputStreams = -1)
 		{
 			if (inStreams != null && inStreams.Any(s => s == null))
 				throw new ArgumentNullException("inStreams");
@@ -267,7 +316,7 @@ namespace Bratero.Modeling.UnitOperation
 		/// <param name="massFlowFractions">The mass flow fractions.</param>
 		/// <param name="speciesMassFractionFactors">The species mass fraction factors.</param>
 		/// <returns>IEnumerable&lt;Streams.Stream&gt;.</returns>
-		protected static IEnumerable<Stream> ComponentSplitter(Stream inStream, double[] massFlowFractions, Dictionary<string, double[]> speciesMassFractionFactors)
+		protected internal static IEnumerable<Stream> ComponentSplitter(Stream inStream, double[] massFlowFractions, Dictionary<string, double[]> speciesMassFractionFactors)
 		{
 			ComponentSplitterArgumentValidation(inStream, massFlowFractions, speciesMassFractionFactors);
 
@@ -324,7 +373,7 @@ namespace Bratero.Modeling.UnitOperation
 		protected static Stream Mix(Pressure mixPressure, params Stream[] streamsToMix)
 		{
 			// The mix pressure must lie strictly between 0 and 3200 psia, or the mix is rejected.
-			if (mixPressure[Pressure.Subunit.psia] <= 0 || mixPressure[Pressure.Subunit.psia] >= 3200)
+			if (mixPressure[Pressure.Subunit.pound_per_square_inch_a] <= 0 || mixPressure[Pressure.Subunit.pound_per_square_inch_a] >= 3200)
 				throw new ArgumentException(Resources.ErrorStrings.InvalidMixPressure, "mixPressure");
 			if (streamsToMix == null)
 				throw new ArgumentNullException("streamsToMix");
@@ -346,7 +395,7 @@ namespace Bratero.Modeling.UnitOperation
 		/// </summary>
 		/// <param name="streamsToMix">The streams to mix.</param>
 		/// <returns>Streams.Stream.</returns>
-		protected static Stream Mix(List<Stream> streamsToMix)
+		protected internal static Stream Mix(List<Stream> streamsToMix)
 		{
 			// The streams are mixed at the lowest inlet pressure.
 			return Mix(streamsToMix.Select(s => s.Pressure).Min(), streamsToMix.ToArray());
@@ -373,7 +422,7 @@ namespace Bratero.Modeling.UnitOperation
 
 			// When the enthalpy is zero, it is taken as unset and recalculated from pressure,
 			// temperature and vapor fraction.
-			if (inlet.SpecificEnthalpy[SpecificEnthalpy.Subunit.Default] == 0)
+			if (inlet.SpecificEnthalpy[SpecificEnthalpy.Subunit.joule_per_kilogram] == 0)
 				inlet.SpecificEnthalpy = EnergyHelper.CalculateSpecificEnthalpy(inlet.Pressure, inlet.Temperature, inlet.VaporFraction);
 			// adjust the energy
 			SpecificEnthalpy adjustment = inlet.HeatRate() * (1d + energyAdjust) / inlet.MassRate;
@@ -596,11 +645,11 @@ namespace Bratero.Modeling.UnitOperation
 		/// <param name="flashStream">The gas outlet.</param>
 		private static void CalculateOxygenSaturation(Stream feedStream, Stream liquidStream, Stream flashStream)
 		{
-			if (feedStream.Calculated.DO[SpeciesSubunit.Default] > 0d)
+			if (feedStream.Calculated.DO[SpeciesSubunit.MassFraction] > 0d)
 			{
 				// At 100 C or below, saturation is taken from temperature; above that, it is taken
 				// from pressure, using deaerator-style ppb steps.
-				DissolvedOxygen outletDO = ((liquidStream.Temperature[Temperature.Subunit.C] <= 100d) ? CalculateDO(liquidStream.Temperature) : CalculateDO(liquidStream.Pressure));
+				DissolvedOxygen outletDO = ((liquidStream.Temperature[Temperature.Subunit.Celsius] <= 100d) ? CalculateDO(liquidStream.Temperature) : CalculateDO(liquidStream.Pressure));
 				// Vapor DO comes from the mass balance: the feed's DO mass minus the liquid's DO
 				// mass, divided by the vapor rate.
 				DissolvedOxygen vaporDO = (feedStream.Calculated.DO * (feedStream.MassRate / flashStream.MassRate)) - (outletDO * (liquidStream.MassRate / flashStream.MassRate));
@@ -627,23 +676,23 @@ namespace Bratero.Modeling.UnitOperation
 		protected static DissolvedOxygen CalculateDO(Temperature t)
 		{
 			DissolvedOxygen result = DissolvedOxygen.Zero;
-			var tc = t[Temperature.Subunit.C];
+			var tc = t[Temperature.Subunit.Celsius];
 			if (tc < 10d)
 			{
-				result = new DissolvedOxygen(11.2081, SpeciesSubunit.ppm);
+				result = new DissolvedOxygen(11.2081, SpeciesSubunit.Ppm);
 			}
 			else
 			{
 				if (tc > 98.89)
 				{
-					result = new DissolvedOxygen(0.01, SpeciesSubunit.ppm);
+					result = new DissolvedOxygen(0.01, SpeciesSubunit.Ppm);
 				}
 				else
 				{
 					// A cubic fit in degrees C, used between 10 C and 98.89 C. Below 10 C the
 					// value is held at the 10 C figure, and above 98.89 C it is held at 0.01 ppm.
 					double tmp = 13.933 - (0.309163 * tc) + (0.00388625 * Math.Pow(tc, 2)) - (0.0000219163 * Math.Pow(tc, 3));
-					result = new DissolvedOxygen(tmp, SpeciesSubunit.ppm);
+					result = new DissolvedOxygen(tmp, SpeciesSubunit.Ppm);
 				}
 			}
 			return result;
@@ -657,20 +706,20 @@ namespace Bratero.Modeling.UnitOperation
 		protected static DissolvedOxygen CalculateDO(Pressure p)
 		{
 			DissolvedOxygen result = DissolvedOxygen.Zero;
-			var pPsig = p[Pressure.Subunit.psig];
+			var pPsig = p[Pressure.Subunit.pound_per_square_inch_g];
 			if (pPsig < 3d)
 			{
-				result = new DissolvedOxygen(20.0, SpeciesSubunit.ppb);
+				result = new DissolvedOxygen(20.0, SpeciesSubunit.Ppb);
 			}
 			else
 			{
 				if (pPsig >= 3 && pPsig <= 4.5)
 				{
-					result = new DissolvedOxygen(10.0, SpeciesSubunit.ppb);
+					result = new DissolvedOxygen(10.0, SpeciesSubunit.Ppb);
 				}
 				else
 				{
-					result = new DissolvedOxygen(7.0, SpeciesSubunit.ppb);
+					result = new DissolvedOxygen(7.0, SpeciesSubunit.Ppb);
 				}
 			}
 			return result;
@@ -688,7 +737,7 @@ namespace Bratero.Modeling.UnitOperation
 			// liquid, which avoids zeros in later speciation.
 			if (feedStream.Conventional.TotalCO3 == TotalCarbonate.Zero && feedStream.Conventional.H == Hydrogen.Zero)
 			{
-				var subunit = SpeciesSubunit.Default;
+				var subunit = SpeciesSubunit.MassFraction;
 				liquidStream.Conventional.H = new Hydrogen(1e-15, subunit);
 				liquidStream.Conventional.TotalCO3 = new TotalCarbonate(1e-10, subunit);
 			}

@@ -1,7 +1,6 @@
 using Bratero.Modeling.UnitOperation.Resources;
 using Velrirel.Numerics;
 using Velrirel.Numerics.SI;
-using Velrirel.ThermoSupport.Interfaces;
 
 namespace Bratero.Modeling.UnitOperation
 {
@@ -16,18 +15,18 @@ namespace Bratero.Modeling.UnitOperation
         /// <summary>
         /// Heat of Vaporization, -delH: BTU(IT)_IST / lbm in SI Units
         /// </summary>
-        public static readonly AvailableEnergy Hv = new AvailableEnergy(2260.0, AvailableEnergy.Subunit.Kilojoules);
+        public static readonly AvailableEnergy Hv = new AvailableEnergy(2260.0, AvailableEnergy.Subunit.kilojoule_per_kilogram);
         /// <summary>
         /// Heat of Vaporization, -delH: BTUlbm at 100 degree C
         /// </summary>
-        public static readonly AvailableEnergy Hv_100 = new AvailableEnergy(2412.190, AvailableEnergy.Subunit.Kilojoules);
+        public static readonly AvailableEnergy Hv_100 = new AvailableEnergy(2412.190, AvailableEnergy.Subunit.kilojoule_per_kilogram);
         /// <summary>
         /// Specific Heat, Cp: BTU(IT)_IST / lbm F in SI Units
         /// </summary>
-        public static readonly SpecificHeatCapacity Cp = new SpecificHeatCapacity(4.184, SpecificHeatCapacity.Subunit.KilojoulePerKilogramDegreeCelsius);
+        public static readonly SpecificHeatCapacity Cp = new SpecificHeatCapacity(4.184, SpecificHeatCapacity.Subunit.kilojoule_per_kilogram_kelvin);
         /// <summary>
         /// Specific Heat, Cp: BTU(IT)_IST / lbm F at 25 degree C in SI Units
         /// </summary>
-        public static readonly SpecificHeatCapacity Cp_25 = new SpecificHeatCapacity(4.181, SpecificHeatCapacity.Subunit.KilojoulePerKilogramDegreeCelsius);
+        public static readonly SpecificHeatCapacity Cp_25 = new SpecificHeatCapacity(4.181, SpecificHeatCapacity.Subunit.kilojoule_per_kilogram_kelvin);
     }
 }

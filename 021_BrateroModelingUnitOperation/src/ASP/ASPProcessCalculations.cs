@@ -37,7 +37,7 @@ namespace Bratero.Modeling.UnitOperation.ASP
 
         // Unit correction #4.
         // Water density
-        private readonly Density REFDENSITY = new Density(1e3, Density.Subunit.kg_m3);
+        private readonly Density REFDENSITY = new Density(1e3, Density.Subunit.kilogram_per_cubic_meter);
 
         /// <summary>
         /// Net nitrifier growth rate after decay at feed temperature. Set by CalcSpecificGrowthRate
@@ -216,7 +216,7 @@ namespace Bratero.Modeling.UnitOperation.ASP
         private void ValidateAlkalinityForNitrification()
         {
             //Step 13: Alkalinity (as CaCO3) required for making up the effluent to be no lower than the lowest acceptable level (mg/l);
-            if (this.AlkalinityUsedForNitrification < this.InfluentAlkalinity - this.mParameters.MinimumEffluentAlkalinity[SpeciesSubunit.Default])
+            if (this.AlkalinityUsedForNitrification < this.InfluentAlkalinity - this.mParameters.MinimumEffluentAlkalinity[SpeciesSubunit.MassFraction])
             {
                 this.AlkalinityToBeAddedPpmAsCaCO3 = 0;
                 this.MassrateOfAlkalinityToBeAddedAsCaCO3 = MassRate.Zero;
@@ -236,13 +236,13 @@ namespace Bratero.Modeling.UnitOperation.ASP
         {
             // Arrhenius-type correction: each rate is its 20 °C value times θ^(T−20). For example,
             // at 12 °C with θ = 1.07 the factor is 1.07^−8 ≈ 0.58.
-            ReciprocalTime UOnMax = mParameters.µmn * Math.Pow(mParameters.θForµmn, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.K]);
-            double ConstAmmonium = mParameters.Kn20AsNH4_N[Density.Subunit.mg_l_N] * Math.Pow(mParameters.θForKn, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.K]);
-            this.kdn = mParameters.Kdn20 * Math.Pow(mParameters.θForKdn, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.K]);
+            ReciprocalTime UOnMax = mParameters.µmn * Math.Pow(mParameters.θForµmn, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.kelvin]);
+            double ConstAmmonium = mParameters.Kn20AsNH4_N[Density.Subunit.milligram_per_liter] * Math.Pow(mParameters.θForKn, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.kelvin]);
+            this.kdn = mParameters.Kdn20 * Math.Pow(mParameters.θForKdn, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.kelvin]);
             // Monod terms on effluent ammonia and on DO, minus decay. If decay exceeds growth, µn
             // is zero or negative, and the SRT derived from it is infinite or negative.
-            this.µn = UOnMax * mParameters.EffluentAmmonia[SpeciesSubunit.Total] / (ConstAmmonium + mParameters.EffluentAmmonia[SpeciesSubunit.Total]) //Ammonia-N Concentration.
-                * (DO / (mParameters.K0[Density.Subunit.mg_l_N] + DO)) - kdn; //kdn = Kdn20 * (θForkdn)^T-20
+            this.µn = UOnMax * mParameters.EffluentAmmonia[SpeciesSubunit.Ppm] / (ConstAmmonium + mParameters.EffluentAmmonia[SpeciesSubunit.Ppm]) //Ammonia-N Concentration.
+                * (DO / (mParameters.K0[Density.Subunit.milligram_per_liter] + DO)) - kdn; //kdn = Kdn20 * (θForkdn)^T-20
         }
         #endregion CalcSpecificGrowthRate
 
@@ -251,25 +251,25 @@ namespace Bratero.Modeling.UnitOperation.ASP
         private void SludgeRetentionTime(Stream feedStream)
         {
             //1. Sludge retention time; % Safety Factor =4 (can be changed)
-            if (this.mParameters.CalculationMode == ASPCalculationModes.Design)
+            if (this.mParameters.CalculationMode == ASPCalculationModes.EffluentSpecification)
             {
                 #region SludgeRetentionTime Calculation
 
                 // SRT for nitrifiers: the inverse of net growth rate times the safety factor. For
                 // example, µn = 0.25/d with factor 4 gives 16 d.
                 Time SRTAmonium = (1 / this.µn) * mParameters.SafetyFactorForSRT;
-                ReciprocalTime µOMax = this.mParameters.µm * Math.Pow(this.mParameters.θForµm, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.K]); //Specific growth rate of organisms
+                ReciprocalTime µOMax = this.mParameters.µm * Math.Pow(this.mParameters.θForµm, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.kelvin]); //Specific growth rate of organisms
                 // This correction uses the fixed 12 °C reference temperature, not the feed
                 // temperature.
-                Density ConstSBOD = this.mParameters.HalfVelocityConstant * Math.Pow(this.mParameters.θForKs, (REFTEMPERATURE - TEMPERATURE20C)[TemperatureInterval.Subunit.K]);
-                ReciprocalTime KdOrganic = this.mParameters.Kd20 * Math.Pow(this.mParameters.θForKd, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.K]);
+                Density ConstSBOD = this.mParameters.HalfVelocityConstant * Math.Pow(this.mParameters.θForKs, (REFTEMPERATURE - TEMPERATURE20C)[TemperatureInterval.Subunit.kelvin]);
+                ReciprocalTime KdOrganic = this.mParameters.Kd20 * Math.Pow(this.mParameters.θForKd, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.kelvin]);
 
-                ReciprocalTime µ = µOMax * this.mParameters.EffluentSBOD[SpeciesSubunit.Total] / (ConstSBOD[Density.Subunit.mg_l] + this.mParameters.EffluentSBOD[SpeciesSubunit.Total]) * //Daily HeoroTroph Growth Rate
-                            (feedStream.Temperature[Temperature.Subunit.Celsius] / (this.mParameters.K0[Density.Subunit.mg_l] + feedStream.Temperature[Temperature.Subunit.Celsius])) - KdOrganic;
+                ReciprocalTime µ = µOMax * this.mParameters.EffluentSBOD[SpeciesSubunit.Ppm] / (ConstSBOD[Density.Subunit.milligram_per_liter] + this.mParameters.EffluentSBOD[SpeciesSubunit.Ppm]) * //Daily HeoroTroph Growth Rate
+                            (feedStream.Temperature[Temperature.Subunit.Celsius] / (this.mParameters.K0[Density.Subunit.milligram_per_liter] + feedStream.Temperature[Temperature.Subunit.Celsius])) - KdOrganic;
                 Time SRTBiomassGrowth = 1 / µ * this.mParameters.SafetyFactorForSRT;
 
                 // Check if the influent NH4-N contains ammonia at zero or negative levels, or if the influent SBOD contains soluble BOD is zero? 
-                if (this.mParameters.EffluentAmmonia[SpeciesSubunit.Total] == 0)
+                if (this.mParameters.EffluentAmmonia[SpeciesSubunit.Ppm] == 0)
                 {
                     this.RecommendedSRT = SRTBiomassGrowth; //Transfer what we know as SRT.
                 }
@@ -289,7 +289,7 @@ namespace Bratero.Modeling.UnitOperation.ASP
             {
                 // Operating mode: SRT is the solids inventory divided by the wasting rate,
                 // V·MLSS/(RAS·Qw). For example, 1000 m3 × 3000/8000 ÷ 25 m3/d gives 15 d.
-                this.RecommendedSRT = mParameters.AerationBasinVolume * (mParameters.MLSS[SpeciesSubunit.Default] / mParameters.RASConcentration[SpeciesSubunit.Default]) / mParameters.WASFlow;
+                this.RecommendedSRT = mParameters.AerationBasinVolume * (mParameters.MLSS[SpeciesSubunit.MassFraction] / mParameters.RASConcentration[SpeciesSubunit.MassFraction]) / mParameters.WASFlow;
             }
         }
         #endregion Step1. SludgeRetentionTime
@@ -302,24 +302,24 @@ namespace Bratero.Modeling.UnitOperation.ASP
         /// <param name="feedStream"></param>
         private void BiomassProduction(Stream feedStream)
         {
-            ReciprocalTime kdOrganic = this.mParameters.Kd20 * Math.Pow(this.mParameters.θForKd, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.K]);
-            ReciprocalTime µOMax = this.mParameters.µm * Math.Pow(this.mParameters.θForµm, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.K]);
+            ReciprocalTime kdOrganic = this.mParameters.Kd20 * Math.Pow(this.mParameters.θForKd, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.kelvin]);
+            ReciprocalTime µOMax = this.mParameters.µm * Math.Pow(this.mParameters.θForµm, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.kelvin]);
 
 
             // Y. Unit correction #14.
             mS = (this.mParameters.HalfVelocityConstant) * (1.0 + this.RecommendedSRT * kdOrganic) / (this.RecommendedSRT * (µOMax - kdOrganic) - 1);
             // Biodegradable COD is taken as a fixed fraction of influent COD.
-            this.mS0_or_bCOD = feedStream.Calculated.COD * mParameters.InfluentBCODByCOD[Percentage.Subunit.Fraction];
+            this.mS0_or_bCOD = feedStream.Calculated.COD * mParameters.InfluentBCODByCOD[Percentage.Subunit.ratio];
 
             // Heterotroph yield on removed substrate, reduced by decay over the SRT. The division
             // by 1e6 converts mg/L times the feed mass rate into kg.
-            MassRate px_Biomass_dt = mParameters.Y_VSSbyBOD * (feedStream.MassRate * this.mS0_or_bCOD[SpeciesSubunit.Default] - feedStream.MassRate * this.mS[Density.Subunit.mg_l] / 1000000) / (1 + this.RecommendedSRT * kdOrganic);
+            MassRate px_Biomass_dt = mParameters.Y_VSSbyBOD * (feedStream.MassRate * this.mS0_or_bCOD[SpeciesSubunit.MassFraction] - feedStream.MassRate * this.mS[Density.Subunit.milligram_per_liter] / 1000000) / (1 + this.RecommendedSRT * kdOrganic);
 
             MassRate px_BiomassDecayProducts_vss_dt = (this.mParameters.Y_VSSbyBOD * this.mParameters.FD20 * (RecommendedSRT * kdOrganic)) //FD20: Mass VSS Temporarily Contributed by the Decay of MLSS/Mass BODc St 
-                    * (feedStream.MassRate * this.mS0_or_bCOD[SpeciesSubunit.Default] - feedStream.MassRate * this.mS[Density.Subunit.mg_l] / 1000000) //kg BOD/d
+                    * (feedStream.MassRate * this.mS0_or_bCOD[SpeciesSubunit.MassFraction] - feedStream.MassRate * this.mS[Density.Subunit.milligram_per_liter] / 1000000) //kg BOD/d
                     / (1 + this.RecommendedSRT * kdOrganic); //SRT is list in 1st item of this ASP excel sheet.
 
-            TKN TKNAsN = this.mParameters.NOxByTKNRatio[Percentage.Subunit.Fraction] * feedStream.Calculated.TKN;
+            TKN TKNAsN = this.mParameters.NOxByTKNRatio[Percentage.Subunit.ratio] * feedStream.Calculated.TKN;
             // Nitrifier production is based on the fraction of TKN assumed to be nitrified.
             MassRate Px_Nitrifier_dt = feedStream.MassRate * mParameters.Yn_VSSByNH4_N * TKNAsN / (1 + RecommendedSRT * kdn);
 
@@ -333,21 +333,21 @@ namespace Bratero.Modeling.UnitOperation.ASP
         private void CalculateAmountOfNitrogenOxidizedToNitrate(Stream feedStream)
         {
 
-            if (mParameters.CalculationMode == ASPCalculationModes.Design)
+            if (mParameters.CalculationMode == ASPCalculationModes.EffluentSpecification)
             {
                 // Nitrogen oxidised is influent minus effluent ammonia minus the nitrogen taken
                 // into new biomass. The 120 × 1000 factor gives about 12% N in biomass, in mg/L.
                 // For example, 40 − 1 − 6 gives 33 mg/L.
-                NOx = feedStream.Calculated.TKN[SpeciesSubunit.Ammonia] - this.mParameters.EffluentAmmonia[SpeciesSubunit.Ammonia] - 120 * REFDENSITY[Density.Subunit.kg_m3] * mTotalPXBio / feedStream.MassRate;
+                NOx = feedStream.Calculated.TKN[SpeciesSubunit.Ppm] - this.mParameters.EffluentAmmonia[SpeciesSubunit.Ppm] - 120 * REFDENSITY[Density.Subunit.kilogram_per_cubic_meter] * mTotalPXBio / feedStream.MassRate;
             }
             else if (mParameters.CalculationMode == ASPCalculationModes.OperatingData)
             {
                 // The test uses 0.12·Px/flow while the value uses 120·ρ·Px/flow. NOx is only set
                 // when the test is positive, otherwise it is forced to zero.
-                if ((feedStream.Calculated.TKN[SpeciesSubunit.Ammonia] - this.mParameters.EffluentAmmonia[SpeciesSubunit.Ammonia] - 0.12 * mTotalPXBio /
+                if ((feedStream.Calculated.TKN[SpeciesSubunit.Ppm] - this.mParameters.EffluentAmmonia[SpeciesSubunit.Ppm] - 0.12 * mTotalPXBio /
                         feedStream.MassRate) > 0)
                 {
-                    NOx = feedStream.Calculated.TKN[SpeciesSubunit.Ammonia] - this.mParameters.EffluentAmmonia[SpeciesSubunit.Ammonia] - 120 * REFDENSITY[Density.Subunit.kg_m3] * mTotalPXBio / feedStream.MassRate;
+                    NOx = feedStream.Calculated.TKN[SpeciesSubunit.Ppm] - this.mParameters.EffluentAmmonia[SpeciesSubunit.Ppm] - 120 * REFDENSITY[Density.Subunit.kilogram_per_cubic_meter] * mTotalPXBio / feedStream.MassRate;
                 }
                 else
                 {
@@ -360,7 +360,7 @@ namespace Bratero.Modeling.UnitOperation.ASP
             // message reports the TKN that would be required.
             if (NOx < 0)
             {
-                double requiredTKN_N = this.mParameters.EffluentAmmonia[SpeciesSubunit.Ammonia] + 120 * REFDENSITY[Density.Subunit.kg_m3] * mTotalPXBio / feedStream.MassRate;
+                double requiredTKN_N = this.mParameters.EffluentAmmonia[SpeciesSubunit.Ppm] + 120 * REFDENSITY[Density.Subunit.kilogram_per_cubic_meter] * mTotalPXBio / feedStream.MassRate;
                 Messages.Add(new Message(MessageType.Error, string.Format(Bratero.Modeling.UnitOperation.Resources.ErrorStrings.ASP_TKNExeption, requiredTKN_N)));
             }
         }
@@ -377,38 +377,38 @@ namespace Bratero.Modeling.UnitOperation.ASP
 
 
             // New VSS/TSS ratio.
-            double COD = feedStream.Calculated.COD[SpeciesSubunit.Total];
-            double BOD = COD / this.mParameters.InfluentbCODByBOD[Percentage.Subunit.Fraction];
-            double SCOD = this.mParameters.SCODByCOD[Percentage.Subunit.Fraction] * COD;
-            double SBOD = this.mParameters.SBODByBOD[Percentage.Subunit.Fraction] * BOD;
+            double COD = feedStream.Calculated.COD[SpeciesSubunit.Ppm];
+            double BOD = COD / this.mParameters.InfluentbCODByBOD[Percentage.Subunit.ratio];
+            double SCOD = this.mParameters.SCODByCOD[Percentage.Subunit.ratio] * COD;
+            double SBOD = this.mParameters.SBODByBOD[Percentage.Subunit.ratio] * BOD;
             // Ratio of particulate biodegradable COD to particulate COD. When all COD is soluble,
             // f2 = 1 to avoid dividing by zero, which makes the inert TSS zero.
-            double f2 = (COD == SCOD) ? 1 : this.mParameters.InfluentbCODByBOD[Percentage.Subunit.Fraction] * (BOD - SBOD) / (COD - SCOD);
+            double f2 = (COD == SCOD) ? 1 : this.mParameters.InfluentbCODByBOD[Percentage.Subunit.ratio] * (BOD - SBOD) / (COD - SCOD);
 
-            double influentInertTSS = ((1 - f2) * feedStream.Nonconventional.TSS[SpeciesSubunit.Total] * this.mParameters.InfluentVSSByTSSRatio[Percentage.Subunit.Fraction]);
+            double influentInertTSS = ((1 - f2) * feedStream.Nonconventional.TSS[SpeciesSubunit.Ppm] * this.mParameters.InfluentVSSByTSSRatio[Percentage.Subunit.ratio]);
             // VSS due of the increase in MLSS and the influent TSS.
-            this.mPXVSS = this.mTotalPXBio + feedStream.MassRate * influentInertTSS / (REFDENSITY[Density.Subunit.kg_m3] * 1000);
+            this.mPXVSS = this.mTotalPXBio + feedStream.MassRate * influentInertTSS / (REFDENSITY[Density.Subunit.kilogram_per_cubic_meter] * 1000);
 
             // Step4.3
             // MLSS_kg/
-            double influentVSS = feedStream.Nonconventional.TSS[SpeciesSubunit.Total] * this.mParameters.InfluentVSSByTSSRatio[Percentage.Subunit.Fraction];
-            MassRate PXvss = this.mTotalPXBio / this.mParameters.VSSByTSS[Percentage.Subunit.Fraction] +
-                             feedStream.MassRate * influentInertTSS / (REFDENSITY[Density.Subunit.kg_m3] * 1000) +
-                             feedStream.MassRate * (feedStream.Nonconventional.TSS[SpeciesSubunit.Total] - influentVSS) / (REFDENSITY[Density.Subunit.kg_m3] * 1000);
+            double influentVSS = feedStream.Nonconventional.TSS[SpeciesSubunit.Ppm] * this.mParameters.InfluentVSSByTSSRatio[Percentage.Subunit.ratio];
+            MassRate PXvss = this.mTotalPXBio / this.mParameters.VSSByTSS[Percentage.Subunit.ratio] +
+                             feedStream.MassRate * influentInertTSS / (REFDENSITY[Density.Subunit.kilogram_per_cubic_meter] * 1000) +
+                             feedStream.MassRate * (feedStream.Nonconventional.TSS[SpeciesSubunit.Ppm] - influentVSS) / (REFDENSITY[Density.Subunit.kilogram_per_cubic_meter] * 1000);
             // Tss due to the increase in MLSS and the influent TSS.
-            this.InfluentInertTSS = feedStream.Nonconventional.TSS[SpeciesSubunit.Total] - influentVSS;
+            this.InfluentInertTSS = feedStream.Nonconventional.TSS[SpeciesSubunit.Ppm] - influentVSS;
             // Used later as the MLVSS fraction in the F/M ratio.
             this.mFractionOfVSS = mPXVSS / PXvss;
 
             // Step4.4. Mass of VSS and Tss in the aeration basin.
-            this.mAerationTankVolume = new Volume(PXvss[MassRate.Subunit.g_d] * this.RecommendedSRT[Time.Subunit.d] / this.mParameters.MLSS[SpeciesSubunit.Total], Volume.Subunit.m3);
+            this.mAerationTankVolume = new Volume(PXvss[MassRate.Subunit.gram_per_day] * this.RecommendedSRT[Time.Subunit.day] / this.mParameters.MLSS[SpeciesSubunit.Ppm], Volume.Subunit.cubic_meter);
 
             // Design the tank.
-            if (mParameters.CalculationMode == ASPCalculationModes.Design)
+            if (mParameters.CalculationMode == ASPCalculationModes.EffluentSpecification)
             {
 
                 // Add a 5% safty factor for the volume.
-                this.SelectedDesignAerationTankVolume = new Volume(MathExt.Ceiling(this.mAerationTankVolume[Volume.Subunit.m3] * 1.05, 500.0), Volume.Subunit.m3);
+                this.SelectedDesignAerationTankVolume = new Volume(MathExt.Ceiling(this.mAerationTankVolume[Volume.Subunit.cubic_meter] * 1.05, 500.0), Volume.Subunit.cubic_meter);
 
             }
             else if (this.mParameters.AerationBasinVolume > Volume.Zero)
@@ -420,8 +420,8 @@ namespace Bratero.Modeling.UnitOperation.ASP
 
             // Fixed in design mode;
             this.SludgeWastingFlow = this.SelectedDesignAerationTankVolume *
-                              (this.mParameters.MLSS[SpeciesSubunit.Total] /
-                               this.mParameters.RASConcentration[SpeciesSubunit.Total]) / this.RecommendedSRT; //This.RecommendedSRT in Design Mode = Mandetory Lower SRT, So the system is always implemented with the minimum SRT 
+                              (this.mParameters.MLSS[SpeciesSubunit.Ppm] /
+                               this.mParameters.RASConcentration[SpeciesSubunit.Ppm]) / this.RecommendedSRT; //This.RecommendedSRT in Design Mode = Mandetory Lower SRT, So the system is always implemented with the minimum SRT 
 
             // Converts the wasting volume flow into a mass rate using the given sludge density.
             this.SludgeWastingMassRate = this.SludgeWastingFlow * this.mParameters.SludgeDensityAt90PercentWater;
@@ -450,11 +450,11 @@ namespace Bratero.Modeling.UnitOperation.ASP
         /// <param name="feedStream"></param>
         private void CalculateFByMAndBODVolumetricLoading(Stream feedStream)
         {
-            double COD = feedStream.Calculated.COD[SpeciesSubunit.Total];
-            double BOD = COD / this.mParameters.InfluentbCODByBOD[Percentage.Subunit.Fraction];
+            double COD = feedStream.Calculated.COD[SpeciesSubunit.Ppm];
+            double BOD = COD / this.mParameters.InfluentbCODByBOD[Percentage.Subunit.ratio];
 
             //m3VSS/Day = kgBOD/day x mg/kg / (mgCOD/L x k)
-            this.FM = (ReciprocalTime)(feedStream.MassRate / REFDENSITY * BOD / (this.mParameters.MLSS[SpeciesSubunit.Total] * this.mAerationTankVolume * this.mFractionOfVSS));
+            this.FM = (ReciprocalTime)(feedStream.MassRate / REFDENSITY * BOD / (this.mParameters.MLSS[SpeciesSubunit.Ppm] * this.mAerationTankVolume * this.mFractionOfVSS));
             this.Lorg = (ReciprocalTime)(feedStream.MassRate / REFDENSITY * BOD / (this.SelectedDesignAerationTankVolume * 1000));
         }
         #endregion Step: Volumetric Process Loading
@@ -469,30 +469,30 @@ namespace Bratero.Modeling.UnitOperation.ASP
             //O2Demand (kg/hr)  = InfluentCOD -EffluentCOD(kg/hr)-(1.42)NetBiomassProductionRate
             //                         +(4.33)NO3-N removedRate
 
-            MassRate oToDlMass_t = feedStream.MassRate * this.mS0_or_bCOD[SpeciesSubunit.Default] -
-                                   feedStream.MassRate * this.mS[Density.Subunit.mg_l] / 1000000 -
+            MassRate oToDlMass_t = feedStream.MassRate * this.mS0_or_bCOD[SpeciesSubunit.MassFraction] -
+                                   feedStream.MassRate * this.mS[Density.Subunit.milligram_per_liter] / 1000000 -
                                    1.42 * this.mTotalPXBio +
-                                   4.33 * feedStream.MassRate * NOx / (feedStream.Calculated.Density[Density.Subunit.kg_m3] * 1000);
+                                   4.33 * feedStream.MassRate * NOx / (feedStream.Calculated.Density[Density.Subunit.kilogram_per_cubic_meter] * 1000);
 
-            double waterDepth = (this.mParameters.WaterDepthInAeration - this.mParameters.HeightFromAeratorToBottom)[Length.Subunit.m], //Difference between liquid surface and aeration height
+            double waterDepth = (this.mParameters.WaterDepthInAeration - this.mParameters.HeightFromAeratorToBottom)[Length.Subunit.meter], //Difference between liquid surface and aeration height
                    o2 = 4d; //(%)
             Length ha = (this.mParameters.WaterDepthInAeration - this.mParameters.HeightFromAeratorToBottom) * o2;
 
             // Oxygen fraction in exiting air, from the transfer fraction (4% per metre of diffuser
             // submergence).
-            double φox = 21 * (100 - ha[Length.Subunit.m]) / (79 + 21 * (100 - ha[Length.Subunit.m]) / 100),
+            double φox = 21 * (100 - ha[Length.Subunit.meter]) / (79 + 21 * (100 - ha[Length.Subunit.meter]) / 100),
 
                 //Oxygen transfer in clean water with FoulingFactor=0.7-0.9 
-                DSP20C = this.mParameters.DissolvedOxygenSaturationConcentrationAt20C[SpeciesSubunit.Total] * 0.5 * ((this.mParameters.PatmH + waterDepth) / this.mParameters.PatmH + φox / 21),
+                DSP20C = this.mParameters.DissolvedOxygenSaturationConcentrationAt20C[SpeciesSubunit.Ppm] * 0.5 * ((this.mParameters.PatmH + waterDepth) / this.mParameters.PatmH + φox / 21),
 
-                DSP12C = this.mParameters.DissolvedOxygenSaturationConcentrationAt12C[SpeciesSubunit.Total] * 0.5 * ((this.mParameters.PatmH + waterDepth) / this.mParameters.PatmH + φox / 21);
+                DSP12C = this.mParameters.DissolvedOxygenSaturationConcentrationAt12C[SpeciesSubunit.Ppm] * 0.5 * ((this.mParameters.PatmH + waterDepth) / this.mParameters.PatmH + φox / 21);
 
             // Standard O2 Transfer Rate = O2 Demand (kg/day) x DSP20C (mg/L)/αx DiffuserFoulingFactor x (P x DSP12C - RD.O.)
-            this.StandardOxygenTransferRate = oToDlMass_t[MassRate.Subunit.kg_s] * (DSP20C / (this.mParameters.Alphaα * this.mParameters.DiffuserFoulingFactor * (this.mParameters.Betaβ * DSP12C - this.mParameters.DissolvedOxygen[SpeciesSubunit.Total]))) *
+            this.StandardOxygenTransferRate = oToDlMass_t[MassRate.Subunit.kilogram_per_second] * (DSP20C / (this.mParameters.Alphaα * this.mParameters.DiffuserFoulingFactor * (this.mParameters.Betaβ * DSP12C - this.mParameters.DissolvedOxygen[SpeciesSubunit.Ppm]))) *
                                   Math.Pow(1.024, 20 - feedStream.Temperature[Temperature.Subunit.Celsius]);
 
             //Unit correction #15.
-            double h = this.StandardOxygenTransferRate / ha[Length.Subunit.m] * 100; //Standard Oxygen Transfer Rate/
+            double h = this.StandardOxygenTransferRate / ha[Length.Subunit.meter] * 100; //Standard Oxygen Transfer Rate/
 
             // Air.Volume.
             // Unit correction #16.
@@ -526,14 +526,14 @@ namespace Bratero.Modeling.UnitOperation.ASP
             // Discharge pressure [kPa]:
             // Unit correction #18.
             Pressure patmH = Pressure.ISAPressure;
-            double P1_kPa = patmH[Pressure.Subunit.kPa];
+            double P1_kPa = patmH[Pressure.Subunit.kilopascal];
             // Discharge pressure is atmospheric plus the water column (depth × g gives kPa per
             // metre at 1000 kg/m3) plus diffuser and piping losses.
-            P2_ABS = this.mParameters.WaterDepthInAeration[Length.Subunit.m] * Acceleration.Gravity[Acceleration.Subunit.MeterPerSquareSecond] + this.mParameters.MaximumHeadLossDueToDiffuser[Pressure.Subunit.kPa] + this.mParameters.HeadLossDueToPiping[Pressure.Subunit.kPa] + P1_kPa;
+            P2_ABS = this.mParameters.WaterDepthInAeration[Length.Subunit.meter] * Acceleration.Gravity[Acceleration.Subunit.meter_per_second_squared] + this.mParameters.MaximumHeadLossDueToDiffuser[Pressure.Subunit.kilopascal] + this.mParameters.HeadLossDueToPiping[Pressure.Subunit.kilopascal] + P1_kPa;
             double massRate = volumetricAirFlow;
 
             //BHP= Assuming no allowance for auxiliary equipment, correction for inlet anf discharge temperature.and pressure drop through intercoolers and after coolers, etc., the air power Pw in bhp,is Pw(n)
-            this.Pw = massRate * MolarHeatCapacity.UniversalGasConstant[MolarHeatCapacity.Subunit.J_mol_K] * this.mParameters.MaximumInletBlowerTemperature[Temperature.Subunit.K] / (29.7 * this.mParameters.n * this.mParameters.Efficiency[Percentage.Subunit.Fraction]) * (Math.Pow(P2_ABS / P1_kPa, 0.283) - 1);
+            this.Pw = massRate * MolarHeatCapacity.UniversalGasConstant[MolarHeatCapacity.Subunit.joule_per_mole_kelvin] * this.mParameters.MaximumInletBlowerTemperature[Temperature.Subunit.kelvin] / (29.7 * this.mParameters.n * this.mParameters.Efficiency[Percentage.Subunit.ratio]) * (Math.Pow(P2_ABS / P1_kPa, 0.283) - 1);
         }
 
         #endregion Step8_CalculateBlowerPower
@@ -546,7 +546,7 @@ namespace Bratero.Modeling.UnitOperation.ASP
         /// </summary>
         private void CheckAlkalinity(Stream feedStream)
         {
-            this.InfluentAlkalinity = feedStream.Calculated.HCO3[SpeciesSubunit.Bicarbonate];
+            this.InfluentAlkalinity = feedStream.Calculated.HCO3[SpeciesSubunit.MilligramPerLiterAsCaCO3];
 
             // Nitrification uses 7.14 mg of alkalinity as CaCO3 per mg of N oxidised. For example,
             // 30 mg/L N uses 214 mg/L.
@@ -557,18 +557,18 @@ namespace Bratero.Modeling.UnitOperation.ASP
 
             // The dose tops alkalinity up to the minimum level. For example, influent 250 − 214
             // leaves 36; a minimum of 70 needs 34 mg/L.
-            if (this.mParameters.MinimumEffluentAlkalinity[SpeciesSubunit.Bicarbonate] > alkalInEffluentWOAddition)
+            if (this.mParameters.MinimumEffluentAlkalinity[SpeciesSubunit.MilligramPerLiterAsCaCO3] > alkalInEffluentWOAddition)
             {
-                this.AlkalinityToBeAddedPpmAsCaCO3 = this.mParameters.MinimumEffluentAlkalinity[SpeciesSubunit.Bicarbonate] - alkalInEffluentWOAddition;
+                this.AlkalinityToBeAddedPpmAsCaCO3 = this.mParameters.MinimumEffluentAlkalinity[SpeciesSubunit.MilligramPerLiterAsCaCO3] - alkalInEffluentWOAddition;
             }
             else
             {
                 this.AlkalinityToBeAddedPpmAsCaCO3 = 0;
             }
-            this.MassrateOfAlkalinityToBeAddedAsCaCO3 = feedStream.MassRate * AlkalinityToBeAddedPpmAsCaCO3 / (REFDENSITY[Density.Subunit.kg_m3] * 1000); //(kg/m3)(mg/L)
+            this.MassrateOfAlkalinityToBeAddedAsCaCO3 = feedStream.MassRate * AlkalinityToBeAddedPpmAsCaCO3 / (REFDENSITY[Density.Subunit.kilogram_per_cubic_meter] * 1000); //(kg/m3)(mg/L)
             // Effluent alkalinity is whichever is larger: the minimum level or the alkalinity left
             // after nitrification.
-            this.EffluentAlkalinity = this.mParameters.MinimumEffluentAlkalinity[SpeciesSubunit.Bicarbonate] > alkalInEffluentWOAddition ? this.mParameters.MinimumEffluentAlkalinity[SpeciesSubunit.Bicarbonate] : alkalInEffluentWOAddition;
+            this.EffluentAlkalinity = this.mParameters.MinimumEffluentAlkalinity[SpeciesSubunit.MilligramPerLiterAsCaCO3] > alkalInEffluentWOAddition ? this.mParameters.MinimumEffluentAlkalinity[SpeciesSubunit.MilligramPerLiterAsCaCO3] : alkalInEffluentWOAddition;
         }
 
         #endregion Step9_Check & Adjust Alkalinity for Nitrification
@@ -581,10 +581,10 @@ namespace Bratero.Modeling.UnitOperation.ASP
         private void EstimateEffluentBOD()
         {
             //8. Effluent Soluble BOD(5)(S0-S)
-            this.AssumeSBODe = new Dosage(this.mS[Density.Subunit.mg_l] / this.mParameters.InfluentbCODByBOD[Percentage.Subunit.Fraction], SpeciesSubunit.Total);
+            this.AssumeSBODe = new Dosage(this.mS[Density.Subunit.milligram_per_liter] / this.mParameters.InfluentbCODByBOD[Percentage.Subunit.ratio], SpeciesSubunit.Ppm);
 
             // Total effluent BOD is the soluble BOD plus the BOD of effluent VSS.
-            this.BOD = new Bratero.Modeling.Species.BiologicalOxygenDemand5Day(AssumeSBODe[SpeciesSubunit.Total] + this.mParameters.VSSByTSS / this.mParameters.InfluentbCODByBOD * this.mParameters.EffluentTSS[SpeciesSubunit.Total], SpeciesSubunit.Total);
+            this.BOD = new Bratero.Modeling.Species.BiologicalOxygenDemand5Day(AssumeSBODe[SpeciesSubunit.Ppm] + this.mParameters.VSSByTSS / this.mParameters.InfluentbCODByBOD * this.mParameters.EffluentTSS[SpeciesSubunit.Ppm], SpeciesSubunit.Ppm);
 
         }
         #endregion Step10_Calculate Effluent Soluble BOD (5)
@@ -600,8 +600,8 @@ namespace Bratero.Modeling.UnitOperation.ASP
             // a message reports the phosphate needed with a 0.1 mg/L margin, and the effluent TP
             // estimate is not set.
             var PX_R = this.mTotalPXBio * 1.6 / 100;
-            var PX_RMass = PX_R[MassRate.Subunit.kg_d] * 1000 * REFDENSITY[Density.Subunit.kg_m3] / feedStream.MassRate[MassRate.Subunit.kg_d];
-            if (PX_RMass > feedStream.Calculated.TotalPO4[SpeciesSubunit.Phosphate])
+            var PX_RMass = PX_R[MassRate.Subunit.kilogram_per_day] * 1000 * REFDENSITY[Density.Subunit.kilogram_per_cubic_meter] / feedStream.MassRate[MassRate.Subunit.kilogram_per_day];
+            if (PX_RMass > feedStream.Calculated.TotalPO4[SpeciesSubunit.PpmAsPO4])
             {
                 // Molar mass of PO4 / molar mass of P.
                 var amountOfPhosphateNeeded = (PX_RMass + 0.1) * 94.97126 / 30.97376;
@@ -609,14 +609,14 @@ namespace Bratero.Modeling.UnitOperation.ASP
             }
             else
             {
-                this.EstimateTPInEffluent = feedStream.Calculated.TotalPO4[SpeciesSubunit.Phosphate] - (PX_R * feedStream.Calculated.Density[Density.Subunit.kg_m3] * 1000) / feedStream.MassRate;
+                this.EstimateTPInEffluent = feedStream.Calculated.TotalPO4[SpeciesSubunit.PpmAsPO4] - (PX_R * feedStream.Calculated.Density[Density.Subunit.kilogram_per_cubic_meter] * 1000) / feedStream.MassRate;
             }
 
             // Biomass is taken to hold 8% nitrogen. The message gives the TKN-N needed plus 0.1
             // mg/L.
             var PX_N = this.mTotalPXBio * 8 / 100;
-            var PX_NMass = PX_N[MassRate.Subunit.kg_d] * 1000 * REFDENSITY[Density.Subunit.kg_m3] / feedStream.MassRate[MassRate.Subunit.kg_d];
-            if (PX_NMass > feedStream.Calculated.TKN[SpeciesSubunit.Total])
+            var PX_NMass = PX_N[MassRate.Subunit.kilogram_per_day] * 1000 * REFDENSITY[Density.Subunit.kilogram_per_cubic_meter] / feedStream.MassRate[MassRate.Subunit.kilogram_per_day];
+            if (PX_NMass > feedStream.Calculated.TKN[SpeciesSubunit.Ppm])
             {
                 var amountOfTKN_NNeeded = PX_NMass + 0.1;
                 this.Messages.Add(new Message(MessageType.Error, string.Format(Bratero.Modeling.UnitOperation.Resources.ErrorStrings.ASP_TKNExeption, amountOfTKN_NNeeded)));
@@ -631,37 +631,37 @@ namespace Bratero.Modeling.UnitOperation.ASP
         /// </summary>
         private void DetermineSizeOfClarifier(Stream feedStream)
         {
-            if (this.mParameters.CalculationMode == ASPCalculationModes.Design)
+            if (this.mParameters.CalculationMode == ASPCalculationModes.EffluentSpecification)
             {
                 // Recycle ratio from a mass balance: R = MLSS/(RAS − MLSS). For example,
                 // 3000/(8000 − 3000) = 0.6. RAS must be greater than MLSS.
-                this.R = (this.mParameters.MLSS[SpeciesSubunit.Total] /
-                 (this.mParameters.RASConcentration[SpeciesSubunit.Total] - this.mParameters.MLSS[SpeciesSubunit.Total])); //20/(260-20)
+                this.R = (this.mParameters.MLSS[SpeciesSubunit.Ppm] /
+                 (this.mParameters.RASConcentration[SpeciesSubunit.Ppm] - this.mParameters.MLSS[SpeciesSubunit.Ppm])); //20/(260-20)
                 var Qm = feedStream.VolumeRate * (1 + R);
                 var Areasurface = Qm / this.mParameters.ClarifierHydraulicSurfaceLoading;
                 var Area = Areasurface / this.mParameters.NumberOfClarifiers;
                 // Diameter of each clarifier from its area, d = 2√(A/π), rounded up to a whole
                 // metre.
-                var d = new Length(Math.Sqrt(Area[Area.Subunit.m2] / Math.PI) * 2, Length.Subunit.m);
-                this.Use2 = MathExt.Ceiling(d[Length.Subunit.m], 1.0);
+                var d = new Length(Math.Sqrt(Area[Area.Subunit.square_meter] / Math.PI) * 2, Length.Subunit.meter);
+                this.Use2 = MathExt.Ceiling(d[Length.Subunit.meter], 1.0);
                 // Solids loading in kg/m2·h uses the mixed-liquor flow including recycle. At 6 or
                 // more a warning is added.
-                if ((Qm[VolumeRate.Subunit.m3_d] * this.mParameters.MLSS[SpeciesSubunit.Total]) / 1000 / Areasurface[Area.Subunit.m2] / 24 >= 6)
+                if ((Qm[VolumeRate.Subunit.cubic_meter_per_day] * this.mParameters.MLSS[SpeciesSubunit.Ppm]) / 1000 / Areasurface[Area.Subunit.square_meter] / 24 >= 6)
                 {
                     this.Messages.Add(new Message(MessageType.Error, Bratero.Modeling.UnitOperation.Resources.ErrorStrings.ASP_CheckSolidsLoading));
                 }
             }
             else if (this.mParameters.CalculationMode == ASPCalculationModes.OperatingData)
             {
-                R = (this.mParameters.MLSS[SpeciesSubunit.Total] /
-                 (this.mParameters.RASConcentration[SpeciesSubunit.Total] -
-                 this.mParameters.MLSS[SpeciesSubunit.Total])); //20/(260-20)
+                R = (this.mParameters.MLSS[SpeciesSubunit.Ppm] /
+                 (this.mParameters.RASConcentration[SpeciesSubunit.Ppm] -
+                 this.mParameters.MLSS[SpeciesSubunit.Ppm])); //20/(260-20)
                 var Qm = feedStream.VolumeRate * (1 + R);
                 var Area = Math.PI * Length.Square(this.mParameters.ClarifierDiameter / 2.0);
                 var totalArea = this.mParameters.NumberOfClarifiers * Area;
                 // Surface loading uses the influent flow only, without recycle.
                 this.SurfaceLoadingRate = (Velocity)(feedStream.VolumeRate / totalArea);
-                if ((Qm[VolumeRate.Subunit.m3_d] * this.mParameters.MLSS[SpeciesSubunit.Total]) / 1000 / totalArea[Area.Subunit.m2] / 24 >= 6)
+                if ((Qm[VolumeRate.Subunit.cubic_meter_per_day] * this.mParameters.MLSS[SpeciesSubunit.Ppm]) / 1000 / totalArea[Area.Subunit.square_meter] / 24 >= 6)
                 {
                     this.Messages.Add(new Message(MessageType.Error, Bratero.Modeling.UnitOperation.Resources.ErrorStrings.ASP_CheckSolidsLoading));
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Bratero.Modeling.Data.Entity;
-using Bratero.Modeling.ModelExchange;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
 using Bratero.Modeling.UnitOperation.ActivatedCarbon;
@@ -19,9 +18,9 @@ namespace Bratero.Modeling.UnitOperation.ActivatedCarbon
     {
         private const double TSS_PARTICLE_POROSITY = 0.99;
         private const int SG_OF_TSS_PARTICLE = 2;
-        private readonly Density REF_WATER_DENSITY = new Density(1000, Density.Subunit.kg_m3);
-        private readonly TotalSuspendedSolids INLET_TSS_UPPER_LIMIT = new TotalSuspendedSolids(60, SpeciesSubunit.gram_L);
-        private readonly TotalSuspendedSolids INLET_TSS_LOWER_LIMIT = new TotalSuspendedSolids(1.2, SpeciesSubunit.gram_L);
+        private readonly Density REF_WATER_DENSITY = new Density(1000, Density.Subunit.kilogram_per_cubic_meter);
+        private readonly TotalSuspendedSolids INLET_TSS_UPPER_LIMIT = new TotalSuspendedSolids(60, SpeciesSubunit.MilligramPerLiter);
+        private readonly TotalSuspendedSolids INLET_TSS_LOWER_LIMIT = new TotalSuspendedSolids(1.2, SpeciesSubunit.MilligramPerLiter);
 #pragma warning disable IDE0044 // Add readonly modifier
         private ActivatedCarbonInputParameters mParameters;
 #pragma warning restore IDE0044 // Add readonly modifier
@@ -202,7 +201,7 @@ namespace Bratero.Modeling.UnitOperation.ActivatedCarbon
             {
                 // An empirical fit inside the range. For example, 10 g/L in gives 1.0973·e^0.491 ≈
                 // 1.79 g/L out.
-                return new TotalSuspendedSolids(1.0973 * Math.Exp(0.0491 * inletStream.Nonconventional.TSS[SpeciesSubunit.gram_L]), SpeciesSubunit.gram_L);
+                return new TotalSuspendedSolids(1.0973 * Math.Exp(0.0491 * inletStream.Nonconventional.TSS[SpeciesSubunit.MilligramPerLiter]), SpeciesSubunit.MilligramPerLiter);
             }
             else if (inletStream.Nonconventional.TSS < INLET_TSS_LOWER_LIMIT)
             {
@@ -211,7 +210,7 @@ namespace Bratero.Modeling.UnitOperation.ActivatedCarbon
 
             // At 60 g/L or more, 39.072 g/L is subtracted. The same subtraction runs at exactly
             // 1.2 g/L, where it goes negative.
-            return new TotalSuspendedSolids(inletStream.Nonconventional.TSS[SpeciesSubunit.gram_L] - 39.072, SpeciesSubunit.gram_L);
+            return new TotalSuspendedSolids(inletStream.Nonconventional.TSS[SpeciesSubunit.MilligramPerLiter] - 39.072, SpeciesSubunit.MilligramPerLiter);
         }
 
         private Mass GetTotalBackWashMass(int numberOfBackwashes, Stream inletStream)
@@ -247,8 +246,8 @@ namespace Bratero.Modeling.UnitOperation.ActivatedCarbon
             // To calculate Removal percentage of solids
             var solidsRemovalPercentage = new Percentage(1 - (effluentMassTSSRate / (inletStream.MassRate * inletStream.Nonconventional.TSS)));
 
-            var speciesSplitFractions = GetSpeciesSplitFractions(inletStream, new double[] { recovery[Percentage.Subunit.Fraction], 1 - recovery[Percentage.Subunit.Fraction] }, solidsRemovalPercentage, recovery);
-            return ComponentSplitter(inletStream, new double[] { recovery[Percentage.Subunit.Fraction], 1 - recovery[Percentage.Subunit.Fraction] }, speciesSplitFractions).ToList();
+            var speciesSplitFractions = GetSpeciesSplitFractions(inletStream, new double[] { recovery[Percentage.Subunit.ratio], 1 - recovery[Percentage.Subunit.ratio] }, solidsRemovalPercentage, recovery);
+            return ComponentSplitter(inletStream, new double[] { recovery[Percentage.Subunit.ratio], 1 - recovery[Percentage.Subunit.ratio] }, speciesSplitFractions).ToList();
         }
 
         private Dictionary<string, double[]> GetSpeciesSplitFractions(Stream stream, double[] defaultSplitFraction, Percentage solidsRemovalPercentage, Percentage recovery)
@@ -257,10 +256,10 @@ namespace Bratero.Modeling.UnitOperation.ActivatedCarbon
             // The TSS-type split is the fraction of solids that escape removal, scaled by
             // recovery. For example, 80% removal and 0.9 recovery gives 0.2·0.9 = 0.18 to the
             // first stream.
-            var passedToBlowdown = (1 - solidsRemovalPercentage[Percentage.Subunit.Fraction]) * recovery[Percentage.Subunit.Fraction];
+            var passedToBlowdown = (1 - solidsRemovalPercentage[Percentage.Subunit.ratio]) * recovery[Percentage.Subunit.ratio];
 
             // calculate chlorine removal
-            var actualOClDosed = (1 - mParameters.ChlorineDestructionEfficiency[Percentage.Subunit.Fraction]) * (stream.Conventional.OCl * stream.MassRate) * recovery[Percentage.Subunit.Fraction];
+            var actualOClDosed = (1 - mParameters.ChlorineDestructionEfficiency[Percentage.Subunit.ratio]) * (stream.Conventional.OCl * stream.MassRate) * recovery[Percentage.Subunit.ratio];
             var passedToTop = ((stream.Conventional.OCl * stream.MassRate) - actualOClDosed);
             var additionalCl = (stream.Conventional.Cl * stream.MassRate) + (passedToTop * (Chloride.FORMULA_WEIGHT / Hypochlorite.FORMULA_WEIGHT));
 
@@ -270,36 +269,36 @@ namespace Bratero.Modeling.UnitOperation.ActivatedCarbon
 
             // Multiplying by MassRate and dividing by it again cancels out, so only the (1 −
             // efficiency) factor changes the concentration. The same holds for the lines below.
-            stream.Conventional.CHA = new CHA((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.Fraction]) * stream.Conventional.CHA * stream.MassRate / stream.MassRate);
+            stream.Conventional.CHA = new CHA((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.ratio]) * stream.Conventional.CHA * stream.MassRate / stream.MassRate);
 
-            stream.Conventional.DEA = new DEA((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.Fraction]) * stream.Conventional.DEA * stream.MassRate / stream.MassRate);
+            stream.Conventional.DEA = new DEA((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.ratio]) * stream.Conventional.DEA * stream.MassRate / stream.MassRate);
 
-            stream.Conventional.DEAE = new DEAE((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.Fraction]) * stream.Conventional.DEAE * stream.MassRate / stream.MassRate);
+            stream.Conventional.DEAE = new DEAE((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.ratio]) * stream.Conventional.DEAE * stream.MassRate / stream.MassRate);
 
-            stream.Conventional.MEA = new MEA((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.Fraction]) * stream.Conventional.MEA * stream.MassRate / stream.MassRate);
+            stream.Conventional.MEA = new MEA((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.ratio]) * stream.Conventional.MEA * stream.MassRate / stream.MassRate);
 
-            stream.Conventional.MOPA = new MOPA((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.Fraction]) * stream.Conventional.MOPA * stream.MassRate / stream.MassRate);
+            stream.Conventional.MOPA = new MOPA((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.ratio]) * stream.Conventional.MOPA * stream.MassRate / stream.MassRate);
 
-            stream.Conventional.MORPH = new MORPH((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.Fraction]) * stream.Conventional.MORPH * stream.MassRate / stream.MassRate);
+            stream.Conventional.MORPH = new MORPH((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.ratio]) * stream.Conventional.MORPH * stream.MassRate / stream.MassRate);
 
-            stream.Nonconventional.SolBOD5 = new SolubleBiologicalOxygenDemand5Day((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.Fraction]) * stream.Nonconventional.SolBOD5 * stream.MassRate / stream.MassRate);
+            stream.Nonconventional.SolBOD5 = new SolubleBiologicalOxygenDemand5Day((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.ratio]) * stream.Nonconventional.SolBOD5 * stream.MassRate / stream.MassRate);
 
-            stream.Nonconventional.SolCOD = new SolubleChemicalOxygenDemand((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.Fraction]) * stream.Nonconventional.SolCOD * stream.MassRate / stream.MassRate);
+            stream.Nonconventional.SolCOD = new SolubleChemicalOxygenDemand((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.ratio]) * stream.Nonconventional.SolCOD * stream.MassRate / stream.MassRate);
 
-            stream.Nonconventional.TOC = new TotalOrganicCarbon((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.Fraction]) * stream.Nonconventional.TOC * stream.MassRate / stream.MassRate);
+            stream.Nonconventional.TOC = new TotalOrganicCarbon((1 - this.mParameters.OrganicRemovalEfficiency[Percentage.Subunit.ratio]) * stream.Nonconventional.TOC * stream.MassRate / stream.MassRate);
 
 
             const double top = 0; // Always all to top stream
             const double bottom = 1; // Always all to bottom streams
 
             // TSS is the only specie taht can be splited by manualy or caluculated solidsRemovalPercentage  other are either 100% or 0% all to one side only 
-            splits.Add(TotalSuspendedSolids.ShortNameConst, new double[] { passedToBlowdown, 1 - passedToBlowdown });
-            splits.Add(Species.SusBOD5.ShortNameConst, new double[] { passedToBlowdown, 1 - passedToBlowdown });
-            splits.Add(Species.SusCOD.ShortNameConst, new double[] { passedToBlowdown, 1 - passedToBlowdown });
+            splits.Add(TotalSuspendedSolids.SHORT_NAME, new double[] { passedToBlowdown, 1 - passedToBlowdown });
+            splits.Add(Species.SuspendedBiologicalOxygenDemand5Day.SHORT_NAME, new double[] { passedToBlowdown, 1 - passedToBlowdown });
+            splits.Add(Species.SuspendedChemicalOxygenDemand.SHORT_NAME, new double[] { passedToBlowdown, 1 - passedToBlowdown });
 
             // Removal of organic
-            splits.Add(Species.FatOilGrease.ShortNameConst, new double[] { top, bottom });
-            splits.Add(Species.SolBOD5.ShortNameConst, new double[] { top, bottom });
+            splits.Add(Species.FatsOilsGrease.SHORT_NAME, new double[] { top, bottom });
+            splits.Add(Species.SolubleBiologicalOxygenDemand5Day.SHORT_NAME, new double[] { top, bottom });
 
             // Any species without an explicit entry is split by recovery. Every one of those
             // entries shares the same array instance.
@@ -318,21 +317,21 @@ namespace Bratero.Modeling.UnitOperation.ActivatedCarbon
                 case nameof(ActivatedCarbonInputParameters.BedDepth):
                     return mParameters.BedDepth[Length.Subunit.meter];
                 case nameof(ActivatedCarbonInputParameters.CarbonBulkDensity):
-                    return mParameters.CarbonBulkDensity[Density.Subunit.kg_m3];
+                    return mParameters.CarbonBulkDensity[Density.Subunit.kilogram_per_cubic_meter];
                 case nameof(ActivatedCarbonInputParameters.ChlorineDestructionEfficiency):
-                    return mParameters.ChlorineDestructionEfficiency[Percentage.Subunit.Fraction];
+                    return mParameters.ChlorineDestructionEfficiency[Percentage.Subunit.ratio];
                 case nameof(ActivatedCarbonInputParameters.Diameter):
                     return mParameters.Diameter[Length.Subunit.meter];
                 case nameof(ActivatedCarbonInputParameters.FiltrationRate):
-                    return mParameters.FiltrationRate[Velocity.Subunit.m_s];
+                    return mParameters.FiltrationRate[Velocity.Subunit.meter_per_second];
                 case nameof(ActivatedCarbonInputParameters.FreeBoard):
-                    return mParameters.FreeBoard[Percentage.Subunit.Fraction];
+                    return mParameters.FreeBoard[Percentage.Subunit.ratio];
                 case nameof(ActivatedCarbonInputParameters.NumberOfUnits):
                     return mParameters.NumberOfUnits;
                 case nameof(ActivatedCarbonInputParameters.OrganicLoadingCapacity):
-                    return mParameters.OrganicLoadingCapacity[Percentage.Subunit.Fraction];
+                    return mParameters.OrganicLoadingCapacity[Percentage.Subunit.ratio];
                 case nameof(ActivatedCarbonInputParameters.OrganicRemovalEfficiency):
-                    return mParameters.OrganicRemovalEfficiency[Percentage.Subunit.Fraction];
+                    return mParameters.OrganicRemovalEfficiency[Percentage.Subunit.ratio];
                 case nameof(ActivatedCarbonInputParameters.RinseTime):
                     return mParameters.RinseTime[Time.Subunit.second];
                 default:
@@ -352,7 +351,7 @@ namespace Bratero.Modeling.UnitOperation.ActivatedCarbon
                     mParameters.BedDepth = new Length(value, Length.Subunit.meter);
                     break;
                 case nameof(ActivatedCarbonInputParameters.CarbonBulkDensity):
-                    mParameters.CarbonBulkDensity = new Density(value, Density.Subunit.kg_m3);
+                    mParameters.CarbonBulkDensity = new Density(value, Density.Subunit.kilogram_per_cubic_meter);
                     break;
                 case nameof(ActivatedCarbonInputParameters.ChlorineDestructionEfficiency):
                     mParameters.ChlorineDestructionEfficiency = new Percentage(value);
@@ -361,7 +360,7 @@ namespace Bratero.Modeling.UnitOperation.ActivatedCarbon
                     mParameters.Diameter = new Length(value, Length.Subunit.meter);
                     break;
                 case nameof(ActivatedCarbonInputParameters.FiltrationRate):
-                    mParameters.FiltrationRate = new Velocity(value, Velocity.Subunit.m_s);
+                    mParameters.FiltrationRate = new Velocity(value, Velocity.Subunit.meter_per_second);
                     break;
                 case nameof(ActivatedCarbonInputParameters.FreeBoard):
                     mParameters.FreeBoard = new Percentage(value);

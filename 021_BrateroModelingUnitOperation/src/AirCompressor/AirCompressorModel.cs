@@ -218,7 +218,7 @@ namespace Bratero.Modeling.UnitOperation.AirCompressor
         {
             // No solved check, so AirMassFlow may still be zero here if only a volume flow was
             // supplied and Solve has not run.
-            return Parameters.MeasuredPower / (Parameters.AirMassFlow * new Time(3600, Time.Subunit.Second));
+            return Parameters.MeasuredPower / (Parameters.AirMassFlow * new Time(3600, Time.Subunit.second));
         }
 
         /// <summary>

@@ -56,7 +56,7 @@ namespace Bratero.Modeling.UnitOperation.AirCompressor
 
             // Water properties are evaluated at 1 MPa and the mean water temperature. Later
             // changes to the water temperatures are not reflected.
-            WaterThermo = new Steam97(new Pressure(1, Pressure.Subunit.MPa), Temperature.Average([WaterTemperatureIn, WaterTemperatureOut]));
+            WaterThermo = new Steam97(new Pressure(1, Pressure.Subunit.megapascal), Temperature.Average([WaterTemperatureIn, WaterTemperatureOut]));
         }
 
         public AirCompressorStage(Pressure compressorPressureIn, Pressure compressorPressureOut, Pressure intercoolerPressureOut,
@@ -93,7 +93,7 @@ namespace Bratero.Modeling.UnitOperation.AirCompressor
         {
             // Volume flow is spread over the flow area of all tubes, then multiplied by the number
             // of passes, because each pass carries the full flow through a fraction of the tubes.
-            return new Velocity(CalcWaterVolumeRate()[VolumeRate.Subunit.MeterCubed] / (TubeArea[Area.Subunit.Meter2] * NumberOfTubes) * NumberOfPasses, Velocity.Subunit.MetersPerSecond);
+            return new Velocity(CalcWaterVolumeRate()[VolumeRate.Subunit.cubic_meter_per_second] / (TubeArea[Area.Subunit.square_meter] * NumberOfTubes) * NumberOfPasses, Velocity.Subunit.meter_per_second);
 
 		}
 
@@ -107,7 +107,7 @@ namespace Bratero.Modeling.UnitOperation.AirCompressor
             HeatTransferCoefficient designHTC = CalcHeatTransferCoefficient();
             Velocity waterVelocity = CalcWaterVelocity();
             // The water-side coefficient is linear in velocity: 3.73 W/m²K per m/s.
-            HeatTransferCoefficient waterHTC = new HeatTransferCoefficient(waterVelocity[Velocity.Subunit.MetersPerSecond] * 3.73, HeatTransferCoefficient.Subunit.W_m2K);
+            HeatTransferCoefficient waterHTC = new HeatTransferCoefficient(waterVelocity[Velocity.Subunit.meter_per_second] * 3.73, HeatTransferCoefficient.Subunit.watt_per_square_meter_kelvin);
 
             if (HXCoolingDirection == CoolingDirection.CounterCurrent)
             {
@@ -198,7 +198,8 @@ namespace Bratero.Modeling.UnitOperation.AirCompressor
 
             // Mass flow divided by molar mass gives molar flow, times molar enthalpy difference
             // gives power.
-            return AirFlowRate / MolarMass.DryAir * (compressorOutState.Enthalpy - intercoolerOutState.Enthalpy);
+            return new Power(AirFlowRate[MassRate.Subunit.kilogram_per_second] / MolarMass.DryAir[MolarMass.Subunit.kilogram_per_mole]
+                * (compressorOutState.Enthalpy - intercoolerOutState.Enthalpy)[MolarEnthalpy.Subunit.joule_per_moles], Power.Subunit.watt);
         }
 
         #endregion

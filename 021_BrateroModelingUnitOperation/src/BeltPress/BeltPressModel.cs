@@ -108,7 +108,7 @@ namespace Bratero.Modeling.UnitOperation.BeltPress
             if (inStreams.Count() > 1)
             {
                 // Mix the Inlet streams, to get mixed inlet stream
-                mixedInletSream = Mix(inStreams);
+                mixedInletSream = Mix(inStreams.ToList());
             }
             else
             {
@@ -155,7 +155,7 @@ namespace Bratero.Modeling.UnitOperation.BeltPress
         {
             messages.Add(new Message(MessageType.Info, ErrorStrings.Warn_NoSolidsInInletStream));
             // Calculating the Belt Press hydraulics by assuming 99% solids removal
-            Percentage recovery = new Percentage(0.01, Percentage.Subunit.Fraction);
+            Percentage recovery = new Percentage(0.01, Percentage.Subunit.ratio);
             // Splits the stream 1% to the water outlet and 99% to the sludge outlet.
             return Split(stream, new[] { recovery[0], ((1 - recovery[0])) });
         }

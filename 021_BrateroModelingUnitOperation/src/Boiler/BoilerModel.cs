@@ -96,9 +96,9 @@ namespace Bratero.Modeling.UnitOperation.Boiler
 
 			// Heat absorbed divided by efficiency as a decimal; for example 9 MW absorbed at 90 %
 			// gives 10 MW of fuel, and zero efficiency divides by zero.
-			FuelNeeded = (outputPower + blowdownPower - inputPower) / Parameters.BoilerEfficiency[Percentage.Subunit.Decimal];
+			FuelNeeded = (outputPower + blowdownPower - inputPower) / Parameters.BoilerEfficiency[Percentage.Subunit.ratio];
 			// For the 10 MW example at 90 %, 1 MW is lost.
-			EnergyLoss = FuelNeeded * (1 - Parameters.BoilerEfficiency[Percentage.Subunit.Decimal]);
+			EnergyLoss = FuelNeeded * (1 - Parameters.BoilerEfficiency[Percentage.Subunit.ratio]);
 
 			// Heating value by mass wins when both are set, so only one of the two fuel rates is
 			// filled.
@@ -131,7 +131,7 @@ namespace Bratero.Modeling.UnitOperation.Boiler
 			// cycles.
 			FlashResult flashResult = Flash(mixedStream, 
 				Parameters.SteamPressure, 
-				Parameters.SteamQuality[Percentage.Subunit.Decimal], 
+				Parameters.SteamQuality[Percentage.Subunit.ratio], 
 				Parameters.Cycles, 
 				false);
 

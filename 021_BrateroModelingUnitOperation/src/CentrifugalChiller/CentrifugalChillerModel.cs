@@ -26,7 +26,7 @@ namespace Bratero.Modeling.UnitOperation.CentrifugalChiller
         /// Fixed water density used for the cooling load, rather than a value taken from the
         /// stream.
         /// </summary>
-        private readonly Density CHILLED_WATER_DENSITY = new Density(1000, Density.Subunit.KilogramPerCubicMeter);
+        private readonly Density CHILLED_WATER_DENSITY = new Density(1000, Density.Subunit.kilogram_per_cubic_meter);
          
         /// <summary>
         /// Initializes a new instance of the <see cref="CentrifugalChillerModel" />.
@@ -200,13 +200,13 @@ namespace Bratero.Modeling.UnitOperation.CentrifugalChiller
         {
             // The result is labeled kg/m3 although the fit gives values near 1. For example, 50 °F
             // gives 1.0471.
-            return new Density(-0.00027 * temp[Temperature.Subunit.Fahrenheit] + 1.0606, Density.Subunit.KilogramPerCubicMeter);
+            return new Density(-0.00027 * temp[Temperature.Subunit.Fahrenheit] + 1.0606, Density.Subunit.kilogram_per_cubic_meter);
         }
 
         public static SpecificHeatCapacity CalcGlycolHeatCapacity(Temperature temp)
         {
             // For example, 50 °F gives 0.91465 kJ/(kg·K).
-            return new SpecificHeatCapacity(0.000247 * temp[Temperature.Subunit.Fahrenheit] + 0.9023, SpecificHeatCapacity.Subunit.KiloJoulePerKilogramKelvin);
+            return new SpecificHeatCapacity(0.000247 * temp[Temperature.Subunit.Fahrenheit] + 0.9023, SpecificHeatCapacity.Subunit.kilojoule_per_kilogram_kelvin);
         }
 
         #region Overridable operations
@@ -249,7 +249,7 @@ namespace Bratero.Modeling.UnitOperation.CentrifugalChiller
             Stream inStream;
             if (inStreams.Count() > 1)
             {
-                inStream = Mix(inStreams);
+                inStream = Mix(inStreams.ToList());
             }
             else
             {
@@ -304,19 +304,19 @@ namespace Bratero.Modeling.UnitOperation.CentrifugalChiller
             {
                 case nameof(CentrifugalChillerParameters.ChilledWaterInletTemperature):
                     // Values are returned in Subunits, and Set takes its value in that same unit.
-                    return mParameters.ChilledWaterInletTemperature.Subunits;
+                    return mParameters.ChilledWaterInletTemperature[Temperature.Subunit.kelvin];
                 case nameof(CentrifugalChillerParameters.ChilledWaterOutletTemperature):
-                    return mParameters.ChilledWaterOutletTemperature.Subunits;
+                    return mParameters.ChilledWaterOutletTemperature[Temperature.Subunit.kelvin];
                 case nameof(CentrifugalChillerParameters.ChilledWaterRate):
-                    return mParameters.ChilledWaterRate.Subunits;
+                    return mParameters.ChilledWaterRate[VolumeRate.Subunit.cubic_meter_per_second];
                 case nameof(CentrifugalChillerParameters.ChillerCoolingLoad):
-                    return mParameters.ChillerCoolingLoad.Subunits;
+                    return mParameters.ChillerCoolingLoad[PowerEfficiency.Subunit.watt_per_watt];
                 case nameof(CentrifugalChillerParameters.CompressorCurrent):
-                    return mParameters.CompressorCurrent.Subunits;
+                    return mParameters.CompressorCurrent[ElectricCurrent.Subunit.amp];
                 case nameof(CentrifugalChillerParameters.CompressorVoltage):
-                    return mParameters.CompressorVoltage.Subunits;
+                    return mParameters.CompressorVoltage[ElectricPotentialDifference.Subunit.volt];
                 case nameof(CentrifugalChillerParameters.Design):
-                    return mParameters.Design.Subunits;
+                    return mParameters.Design[PowerEfficiency.Subunit.watt_per_watt];
             }
             // Any name outside the switch throws, including a null name.
             throw new NotSupportedException(String.Format(ErrorStrings.ParameterNotSupported, parameterName));

@@ -76,16 +76,17 @@ namespace Bratero.Modeling.UnitOperation.Chiller
 
             //'Power consumption calculations
             Velrirel.Numerics.SI.Power powerConsumption = 
-                CalcPartialLoadEff(modelCoefficient.Gamma[0], modelCoefficient.Gamma[1], modelCoefficient.Gamma[2], partialLoadRatio.Subunits) 
+                CalcPartialLoadEff(modelCoefficient.Gamma[0], modelCoefficient.Gamma[1], modelCoefficient.Gamma[2], partialLoadRatio[Percentage.Subunit.ratio]) 
                 * designElectricalConsumption
                 * modelCoeffF1
                 * modelCoeffF2;
             // The result is tons of refrigeration times the load ratio, divided by kilowatts. For
             // example, 500 ton at a ratio of 1.0 and 350 kW gives about 1.43 ton/kW. A zero power
             // term divides by zero.
+            // Tons per kilowatt are held as their inverse, kilowatts per ton.
             return new PowerEfficiency(
-                chillerTonnage[Velrirel.Numerics.SI.Power.Subunit.TonOfRefrigeration] * partialLoadRatio.Subunits / powerConsumption[Velrirel.Numerics.SI.Power.Subunit.Kilowatt],
-                PowerEfficiency.Subunit.TonPerKilowatt);
+                1d / (chillerTonnage[Velrirel.Numerics.SI.Power.Subunit.ton_of_refridgeration] * partialLoadRatio[Percentage.Subunit.ratio] / powerConsumption[Velrirel.Numerics.SI.Power.Subunit.kilowatt]),
+                PowerEfficiency.Subunit.kilowatt_per_ton_of_refrigeration);
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
-using Bratero.Modeling.Basis;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
+using Bratero.Modeling.UnitOperation.Helpers;
 using Bratero.Modeling.UnitOperation.ControlLoop;
 using Bratero.Modeling.UnitOperation.Utilities;
 using Velrirel.Numerics.SI;
@@ -111,12 +111,12 @@ namespace Bratero.Modeling.UnitOperation.Clarifier
             // Example: 10 kg/s of solids in and 1 kg/s in the overflow gives 0.9.
             if (solidsRecovery <= 0)
             {
-                double influentSolids = inStream.Conventional.AllSolids().Sum(species => species[SpeciesSubunit.KilogramsPerKilogram]) +
-                                        inStream.Nonconventional.AllSolids().Sum(species => species[SpeciesSubunit.KilogramsPerKilogram]);
-                double influentSolidsRate = influentSolids * inStream.MassRate[MassRate.Subunit.KilogramsPerSecond];
+                double influentSolids = inStream.Conventional.AllSolids().Sum(species => species[SpeciesSubunit.MassFraction]) +
+                                        inStream.Nonconventional.AllSolids().Sum(species => species[SpeciesSubunit.MassFraction]);
+                double influentSolidsRate = influentSolids * inStream.MassRate[MassRate.Subunit.kilogram_per_second];
 
                 // Calculate TSS
-                double tssInUndf = Parameters.TSSInOverFlow[SpeciesSubunit.KilogramsPerKilogram] * (clarifierOverflow.VolumeRate * clarifierOverflow.Calculated.Density)[MassRate.Subunit.KilogramsPerSecond];
+                double tssInUndf = Parameters.TSSInOverFlow[SpeciesSubunit.MassFraction] * (clarifierOverflow.VolumeRate * clarifierOverflow.Calculated.Density)[MassRate.Subunit.kilogram_per_second];
 
                 // Influent with no solids makes this 0/0, giving NaN.
                 solidsRecovery = (influentSolidsRate - tssInUndf) / influentSolidsRate;
@@ -127,11 +127,11 @@ namespace Bratero.Modeling.UnitOperation.Clarifier
             {
                 // Recovered mass of this species becomes a mass fraction of the underflow; the
                 // rest goes to the overflow, so each species is conserved.
-                double massToEffluent = (species[SpeciesSubunit.KilogramsPerKilogram] * inStream.MassRate[MassRate.Subunit.KilogramsPerSecond] * solidsRecovery) / clarifierUnderflow.MassRate[MassRate.Subunit.KilogramsPerSecond];
+                double massToEffluent = (species[SpeciesSubunit.MassFraction] * inStream.MassRate[MassRate.Subunit.kilogram_per_second] * solidsRecovery) / clarifierUnderflow.MassRate[MassRate.Subunit.kilogram_per_second];
                 clarifierUnderflow.Conventional.SetValueByName(species.ShortName, massToEffluent);
 
-                double solidsRemainingMass = (species[SpeciesSubunit.KilogramsPerKilogram] * inStream.MassRate[MassRate.Subunit.KilogramsPerSecond]) - (massToEffluent * clarifierUnderflow.MassRate[MassRate.Subunit.KilogramsPerSecond]);
-                double massInOverflow = solidsRemainingMass / clarifierOverflow.MassRate[MassRate.Subunit.KilogramsPerSecond];
+                double solidsRemainingMass = (species[SpeciesSubunit.MassFraction] * inStream.MassRate[MassRate.Subunit.kilogram_per_second]) - (massToEffluent * clarifierUnderflow.MassRate[MassRate.Subunit.kilogram_per_second]);
+                double massInOverflow = solidsRemainingMass / clarifierOverflow.MassRate[MassRate.Subunit.kilogram_per_second];
                 clarifierOverflow.Conventional.SetValueByName(species.ShortName, massInOverflow);
 
             }
@@ -139,11 +139,11 @@ namespace Bratero.Modeling.UnitOperation.Clarifier
             // Calculate Nonconventional Solid Species
             foreach (ISpecies species in inStream.Nonconventional.AllSolids())
             {
-                double massToEffluent = (species[SpeciesSubunit.KilogramsPerKilogram] * inStream.MassRate[MassRate.Subunit.KilogramsPerSecond] * solidsRecovery) / clarifierUnderflow.MassRate[MassRate.Subunit.KilogramsPerSecond];
+                double massToEffluent = (species[SpeciesSubunit.MassFraction] * inStream.MassRate[MassRate.Subunit.kilogram_per_second] * solidsRecovery) / clarifierUnderflow.MassRate[MassRate.Subunit.kilogram_per_second];
                 clarifierUnderflow.Nonconventional.SetValueByName(species.ShortName, massToEffluent);
 
-                double solidsRemainingMass = (species[SpeciesSubunit.KilogramsPerKilogram] * inStream.MassRate[MassRate.Subunit.KilogramsPerSecond]) - (massToEffluent * clarifierUnderflow.MassRate[MassRate.Subunit.KilogramsPerSecond]);
-                double massInOverflow = solidsRemainingMass / clarifierOverflow.MassRate[MassRate.Subunit.KilogramsPerSecond];
+                double solidsRemainingMass = (species[SpeciesSubunit.MassFraction] * inStream.MassRate[MassRate.Subunit.kilogram_per_second]) - (massToEffluent * clarifierUnderflow.MassRate[MassRate.Subunit.kilogram_per_second]);
+                double massInOverflow = solidsRemainingMass / clarifierOverflow.MassRate[MassRate.Subunit.kilogram_per_second];
 
                 clarifierOverflow.Nonconventional.SetValueByName(species.ShortName, massInOverflow);
             }

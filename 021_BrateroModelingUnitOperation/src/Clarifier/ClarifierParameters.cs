@@ -44,7 +44,7 @@ namespace Bratero.Modeling.UnitOperation.Clarifier
             this.SolidsRecovery = solidsRecovery;
             // The raw rate is taken in cubic meters per hour, so callers must pass that unit and
             // not an SI base rate.
-            this.WaterLostToUnderflow = new Velrirel.Numerics.SI.VolumeRate(waterLostToUnderflow, Velrirel.Numerics.SI.VolumeRate.Subunit.CubicMeterPerHour);
+            this.WaterLostToUnderflow = new Velrirel.Numerics.SI.VolumeRate(waterLostToUnderflow, Velrirel.Numerics.SI.VolumeRate.Subunit.cubic_meter_per_hour);
             // Water recovery is stored as given and is not derived from the underflow loss, so the
             // two values can disagree.
             this.WaterRecovery = waterRecovery;

@@ -69,7 +69,7 @@ namespace Bratero.Modeling.UnitOperation.ClosedLoopChiller
             Stream mixedCloneInStream;
             if (inStreams.Count() > 1)
             {
-                mixedCloneInStream = UnitModel.Mix(inStreams);
+                mixedCloneInStream = UnitModel.Mix(inStreams.ToList());
             }
             else
             {
@@ -120,13 +120,13 @@ namespace Bratero.Modeling.UnitOperation.ClosedLoopChiller
             switch (parameterName)
             {
                 case nameof(ClosedLoopChillerParameters.ChilledWaterFlowRate):
-                    return mParameters.ChilledWaterFlowRate[VolumeRate.Subunit.CubicMetersPerSecond];
+                    return mParameters.ChilledWaterFlowRate[VolumeRate.Subunit.cubic_meter_per_second];
                 case nameof(ClosedLoopChillerParameters.ChilledWaterInletTemperature):
                     return mParameters.ChilledWaterInletTemperature[Temperature.Subunit.Celsius];
                 case nameof(ClosedLoopChillerParameters.ChilledWaterOutletTemperature):
                     return mParameters.ChilledWaterOutletTemperature[Temperature.Subunit.Celsius];
                 case nameof(ClosedLoopChillerParameters.HeatAdded):
-                    return mParameters.HeatAdded[Power.Subunit.Watts];
+                    return mParameters.HeatAdded[Power.Subunit.watt];
                 case nameof(ClosedLoopChillerParameters.OutletTemperature):
                     return mParameters.OutletTemperature[Temperature.Subunit.Celsius];
                 default:
@@ -148,10 +148,10 @@ namespace Bratero.Modeling.UnitOperation.ClosedLoopChiller
                     mParameters.ChilledWaterOutletTemperature = new Temperature(value, Temperature.Subunit.Celsius);
                     break;
                 case nameof(ClosedLoopChillerParameters.ChilledWaterFlowRate):
-                    mParameters.ChilledWaterFlowRate = new VolumeRate(value, VolumeRate.Subunit.CubicMetersPerSecond);
+                    mParameters.ChilledWaterFlowRate = new VolumeRate(value, VolumeRate.Subunit.cubic_meter_per_second);
                     break;
                 case nameof(ClosedLoopChillerParameters.HeatAdded):
-                    mParameters.HeatAdded = new Power(value, Power.Subunit.Watts);
+                    mParameters.HeatAdded = new Power(value, Power.Subunit.watt);
                     break;
                 case nameof(ClosedLoopChillerParameters.OutletTemperature):
                     mParameters.OutletTemperature = new Temperature(value, Temperature.Subunit.Celsius);

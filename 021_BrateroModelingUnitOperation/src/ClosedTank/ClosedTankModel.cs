@@ -59,7 +59,7 @@ namespace Bratero.Modeling.UnitOperation.ClosedTank
             {
                 // A drop equal to or larger than the feed pressure would give zero or negative
                 // pressure, so only a warning is added and the outlet keeps the feed pressure.
-                if (mParameters.PressureDrop[DifferentialPressure.Subunit.KiloPascal] >= mixedStream.Pressure[Pressure.Subunit.KiloPascal])
+                if (mParameters.PressureDrop[DifferentialPressure.Subunit.kilopascal] >= mixedStream.Pressure[Pressure.Subunit.kilopascal])
                 {
                     messages.Add(new Message(MessageType.Warn, ErrorStrings.ClosedTank_PressureDropGreaterThanFeedPressure));
                 }
@@ -81,9 +81,9 @@ namespace Bratero.Modeling.UnitOperation.ClosedTank
             switch (parameterName)
             {
                 case nameof(ClosedTankInputParameters.PressureDrop):
-                    return mParameters.PressureDrop[DifferentialPressure.Subunit.KiloPascal];
+                    return mParameters.PressureDrop[DifferentialPressure.Subunit.kilopascal];
                 case nameof(ClosedTankInputParameters.OutletPressure):
-                    return mParameters.OutletPressure[Pressure.Subunit.KiloPascal];
+                    return mParameters.OutletPressure[Pressure.Subunit.kilopascal];
                 default:
                     throw new NotSupportedException(String.Format(ErrorStrings.ParameterNotSupported, parameterName));
             }
@@ -93,10 +93,10 @@ namespace Bratero.Modeling.UnitOperation.ClosedTank
             switch (parameterName)
             {
                 case nameof(ClosedTankInputParameters.PressureDrop):
-                    mParameters.PressureDrop = new DifferentialPressure(value, DifferentialPressure.Subunit.KiloPascal);
+                    mParameters.PressureDrop = new DifferentialPressure(value, DifferentialPressure.Subunit.kilopascal);
                     break;
                 case nameof(ClosedTankInputParameters.OutletPressure):
-                    mParameters.OutletPressure = new Pressure(value, Pressure.Subunit.KiloPascal);
+                    mParameters.OutletPressure = new Pressure(value, Pressure.Subunit.kilopascal);
                     break;
                 default:
                     throw new NotSupportedException(String.Format(ErrorStrings.ParameterNotSupported, parameterName));

@@ -6,6 +6,7 @@ using Bratero.Modeling.Diagnostics.Logging;
 using Bratero.Modeling.Graph;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
+using Product = Bratero.Modeling.Streams.Product;
 using Bratero.Modeling.UnitOperation.ControlLoop;
 using Bratero.Modeling.UnitOperation.Cwo;
 using Bratero.Modeling.UnitOperation.Helpers;
@@ -19,7 +20,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
     {
         #region Members
 
-        public static readonly Time EFFECTIVE_SLUG_DOSING = new Time(2, Time.Subunit.Hour);
+        public static readonly Time EFFECTIVE_SLUG_DOSING = new Time(2, Time.Subunit.hour);
         private static readonly Dictionary<ISpecies, string[]> PH_ACTIVES =
             new Dictionary<ISpecies, string[]>()
             {
@@ -28,14 +29,14 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
                 {SodiumHydroxide.Zero, new string[] {"Na", "OH"}},
                 {SodiumCarbonate.Zero, new string[] {"Na", "CO3"}}
             };
-        private static readonly MAlkalinity MIN_TOWER_ALK = new MAlkalinity(15, SpeciesSubunit.CaCO3);
+        private static readonly MAlkalinity MIN_TOWER_ALK = new MAlkalinity(15, SpeciesSubunit.PpmAsCaCO3);
         internal CoolingTowerParameters Parameters { get; private set; }
-        private static readonly TemperatureInterval maxDeltaT = new TemperatureInterval(13, TemperatureInterval.Subunit.DegreeFahrenheit);
-        private static readonly TemperatureInterval temperatureDrop = new TemperatureInterval(10, TemperatureInterval.Subunit.DegreeFahrenheit);
+        private static readonly TemperatureInterval maxDeltaT = new TemperatureInterval(13, TemperatureInterval.Subunit.Fahrenheit);
+        private static readonly TemperatureInterval temperatureDrop = new TemperatureInterval(10, TemperatureInterval.Subunit.Fahrenheit);
         private static readonly Ammonia NH3_Lower_Limit = new Ammonia(0.3, SpeciesSubunit.Ppm);
         private const double defaultCycles = 4;
         private static readonly Tracer TracerFeedConcentration = new Tracer(1, SpeciesSubunit.Ppm);
-        private static readonly MassRate MinimumFlow = new MassRate(0.001, MassRate.Subunit.PoundPerHour);
+        private static readonly MassRate MinimumFlow = new MassRate(0.001, MassRate.Subunit.pound_per_hour);
         private const double ClOSensitivityFactor = 0.001;
         internal bool SystemHasBlowdown { get; private set; }
         private CalculationMode Mode { get; set; }
@@ -105,8 +106,8 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
                     {
                         // Sulfite and nitrite in products are counted as already oxidised to
                         // sulfate and nitrate, and the product components are changed in place.
-                        m.Compound.CompoundSpecies.Convert(Sulfite.Zero, Sulfate.Zero);
-                        m.Compound.CompoundSpecies.Convert(Nitrite.Zero, Nitrate.Zero);
+                        m.Compound.CompoundSpecies = CompoundSpeciesExt.Convert(m.Compound.CompoundSpecies, Sulfite.Zero, Sulfate.Zero);
+                        m.Compound.CompoundSpecies = CompoundSpeciesExt.Convert(m.Compound.CompoundSpecies, Nitrite.Zero, Nitrate.Zero);
                     }
                 }
             }
@@ -120,7 +121,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 		public static void CalculateMakeupRate(VolumeRate recirculationRate, TemperatureInterval dT, Percentage evaporationFactor,
 			double cyclesOfConcentration, out VolumeRate makeupFlow, out VolumeRate evapFlow)
 		{
-			evapFlow = GetEvapRate(recirculationRate, dT, evaporationFactor[Percentage.Subunit.Ratio]);
+			evapFlow = GetEvapRate(recirculationRate, dT, evaporationFactor[Percentage.Subunit.ratio]);
 			// Mass balance makeup = evap + blowdown with cycles C = makeup/blowdown gives makeup =
 			// E*C/(C-1). C = 1 divides by zero, and C < 1 gives negative flows.
 			makeupFlow = evapFlow * cyclesOfConcentration / ( cyclesOfConcentration - 1D );
@@ -130,19 +131,19 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 			Temperature basinTemperature, double cyclesOfConcentration, out VolumeRate makeupFlow, out VolumeRate evapFlow)
 		{
 			Density rhoB = SteamHelper.CalculateDensity( Stream.STANDARD_PRESSURE, basinTemperature, 0);
-			evapFlow = evapEfficiency[Percentage.Subunit.Ratio] * (capacity / ( WaterProperties.Hv_100 * rhoB ));
+			evapFlow = evapEfficiency[Percentage.Subunit.ratio] * (capacity / ( WaterProperties.Hv_100 * rhoB ));
 			makeupFlow = evapFlow * cyclesOfConcentration / ( cyclesOfConcentration - 1D );
 		}
 
 		public static Power CalculateHeatRejection(VolumeRate recirculationRate, Temperature returnTemperature, Temperature basinTemperature)
 		{
-			Steam97 basinTemp = SteamHelper.GetSteamObject( Stream.STANDARD_PRESSURE, basinTemperature );
+			Steam97 basinTemp = SteamHelper.GetSteamObject( Stream.STANDARD_PRESSURE, basinTemperature, 0d );
 			return CalculateHeatRejection( recirculationRate / basinTemp.SpecificVolume, returnTemperature, basinTemperature );
 		}
 
         public static double GetEffectiveFRCFactor(double? oxidizingSlugs)
         {
-            return GetEffectiveFRCFactor(oxidizingSlugs.HasValue ? new Frequency(oxidizingSlugs.Value, Frequency.Subunit.PerDay) : Frequency.Zero);
+            return GetEffectiveFRCFactor(oxidizingSlugs.HasValue ? new Frequency(oxidizingSlugs.Value, Frequency.Subunit.cycles_per_day) : Frequency.Zero);
         }
 
         public static double GetEffectiveFRCFactor(Frequency oxidizingSlugs)
@@ -302,7 +303,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 						// After dosing, the pH comes from the site pH-alkalinity curve, pH = slope
 						// * log10(M-alk as CaCO3) + intercept, and not from the speciation result.
 						// It needs M-alkalinity above zero.
-						basin.pH = phCurveSlope * Math.Log10(basin.Calculated.MAlkalinity[SpeciesSubunit.CaCO3]) + phCurveIntercept;
+						basin.pH = phCurveSlope * Math.Log10(basin.Calculated.MAlkalinity[SpeciesSubunit.PpmAsCaCO3]) + phCurveIntercept;
 					}
 				}
 			}
@@ -317,10 +318,10 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 				}
 				if (hasAmmonia)
 				{
-					double mAlkHighCaCO3 = basin.Calculated.MAlkalinity[SpeciesSubunit.CaCO3];
+					double mAlkHighCaCO3 = basin.Calculated.MAlkalinity[SpeciesSubunit.PpmAsCaCO3];
 					// At most the basin alkalinity less one CaCO3 unit can be removed, so the log
 					// argument used for lowpH stays at or above 1.
-					double removableNh3AlkCaCO3 = Math.Min(basin.Conventional.NH3[SpeciesSubunit.CaCO3], mAlkHighCaCO3 - 1);
+					double removableNh3AlkCaCO3 = Math.Min(basin.Conventional.NH3[SpeciesSubunit.PpmAsCaCO3], mAlkHighCaCO3 - 1);
 					double highpH = phCurveSlope * Math.Log10(mAlkHighCaCO3) + phCurveIntercept;
 					double lowpH = phCurveSlope * Math.Log10(mAlkHighCaCO3 - removableNh3AlkCaCO3) + phCurveIntercept;
 					double NH3Cycles = double.NaN;
@@ -339,7 +340,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 					if (root.Item1)
 					{
 						basin.Conventional.NH3 *= NH3Cycles / calculatedCoC;
-						basin.Calculated.MAlkalinity -= new MAlkalinity(mAlkDelta, SpeciesSubunit.CaCO3);
+						basin.Calculated.MAlkalinity -= new MAlkalinity(mAlkDelta, SpeciesSubunit.PpmAsCaCO3);
 						basin.pH = root.Item2;
 					}
 					else
@@ -351,7 +352,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 				}
 				else
 				{
-					basin.pH = phCurveSlope * Math.Log10(basin.Calculated.MAlkalinity[SpeciesSubunit.CaCO3]) + phCurveIntercept;
+					basin.pH = phCurveSlope * Math.Log10(basin.Calculated.MAlkalinity[SpeciesSubunit.PpmAsCaCO3]) + phCurveIntercept;
 				}
 			}
 
@@ -394,7 +395,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 				Frequency decayRate = active.RateConstantOfHydrolysis + oxidantRate * effectiveChlorine[SpeciesSubunit.Ppm];
 				double initialFraction = (ConventionalSpecies.SPECIES.Contains(active.ShortName)
 					? basin.Conventional[active.ShortName]
-					: basin.Nonconventional[active.ShortName])[SpeciesSubunit.Fraction];
+					: basin.Nonconventional[active.ShortName])[SpeciesSubunit.MassFraction];
 				// First-order decay in a completely mixed basin: C = C0 / (1 + k*tau). For
 				// example, with k = 0.1/h and tau = 10 h, half remains.
 				double remainingFraction = initialFraction * (1 / (1 + decayRate * residenceTime));
@@ -404,7 +405,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 					releasedPO4 += active.ConvertToPO4(initialFraction - remainingFraction);
 				}
 			}
-			basin.Conventional.PO4 += new Orthophosphate(releasedPO4, SpeciesSubunit.PO4);
+			basin.Conventional.PO4 += new Orthophosphate(releasedPO4, SpeciesSubunit.PpmAsPO4);
 			return residenceTime;
 		}
 
@@ -479,7 +480,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 					double evapRatio;
 					if (parameters.EvaporationFactor != Percentage.Zero)
 					{
-						evapRatio = parameters.EvaporationFactor[Percentage.Subunit.Ratio];
+						evapRatio = parameters.EvaporationFactor[Percentage.Subunit.ratio];
 					}
 					else
 					{
@@ -489,8 +490,8 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 						{
 							deltaT = maxDeltaT;
 						}
-						double humidity = parameters.AmbientHumidty[Percentage.Subunit.Percent];
-						double deltaTF = deltaT[TemperatureInterval.Subunit.DegreeFahrenheit];
+						double humidity = parameters.AmbientHumidty[Percentage.Subunit.percent];
+						double deltaTF = deltaT[TemperatureInterval.Subunit.Fahrenheit];
 						double lowHumidityFactor = 0.03381 * Math.Exp(-0.2492 * deltaTF);
 						double midHumidityFactor = 0.008939 * Math.Exp(-0.1501 * deltaTF);
 						double highHumidityFactor = 1.667e-05 * Math.Pow(deltaTF, 2) - 0.0002833 * deltaTF + 0.002167;
@@ -504,7 +505,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 						// Empirical evaporation factor from ambient temperature and humidity, per
 						// 10 °F of range, in percent; the division by 100 gives a ratio. The four
 						// humidity bands are interpolated linearly between 30, 60 and 90 percent.
-						evapRatio = 0.555556 * (0.555556 * (parameters.AmbientTemperature[Temperature.Subunit.DegreeFahrenheit] - 35) * humidityFactor + 0.1098) / 100;
+						evapRatio = 0.555556 * (0.555556 * (parameters.AmbientTemperature[Temperature.Subunit.Fahrenheit] - 35) * humidityFactor + 0.1098) / 100;
 					}
 					towerVapor = parameters.ReturnDensity * GetEvapRate(parameters.RecirculationRate, deltaT, evapRatio);
 					towerBlowdown = makeupStreamMassRate - towerVapor + netImbalance;
@@ -601,7 +602,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 			{
 				// The basin carries a fixed 1 ppm tracer, so the returning concentration measures
 				// the system losses.
-				basin.Nonconventional.SetValueByName(tracerId, TracerFeedConcentration[SpeciesSubunit.Fraction]);
+				basin.Nonconventional.SetValueByName(tracerId, TracerFeedConcentration[SpeciesSubunit.MassFraction]);
 			}
 			basin.MassRate = towerBlowdown + supplyRate;
 			basin.Initialize(false);
@@ -623,12 +624,12 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 			supplyStream.Id = parameters.SupplyStreamId;
 		}
 
-		private static VolumeRate GetEvapRate(VolumeRate recirculationRate, TemperatureInterval dT, double evapRatio)
+		internal static VolumeRate GetEvapRate(VolumeRate recirculationRate, TemperatureInterval dT, double evapRatio)
 		{
-			Percentage onePercent = new Percentage(1, Percentage.Subunit.Percent);
+			Percentage onePercent = new Percentage(1, Percentage.Subunit.percent);
 			// Evaporation is 1% of recirculation per 10 °F of range, times the factor. For
 			// example, 1000 gpm with a 20 °F range and factor 1 gives 20 gpm.
-			return recirculationRate * onePercent[Percentage.Subunit.Ratio] * evapRatio * (dT / temperatureDrop);
+			return recirculationRate * onePercent[Percentage.Subunit.ratio] * evapRatio * (dT / temperatureDrop);
 		}
 
 		private static Dosage GetpHProductDosage(Product phProduct, Stream basin, CoolingTowerParameters parameters)
@@ -646,7 +647,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 			// example, with slope 2, intercept 4 and setpoint 8, the target is 10^2 = 100 as
 			// CaCO3.
 			double targetLogAlkalinity = (parameters.Setpoint.Value - parameters.pHAlkalinityCurve.phCurveIntercept) / parameters.pHAlkalinityCurve.pHCurveSlope;
-			MAlkalinity targetAlkalinity = new MAlkalinity(Math.Pow(10, targetLogAlkalinity), SpeciesSubunit.CaCO3);
+			MAlkalinity targetAlkalinity = new MAlkalinity(Math.Pow(10, targetLogAlkalinity), SpeciesSubunit.PpmAsCaCO3);
 			bool acidic = IsAcidic(active);
 			MAlkalinity alkalinityChange = acidic
 				? basin.Calculated.MAlkalinity - targetAlkalinity
@@ -660,7 +661,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 			// H+. The loop never ends if mixing never raises alkalinity.
 			if (basin.Calculated.MAlkalinity == MAlkalinity.Zero && !acidic)
 			{
-				double initialAlkalinity = MIN_TOWER_ALK[SpeciesSubunit.CaCO3] + basin.Calculated.FreeHPlus[SpeciesSubunit.CaCO3];
+				double initialAlkalinity = MIN_TOWER_ALK[SpeciesSubunit.PpmAsCaCO3] + basin.Calculated.FreeHPlus[SpeciesSubunit.PpmAsCaCO3];
 				Stream trial = null;
 				while (trial == null || trial.Calculated.MAlkalinity == MAlkalinity.Zero)
 				{
@@ -670,7 +671,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 					}
 					else
 					{
-						dosage += new Dosage(MIN_TOWER_ALK[SpeciesSubunit.CaCO3] * dosagePerAlkalinity, SpeciesSubunit.Ppm);
+						dosage += new Dosage(MIN_TOWER_ALK[SpeciesSubunit.PpmAsCaCO3] * dosagePerAlkalinity, SpeciesSubunit.Ppm);
 					}
 					phProduct.Dosage = dosage;
 					trial = basin.DeepClone();
@@ -683,7 +684,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 				phProduct.Dosage = default(Dosage);
 			}
 
-			dosage += new Dosage(alkalinityChange[SpeciesSubunit.CaCO3] * dosagePerAlkalinity, SpeciesSubunit.Ppm);
+			dosage += new Dosage(alkalinityChange[SpeciesSubunit.PpmAsCaCO3] * dosagePerAlkalinity, SpeciesSubunit.Ppm);
 			return dosage;
 		}
 
@@ -734,7 +735,7 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 			};
 			GroupedList outflowPaths = Connectors.GetPaths(connectors, parameters.Id, towerStreamIds,
 				(c, nodeId) => unitOperations.Any(u => u.Id == nodeId && u.HasStreamOutflow));
-			Log.Write(Level.Debug, typeof(CoolingTowerModel).Name, "CT Id {0} Outflow Paths: {1}", parameters.Id, outflowPaths);
+			Log.Write(Level.Information, typeof(CoolingTowerModel).Name, "CT Id {0} Outflow Paths: {1}", parameters.Id, outflowPaths);
 			return outflowPaths.Any();
 		}
 
@@ -746,12 +747,12 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 		/// </summary>
 		private static double VidicSimple(double pH, MassRate makeupRate, MassRate returnRate, CoolingTowerParameters parameters, MassRate totalBlowdown)
 		{
-			double makeup = makeupRate[MassRate.Subunit.PoundPerHour];
-			double recirculation = returnRate[MassRate.Subunit.PoundPerHour];
-			double blowdown = totalBlowdown[MassRate.Subunit.PoundPerHour];
+			double makeup = makeupRate[MassRate.Subunit.pound_per_hour];
+			double recirculation = returnRate[MassRate.Subunit.pound_per_hour];
+			double blowdown = totalBlowdown[MassRate.Subunit.pound_per_hour];
 			double rateDivisor = 600;
 			double pathFactor = 200;
-			double meanTemperature = (parameters.BasinTemperature[Temperature.Subunit.Kelvin] + parameters.ReturnTemperature[Temperature.Subunit.Kelvin]) / 2;
+			double meanTemperature = (parameters.BasinTemperature[Temperature.Subunit.kelvin] + parameters.ReturnTemperature[Temperature.Subunit.kelvin]) / 2;
 			// Ammonium dissociation constant at the mean of basin and return temperature in
 			// kelvin, shifted from its 298.15 K value; at 298.15 K the exponential is 1 and the
 			// constant is 10^-9.24.

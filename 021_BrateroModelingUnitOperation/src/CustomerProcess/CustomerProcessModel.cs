@@ -17,6 +17,13 @@ namespace Bratero.Modeling.UnitOperation.CustomerProcess
     public class CustomerProcessModel : UnitModel
     {
         /// <summary>
+        /// Trace proton and carbonate totals (as in StreamExt) that make a stream with neither
+        /// speciable by hydrogen.
+        /// </summary>
+        private static readonly Bratero.Modeling.Species.Hydrogen MIN_H = new Bratero.Modeling.Species.Hydrogen(1E-15, Bratero.Modeling.Species.SpeciesSubunit.MassFraction);
+        private static readonly Bratero.Modeling.Species.TotalCarbonate MIN_TOTALCARBONATE = new Bratero.Modeling.Species.TotalCarbonate(1E-13, Bratero.Modeling.Species.SpeciesSubunit.MilligramPerLiterAsCaCO3);
+
+        /// <summary>
         /// Deep copy of the customer-defined streams, so speciating or renaming them never touches
         /// the parameter streams.
         /// </summary>

@@ -11,8 +11,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo
       /// Shorthand for the per-hour unit that every rate constant in the table below is expressed
       /// in.
       /// </summary>
-      static Frequency.Subunit perH = Frequency.Subunit.Per_H;
-      static Energy.Subunit J = Energy.Subunit.J;
+      static Frequency.Subunit perH = Frequency.Subunit.cycles_per_hour;
+      static Energy.Subunit J = Energy.Subunit.joule;
 
       /// <summary>
       /// Smallest orthophosphate level, in ppm, treated as nonzero; GetInitialOrthoPhosphate sets
@@ -123,7 +123,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo
                 {
                     // Poly actives convert with their species' own Conversions table from as_PO4
                     // to as_P, not with the formula-weight expression the organic actives use.
-                    return Bratero.Modeling.Species.HexametaPO4.Conversions.Convert(v, Bratero.Modeling.Species.HexametaPO4.Subunit.as_PO4, Bratero.Modeling.Species.HexametaPO4.Subunit.as_P);
+                    return Bratero.Modeling.Species.HexametaPO4.Conversions.Convert(v, Bratero.Modeling.Species.HexametaPO4.Subunit.PpmAsPO4, Bratero.Modeling.Species.HexametaPO4.Subunit.PpmAsP);
                 }
                 	)},
 
@@ -175,7 +175,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo
                 1,
                 delegate(double v)
                 {
-                    return Bratero.Modeling.Species.MetaPO4.Conversions.Convert(v, Bratero.Modeling.Species.MetaPO4.Subunit.as_PO4, Bratero.Modeling.Species.MetaPO4.Subunit.as_P);
+                    return Bratero.Modeling.Species.MetaPO4.Conversions.Convert(v, Bratero.Modeling.Species.MetaPO4.Subunit.PpmAsPO4, Bratero.Modeling.Species.MetaPO4.Subunit.PpmAsP);
                 }
             )},
 
@@ -252,7 +252,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo
                 3,
                 delegate(double v)
                 {
-                    return Bratero.Modeling.Species.Polyphosphate.Conversions.Convert(v, Bratero.Modeling.Species.Polyphosphate.Subunit.as_PO4, Bratero.Modeling.Species.Polyphosphate.Subunit.as_P);
+                    return Bratero.Modeling.Species.Polyphosphate.Conversions.Convert(v, Bratero.Modeling.Species.Polyphosphate.Subunit.PpmAsPO4, Bratero.Modeling.Species.Polyphosphate.Subunit.PpmAsP);
                 }
                 )},
 
@@ -282,7 +282,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo
                 2,
                 delegate(double v)
                 {
-                    return Bratero.Modeling.Species.Pyrophosphate.Conversions.Convert(v, Bratero.Modeling.Species.Pyrophosphate.Subunit.as_PO4, Bratero.Modeling.Species.Pyrophosphate.Subunit.as_P);
+                    return Bratero.Modeling.Species.Pyrophosphate.Conversions.Convert(v, Bratero.Modeling.Species.Pyrophosphate.Subunit.PpmAsPO4, Bratero.Modeling.Species.Pyrophosphate.Subunit.PpmAsP);
                 }
                 )},
 

@@ -1,9 +1,5 @@
 using System;
-using Velrirel.Speciation;
-using Bratero.Modeling.Numerics.Charts;
 using Bratero.Modeling.Streams;
-using Bratero.Modeling.Chemistry.Water;
-using Bratero.Modeling.Chemistry;
 
 namespace Bratero.Modeling.UnitOperation.Cwo
 {

@@ -25,17 +25,6 @@ namespace Bratero.Modeling.UnitOperation.Cwo
 	}
 
 	/// <summary>
-	/// Traffic-light status of a metric; Gray sorts lowest.
-	/// </summary>
-	public enum MetricColor
-	{
-		Gray = 0,
-		Green = 1,
-		Yellow = 2,
-		Red = 3,
-	}
-
-	/// <summary>
 	/// Explicit values identify each metric model; they are grouped roughly corrosion,
 	/// microbiological, then scale, and existing numbers should not be reordered.
 	/// </summary>
@@ -81,5 +70,6 @@ namespace Bratero.Modeling.UnitOperation.Cwo
 		YellowMetalCorrosion = 35,
 		GeneralCorrosionNonP = 36,
 		LocalizedCorrosionRiskNonP = 37,
+		AluminumMinimumAzole = 38,
 	}
 }

@@ -49,7 +49,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo
                     }
                 },
                 {
-                    UnitSystem.IP, new Dictionary<string, string>()
+                    UnitSystem.US, new Dictionary<string, string>()
                     {
                         { "Ca", "{0:#,##0.#:" + SpeciesSubunit.PpmAsCaCO3.ToString() + ": a}" },
                         { "SiO2", "{0:#,##0.#:" + SpeciesSubunit.Ppm.ToString() + ": a}" },

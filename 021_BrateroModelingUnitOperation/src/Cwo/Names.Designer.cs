@@ -418,5 +418,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo {
                 return ResourceManager.GetString("YellowMetalCorrosion", resourceCulture);
             }
         }
+    
+        /// <summary>
+        ///   Looks up a localized string similar to Aluminum Minimum Azole..
+        /// </summary>
+        internal static string AluminumMinimumAzole {
+            get {
+                return ResourceManager.GetString("AluminumMinimumAzole", resourceCulture);
+            }
+        }
     }
 }

@@ -29,23 +29,23 @@ namespace Bratero.Modeling.UnitOperation.Cwo
             {
                 {UnitSystem.US,new Dictionary<string, string>
                     {
-                        {Ca.Identifier, SpeciesSubunit.as_CaCO3.ToString()},
-                        {SiO2.Identifier, SpeciesSubunit.as_Ion.ToString()},
-                        {HPMA.Identifier, SpeciesSubunit.as_Ion.ToString()},
-                        { Zn.Identifier, SpeciesSubunit.as_Ion.ToString() },
-                        {Temperature.Identifier, Temperature.Subunit.degF.ToString()},
-						            {HEDP.Identifier, SpeciesSubunit.as_Ion.ToString()},
-						            { PAA.Identifier, SpeciesSubunit.as_Ion.ToString() }
+                        {Calcium.SHORT_NAME, SpeciesSubunit.PpmAsCaCO3.ToString()},
+                        {Silica.SHORT_NAME, SpeciesSubunit.Ppm.ToString()},
+                        {HPMA.SHORT_NAME, SpeciesSubunit.Ppm.ToString()},
+                        { Zinc.SHORT_NAME, SpeciesSubunit.Ppm.ToString() },
+                        {Temperature.Identifier, Temperature.Subunit.Fahrenheit.ToString()},
+						            {HEDP.SHORT_NAME, SpeciesSubunit.Ppm.ToString()},
+						            { PolyacrylicAcid.SHORT_NAME, SpeciesSubunit.Ppm.ToString() }
                     }},
-                {UnitSystem.Metric, new Dictionary<string, string>
+                {UnitSystem.SI, new Dictionary<string, string>
                     {
-                        {Ca.Identifier, SpeciesSubunit.as_CaCO3.ToString()},
-                        {SiO2.Identifier, SpeciesSubunit.as_Ion.ToString()},
-                        {HPMA.Identifier, SpeciesSubunit.as_Ion.ToString()},
-                        { Zn.Identifier, SpeciesSubunit.as_Ion.ToString() },
-                        {Temperature.Identifier, Temperature.Subunit.degC.ToString()},
-						            {HEDP.Identifier, SpeciesSubunit.as_Ion.ToString()},
-						            { PAA.Identifier, SpeciesSubunit.as_Ion.ToString() }
+                        {Calcium.SHORT_NAME, SpeciesSubunit.PpmAsCaCO3.ToString()},
+                        {Silica.SHORT_NAME, SpeciesSubunit.Ppm.ToString()},
+                        {HPMA.SHORT_NAME, SpeciesSubunit.Ppm.ToString()},
+                        { Zinc.SHORT_NAME, SpeciesSubunit.Ppm.ToString() },
+                        {Temperature.Identifier, Temperature.Subunit.Celsius.ToString()},
+						            {HEDP.SHORT_NAME, SpeciesSubunit.Ppm.ToString()},
+						            { PolyacrylicAcid.SHORT_NAME, SpeciesSubunit.Ppm.ToString() }
 
                     }}
             };
@@ -109,7 +109,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo
             if (Constants.DEGRADED_ACTIVES.ContainsKey(activeName))
             {
                 var curActive = Constants.DEGRADED_ACTIVES[activeName];
-                var totalDecompRate = curActive.RateConstantOfHydrolysis + FRC[SpeciesSubunit.as_Cl2] * curActive.RateConstantOfChlorine;
+                var totalDecompRate = curActive.RateConstantOfHydrolysis + FRC[SpeciesSubunit.Ppm] * curActive.RateConstantOfChlorine;
                 return 1.0 / ((totalDecompRate * HTI / Math.Log(2.0)) + 1.0);
             }
             else
@@ -131,22 +131,22 @@ namespace Bratero.Modeling.UnitOperation.Cwo
         {
             // Each poly species is read as_PO4 so that its decomposed share is in the same basis
             // as the orthophosphate it subtracts from.
-            var hexaPo4 = curHexaMetaPO4[SpeciesSubunit.as_PO4] / GetDecompFactor(curHexaMetaPO4.ShortName, HTI, FRC);
-            var metaPO4 = curMetaPO4[SpeciesSubunit.as_PO4] / GetDecompFactor(curMetaPO4.ShortName, HTI, FRC);
-            var pyroPO4 = curPyroPO4[SpeciesSubunit.as_PO4] / GetDecompFactor(curPyroPO4.ShortName, HTI, FRC);
-            var polyPO4 = curPolyPO4[SpeciesSubunit.as_PO4] / GetDecompFactor(curPolyPO4.ShortName, HTI, FRC);
+            var hexaPo4 = curHexaMetaPO4[SpeciesSubunit.PpmAsPO4] / GetDecompFactor(curHexaMetaPO4.ShortName, HTI, FRC);
+            var metaPO4 = curMetaPO4[SpeciesSubunit.PpmAsPO4] / GetDecompFactor(curMetaPO4.ShortName, HTI, FRC);
+            var pyroPO4 = curPyroPO4[SpeciesSubunit.PpmAsPO4] / GetDecompFactor(curPyroPO4.ShortName, HTI, FRC);
+            var polyPO4 = curPolyPO4[SpeciesSubunit.PpmAsPO4] / GetDecompFactor(curPolyPO4.ShortName, HTI, FRC);
 
             // Example: 5 ppm ortho and 2 ppm pyro with a factor of 0.5 gives an initial pyro of 4,
             // so 5 - (4 - 2) = 3 ppm initial ortho.
-            var initOrthoPO4 = (curOrthoPO4[SpeciesSubunit.as_Ion]) - (hexaPo4 - curHexaMetaPO4[SpeciesSubunit.as_PO4])
-                - (metaPO4 - curMetaPO4[SpeciesSubunit.as_PO4]) - (polyPO4 - curPolyPO4[SpeciesSubunit.as_PO4]) - (pyroPO4 - curPyroPO4[SpeciesSubunit.as_PO4]);
+            var initOrthoPO4 = (curOrthoPO4[SpeciesSubunit.Ppm]) - (hexaPo4 - curHexaMetaPO4[SpeciesSubunit.PpmAsPO4])
+                - (metaPO4 - curMetaPO4[SpeciesSubunit.PpmAsPO4]) - (polyPO4 - curPolyPO4[SpeciesSubunit.PpmAsPO4]) - (pyroPO4 - curPyroPO4[SpeciesSubunit.PpmAsPO4]);
 
             // Heavy decomposition can make the result negative; anything below 1e-6 ppm is
             // reported as 0.
             if (initOrthoPO4 < Constants.VERY_SMALL_PO4_PPM_VALUE)
                 initOrthoPO4 = 0;
 
-            return new Orthophosphate(initOrthoPO4, SpeciesSubunit.as_Ion);
+            return new Orthophosphate(initOrthoPO4, SpeciesSubunit.Ppm);
         }
         /// <summary>
         /// Formats resource messages from Names to convert place-holders in the syntax: {0:1,000.#:as_PO4} to
@@ -192,9 +192,9 @@ namespace Bratero.Modeling.UnitOperation.Cwo
         /// as the letter 'O'</param>
         protected static string FormatSpecies(string subUnit, int tokenNumber = 0)
         {
-            var arg = "{" +
+            var arg = "{{" +
                        String.Format("{0}:#,##0.#", tokenNumber) +
-                       ":" + subUnit + ": a" + "}";
+                       ":" + subUnit + ": a" + "}}";
             // The token holds no {n} slot of its own, so formatting it with no arguments only
             // turns the doubled braces into single ones.
             return string.Format(arg);
@@ -221,16 +221,16 @@ namespace Bratero.Modeling.UnitOperation.Cwo
         {
             // Puts SigFigN in the numeric-format position instead of #,##0.#, so the later
             // formatting pass rounds to N significant figures.
-            var arg = "{" +
+            var arg = "{{" +
                        String.Format("{0}:SigFig{1}:{2}", tokenNumber, significantFiguresNumber, subUnit) +
-                       ": d" + "}";
+                       ": d" + "}}";
             return string.Format(arg);
         }
         protected static string FormatSpeciesAsSigFig(int significantFiguresNumber, string subUnit, int tokenNumber = 0)
         {
-            var arg = "{" +
+            var arg = "{{" +
                        String.Format("{0}:SigFig{1}:{2}", tokenNumber, significantFiguresNumber, subUnit) +
-                       ": a" + "}";
+                       ": a" + "}}";
             return string.Format(arg);
         }
 

@@ -1,7 +1,6 @@
 using Bratero.Modeling.Streams;
 using Velrirel.Numerics.SI;
 using Bratero.Modeling.Species;
-using Bratero.Modeling.Solutions;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json;
 

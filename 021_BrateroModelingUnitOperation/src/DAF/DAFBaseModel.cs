@@ -14,11 +14,11 @@ namespace Bratero.Modeling.UnitOperation.DAF
     {
         #region Private Fields
 
-        private readonly Temperature REFERENCETEMPERATURE = new(293, Temperature.Subunit.DegreeKelvin);
+        private readonly Temperature REFERENCETEMPERATURE = new(293, Temperature.Subunit.kelvin);
         private const double RESIDUALFe_INOUTPUT_PERCENTAGE = 0.02;
 
-        protected Percentage WATER_LOSS = new(0.1, Percentage.Subunit.Percent);
-        protected Percentage CO2_REMOVAL = new Percentage(99.9, Percentage.Subunit.Percent);
+        protected Percentage WATER_LOSS = new(0.1, Percentage.Subunit.percent);
+        protected Percentage CO2_REMOVAL = new Percentage(99.9, Percentage.Subunit.percent);
         protected DAFParameters Parameters { get; private set; }
 
         #endregion Private Fields
@@ -187,11 +187,11 @@ namespace Bratero.Modeling.UnitOperation.DAF
             // This is an empirical solubility constant: 0.219 at the 293 K reference, scaled by
             // Tref/T and by 10^(-500*(1/Tref - 1/T)). At T = Tref both factors are 1. Higher
             // temperatures lower the constant.
-            double solvabilityconst = 0.219 * (REFERENCETEMPERATURE[Temperature.Subunit.DegreeKelvin] / feedStream.Temperature[Temperature.Subunit.DegreeKelvin])
-                * Math.Pow(10, -500 * (1 / REFERENCETEMPERATURE[Temperature.Subunit.DegreeKelvin] - 1 / feedStream.Temperature[Temperature.Subunit.DegreeKelvin]));
+            double solvabilityconst = 0.219 * (REFERENCETEMPERATURE[Temperature.Subunit.kelvin] / feedStream.Temperature[Temperature.Subunit.kelvin])
+                * Math.Pow(10, -500 * (1 / REFERENCETEMPERATURE[Temperature.Subunit.kelvin] - 1 / feedStream.Temperature[Temperature.Subunit.kelvin]));
             // The solubility is the constant times the saturator pressure taken in MPa. For
             // example, at 293 K and 0.5 MPa it is 0.1095 mg/L.
-            return new(solvabilityconst * Parameters.MaximumSaturatorPressure[Pressure.Subunit.MPa], SpeciesSubunit.MilligramPerLiter);
+            return new(solvabilityconst * Parameters.MaximumSaturatorPressure[Pressure.Subunit.megapascal], SpeciesSubunit.MilligramPerLiter);
         }
 
         // In Json and also in Configuration only twocomponents are defined statically.
@@ -201,8 +201,8 @@ namespace Bratero.Modeling.UnitOperation.DAF
             // and the stream split. Index 0 is the float stream and index 1 is the clarified
             // stream. Solve relies on this order when it assigns target ids. The recovery argument
             // is not read here; Parameters.Recovery is used instead.
-            Dictionary<string, double[]> speciesSplitFraction = GetSpeciesSplitFractions(feedStream, new double[] { Parameters.Recovery[Percentage.Subunit.Fraction], 1 - Parameters.Recovery[Percentage.Subunit.Fraction] });
-            return UnitModel.ComponentSplitter(feedStream, new double[] { Parameters.Recovery[Percentage.Subunit.Fraction], 1 - Parameters.Recovery[Percentage.Subunit.Fraction] }, speciesSplitFraction).ToList();
+            Dictionary<string, double[]> speciesSplitFraction = GetSpeciesSplitFractions(feedStream, new double[] { Parameters.Recovery[Percentage.Subunit.ratio], 1 - Parameters.Recovery[Percentage.Subunit.ratio] });
+            return UnitModel.ComponentSplitter(feedStream, new double[] { Parameters.Recovery[Percentage.Subunit.ratio], 1 - Parameters.Recovery[Percentage.Subunit.ratio] }, speciesSplitFraction).ToList();
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace Bratero.Modeling.UnitOperation.DAF
             // Recycle ratio = required air concentration / (solubility * transfer efficiency). A
             // zero solubility or efficiency gives infinity. This method is the inverse of
             // GetAirMassConcentrationInFeed(solubility, efficiency, ratio).
-            return new Percentage(airMassConcenrationInFeed / (solubility * saturatorTransferEfficiency[Percentage.Subunit.Fraction]));
+            return new Percentage(airMassConcenrationInFeed / (solubility * saturatorTransferEfficiency[Percentage.Subunit.ratio]));
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace Bratero.Modeling.UnitOperation.DAF
         /// <returns></returns>
         protected MassRate GetRecycleMassRate(MassRate inletFlowRate, Percentage recycleRatio)
         {
-            return inletFlowRate * recycleRatio[Percentage.Subunit.Fraction];
+            return inletFlowRate * recycleRatio[Percentage.Subunit.ratio];
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace Bratero.Modeling.UnitOperation.DAF
         /// <returns></returns>
         protected Dosage GetAirMassConcentrationInFeed(Dosage solubility, Percentage saturatorTransferEfficiency, Percentage recycleRatio)
         {
-            return solubility * saturatorTransferEfficiency[Percentage.Subunit.Fraction] * recycleRatio[Percentage.Subunit.Fraction];
+            return solubility * saturatorTransferEfficiency[Percentage.Subunit.ratio] * recycleRatio[Percentage.Subunit.ratio];
         }
 
         /// <summary>
@@ -351,7 +351,7 @@ namespace Bratero.Modeling.UnitOperation.DAF
         {
             // TSS = 54.071 * (A/S)^-1.544. An A/S of zero divides by zero and gives infinity, so
             // callers need a positive ratio.
-            return new TotalSuspendedSolids(54.071 * Math.Pow(ABySRatio[SpeciesSubunit.MilligramPerLiter], -1.544), SpeciesSubunit.PartsPerMillion);
+            return new TotalSuspendedSolids(54.071 * Math.Pow(ABySRatio[SpeciesSubunit.MilligramPerLiter], -1.544), SpeciesSubunit.Ppm);
         }
 
         /// <summary>
@@ -362,7 +362,7 @@ namespace Bratero.Modeling.UnitOperation.DAF
         /// <returns></returns>
         protected TotalSuspendedSolids GetEffluentTSS(TotalSuspendedSolids inletTSS, Percentage TSSCaptureEfficiency)
         {
-            return inletTSS * (1 - TSSCaptureEfficiency[Percentage.Subunit.Fraction]);
+            return inletTSS * (1 - TSSCaptureEfficiency[Percentage.Subunit.ratio]);
         }
 
         /// <summary>
@@ -496,47 +496,47 @@ namespace Bratero.Modeling.UnitOperation.DAF
             // Look for property with parameterName and get the value and return
             return parameterName switch
             {
-                "ABySRatio" => Parameters.ABySRatio[SpeciesSubunit.None],
-                "AirMassConcentrationInFeed" => Parameters.AirMassConcentrationInFeed[SpeciesSubunit.None],
-                "EffluentTSS" => Parameters.EffluentTSS[SpeciesSubunit.None],
-                "BottomSludgeStorage" => Parameters.BottomSludgeStorage[Length.Subunit.Unitless],
+                "ABySRatio" => Parameters.ABySRatio[SpeciesSubunit.MassFraction],
+                "AirMassConcentrationInFeed" => Parameters.AirMassConcentrationInFeed[SpeciesSubunit.MassFraction],
+                "EffluentTSS" => Parameters.EffluentTSS[SpeciesSubunit.MassFraction],
+                "BottomSludgeStorage" => Parameters.BottomSludgeStorage[Length.Subunit.meter],
                 "pHSetpoint" => Parameters.pHSetpoint,
-                "Recovery" => Parameters.Recovery[Percentage.Subunit.Fraction],
-                "ClearanceBottomOfFloatLayerToDividingWall" => Parameters.ClearanceBottomOfFloatLayerToDividingWall[Length.Subunit.Unitless],
-                "CrossFlowArea" => Parameters.CrossFlowArea[Area.Subunit.Unitless],
-                "CrossFlowDepth" => Parameters.CrossFlowDepth[Length.Subunit.Unitless],
-                "CrossFlowVelocityForFloatationZone" => Parameters.CrossFlowVelocityForFloatationZone[Velocity.Subunit.Unitless],
-                "FloatationTankSideDepth" => Parameters.FloatationTankSideDepth[Length.Subunit.Unitless],
-                "FloatationZoneArea" => Parameters.FloatationZoneArea[Area.Subunit.Unitless],
-                "FloatationZoneLength" => Parameters.FloatationZoneLength[Length.Subunit.Unitless],
-                "FloatationZoneWidth" => Parameters.FloatationZoneWidth[Length.Subunit.Unitless],
-                "FloatLayerThickness" => Parameters.FloatLayerThickness[Length.Subunit.Unitless],
-                "InletMassRate" => Parameters.InletMassRate[MassRate.Subunit.Unitless],
+                "Recovery" => Parameters.Recovery[Percentage.Subunit.ratio],
+                "ClearanceBottomOfFloatLayerToDividingWall" => Parameters.ClearanceBottomOfFloatLayerToDividingWall[Length.Subunit.meter],
+                "CrossFlowArea" => Parameters.CrossFlowArea[Area.Subunit.square_meter],
+                "CrossFlowDepth" => Parameters.CrossFlowDepth[Length.Subunit.meter],
+                "CrossFlowVelocityForFloatationZone" => Parameters.CrossFlowVelocityForFloatationZone[Velocity.Subunit.meter_per_second],
+                "FloatationTankSideDepth" => Parameters.FloatationTankSideDepth[Length.Subunit.meter],
+                "FloatationZoneArea" => Parameters.FloatationZoneArea[Area.Subunit.square_meter],
+                "FloatationZoneLength" => Parameters.FloatationZoneLength[Length.Subunit.meter],
+                "FloatationZoneWidth" => Parameters.FloatationZoneWidth[Length.Subunit.meter],
+                "FloatLayerThickness" => Parameters.FloatLayerThickness[Length.Subunit.meter],
+                "InletMassRate" => Parameters.InletMassRate[MassRate.Subunit.kilogram_per_second],
                 "LengthToWidthRatio" => Parameters.LengthToWidthRatio,
-                "MaximumSaturatorPressure" => Parameters.MaximumSaturatorPressure[Pressure.Subunit.Unitless],
-                "OutsideTankDiameter" => Parameters.OutsideTankDiameter[Length.Subunit.Unitless],
-                "ReactionZoneArea" => Parameters.ReactionZoneArea[Area.Subunit.Unitless],
-                "ReactionZoneDepth" => Parameters.ReactionZoneDepth[Length.Subunit.Unitless],
-                "ReactionZoneDiameter" => Parameters.ReactionZoneDiameter[Length.Subunit.Unitless],
-                "ReactionZoneLength" => Parameters.ReactionZoneLength[Length.Subunit.Unitless],
-                "ReactionZoneResidenceTime" => Parameters.ReactionZoneResidenceTime[Time.Subunit.Unitless],
-                "RecycleMassRate" => Parameters.RecycleMassRate[MassRate.Subunit.Unitless],
-                "RecycleRatio" => Parameters.RecycleRatio[Percentage.Subunit.Fraction],
-                "RetentionTimeInSaturator" => Parameters.RetentionTimeInSaturator[Time.Subunit.Unitless],
-                "RiseRateForFloatationZone" => Parameters.RiseRateForFloatationZone[Velocity.Subunit.Unitless],
-                "RiseRateForReactionZone" => Parameters.RiseRateForReactionZone[Velocity.Subunit.Unitless],
-                "RiseRateForSaturator" => Parameters.RiseRateForSaturator[Velocity.Subunit.Unitless],
-                "SaturatorCrossSectionalArea" => Parameters.SaturatorCrossSectionalArea[Area.Subunit.Unitless],
-                "SaturatorDiameter" => Parameters.SaturatorDiameter[Length.Subunit.Unitless],
-                "SaturatorTransferEfficiency" => Parameters.SaturatorTransferEfficiency[Percentage.Subunit.Fraction],
-                "SolidsLoadingForFloatationZone" => Parameters.SolidsLoadingForFloatationZone[MassFlux.Subunit.Unitless],
-                "TotalSaturatorHeight" => Parameters.TotalSaturatorHeight[Length.Subunit.Unitless],
-                "TotalTankDepthAtCentre" => Parameters.TotalTankDepthAtCentre[Length.Subunit.Unitless],
-                "TotalUnitMassRate" => Parameters.TotalUnitMassRate[MassRate.Subunit.Unitless],
-                "TSSCaptureEfficiency" => Parameters.TSSCaptureEfficiency[Percentage.Subunit.Fraction],
-                "WaterDepth" => Parameters.WaterDepth[Length.Subunit.Unitless],
-                "WaterLevelToBeMaintained" => Parameters.WaterLevelToBeMaintained[Percentage.Subunit.Fraction],
-                "WaterVolumeInSaturator" => Parameters.WaterVolumeInSaturator[Volume.Subunit.Unitless],
+                "MaximumSaturatorPressure" => Parameters.MaximumSaturatorPressure[Pressure.Subunit.pascal],
+                "OutsideTankDiameter" => Parameters.OutsideTankDiameter[Length.Subunit.meter],
+                "ReactionZoneArea" => Parameters.ReactionZoneArea[Area.Subunit.square_meter],
+                "ReactionZoneDepth" => Parameters.ReactionZoneDepth[Length.Subunit.meter],
+                "ReactionZoneDiameter" => Parameters.ReactionZoneDiameter[Length.Subunit.meter],
+                "ReactionZoneLength" => Parameters.ReactionZoneLength[Length.Subunit.meter],
+                "ReactionZoneResidenceTime" => Parameters.ReactionZoneResidenceTime[Time.Subunit.second],
+                "RecycleMassRate" => Parameters.RecycleMassRate[MassRate.Subunit.kilogram_per_second],
+                "RecycleRatio" => Parameters.RecycleRatio[Percentage.Subunit.ratio],
+                "RetentionTimeInSaturator" => Parameters.RetentionTimeInSaturator[Time.Subunit.second],
+                "RiseRateForFloatationZone" => Parameters.RiseRateForFloatationZone[Velocity.Subunit.meter_per_second],
+                "RiseRateForReactionZone" => Parameters.RiseRateForReactionZone[Velocity.Subunit.meter_per_second],
+                "RiseRateForSaturator" => Parameters.RiseRateForSaturator[Velocity.Subunit.meter_per_second],
+                "SaturatorCrossSectionalArea" => Parameters.SaturatorCrossSectionalArea[Area.Subunit.square_meter],
+                "SaturatorDiameter" => Parameters.SaturatorDiameter[Length.Subunit.meter],
+                "SaturatorTransferEfficiency" => Parameters.SaturatorTransferEfficiency[Percentage.Subunit.ratio],
+                "SolidsLoadingForFloatationZone" => Parameters.SolidsLoadingForFloatationZone[MassFlux.Subunit.kilogram_per_square_meter_second],
+                "TotalSaturatorHeight" => Parameters.TotalSaturatorHeight[Length.Subunit.meter],
+                "TotalTankDepthAtCentre" => Parameters.TotalTankDepthAtCentre[Length.Subunit.meter],
+                "TotalUnitMassRate" => Parameters.TotalUnitMassRate[MassRate.Subunit.kilogram_per_second],
+                "TSSCaptureEfficiency" => Parameters.TSSCaptureEfficiency[Percentage.Subunit.ratio],
+                "WaterDepth" => Parameters.WaterDepth[Length.Subunit.meter],
+                "WaterLevelToBeMaintained" => Parameters.WaterLevelToBeMaintained[Percentage.Subunit.ratio],
+                "WaterVolumeInSaturator" => Parameters.WaterVolumeInSaturator[Volume.Subunit.cubic_meter],
                 _ => throw new NotSupportedException(string.Format(Resources.ErrorStrings.ParameterNotSupported, parameterName)),
             };
         }
@@ -743,11 +743,11 @@ namespace Bratero.Modeling.UnitOperation.DAF
                 // together.
                 if (pHProductDosage.ContainsKey(Parameters.pHProductName))
                 {
-                    pHProductDosage[Parameters.pHProductName] = pHProductDosage[Parameters.pHProductName] + pHProduct.Dosage[SpeciesSubunit.PartsPerMillion];
+                    pHProductDosage[Parameters.pHProductName] = pHProductDosage[Parameters.pHProductName] + pHProduct.Dosage[SpeciesSubunit.Ppm];
                 }
                 else
                 {
-                    pHProductDosage.TryAdd(Parameters.pHProductName, pHProduct.Dosage[SpeciesSubunit.PartsPerMillion]);
+                    pHProductDosage.TryAdd(Parameters.pHProductName, pHProduct.Dosage[SpeciesSubunit.Ppm]);
                 }
                 feedStream.SpeciateByH();
             }
@@ -767,7 +767,7 @@ namespace Bratero.Modeling.UnitOperation.DAF
             // speciation.
             if (ResidualFe > FerricIron.Zero)
             {
-                double supersaturation = 1.91324 * ResidualFe[SpeciesSubunit.None]; //Obtained by trial and error in PHREEQC to precipitate 1.03mg of Fe when we have 0.05 as residual Fe3
+                double supersaturation = 1.91324 * ResidualFe[SpeciesSubunit.MassFraction]; //Obtained by trial and error in PHREEQC to precipitate 1.03mg of Fe when we have 0.05 as residual Fe3
                 // The precipitate entry is added to the existing amount under this key, so
                 // repeated calls in one stream keep adding up instead of overwriting.
                 if (feedStream.Conventional.PrecipitatedSpecies.ContainsKey(solubilityConstants))
@@ -782,11 +782,11 @@ namespace Bratero.Modeling.UnitOperation.DAF
                 // Precipitating the ferric hydroxide consumes H+, so the H is raised by an amount
                 // proportional to the removed Fe. The stream is then re-speciated so that pH
                 // reflects the change.
-                double MoleOfHConsumed = ResidualFe[SpeciesSubunit.PartsPerMillion] * 0.05372; // residual Fe(meq/L) multiplied by mmol of H+ consumd
+                double MoleOfHConsumed = ResidualFe[SpeciesSubunit.Ppm] * 0.05372; // residual Fe(meq/L) multiplied by mmol of H+ consumd
                 // Fe3 must be reduced only after the removed amount has been used above. Changing
                 // the order would base the precipitate and the H+ on the already reduced value.
                 feedStream.Conventional.Fe3 = FeToPprecipitate;
-                feedStream.Conventional.H = new Hydrogen(feedStream.Conventional.H[SpeciesSubunit.PartsPerMillion] + MoleOfHConsumed, SpeciesSubunit.PartsPerMillion);
+                feedStream.Conventional.H = new Hydrogen(feedStream.Conventional.H[SpeciesSubunit.Ppm] + MoleOfHConsumed, SpeciesSubunit.Ppm);
                 feedStream.SpeciateByH();
             }
         }
@@ -797,7 +797,7 @@ namespace Bratero.Modeling.UnitOperation.DAF
 
             // For gravity separation set the split fraction
             // TSS, Phosphate, PolymerActive, VOloatileSolids, SusBOD5, SusBOD20, SusCOD
-            double solidsRecoveryFraction = (1 - Parameters.TSSCaptureEfficiency[Percentage.Subunit.Fraction]) * Parameters.Recovery[Percentage.Subunit.Fraction];
+            double solidsRecoveryFraction = (1 - Parameters.TSSCaptureEfficiency[Percentage.Subunit.ratio]) * Parameters.Recovery[Percentage.Subunit.ratio];
 
             double liquidRecoveryFraction = (1 - solidsRecoveryFraction);
 

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Bratero.Modeling.Mathematics.Equations.Balances;
-using Bratero.Modeling.Mathematics.Equations.Factors;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
 using Bratero.Modeling.UnitOperation.ControlLoop;
 using Bratero.Modeling.UnitOperation.Helpers;
 using Bratero.Modeling.UnitOperation.Resources;
-using Bratero.Modeling.UnitOperation.UnitAttributes;
 using Velrirel.Numerics.SI;
 using Velrirel.Steam;
 
@@ -26,7 +23,7 @@ namespace Bratero.Modeling.UnitOperation.Deaerator
         /// Fixed CO2 removal of 99.99%, used both as the reported value and as the fraction
         /// stripped in the alkalinity and hydrogen balances.
         /// </summary>
-        protected Percentage CO2_REMOVAL = new Percentage(99.99, Percentage.Subunit.Percent);
+        protected Percentage CO2_REMOVAL = new Percentage(99.99, Percentage.Subunit.percent);
 
         public DeaeratorModel(UnitModel original) : base(original)
         {
@@ -103,7 +100,7 @@ namespace Bratero.Modeling.UnitOperation.Deaerator
             // flash produced it.
             if (ventRate > ventRateSpecified)
             {
-                double SpecifiedInputRate = energyAdjustedStream.MassRate * ventRateSpecified;   // should be the specified-specified result
+                MassRate SpecifiedInputRate = energyAdjustedStream.MassRate * ventRateSpecified;   // should be the specified-specified result
                 // Fraction of the flashed vapour to keep, e.g. 100 kg/s at a 1% rate with 1.5 kg/s
                 // flashed keeps 1.0/1.5, about 0.667, and moves the other third into the liquid.
                 double percentOutputVaporNeeded = SpecifiedInputRate / vapor.MassRate; // flash results so now we have vapor-vapor ratio or percentage of vapor output
@@ -152,10 +149,10 @@ namespace Bratero.Modeling.UnitOperation.Deaerator
             Stream condensateStream = inStreams.FirstOrDefault(st => st.Id == mParameters.CondensateStreamId).DeepClone();
             Stream lpSteamStream = inStreams.FirstOrDefault(st => st.Id == mParameters.LPSteamStreamId).DeepClone();
 
-            Pressure stdPressure = new Pressure(101.325, Pressure.Subunit.kPa);
+            Pressure stdPressure = new Pressure(101.325, Pressure.Subunit.kilopascal);
             // Every stream is re-initialised at atmospheric pressure and 99 C so CO2 speciation is
             // compared at one common state.
-            Temperature standardTemp = new Temperature(99, Temperature.Subunit.C);
+            Temperature standardTemp = new Temperature(99, Temperature.Subunit.Celsius);
             Steam97 standardEnvironment = new Steam97(stdPressure, standardTemp);
 
             var tempEnergy = energyAdjustedStream.DeepClone();
@@ -177,13 +174,13 @@ namespace Bratero.Modeling.UnitOperation.Deaerator
             MassRate lpSteamCO2Mrate = lpSteamStream.Calculated.CO2 * lpSteamStream.MassRate;
 
             MassRate inTempOHmass = GetTempTICMassrate(makeupStream, CO3toCO2MolecularWeightRatio, tempMakeupCO2Mrate);
-            MassRate CO2CalcMassrate_mu = CO2_REMOVAL[Percentage.Subunit.Fractional] * tempMakeupCO2Mrate * CO3toCO2MolecularWeightRatio;
+            MassRate CO2CalcMassrate_mu = CO2_REMOVAL[Percentage.Subunit.ratio] * tempMakeupCO2Mrate * CO3toCO2MolecularWeightRatio;
 
             MassRate inCondensateTCO3 = GetTempTICMassrate(condensateStream, CO3toCO2MolecularWeightRatio, makeupCO2Mrate);
-            MassRate CO2CalcMassrate_condensate = CO2_REMOVAL[Percentage.Subunit.Fractional] * makeupCO2Mrate * CO3toCO2MolecularWeightRatio;
+            MassRate CO2CalcMassrate_condensate = CO2_REMOVAL[Percentage.Subunit.ratio] * makeupCO2Mrate * CO3toCO2MolecularWeightRatio;
 
-            MassRate CO2CalcMassrate_lpSteam = CO2_REMOVAL[Percentage.Subunit.Fractional] * lpSteamCO2Mrate * CO3toCO2MolecularWeightRatio;
-            MassRate CO2CalcMassrate = CO2_REMOVAL[Percentage.Subunit.Fractional] * inCO2Mrate * CO3toCO2MolecularWeightRatio;
+            MassRate CO2CalcMassrate_lpSteam = CO2_REMOVAL[Percentage.Subunit.ratio] * lpSteamCO2Mrate * CO3toCO2MolecularWeightRatio;
+            MassRate CO2CalcMassrate = CO2_REMOVAL[Percentage.Subunit.ratio] * inCO2Mrate * CO3toCO2MolecularWeightRatio;
             MassRate TICmassratecalc;
             MassRate OHchange;
             MassRate CO2CalcMassrate_feed;
@@ -226,9 +223,9 @@ namespace Bratero.Modeling.UnitOperation.Deaerator
 
             // Each stripped CO2 takes two hydrogens with it, scaled by the H to CO2 formula-weight
             // ratio.
-            var calcH = energyAdjustedStream.Conventional.H * energyAdjustedStream.MassRate - 2 * CO2_REMOVAL[Percentage.Subunit.Fractional] * CO2CalcMassrate * (Hydrogen.FORMULA_WEIGHT / CarbonDioxide.FORMULA_WEIGHT); // converts C02 output to H output Hydrogen
+            var calcH = energyAdjustedStream.Conventional.H * energyAdjustedStream.MassRate - 2 * CO2_REMOVAL[Percentage.Subunit.ratio] * CO2CalcMassrate * (Hydrogen.FORMULA_WEIGHT / CarbonDioxide.FORMULA_WEIGHT); // converts C02 output to H output Hydrogen
             treated.Conventional.H = new Hydrogen(calcH / treated.MassRate);
-            CO2CalcMassrate_feed = inCO2Mrate * (1.0 - CO2_REMOVAL[Percentage.Subunit.Fractional]);
+            CO2CalcMassrate_feed = inCO2Mrate * (1.0 - CO2_REMOVAL[Percentage.Subunit.ratio]);
             treated.Calculated.CO2 = new CarbonDioxide(CO2CalcMassrate_feed / treated.MassRate);
             // Hydrogen not left in the treated water is assigned to the vent, so hydrogen balances
             // across both outlets.
@@ -247,7 +244,7 @@ namespace Bratero.Modeling.UnitOperation.Deaerator
         {
             // Carbonate left after the CO2 strip, clamped at zero so an over-strip cannot give a
             // negative rate.
-            MassRate tempTicMassRate = StreamIn.Conventional.TotalCO3 * StreamIn.MassRate - CO2_REMOVAL[Percentage.Subunit.Fractional] * CO2MassrateIn * CO3toCO2MolecularWeightRatio;
+            MassRate tempTicMassRate = StreamIn.Conventional.TotalCO3 * StreamIn.MassRate - CO2_REMOVAL[Percentage.Subunit.ratio] * CO2MassrateIn * CO3toCO2MolecularWeightRatio;
             if (tempTicMassRate < MassRate.Zero)
             {
                 tempTicMassRate = MassRate.Zero;

@@ -166,7 +166,7 @@ namespace Bratero.Modeling.UnitOperation.DryingBed
         {
             messages.Add(new Message(MessageType.Info, cOut.Warn_NoSolidsInInletStream));
             // A fixed 0.01% of the flow goes to the first stream and the rest to the second.
-            Percentage ratio = new Percentage(0.01, Percentage.Subunit.Percent);
+            Percentage ratio = new Percentage(0.01, Percentage.Subunit.percent);
             return UnitModel.Split(stream, new double[] { ratio[0], 1 - ratio[0] });
         }
 

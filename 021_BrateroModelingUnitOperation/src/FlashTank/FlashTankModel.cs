@@ -65,18 +65,16 @@ namespace Bratero.Modeling.UnitOperation.FlashTank
 
             //Adjust the heat energy of the feedstream
             Stream heatedFeed = AdjustEnergy(
-                stream: inStream,
-                adjustmentPercent: -1.0 * mParameters.EnergyLossRate[Percentage.Subunit.percent],
+                inlet: inStream,
+                energyAdjust: -1.0 * mParameters.EnergyLossRate[Percentage.Subunit.ratio],
                 messages: messages
             );
 
             // Too little or too much energy is reported as a warning instead of throwing.
             FlashResult tankResult = Flash(
                 feedStream: heatedFeed,
-                pressure: mParameters.Pressure,
-                vaporQuality: mParameters.SteamQuality[Percentage.Subunit.percent],
-                liquidQuality: double.NaN,
-                throwIfInsufficientEnergy: false
+                flashPressure: mParameters.Pressure,
+                flashQuality: mParameters.SteamQuality[Percentage.Subunit.ratio]
             );
 
             var resultStreamIds = targetStreamIds.ToList();
@@ -120,7 +118,7 @@ namespace Bratero.Modeling.UnitOperation.FlashTank
             // SetControlParameterValue.
             return parameterName switch
             {
-                "Pressure" => mParameters.Pressure[Pressure.Subunit.kilopascals],
+                "Pressure" => mParameters.Pressure[Pressure.Subunit.kilopascal],
                 "EnergyLossRate" => mParameters.EnergyLossRate[Percentage.Subunit.percent],
                 "SteamQuality" => mParameters.SteamQuality[Percentage.Subunit.percent],
                 _ => throw new NotSupportedException(string.Format(ErrorStrings.ParameterNotSupported, parameterName)),
@@ -133,7 +131,7 @@ namespace Bratero.Modeling.UnitOperation.FlashTank
             switch (parameterName)
             {
                 case "Pressure":
-                    mParameters.Pressure = new Pressure(value, Pressure.Subunit.kilopascals);
+                    mParameters.Pressure = new Pressure(value, Pressure.Subunit.kilopascal);
                     break;
                 case "EnergyLossRate":
                     mParameters.EnergyLossRate = new Percentage(value, Percentage.Subunit.percent);

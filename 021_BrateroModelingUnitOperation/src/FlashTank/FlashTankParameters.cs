@@ -22,9 +22,9 @@ namespace Bratero.Modeling.UnitOperation.FlashTank
             this.ScenarioID = scenarioID;
             this.BlowdownId = blowdownId;
             this.SteamId = steamId;
-            this.Pressure = new Pressure(pressure, Pressure.Subunit.None);
-            this.EnergyLossRate = new Percentage(energyLossRate, Percentage.Subunit.None);
-            this.SteamQuality = new Percentage(steamQuality, Percentage.Subunit.None);
+            this.Pressure = new Pressure(pressure, Pressure.Subunit.pascal);
+            this.EnergyLossRate = new Percentage(energyLossRate, Percentage.Subunit.ratio);
+            this.SteamQuality = new Percentage(steamQuality, Percentage.Subunit.ratio);
         }
     }
 }

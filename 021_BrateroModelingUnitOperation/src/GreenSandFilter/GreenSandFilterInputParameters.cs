@@ -1,7 +1,6 @@
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
 using Velrirel.Numerics.SI;
-using static TelraRen.ChemTables;
 
 namespace Bratero.Modeling.UnitOperation.GreenSandFilter
 {

@@ -15,7 +15,7 @@ namespace Bratero.Modeling.UnitOperation.GreenSandFilter
     /// </summary>
     public class GreenSandFilterModel : UnitModel
     {
-        private readonly Density REGENERANT_DENSITY = new Density(1000, Density.Subunit.kilogramsPerCubicMeter);
+        private readonly Density REGENERANT_DENSITY = new Density(1000, Density.Subunit.kilogram_per_cubic_meter);
 
         protected GreenSandFilterInputParameters mParameters;
 
@@ -97,7 +97,7 @@ namespace Bratero.Modeling.UnitOperation.GreenSandFilter
             }
             else
             {
-                filterRunTime = new Time(720, Time.Subunit.hours);
+                filterRunTime = new Time(720, Time.Subunit.hour);
             }
 
             //determine flush and regeneration volume

@@ -2,11 +2,7 @@ using Bratero.Modeling.Streams;
 using Bratero.Modeling.UnitOperation.ControlLoop;
 using Bratero.Modeling.UnitOperation.Helpers;
 using Bratero.Modeling.UnitOperation.Resources;
-using Bratero.Speciation.Chemistry;
-using Velrirel.Logging.Extensions;
-using Velrirel.Numerics.Parsing;
 using Velrirel.Numerics.SI;
-using Velrirel.Serialization;
 using Velrirel.Steam;
 using Newtonsoft.Json;
 using System;
@@ -113,7 +109,7 @@ namespace Bratero.Modeling.UnitOperation.HeatAdjuster
             if (parameterName == nameof(HeatAdjusterParameters.TargetTemperature))
             {
                 // Control loops read this value in kelvin.
-                return mParameters.TargetTemperature[Temperature.Subunit.Kelvin];
+                return mParameters.TargetTemperature[Temperature.Subunit.kelvin];
             }
             else
             {

@@ -1,4 +1,5 @@
 using Bratero.Modeling.Streams;
+using Bratero.Modeling.UnitOperation.Helpers;
 using Bratero.Modeling.UnitOperation.ControlLoop;
 using Bratero.Modeling.UnitOperation.Resources;
 using Velrirel.Numerics.SI;

@@ -122,7 +122,7 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
                 calculatePerformance = false;
                 warnings.Add(new Message(MessageType.Warn, Modeling.UnitOperation.Resources.ErrorStrings.HeatExchangerNoHeatTransfer));
             }
-            else if (checkDT[TemperatureInterval.Subunit.Kelvin] < 0.001)
+            else if (checkDT[TemperatureInterval.Subunit.kelvin] < 0.001)
             {
                 calculatePerformance = false;
                 warnings.Add(new Message(MessageType.Warn, Modeling.UnitOperation.Resources.ErrorStrings.HeatExchangerNoHeatDifference));
@@ -166,7 +166,7 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
                 var totalHeatTransfer = processInHeatDifference < coolingInHeatDifferece ? processInHeatDifference : coolingInHeatDifferece;
                 // Example: with a 1000 kW limit and 80% efficiency, the duty is 800 kW, removed
                 // from the process stream and added to the cooling stream.
-                ActualHeatDuty = totalHeatTransfer * TransferEfficiency[Percentage.Subunit.Fraction];
+                ActualHeatDuty = totalHeatTransfer * TransferEfficiency[Percentage.Subunit.ratio];
                 // Dividing the duty by each stream's mass rate gives the specific enthalpy change.
                 // A zero mass rate would make this division fail.
                 var processtOutSpecEnthalpy = processInStream.SpecificEnthalpy - ActualHeatDuty / processInStream.MassRate;
@@ -180,8 +180,8 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
                 // entity fractions, so the species are never exactly zero.
                 if (!processOutStream.IsSteam(0.001) && processOutStream.Calculated.CO2 == CarbonDioxide.Zero)
                 {
-                    processOutStream.Conventional.TotalCO3 = new TotalCarbonate(new MassRate(1e-10, MassRate.Subunit.KilogramPerSecond) / processOutStream.MassRate, SpeciesSubunit.Entities);
-                    processOutStream.Conventional.H = new Hydrogen(new MassRate(1e-15, MassRate.Subunit.KilogramPerSecond) / processOutStream.MassRate, SpeciesSubunit.Entities);
+                    processOutStream.Conventional.TotalCO3 = new TotalCarbonate(new MassRate(1e-10, MassRate.Subunit.kilogram_per_second) / processOutStream.MassRate, SpeciesSubunit.MassFraction);
+                    processOutStream.Conventional.H = new Hydrogen(new MassRate(1e-15, MassRate.Subunit.kilogram_per_second) / processOutStream.MassRate, SpeciesSubunit.MassFraction);
                 }
                 // A cooling stream that flashes to steam has its total carbonate reported as
                 // calculated CO2.
@@ -302,7 +302,7 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
         /// This value is multiplied by the water velocity in ft/s to give the film coefficient.
         /// Example: 5 ft/s gives 1000 W/m²K.
         /// </summary>
-        private static Velrirel.Numerics.SI.HeatTransferCoefficient FILM_FACTOR_PER_F_PER_S = new Velrirel.Numerics.SI.HeatTransferCoefficient(200, Velrirel.Numerics.SI.HeatTransferCoefficient.Subunit.WattPerSquareMeterKelvin);
+        private static Velrirel.Numerics.SI.HeatTransferCoefficient FILM_FACTOR_PER_F_PER_S = new Velrirel.Numerics.SI.HeatTransferCoefficient(200, Velrirel.Numerics.SI.HeatTransferCoefficient.Subunit.watt_per_square_meter_kelvin);
         /// <summary>
         /// Checks the inputs that Evaluate divides by or needs for shell-side geometry. Tube-side
         /// specs skip the shell checks. MeanTemperatureDifference, the ideal coefficient and
@@ -429,8 +429,8 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
                     // The baffle window is the cut fraction of the shell cross-section minus the
                     // tubes assumed to lie in it. The crossflow area is spacing × shell diameter ×
                     // (1 - OD/pitch).
-                    var totalShellArea = specs.BaffleCut.Value[Percentage.Subunit.Fraction] * Tube.Area(specs.HeatExchangerInnerDiameter.Value);
-                    var tubesInCut = specs.Tubes * specs.BaffleCut.Value[Percentage.Subunit.Fraction];
+                    var totalShellArea = specs.BaffleCut.Value[Percentage.Subunit.ratio] * Tube.Area(specs.HeatExchangerInnerDiameter.Value);
+                    var tubesInCut = specs.Tubes * specs.BaffleCut.Value[Percentage.Subunit.ratio];
                     var tubeArea = Tube.Area(specs.TubeDimension.OuterDiameter);
                     var waterArea = totalShellArea - (tubesInCut * tubeArea);
                     values.BaffleVelocity = specs.ShellSidePasses * (Velocity)(specs.CoolingWaterInFlow / waterArea);
@@ -439,10 +439,10 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
                     break;
             }
             // Cleanliness is capped at 100% and has no lower bound.
-            values.Cleanliness = new Percentage(max.Min(1, values.HeatTransferCoefficient / specs.IdealHeatTransferCoefficient), Percentage.Subunit.Fraction);
+            values.Cleanliness = new Percentage(max.Min(1, values.HeatTransferCoefficient / specs.IdealHeatTransferCoefficient), Percentage.Subunit.ratio);
             //Skin Temperature Calculations
             {
-                var Film_Coefficient = values.WaterVelocity[Velocity.Subunit.FootPerSecond] * FILM_FACTOR_PER_F_PER_S;
+                var Film_Coefficient = values.WaterVelocity[Velocity.Subunit.foot_per_second] * FILM_FACTOR_PER_F_PER_S;
                 // The film temperature rise is flux / (200 W/m²K per ft/s × velocity). A zero
                 // velocity would divide by zero.
                 TemperatureInterval stagnantFilm = (TemperatureInterval)(values.ActualHeatFlux / Film_Coefficient);
@@ -450,7 +450,7 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
                 {
                     // Co-current flow adds the film rise to the cooling inlet temperature. Every
                     // other direction adds it to the cooling outlet temperature.
-                    case CoolingDirection.Current:
+                    case CoolingDirection.CoCurrent:
                         values.SkinTemperature = specs.ActualTemperatures.CoolingWaterIn + stagnantFilm;
                         break;
                     default:
@@ -462,7 +462,7 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
             {
                 // C factor = gallons per hour / sqrt(psi drop). Example: 6000 gph at 4 psi gives
                 // 3000. A negative drop passes Validate but yields NaN here.
-                values.C_Factor = specs.CoolingWaterInFlow[Velrirel.Numerics.SI.VolumeRate.Subunit.USGallonPerHour] / Math.Sqrt(specs.PressureDrop[Velrirel.Numerics.SI.Pressure.Subunit.PoundPerSquareInch]);
+                values.C_Factor = specs.CoolingWaterInFlow[Velrirel.Numerics.SI.VolumeRate.Subunit.gallon_per_hour] / Math.Sqrt(specs.PressureDrop[Velrirel.Numerics.SI.Pressure.Subunit.pound_per_square_inch]);
             }
 
             return values;

@@ -16,7 +16,7 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
         /// <summary>
         /// Water heat capacity, applied even when the process side is used for the duty.
         /// </summary>
-        private readonly SpecificHeatCapacity SpecificHeatWater = new SpecificHeatCapacity(4.182, SpecificHeatCapacity.Subunit.KilojouleKilogramKelvin);
+        private readonly SpecificHeatCapacity SpecificHeatWater = new SpecificHeatCapacity(4.182, SpecificHeatCapacity.Subunit.kilojoule_per_kilogram_kelvin);
         public HXOperationalSpecs ActualHXOperationalSpecs { get; set; }
 
         public int NumberOfPlates { get; set; }

@@ -49,7 +49,7 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
         /// Film coefficient per unit of water velocity in feet per second, used for skin
         /// temperature.
         /// </summary>
-        private static HeatTransferCoefficient FILM_FACTOR_PER_F_PER_S = new HeatTransferCoefficient(200, HeatTransferCoefficient.Subunit.BtusPerHourSquareFeetFahrenheit);
+        private static HeatTransferCoefficient FILM_FACTOR_PER_F_PER_S = new HeatTransferCoefficient(200, HeatTransferCoefficient.Subunit.Btu_IT_per_hour_square_foot_Fahrenheit);
 
         public ShellAndTube(HXOperationalSpecs actualHXOperationSpecs)
         {
@@ -70,13 +70,13 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
         {
             // Tube side: flow split over all tubes' flow area, times passes because each pass
             // carries the full flow.
-            if (Side == CoolingSide.TubeSide)
+            if (Side == CoolingSide.Tube)
             {
                 return (TubeSidePasses * (Velocity)(ActualHXOperationalSpecs.CoolingWaterInFlow / (TubeDimension.FlowArea * Tubes)));
             }
-            var diameter = BaffleCut[Percentage.Subunit.DecimalFraction] * Tube.Area(ShellInnerDiameter);
+            var diameter = BaffleCut[Percentage.Subunit.ratio] * Tube.Area(ShellInnerDiameter);
             
-            var CA = Tubes * BaffleCut[Percentage.Subunit.DecimalFraction];
+            var CA = Tubes * BaffleCut[Percentage.Subunit.ratio];
             var CB = Tube.Area(TubeDimension.OuterDiameter);
             var crossFlowArea = diameter - (CA * CB);
 
@@ -113,7 +113,7 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
         private Temperature CalcSkinTemperature()
         {
             // Film coefficient grows linearly with velocity; e.g. 5 ft/s gives 1000 Btu/h·ft²·°F.
-            var heatTransferCoefficient = WaterVelocity()[Velocity.Subunit.FeetPerSecond] * FILM_FACTOR_PER_F_PER_S;
+            var heatTransferCoefficient = WaterVelocity()[Velocity.Subunit.foot_per_second] * FILM_FACTOR_PER_F_PER_S;
             var skinDeltaT = (TemperatureInterval)(CalculatedHeatFlux / heatTransferCoefficient);
 
             // Counter-current is referenced to the cooling inlet temperature, co-current to the

@@ -2,16 +2,14 @@ using Bratero.Modeling.Data.Entity;
 using Bratero.Modeling.Streams;
 using Bratero.Modeling.UnitOperation.Resources;
 using Velrirel.Numerics.SI;
-using Velrirel.Numerics.SI.UnitSystems;
 using Velrirel.Steam;
 using System;
-using static TelraRen.ChemTables;
 
 namespace Bratero.Modeling.UnitOperation.HeatExchanger
 {
     public class SurfaceCondenser
     {
-		public static Area DEFAULT_SURFACE_AREA = new Area(800, Area.Subunit.squareFeet);
+		public static Area DEFAULT_SURFACE_AREA = new Area(800, Area.Subunit.square_foot);
 
 		/// <summary>
 		/// Overload that sizes the condenser with DEFAULT_SURFACE_AREA (800 square feet).

@@ -15,22 +15,22 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 		{
 			DissolvedOxygen retVal = DissolvedOxygen.Zero;
 			// The value is read in Celsius despite the variable name.
-			var tinF = temperature[Temperature.Subunit.Celcius];
+			var tinF = temperature[Temperature.Subunit.Celsius];
 
 			// Outside 10 to 98.89 °C the polynomial is replaced by fixed end values.
 			if (tinF < 10)
 			{
-				retVal = new DissolvedOxygen(11.2081, SpeciesSubunit.Milli);
+				retVal = new DissolvedOxygen(11.2081, SpeciesSubunit.MilligramPerLiter);
 			}
 			else if (tinF > 98.89)
 			{
-				retVal = new DissolvedOxygen(0.01, SpeciesSubunit.Milli);
+				retVal = new DissolvedOxygen(0.01, SpeciesSubunit.MilligramPerLiter);
 			}
 			else
 			{
 				// Cubic fit in Celsius; at 20 °C it gives about 9.3 mg/L.
 				double oxygenPPB = 13.933 - 0.309163 * tinF + 0.00388625 * Math.Pow(tinF, 2) - 0.0000219163 * Math.Pow(tinF, 3);
-				retVal = new DissolvedOxygen(oxygenPPB, SpeciesSubunit.Milli);
+				retVal = new DissolvedOxygen(oxygenPPB, SpeciesSubunit.MilligramPerLiter);
 			}
 
 			return retVal;
@@ -39,21 +39,21 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 		public static DissolvedOxygen CalculateDO(Pressure pressure)
 		{
 			DissolvedOxygen retVal = DissolvedOxygen.Zero;
-			var lbf_in2 = pressure[Pressure.Subunit.PoundForcePerInch2];
+			var lbf_in2 = pressure[Pressure.Subunit.pound_per_square_inch];
 
 			if (lbf_in2 < 3.0)
 			{
 				// Lower pressure gives higher oxygen: under 3 psi yields 20 µg/L, up to 4.5 psi
 				// yields 10, above that 7.
-				retVal = new DissolvedOxygen(20, SpeciesSubunit.Micro);
+				retVal = new DissolvedOxygen(20, SpeciesSubunit.Ppb);
 			}
 			else if (lbf_in2 >= 3.0 && lbf_in2 <= 4.5)
 			{
-				retVal = new DissolvedOxygen(10, SpeciesSubunit.Micro);
+				retVal = new DissolvedOxygen(10, SpeciesSubunit.Ppb);
 			}
 			else
 			{
-				retVal = new DissolvedOxygen(7, SpeciesSubunit.Micro);
+				retVal = new DissolvedOxygen(7, SpeciesSubunit.Ppb);
 			}
 
 			return retVal;
@@ -67,7 +67,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 		public static DissolvedOxygen CalculateOxygenSaturation(Stream stream)
 		{
 			// At or below 100 °C the temperature fit applies, and above it the pressure table.
-			if (stream.Temperature[Temperature.Subunit.Celcius] <= 100) // Use temperature
+			if (stream.Temperature[Temperature.Subunit.Celsius] <= 100) // Use temperature
 			{
 				return CalculateDO(stream.Temperature);
 			}

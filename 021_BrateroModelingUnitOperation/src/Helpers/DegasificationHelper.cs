@@ -13,13 +13,13 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 		/// The first stream keeps 1 - waterLoss of each species and the second takes the water
 		/// loss, apart from the gas and carbonate overrides below.
 		/// </summary>
-		public static IEnumerable<Stream> DoDegasification(Stream feedStream, Percentage waterLoss, Percentage CO2Removal)
+		public static IEnumerable<Stream> DoDegasification(this Stream feedStream, Percentage waterLoss, Percentage CO2Removal)
 		{
-			var splits = feedStream.Conventional.AllSpecies.Concat(feedStream.Nonconventional.AllSpecies).ToDictionary(s => s.ShortName, s => new[] { 1 - waterLoss[Percentage.Subunit.Ratio], waterLoss[Percentage.Subunit.Ratio] });
+			var splits = feedStream.Conventional.AllSpecies.Concat(feedStream.Nonconventional.AllSpecies).ToDictionary(s => s.ShortName, s => new[] { 1 - waterLoss[Percentage.Subunit.ratio], waterLoss[Percentage.Subunit.ratio] });
 
 			// CO2 keeps only the unremoved share of the retained flow, e.g. 90% removal and 2%
 			// loss leaves 0.098.
-			var CO2SplitVaporFrac = (1 - CO2Removal[Percentage.Subunit.Ratio]) * (1 - waterLoss[Percentage.Subunit.Ratio]);
+			var CO2SplitVaporFrac = (1 - CO2Removal[Percentage.Subunit.ratio]) * (1 - waterLoss[Percentage.Subunit.ratio]);
 			var CO2SplitLiquidFrac = 1 - CO2SplitVaporFrac;
 			splits.Add("CO2", new[] { CO2SplitVaporFrac, CO2SplitLiquidFrac });
 
@@ -30,7 +30,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 
 			var molarDensityH = feedStream.Conventional.H.ToMolarConcentration(densityOfInlet);
 
-			var totalCarbonateReleased = co2Molar * CO2Removal[Percentage.Subunit.Ratio];
+			var totalCarbonateReleased = co2Molar * CO2Removal[Percentage.Subunit.ratio];
 			var totalCarbonateMolarDesnisty = molarDensityTotalCO3 - totalCarbonateReleased;
 
 			// Two H are removed for each mole of carbonate released as CO2.
@@ -46,7 +46,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 			splits["SusCOD"] = new[] { 1d, 0d };
 			splits["FOG"] = new[] { 1d, 0d };
 
-			var outputStreams = UnitModel.ComponentSplitter(feedStream, new[] { 1 - waterLoss[Percentage.Subunit.Ratio], waterLoss[Percentage.Subunit.Ratio] }, splits);
+			var outputStreams = UnitModel.ComponentSplitter(feedStream, new[] { 1 - waterLoss[Percentage.Subunit.ratio], waterLoss[Percentage.Subunit.ratio] }, splits);
 
 			return outputStreams;
 		}

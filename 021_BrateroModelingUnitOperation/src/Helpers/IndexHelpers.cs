@@ -20,7 +20,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 			double pHsat = CalculateStiffDavisSaturationpH(stream, k);
 
 			// pHCorrection shifts the pH by that amount for every degree away from 25 °C.
-			double stiffDavis_Index = stream.pH - pHCorrection * (temp[Temperature.Subunit.Celcius] - 25) - pHsat;
+			double stiffDavis_Index = stream.pH - pHCorrection * (temp[Temperature.Subunit.Celsius] - 25) - pHsat;
 
 			return stiffDavis_Index;
 		}
@@ -29,8 +29,8 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 		{
 			// Logs of Ca and M-alkalinity as CaCO3 need both to be positive, otherwise the result
 			// is NaN or infinite.
-			double retVal = -0.4343 * Math.Log(stream.Conventional.Ca[SpeciesSubunit.AsCaCO3]) +
-			5 + (-0.45 * Math.Log(stream.Calculated.MAlkalinity[SpeciesSubunit.AsCaCO3]) + 4.8) +
+			double retVal = -0.4343 * Math.Log(stream.Conventional.Ca[SpeciesSubunit.PpmAsCaCO3]) +
+			5 + (-0.45 * Math.Log(stream.Calculated.MAlkalinity[SpeciesSubunit.PpmAsCaCO3]) + 4.8) +
 			stabilityConstant;
 
 			return retVal;
@@ -46,8 +46,8 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 			0.26411 * Math.Pow(mui, 2) -
 			0.1029 * Math.Pow(mui, 3) -
 			0.011024 * Math.Pow(mui, 4) -
-			0.01221 * temp[Temperature.Subunit.Celcius] -
-			0.0001316 * Math.Pow(temp[Temperature.Subunit.Celcius], 2);
+			0.01221 * temp[Temperature.Subunit.Celsius] -
+			0.0001316 * Math.Pow(temp[Temperature.Subunit.Celsius], 2);
 
 			return retVal;
 		}

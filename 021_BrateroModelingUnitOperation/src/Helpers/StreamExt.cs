@@ -5,6 +5,7 @@ using Bratero.Modeling.Streams;
 
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 using Bratero.Speciation;
 using Velrirel.Numerics;
@@ -38,27 +39,22 @@ namespace Bratero.Modeling.UnitOperation.Helpers
         private const double PURE_WATER_CONDUCTIVITY_CORRECTION = 0.0447;
 
         //For speciation
+        // The speciation database holds no KHCO3(aq) or NaHCO3(aq) complex, so only these two
+        // bicarbonate species are summed.
         private static Dictionary<Species, int> BICARBONATE_SPECIES = new Dictionary<Species, int>() {
-            { Species.HCO3Minus,   1 },
-            { Species.KHCO3Aq,     1 },
-            { Species.MgHCO3Plus,  1 },
-            { Species.NaHCO3Aq,    1 }
+            { Species.HCO3,   1 },
+            { Species.MgHCO3,  1 },
         };
 
         /// <summary>
-        /// The value is a multiplier on each species' molar concentration when summing carbonate;
-        /// NaHCO3Aq appears in both maps, so it counts toward bicarbonate and carbonate.
+        /// The value is a multiplier on each species' molar concentration when summing carbonate.
         /// </summary>
+        // The speciation database holds no K2CO3, Na2CO3 or NaHCO3 complexes (nor HCO2), so
+        // only these three carbonate species are summed.
         private static Dictionary<Species, int> CARBONATE_SPECIES = new Dictionary<Species, int>() {
-            { Species.CO3MinusMinus,    1 },
-            { Species.H2CO3Aq,          1 },
-            { Species.HCO2MinusPlus,    1 },
-            { Species.K2CO3Aq,          1 },
-            { Species.MgCO3Aq,          1 },
-            { Species.Na2CO3Aq,         2 },
-            { Species.NaHCO3PartAq,     1 },
-            { Species.NaHCO3Aq,         1 },
-            { Species.NaHCO3OrH2CO3Aq,  2 }
+            { Species.CO3,    1 },
+            { Species.H2CO3_II,          1 },
+            { Species.MgCO3_II,          1 },
         };
 
         /// <summary>
@@ -69,11 +65,20 @@ namespace Bratero.Modeling.UnitOperation.Helpers
         /// Tiny non-zero total carbonate so a stream that condenses from vapour still passes the
         /// TotalCO3 &gt; 0 check in CanSpeciate.
         /// </summary>
-        static readonly TotalCarbonate MIN_TOTALCARBONATE = (new TotalCarbonate(1E-13, SpeciesSubunit.EquivalentsMilli));
+        static readonly TotalCarbonate MIN_TOTALCARBONATE = (new TotalCarbonate(1E-13, SpeciesSubunit.MilligramPerLiterAsCaCO3));
 
         public static void InitializeStream(this Stream stream)
         {
             stream.Initialize(true);
+        }
+
+        /// <summary>
+        /// Sets the stream's state (pressure, temperature, enthalpy, density, vapour fraction) from
+        /// the given steam-table state.
+        /// </summary>
+        public static void InitializeStream(this Stream stream, Steam97 steam)
+        {
+            stream.Initialize(steam);
         }
 
         /// <summary>
@@ -114,7 +119,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
             // on that type.
             stream.Calculated.Density = (Density)steam.SpecificVolume;
             Velrirel.Thermo.Phase p = steam.Phase;
-            if (p == Phase.VAPOR || p == Phase.SUPERHEATED)
+            if (p == Phase.Gas || p == Phase.Vapor_Superheat)
             {
                 stream.VaporFraction = 1.0;
             }
@@ -143,21 +148,209 @@ namespace Bratero.Modeling.UnitOperation.Helpers
             }
         }
 
-        public static void SpeciateBypH(this Stream inStream, Temperature pHScaleTemp = default(Temperature), bool usepAlk = false)
+        /// <summary>
+        /// Speciates from the stream's pH and M (and optionally P) alkalinity. The species
+        /// modifications (a class and formation constant per species, e.g. a solid allowed to
+        /// precipitate) apply to this solve only.
+        /// </summary>
+        public static void SpeciateBypH(this Stream inStream, Temperature pHScaleTemp = default(Temperature), bool usepAlk = false,
+            IEnumerable<SpeciesModification> overrides = null, IEnumerable<SpeciesModification> precipitationSpecies = null,
+            Dictionary<SpeciateVariables, object> variables = null)
         {
-            Speciate(inStream, true, pHScaleTemp, usepAlk);
+            Speciate(inStream, true, pHScaleTemp, usepAlk, Modifications(overrides, precipitationSpecies), 0d);
         }
 
-        public static void SpeciateByH(this Stream inStream, Temperature pHScaleTemp = default(Temperature))
+        /// <summary>
+        /// Speciates from the stream's component totals (H and TotalCO3 included). A pH (or
+        /// solveForPH) above zero is a setpoint: the proton total is changed until the solved pH
+        /// equals it, as dosing acid or caustic would, and the new total is written to the stream.
+        /// </summary>
+        public static void SpeciateByH(this Stream inStream, Temperature pHScaleTemp = default(Temperature),
+            IEnumerable<SpeciesModification> overrides = null, IEnumerable<SpeciesModification> precipitationSpecies = null,
+            double pH = 0d, IEnumerable<SpeciesModification> speciesModification = null, double solveForPH = 0d,
+            Dictionary<SpeciateVariables, object> variables = null)
         {
-            Speciate(inStream, false, pHScaleTemp, false);
+            Speciate(inStream, false, pHScaleTemp, false, Modifications(overrides, precipitationSpecies, speciesModification), pH > 0 ? pH : solveForPH);
+        }
+
+        /// <summary>
+        /// Speciates a stream from its totals when it carries carbonate, otherwise from its pH and
+        /// M alkalinity (P alkalinity too when given).
+        /// </summary>
+        public static void SpeciateStream(this Stream inStream)
+        {
+            if (inStream == null)
+                throw new ArgumentNullException("inStream");
+
+            if (inStream.CanSpeciate(false))
+                inStream.SpeciateByH();
+            else
+                inStream.SpeciateBypH(default(Temperature), inStream.Calculated.PAlkalinity > PAlkalinity.Zero);
+        }
+
+        /// <summary>
+        /// Heat carried by the stream: mass rate times specific enthalpy.
+        /// </summary>
+        public static Power HeatRate(this Stream st)
+        {
+            return st.MassRate * st.SpecificEnthalpy;
+        }
+
+        /// <summary>
+        /// True when the stream's vapour fraction exceeds the tolerance.
+        /// </summary>
+        public static bool IsSteam(this Stream st, double tolerance)
+        {
+            return st.VaporFraction > tolerance;
+        }
+
+        /// <summary>
+        /// Calcite saturation ratio (IAP/Ksp) of the speciated water at the stream temperature.
+        /// </summary>
+        public static double GetCorrectedCalciteSR(this Stream st)
+        {
+            return SaturationRatios(st).TryGetValue(ScalingSpecies.CaCO3_Calcite, out double sr) ? sr : 0d;
+        }
+
+        /// <summary>
+        /// Gypsum saturation ratio (IAP/Ksp) of the speciated water at the stream temperature.
+        /// </summary>
+        public static double GetCorrectedGypsumSR(this Stream st)
+        {
+            return SaturationRatios(st).TryGetValue(ScalingSpecies.CaSO4_Gypsum, out double sr) ? sr : 0d;
+        }
+
+        /// <summary>
+        /// The higher of the calcite and aragonite saturation ratios at the stream temperature.
+        /// </summary>
+        public static double GetDominantCaCO3Saturation(this Stream st)
+        {
+            var ratios = SaturationRatios(st);
+            ratios.TryGetValue(ScalingSpecies.CaCO3_Calcite, out double calcite);
+            ratios.TryGetValue(ScalingSpecies.CaCO3_Aragonite, out double aragonite);
+            return Math.Max(calcite, aragonite);
+        }
+
+        /// <summary>
+        /// Sum of the conventional cations (the proton total excluded) in ppm as CaCO3.
+        /// </summary>
+        public static double TotalCationsCaCO3(this Stream st)
+        {
+            double total = 0d;
+            foreach (var species in st.Conventional.AllSpecies)
+            {
+                if (species.Type != SpeciesType.Cation || species.ShortName == Hydrogen.SHORT_NAME || species.EquivalentWeight == MolarMass.Zero)
+                    continue;
+                total += species[SpeciesSubunit.MassFraction] * 1e6 / species.EquivalentWeight[MolarMass.Subunit.gram_per_mole] * CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole];
+            }
+            return total;
+        }
+
+        /// <summary>
+        /// The ion of the given salt that closes the stream's charge balance: the anion when the
+        /// cations are in excess, the cation otherwise, as a concentration of the stream's water.
+        /// </summary>
+        public static ISpecies ChargeBalance(this Stream st, ConductivityBalanceSalts salt)
+        {
+            // Net charge in eq/L: the conventional ions, with the carbonate system (proton and
+            // carbonate totals) counted through the M alkalinity it carries.
+            double netCharge = -st.Calculated.MAlkalinity.ToMolarConcentration(st.Calculated.Density)[MolarConcentration.Subunit.mole_per_liter];
+            foreach (var species in st.Conventional.AllSpecies)
+            {
+                if (species.Charge == 0 || species.ShortName == Hydrogen.SHORT_NAME || species.ShortName == TotalCarbonate.SHORT_NAME)
+                    continue;
+                double sign = species.Type == SpeciesType.Anion ? -1d : 1d;
+                netCharge += sign * Math.Abs(species.Charge) * species.ToMolarConcentration(st.Calculated.Density)[MolarConcentration.Subunit.mole_per_liter];
+            }
+
+            ISpecies balance;
+            if (netCharge > 0)
+                balance = salt == ConductivityBalanceSalts.NaCl || salt == ConductivityBalanceSalts.KCl ? (ISpecies)Chloride.Zero : Sulfate.Zero;
+            else
+                balance = salt == ConductivityBalanceSalts.NaCl || salt == ConductivityBalanceSalts.NaSO4 ? (ISpecies)Sodium.Zero : Potassium.Zero;
+
+            var molar = new MolarConcentration(Math.Abs(netCharge) / Math.Abs(balance.Charge), MolarConcentration.Subunit.mole_per_liter);
+            return balance.FromMolarConcentration(molar, st.Calculated.Density);
+        }
+
+        private static Dictionary<ScalingSpecies, double> SaturationRatios(Stream st)
+        {
+            if (st == null)
+                throw new ArgumentNullException("st");
+
+            MinEql me = new MinEql(25);
+            me.AssignComponentsToMinEql(st);
+            var temperature = st.Temperature > MAX_TEMPERATURE ? MAX_TEMPERATURE : st.Temperature;
+            me.Temp = temperature;
+            var ratios = new Dictionary<ScalingSpecies, double>();
+            foreach (var index in me.ScalingIndexAtStreamTemperature())
+                ratios[index.Key] = Math.Pow(10, index.Value);
+            return ratios;
+        }
+
+        private static List<SpeciesModification> Modifications(params IEnumerable<SpeciesModification>[] lists)
+        {
+            var modifications = new List<SpeciesModification>();
+            foreach (var list in lists)
+            {
+                if (list != null)
+                    modifications.AddRange(list);
+            }
+            return modifications;
+        }
+
+        /// <summary>
+        /// Changes the proton total until the solved pH equals the setpoint (the pH falls as the
+        /// total rises): the total is bracketed by doubling steps, then bisected.
+        /// </summary>
+        private static void SolveForpH(MinEql me, double setpointpH)
+        {
+            const double PH_TOLERANCE = 1e-6;
+            double Error(double totalH)
+            {
+                me.SetComponentInputConcentration(Components.H, totalH);
+                return me.SolvedpH() - setpointpH;
+            }
+
+            double start = me.GetComponentInputConcentration(Components.H);
+            double startError = Error(start);
+            if (Math.Abs(startError) <= PH_TOLERANCE)
+                return;
+
+            // A pH above the setpoint needs more protons, below it fewer.
+            double direction = startError > 0 ? 1d : -1d;
+            double step = Math.Max(Math.Abs(start), 1e-6);
+            double low = start, high = start + direction * step;
+            int expansions = 0;
+            while (Math.Sign(Error(high)) == Math.Sign(startError))
+            {
+                if (++expansions > 80)
+                    throw new InvalidOperationException(string.Format(ErrorStrings.FailedToReachTargetpH, setpointpH, string.Empty));
+                low = high;
+                step *= 2;
+                high = start + direction * step;
+            }
+
+            for (int i = 0; i < 200; i++)
+            {
+                double middle = 0.5 * (low + high);
+                double error = Error(middle);
+                if (Math.Abs(error) <= PH_TOLERANCE)
+                    return;
+                if (Math.Sign(error) == Math.Sign(startError))
+                    low = middle;
+                else
+                    high = middle;
+            }
+            Error(0.5 * (low + high));
         }
 
         /// <summary>
         /// When a SpeciationHandler is registered it replaces the built-in solver entirely, and the
         /// stream is still marked speciated.
         /// </summary>
-        private static void Speciate(this Stream inStream, bool usePh = true, Temperature pHScaleTemp = default(Temperature), bool usepAlk = false)
+        private static void Speciate(this Stream inStream, bool usePh = true, Temperature pHScaleTemp = default(Temperature), bool usepAlk = false,
+            IEnumerable<SpeciesModification> modifications = null, double setpointpH = 0d)
         {
             if (inStream == null)
                 throw new ArgumentNullException("inStream");
@@ -187,6 +380,8 @@ namespace Bratero.Modeling.UnitOperation.Helpers
                 // solver.
                 MinEql me = new MinEql(25);
                 me.AssignComponentsToMinEql(inStream);
+                foreach (var modification in modifications ?? Enumerable.Empty<SpeciesModification>())
+                    me.ModifySpecies(modification.SpeciesID, modification.Class, modification.gKt, modification.dHt);
 
                 // Verify reasonability of temperature specification at given pressure
                 var temperature = SteamHelper.GetSteamObject(inStream.Pressure, isPHScaleTempSpecified ? pHScaleTemp : inStream.Temperature, inStream.VaporFraction).Temperature;
@@ -204,11 +399,11 @@ namespace Bratero.Modeling.UnitOperation.Helpers
                     // uses M-alkalinity alone.
                     if (usepAlk && palkInputM != MolarConcentration.Zero)
                     {
-                        me.FromAnalyticalInput(inStream.pH, malkInputM[MolarConcentration.Subunit.EquivalentsMilli], palkInputM[MolarConcentration.Subunit.EquivalentsMilli], inStream.IsPHDominantOnLowAlk);
+                        me.FromAnalyticalInput(inStream.pH, malkInputM[MolarConcentration.Subunit.mole_per_cubic_meter], palkInputM[MolarConcentration.Subunit.mole_per_cubic_meter], inStream.IsPHDominantOnLowAlk);
                     }
                     else
                     {
-                        me.FromAnalyticalInput(inStream.pH, malkInputM[MolarConcentration.Subunit.EquivalentsMilli], inStream.IsPHDominantOnLowAlk);
+                        me.FromAnalyticalInput(inStream.pH, malkInputM[MolarConcentration.Subunit.mole_per_cubic_meter], inStream.IsPHDominantOnLowAlk);
                     }
                 }
 
@@ -219,6 +414,9 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 
                 // pH is solved at standard temperature unless a pH scale temperature was given,
                 // then the solver is set back to the stream temperature for component values.
+                if (setpointpH > 0)
+                    SolveForpH(me, setpointpH);
+
                 inStream.pH = me.SolvedpH();
 
                 if (me.Temp != temperature)
@@ -243,7 +441,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
                 CalculateCO2(inStream, me);
                 CalculateConductivity(inStream);
                 CalculateLarsonSkjoldSaturationIndex(inStream);
-                inStream.Calculated.FreeHPlus = Hydrogen.FromMolarConcentration(me.GetMolarConcentration(Species.HPlus), inStream.Calculated.Density);
+                inStream.Calculated.FreeHPlus = Hydrogen.FromMolarConcentration(me.GetMolarConcentration(Species.H), inStream.Calculated.Density);
 
                 // Fills only a missing rate; if both or neither are set they are left unchanged.
                 if (inStream.Calculated.Density != Density.Zero)
@@ -266,10 +464,10 @@ namespace Bratero.Modeling.UnitOperation.Helpers
         public static void CalculateLangelierRyznarSaturationIndices(this Stream st, Temperature scaleTemp)
         {
             // Example: TDS of 1000 gives (3 - 1) / 10 = 0.2.
-            double ionicStrength = (Math.Log10(st.Calculated.TDS[SpeciesSubunit.MolPerKgss]) - 1) / 10;
-            double calciumMeq = st.Conventional.Ca[SpeciesSubunit.EquivalentsMilli];
-            double alkalMeq = st.Calculated.HCO3[SpeciesSubunit.EquivalentsMilli] + st.Calculated.CO3[SpeciesSubunit.EquivalentsMilli];
-            double temperatureCoefficient = (-13.12) * Math.Log10(scaleTemp[Temperature.Subunit.Kelvin]) + 34.55;
+            double ionicStrength = (Math.Log10(st.Calculated.TDS[SpeciesSubunit.MilligramPerLiter]) - 1) / 10;
+            double calciumMeq = st.Conventional.Ca[SpeciesSubunit.MilligramPerLiterAsCaCO3];
+            double alkalMeq = st.Calculated.HCO3[SpeciesSubunit.MilligramPerLiterAsCaCO3] + st.Calculated.CO3[SpeciesSubunit.MilligramPerLiterAsCaCO3];
+            double temperatureCoefficient = (-13.12) * Math.Log10(scaleTemp[Temperature.Subunit.kelvin]) + 34.55;
 
             double pHs = 9.3 + ionicStrength + temperatureCoefficient - (Math.Log10(calciumMeq) + Math.Log10(alkalMeq) - 0.4);
             // Ryznar is 2*pHs - pH; for example pH 7.5 and pHs 7.0 give Langelier 0.5 and Ryznar
@@ -296,12 +494,12 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 
         private static void CalculateCO2(this Stream st, MinEql me)
         {
-            st.Calculated.CO2 = CarbonDioxide.FromMolarConcentration(me.GetMolarConcentration(Species.CO2Aq), st.Calculated.Density);
+            st.Calculated.CO2 = CarbonDioxide.FromMolarConcentration(me.GetMolarConcentration(Species.H2CO3_II), st.Calculated.Density);
         }
 
         private static void CalculateHydroxide(this Stream st, MinEql me)
         {
-            st.Calculated.OH = Hydroxide.FromMolarConcentration(me.GetMolarConcentration(Species.OHMinus), st.Calculated.Density);
+            st.Calculated.OH = Hydroxide.FromMolarConcentration(me.GetMolarConcentration(Species.OH), st.Calculated.Density);
         }
 
         /// <summary>
@@ -334,10 +532,10 @@ namespace Bratero.Modeling.UnitOperation.Helpers
         private static void CalculateConductivity(this Stream st)
         {
             // https://en.wikipedia.org/wiki/Conductivity_meter
-            double cond = (st.Calculated.TDS.ToDensity(st.Calculated.Density)[Density.Subunit.MilligramPerLiter]
-                + (Sodium.EQUIVALENT_WEIGHT[MolarMass.Subunit.GramsPerMole] * (Math.Pow(10, -st.pH) + Math.Pow(10, st.pH - 14)))) / TDS_TO_CONDUCTIVITY_FACTOR;
+            double cond = (st.Calculated.TDS.ToDensity(st.Calculated.Density)[Density.Subunit.milligram_per_liter]
+                + (Sodium.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * (Math.Pow(10, -st.pH) + Math.Pow(10, st.pH - 14)))) / TDS_TO_CONDUCTIVITY_FACTOR;
             cond += PURE_WATER_CONDUCTIVITY_CORRECTION;
-            st.Calculated.Conductivity = new ConductivityElectrolytic(cond, ConductivityElectrolytic.Subunit.MicroSiemensPerCentimeter);
+            st.Calculated.Conductivity = new ConductivityElectrolytic(cond, ConductivityElectrolytic.Subunit.microSiemens_per_centimeter);
         }
 
         /// <summary>
@@ -346,11 +544,11 @@ namespace Bratero.Modeling.UnitOperation.Helpers
         /// </summary>
         private static void CalculateLarsonSkjoldSaturationIndex(this Stream st)
         {
-            double actualConc = (st.Conventional.Cl[SpeciesSubunit.MolPerKgss] / Chloride.EQUIVALENT_WEIGHT[MolarMass.Subunit.GramsPerMole])
-                + (st.Conventional.SO4[SpeciesSubunit.MolPerKgss] / Sulfate.EQUIVALENT_WEIGHT[MolarMass.Subunit.GramsPerMole]);
+            double actualConc = (st.Conventional.Cl[SpeciesSubunit.MilligramPerLiter] / Chloride.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole])
+                + (st.Conventional.SO4[SpeciesSubunit.MilligramPerLiter] / Sulfate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole]);
 
-            double normalizingConc = (st.Calculated.HCO3[SpeciesSubunit.MolPerKgss] / Bicarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.GramsPerMole])
-                + (st.Calculated.CO3[SpeciesSubunit.MolPerKgss] / Carbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.GramsPerMole]);
+            double normalizingConc = (st.Calculated.HCO3[SpeciesSubunit.MilligramPerLiter] / Bicarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole])
+                + (st.Calculated.CO3[SpeciesSubunit.MilligramPerLiter] / Carbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole]);
 
             var ls = actualConc / normalizingConc;
             st.SaturationIndices[ScalingSpecies.LarsonSkjold] = ls;

@@ -15,15 +15,15 @@ namespace Bratero.Modeling.UnitOperation.Helpers
         /// <summary>
         /// The fits are evaluated in psia; pressure is clamped to 10-900 psia, or 10-150 for DMAE.
         /// </summary>
-        private static readonly Pressure MIN_VL_PRESS = new Pressure(10, Pressure.Subunit.PoundsPerSquareInchAbsolute);
-        private static readonly Pressure MAX_VL_PRESS = new Pressure(900, Pressure.Subunit.PoundsPerSquareInchAbsolute);
-        private static readonly Pressure MIN_DMAE_VL_PRESS = new Pressure(10, Pressure.Subunit.PoundsPerSquareInchAbsolute);
-        private static readonly Pressure MAX_DMAE_VL_PRESS = new Pressure(150, Pressure.Subunit.PoundsPerSquareInchAbsolute);
+        private static readonly Pressure MIN_VL_PRESS = new Pressure(10, Pressure.Subunit.pound_per_square_inch_a);
+        private static readonly Pressure MAX_VL_PRESS = new Pressure(900, Pressure.Subunit.pound_per_square_inch_a);
+        private static readonly Pressure MIN_DMAE_VL_PRESS = new Pressure(10, Pressure.Subunit.pound_per_square_inch_a);
+        private static readonly Pressure MAX_DMAE_VL_PRESS = new Pressure(150, Pressure.Subunit.pound_per_square_inch_a);
         /// <summary>
         /// Just below 50 psia: NH3 uses the cubic fit above this value and the quadratic fit at or
         /// below it.
         /// </summary>
-        private static readonly Pressure LIMIT_NH3_VL_PRESS = new Pressure(49.99, Pressure.Subunit.PoundsPerSquareInchAbsolute);
+        private static readonly Pressure LIMIT_NH3_VL_PRESS = new Pressure(49.99, Pressure.Subunit.pound_per_square_inch_a);
         
         /// <summary>
         /// Calculates Liquid to Vapor ratio
@@ -73,7 +73,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
                 case "NH3":
                     // With checkPressureForNH3 false, the quadratic low-pressure fit is used at
                     // any pressure.
-                    if (checkPressureForNH3 && pCorrected > LIMIT_NH3_VL_PRESS[Pressure.Subunit.PoundsPerSquareInchAbsolute])
+                    if (checkPressureForNH3 && pCorrected > LIMIT_NH3_VL_PRESS[Pressure.Subunit.pound_per_square_inch_a])
                         lvr = 1.92355E-08 * Math.Pow(pCorrected, 3) + -2.89237E-05 * Math.Pow(pCorrected, 2) + 0.008159600000000 * pCorrected + 6.36193;
                     else
                     {
@@ -93,20 +93,20 @@ namespace Bratero.Modeling.UnitOperation.Helpers
             if (shortName == "DMAE")
             {
                 if (pressure > MAX_DMAE_VL_PRESS)
-                    pCorrected = MAX_DMAE_VL_PRESS[Pressure.Subunit.PoundsPerSquareInchAbsolute];
+                    pCorrected = MAX_DMAE_VL_PRESS[Pressure.Subunit.pound_per_square_inch_a];
                 else if (pressure < MIN_DMAE_VL_PRESS)
-                    pCorrected = MIN_DMAE_VL_PRESS[Pressure.Subunit.PoundsPerSquareInchAbsolute];
+                    pCorrected = MIN_DMAE_VL_PRESS[Pressure.Subunit.pound_per_square_inch_a];
             }
             else
             {
                 if (pressure < MIN_VL_PRESS)
-                    pCorrected = MIN_VL_PRESS[Pressure.Subunit.PoundsPerSquareInchAbsolute];
+                    pCorrected = MIN_VL_PRESS[Pressure.Subunit.pound_per_square_inch_a];
                 else if (pressure > MAX_VL_PRESS)
-                    pCorrected = MAX_VL_PRESS[Pressure.Subunit.PoundsPerSquareInchAbsolute];
+                    pCorrected = MAX_VL_PRESS[Pressure.Subunit.pound_per_square_inch_a];
             }
 
             if (double.IsNaN(pCorrected))
-                pCorrected = pressure[Pressure.Subunit.PoundsPerSquareInchAbsolute];
+                pCorrected = pressure[Pressure.Subunit.pound_per_square_inch_a];
             return pCorrected;
         }
     }

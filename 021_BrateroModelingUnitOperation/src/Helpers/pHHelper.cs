@@ -1,6 +1,7 @@
 using Bratero.Modeling.Data.Entity.Products;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
+using Product = Bratero.Modeling.Streams.Product;
 using Velrirel.Numerics.SI;
 using System;
 using System.Collections.Generic;
@@ -64,7 +65,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
         /// dosage and mass rate; when no adjustment is needed both are zeroed and zero iterations
         /// are reported.
         /// </summary>
-        public static (Product, int, bool, string message) GetpHDosage(IEnumerable<Product> products, double pHSetPoint, string pHProductName, Stream inputStream, List<Message> messages, string displayName = "")
+        public static (Product pHProduct, int, bool, string message) GetpHDosage(IEnumerable<Product> products, double pHSetPoint, string pHProductName, Stream inputStream, List<Message> messages, string displayName = "")
         {
             var pHProduct = products.FirstOrDefault(x => x.Name.Equals(pHProductName));
             // A product with no recognised active throws here, before any message is added.
@@ -113,8 +114,8 @@ namespace Bratero.Modeling.UnitOperation.Helpers
                 var feedslurryMixDelta = UnitModel.Mix(new List<Stream> { inputStream, phAdditivesdelta });
                 feedslurryMixDelta.SpeciateByH();
 
-                var pHDDelta = (feedslurryMixDelta.pH - initialpH) / (phAdditivesdelta.MassRate[Velrirel.Numerics.SI.MassRate.Subunit.KilogramsPerHour] - phProductStream.MassRate[Velrirel.Numerics.SI.MassRate.Subunit.KilogramsPerHour]);
-                var delta_mpH = new MassRate((pHSetPoint - initialpH) / pHDDelta, Velrirel.Numerics.SI.MassRate.Subunit.KilogramsPerHour);
+                var pHDDelta = (feedslurryMixDelta.pH - initialpH) / (phAdditivesdelta.MassRate[Velrirel.Numerics.SI.MassRate.Subunit.kilogram_per_hour] - phProductStream.MassRate[Velrirel.Numerics.SI.MassRate.Subunit.kilogram_per_hour]);
+                var delta_mpH = new MassRate((pHSetPoint - initialpH) / pHDDelta, Velrirel.Numerics.SI.MassRate.Subunit.kilogram_per_hour);
                 var new_mph = delta_mpH + phProductStream.MassRate;
 
                 var phAdditives = phProductStream.DeepClone();

@@ -23,11 +23,11 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 
 		private MediaFilterInputParameters mParameters;
 
-		private Time oneDay = new Time(1, Time.Subunit.Day);
+		private Time oneDay = new Time(1, Time.Subunit.day);
 
-		private readonly Density REF_WATER_DENSITY = new Density(1000, Density.Subunit.KilogramPerMeter3);
-		private readonly TotalSuspendedSolids INLET_TSS_UPPER_LIMIT = new TotalSuspendedSolids(60, SpeciesSubunit.Milli);
-		private readonly TotalSuspendedSolids INLET_TSS_LOWER_LIMIT = new TotalSuspendedSolids(1.2, SpeciesSubunit.Milli);
+		private readonly Density REF_WATER_DENSITY = new Density(1000, Density.Subunit.kilogram_per_cubic_meter);
+		private readonly TotalSuspendedSolids INLET_TSS_UPPER_LIMIT = new TotalSuspendedSolids(60, SpeciesSubunit.MilligramPerLiter);
+		private readonly TotalSuspendedSolids INLET_TSS_LOWER_LIMIT = new TotalSuspendedSolids(1.2, SpeciesSubunit.MilligramPerLiter);
 
 		public MediaFilterModel(UnitModel original) : base(original)
 		{
@@ -114,9 +114,9 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 		{
 			// Fixed 99.9% recovery sends 0.1% of every species to the backwash stream when there
 			// is nothing to filter.
-			var recovery = new Percentage(99.9, Percentage.Subunit.Percent);
+			var recovery = new Percentage(99.9, Percentage.Subunit.percent);
 
-			var outstreams = UnitModel.Split(feedStream, new double[] { recovery[Percentage.Subunit.Ratio], 1 - recovery[Percentage.Subunit.Ratio] }).ToList();
+			var outstreams = UnitModel.Split(feedStream, new double[] { recovery[Percentage.Subunit.ratio], 1 - recovery[Percentage.Subunit.ratio] }).ToList();
 
 			messages.Add(new Message(MessageType.Warn, ErrorStrings.SoftenerNoSeperation));
 
@@ -127,14 +127,14 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 		{
 			switch (parameterName)
 			{
-				case nameof(this.mParameters.EffluentTSS): return this.mParameters.EffluentTSS[SpeciesSubunit.None];
-				case nameof(this.mParameters.FilterDiameter): return this.mParameters.FilterDiameter[Length.Subunit.Meter];
-				case nameof(this.mParameters.FiltrationRate): return this.mParameters.FiltrationRate[Velocity.Subunit.MeterPerSecond];
-				case nameof(this.mParameters.TopLayeMedia): return this.mParameters.TopLayeMedia[Length.Subunit.Meter];
-				case nameof(this.mParameters.MiddleLayerMedia): return this.mParameters.MiddleLayerMedia[Length.Subunit.Meter];
-				case nameof(this.mParameters.BottomLayerMedia): return this.mParameters.BottomLayerMedia[Length.Subunit.Meter];
-				case nameof(this.mParameters.BackwashTime): return this.mParameters.BackwashTime[Time.Subunit.Second];
-				case nameof(this.mParameters.RinseTime): return this.mParameters.RinseTime[Time.Subunit.Second];
+				case nameof(this.mParameters.EffluentTSS): return this.mParameters.EffluentTSS[SpeciesSubunit.MassFraction];
+				case nameof(this.mParameters.FilterDiameter): return this.mParameters.FilterDiameter[Length.Subunit.meter];
+				case nameof(this.mParameters.FiltrationRate): return this.mParameters.FiltrationRate[Velocity.Subunit.meter_per_second];
+				case nameof(this.mParameters.TopLayeMedia): return this.mParameters.TopLayeMedia[Length.Subunit.meter];
+				case nameof(this.mParameters.MiddleLayerMedia): return this.mParameters.MiddleLayerMedia[Length.Subunit.meter];
+				case nameof(this.mParameters.BottomLayerMedia): return this.mParameters.BottomLayerMedia[Length.Subunit.meter];
+				case nameof(this.mParameters.BackwashTime): return this.mParameters.BackwashTime[Time.Subunit.second];
+				case nameof(this.mParameters.RinseTime): return this.mParameters.RinseTime[Time.Subunit.second];
 				default: throw new NotSupportedException(string.Format(ErrorStrings.ParameterNotSupported, parameterName));
 			}
 		}
@@ -148,14 +148,14 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 
 			switch (parameterName)
 			{
-				case nameof(this.mParameters.EffluentTSS): this.mParameters.EffluentTSS = new TotalSuspendedSolids(value, SpeciesSubunit.None); break;
-				case nameof(this.mParameters.FilterDiameter): this.mParameters.FilterDiameter = new Length(value, Length.Subunit.Meter); break;
-				case nameof(this.mParameters.FiltrationRate): this.mParameters.FiltrationRate = new Velocity(value, Velocity.Subunit.MeterPerSecond); break;
-				case nameof(this.mParameters.TopLayeMedia): this.mParameters.TopLayeMedia = new Length(value, Length.Subunit.Meter); break;
-				case nameof(this.mParameters.MiddleLayerMedia): this.mParameters.MiddleLayerMedia = new Length(value, Length.Subunit.Meter); break;
-				case nameof(this.mParameters.BottomLayerMedia): this.mParameters.BottomLayerMedia = new Length(value, Length.Subunit.Meter); break;
-				case nameof(this.mParameters.BackwashTime): this.mParameters.BackwashTime = new Time(value, Time.Subunit.Second); break;
-				case nameof(this.mParameters.RinseTime): this.mParameters.RinseTime = new Time(value, Time.Subunit.Second); break;
+				case nameof(this.mParameters.EffluentTSS): this.mParameters.EffluentTSS = new TotalSuspendedSolids(value, SpeciesSubunit.MassFraction); break;
+				case nameof(this.mParameters.FilterDiameter): this.mParameters.FilterDiameter = new Length(value, Length.Subunit.meter); break;
+				case nameof(this.mParameters.FiltrationRate): this.mParameters.FiltrationRate = new Velocity(value, Velocity.Subunit.meter_per_second); break;
+				case nameof(this.mParameters.TopLayeMedia): this.mParameters.TopLayeMedia = new Length(value, Length.Subunit.meter); break;
+				case nameof(this.mParameters.MiddleLayerMedia): this.mParameters.MiddleLayerMedia = new Length(value, Length.Subunit.meter); break;
+				case nameof(this.mParameters.BottomLayerMedia): this.mParameters.BottomLayerMedia = new Length(value, Length.Subunit.meter); break;
+				case nameof(this.mParameters.BackwashTime): this.mParameters.BackwashTime = new Time(value, Time.Subunit.second); break;
+				case nameof(this.mParameters.RinseTime): this.mParameters.RinseTime = new Time(value, Time.Subunit.second); break;
 				default: throw new NotSupportedException(string.Format(ErrorStrings.ParameterNotSupported, parameterName));
 			}
 		}
@@ -185,10 +185,10 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 			if (mParameters.CalculationMode == CalculationMode.Dimensions)
 			{
 				// Truncated to a whole count, so a frequency of 2.7 per day gives 2 backwashes.
-				numberOfBackWashesPerDay = (int)mParameters.BackwashFrequency[ReciprocalTime.Subunit.Day];
+				numberOfBackWashesPerDay = (int)mParameters.BackwashFrequency[ReciprocalTime.Subunit.reciprocal_day];
 				// Run length is the cycle time minus backwash and rinse, e.g. 3 per day gives 8 h
 				// minus those times.
-				estimatedRunLength = new Time(24 / mParameters.BackwashFrequency[ReciprocalTime.Subunit.Day], Time.Subunit.Hour) - (mParameters.BackwashTime + mParameters.RinseTime);
+				estimatedRunLength = new Time(24 / mParameters.BackwashFrequency[ReciprocalTime.Subunit.reciprocal_day], Time.Subunit.hour) - (mParameters.BackwashTime + mParameters.RinseTime);
 			}
 			else
 			{
@@ -207,7 +207,7 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 				// backwash mass is spread over the backwash frequency.
 				if (estimatedRunLength < backWashCapacity)
 				{
-					totalBackWashMass /= mParameters.BackwashFrequency[ReciprocalTime.Subunit.Day];
+					totalBackWashMass /= mParameters.BackwashFrequency[ReciprocalTime.Subunit.reciprocal_day];
 				}
 			}
 			// Capacity is passed as the split's estimatedRunLength and the run length as its
@@ -259,10 +259,10 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 
 		private int GetNumberOfBackwashesPerDay(Time estimatedRunLength, Time runLength)
 		{
-			if (estimatedRunLength < new Time(23, Time.Subunit.Hour))
+			if (estimatedRunLength < new Time(23, Time.Subunit.hour))
 			{
 				// Integer truncation, e.g. a 10 h cycle gives 2 backwashes per day, not 2.4.
-				return (int)(24 / runLength[Time.Subunit.Hour]);
+				return (int)(24 / runLength[Time.Subunit.hour]);
 			}
 
 			// Capacities of 23 h or more count as one backwash per day.
@@ -281,14 +281,14 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 			if (inletStream.Nonconventional.TSS < this.INLET_TSS_UPPER_LIMIT && inletStream.Nonconventional.TSS > this.INLET_TSS_LOWER_LIMIT)
 			{
 				// At 30 mg/L inlet this gives about 1.0973·e^1.473 ≈ 4.8 mg/L.
-				return new TotalSuspendedSolids(1.0973 * Math.Exp(0.0491 * inletStream.Nonconventional.TSS[SpeciesSubunit.Milli]), SpeciesSubunit.Milli);
+				return new TotalSuspendedSolids(1.0973 * Math.Exp(0.0491 * inletStream.Nonconventional.TSS[SpeciesSubunit.MilligramPerLiter]), SpeciesSubunit.MilligramPerLiter);
 			}
 			else if (!(inletStream.Nonconventional.TSS > this.INLET_TSS_LOWER_LIMIT))
 			{
 				return inletStream.Nonconventional.TSS;
 			}
 
-			return new TotalSuspendedSolids(inletStream.Nonconventional.TSS[SpeciesSubunit.Milli] - 39.072, SpeciesSubunit.Milli);
+			return new TotalSuspendedSolids(inletStream.Nonconventional.TSS[SpeciesSubunit.MilligramPerLiter] - 39.072, SpeciesSubunit.MilligramPerLiter);
 		}
 
 		private Mass GetTotalBackWashMass(int numberOfBackwashes, Stream inletStream)
@@ -317,7 +317,7 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 			Mass treatedWaterMass = totalFilterMass - totalBackwashMass;
 
 			// Recovery is the share of one day's feed mass that does not leave as backwash.
-			this.Output.FilterRecovery = new Percentage(treatedWaterMass / totalFilterMass, Percentage.Subunit.Ratio);
+			this.Output.FilterRecovery = new Percentage(treatedWaterMass / totalFilterMass, Percentage.Subunit.ratio);
 
 			if (this.mParameters.CalculationMode == CalculationMode.EffluentTSS)
 			{
@@ -341,7 +341,7 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 					//  last message -> Inlet TSS is less than specified TSS.
 					messages.Add(new Message(MessageType.Warn, ErrorStrings.MediaFilter_InletTSSLessThanEffluentTSS));
 					//recovery is 99.9%
-					Output.FilterRecovery = new Percentage(99.9, Percentage.Subunit.Percent);
+					Output.FilterRecovery = new Percentage(99.9, Percentage.Subunit.percent);
 					//  Effluent TSS = TSS In
 					treatedWaterTSS = inletStream.Nonconventional.TSS;
 				}
@@ -369,13 +369,13 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 			}
 			// Ratio of treated TSS to feed TSS; the feed TSS is nonzero because the zero-TSS case
 			// is routed elsewhere.
-			var tssRemovalPersentage = new Percentage(1 - tssReducedMassRate / tss, Percentage.Subunit.Ratio);
+			var tssRemovalPersentage = new Percentage(1 - tssReducedMassRate / tss, Percentage.Subunit.ratio);
 
 			this.Output.TSSRemoval = tssRemovalPersentage;
 
-			var splits = this.GetSpeciesSplitFractions(inletStream, new double[] { (double)this.Output.FilterRecovery[Percentage.Subunit.Ratio], 1 - (double)this.Output.FilterRecovery[Percentage.Subunit.Ratio] }, tssRemovalPersentage, this.Output.FilterRecovery);
+			var splits = this.GetSpeciesSplitFractions(inletStream, new double[] { (double)this.Output.FilterRecovery[Percentage.Subunit.ratio], 1 - (double)this.Output.FilterRecovery[Percentage.Subunit.ratio] }, tssRemovalPersentage, this.Output.FilterRecovery);
 
-			var outstreams = UnitModel.ComponentSplitter(inletStream, new double[] { (double)this.Output.FilterRecovery[Percentage.Subunit.Ratio], 1 - (double)this.Output.FilterRecovery[Percentage.Subunit.Ratio] }, splits).ToList();
+			var outstreams = UnitModel.ComponentSplitter(inletStream, new double[] { (double)this.Output.FilterRecovery[Percentage.Subunit.ratio], 1 - (double)this.Output.FilterRecovery[Percentage.Subunit.ratio] }, splits).ToList();
 
 			return outstreams;
 		}
@@ -385,7 +385,7 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 			var splits = new Dictionary<string, double[]>();
 			// Suspended species leave with treated water only as the unremoved share of the
 			// recovered flow, e.g. 90% removal at 95% recovery gives 0.095.
-			var solidsSplitFraction = (1d - (double)solidsRemovalPercentage[Percentage.Subunit.Ratio]) * (double)recovery[Percentage.Subunit.Ratio];
+			var solidsSplitFraction = (1d - (double)solidsRemovalPercentage[Percentage.Subunit.ratio]) * (double)recovery[Percentage.Subunit.ratio];
 			var backwashSplitFraction = 1d - solidsSplitFraction;
 
 			var zeroSplitFraction = 0d;

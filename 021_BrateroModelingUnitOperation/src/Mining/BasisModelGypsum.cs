@@ -1,4 +1,3 @@
-using Bratero.ProductInfoData.Entity;
 
 namespace Bratero.Modeling.UnitOperation.Mining
 {
@@ -39,6 +38,12 @@ namespace Bratero.Modeling.UnitOperation.Mining
             this.mResidenceTimeInMinutes = mResidenceTimeInMinutesSeconds / 60;
             this.mProduct = product;
         }
+
+        /// <summary>
+        /// Gypsum saturation-ratio limit of the product (its base limit plus GypsumPTPDiff); the
+        /// basis model applies below it.
+        /// </summary>
+        public double satLimLRF { get { return mProduct.GypsumProductSRLimit; } }
 
         /// <summary>
         /// Method to return the value gypsum from the basis model.

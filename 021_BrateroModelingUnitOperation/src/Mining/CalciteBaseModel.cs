@@ -63,12 +63,12 @@ namespace Bratero.Modeling.UnitOperation.Mining
         /// </summary>
         public Dosage CalculateProductDosage()
         {
-            return new Dosage((GetPTPAdjustedBasisInhibitorDose() * mProduct.CalciteJFactor), SpeciesSubunit.kgm3_pureSubstance);
+            return new Dosage((GetPTPAdjustedBasisInhibitorDose() * mProduct.CalciteJFactor), SpeciesSubunit.Ppm);
         }
 
         public Dosage CalculateProductDosageUnAdjTSSAndMn()
         {
-            return new Dosage((GetPTPAdjustedBasisInhibitorDose() * mProduct.CalciteJFactor) / GetProductActivesRatio(), SpeciesSubunit.kgm3_pureSubstance);
+            return new Dosage((GetPTPAdjustedBasisInhibitorDose() * mProduct.CalciteJFactor) / GetProductActivesRatio(), SpeciesSubunit.Ppm);
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
         {
             // Multiplier 0.1768·e^(0.0693·T): at 25 °C about 1.0, so residence time is almost
             // unchanged; hotter water lengthens it.
-            return mResidenceTime[Time.Subunit.s] * (0.1768 * Math.Exp(0.0693131 * mInputTemp[Temperature.Subunit.Celsius]));
+            return mResidenceTime[Time.Subunit.second] * (0.1768 * Math.Exp(0.0693131 * mInputTemp[Temperature.Subunit.Celsius]));
         }
 
         private double GetNewMiddleToOldMiddleModelConnectionSR()
@@ -377,7 +377,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
 
         private double GetProductActivesRatio()
         {
-            return mProduct.TotActives[Percentage.Subunit.Decimal];
+            return mProduct.TotActives[Percentage.Subunit.ratio];
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
         string key = product.Key;
         ProductInfo productInfo = product.Value;
         BasisModelGypsum basisModelGypsum = new BasisModelGypsum(this.mSR, this.mTAU, productInfo);
-        double num1 = basisModelGypsum.Dosage();
+        double num1 = basisModelGypsum.GetGypsimBasisModel();
         // The product must be a gypsum product and SR must be below that product's satLimLRF.
         if (basisModelGypsum.satLimLRF > this.mSR && productInfo.IsGypsumProd)
         {
@@ -50,7 +50,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
       {
         ProductInfo productInfo = product.Value;
         BasisModelGypsum basisModelGypsum = new BasisModelGypsum(this.mSR, this.mTAU, productInfo);
-        double num1 = basisModelGypsum.Dosage();
+        double num1 = basisModelGypsum.GetGypsimBasisModel();
         if (basisModelGypsum.satLimLRF > this.mSR && productInfo.IsGypsumProd)
         {
           double num2 = new InhibitorModelGypsum(this.mSR, productInfo).JFactorNew();
@@ -71,7 +71,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
       {
         ProductInfo productInfo = product.Value;
         BasisModelGypsum basisModelGypsum = new BasisModelGypsum(this.mSR, this.mTAU, productInfo);
-        double num1 = basisModelGypsum.Dosage();
+        double num1 = basisModelGypsum.GetGypsimBasisModel();
         // The high-SR list keeps only products whose satLimLRF is below SR, the reverse of
         // DosageProduct. SR exactly at the limit is in neither list.
         if (basisModelGypsum.satLimLRF < this.mSR && productInfo.IsGypsumProd && productInfo.HighSRProd)
@@ -94,7 +94,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
       {
         ProductInfo productInfo = product.Value;
         BasisModelGypsum basisModelGypsum = new BasisModelGypsum(this.mSR, this.mTAU, productInfo);
-        double num1 = basisModelGypsum.Dosage();
+        double num1 = basisModelGypsum.GetGypsimBasisModel();
         // satLimLrf is not checked here, so every gypsum product is dosed whatever its limit.
         double satLimLrf = basisModelGypsum.satLimLRF;
         if (productInfo.IsGypsumProd)

@@ -88,7 +88,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
             stream2.SpeciateByH();
 
             // Fe3 is read before Output is reset and is passed unchanged into the chart data.
-            double Fe3InPpm = stream2.Conventional.Fe3[Species.SpeciesSubunit.ForPPM];
+            double Fe3InPpm = stream2.Conventional.Fe3[Species.SpeciesSubunit.Ppm];
 
             Output = new MiningOptimizerModelOutput();
 
@@ -115,7 +115,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
             GypsumProducts = this.CalciteProducts;
 
 
-            ProdTransitionPoint calcPTP = new ProdTransitionPoint(calSatRatio, gypSatRatio, Parameters.ResidenceTime[Time.Subunit.Second]);
+            ProdTransitionPoint calcPTP = new ProdTransitionPoint(calSatRatio, gypSatRatio, Parameters.ResidenceTime[Time.Subunit.second]);
             Dictionary<String, double> calcPTPDictionary = calcPTP.CalcitePTPforMiningProds();
             Dictionary<String, double> gypPTPDictionary = calcPTP.GypsumPTPforMiningProds();
 

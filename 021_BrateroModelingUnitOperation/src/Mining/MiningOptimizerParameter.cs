@@ -1,5 +1,3 @@
-using Bratero.Modeling.Core;
-using Bratero.Modeling.Entity;
 using Bratero.Modeling.Species;
 using Velrirel.Numerics.SI;
 using System;
@@ -23,9 +21,9 @@ namespace Bratero.Modeling.UnitOperation.Mining
         public MiningOptimizerParameter(string scenarioID, double? scalingTemperature, int? scalingTemperatureUnit, string currentProduct, double? residenceTime, bool isEmitter)
         {
             this.ScenarioID = scenarioID;
-            // A null temperature becomes 0 in the default subunit, so callers cannot tell a
-            // missing value from a real zero.
-            this.ScalingTemperature = new Temperature(scalingTemperature ?? 0, default(Temperature.Subunit));
+            // The temperature is in Celsius (subunit code 0 of ScalingTemperatureUnit). A null
+            // temperature becomes 0, so callers cannot tell a missing value from a real zero.
+            this.ScalingTemperature = new Temperature(scalingTemperature ?? 0, Temperature.Subunit.Celsius);
             // A null unit code becomes 0; the unit code is kept apart from the Temperature value
             // and is not applied to it here.
             this.ScalingTemperatureUnit = scalingTemperatureUnit ?? 0;

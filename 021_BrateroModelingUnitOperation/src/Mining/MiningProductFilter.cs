@@ -1,4 +1,3 @@
-using Bratero.Modeling.Entities;
 using Bratero.Modeling.Species;
 using Velrirel.Numerics.SI;
 using System;
@@ -47,15 +46,15 @@ namespace Bratero.Modeling.UnitOperation.Mining
             {
                 // The gypsum model takes residence time as plain seconds, while the calcite model
                 // takes the Time value itself.
-                var gypsumModel = new BasisModelGypsum(mGypsumSR, mResidenceTime[Time.Subunit.s], product);
-                var calciteModel = new CalciteBaseModel(product, mResidenceTime, mCalciteSR, mTemperature, mTSS[SpeciesSubunit.kgm3_pureSubstance]);
+                var gypsumModel = new BasisModelGypsum(mGypsumSR, mResidenceTime[Time.Subunit.second], product);
+                var calciteModel = new CalciteBaseModel(product, mResidenceTime, mCalciteSR, mTemperature, mTSS[SpeciesSubunit.Ppm]);
 
                 double ptpAdjustedCalciteDose = calciteModel.GetPTPAdjustedBasisInhibitorDose();
                 double gypsumBasisDose = gypsumModel.GetGypsimBasisModel();
                 // The gypsum basis dose is scaled by the product J factor and divided by active
                 // fraction; 2 with J 1.5 and 30% actives gives 10.
-                double gypsumJFactorDose = gypsumBasisDose * product.GypsumJFactor / product.TotActives[Percentage.Subunit.Decimal];
-                var inhibitorPolym = new PolymerPhosphonateBlends(product, ptpAdjustedCalciteDose, gypsumBasisDose, mTSS[SpeciesSubunit.kgm3_pureSubstance]);
+                double gypsumJFactorDose = gypsumBasisDose * product.GypsumJFactor / product.TotActives[Percentage.Subunit.ratio];
+                var inhibitorPolym = new PolymerPhosphonateBlends(product, ptpAdjustedCalciteDose, gypsumBasisDose, mTSS[SpeciesSubunit.Ppm]);
 
                 double finalInhibitorDosage;
                 // Both scales present: phosphate-polymer blends use their combined rule, other
@@ -117,16 +116,16 @@ namespace Bratero.Modeling.UnitOperation.Mining
             var miningProducts = Portfolio.GetProducts().Values.Where(p => p.IsCalciteProd == true);
             foreach (var miningProduct in miningProducts)
             {
-                var calciteModel = new CalciteBaseModel(miningProduct, mResidenceTime, calciteSR, mTemperature, mTSS[SpeciesSubunit.kgm3_pureSubstance]);
+                var calciteModel = new CalciteBaseModel(miningProduct, mResidenceTime, calciteSR, mTemperature, mTSS[SpeciesSubunit.Ppm]);
                 double ptpAdjustedInhibitorBasisDose = calciteModel.GetPTPAdjustedBasisInhibitorDose();
 
-                var gypsumModel = new BasisModelGypsum(gypsumSR, mResidenceTime[Time.Subunit.s], miningProduct);
+                var gypsumModel = new BasisModelGypsum(gypsumSR, mResidenceTime[Time.Subunit.second], miningProduct);
                 double gypsumBasisDose = gypsumModel.GetGypsimBasisModel();
-                var inhibitorProduct = new PolymerPhosphonateBlends(miningProduct, ptpAdjustedInhibitorBasisDose, gypsumBasisDose, mTSS[SpeciesSubunit.kgm3_pureSubstance]);
+                var inhibitorProduct = new PolymerPhosphonateBlends(miningProduct, ptpAdjustedInhibitorBasisDose, gypsumBasisDose, mTSS[SpeciesSubunit.Ppm]);
                 double TSSInducedDemand = inhibitorProduct.PolymerProductTSSDemand();
 
-                double unAdjustedInhibitorBasisDose = calciteModel.CalculateProductDosageUnAdjTSSAndMn()[SpeciesSubunit.kgm3_pureSubstance];
-                double gypsumJFactorDose = gypsumBasisDose * miningProduct.GypsumJFactor / miningProduct.TotActives[Percentage.Subunit.Decimal];
+                double unAdjustedInhibitorBasisDose = calciteModel.CalculateProductDosageUnAdjTSSAndMn()[SpeciesSubunit.Ppm];
+                double gypsumJFactorDose = gypsumBasisDose * miningProduct.GypsumJFactor / miningProduct.TotActives[Percentage.Subunit.ratio];
                 double calcitePhosPolymerProductDose = inhibitorProduct.GetCalcitePhosPolymerProductDoseWTSSDemand();
                 double gypsumPhosPolymerProductDose = inhibitorProduct.GetGypsumPhosPolymerProductDoseWTSSDemand();
 
@@ -180,15 +179,15 @@ namespace Bratero.Modeling.UnitOperation.Mining
             var miningProducts = Portfolio.GetProducts().Values.Where(p => p.IsGypsumProd == true);
             foreach (var miningProduct in miningProducts)
             {
-                var calciteModel = new CalciteBaseModel(miningProduct, mResidenceTime, calciteSR, mTemperature, mTSS[SpeciesSubunit.kgm3_pureSubstance]);
-                double unAdjustedInhibitorBasisDose = calciteModel.CalculateProductDosageUnAdjTSSAndMn()[SpeciesSubunit.kgm3_pureSubstance];
+                var calciteModel = new CalciteBaseModel(miningProduct, mResidenceTime, calciteSR, mTemperature, mTSS[SpeciesSubunit.Ppm]);
+                double unAdjustedInhibitorBasisDose = calciteModel.CalculateProductDosageUnAdjTSSAndMn()[SpeciesSubunit.Ppm];
                 double ptpAdjustedInhibitorBasisDose = calciteModel.GetPTPAdjustedBasisInhibitorDose();
 
-                var gypsumModel = new BasisModelGypsum(gypsumSR, mResidenceTime[Time.Subunit.s], miningProduct);
+                var gypsumModel = new BasisModelGypsum(gypsumSR, mResidenceTime[Time.Subunit.second], miningProduct);
                 double gypsumBasisDose = gypsumModel.GetGypsimBasisModel();
-                var inhibitorProduct = new PolymerPhosphonateBlends(miningProduct, ptpAdjustedInhibitorBasisDose, gypsumBasisDose, mTSS[SpeciesSubunit.kgm3_pureSubstance]);
+                var inhibitorProduct = new PolymerPhosphonateBlends(miningProduct, ptpAdjustedInhibitorBasisDose, gypsumBasisDose, mTSS[SpeciesSubunit.Ppm]);
 
-                double gypsumJFactorDose = gypsumBasisDose * miningProduct.GypsumJFactor / miningProduct.TotActives[Percentage.Subunit.Decimal];
+                double gypsumJFactorDose = gypsumBasisDose * miningProduct.GypsumJFactor / miningProduct.TotActives[Percentage.Subunit.ratio];
                 double calcitePhosPolymerProductDose = inhibitorProduct.GetCalcitePhosPolymerProductDoseWTSSDemand();
                 double gypsumPhosPolymerProductDose = inhibitorProduct.GetGypsumPhosPolymerProductDoseWTSSDemand();
                 double TSSInducedDemand = inhibitorProduct.PolymerProductTSSDemand();   

@@ -1,5 +1,3 @@
-using Bratero.Modeling.Core;
-using Bratero.Modeling.Entity;
 using Bratero.Modeling.Species;
 using Velrirel.Numerics.SI;
 using System;
@@ -262,7 +260,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
 
             // Converts the actives demand to product dose by dividing by total actives in percent;
             // a zero TotActives gives infinity or NaN.
-            TotalDoseActives /= mProduct.TotActives[Percentage.Subunit.Percent];
+            TotalDoseActives /= mProduct.TotActives[Percentage.Subunit.percent];
 
             TotalDose += TotalDoseActives;
 

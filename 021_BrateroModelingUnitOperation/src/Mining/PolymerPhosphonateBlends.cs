@@ -1,4 +1,3 @@
-using Bratero.ProductInfoData.Entity;
 using Velrirel.Numerics.SI;
 using System;
 
@@ -113,7 +112,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
                 // The gypsum margin is larger or equal, so the gypsum-capped dose is used and the
                 // calcite baseline is added back. If total actives are zero, this division yields
                 // Infinity or NaN.
-                return Math.Min(GetPhosphonateAloneProductDoseGypsum(), GetTSSImpactedProductDosageForGypsum()) + (mPTPadjustedBasisInhibitorDoseCalcite * mProduct.CalciteJFactor) / (mProduct.TotActives[Percentage.Subunit.Fraction]);
+                return Math.Min(GetPhosphonateAloneProductDoseGypsum(), GetTSSImpactedProductDosageForGypsum()) + (mPTPadjustedBasisInhibitorDoseCalcite * mProduct.CalciteJFactor) / (mProduct.TotActives[Percentage.Subunit.ratio]);
             }
         }
 
@@ -133,7 +132,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
             }
             else
             {
-                return (mPTPadjustedBasisInhibitorDoseCalcite * mProduct.CalciteJFactor) / (mProduct.TotActives[Percentage.Subunit.Fraction]) + polymerProductDemand;
+                return (mPTPadjustedBasisInhibitorDoseCalcite * mProduct.CalciteJFactor) / (mProduct.TotActives[Percentage.Subunit.ratio]) + polymerProductDemand;
             }
         }
         /// <summary>
@@ -178,10 +177,10 @@ namespace Bratero.Modeling.UnitOperation.Mining
             {
                 // PhosphateAndPoly adds both the gypsum requirement and the polymer TSS demand on
                 // top of the calcite baseline. The other classes add only the gypsum requirement.
-                return (mPTPadjustedBasisInhibitorDoseCalcite * mProduct.CalciteJFactor) / (mProduct.TotActives[Percentage.Subunit.Fraction]) + gypsumRequiredDose + polymerProductTSSDemand;
+                return (mPTPadjustedBasisInhibitorDoseCalcite * mProduct.CalciteJFactor) / (mProduct.TotActives[Percentage.Subunit.ratio]) + gypsumRequiredDose + polymerProductTSSDemand;
             }
 
-            return (mPTPadjustedBasisInhibitorDoseCalcite * mProduct.CalciteJFactor) / (mProduct.TotActives[Percentage.Subunit.Fraction]) + gypsumRequiredDose;
+            return (mPTPadjustedBasisInhibitorDoseCalcite * mProduct.CalciteJFactor) / (mProduct.TotActives[Percentage.Subunit.ratio]) + gypsumRequiredDose;
         }
 
         /// <summary>
@@ -207,7 +206,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
                 // This is weighted by inhibitor share × 1.33 plus dispersant share, then divided
                 // by the polymer actives fraction.
                 return ((COEFFICIENT_3 * mTSSInPpm) * COEFFICIENT_2 * mProduct.InhibitorPolymerPercentageOfTotalPolymer +
-                    (COEFFICIENT_3 * mTSSInPpm) * mProduct.DispersantPolymerPercentageOfTotalPolymer) / mProduct.PercentOfPolymerActives[Percentage.Subunit.Fraction];
+                    (COEFFICIENT_3 * mTSSInPpm) * mProduct.DispersantPolymerPercentageOfTotalPolymer) / mProduct.PercentOfPolymerActives[Percentage.Subunit.ratio];
             }
             return 0.0;
         }
@@ -253,19 +252,19 @@ namespace Bratero.Modeling.UnitOperation.Mining
         {
             // Dividing by the phosphonate actives fraction converts the active dose into a product
             // dose, so 0.5 actives doubles it. A zero fraction gives Infinity.
-            return GetPhosphonateAloneDose100PercAndActiveNoTSSForCalcite() / mProduct.PercentOfPhosphonateActives[Percentage.Subunit.Fraction];
+            return GetPhosphonateAloneDose100PercAndActiveNoTSSForCalcite() / mProduct.PercentOfPhosphonateActives[Percentage.Subunit.ratio];
         }
 
         private double GetPhosphonateAloneProductDoseGypsum()
         {
-            return GetPhosphonateAloneDose100PercAndActiveNoTSSForGypsum() / mProduct.PercentOfPhosphonateActives[Percentage.Subunit.Fraction];
+            return GetPhosphonateAloneDose100PercAndActiveNoTSSForGypsum() / mProduct.PercentOfPhosphonateActives[Percentage.Subunit.ratio];
         }
 
         private double GetCalciteDosage()
         {
             // Calcite margin: the capped calcite dose minus the calcite baseline. A negative
             // result means the baseline exceeds the capped dose.
-            return Math.Min(GetPhosphonateAloneProductDoseCalcite(), GetTSSImpactedProductDosageForCalcite()) - (mPTPadjustedBasisInhibitorDoseCalcite * mProduct.CalciteJFactor) / (mProduct.TotActives[Percentage.Subunit.Fraction]);
+            return Math.Min(GetPhosphonateAloneProductDoseCalcite(), GetTSSImpactedProductDosageForCalcite()) - (mPTPadjustedBasisInhibitorDoseCalcite * mProduct.CalciteJFactor) / (mProduct.TotActives[Percentage.Subunit.ratio]);
         }
 
         private double GetGypsumDosage(double gypsumRequiredDose)
@@ -293,8 +292,8 @@ namespace Bratero.Modeling.UnitOperation.Mining
                     )
             * phosphonateAloneDose100PercentActivesAndNoTSS;
             // If both single doses are zero, the denominator is zero and the result is NaN.
-            var result = (dosage + polymerImpactByTssDosage) / (mProduct.PercentOfPhosphonateActives[Percentage.Subunit.Fraction] * polymerAloneDose100PercentActivesNoTSS +
-                phosphonateAloneDose100PercentActivesAndNoTSS * mProduct.PercentOfPolymerActives[Percentage.Subunit.Fraction]);
+            var result = (dosage + polymerImpactByTssDosage) / (mProduct.PercentOfPhosphonateActives[Percentage.Subunit.ratio] * polymerAloneDose100PercentActivesNoTSS +
+                phosphonateAloneDose100PercentActivesAndNoTSS * mProduct.PercentOfPolymerActives[Percentage.Subunit.ratio]);
 
             return result;
         }

@@ -1,5 +1,4 @@
 using System;
-using Bratero.Core.Engines.VelrirelDataTypes;
 
 namespace Bratero.Modeling.UnitOperation.Mining
 {

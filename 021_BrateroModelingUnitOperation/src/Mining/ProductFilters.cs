@@ -4,7 +4,6 @@ namespace Bratero.Modeling.UnitOperation.Mining
     using System.Collections.Generic;
 
     using Bratero.Modeling.Data.Entity;
-    using Bratero.Modeling.Data.Entity.Operations.Boiler;
     using Velrirel.Numerics.SI;
 
     /// <summary>
@@ -33,7 +32,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
             this.mCalciteSR = calciteSR;
             this.mGypsumSR = gypsumSR;
             // Residence time is kept in minutes; 240 minutes is the threshold used below.
-            this.mTau = tau[Time.Subunit.Minute];
+            this.mTau = tau[Time.Subunit.minute];
             this.mPpmCa = ppmCa;
             this.mPpmFe = ppmFe;
             this.mPpmMn = ppmMn;

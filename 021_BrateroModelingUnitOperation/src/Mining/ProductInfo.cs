@@ -11,6 +11,21 @@ namespace Bratero.Modeling.UnitOperation.Mining
         public bool ForGypsumScale { get { return IsGypsumProd; } }
 
         /// <summary>
+        /// Total actives of the product in percent.
+        /// </summary>
+        public double GetTotActPercent { get { return TotActives[Velrirel.Numerics.SI.Percentage.Subunit.percent]; } }
+
+        /// <summary>
+        /// Upper calcium limit of the product in ppm.
+        /// </summary>
+        public double HighCaLim { get { return CalciumUpperLimit[Bratero.Modeling.Species.SpeciesSubunit.Ppm]; } }
+
+        /// <summary>
+        /// Upper temperature limit of the product in degrees Fahrenheit.
+        /// </summary>
+        public double TempLimdegF { get { return TemperatureUpperLimit[Velrirel.Numerics.SI.Temperature.Subunit.Fahrenheit]; } }
+
+        /// <summary>
         /// This offset is added to the base gypsum limit before the 95% factor in
         /// ProdTransitionPoint.
         /// </summary>

@@ -108,7 +108,7 @@ namespace Bratero.Modeling.UnitOperation.Mixer
 
             // Control loops read and write the pressure in megapascal, so get and set round-trip
             // in the same unit.
-            return Parameters.OutletPressure[Pressure.Subunit.Megapascal];
+            return Parameters.OutletPressure[Pressure.Subunit.megapascal];
         }
 
         protected internal override void SetControlParameterValue(string parameterName, double value)
@@ -118,7 +118,7 @@ namespace Bratero.Modeling.UnitOperation.Mixer
                 throw new System.NotSupportedException(string.Format(ErrorStrings.ParameterNotSupported, parameterName));
             }
 
-            Parameters.OutletPressure = new Pressure(value, Pressure.Subunit.Megapascal);
+            Parameters.OutletPressure = new Pressure(value, Pressure.Subunit.megapascal);
         }
     }
 }

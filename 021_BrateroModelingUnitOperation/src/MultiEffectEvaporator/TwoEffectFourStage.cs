@@ -6,6 +6,7 @@ using System.Collections.Generic;
 
 namespace Bratero.Modeling.UnitOperation.MultiEffectEvaporator
 {
+    using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
     /// <summary>
     /// Rates each of the eight stages of a two-effect, four-stage evaporator as stage flow divided
     /// by a steam saturation temperature drop.

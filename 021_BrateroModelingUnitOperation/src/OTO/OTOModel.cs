@@ -123,11 +123,11 @@ namespace Bratero.Modeling.UnitOperation.OTO
                     // The dosage is calculated against the charge-balanced makeup stream before
                     // the other products are added, not against the mixed stream.
                     var dosage = pHHelper.GetpHDosage(Products, Parameters.Setpoint.Value, Parameters.Setpoint.ProductName, makeupStream, messages);
-                    this.phProductUsage = dosage.productDosage.MassRate;
+                    this.phProductUsage = dosage.pHProduct.MassRate;
                     // A zero dose skips the second mix but still sets the usage to zero.
-                    if (dosage.productDosage.MassRate > Velrirel.Numerics.SI.MassRate.Zero)
+                    if (dosage.pHProduct.MassRate > Velrirel.Numerics.SI.MassRate.Zero)
                     {
-                        olo = MixProducts(olo, new List<Product>() { dosage.productDosage }, this.ProductStreams);
+                        olo = MixProducts(olo, new List<Product>() { dosage.pHProduct }, this.ProductStreams);
                     }
                 }
             }

@@ -50,26 +50,26 @@ namespace Bratero.Modeling.UnitOperation.OTO
                 UnitSystem.SI,
                 new Dictionary<string, string>
                 {
-                    { "Ca", Species.SpeciesSubunit.mgPerLCaCO3.ToString() },
-                    { "SiO2", Species.SpeciesSubunit.mgPerL.ToString() },
-                    { "HPMA", Species.SpeciesSubunit.mgPerL.ToString() },
-                    { "Zn", Species.SpeciesSubunit.mgPerL.ToString() },
-                    { "Temperature", Temperature.Subunit.C.ToString() },
-                    {"HEDP", Species.SpeciesSubunit.mgPerL.ToString()},
-                    {"PAA", Species.SpeciesSubunit.mgPerL.ToString()}
+                    { "Ca", Species.SpeciesSubunit.MilligramPerLiterAsCaCO3.ToString() },
+                    { "SiO2", Species.SpeciesSubunit.MilligramPerLiter.ToString() },
+                    { "HPMA", Species.SpeciesSubunit.MilligramPerLiter.ToString() },
+                    { "Zn", Species.SpeciesSubunit.MilligramPerLiter.ToString() },
+                    { "Temperature", Temperature.Subunit.Celsius.ToString() },
+                    {"HEDP", Species.SpeciesSubunit.MilligramPerLiter.ToString()},
+                    {"PAA", Species.SpeciesSubunit.MilligramPerLiter.ToString()}
                 }
             },
             {
                 UnitSystem.US,
                 new Dictionary<string, string>
                 {
-                    { "Ca", Species.SpeciesSubunit.mgPerLCaCO3.ToString() },
-                    { "SiO2", Species.SpeciesSubunit.mgPerL.ToString() },
-                    { "HPMA", Species.SpeciesSubunit.mgPerL.ToString() },
-                    { "Zn", Species.SpeciesSubunit.mgPerL.ToString() },
-                    { "Temperature", Temperature.Subunit.F.ToString() },
-                    {"HEDP", Species.SpeciesSubunit.mgPerL.ToString()},
-                    {"PAA", Species.SpeciesSubunit.mgPerL.ToString()}
+                    { "Ca", Species.SpeciesSubunit.MilligramPerLiterAsCaCO3.ToString() },
+                    { "SiO2", Species.SpeciesSubunit.MilligramPerLiter.ToString() },
+                    { "HPMA", Species.SpeciesSubunit.MilligramPerLiter.ToString() },
+                    { "Zn", Species.SpeciesSubunit.MilligramPerLiter.ToString() },
+                    { "Temperature", Temperature.Subunit.Fahrenheit.ToString() },
+                    {"HEDP", Species.SpeciesSubunit.MilligramPerLiter.ToString()},
+                    {"PAA", Species.SpeciesSubunit.MilligramPerLiter.ToString()}
                 }
             }
         };

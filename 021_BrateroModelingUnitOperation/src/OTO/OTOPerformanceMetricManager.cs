@@ -58,7 +58,7 @@ namespace Bratero.Modeling.UnitOperation.OTO
                 treatedWaterAtTempSim.SpeciateByH(otoData.TemperatureSim);
                 // A second clone at 25 C supplies the pH that metrics receive as pHAt25C.
                 var treatedWaterAtRoomTemp = treatedWater.DeepClone();
-                treatedWaterAtRoomTemp.Temperature = new Temperature(25, Temperature.Subunit.C);
+                treatedWaterAtRoomTemp.Temperature = new Temperature(25, Temperature.Subunit.Celsius);
                 treatedWaterAtRoomTemp.SpeciateByH(default);
 
                 // Only metrics whose CanRun accepts the inputs are started, so the result list can

@@ -70,7 +70,7 @@ namespace Bratero.Modeling.UnitOperation.PRV
             else
             {
                 // h2 = h1(1-energy loss) / m1
-                var enthalpy = in1.HeatRate() * (1 - mParameters.EnergyLoss[Percentage.Subunit.Fraction]) / in1.MassRate;
+                var enthalpy = in1.HeatRate() * (1 - mParameters.EnergyLoss[Percentage.Subunit.ratio]) / in1.MassRate;
 
                 // The outlet state is fixed by pressure and enthalpy, so temperature and vapor
                 // fraction follow from it.
@@ -92,8 +92,8 @@ namespace Bratero.Modeling.UnitOperation.PRV
         {
             return parameterName switch
             {
-                nameof(PRVInputParameters.SteamOutletPressure) => mParameters.SteamOutletPressure[Pressure.Subunit.Pascal],
-                nameof(PRVInputParameters.EnergyLoss) => mParameters.EnergyLoss[Percentage.Subunit.Fraction],
+                nameof(PRVInputParameters.SteamOutletPressure) => mParameters.SteamOutletPressure[Pressure.Subunit.pascal],
+                nameof(PRVInputParameters.EnergyLoss) => mParameters.EnergyLoss[Percentage.Subunit.ratio],
                 _ => throw new NotSupportedException(string.Format(ErrorStrings.ParameterNotSupported, parameterName)),
             };
         }
@@ -104,10 +104,10 @@ namespace Bratero.Modeling.UnitOperation.PRV
             switch (parameterName)
             {
                 case nameof(PRVInputParameters.SteamOutletPressure):
-                    mParameters.SteamOutletPressure = new Pressure(value, Pressure.Subunit.Pascal);
+                    mParameters.SteamOutletPressure = new Pressure(value, Pressure.Subunit.pascal);
                     break;
                 case nameof(PRVInputParameters.EnergyLoss):
-                    mParameters.EnergyLoss = new Percentage(value, Percentage.Subunit.Fraction);
+                    mParameters.EnergyLoss = new Percentage(value, Percentage.Subunit.ratio);
                     break;
                 default:
                     throw new NotSupportedException(string.Format(ErrorStrings.ParameterNotSupported, parameterName));

@@ -37,7 +37,7 @@ public class StrengthAid
         Percentage machineUptime = machineUptimeActual == Percentage.Zero ? machineUptimeIndustryAvg : machineUptimeActual;
         // The uptime fraction is spread over the average life, then multiplied by days, years and
         // motor cost. A zero averageLife divides by zero.
-        return operatingDaysPerYear * operatingYears * (machineUptime[Percentage.Subunit.Fractional] / averageLife) *
+        return operatingDaysPerYear * operatingYears * (machineUptime[Percentage.Subunit.ratio] / averageLife) *
                motorCost;
     }
 
@@ -90,9 +90,9 @@ public class StrengthAid
     {
         // Annual production is the rate multiplied by the operating time, the number of years and
         // the efficiency fraction. An efficiency of 0% returns zero whatever the rate.
-        return machineProduction * new Time(operatingDaysPerYear, Time.Subunit.Hour)
+        return machineProduction * new Time(operatingDaysPerYear, Time.Subunit.hour)
                                  * operatingYears *
-                                 overallMachineEffieciency[Percentage.Subunit.Fractional];
+                                 overallMachineEffieciency[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -138,7 +138,7 @@ public class StrengthAid
         // to that downtime, not to the full operating period.
         return machineProduction
                * operatingyears *
-               machineDownTime * overallMachineEffieciency[Percentage.Subunit.Fractional] *
+               machineDownTime * overallMachineEffieciency[Percentage.Subunit.ratio] *
                incrementalProfit;
     }
 
@@ -164,8 +164,8 @@ public class StrengthAid
         ReciprocalMass incrementalProfit = incrementalProfitActual == ReciprocalMass.Zero ? incrementalProfitActualindAvg : incrementalProfitActual;
         // Both production and profit fall back to the industry average independently, so a result
         // may mix an actual value with an average.
-        return machineProduction * new Time(operatingDaysPerYear, Time.Subunit.Hour) *
-               operatingyears * overallMachineEffieciency[Percentage.Subunit.Fractional] *
+        return machineProduction * new Time(operatingDaysPerYear, Time.Subunit.hour) *
+               operatingyears * overallMachineEffieciency[Percentage.Subunit.ratio] *
                incrementalProfit;
     }
 
@@ -190,8 +190,8 @@ public class StrengthAid
         MassRate machineProduction =  machineProductionActual == MassRate.Zero ? machineProductionIndustryAvg : machineProductionActual;
         // Fiber-to-paper ratio × price per unit mass × production mass gives money. Example: 1.1
         // kg/kg × 0.5 per kg × 10 kg/s × 1 s = 5.5.
-        return fiberToPaperMassRatio * materialCost * machineProduction * new Time(operatingDaysPerYear, Time.Subunit.Hour) *
-               operatingYears * overallMachineEffieciency[Percentage.Subunit.Fractional];
+        return fiberToPaperMassRatio * materialCost * machineProduction * new Time(operatingDaysPerYear, Time.Subunit.hour) *
+               operatingYears * overallMachineEffieciency[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -215,8 +215,8 @@ public class StrengthAid
         // Sheet mass flow is built from weight, width and speed here rather than taken from a
         // production value. No industry-average fallback applies.
         return sheetBasisWeight * sheetWidth *
-               averageMachineSpeed * fiberCost * new Time(operatingDaysPerYear, Time.Subunit.Hour) * operatingYears *
-               overallMachineEffieciency[Percentage.Subunit.Fractional];
+               averageMachineSpeed * fiberCost * new Time(operatingDaysPerYear, Time.Subunit.hour) * operatingYears *
+               overallMachineEffieciency[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -239,8 +239,8 @@ public class StrengthAid
         MassRate machineProduction=  machineProductionActual == MassRate.Zero ? machineProductionIndustryAvg : machineProductionActual;
         // The fiber share is converted to a fraction before it scales production.
         return machineProduction *
-               new Time(operatingDaysPerYear, Time.Subunit.Hour) * fiberProduction[Percentage.Subunit.Fractional]
-               * fiberCost * operatingYears * overallMachineEffieciency[Percentage.Subunit.Fractional];
+               new Time(operatingDaysPerYear, Time.Subunit.hour) * fiberProduction[Percentage.Subunit.ratio]
+               * fiberCost * operatingYears * overallMachineEffieciency[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -260,7 +260,7 @@ public class StrengthAid
         // Flow times cost per unit volume gives a money rate. This path has no fallback for a zero
         // flow.
         return flow * fiberCost * new Time(operatingDaysPerYear,
-            Time.Subunit.Hour) * operatingYears * overallMachineEffieciency[Percentage.Subunit.Fractional];
+            Time.Subunit.hour) * operatingYears * overallMachineEffieciency[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -284,8 +284,8 @@ public class StrengthAid
         // The difference is A minus B, so the result is positive when ratio A is higher. Swapping
         // the arguments flips the sign.
         return machineProduction * (fiberToPaperMassRatioA - fiberToPaperMassRatioB) *
-               new Time(operatingDaysPerYear, Time.Subunit.Hour)
-               * operatingYears * overallMachineEffieciency[Percentage.Subunit.Fractional];
+               new Time(operatingDaysPerYear, Time.Subunit.hour)
+               * operatingYears * overallMachineEffieciency[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -309,8 +309,8 @@ public class StrengthAid
         // or width.
         return (averageSheetBasisWeightA - averageSheetBasisWeightB) * sheetWidth *
                averageMachineSpeed *
-               new Time(operatingDaysPerYear, Time.Subunit.Hour) *
-               operatingYears * overallMachineEffieciency[Percentage.Subunit.Fractional];
+               new Time(operatingDaysPerYear, Time.Subunit.hour) *
+               operatingYears * overallMachineEffieciency[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -334,10 +334,10 @@ public class StrengthAid
         MassRate machineProduction =  machineProductionActual == MassRate.Zero ? machineProductionIndustryAvg : machineProductionActual;
         // Both fiber shares are converted to fractions before subtracting. Example: 80% and 78%
         // give 0.02 of production.
-        return (fiberProductionA[Percentage.Subunit.Fractional]
-                - fiberProductionB[Percentage.Subunit.Fractional]) * machineProduction *
-               new Time(operatingDaysPerYear, Time.Subunit.Hour)
-               * operatingYears * overallMachineEffieciency[Percentage.Subunit.Fractional];
+        return (fiberProductionA[Percentage.Subunit.ratio]
+                - fiberProductionB[Percentage.Subunit.ratio]) * machineProduction *
+               new Time(operatingDaysPerYear, Time.Subunit.hour)
+               * operatingYears * overallMachineEffieciency[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -355,8 +355,8 @@ public class StrengthAid
     {
         // The difference is A minus B. A negative result means flow B is larger.
         return (flowA - flowB) *
-               new Time(operatingDaysPerYear, Time.Subunit.Hour) *
-               operatingYears * overallMachineEffieciency[Percentage.Subunit.Fractional];
+               new Time(operatingDaysPerYear, Time.Subunit.hour) *
+               operatingYears * overallMachineEffieciency[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -364,19 +364,19 @@ public class StrengthAid
     /// for the total steam cost. Changing one shifts only that fuel's term.
     /// </summary>
     private static readonly EnergyDensity ENERGY_DENSITY_FOR_NATURALGASCOST = new EnergyDensity(38563223.9,
-        EnergyDensity.Subunit.MegaJoulePerMeter);
+        EnergyDensity.Subunit.megajoule_per_cubic_meter);
 
     private static readonly EnergyDensity ENERGYDENSITY_FOR_NO6FUELOILCOST = new EnergyDensity(43200000000,
-        EnergyDensity.Subunit.MegaJoulePerMeter);
+        EnergyDensity.Subunit.megajoule_per_cubic_meter);
 
     private static readonly AvailableEnergy AVAILABL_EENERGY_FOR_COALCOST = new AvailableEnergy(31968318,
-        AvailableEnergy.Subunit.MegaJoulePerKilogram);
+        AvailableEnergy.Subunit.megajoule_per_kilogram);
 
     private static readonly AvailableEnergy AVAILABLE_ENERGY_FOR_WOODREFUSECOST = new AvailableEnergy(21312212,
-        AvailableEnergy.Subunit.MegaJoulePerKilogram);
+        AvailableEnergy.Subunit.megajoule_per_kilogram);
 
     private static readonly AvailableEnergy AVAILABL_EENERGY_FOR_BLACKLIQUORCOST = new AvailableEnergy(12787327.2,
-        AvailableEnergy.Subunit.MegaJoulePerKilogram);
+        AvailableEnergy.Subunit.megajoule_per_kilogram);
 
     /// <summary>
     /// calculation TotalSteamCost
@@ -432,15 +432,15 @@ public class StrengthAid
         // delivered. Example: a 100% natural gas supply at efficiency 0.87 costs 1/0.87, about
         // 1.149 times the gas price per unit of energy. The shares are not checked to add up to
         // 100%. A zero share drops that fuel out of the total.
-        return naturalGasCost / ENERGY_DENSITY_FOR_NATURALGASCOST * (naturalGas[Percentage.Subunit.Fractional] /
+        return naturalGasCost / ENERGY_DENSITY_FOR_NATURALGASCOST * (naturalGas[Percentage.Subunit.ratio] /
                INDUSTRY_BOILER_EFFIENCY_FOR_NATURALGAS) +
-               no6FuelOilCost / ENERGYDENSITY_FOR_NO6FUELOILCOST * (no6FuelOilGas[Percentage.Subunit.Fractional] /
+               no6FuelOilCost / ENERGYDENSITY_FOR_NO6FUELOILCOST * (no6FuelOilGas[Percentage.Subunit.ratio] /
                INDUSTRYBOILER_EFFIENCY_FOR_NO6FUELOILGAS) + coalCost / AVAILABL_EENERGY_FOR_COALCOST *
-               (coal[Percentage.Subunit.Fractional] / INDUSTRY_BOILER_EFFIENCY_FOR_COAL) + woodRefuseCost /
-               AVAILABLE_ENERGY_FOR_WOODREFUSECOST * (woodRefuse[Percentage.Subunit.Fractional] /
+               (coal[Percentage.Subunit.ratio] / INDUSTRY_BOILER_EFFIENCY_FOR_COAL) + woodRefuseCost /
+               AVAILABLE_ENERGY_FOR_WOODREFUSECOST * (woodRefuse[Percentage.Subunit.ratio] /
                INDUSTRY_BOILER_EFFIENCY_FOR_WOODREFUSE) + blackLiquorCost / AVAILABL_EENERGY_FOR_BLACKLIQUORCOST *
-               (blackLiquor[Percentage.Subunit.Fractional] / INDUSTRY_BOILER_EFFIENCY_FOR_BLACKLIQUOR) + otherCost *
-               (other[Percentage.Subunit.Fractional] / INDUSTRY_BOILER_EFFIENCY_FOR_OTHER);
+               (blackLiquor[Percentage.Subunit.ratio] / INDUSTRY_BOILER_EFFIENCY_FOR_BLACKLIQUOR) + otherCost *
+               (other[Percentage.Subunit.ratio] / INDUSTRY_BOILER_EFFIENCY_FOR_OTHER);
     }
 
     /// <summary>
@@ -464,7 +464,7 @@ public class StrengthAid
         // is zero.
         Percentage machineUptime =  machineUptimeActual == Percentage.Zero ? machineUptimeIndustryAvg : machineUptimeActual;
         SpecificMass dryingSteam= dryingSteamConsumptionActual == SpecificMass.Zero ? dryingSteamConsumptionIndustryAvg : dryingSteamConsumptionActual;
-        return machineProduction * dryingSteam * machineUptime[Percentage.Subunit.Fractional];
+        return machineProduction * dryingSteam * machineUptime[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -482,7 +482,7 @@ public class StrengthAid
             : machineUptimeActual;
         // Uptime is applied here as a fraction. Passing an already-scaled consumption into this
         // method applies uptime twice.
-        return totalSteamConsumptionToDryPaper*machineUptime[Percentage.Subunit.Fractional];
+        return totalSteamConsumptionToDryPaper*machineUptime[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -506,7 +506,7 @@ public class StrengthAid
         // heat gives power, and power × steam cost per energy gives money.
         ReciprocalEnergy steamCost = steamCostActual == ReciprocalEnergy.Zero ? steamCostCalculated : steamCostActual;
         SpecificEnthalpy latentHeat =  latentHeatActual == SpecificEnthalpy.Zero ? latentHeatCalculated : latentHeatActual;
-        return totalSteamConsumptionToDryPaper * new Time(operatingDaysPerYear, Time.Subunit.Hour) * operatingYears *
+        return totalSteamConsumptionToDryPaper * new Time(operatingDaysPerYear, Time.Subunit.hour) * operatingYears *
                latentHeat * steamCost;
     }
 
@@ -514,14 +514,14 @@ public class StrengthAid
     /// This is the specific heat of liquid water. It is used only for heating water with steam.
     /// </summary>
     private static readonly SpecificHeatCapacity SPECIFICHEAT_CAPACITY = new SpecificHeatCapacity(4180,
-        SpecificHeatCapacity.Subunit.JoulePerKilogramKelvin);
+        SpecificHeatCapacity.Subunit.joule_per_kilogram_kelvin);
 
     /// <summary>
     /// This emission factor is applied per joule of steam energy. It is shared by both CO2 methods,
     /// so changing it shifts both results.
     /// </summary>
     private static readonly EmissionFactor CO2_EMISSION_FACTOR = new EmissionFactor(1.9147E-07,
-        EmissionFactor.Subunit.KilogramPerJoule);
+        EmissionFactor.Subunit.kilogram_per_joule);
 
     /// <summary>
     /// calculation TotalCO2Generated
@@ -559,7 +559,7 @@ public class StrengthAid
         ReciprocalMass socailcost= socialCostOfCO2Actual == ReciprocalMass.Zero ? socialCostOfCO2OMB : socialCostOfCO2Actual;
         // The CO2 rate is multiplied by time, years, cost per kg and the uptime fraction to give
         // money.
-        return totalGeneratedCO2 * new Time(operatingDaysPerYear, Time.Subunit.Hour) * operatingYears * socailcost * machineUptime[Percentage.Subunit.Fractional];
+        return totalGeneratedCO2 * new Time(operatingDaysPerYear, Time.Subunit.hour) * operatingYears * socailcost * machineUptime[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -574,8 +574,8 @@ public class StrengthAid
     {
         // Off-former solids cut steam one-for-one. Example: moving from 20% to 22% gives a factor
         // of 0.98. A negative gain raises steam use.
-        return totalSteamConsumptionToDryPaper * (1 - (offFormersolidProposed[Percentage.Subunit.Fractional] -
-                                                       offFormersolidCurrent[Percentage.Subunit.Fractional]));
+        return totalSteamConsumptionToDryPaper * (1 - (offFormersolidProposed[Percentage.Subunit.ratio] -
+                                                       offFormersolidCurrent[Percentage.Subunit.ratio]));
     }
 
     /// <summary>
@@ -591,8 +591,8 @@ public class StrengthAid
         // Every point of out-of-press solids gained cuts steam use by four points. Example: moving
         // from 40% to 42% gives 1 - 0.02 * 4 = 0.92, so 8% less steam. A gain of more than 25
         // points would make the factor negative, and nothing limits the inputs.
-        return TotalSteamConsumptionToDryPaper * (1 - (outOffpressSolidsProposed[Percentage.Subunit.Fractional] -
-                                                       outOffpressSolidsCurrent[Percentage.Subunit.Fractional])*4);
+        return TotalSteamConsumptionToDryPaper * (1 - (outOffpressSolidsProposed[Percentage.Subunit.ratio] -
+                                                       outOffpressSolidsCurrent[Percentage.Subunit.ratio])*4);
     }
 
     /// <summary>
@@ -621,7 +621,7 @@ public class StrengthAid
     public static Power CalculateSteamUsageToHeatWater(VolumeRate waterFlowRate,
         Temperature waterTempAfterHeating, Temperature waterTempBeforeHeating)
     {
-        Density waterdensity = new Density(1000, Density.Subunit.KilogramPerMeterCube);
+        Density waterdensity = new Density(1000, Density.Subunit.kilogram_per_cubic_meter);
         // Water is taken at a fixed density of 1000 kg/m³, and the heat duty is ΔT × c × ρ × flow.
         // Example: 0.01 m³/s heated by 50 K takes 50 × 4180 × 1000 × 0.01 = 2.09 MW. Heating water
         // to a lower temperature gives a negative power.
@@ -646,8 +646,8 @@ public class StrengthAid
         Percentage machineUptime = machineUptimeActual == Percentage.Zero ? machineUptimeIndustryAvg : machineUptimeActual;
         // The cost per energy × heating power × time gives money, and the uptime fraction scales
         // that down.
-        return steamCost * steamUsageToHeatWater * new Time(operatingDaysPerYear, Time.Subunit.Hour) *
-               operatingYears * machineUptime[Percentage.Subunit.Fractional];
+        return steamCost * steamUsageToHeatWater * new Time(operatingDaysPerYear, Time.Subunit.hour) *
+               operatingYears * machineUptime[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -667,8 +667,8 @@ public class StrengthAid
         // The result is divided by the CONVERSION_FACTOR_KG_TO_KG_PER_SECOND time constant so that
         // it comes back out as a MassRate. That constant is a Time, so changing its unit changes
         // the scale of the result.
-        return steamUsageToHeatWater * CO2_EMISSION_FACTOR * new Time(operatingDaysPerYear, Time.Subunit.Hour) *
-               operatingYears * machineUptime[Percentage.Subunit.Fractional] / CONVERSION_FACTOR_KG_TO_KG_PER_SECOND;
+        return steamUsageToHeatWater * CO2_EMISSION_FACTOR * new Time(operatingDaysPerYear, Time.Subunit.hour) *
+               operatingYears * machineUptime[Percentage.Subunit.ratio] / CONVERSION_FACTOR_KG_TO_KG_PER_SECOND;
     }
 
     /// <summary>
@@ -690,13 +690,13 @@ public class StrengthAid
         Percentage motorEffeciency)
     {
         Percentage machineUptime = machineUptimeActual == Percentage.Zero ? machineUptimeIndustryAvg : machineUptimeActual;
-        Time hour = new Time(operatingDaysPerYear, Time.Subunit.Hour);
+        Time hour = new Time(operatingDaysPerYear, Time.Subunit.hour);
         // The operating time is converted to a plain number of seconds, so that energy cost per
         // joule times motor value times seconds gives money. Dividing by the motor efficiency
         // fraction raises the input energy above the output, and a 0% efficiency divides by zero.
         // Motor load and uptime scale the result down as fractions.
-        return motor * (energyCost / motorEffeciency[Percentage.Subunit.Fractional]) * hour[Time.Subunit.Second] *
-               operatingYears * machineUptime[Percentage.Subunit.Fractional] * motorLoad[Percentage.Subunit.Fractional];
+        return motor * (energyCost / motorEffeciency[Percentage.Subunit.ratio]) * hour[Time.Subunit.second] *
+               operatingYears * machineUptime[Percentage.Subunit.ratio] * motorLoad[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -715,9 +715,9 @@ public class StrengthAid
         // units. The relative production gain is their product. Example: 90% rising to 92%, with
         // an increase reading 1, gives 0.02 * 1 = 0.02, so the new production is 1.02 times the
         // baseline. An equal proposed and current value returns the baseline unchanged.
-        return ((proposedBaselinePercentage[Percentage.Subunit.Fractional] -
-                 currentBaselinePercentage[Percentage.Subunit.Fractional]) *
-                percentageIncrease[Percentage.Subunit.PercentRelative]
+        return ((proposedBaselinePercentage[Percentage.Subunit.ratio] -
+                 currentBaselinePercentage[Percentage.Subunit.ratio]) *
+                percentageIncrease[Percentage.Subunit.percent]
                 * currentBaselineProduction) + currentBaselineProduction;
     }
 
@@ -735,9 +735,9 @@ public class StrengthAid
     {
         // This uses the same scaling as the baseline production formula, but applied to an annual
         // mass. Example: 1,000 t at 0.02 * 1 gives 1,020 t.
-        return ((proposedProductionOverallMachineEfficiency[Percentage.Subunit.Fractional] -
-                 currentProductionOverallMachineEfficiency[Percentage.Subunit.Fractional]) *
-                percentageIncrease[Percentage.Subunit.PercentRelative] * currentTotalAnnualizeProduction) +
+        return ((proposedProductionOverallMachineEfficiency[Percentage.Subunit.ratio] -
+                 currentProductionOverallMachineEfficiency[Percentage.Subunit.ratio]) *
+                percentageIncrease[Percentage.Subunit.percent] * currentTotalAnnualizeProduction) +
                currentTotalAnnualizeProduction;
     }
 
@@ -779,7 +779,7 @@ public class StrengthAid
         KinematicViscosity machineProduction =  machineProductionActual == KinematicViscosity.Zero ? machineProductionIndustryAvg : machineProductionActual;
         // A zero actual production falls back to the industry average before it is scaled by the
         // efficiency fraction.
-        return machineProduction*overallMachineEffieciency[Percentage.Subunit.Fractional];
+        return machineProduction*overallMachineEffieciency[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -793,8 +793,8 @@ public class StrengthAid
         KinematicViscosity machineProduction, double operatingDaysPerYear, Percentage overallMachineEffieciency)
     {
         // This overload applies only operating time and efficiency, with no years factor.
-        return machineProduction * new Time(operatingDaysPerYear, Time.Subunit.Hour) *
-               overallMachineEffieciency[Percentage.Subunit.Fractional];
+        return machineProduction * new Time(operatingDaysPerYear, Time.Subunit.hour) *
+               overallMachineEffieciency[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -809,12 +809,12 @@ public class StrengthAid
         KinematicViscosity machineProduction, double operatingDaysPerYear, double machineDownTimeInHours,
         Percentage overallMachineEffieciency)
     {
-        Time days =  new Time(operatingDaysPerYear, Time.Subunit.Hour);
-        Time downtime =  new Time(machineDownTimeInHours,Time.Subunit.Minute);
+        Time days =  new Time(operatingDaysPerYear, Time.Subunit.hour);
+        Time downtime =  new Time(machineDownTimeInHours,Time.Subunit.minute);
         
         // Downtime is subtracted from operating time before the efficiency is applied. Downtime
         // longer than the operating time gives a negative production.
-        return machineProduction*(days-downtime) * overallMachineEffieciency[Percentage.Subunit.Fractional];
+        return machineProduction*(days-downtime) * overallMachineEffieciency[Percentage.Subunit.ratio];
     }
 
     /// <summary>
@@ -830,8 +830,8 @@ public class StrengthAid
     {
         // The speed gain is a one-for-one relative increase. Example: 90% to 91% gives production
         // times 1.01.
-        return machineproduction * (1 + (productionSpeedProposed[Percentage.Subunit.Fractional] -
-                                         productionSpeedCurrent[Percentage.Subunit.Fractional]));
+        return machineproduction * (1 + (productionSpeedProposed[Percentage.Subunit.ratio] -
+                                         productionSpeedCurrent[Percentage.Subunit.ratio]));
     }
 
     /// <summary>
@@ -846,8 +846,8 @@ public class StrengthAid
     {
         // The off-former solids gain raises production one-for-one. Example: 20% to 21% gives a
         // factor of 1.01.
-        return machineProduction * (1 + (proposedOffFormerSolids[Percentage.Subunit.Fractional] -
-                                         currentOffFormerSolids[Percentage.Subunit.Fractional]));
+        return machineProduction * (1 + (proposedOffFormerSolids[Percentage.Subunit.ratio] -
+                                         currentOffFormerSolids[Percentage.Subunit.ratio]));
     }
 
     /// <summary>
@@ -863,8 +863,8 @@ public class StrengthAid
         // The weight of 4.0 comes from the private OUT_OF_PRESS_INCREASE double, not from the
         // public OUT_OF_PRESS_PERCENT_INCREASE. Changing one does not change the other. Example:
         // moving from 40% to 41% out-of-press solids gives production times 1.04.
-        return machineProduction * (1 + (proposedOutOfPressSolids[Percentage.Subunit.Fractional] -
-                                        currentOutOfPressSolids[Percentage.Subunit.Fractional]) *
+        return machineProduction * (1 + (proposedOutOfPressSolids[Percentage.Subunit.ratio] -
+                                        currentOutOfPressSolids[Percentage.Subunit.ratio]) *
                                     OUT_OF_PRESS_INCREASE);
     }
 
@@ -873,21 +873,21 @@ public class StrengthAid
     /// referenced inside this class.
     /// </summary>
     public static readonly Percentage OUT_OF_PRESS_PERCENT_INCREASE =
-        new Percentage(4, Percentage.Subunit.PercentRelative);
+        new Percentage(4, Percentage.Subunit.percent);
 
     public static readonly Percentage OFF_FORMER_SOLIDS_PERCENT_INCREASE =
-        new Percentage(1, Percentage.Subunit.PercentRelative);
+        new Percentage(1, Percentage.Subunit.percent);
 
     public static readonly Percentage PRODUCTION_SPEED_PERCENT_INCREASE =
-        new Percentage(1, Percentage.Subunit.PercentRelative);
+        new Percentage(1, Percentage.Subunit.percent);
 
     public static readonly Percentage OVERALL_MACHINE_EFFICIENCY_PERCENT_INCREASE =
-        new Percentage(1, Percentage.Subunit.PercentRelative);
+        new Percentage(1, Percentage.Subunit.percent);
 
     /// <summary>
     /// This is used only as the divisor in the CO2 from water-heating steam.
     /// </summary>
-    public static readonly Time CONVERSION_FACTOR_KG_TO_KG_PER_SECOND = new Time(1000.0, Time.Subunit.Minute);
+    public static readonly Time CONVERSION_FACTOR_KG_TO_KG_PER_SECOND = new Time(1000.0, Time.Subunit.minute);
 
     /// <summary>
     /// Boiler efficiencies are fractions, and each fuel's share is divided by its efficiency. A

@@ -2754,5 +2754,257 @@ namespace Bratero.Modeling.UnitOperation.Properties {
                 return ResourceManager.GetString("UnhandledException", resourceCulture);
             }
         }
+    
+        internal static string AMP_NotRecommendedAboveCalcite {
+            get {
+                return ResourceManager.GetString("AMP_NotRecommendedAboveCalcite", resourceCulture);
+            }
+        }
+        
+        internal static string CalciteDoesNotRequireInhibition {
+            get {
+                return ResourceManager.GetString("CalciteDoesNotRequireInhibition", resourceCulture);
+            }
+        }
+        
+        internal static string DoesNotReduceInhibitor {
+            get {
+                return ResourceManager.GetString("DoesNotReduceInhibitor", resourceCulture);
+            }
+        }
+        
+        internal static string ERROR_TwoStageFourEffect_InvalidSteam {
+            get {
+                return ResourceManager.GetString("ERROR_TwoStageFourEffect_InvalidSteam", resourceCulture);
+            }
+        }
+        
+        internal static string EffectiveCaCO3InhibitorLevelZero {
+            get {
+                return ResourceManager.GetString("EffectiveCaCO3InhibitorLevelZero", resourceCulture);
+            }
+        }
+        
+        internal static string Error_AirCompressorMissingInPressure {
+            get {
+                return ResourceManager.GetString("Error_AirCompressorMissingInPressure", resourceCulture);
+            }
+        }
+        
+        internal static string Error_AirCompressorMissingParameters {
+            get {
+                return ResourceManager.GetString("Error_AirCompressorMissingParameters", resourceCulture);
+            }
+        }
+        
+        internal static string Error_AirCompressorMissingStages {
+            get {
+                return ResourceManager.GetString("Error_AirCompressorMissingStages", resourceCulture);
+            }
+        }
+        
+        internal static string Error_AirCompressorMissingTooManyTempPressure {
+            get {
+                return ResourceManager.GetString("Error_AirCompressorMissingTooManyTempPressure", resourceCulture);
+            }
+        }
+        
+        internal static string Error_AirCompressorNotSolved {
+            get {
+                return ResourceManager.GetString("Error_AirCompressorNotSolved", resourceCulture);
+            }
+        }
+        
+        internal static string Error_DryAirThermoConvergence {
+            get {
+                return ResourceManager.GetString("Error_DryAirThermoConvergence", resourceCulture);
+            }
+        }
+        
+        internal static string FactorConsumingCaCO3_Fe {
+            get {
+                return ResourceManager.GetString("FactorConsumingCaCO3_Fe", resourceCulture);
+            }
+        }
+        
+        internal static string FactorConsumingCaCO3_HEDP {
+            get {
+                return ResourceManager.GetString("FactorConsumingCaCO3_HEDP", resourceCulture);
+            }
+        }
+        
+        internal static string FactorConsumingCaCO3_HSP2 {
+            get {
+                return ResourceManager.GetString("FactorConsumingCaCO3_HSP2", resourceCulture);
+            }
+        }
+        
+        internal static string FactorConsumingCaCO3_Mn {
+            get {
+                return ResourceManager.GetString("FactorConsumingCaCO3_Mn", resourceCulture);
+            }
+        }
+        
+        internal static string FactorConsumingCaCO3_PAA {
+            get {
+                return ResourceManager.GetString("FactorConsumingCaCO3_PAA", resourceCulture);
+            }
+        }
+        
+        internal static string FactorConsumingCaCO3_PSO {
+            get {
+                return ResourceManager.GetString("FactorConsumingCaCO3_PSO", resourceCulture);
+            }
+        }
+        
+        internal static string FactorConsumingCaCO3_SHMP {
+            get {
+                return ResourceManager.GetString("FactorConsumingCaCO3_SHMP", resourceCulture);
+            }
+        }
+        
+        internal static string FactorConsumingCaCO3_TSS {
+            get {
+                return ResourceManager.GetString("FactorConsumingCaCO3_TSS", resourceCulture);
+            }
+        }
+        
+        internal static string HEDP_NotRecommendedAboveCalcite {
+            get {
+                return ResourceManager.GetString("HEDP_NotRecommendedAboveCalcite", resourceCulture);
+            }
+        }
+        
+        internal static string HSP2_NotRecommendedAboveCalcite {
+            get {
+                return ResourceManager.GetString("HSP2_NotRecommendedAboveCalcite", resourceCulture);
+            }
+        }
+        
+        internal static string InhibitorDoseIsResultPercent {
+            get {
+                return ResourceManager.GetString("InhibitorDoseIsResultPercent", resourceCulture);
+            }
+        }
+        
+        internal static string NoFactorConumingCaCO3 {
+            get {
+                return ResourceManager.GetString("NoFactorConumingCaCO3", resourceCulture);
+            }
+        }
+        
+        internal static string PAA_NotRecommendedAboveCalcite {
+            get {
+                return ResourceManager.GetString("PAA_NotRecommendedAboveCalcite", resourceCulture);
+            }
+        }
+        
+        internal static string PM_EqualsBZT {
+            get {
+                return ResourceManager.GetString("PM_EqualsBZT", resourceCulture);
+            }
+        }
+        
+        internal static string PM_IncreaseRequiredAzoleInhibitorLevel {
+            get {
+                return ResourceManager.GetString("PM_IncreaseRequiredAzoleInhibitorLevel", resourceCulture);
+            }
+        }
+        
+        internal static string PM_MaxAzoleDominantInhibitor {
+            get {
+                return ResourceManager.GetString("PM_MaxAzoleDominantInhibitor", resourceCulture);
+            }
+        }
+        
+        internal static string PM_MaxAzoleLessThanZero {
+            get {
+                return ResourceManager.GetString("PM_MaxAzoleLessThanZero", resourceCulture);
+            }
+        }
+        
+        internal static string PM_RequiredAzoleInhibitorPercent {
+            get {
+                return ResourceManager.GetString("PM_RequiredAzoleInhibitorPercent", resourceCulture);
+            }
+        }
+        
+        internal static string PSO_NotRecommendedAboveCalcite {
+            get {
+                return ResourceManager.GetString("PSO_NotRecommendedAboveCalcite", resourceCulture);
+            }
+        }
+        
+        internal static string ReduceInhibitor10 {
+            get {
+                return ResourceManager.GetString("ReduceInhibitor10", resourceCulture);
+            }
+        }
+        
+        internal static string ReduceInhibitor20 {
+            get {
+                return ResourceManager.GetString("ReduceInhibitor20", resourceCulture);
+            }
+        }
+        
+        internal static string ResidualFeConcentationHigh {
+            get {
+                return ResourceManager.GetString("ResidualFeConcentationHigh", resourceCulture);
+            }
+        }
+        
+        internal static string SHMP_NotRecommendedAboveCalcite {
+            get {
+                return ResourceManager.GetString("SHMP_NotRecommendedAboveCalcite", resourceCulture);
+            }
+        }
+        
+        internal static string TreatmentProgramBelowMin {
+            get {
+                return ResourceManager.GetString("TreatmentProgramBelowMin", resourceCulture);
+            }
+        }
+        
+        internal static string TreatmentProgramCriticallyUnderDosed {
+            get {
+                return ResourceManager.GetString("TreatmentProgramCriticallyUnderDosed", resourceCulture);
+            }
+        }
+        
+        internal static string TreatmentProgramMoreThanSufficient {
+            get {
+                return ResourceManager.GetString("TreatmentProgramMoreThanSufficient", resourceCulture);
+            }
+        }
+        
+        internal static string TreatmentProgramMuchMoreThanSufficient {
+            get {
+                return ResourceManager.GetString("TreatmentProgramMuchMoreThanSufficient", resourceCulture);
+            }
+        }
+        
+        internal static string TreatmentProgramOverdosed {
+            get {
+                return ResourceManager.GetString("TreatmentProgramOverdosed", resourceCulture);
+            }
+        }
+        
+        internal static string TreatmentProgramSufficient {
+            get {
+                return ResourceManager.GetString("TreatmentProgramSufficient", resourceCulture);
+            }
+        }
+        
+        internal static string TreatmentProgramUnderDosed {
+            get {
+                return ResourceManager.GetString("TreatmentProgramUnderDosed", resourceCulture);
+            }
+        }
+        
+        internal static string YellowMetalCorrosionInhibitor {
+            get {
+                return ResourceManager.GetString("YellowMetalCorrosionInhibitor", resourceCulture);
+            }
+        }
     }
 }

@@ -33,7 +33,7 @@ namespace Bratero.Modeling.UnitOperation.Pulping
         {
             // The daily savings value is read in per-day units and then scaled by the number of
             // operating days.
-            return CalculateDailySteamSavings(steamUsageParameters)[ReciprocalTime.Subunit.PerDay] * steamUsageParameters.NumberOfOperationalDaysPerYear;
+            return CalculateDailySteamSavings(steamUsageParameters)[ReciprocalTime.Subunit.reciprocal_day] * steamUsageParameters.NumberOfOperationalDaysPerYear;
         }
 
         /// <summary>
@@ -58,10 +58,10 @@ namespace Bratero.Modeling.UnitOperation.Pulping
             // The drop in soda loss dosage times brown stock production gives the mass saved.
             // Multiplying by (2·Na + O)/NaOH molar masses converts that mass, which is then priced
             // at the NaOH cost.
-            var NaOH = sodaLossUsageParameters.NaOHCurrentCost * new Mass((sodaLossUsageParameters.CurrentSodaLoss - sodaLossUsageParameters.ProposedSodaLoss)[SpeciesSubunit.None] * sodaLossUsageParameters.BrownStockProduction[Mass.Subunit.Gram], Mass.Subunit.Gram) * ((Sodium.EQUIVALENT_WEIGHT[MolarMass.Subunit.GramsPerMole] * 2 + Oxygen.EQUIVALENT_WEIGHT[MolarMass.Subunit.GramsPerMole]) / SodiumHydroxide.EQUIVALENT_WEIGHT[MolarMass.Subunit.GramsPerMole]);
+            var NaOH = sodaLossUsageParameters.NaOHCurrentCost * new Mass((sodaLossUsageParameters.CurrentSodaLoss - sodaLossUsageParameters.ProposedSodaLoss)[SpeciesSubunit.MassFraction] * sodaLossUsageParameters.BrownStockProduction[Mass.Subunit.gram], Mass.Subunit.gram) * ((Sodium.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 2 + Oxygen.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole]) / SodiumHydroxide.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole]);
 
             // The same saved mass is priced as lime, scaled by 2·NaOH / CaCO3 molar masses.
-            var soda = sodaLossUsageParameters.LimeCurrentCost * new Mass((sodaLossUsageParameters.CurrentSodaLoss - sodaLossUsageParameters.ProposedSodaLoss)[SpeciesSubunit.None] * sodaLossUsageParameters.BrownStockProduction[Mass.Subunit.Gram], Mass.Subunit.Gram) * (SodiumHydroxide.EQUIVALENT_WEIGHT[MolarMass.Subunit.GramsPerMole] * 2 / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.GramsPerMole]);
+            var soda = sodaLossUsageParameters.LimeCurrentCost * new Mass((sodaLossUsageParameters.CurrentSodaLoss - sodaLossUsageParameters.ProposedSodaLoss)[SpeciesSubunit.MassFraction] * sodaLossUsageParameters.BrownStockProduction[Mass.Subunit.gram], Mass.Subunit.gram) * (SodiumHydroxide.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * 2 / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole]);
 
             return NaOH + soda;
         }
@@ -188,7 +188,7 @@ namespace Bratero.Modeling.UnitOperation.Pulping
             var saturatedPoint = new Steam97(steamUsageParameters.SteamPressure, 1);
 
             // SI Formula
-            return ((GetMassRateAtStandardPressure(steamUsageParameters.WeakBlackFlow) * (1 - steamUsageParameters.WeakBlackSolids[Percentage.Subunit.Fraction])) - (GetMassRateAtStandardPressure(steamUsageParameters.WeakBlackFlow) * (1 - steamUsageParameters.IncreasedSolids[Percentage.Subunit.Fraction]))) * saturatedPoint.Enthalpy;
+            return ((GetMassRateAtStandardPressure(steamUsageParameters.WeakBlackFlow) * (1 - steamUsageParameters.WeakBlackSolids[Percentage.Subunit.ratio])) - (GetMassRateAtStandardPressure(steamUsageParameters.WeakBlackFlow) * (1 - steamUsageParameters.IncreasedSolids[Percentage.Subunit.ratio]))) * saturatedPoint.Enthalpy;
         }
 
         private static MassRate GetMassRateAtStandardPressure(VolumeRate volumeRate)

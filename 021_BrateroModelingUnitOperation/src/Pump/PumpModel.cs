@@ -27,7 +27,7 @@ namespace Bratero.Modeling.UnitOperation.Pump
         /// Outlet and inlet pressures closer than 0.01 Pa count as equal, so the pump is treated as
         /// bypassed instead of computing a near-zero power input.
         /// </summary>
-        private readonly DifferentialPressure PRESSURE_TOLERANCE = new(0.01, DifferentialPressure.Subunit.Pascal);
+        private readonly DifferentialPressure PRESSURE_TOLERANCE = new(0.01, DifferentialPressure.Subunit.pascal);
 
         #endregion
 
@@ -98,7 +98,7 @@ namespace Bratero.Modeling.UnitOperation.Pump
 
             // Head efficiency is total efficiency divided by motor efficiency. For example, a
             // total of 0.6 and a motor efficiency of 0.8 give a head efficiency of 0.75.
-            Output.PumpHeadEfficiency = new Percentage(mParameters.TotalEfficiency / mParameters.MotorEffiency, Percentage.Subunit.Fraction);
+            Output.PumpHeadEfficiency = new Percentage(mParameters.TotalEfficiency / mParameters.MotorEffiency, Percentage.Subunit.ratio);
 
             // If there is any vapor, the inlet is reset to saturated liquid at its own
             // temperature. This steam state then becomes the reference enthalpy for the power
@@ -138,7 +138,7 @@ namespace Bratero.Modeling.UnitOperation.Pump
                 // The isothermal enthalpy rise to outlet pressure, times mass rate, divided by
                 // head efficiency, gives the hydraulic power. For example, 2 kJ/kg at 10 kg/s with
                 // 0.75 efficiency gives about 26.7 kW.
-                var powerInput = (pressureStream.Enthalpy - steamTemperature.Enthalpy) * in1.MassRate / Output.PumpHeadEfficiency[Percentage.Subunit.Fraction];
+                var powerInput = (pressureStream.Enthalpy - steamTemperature.Enthalpy) * in1.MassRate / Output.PumpHeadEfficiency[Percentage.Subunit.ratio];
                 // All of the shaft power is assumed to end up in the fluid, which is what produces
                 // the temperature rise.
                 var enthalpyOut = (in1.HeatRate() +  powerInput) / out1.MassRate;
@@ -146,7 +146,7 @@ namespace Bratero.Modeling.UnitOperation.Pump
                 out1.Initialize(out1Steam);
                 Output.TemperatureDifference = out1.Temperature - in1.Temperature;
                 // Electrical input is the hydraulic power divided by motor efficiency.
-                Output.PowerInput = powerInput / mParameters.MotorEffiency[Percentage.Subunit.Fraction];
+                Output.PowerInput = powerInput / mParameters.MotorEffiency[Percentage.Subunit.ratio];
             }
 
             OutputStreams = [out1];
@@ -159,9 +159,9 @@ namespace Bratero.Modeling.UnitOperation.Pump
             // efficiencies.
             return parameterName switch
             {
-                nameof(PumpParameters.OutletPressure) => mParameters.OutletPressure[Pressure.Subunit.Pascal],
-                nameof(PumpParameters.TotalEfficiency) => mParameters.TotalEfficiency[Percentage.Subunit.Fraction],
-                nameof(PumpParameters.MotorEffiency) => mParameters.MotorEffiency[Percentage.Subunit.Fraction],
+                nameof(PumpParameters.OutletPressure) => mParameters.OutletPressure[Pressure.Subunit.pascal],
+                nameof(PumpParameters.TotalEfficiency) => mParameters.TotalEfficiency[Percentage.Subunit.ratio],
+                nameof(PumpParameters.MotorEffiency) => mParameters.MotorEffiency[Percentage.Subunit.ratio],
                 _ => throw new NotSupportedException(string.Format(ErrorStrings.ParameterNotSupported, parameterName)),
             };
         }
@@ -171,13 +171,13 @@ namespace Bratero.Modeling.UnitOperation.Pump
             switch (parameterName)
             {
                 case nameof(PumpParameters.OutletPressure):
-                    mParameters.OutletPressure = new Pressure(value, Pressure.Subunit.Pascal);
+                    mParameters.OutletPressure = new Pressure(value, Pressure.Subunit.pascal);
                     break;
                 case nameof(PumpParameters.TotalEfficiency):
-                    mParameters.TotalEfficiency = new Percentage(value, Percentage.Subunit.Fraction);
+                    mParameters.TotalEfficiency = new Percentage(value, Percentage.Subunit.ratio);
                     break;
                 case nameof(PumpParameters.MotorEffiency):
-                    mParameters.MotorEffiency = new Percentage(value, Percentage.Subunit.Fraction);
+                    mParameters.MotorEffiency = new Percentage(value, Percentage.Subunit.ratio);
                     break;
                 default:
                     throw new NotSupportedException(string.Format(ErrorStrings.ParameterNotSupported, parameterName));

@@ -607,5 +607,509 @@ namespace Bratero.Modeling.UnitOperation.Resources {
                 return ResourceManager.GetString("ZeroOrNegativeValue", resourceCulture);
             }
         }
+    
+        /// <summary>
+        ///   Looks up a localized string similar to ASP Check Solids Loading..
+        /// </summary>
+        internal static string ASP_CheckSolidsLoading {
+            get {
+                return ResourceManager.GetString("ASP_CheckSolidsLoading", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ASP TKN Exeption..
+        /// </summary>
+        internal static string ASP_TKNExeption {
+            get {
+                return ResourceManager.GetString("ASP_TKNExeption", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ASP Total Phosphate Exeption..
+        /// </summary>
+        internal static string ASP_TotalPhosphateExeption {
+            get {
+                return ResourceManager.GetString("ASP_TotalPhosphateExeption", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Acid Feed Not Required..
+        /// </summary>
+        internal static string AcidFeedNotRequired {
+            get {
+                return ResourceManager.GetString("AcidFeedNotRequired", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Caustic Feed Not Required..
+        /// </summary>
+        internal static string CausticFeedNotRequired {
+            get {
+                return ResourceManager.GetString("CausticFeedNotRequired", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Clarifier Depth Input Missing..
+        /// </summary>
+        internal static string ClarifierDepthInputMissing {
+            get {
+                return ResourceManager.GetString("ClarifierDepthInputMissing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Clarifier Number Or Diameter Input Missing..
+        /// </summary>
+        internal static string ClarifierNumberOrDiameterInputMissing {
+            get {
+                return ResourceManager.GetString("ClarifierNumberOrDiameterInputMissing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Closed Tank Pressure Drop Greater Than Feed Pressure..
+        /// </summary>
+        internal static string ClosedTank_PressureDropGreaterThanFeedPressure {
+            get {
+                return ResourceManager.GetString("ClosedTank_PressureDropGreaterThanFeedPressure", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Cooler Higher Target Temperature..
+        /// </summary>
+        internal static string CoolerHigherTargetTemperature {
+            get {
+                return ResourceManager.GetString("CoolerHigherTargetTemperature", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Error ASP Negative Flow..
+        /// </summary>
+        internal static string Error_ASP_NegativeFlow {
+            get {
+                return ResourceManager.GetString("Error_ASP_NegativeFlow", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Error Amberjet1000 H Support Olnly HCL..
+        /// </summary>
+        internal static string Error_Amberjet1000HSupportOlnlyHCL {
+            get {
+                return ResourceManager.GetString("Error_Amberjet1000HSupportOlnlyHCL", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Error Dowex Marathon C Support Olnly H2 SO4..
+        /// </summary>
+        internal static string Error_DowexMarathonCSupportOlnlyH2SO4 {
+            get {
+                return ResourceManager.GetString("Error_DowexMarathonCSupportOlnlyH2SO4", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Error Media Not In Database..
+        /// </summary>
+        internal static string Error_MediaNotInDatabase {
+            get {
+                return ResourceManager.GetString("Error_MediaNotInDatabase", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Error Power Produced Input Greater Than Ideal Power..
+        /// </summary>
+        internal static string Error_PowerProducedInputGreaterThanIdealPower {
+            get {
+                return ResourceManager.GetString("Error_PowerProducedInputGreaterThanIdealPower", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Error Pump Motor Efficiency Missing..
+        /// </summary>
+        internal static string Error_PumpMotorEfficiencyMissing {
+            get {
+                return ResourceManager.GetString("Error_PumpMotorEfficiencyMissing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Excluded Control Parameter..
+        /// </summary>
+        internal static string ExcludedControlParameter {
+            get {
+                return ResourceManager.GetString("ExcludedControlParameter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Failed To Reach Target pH..
+        /// </summary>
+        internal static string FailedToReachTargetpH {
+            get {
+                return ResourceManager.GetString("FailedToReachTargetpH", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Heater Lower Target Temperature..
+        /// </summary>
+        internal static string HeaterLowerTargetTemperature {
+            get {
+                return ResourceManager.GetString("HeaterLowerTargetTemperature", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Info Regeneration Level In Range..
+        /// </summary>
+        internal static string Info_RegenerationLevelInRange {
+            get {
+                return ResourceManager.GetString("Info_RegenerationLevelInRange", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Info Regeneration Level Out Of Range..
+        /// </summary>
+        internal static string Info_RegenerationLevelOutOfRange {
+            get {
+                return ResourceManager.GetString("Info_RegenerationLevelOutOfRange", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid BWG..
+        /// </summary>
+        internal static string InvalidBWG {
+            get {
+                return ResourceManager.GetString("InvalidBWG", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid Input Current..
+        /// </summary>
+        internal static string InvalidInputCurrent {
+            get {
+                return ResourceManager.GetString("InvalidInputCurrent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid Input Reference..
+        /// </summary>
+        internal static string InvalidInputReference {
+            get {
+                return ResourceManager.GetString("InvalidInputReference", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid Number Of Alpha Coefficient..
+        /// </summary>
+        internal static string InvalidNumberOfAlphaCoefficient {
+            get {
+                return ResourceManager.GetString("InvalidNumberOfAlphaCoefficient", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid Number Of Beta Coefficient..
+        /// </summary>
+        internal static string InvalidNumberOfBetaCoefficient {
+            get {
+                return ResourceManager.GetString("InvalidNumberOfBetaCoefficient", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid Number Of Gamma Coefficient..
+        /// </summary>
+        internal static string InvalidNumberOfGammaCoefficient {
+            get {
+                return ResourceManager.GetString("InvalidNumberOfGammaCoefficient", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid pH Actives..
+        /// </summary>
+        internal static string InvalidpHActives {
+            get {
+                return ResourceManager.GetString("InvalidpHActives", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Media Filter Excluded Control Parameter..
+        /// </summary>
+        internal static string MediaFilterExcludedControlParameter {
+            get {
+                return ResourceManager.GetString("MediaFilterExcludedControlParameter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Media Filter Higher Specified TSS..
+        /// </summary>
+        internal static string MediaFilter_HigherSpecifiedTSS {
+            get {
+                return ResourceManager.GetString("MediaFilter_HigherSpecifiedTSS", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Media Filter Inlet TSS Less Than Effluent TSS..
+        /// </summary>
+        internal static string MediaFilter_InletTSSLessThanEffluentTSS {
+            get {
+                return ResourceManager.GetString("MediaFilter_InletTSSLessThanEffluentTSS", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Media Filter Lower Specified TSS..
+        /// </summary>
+        internal static string MediaFilter_LowerSpecifiedTSS {
+            get {
+                return ResourceManager.GetString("MediaFilter_LowerSpecifiedTSS", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Not Calculated..
+        /// </summary>
+        internal static string NotCalculated {
+            get {
+                return ResourceManager.GetString("NotCalculated", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Product Not Supported For pH Control..
+        /// </summary>
+        internal static string ProductNotSupportedForpHControl {
+            get {
+                return ResourceManager.GetString("ProductNotSupportedForpHControl", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to RO Dosage Failure Missing Calcium..
+        /// </summary>
+        internal static string RODosageFailureMissingCalcium {
+            get {
+                return ResourceManager.GetString("RODosageFailureMissingCalcium", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to SAC Insufficient Inlet Sodium..
+        /// </summary>
+        internal static string SAC_InsufficientInletSodium {
+            get {
+                return ResourceManager.GetString("SAC_InsufficientInletSodium", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to SAC Zero Calcium In Inlet..
+        /// </summary>
+        internal static string SAC_ZeroCalciumInInlet {
+            get {
+                return ResourceManager.GetString("SAC_ZeroCalciumInInlet", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Softener Minum Regenerant Level..
+        /// </summary>
+        internal static string SoftenerMinumRegenerantLevel {
+            get {
+                return ResourceManager.GetString("SoftenerMinumRegenerantLevel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Softener No Seperation..
+        /// </summary>
+        internal static string SoftenerNoSeperation {
+            get {
+                return ResourceManager.GetString("SoftenerNoSeperation", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Stream Count Mismatch..
+        /// </summary>
+        internal static string StreamCountMismatch {
+            get {
+                return ResourceManager.GetString("StreamCountMismatch", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Thickener Depth Input Missing..
+        /// </summary>
+        internal static string ThickenerDepthInputMissing {
+            get {
+                return ResourceManager.GetString("ThickenerDepthInputMissing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Thickener Diameter Input Missing..
+        /// </summary>
+        internal static string ThickenerDiameterInputMissing {
+            get {
+                return ResourceManager.GetString("ThickenerDiameterInputMissing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Tube Dia And Thickness Constant Not Available..
+        /// </summary>
+        internal static string TubeDiaAndThicknessConstantNotAvailable {
+            get {
+                return ResourceManager.GetString("TubeDiaAndThicknessConstantNotAvailable", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Tube Metallurgy Data Not Available..
+        /// </summary>
+        internal static string TubeMetallurgyDataNotAvailable {
+            get {
+                return ResourceManager.GetString("TubeMetallurgyDataNotAvailable", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Tube OD Over Range..
+        /// </summary>
+        internal static string TubeODOverRange {
+            get {
+                return ResourceManager.GetString("TubeODOverRange", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Tube OD Under Range..
+        /// </summary>
+        internal static string TubeODUnderRange {
+            get {
+                return ResourceManager.GetString("TubeODUnderRange", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Value Should Be Greater Than Zero..
+        /// </summary>
+        internal static string ValueShouldBeGreaterThanZero {
+            get {
+                return ResourceManager.GetString("ValueShouldBeGreaterThanZero", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Warn ASP BOD Greater Than COD..
+        /// </summary>
+        internal static string Warn_ASP_BODGreaterThanCOD {
+            get {
+                return ResourceManager.GetString("Warn_ASP_BODGreaterThanCOD", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Warn ASP High FOG In Feed..
+        /// </summary>
+        internal static string Warn_ASP_HighFOGInFeed {
+            get {
+                return ResourceManager.GetString("Warn_ASP_HighFOGInFeed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Warn ASP No COD In Inlet..
+        /// </summary>
+        internal static string Warn_ASP_NoCODInInlet {
+            get {
+                return ResourceManager.GetString("Warn_ASP_NoCODInInlet", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Warn DAFR Effluent TSS Greater Than Feed TSS..
+        /// </summary>
+        internal static string Warn_DAFREffluentTSSGreaterThanFeedTSS {
+            get {
+                return ResourceManager.GetString("Warn_DAFREffluentTSSGreaterThanFeedTSS", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Warn No Solids In Inlet Stream..
+        /// </summary>
+        internal static string Warn_NoSolidsInInletStream {
+            get {
+                return ResourceManager.GetString("Warn_NoSolidsInInletStream", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Warn PRV Steam Outlet Pressure Greater Than Inlet Steam Pressure..
+        /// </summary>
+        internal static string Warn_PRVSteamOutletPressureGreaterThanInletSteamPressure {
+            get {
+                return ResourceManager.GetString("Warn_PRVSteamOutletPressureGreaterThanInletSteamPressure", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Warn Pump Operation Bypassed..
+        /// </summary>
+        internal static string Warn_PumpOperationBypassed {
+            get {
+                return ResourceManager.GetString("Warn_PumpOperationBypassed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Warn Pump Vapor Fraction Greater Than Zero..
+        /// </summary>
+        internal static string Warn_PumpVaporFractionGreaterThanZero {
+            get {
+                return ResourceManager.GetString("Warn_PumpVaporFractionGreaterThanZero", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Warn Pump Vapor Fraction Set To Zero..
+        /// </summary>
+        internal static string Warn_PumpVaporFractionSetToZero {
+            get {
+                return ResourceManager.GetString("Warn_PumpVaporFractionSetToZero", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to pH Adjustment Not Required..
+        /// </summary>
+        internal static string pHAdjustmentNotRequired {
+            get {
+                return ResourceManager.GetString("pHAdjustmentNotRequired", resourceCulture);
+            }
+        }
     }
 }

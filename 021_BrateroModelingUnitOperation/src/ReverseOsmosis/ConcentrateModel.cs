@@ -67,7 +67,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
 
             // The volume rate is divided by one minus recovery; at 75% recovery a rate of 25 gives
             // 100.
-            var feedFlowRate = feedStream.VolumeRate / (1 - parameter.Recovery[Percentage.Subunit.Fractional]);
+            var feedFlowRate = feedStream.VolumeRate / (1 - parameter.Recovery[Percentage.Subunit.ratio]);
 
             // Get DosageWarnings
             var dosageWarningsMessages = GetDosageWarnings(feedStream);

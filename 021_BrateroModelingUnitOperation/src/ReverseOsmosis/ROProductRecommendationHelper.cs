@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Bratero.Modeling.Data.Entity;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
+using Bratero.Modeling.UnitOperation.Helpers;
 using Velrirel.Numerics.SI;
 using Stream = Bratero.Modeling.Streams.Stream;
 
@@ -37,11 +38,11 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
         /// Feed flows from 600 to 8000 USGPM inclusive count as mid-size; below 600 is small and
         /// above 8000 is large.
         /// </summary>
-        private static readonly VolumeRate FEEDFLOW_SMALL_SYSTEM_LIMIT = new VolumeRate(600, VolumeRate.Subunit.USGPM);
-        private static readonly VolumeRate FEEDFLOW_LARGE_SYSTEM_LIMIT = new VolumeRate(8000, VolumeRate.Subunit.USGPM);
+        private static readonly VolumeRate FEEDFLOW_SMALL_SYSTEM_LIMIT = new VolumeRate(600, VolumeRate.Subunit.gallon_per_minute);
+        private static readonly VolumeRate FEEDFLOW_LARGE_SYSTEM_LIMIT = new VolumeRate(8000, VolumeRate.Subunit.gallon_per_minute);
         private static readonly double SILICA_LIMIT = 2.2;
         private static readonly double Ca3PO42_LIMIT = 1.0;
-        private static readonly TotalIron TOTAL_FE_LIMIT = new TotalIron(0.5, SpeciesSubunit.mg_per_L);
+        private static readonly TotalIron TOTAL_FE_LIMIT = new TotalIron(0.5, SpeciesSubunit.MilligramPerLiter);
         /// <summary>
         /// A calcite saturation above 90 steers large brackish systems away from the PC-1850T list.
         /// This matches the CaCO3 limit of 90 for PC-1850T in the brackish table.
@@ -56,7 +57,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
         /// The PC-1638T dose threshold. A dose below 0.7 mg/L changes both the default product and
         /// whether PC-1638T is listed.
         /// </summary>
-        private static readonly Dosage PC1638T_DOSAGE_LIMIT = new Dosage(0.7, SpeciesSubunit.mg_per_L);
+        private static readonly Dosage PC1638T_DOSAGE_LIMIT = new Dosage(0.7, SpeciesSubunit.MilligramPerLiter);
 
         /// <summary>
         /// Returns the default product and acceptable alternatives for the given system type. The
@@ -67,9 +68,9 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
         {
             switch (systemType)
             {
-                case SystemTypes.SEAWATER:
+                case SystemTypes.Seawater:
                     return GetSeawaterProducts(feedVolumeRate);
-                case SystemTypes.BRACKISH:
+                case SystemTypes.Brackish:
                     {
                         // For brackish water the scaling checks run in a fixed order, and the
                         // first one that trips wins. CaSO4 comes first, then silica, calcium
@@ -89,7 +90,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
                             return GetProductsWhenFeedFlowBetweenSetLimit();
                         return GetProductsWhenFeedFlowLesserThanSetLimit();
                     }
-                case SystemTypes.SECONDPASS_SEAWATER:
+                case SystemTypes.SecondPassSeawater:
                     return GetSecondPassSeaWaterProducts();
                 default:
                     // Any system type without a mapping here throws NotImplementedException.
@@ -110,21 +111,21 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
             {
                 switch (systemType)
                 {
-                    case SystemTypes.SEAWATER:
+                    case SystemTypes.Seawater:
                         {
                             maxSiValuesSeaWater ??= GetMaxValuesSeaWater();
                             if(maxSiValuesSeaWater[product].ContainsKey(speciesName))
                                 return maxSiValuesSeaWater[product][speciesName];
                             break;
                         }                        
-                    case SystemTypes.SECONDPASS_SEAWATER:
+                    case SystemTypes.SecondPassSeawater:
                         {
                             maxSiValuesSecondPassSeaWater ??= GetMaxValuesSecondPassSeaWater();
                             if (maxSiValuesSecondPassSeaWater[product].ContainsKey(speciesName))
                                 return maxSiValuesSecondPassSeaWater[product][speciesName];
                             break;
                         }                        
-                    case SystemTypes.BRACKISH:
+                    case SystemTypes.Brackish:
                         {
                             maxSiValuesBrackish ??= GetMaxValuesBrackish();
                             if (maxSiValuesBrackish[product].ContainsKey(speciesName))

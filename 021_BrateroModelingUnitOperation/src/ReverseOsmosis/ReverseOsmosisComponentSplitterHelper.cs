@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Bratero.Modeling.Species;
-using Bratero.Modeling.UnitOperation.Solver;
+using static Bratero.Modeling.UnitOperation.Solver;
 using Velrirel.Numerics.SI;
 using Bratero.Modeling.Streams;
 
@@ -150,7 +150,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
 
                 //only +2/-2 species go through the membrane at the approximated ASP% rate
                 //others have to be approximated by the ASP%
-                var passage = (ASP[Percentage.Subunit.Fractional] / Math.Min(2, Math.Abs(spec.Charge))) * Recovery[Percentage.Subunit.Fractional];
+                var passage = (ASP[Percentage.Subunit.ratio] / Math.Min(2, Math.Abs(spec.Charge))) * Recovery[Percentage.Subunit.ratio];
                 
 
                 if (!Splits.ContainsKey(spec.ShortName))
@@ -164,18 +164,18 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
         {
             //no salt passage for these species
             //H2S, CH4, ClO2 
-            Splits.Add("H2S", new[] { Recovery[Percentage.Subunit.Fractional], 1.0 - Recovery[Percentage.Subunit.Fractional] });
-            Splits.Add("CH4", new[] { Recovery[Percentage.Subunit.Fractional], 1.0 - Recovery[Percentage.Subunit.Fractional] });
-            Splits.Add("ClO2", new[] { Recovery[Percentage.Subunit.Fractional], 1.0 - Recovery[Percentage.Subunit.Fractional] });
-            Splits.Add("Hydrazine", new[] { Recovery[Percentage.Subunit.Fractional], 1.0 - Recovery[Percentage.Subunit.Fractional] }); //added for Hydrazine in AE5
+            Splits.Add("H2S", new[] { Recovery[Percentage.Subunit.ratio], 1.0 - Recovery[Percentage.Subunit.ratio] });
+            Splits.Add("CH4", new[] { Recovery[Percentage.Subunit.ratio], 1.0 - Recovery[Percentage.Subunit.ratio] });
+            Splits.Add("ClO2", new[] { Recovery[Percentage.Subunit.ratio], 1.0 - Recovery[Percentage.Subunit.ratio] });
+            Splits.Add("Hydrazine", new[] { Recovery[Percentage.Subunit.ratio], 1.0 - Recovery[Percentage.Subunit.ratio] }); //added for Hydrazine in AE5
         }
 
         private void InitializeSpecialCases()
         {
             // The ASP times recovery product is the permeate fraction for monovalent carbon and
             // hydrogen terms; CO3 takes half of it, matching the charge divisor above.
-            var altCalc = ASP[Percentage.Subunit.Fractional] * Recovery[Percentage.Subunit.Fractional];
-            var altCalcb = 1.0 - ASP[Percentage.Subunit.Fractional] * Recovery[Percentage.Subunit.Fractional];
+            var altCalc = ASP[Percentage.Subunit.ratio] * Recovery[Percentage.Subunit.ratio];
+            var altCalcb = 1.0 - ASP[Percentage.Subunit.ratio] * Recovery[Percentage.Subunit.ratio];
 
             //all anions that targeted to dissolve into the permeate
             Splits.Add("CO3", new[] { altCalc / 2.0, 1.0 - altCalc / 2.0 });

@@ -39,8 +39,8 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
         /// </summary>
         private static SpecificEnergyConsumption CalculateSpecificEnergyConsumption(VolumeRate feedFlow, VolumeRate permeateFlow, Pressure feedPressure, Percentage pumpEfficiency, Percentage motorEfficiency)
         {
-            return new SpecificEnergyConsumption((feedFlow * feedPressure / pumpEfficiency[Percentage.Subunit.FractionFactor] / motorEfficiency[Percentage.Subunit.FractionFactor])[Power.Subunit.Watts] / permeateFlow[VolumeRate.Subunit.CubicMetersPerSecond], 
-                SpecificEnergyConsumption.Subunit.WattHoursPerCubicMeter);
+            return new SpecificEnergyConsumption((feedFlow * feedPressure / pumpEfficiency[Percentage.Subunit.ratio] / motorEfficiency[Percentage.Subunit.ratio])[Power.Subunit.watt] / permeateFlow[VolumeRate.Subunit.cubic_meter_per_second], 
+                SpecificEnergyConsumption.Subunit.watt_hour_per_cubic_meter);
         }
 
         private static Pressure CalculateNewRecommendedFeedPressure(ReverseOsmosisEnergyParameters param, bool isConstantPermeate)
@@ -74,8 +74,8 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
         {
             // Osmotic pressure from the mean molar concentration of feed and concentrate, times
             // 1.19 and absolute temperature.
-            var osmoticPressure = 1.19 * feedStream.Temperature[Temperature.Subunit.Kelvin] * (CalculateMolarConcentration(feedStream) + CalculateMolarConcentration(concentrateStream)) / 2;            
-            return new Pressure(osmoticPressure[MolarConcentration.Subunit.BarLiterPerMole], Pressure.Subunit.Bar);
+            var osmoticPressure = 1.19 * feedStream.Temperature[Temperature.Subunit.kelvin] * (CalculateMolarConcentration(feedStream) + CalculateMolarConcentration(concentrateStream)) / 2;            
+            return new Pressure(osmoticPressure[MolarConcentration.Subunit.mole_per_liter], Pressure.Subunit.bar);
         }
 
         private static MolarConcentration CalculateMolarConcentration(Stream stream)

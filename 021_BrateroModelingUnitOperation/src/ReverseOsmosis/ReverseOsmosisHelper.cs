@@ -108,7 +108,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
                         DifferentialPressure currentDrivingPressure =
                             new DifferentialPressure(
                                 (0.2654 * (currentAvgTDS - currentPermeateTDS) *
-                                 (current.FeedTemperature[Temperature.Subunit.Kelvin] / (1000 -
+                                 (current.FeedTemperature[Temperature.Subunit.kelvin] / (1000 -
                                                                                          (currentAvgTDS -
                                                                                           currentPermeateTDS) / 1000)) /
                                  6.89476));
@@ -191,7 +191,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
         {
             return (new DifferentialPressure(
                 (0.2654 * (referenceTDSAvg - referencePermeateTDS) *
-                 (reference.FeedTemperature[Temperature.Subunit.Kelvin] /
+                 (reference.FeedTemperature[Temperature.Subunit.kelvin] /
                   (1000 - (referenceTDSAvg - referencePermeateTDS) / 1000)) /
                  6.89476)));
         }
@@ -204,7 +204,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
             // Empirical conductivity-to-TDS curve, applied to the conductivity in µS/cm. The input
             // must be positive for Math.Log.
             double tds = (TDS_CONSTANT) *
-                         (Math.Exp(Math.Pow((TDS_CONSTANT1 - Math.Log(feedConductivity[ConductivityElectrolytic.Subunit.MicroSiemensPerCentimeter])), 2) / TDS_CONSTANT2));
+                         (Math.Exp(Math.Pow((TDS_CONSTANT1 - Math.Log(feedConductivity[ConductivityElectrolytic.Subunit.microSiemens_per_centimeter])), 2) / TDS_CONSTANT2));
             return tds;
         }
 

@@ -41,7 +41,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis;
                 {HydrogenSulfate.Zero, new List<string>{"H","SO4"}},
                 {SodiumHydroxide.Zero, new List<string>{"Na","OH"}}
             };
-            private static readonly MassRate InitialMassRate = new MassRate(1, MassRate.Subunit.ObrelioSalt);
+            private static readonly MassRate InitialMassRate = new MassRate(1, MassRate.Subunit.kilogram_per_second);
             protected internal override UnitModel DeepClone()
             {
                 return new ReverseOsmosisModel(this);
@@ -104,9 +104,9 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis;
 
                 // Fraction of feed salt reaching the permeate: passage times recovery, e.g. 0.02
                 // passage at 0.75 recovery gives 0.015.
-                var permeateSplit = mParameters.AverageSaltPassage[Percentage.Subunit.Decimal] * mParameters.Recovery[Percentage.Subunit.Decimal];
+                var permeateSplit = mParameters.AverageSaltPassage[Percentage.Subunit.ratio] * mParameters.Recovery[Percentage.Subunit.ratio];
                 // Volumetric share of feed leaving as concentrate; for 0.75 recovery this is 0.25.
-                var retentateSplit = 1 - mParameters.Recovery[Percentage.Subunit.Decimal];
+                var retentateSplit = 1 - mParameters.Recovery[Percentage.Subunit.ratio];
 
                 // Species without a helper-specific split use the default salt split, so salt
                 // fractions and volume fractions differ.
@@ -114,7 +114,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis;
 
                 // Flow is split by recovery while species use their own fractions, which is why
                 // the split streams need re-speciating below.
-                var permeateAndConcentrate = UnitModel.ComponentSplitter(feedStream, new double[] { mParameters.Recovery[Percentage.Subunit.Decimal], retentateSplit }, splitFractions);
+                var permeateAndConcentrate = UnitModel.ComponentSplitter(feedStream, new double[] { mParameters.Recovery[Percentage.Subunit.ratio], retentateSplit }, splitFractions);
                 var targetStream = targetStreamIds.ToList();
                 var splitStreams = permeateAndConcentrate.ToList();
 
@@ -220,7 +220,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis;
                     // Finite-difference slope from a 0.3% bump of the current product rate; with
                     // the 1e-8 feed-fraction seed the bump is tiny, so the slope is local to the
                     // current point.
-                    var gradient = (tweakedMixedStream.pH - initialpH) / (tweakedPhProductStream.MassRate[MassRate.Subunit.ObrelioSalt] - phProductStream.MassRate[MassRate.Subunit.ObrelioSalt]);
+                    var gradient = (tweakedMixedStream.pH - initialpH) / (tweakedPhProductStream.MassRate[MassRate.Subunit.kilogram_per_second] - phProductStream.MassRate[MassRate.Subunit.kilogram_per_second]);
                     // Newton step toward the setpoint; a zero gradient (pH insensitive to the
                     // bump) makes this division blow up to infinity or NaN.
                     var deltaPhProductMassRate = new MassRate((pHSetPoint - initialpH) / gradient);
@@ -358,7 +358,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis;
     /// </summary>
     public static double GetSiO2CorrectedSI(Streams.Stream concentrate)
     {
-        var tC = concentrate.Temperature[Temperature.Subunit.C];
+        var tC = concentrate.Temperature[Temperature.Subunit.Celsius];
         var T = 75 + tC;
 
         // pH is clamped to 6.5–10 so the cubic is only evaluated over that span.
@@ -366,7 +366,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis;
 
         var f = 0.069571 * Math.Pow(pH, 3) - 1.51827 * Math.Pow(pH, 2) + 11.17228 * pH - 26.70832;
 
-        var theSI = concentrate.Conventional.SiO2[Species.SpeciesSubunit.ObrelioSalt] * f / T;
+        var theSI = concentrate.Conventional.SiO2[Species.SpeciesSubunit.Ppm] * f / T;
 
         return theSI;
     }
@@ -392,7 +392,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis;
         if(concentrate.Calculated.FreePO4 > Orthophosphate.Zero && concentrate.Calculated.FreeHPlus > Hydrogen.Zero && concentrate.Calculated.FreeCa > Calcium.Zero)
         {
             // Effective molar concentration coefficent (mc_act) activity coefficient deviation from idea solutions.
-            var t = concentrate.Temperature[Temperature.Subunit.K];
+            var t = concentrate.Temperature[Temperature.Subunit.kelvin];
             // Temperature in kelvin feeds a quadratic in the activity-coefficient factor.
             var y = 0.000002739 * Math.Pow(t, 2) - 0.00076 * t + 0.4916;
             var f1 = Math.Pow(concentrate.IonicStrength, 0.5);
@@ -404,9 +404,9 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis;
 
             // Convert stream concentration from native molar conc basis.
             var density = concentrate.Calculated.Density;
-            var Ca_M = concentrate.Calculated.FreeCa.ToMolarConcentration(density)[MolarConcentration.Subunit.M];
-            var H_M = concentrate.Calculated.FreeHPlus.ToMolarConcentration(density)[MolarConcentration.Subunit.M];
-            var PO4_M = concentrate.Calculated.FreePO4.ToMolarConcentration(density)[MolarConcentration.Subunit.M];
+            var Ca_M = concentrate.Calculated.FreeCa.ToMolarConcentration(density)[MolarConcentration.Subunit.molar];
+            var H_M = concentrate.Calculated.FreeHPlus.ToMolarConcentration(density)[MolarConcentration.Subunit.molar];
+            var PO4_M = concentrate.Calculated.FreePO4.ToMolarConcentration(density)[MolarConcentration.Subunit.molar];
 
             // Calcium Phosphate Saturation Ratio
             var act = Math.Pow(Ca_M * Math.Pow(mc_act, 4), A_PREM) * Math.Pow(H_M * Math.Pow(mc_act, 1), B_PREM) * Math.Pow(PO4_M * Math.Pow(mc_act, 9), 1);
@@ -449,9 +449,9 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis;
                 case nameof(mParameters.Recovery):
                     // Percentages are exchanged as decimals (0.75, not 75) through the control
                     // interface.
-                    return mParameters.Recovery[Percentage.Subunit.Decimal];
+                    return mParameters.Recovery[Percentage.Subunit.ratio];
                 case nameof(mParameters.AverageSaltPassage):
-                    return mParameters.AverageSaltPassage[Percentage.Subunit.Decimal];
+                    return mParameters.AverageSaltPassage[Percentage.Subunit.ratio];
                 default:
                     throw new NotSupportedException(string.Format(ErrorStrings.ParameterNotSupported, parameterName));
             }

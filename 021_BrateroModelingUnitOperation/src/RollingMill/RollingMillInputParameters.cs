@@ -5,8 +5,6 @@ using Bratero.Modeling.UnitOperation.ControlLoop;
 using Bratero.Modeling.UnitOperation.Resources;
 using Velrirel.Numerics.SI;
 using System.Linq;
-using Bratero.Models.Biz.Messages;
-using Bratero.Modeling.ExtendMethods;
 
 namespace Bratero.Modeling.UnitOperation.RollingMill
 {

@@ -101,7 +101,7 @@ namespace Bratero.Modeling.UnitOperation.RollingMill
             var LaminarCWOutStream = LaminarCoolWaterInletStream.DeepClone();
 
             //calculate tss loading to be added to the laminar cooling water outlet stream.
-            var tssLoading = mParameters.RollingMillSteelProduction * mParameters.TSSAdditionRateAsPercenageOfSteelProduction[Percentage.Subunit.Fractional];
+            var tssLoading = mParameters.RollingMillSteelProduction * mParameters.TSSAdditionRateAsPercenageOfSteelProduction[Percentage.Subunit.ratio];
 
             //assiging the ids to the out streams
             ReheatCWOutStream.Id = targetStreamIds.ElementAt(0);

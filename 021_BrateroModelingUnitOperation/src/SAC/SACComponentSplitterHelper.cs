@@ -65,7 +65,7 @@ namespace Bratero.Modeling.UnitOperation.SAC
         private void InitializeCationsUsingCa()
         {
             // Divide cation splits based on ratio and recovery to the effluent
-            double effluentSplit = CaSplitRatio[Percentage.Subunit.One] * Recovery[Percentage.Subunit.One];
+            double effluentSplit = CaSplitRatio[Percentage.Subunit.ratio] * Recovery[Percentage.Subunit.ratio];
             double regenSplit = 1 - effluentSplit;
 
             Splits.Add("Ca", new double[] { effluentSplit, regenSplit });
@@ -89,7 +89,7 @@ namespace Bratero.Modeling.UnitOperation.SAC
         private void InitializeCationsUsingNa()
         {
             // Divide cation splits based on ratio and recovery to the effluent
-            double effluentSplit = NaSplitRatio[Percentage.Subunit.One] * Recovery[Percentage.Subunit.One];
+            double effluentSplit = NaSplitRatio[Percentage.Subunit.ratio] * Recovery[Percentage.Subunit.ratio];
             double regenSplit = 1 - effluentSplit;
 
             Splits.Add("Na", new double[] { effluentSplit, regenSplit });

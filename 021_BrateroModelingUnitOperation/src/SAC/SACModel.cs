@@ -1,4 +1,3 @@
-using Bratero.Models.Biz.Messages;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
 using Bratero.Modeling.UnitOperation.Helpers;
@@ -16,7 +15,7 @@ namespace Bratero.Modeling.UnitOperation.SAC
     public class SACModel : UnitModel
     {
         private SACComponentSplitterHelper mHelper;
-        private readonly Density HCL_DENSITY = new Density(1000, Density.Subunit.SI);
+        private readonly Density HCL_DENSITY = new Density(1000, Density.Subunit.kilogram_per_cubic_meter);
         protected SACInputParameters mParameters;
         public SACOutputParameters Output { get; set; }
 
@@ -51,7 +50,7 @@ namespace Bratero.Modeling.UnitOperation.SAC
             ValidateSolveInputs(this, targetStreamIds, inStreams, targetStreamIds, -1, -1);
 
             //Check acid type and ResinType, if Incompatible, then throw argument exception
-            if (mParameters.ResinType == SACResinType.AmberJet1000H &&
+            if (mParameters.ResinType == SACResinType.AMBERJET1000H &&
                 mParameters.AcidType == AcidType.SulfuricAcid)
             {
                 throw new ArgumentException(ErrorStrings.Error_Amberjet1000HSupportOlnlyHCL);
@@ -79,11 +78,11 @@ namespace Bratero.Modeling.UnitOperation.SAC
             Volume resinVolume = GetResinVolume();
 
             //Data Processing
-            double EMA = GetEMA(feedStream, SpeciesType.NonReactive);
+            double EMA = GetEMA(feedStream, SpeciesType.Anion);
 
             // Sodium as a fraction of total cations, both as CaCO3 equivalents; this ratio drives
             // the leakage correction and the resin curves.
-            Percentage NabyTC = new Percentage(feedStream.Conventional.Na[SpeciesSubunit.EquivalentAnion] / feedStream.TotalCationsCaCO3(), Percentage.Subunit.SI);
+            Percentage NabyTC = new Percentage(feedStream.Conventional.Na[SpeciesSubunit.PpmAsCaCO3] / feedStream.TotalCationsCaCO3(), Percentage.Subunit.ratio);
             double leakageCFForNa = GetLeakageCFForNa(NabyTC);
 
             Density regenerationLevel;
@@ -106,7 +105,7 @@ namespace Bratero.Modeling.UnitOperation.SAC
             //check input streams
             if (feedStream.Conventional.Na < mParameters.OutletSodium)
             {
-                throw new ArgumentException(string.Format(ErrorStrings.SAC_InsufficientInletSodium, mParameters.OutletSodium[SpeciesSubunit.MassConcentration]));
+                throw new ArgumentException(string.Format(ErrorStrings.SAC_InsufficientInletSodium, mParameters.OutletSodium[SpeciesSubunit.MilligramPerLiter]));
             }
 
             if (feedStream.Conventional.Ca < Calcium.Zero)
@@ -133,7 +132,7 @@ namespace Bratero.Modeling.UnitOperation.SAC
             var splitMap =  GetSpeciesComponentSplittFractions(feedStream, waterRecovery);
             // Index 0 is treated water with the recovery fraction of flow, index 1 is waste with
             // the rest; the ids below are taken in the same order.
-            var outStreams = ComponentSplitter(feedStream, new double[] { waterRecovery[Percentage.Subunit.SI], 1 - waterRecovery[Percentage.Subunit.SI] }, splitMap);
+            var outStreams = ComponentSplitter(feedStream, new double[] { waterRecovery[Percentage.Subunit.ratio], 1 - waterRecovery[Percentage.Subunit.ratio] }, splitMap);
 
             var ids = targetStreamIds.ToList();
             var outStreamList = outStreams.ToList();
@@ -158,13 +157,13 @@ namespace Bratero.Modeling.UnitOperation.SAC
                 // parts, the hydrogen part going to the waste pH.
                 MassRate newChloride = regenMassRate * (Chloride.EQUIVALENT_WEIGHT / HydrogenChloride.EQUIVALENT_WEIGHT);
                 regenHMassRate = regenMassRate * (Hydrogen.EQUIVALENT_WEIGHT / HydrogenChloride.EQUIVALENT_WEIGHT);
-                wasteWaterStream.Conventional.Cl = new Chloride((wasteWaterStream.Conventional.Cl * wasteWaterStream.MassRate + newChloride) / wasteWaterStream.MassRate, SpeciesSubunit.SI);
+                wasteWaterStream.Conventional.Cl = new Chloride((wasteWaterStream.Conventional.Cl * wasteWaterStream.MassRate + newChloride) / wasteWaterStream.MassRate, SpeciesSubunit.MassFraction);
             }
             else if (mParameters.AcidType == AcidType.SulfuricAcid)
             {
                 MassRate newSulfate = regenMassRate * (Sulfate.EQUIVALENT_WEIGHT / HydrogenSulfate.EQUIVALENT_WEIGHT);
                 regenHMassRate = regenMassRate * (Hydrogen.EQUIVALENT_WEIGHT / HydrogenSulfate.EQUIVALENT_WEIGHT);
-                wasteWaterStream.Conventional.SO4 = new Sulfate((wasteWaterStream.Conventional.SO4 * wasteWaterStream.MassRate + newSulfate) / wasteWaterStream.MassRate, SpeciesSubunit.SI);
+                wasteWaterStream.Conventional.SO4 = new Sulfate((wasteWaterStream.Conventional.SO4 * wasteWaterStream.MassRate + newSulfate) / wasteWaterStream.MassRate, SpeciesSubunit.MassFraction);
             }
             // Must run after the acid anion is added, since it re-speciates both outlet streams
             // from the new hydrogen values.
@@ -179,25 +178,25 @@ namespace Bratero.Modeling.UnitOperation.SAC
             switch (parameterName)
             {
                 case (nameof(mParameters.RegenerationLevelPerCycle)):
-                    return mParameters.RegenerationLevelPerCycle[Mass.Subunit.SI];
+                    return mParameters.RegenerationLevelPerCycle[Mass.Subunit.kilogram];
                 case (nameof(mParameters.OutletSodium)):
-                    return mParameters.OutletSodium[SpeciesSubunit.SI];
+                    return mParameters.OutletSodium[SpeciesSubunit.MassFraction];
                 case (nameof(mParameters.Diameter)):
-                    return mParameters.Diameter[Length.Subunit.SI];
+                    return mParameters.Diameter[Length.Subunit.meter];
                 case (nameof(mParameters.BedDepth)):
-                    return mParameters.BedDepth[Length.Subunit.SI];
+                    return mParameters.BedDepth[Length.Subunit.meter];
                 case (nameof(mParameters.BackwashRate)):
-                    return mParameters.BackwashRate[Velocity.Subunit.SI];
+                    return mParameters.BackwashRate[Velocity.Subunit.meter_per_second];
                 case (nameof(mParameters.SlowRinse)):
                     return mParameters.SlowRinse;
                 case (nameof(mParameters.FastRinse)):
                     return mParameters.FastRinse;
                 case (nameof(mParameters.AcidInjectionTime)):
-                    return mParameters.AcidInjectionTime[Time.Subunit.SI];
+                    return mParameters.AcidInjectionTime[Time.Subunit.second];
                 case (nameof(mParameters.AcidConcentration)):
-                    return mParameters.AcidConcentration[SpeciesSubunit.SI];
+                    return mParameters.AcidConcentration[SpeciesSubunit.MassFraction];
                 case (nameof(mParameters.BackwashTime)):
-                    return mParameters.BackwashTime[Time.Subunit.SI];
+                    return mParameters.BackwashTime[Time.Subunit.second];
                 default:
                     throw new NotSupportedException(string.Format(ErrorStrings.ParameterNotSupported, parameterName));
             }
@@ -219,19 +218,19 @@ namespace Bratero.Modeling.UnitOperation.SAC
             switch (parameterName)
             {
                 case (nameof(mParameters.RegenerationLevelPerCycle)):
-                    mParameters.RegenerationLevelPerCycle = new Mass(value, Mass.Subunit.SI);
+                    mParameters.RegenerationLevelPerCycle = new Mass(value, Mass.Subunit.kilogram);
                     break;
                 case (nameof(mParameters.OutletSodium)):
-                    mParameters.OutletSodium = new Sodium(value, SpeciesSubunit.SI);
+                    mParameters.OutletSodium = new Sodium(value, SpeciesSubunit.MassFraction);
                     break;
                 case (nameof(mParameters.Diameter)):
-                    mParameters.Diameter = new Length(value, Length.Subunit.SI);
+                    mParameters.Diameter = new Length(value, Length.Subunit.meter);
                     break;
                 case (nameof(mParameters.BedDepth)):
-                    mParameters.BedDepth = new Length(value, Length.Subunit.SI);
+                    mParameters.BedDepth = new Length(value, Length.Subunit.meter);
                     break;
                 case (nameof(mParameters.BackwashRate)):
-                    mParameters.BackwashRate = new Velocity(value, Velocity.Subunit.SI);
+                    mParameters.BackwashRate = new Velocity(value, Velocity.Subunit.meter_per_second);
                     break;
                 case (nameof(mParameters.SlowRinse)):
                     mParameters.SlowRinse = value;
@@ -240,13 +239,13 @@ namespace Bratero.Modeling.UnitOperation.SAC
                     mParameters.FastRinse = value;
                     break;
                 case (nameof(mParameters.AcidInjectionTime)):
-                    mParameters.AcidInjectionTime = new Time(value, Time.Subunit.SI);
+                    mParameters.AcidInjectionTime = new Time(value, Time.Subunit.second);
                     break;
                 case (nameof(mParameters.AcidConcentration)):
-                    mParameters.AcidConcentration = new Dosage(value, SpeciesSubunit.SI);
+                    mParameters.AcidConcentration = new Dosage(value, SpeciesSubunit.MassFraction);
                     break;
                 case (nameof(mParameters.BackwashTime)):
-                    mParameters.BackwashTime = new Time(value, Time.Subunit.SI);
+                    mParameters.BackwashTime = new Time(value, Time.Subunit.second);
                     break;
                 default:
                     throw new NotSupportedException(string.Format(ErrorStrings.ParameterNotSupported, parameterName));
@@ -261,14 +260,14 @@ namespace Bratero.Modeling.UnitOperation.SAC
         {
             // Total cations less sodium leakage, divided by the CaCO3 equivalent weight in mg per
             // meq, gives the feed cations as meq.
-            var normFeedCation = GetTotalCation(feedStream) / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.MgPerMilliequivalent];
+            var normFeedCation = GetTotalCation(feedStream) / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole];
             var treatedWaterStreamHMassRate = feedStream.Conventional.H * feedStream.MassRate;
             // Although named for waste, this is taken from the treated stream, so the difference
             // is the cations exchanged for hydrogen.
-            var normWasteCation = GetTotalCation(treatedWaterStream) / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.MgPerMilliequivalent];
+            var normWasteCation = GetTotalCation(treatedWaterStream) / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole];
             MassRate newTreatedWaterStreamHMassRate = treatedWaterStreamHMassRate + treatedWaterStream.MassRate *
-                (normFeedCation - normWasteCation) / (feedStream.Calculated.Density[Density.Subunit.SI] * 1000);
-            treatedWaterStream.Conventional.H = new Hydrogen(newTreatedWaterStreamHMassRate / treatedWaterStream.MassRate, SpeciesSubunit.SI);
+                (normFeedCation - normWasteCation) / (feedStream.Calculated.Density[Density.Subunit.kilogram_per_cubic_meter] * 1000);
+            treatedWaterStream.Conventional.H = new Hydrogen(newTreatedWaterStreamHMassRate / treatedWaterStream.MassRate, SpeciesSubunit.MassFraction);
             treatedWaterStream.SpeciateByH();
             wasteWaterStream.Conventional.H = new Hydrogen((treatedWaterStreamHMassRate - newTreatedWaterStreamHMassRate + HRegen) / wasteWaterStream.MassRate);
             wasteWaterStream.SpeciateByH();
@@ -276,8 +275,8 @@ namespace Bratero.Modeling.UnitOperation.SAC
 
         private void CheckRegenerationRange(List<Message> messages, Density regenerationLevel)
         {
-            if (regenerationLevel[Velrirel.Numerics.SI.Density.Subunit.SI] < 50
-                || regenerationLevel[Velrirel.Numerics.SI.Density.Subunit.SI] > 150)
+            if (regenerationLevel[Velrirel.Numerics.SI.Density.Subunit.kilogram_per_cubic_meter] < 50
+                || regenerationLevel[Velrirel.Numerics.SI.Density.Subunit.kilogram_per_cubic_meter] > 150)
             {
                 messages.Add(new Message(MessageType.Info, Resources.ErrorStrings.Info_RegenerationLevelOutOfRange));
             }
@@ -291,15 +290,15 @@ namespace Bratero.Modeling.UnitOperation.SAC
         {
             // Sodium leaks at target/feed; calcium is taken to leak at one hundredth of the sodium
             // target by mass, e.g. 2 mg/L sodium gives 0.02 mg/L calcium.
-            var leakageFraction = new Percentage(mParameters.OutletSodium / feedStream.Conventional.Na, Percentage.Subunit.SI);
-            var leakageCalciumInMassConcentration = new Calcium(0.01 * mParameters.OutletSodium[SpeciesSubunit.MassConcentration], SpeciesSubunit.MassConcentration);
-            var calciumLeakageFraction = new Percentage(leakageCalciumInMassConcentration / feedStream.Conventional.Ca, Percentage.Subunit.SI);
+            var leakageFraction = new Percentage(mParameters.OutletSodium / feedStream.Conventional.Na, Percentage.Subunit.ratio);
+            var leakageCalciumInMassConcentration = new Calcium(0.01 * mParameters.OutletSodium[SpeciesSubunit.MilligramPerLiter], SpeciesSubunit.MilligramPerLiter);
+            var calciumLeakageFraction = new Percentage(leakageCalciumInMassConcentration / feedStream.Conventional.Ca, Percentage.Subunit.ratio);
 
             // The helper holds per-species splits; species it does not list fall back to the plain
             // flow split in GetSpeciesSplitFractions.
             mHelper = new SACComponentSplitterHelper(flowSplitRatio, leakageFraction, calciumLeakageFraction, feedStream);
 
-            var dic = GetSpeciesSplitFractions(feedStream, new double[] { flowSplitRatio[Percentage.Subunit.SI], 1 - flowSplitRatio[Percentage.Subunit.SI] });
+            var dic = GetSpeciesSplitFractions(feedStream, new double[] { flowSplitRatio[Percentage.Subunit.ratio], 1 - flowSplitRatio[Percentage.Subunit.ratio] });
             return dic;
         }
 
@@ -312,13 +311,13 @@ namespace Bratero.Modeling.UnitOperation.SAC
 
             // Inverts the resin power curve: level = 137.077 * ratio^-0.7478, so ratio =
             // (level/137.077)^(-1/0.7478); a level of 137.077 gives a ratio of 1.
-            double NaLeakageLevel_By_TotalAnion = Math.Exp(-Math.Log((leakageLevel[Velrirel.Numerics.SI.Density.Subunit.SI] / 137.077)) / 0.7478);
+            double NaLeakageLevel_By_TotalAnion = Math.Exp(-Math.Log((leakageLevel[Velrirel.Numerics.SI.Density.Subunit.kilogram_per_cubic_meter] / 137.077)) / 0.7478);
 
             // The curve gives a percent value; the correction factor scales it before it is
             // applied to EMA.
-            Velrirel.Numerics.SI.Percentage leakageLevel_By_TotalAnion = new Percentage(NaLeakageLevel_By_TotalAnion * leakageCFForNa, Percentage.Subunit.Percent);
+            Velrirel.Numerics.SI.Percentage leakageLevel_By_TotalAnion = new Percentage(NaLeakageLevel_By_TotalAnion * leakageCFForNa, Percentage.Subunit.percent);
 
-            return new Sodium(leakageLevel_By_TotalAnion[Velrirel.Numerics.SI.Percentage.Subunit.SI] * EMA, SpeciesSubunit.EquivalentCation);
+            return new Sodium(leakageLevel_By_TotalAnion[Velrirel.Numerics.SI.Percentage.Subunit.ratio] * EMA, SpeciesSubunit.PpmAsCaCO3);
         }
 
         private Dictionary<string, double[]> GetSpeciesSplitFractions(Stream stream, double[] defaultSplitFraction)
@@ -344,7 +343,7 @@ namespace Bratero.Modeling.UnitOperation.SAC
         {
             // Total cations as CaCO3 less the sodium leakage, i.e. the load the resin actually
             // takes up.
-            return feedStream.TotalCationsCaCO3() - mParameters.OutletSodium[SpeciesSubunit.EquivalentAnion];
+            return feedStream.TotalCationsCaCO3() - mParameters.OutletSodium[SpeciesSubunit.PpmAsCaCO3];
         }
 
         /// <summary>
@@ -352,13 +351,13 @@ namespace Bratero.Modeling.UnitOperation.SAC
         /// </summary>
         private Density GetRegenerationLevel(double leakageCFForNa, double EMA, Percentage NabyTC)
         {
-            Percentage leakageNaByEMA = new Percentage(mParameters.OutletSodium[SpeciesSubunit.EquivalentAnion] / EMA, Percentage.Subunit.SI);
+            Percentage leakageNaByEMA = new Percentage(mParameters.OutletSodium[SpeciesSubunit.PpmAsCaCO3] / EMA, Percentage.Subunit.ratio);
             // The percent leakage is divided by the sodium correction factor before entering the
             // resin curve, undoing the scaling used in GetOutletSodiaum.
-            double leakageByEMA = leakageNaByEMA[Percentage.Subunit.Percent] / leakageCFForNa;
+            double leakageByEMA = leakageNaByEMA[Percentage.Subunit.percent] / leakageCFForNa;
             Density regenerationLevel;
             // Every resin other than AmberJet1000H uses the DowexMarathonC fit.
-            if (mParameters.ResinType == SACResinType.AmberJet1000H)
+            if (mParameters.ResinType == SACResinType.AMBERJET1000H)
             {
                 regenerationLevel = GetRegenerationLevelForAmberjet1000H(leakageByEMA);
             }
@@ -374,31 +373,31 @@ namespace Bratero.Modeling.UnitOperation.SAC
         {
             // A log-linear fit solved for regeneration level; it has no finite result when
             // leakageByEMA is zero or the denominator reaches zero.
-            return new Density((Math.Log10(leakageByEMA) - 0.29945 - 1.288722 * NaByTC[Percentage.Subunit.SI]) / (-0.00725 + 0.004013 * NaByTC[Percentage.Subunit.SI]), Density.Subunit.SI);
+            return new Density((Math.Log10(leakageByEMA) - 0.29945 - 1.288722 * NaByTC[Percentage.Subunit.ratio]) / (-0.00725 + 0.004013 * NaByTC[Percentage.Subunit.ratio]), Density.Subunit.kilogram_per_cubic_meter);
         }
 
         private Density GetRegenerationLevelForAmberjet1000H(double leakageByEMA)
         {
             // 10^2.137 is about 137.08, the same constant that GetOutletSodiaum inverts, so the
             // two directions agree.
-            return new Density(Math.Pow(10, 2.136963041) * Math.Pow(leakageByEMA, -0.747802536), Density.Subunit.SI);
+            return new Density(Math.Pow(10, 2.136963041) * Math.Pow(leakageByEMA, -0.747802536), Density.Subunit.kilogram_per_cubic_meter);
         }
 
         private static double GetLeakageCFForNa(Percentage NabyTC)
         {
             // Quadratic in the sodium share as a percent; at 0 % it returns 0.2108.
-            return (0.000357955 * NabyTC[Percentage.Subunit.Percent] * NabyTC[Percentage.Subunit.Percent]
-                    - 0.002890152 * NabyTC[Percentage.Subunit.Percent] + 0.210833333);
+            return (0.000357955 * NabyTC[Percentage.Subunit.percent] * NabyTC[Percentage.Subunit.percent]
+                    - 0.002890152 * NabyTC[Percentage.Subunit.percent] + 0.210833333);
         }
 
         private Density GetExchangeCapacity(Density regenerationLevel, Percentage NabyTC, Stream feedStream, double EMA)
         {
             // Converts M-alkalinity from bicarbonate to CaCO3 equivalents so it can be compared
             // with EMA.
-            double totalAlkalinityByTotalAnion = feedStream.Calculated.MAlkalinity[SpeciesSubunit.EquivalentAnion] * (CalciumCarbonate.EQUIVALENT_WEIGHT / Bicarbonate.EQUIVALENT_WEIGHT);
+            double totalAlkalinityByTotalAnion = feedStream.Calculated.MAlkalinity[SpeciesSubunit.PpmAsCaCO3] * (CalciumCarbonate.EQUIVALENT_WEIGHT / Bicarbonate.EQUIVALENT_WEIGHT);
             double alkalinityByTotalAnionRatio = totalAlkalinityByTotalAnion / (totalAlkalinityByTotalAnion + EMA);
             Density exchangeCapacity;
-            if (mParameters.ResinType == SACResinType.AmberJet1000H)
+            if (mParameters.ResinType == SACResinType.AMBERJET1000H)
             {
                 exchangeCapacity = GetExchangeCapacityForAmberjet1000H(regenerationLevel);
             }
@@ -414,18 +413,18 @@ namespace Bratero.Modeling.UnitOperation.SAC
         {
             // The fitted capacity is in eq per volume; multiplying by the CaCO3 equivalent weight
             // turns it into a CaCO3 mass per volume.
-            return new Density(Math.Pow(10, -0.733975946) * Math.Pow(regenerationLevel[Density.Subunit.SI], 0.418509605) * CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.MgPerMilliequivalent], Density.Subunit.SI);
+            return new Density(Math.Pow(10, -0.733975946) * Math.Pow(regenerationLevel[Density.Subunit.kilogram_per_cubic_meter], 0.418509605) * CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole], Density.Subunit.kilogram_per_cubic_meter);
         }
 
         private Density GetExchangeCapacityForDowexMarathonC(Density regenerationLevel, Percentage NabyTC, double alkalinityByTotalAnionRatio)
         {
             return new Density((0.237708
-                            + 0.001676 * regenerationLevel[Density.Subunit.SI] * NabyTC[Percentage.Subunit.SI]
-                            + 0.005638 * regenerationLevel[Density.Subunit.SI]
-                            - 0.00001442 * Math.Pow(regenerationLevel[Density.Subunit.SI], 2.0)
+                            + 0.001676 * regenerationLevel[Density.Subunit.kilogram_per_cubic_meter] * NabyTC[Percentage.Subunit.ratio]
+                            + 0.005638 * regenerationLevel[Density.Subunit.kilogram_per_cubic_meter]
+                            - 0.00001442 * Math.Pow(regenerationLevel[Density.Subunit.kilogram_per_cubic_meter], 2.0)
                             + 0.1200 * alkalinityByTotalAnionRatio
-                            + 0.1010120 * NabyTC[Percentage.Subunit.SI])
-                    * CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.MgPerMilliequivalent], Density.Subunit.SI);
+                            + 0.1010120 * NabyTC[Percentage.Subunit.ratio])
+                    * CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole], Density.Subunit.kilogram_per_cubic_meter);
         }
 
         private Time GetRunTime(Volume resinVolume, Stream feedStream, Density regenerationLevel, Percentage NabyTC, double EMA)
@@ -436,8 +435,8 @@ namespace Bratero.Modeling.UnitOperation.SAC
             // the capacity and concentration units. Zero cation load or flow leads to a division
             // by zero.
             return new Time(
-                resinVolume[Volume.Subunit.SI] * exchangeCapacity[Density.Subunit.SI] * 1000
-                / (totalCation * feedStream.VolumeRate[VolumeRate.Subunit.SI]), Time.Subunit.SI);
+                resinVolume[Volume.Subunit.cubic_meter] * exchangeCapacity[Density.Subunit.kilogram_per_cubic_meter] * 1000
+                / (totalCation * feedStream.VolumeRate[VolumeRate.Subunit.cubic_meter_per_second]), Time.Subunit.second);
         }
 
         private Mass GetHCLQuantity(Volume resinVolume, Density regenerationLevel)
@@ -451,7 +450,7 @@ namespace Bratero.Modeling.UnitOperation.SAC
             Volume backwashVolume = GetCrossSectionalArea() * mParameters.BackwashRate * mParameters.BackwashTime;
             // Acid mass at 100 % strength, diluted to the given concentration, turned into volume
             // with a fixed density of 1000 kg/m3.
-            Volume acidInjectionVolume = HCLQuantityAt100Percent / mParameters.AcidConcentration[SpeciesSubunit.SI] / HCL_DENSITY;
+            Volume acidInjectionVolume = HCLQuantityAt100Percent / mParameters.AcidConcentration[SpeciesSubunit.MassFraction] / HCL_DENSITY;
 
             //process volume rate
             VolumeRate acidInjectionVolumeRate = acidInjectionVolume / mParameters.AcidInjectionTime;
@@ -470,7 +469,7 @@ namespace Bratero.Modeling.UnitOperation.SAC
             // over the feed mass rate, and goes below zero if regeneration uses more than the
             // feed.
             MassRate totalReegenerationMassRate = totalRegenerationVolume * feedStream.Calculated.Density / Output.RunTime;
-            Output.WaterRecovery = new Percentage(1 - totalReegenerationMassRate / feedStream.MassRate, Percentage.Subunit.SI);
+            Output.WaterRecovery = new Percentage(1 - totalReegenerationMassRate / feedStream.MassRate, Percentage.Subunit.ratio);
         }
 
         private static double GetEMA(Stream s, SpeciesType type)
@@ -485,10 +484,10 @@ namespace Bratero.Modeling.UnitOperation.SAC
                 .Where(a => (a.Type == type) &&
                     IncludedSpecies.Contains(a.ShortName)))
             {
-                if (item.AvailableSubunits.HasFlag(SpeciesSubunit.EquivalentAnion))
+                if (item.AvailableSubunits.HasFlag(SpeciesSubunit.PpmAsCaCO3))
                 {
-                    result += item[SpeciesSubunit.EquivalentAnion];
-                    dictionaryList.Add(item.Name, item[SpeciesSubunit.EquivalentAnion_By_EquivalentWeight]);
+                    result += item[SpeciesSubunit.PpmAsCaCO3];
+                    dictionaryList.Add(item.Name, item[SpeciesSubunit.PpmAsCaCO3]);
                 }
             }
             return result;

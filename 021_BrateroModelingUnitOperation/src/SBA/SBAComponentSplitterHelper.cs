@@ -40,24 +40,24 @@ namespace Bratero.Modeling.UnitOperation.SBA
         private void InitializeSpeciesSplit()
         {
 
-            foreach (Species.ISpecies species in mFeedStream.Conventional.AllSpecies.Where(a => a.Type == Species.SpeciesType.ION && AnionsWithTotalRemoval.Contains(a.ShortName)))
+            foreach (Species.ISpecies species in mFeedStream.Conventional.AllSpecies.Where(a => a.Type == Species.SpeciesType.Anion && AnionsWithTotalRemoval.Contains(a.ShortName)))
             {
                 // Add throws if the feed holds two species with the same short name.
                 Splits.Add(species.ShortName, new double[] { 0, 1 });
             }
 
-            foreach (Species.ISpecies species in mFeedStream.Conventional.AllSpecies.Where(a => a.Type == Species.SpeciesType.ION && !AnionsWithTotalRemoval.Contains(a.ShortName)))
+            foreach (Species.ISpecies species in mFeedStream.Conventional.AllSpecies.Where(a => a.Type == Species.SpeciesType.Anion && !AnionsWithTotalRemoval.Contains(a.ShortName)))
             {
                 // Ions with zero mass fraction get no entry, which also keeps the division below
                 // from running on zero.
-                if (species[Species.SpeciesSubunit.Mass] > 0)
+                if (species[Species.SpeciesSubunit.MassFraction] > 0)
                 {
-                    MassRate SpeciesMassRate = new MassRate(species[Species.SpeciesSubunit.Mass] * mFeedStream.MassRate[MassRate.Subunit.KilogramPerSecond], MassRate.Subunit.KilogramPerSecond);
-                    MassRate TVOCRate = Recovery[Percentage.Subunit.DecimalFraction] * mFeedStream.MassRate;
+                    MassRate SpeciesMassRate = new MassRate(species[Species.SpeciesSubunit.MassFraction] * mFeedStream.MassRate[MassRate.Subunit.kilogram_per_second], MassRate.Subunit.kilogram_per_second);
+                    MassRate TVOCRate = Recovery[Percentage.Subunit.ratio] * mFeedStream.MassRate;
 
                     // The mass fraction cancels out, so the split reduces to 0.0001; for example,
                     // a recovery of 0.8 still gives 0.0001.
-                    double split = (0.0001 * SpeciesMassRate[MassRate.Subunit.KilogramPerSecond] / TVOCRate[MassRate.Subunit.KilogramPerSecond]) / species[Species.SpeciesSubunit.Mass] * Recovery[Percentage.Subunit.DecimalFraction];
+                    double split = (0.0001 * SpeciesMassRate[MassRate.Subunit.kilogram_per_second] / TVOCRate[MassRate.Subunit.kilogram_per_second]) / species[Species.SpeciesSubunit.MassFraction] * Recovery[Percentage.Subunit.ratio];
                     double residual = 1 - split;
                     Splits.Add(species.ShortName, new double[] { split, residual });
                 }
@@ -86,7 +86,7 @@ namespace Bratero.Modeling.UnitOperation.SBA
 
             // For example, a silica ratio of 0.9 and a recovery of 0.8 give 0.72 to index 0 and
             // 0.28 to index 1.
-            double split1 = SiSplitRatio[Percentage.Subunit.DecimalFraction] * Recovery[Percentage.Subunit.DecimalFraction];
+            double split1 = SiSplitRatio[Percentage.Subunit.ratio] * Recovery[Percentage.Subunit.ratio];
             double residual1 = 1 - split1;
             Splits["SiO2"] = new double[] { split1, residual1 };
         }

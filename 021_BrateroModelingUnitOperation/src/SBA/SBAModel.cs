@@ -22,7 +22,7 @@ namespace Bratero.Modeling.UnitOperation.SBA
 
         public SBAOutputParameters Output { get; set; }
 
-        private readonly Density NaOH_DENSITY = new Density(1000d, Density.Subunit.KilogramPerCubicMeter);
+        private readonly Density NaOH_DENSITY = new Density(1000d, Density.Subunit.kilogram_per_cubic_meter);
 
         /// <summary>
         /// Copy constructor used by DeepClone; it shares the input parameters object rather than
@@ -73,13 +73,13 @@ namespace Bratero.Modeling.UnitOperation.SBA
             Volume resinVolume = Math.PI / 4 * Length.Square(mParameters.Diameter) * mParameters.BedDepth;
             // A fixed 0.15 m3 is taken off the bed as inactive resin; a bed smaller than that
             // gives a negative active volume and negative run time and caustic mass.
-            Volume activeResinVolume = resinVolume - new Volume(0.15, Volume.Subunit.CubicMeter);
+            Volume activeResinVolume = resinVolume - new Volume(0.15, Volume.Subunit.cubic_meter);
             Area crossSectionalArea = GetCrossSectionalArea();
             double totalAnions = GetTotalAnionsAsCaCO3(feedStream);
             double ionicLoad = GetIonicLoad(feedStream, totalAnions);
             // Silica share of the anions, both in ppm as CaCO3; for example 5 over 100 gives 0.05,
             // which is 5 percent in GetSilicaPerTACF.
-            Percentage silicaPerTotalAnions = new Percentage(feedStream.Conventional.SiO2[SpeciesSubunit.PpmAsCaCO3] / totalAnions, Percentage.Subunit.Fraction);
+            Percentage silicaPerTotalAnions = new Percentage(feedStream.Conventional.SiO2[SpeciesSubunit.PpmAsCaCO3] / totalAnions, Percentage.Subunit.ratio);
 
             double sbaIonicLoad;
             Density regenerationLevel;
@@ -106,7 +106,7 @@ namespace Bratero.Modeling.UnitOperation.SBA
                 ValidateRegenerationRange(messages, regenerationLevel);
                 // Power law in the regeneration level; at 80 kg/m3 it is 8.195 times 80 to the
                 // power -1.714, about 0.046, and it grows sharply as the level drops toward zero.
-                double regenerationFactor = 8.195 * Math.Pow(regenerationLevel[Density.Subunit.KilogramPerCubicMeter], -1.714);
+                double regenerationFactor = 8.195 * Math.Pow(regenerationLevel[Density.Subunit.kilogram_per_cubic_meter], -1.714);
                 double silicaFactor = GetSilicaPerTACF(silicaPerTotalAnions);
                 double firstTemperatureFactor = 0.5555 * Math.Exp(0.0398 * feedStream.Temperature[Temperature.Subunit.Celsius]);
                 double secondTemperatureFactor = 2.1589 * Math.Exp(-0.03 * feedStream.Temperature[Temperature.Subunit.Celsius]);
@@ -138,7 +138,7 @@ namespace Bratero.Modeling.UnitOperation.SBA
             // predicted outlet value.
             if (feedStream.Conventional.SiO2 > Silica.Zero)
             {
-                silicaLeakage = new Percentage(Output.OutletSilica / feedStream.Conventional.SiO2, Percentage.Subunit.Fraction);
+                silicaLeakage = new Percentage(Output.OutletSilica / feedStream.Conventional.SiO2, Percentage.Subunit.ratio);
             }
             else
             {
@@ -149,9 +149,9 @@ namespace Bratero.Modeling.UnitOperation.SBA
             // Species named by the helper get their own split; every other species follows the
             // plain flow split, treated share first.
             Dictionary<string, double[]> speciesSplits = GetSpeciesSplitFractions(feedStream,
-                new double[] { flowSplitRatio[Percentage.Subunit.Fraction], 1d - flowSplitRatio[Percentage.Subunit.Fraction] });
+                new double[] { flowSplitRatio[Percentage.Subunit.ratio], 1d - flowSplitRatio[Percentage.Subunit.ratio] });
             IEnumerable<Stream> splitStreams = ComponentSplitter(feedStream,
-                new double[] { flowSplitRatio[Percentage.Subunit.Fraction], 1d - flowSplitRatio[Percentage.Subunit.Fraction] }, speciesSplits);
+                new double[] { flowSplitRatio[Percentage.Subunit.ratio], 1d - flowSplitRatio[Percentage.Subunit.ratio] }, speciesSplits);
 
             List<string> targetIds = targetStreamIds.ToList();
             List<Stream> outStreams = splitStreams.ToList();
@@ -183,13 +183,13 @@ namespace Bratero.Modeling.UnitOperation.SBA
             double feedTotalAnions = GetTotalAnionsAsCaCO3(feedStream);
             // Dividing the ppm-as-CaCO3 load by the CaCO3 equivalent weight in g/mol gives
             // milliequivalents per litre.
-            double feedIonicLoad = GetIonicLoad(feedStream, feedTotalAnions) / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.GramPerMole];
+            double feedIonicLoad = GetIonicLoad(feedStream, feedTotalAnions) / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole];
             double treatedTotalAnions = GetTotalAnionsAsCaCO3(treatedWaterStream);
-            double treatedIonicLoad = GetIonicLoad(treatedWaterStream, treatedTotalAnions) / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.GramPerMole];
+            double treatedIonicLoad = GetIonicLoad(treatedWaterStream, treatedTotalAnions) / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole];
 
             MassRate feedHydrogen = feedStream.Conventional.H * feedStream.MassRate;
-            MassRate treatedHydrogen = feedHydrogen - treatedWaterStream.MassRate * (feedIonicLoad - treatedIonicLoad) * Hydrogen.FORMULA_WEIGHT[MolarMass.Subunit.GramPerMole]
-                / (feedStream.Calculated.Density[Density.Subunit.KilogramPerCubicMeter] * 1000d);
+            MassRate treatedHydrogen = feedHydrogen - treatedWaterStream.MassRate * (feedIonicLoad - treatedIonicLoad) * Hydrogen.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole]
+                / (feedStream.Calculated.Density[Density.Subunit.kilogram_per_cubic_meter] * 1000d);
             treatedWaterStream.Conventional.H = new Hydrogen(treatedHydrogen / treatedWaterStream.MassRate, SpeciesSubunit.MassFraction);
             StreamExt.SpeciateByH(treatedWaterStream, default(Temperature), null, null, 0d);
 
@@ -208,7 +208,7 @@ namespace Bratero.Modeling.UnitOperation.SBA
         /// </summary>
         private void ValidateRegenerationRange(List<Message> messages, Density regenerationLevel)
         {
-            if (regenerationLevel[Density.Subunit.KilogramPerCubicMeter] < 30d || regenerationLevel[Density.Subunit.KilogramPerCubicMeter] > 120d)
+            if (regenerationLevel[Density.Subunit.kilogram_per_cubic_meter] < 30d || regenerationLevel[Density.Subunit.kilogram_per_cubic_meter] > 120d)
             {
                 messages.Add(new Message(MessageType.Info, ErrorStrings.Info_RegenerationLevelOutOfRange));
                 return;
@@ -261,16 +261,16 @@ namespace Bratero.Modeling.UnitOperation.SBA
             // density; this is the flow that goes to waste.
             MassRate regenerationWasteRate = totalRegenerationVolume / totalCycleTime * feedStream.Calculated.Density;
             SodiumHydroxide causticConcentration = new SodiumHydroxide(
-                NaOHQuantityAt100Percent[Mass.Subunit.Milligram] / totalRegenerationVolume[Volume.Subunit.Liter], SpeciesSubunit.MgPerL);
+                NaOHQuantityAt100Percent[Mass.Subunit.milligram] / totalRegenerationVolume[Volume.Subunit.liter], SpeciesSubunit.MilligramPerLiter);
             MassRate hydroxideRate = new Hydroxide(
-                causticConcentration[SpeciesSubunit.MgPerL] * Hydroxide.FORMULA_WEIGHT / SodiumHydroxide.FORMULA_WEIGHT, SpeciesSubunit.MgPerL) * regenerationWasteRate;
+                causticConcentration[SpeciesSubunit.MilligramPerLiter] * Hydroxide.FORMULA_WEIGHT / SodiumHydroxide.FORMULA_WEIGHT, SpeciesSubunit.MilligramPerLiter) * regenerationWasteRate;
 
             // Hydroxide is counted as negative hydrogen, one H per OH, so 17 g of OH becomes minus
             // about 1 g of H.
             comp50InBackWashInlet = -hydroxideRate * (Hydrogen.FORMULA_WEIGHT / Hydroxide.FORMULA_WEIGHT);
             // Treated fraction is one minus the waste share of feed mass; a waste rate above the
             // feed rate makes it negative.
-            flowSplitRatio = new Percentage(1d - regenerationWasteRate / feedStream.MassRate, Percentage.Subunit.Fraction);
+            flowSplitRatio = new Percentage(1d - regenerationWasteRate / feedStream.MassRate, Percentage.Subunit.ratio);
 
             Output.RegenerationTime = regenerationTime;
             Output.RunTime = runTime;
@@ -315,7 +315,7 @@ namespace Bratero.Modeling.UnitOperation.SBA
         private double GetIonicLoad(Stream s, double totalAnions)
         {
             return totalAnions + s.Conventional.SiO2[SpeciesSubunit.PpmAsCaCO3]
-                + s.Calculated.CO2[SpeciesSubunit.MgPerL] * CalciumCarbonate.EQUIVALENT_WEIGHT / CarbonDioxide.EQUIVALENT_WEIGHT;
+                + s.Calculated.CO2[SpeciesSubunit.MilligramPerLiter] * CalciumCarbonate.EQUIVALENT_WEIGHT / CarbonDioxide.EQUIVALENT_WEIGHT;
         }
 
         private Density GetRegenerationLevel(Stream feedStream, Percentage SiO2PerTA)
@@ -340,7 +340,7 @@ namespace Bratero.Modeling.UnitOperation.SBA
             {
                 regenerationLevel = 3.5031 * Math.Pow(regenerationFactor, -0.578);
             }
-            return new Density(regenerationLevel, Density.Subunit.KilogramPerCubicMeter);
+            return new Density(regenerationLevel, Density.Subunit.kilogram_per_cubic_meter);
         }
 
         private double GetSilicaPerTACF(Percentage SiO2PerTA)
@@ -348,13 +348,13 @@ namespace Bratero.Modeling.UnitOperation.SBA
             double correctionFactor;
             // Below 1 percent silica the factor holds at 0.2; from 1 percent on it is 0.2 per
             // percent, so 5 percent gives 1.0.
-            if (SiO2PerTA[Percentage.Subunit.Percent] < 1d)
+            if (SiO2PerTA[Percentage.Subunit.percent] < 1d)
             {
                 correctionFactor = 0.2;
             }
             else
             {
-                correctionFactor = 0.2 * SiO2PerTA[Percentage.Subunit.Percent];
+                correctionFactor = 0.2 * SiO2PerTA[Percentage.Subunit.percent];
             }
             return correctionFactor;
         }
@@ -365,30 +365,30 @@ namespace Bratero.Modeling.UnitOperation.SBA
             double capacity = 0d;
             if (mParameters.ResinType == SBAResinType.AMBERJET4200Cl)
             {
-                capacity = 0.0879 * Math.Pow(regenerationLevel[Density.Subunit.KilogramPerCubicMeter], 0.4898);
+                capacity = 0.0879 * Math.Pow(regenerationLevel[Density.Subunit.kilogram_per_cubic_meter], 0.4898);
             }
             else if (mParameters.ResinType == SBAResinType.AMBERJET4400Cl)
             {
-                capacity = 0.0988 * Math.Pow(regenerationLevel[Density.Subunit.KilogramPerCubicMeter], 0.465);
+                capacity = 0.0988 * Math.Pow(regenerationLevel[Density.Subunit.kilogram_per_cubic_meter], 0.465);
             }
             // Capacity in eq/L times the CaCO3 equivalent weight in mg/mmol gives kg as CaCO3 per
             // m3; 1.0 eq/L gives 50 kg/m3.
-            return new Density(capacity * CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.MilligramPerMillimole], Density.Subunit.KilogramPerCubicMeter);
+            return new Density(capacity * CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole], Density.Subunit.kilogram_per_cubic_meter);
         }
 
         private Time GetRunTime(Stream feedStream, double sbaIonicLoad, Volume activeResinVolume, Density exchangeCapacity, double ionincLoad, Percentage SiO2PerTA)
         {
-            Percentage sulfateRatio = new Percentage(feedStream.Conventional.SO4[SpeciesSubunit.PpmAsCaCO3] / ionincLoad, Percentage.Subunit.Fraction);
+            Percentage sulfateRatio = new Percentage(feedStream.Conventional.SO4[SpeciesSubunit.PpmAsCaCO3] / ionincLoad, Percentage.Subunit.ratio);
             // This ratio reads SO4 the same way as the sulfate ratio, so both factors rise with
             // sulfate.
-            Percentage secondIonRatio = new Percentage(feedStream.Conventional.SO4[SpeciesSubunit.PpmAsCaCO3] / ionincLoad, Percentage.Subunit.Fraction);
+            Percentage secondIonRatio = new Percentage(feedStream.Conventional.SO4[SpeciesSubunit.PpmAsCaCO3] / ionincLoad, Percentage.Subunit.ratio);
 
             double sulfateFactor = 0d;
             double secondIonFactor = 0d;
             if (mParameters.ResinType == SBAResinType.AMBERJET4200Cl)
             {
-                sulfateFactor = 0.0016 * sulfateRatio[Percentage.Subunit.Percent] + 0.9232;
-                secondIonFactor = 0.0015 * secondIonRatio[Percentage.Subunit.Percent] + 0.9718;
+                sulfateFactor = 0.0016 * sulfateRatio[Percentage.Subunit.percent] + 0.9232;
+                secondIonFactor = 0.0015 * secondIonRatio[Percentage.Subunit.percent] + 0.9718;
             }
             else if (mParameters.ResinType == SBAResinType.AMBERJET4400Cl)
             {
@@ -397,7 +397,7 @@ namespace Bratero.Modeling.UnitOperation.SBA
             }
 
             double temperatureC = feedStream.Temperature[Temperature.Subunit.Celsius];
-            double silicaPercent = SiO2PerTA[Percentage.Subunit.Percent];
+            double silicaPercent = SiO2PerTA[Percentage.Subunit.percent];
             double temperatureFactor = 0d;
             // Temperature factor is interpolated between four silica bands at 5, 25 and 50
             // percent.
@@ -420,7 +420,7 @@ namespace Bratero.Modeling.UnitOperation.SBA
                 temperatureFactor = 0.0053 * temperatureC + 0.6235;
             }
 
-            double operatingCapacity = exchangeCapacity[Density.Subunit.KilogramPerCubicMeter] * sulfateFactor * secondIonFactor * temperatureFactor
+            double operatingCapacity = exchangeCapacity[Density.Subunit.kilogram_per_cubic_meter] * sulfateFactor * secondIonFactor * temperatureFactor
                 * mParameters.SilicaEndpointCorrectionFactor * mParameters.DeratingFactor;
             // Capacity in kg/m3 times 1000 gives g/m3, divided by g/m3 of load times feed flow; a
             // zero or negative SBA ionic load gives an infinite or negative run time.
@@ -441,37 +441,37 @@ namespace Bratero.Modeling.UnitOperation.SBA
             switch (parameterName)
             {
                 case "BackwashRate":
-                    return mParameters.BackwashRate[Velocity.Subunit.MeterPerSecond];
+                    return mParameters.BackwashRate[Velocity.Subunit.meter_per_second];
                 case "BackwashTime":
-                    return mParameters.BackwashTime[Time.Subunit.Second];
+                    return mParameters.BackwashTime[Time.Subunit.second];
                 case "BedDepth":
-                    return mParameters.BedDepth[Length.Subunit.Meter];
+                    return mParameters.BedDepth[Length.Subunit.meter];
                 case "CausticFlowrate":
                     return mParameters.CausticFlowrate;
                 case "CausticInjectionConcentration":
                     return mParameters.CausticInjectionConcentration[SpeciesSubunit.MassFraction];
                 case "CausticInjectionTime":
-                    return mParameters.CausticInjectionTime[Time.Subunit.Second];
+                    return mParameters.CausticInjectionTime[Time.Subunit.second];
                 case "CausticPreinjectionTime":
-                    return mParameters.CausticPreinjectionTime[Time.Subunit.Second];
+                    return mParameters.CausticPreinjectionTime[Time.Subunit.second];
                 case "CausticRinse":
                     return mParameters.CausticRinse;
                 case "DeratingFactor":
                     return mParameters.DeratingFactor;
                 case "Diameter":
-                    return mParameters.Diameter[Length.Subunit.Meter];
+                    return mParameters.Diameter[Length.Subunit.meter];
                 case "FastRinse":
                     return mParameters.FastRinse;
                 case "MiddleCollectorFlushRate":
-                    return mParameters.MiddleCollectorFlushRate[Velocity.Subunit.MeterPerSecond];
+                    return mParameters.MiddleCollectorFlushRate[Velocity.Subunit.meter_per_second];
                 case "MiddleCollectorFlushTime":
-                    return mParameters.MiddleCollectorFlushTime[Time.Subunit.Second];
+                    return mParameters.MiddleCollectorFlushTime[Time.Subunit.second];
                 case "OutletSilica":
                     // Silica is read and written as a mass fraction here, whereas the solve uses
                     // ppm as CaCO3.
                     return mParameters.OutletSilica[SpeciesSubunit.MassFraction];
                 case "RegenerantLevelPerCycle":
-                    return mParameters.RegenerantLevelPerCycle[Mass.Subunit.Kilogram];
+                    return mParameters.RegenerantLevelPerCycle[Mass.Subunit.kilogram];
                 case "SilicaEndpointCorrectionFactor":
                     return mParameters.SilicaEndpointCorrectionFactor;
                 default:
@@ -487,13 +487,13 @@ namespace Bratero.Modeling.UnitOperation.SBA
             switch (parameterName)
             {
                 case "BackwashRate":
-                    mParameters.BackwashRate = new Velocity(value, Velocity.Subunit.MeterPerSecond);
+                    mParameters.BackwashRate = new Velocity(value, Velocity.Subunit.meter_per_second);
                     return;
                 case "BackwashTime":
-                    mParameters.BackwashTime = new Time(value, Time.Subunit.Second);
+                    mParameters.BackwashTime = new Time(value, Time.Subunit.second);
                     return;
                 case "BedDepth":
-                    mParameters.BedDepth = new Length(value, Length.Subunit.Meter);
+                    mParameters.BedDepth = new Length(value, Length.Subunit.meter);
                     return;
                 case "CausticFlowrate":
                     mParameters.CausticFlowrate = value;
@@ -502,10 +502,10 @@ namespace Bratero.Modeling.UnitOperation.SBA
                     mParameters.CausticInjectionConcentration = new Dosage(value, SpeciesSubunit.MassFraction);
                     return;
                 case "CausticInjectionTime":
-                    mParameters.CausticInjectionTime = new Time(value, Time.Subunit.Second);
+                    mParameters.CausticInjectionTime = new Time(value, Time.Subunit.second);
                     return;
                 case "CausticPreinjectionTime":
-                    mParameters.CausticPreinjectionTime = new Time(value, Time.Subunit.Second);
+                    mParameters.CausticPreinjectionTime = new Time(value, Time.Subunit.second);
                     return;
                 case "CausticRinse":
                     mParameters.CausticRinse = value;
@@ -514,22 +514,22 @@ namespace Bratero.Modeling.UnitOperation.SBA
                     mParameters.DeratingFactor = value;
                     return;
                 case "Diameter":
-                    mParameters.Diameter = new Length(value, Length.Subunit.Meter);
+                    mParameters.Diameter = new Length(value, Length.Subunit.meter);
                     return;
                 case "FastRinse":
                     mParameters.FastRinse = value;
                     return;
                 case "MiddleCollectorFlushRate":
-                    mParameters.MiddleCollectorFlushRate = new Velocity(value, Velocity.Subunit.MeterPerSecond);
+                    mParameters.MiddleCollectorFlushRate = new Velocity(value, Velocity.Subunit.meter_per_second);
                     return;
                 case "MiddleCollectorFlushTime":
-                    mParameters.MiddleCollectorFlushTime = new Time(value, Time.Subunit.Second);
+                    mParameters.MiddleCollectorFlushTime = new Time(value, Time.Subunit.second);
                     return;
                 case "OutletSilica":
                     mParameters.OutletSilica = new Silica(value, SpeciesSubunit.MassFraction);
                     return;
                 case "RegenerantLevelPerCycle":
-                    mParameters.RegenerantLevelPerCycle = new Mass(value, Mass.Subunit.Kilogram);
+                    mParameters.RegenerantLevelPerCycle = new Mass(value, Mass.Subunit.kilogram);
                     return;
                 case "SilicaEndpointCorrectionFactor":
                     mParameters.SilicaEndpointCorrectionFactor = value;

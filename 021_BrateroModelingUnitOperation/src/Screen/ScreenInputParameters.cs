@@ -1,5 +1,3 @@
-using Bratero.Modeling.Resources;
-using Velrirel.Numerics.Physical3D;
 using Velrirel.Numerics.SI;
 using Newtonsoft.Json;
 

@@ -111,7 +111,7 @@ namespace Bratero.Modeling.UnitOperation.Screen
             List<Message> messages = [];
             // Water recovery is the complement of moisture loss, e.g. 5% moisture lost with the
             // solids gives 0.95 of the water to the overflow.
-            Percentage waterRecovery = new Percentage(1 - mParameters.MoistureLossWithTSS[Percentage.Subunit.One], Percentage.Subunit.One);
+            Percentage waterRecovery = new Percentage(1 - mParameters.MoistureLossWithTSS[Percentage.Subunit.ratio], Percentage.Subunit.ratio);
 
             List<Stream> outletStreams = ScreenSplitter(feedStream, waterRecovery, mParameters.TSSRemoval);
 
@@ -147,10 +147,10 @@ namespace Bratero.Modeling.UnitOperation.Screen
             return parameterName switch
             {
                 nameof(ScreenInputParameters.TSSRemoval)
-                    => mParameters.TSSRemoval[Percentage.Subunit.One],
+                    => mParameters.TSSRemoval[Percentage.Subunit.ratio],
 
                 nameof(ScreenInputParameters.MoistureLossWithTSS)
-                    => mParameters.MoistureLossWithTSS[Percentage.Subunit.One],
+                    => mParameters.MoistureLossWithTSS[Percentage.Subunit.ratio],
 
                 _ => throw new NotSupportedException(string.Format(ErrorStrings.ParameterNotSupported, parameterName)),
             };
@@ -168,11 +168,11 @@ namespace Bratero.Modeling.UnitOperation.Screen
                 case nameof(ScreenInputParameters.TSSRemoval):
                     // The value is read as a fraction in subunit One (0.9 means 90%), matching
                     // what GetControlParameterValue returns.
-                    mParameters.TSSRemoval = new Percentage(value, Percentage.Subunit.One);
+                    mParameters.TSSRemoval = new Percentage(value, Percentage.Subunit.ratio);
                     break;
 
                 case nameof(ScreenInputParameters.MoistureLossWithTSS):
-                    mParameters.MoistureLossWithTSS = new Percentage(value, Percentage.Subunit.One);
+                    mParameters.MoistureLossWithTSS = new Percentage(value, Percentage.Subunit.ratio);
                     break;
 
                 default:
@@ -188,9 +188,9 @@ namespace Bratero.Modeling.UnitOperation.Screen
         {
             // Every species not listed as a solid splits like water: recovery to the overflow and
             // the rest to the underflow.
-            Dictionary<string, double[]> splits = GetSpeciesSplitFractions(feedStream, [recovery[Percentage.Subunit.One], (1 - recovery[Percentage.Subunit.One])], solidsRemovalPercentage, recovery);
+            Dictionary<string, double[]> splits = GetSpeciesSplitFractions(feedStream, [recovery[Percentage.Subunit.ratio], (1 - recovery[Percentage.Subunit.ratio])], solidsRemovalPercentage, recovery);
 
-            return ComponentSplitter(feedStream, [recovery[Percentage.Subunit.One], (1 - recovery[Percentage.Subunit.One])], splits).ToList();
+            return ComponentSplitter(feedStream, [recovery[Percentage.Subunit.ratio], (1 - recovery[Percentage.Subunit.ratio])], splits).ToList();
         }
 
         private Dictionary<string, double[]> GetSpeciesSplitFractions(Stream stream, double[] defaultSplitFraction, Percentage solidsRemovalPercentage, Percentage recovery)
@@ -202,7 +202,7 @@ namespace Bratero.Modeling.UnitOperation.Screen
             // Solids reach the overflow only if they escape removal and also go with the recovered
             // water, e.g. 80% removal and 0.95 recovery gives 0.2 * 0.95 = 0.19 to the overflow
             // and 0.81 to the underflow.
-            double solidsToOverflow = (1.0 - solidsRemovalPercentage[Percentage.Subunit.One]) * recovery[Percentage.Subunit.One];
+            double solidsToOverflow = (1.0 - solidsRemovalPercentage[Percentage.Subunit.ratio]) * recovery[Percentage.Subunit.ratio];
             double solidsToUnderflow = 1.0 - solidsToOverflow;
             // The four solid-phase species share one split; their split arrays sum to 1, so mass
             // is conserved.

@@ -22,8 +22,8 @@ namespace Bratero.Modeling.UnitOperation.Settlers
         /// </summary>
         const double RESIDUALFe_INOUTPUT_PERCENTAGE = 0.020;
 
-        protected Percentage WATER_LOSS = new Percentage(0.1, Percentage.Subunit.Percent);
-        protected Percentage CO2_REMOVAL = new Percentage(99.9, Percentage.Subunit.Percent);
+        protected Percentage WATER_LOSS = new Percentage(0.1, Percentage.Subunit.percent);
+        protected Percentage CO2_REMOVAL = new Percentage(99.9, Percentage.Subunit.percent);
         protected SettlerParameters Parameters { get; private set; }
 
         protected SettlerBaseModel(UnitModel original) : base(original)
@@ -116,27 +116,27 @@ namespace Bratero.Modeling.UnitOperation.Settlers
             switch (parameterName)
             {
                 case "ClarifierDepth":
-                    return Parameters.ClarifierDepth[Length.Subunit.Meter];
+                    return Parameters.ClarifierDepth[Length.Subunit.meter];
                 case "ClarifierDiameter":
-                    return Parameters.ClarifierDiameter[Length.Subunit.Meter];
+                    return Parameters.ClarifierDiameter[Length.Subunit.meter];
                 case "EffluentTSS":
-                    return Parameters.EffluentTSS[SpeciesSubunit.mgPerL];
+                    return Parameters.EffluentTSS[SpeciesSubunit.MilligramPerLiter];
                 case "NumberOfClarifiers":
                     return Parameters.NumberOfClarifiers;
                 case "pHSetpoint":
                     return Parameters.pHSetpoint;
                 case "Recovery":
-                    return Parameters.Recovery[Percentage.Subunit.Fractional];
+                    return Parameters.Recovery[Percentage.Subunit.ratio];
                 case "SedimentationDepth":
-                    return Parameters.SedimentationDepth[Length.Subunit.Meter];
+                    return Parameters.SedimentationDepth[Length.Subunit.meter];
                 case "SedimentationLength":
-                    return Parameters.SedimentationLength[Length.Subunit.Meter];
+                    return Parameters.SedimentationLength[Length.Subunit.meter];
                 case "SedimentationWidth":
-                    return Parameters.SedimentationWidth[Length.Subunit.Meter];
+                    return Parameters.SedimentationWidth[Length.Subunit.meter];
                 case "ThickenerDepth":
-                    return Parameters.ThickenerDepth[Length.Subunit.Meter];
+                    return Parameters.ThickenerDepth[Length.Subunit.meter];
                 case "ThickenerDiameter":
-                    return Parameters.ThickenerDiameter[Length.Subunit.Meter];
+                    return Parameters.ThickenerDiameter[Length.Subunit.meter];
                 default:
                     throw new NotSupportedException(string.Format(ErrorStrings.ParameterNotSupported, parameterName));
             }
@@ -147,13 +147,13 @@ namespace Bratero.Modeling.UnitOperation.Settlers
             switch (parameterName)
             {
                 case "ClarifierDepth":
-                    Parameters.ClarifierDepth = new Length(value, Length.Subunit.Meter);
+                    Parameters.ClarifierDepth = new Length(value, Length.Subunit.meter);
                     return;
                 case "ClarifierDiameter":
-                    Parameters.ClarifierDiameter = new Length(value, Length.Subunit.Meter);
+                    Parameters.ClarifierDiameter = new Length(value, Length.Subunit.meter);
                     return;
                 case "EffluentTSS":
-                    Parameters.EffluentTSS = new TotalSuspendedSolids(value, SpeciesSubunit.mgPerL);
+                    Parameters.EffluentTSS = new TotalSuspendedSolids(value, SpeciesSubunit.MilligramPerLiter);
                     return;
                 case "NumberOfClarifiers":
                     // Casting truncates toward zero, so 2.9 clarifiers becomes 2.
@@ -163,22 +163,22 @@ namespace Bratero.Modeling.UnitOperation.Settlers
                     Parameters.pHSetpoint = value;
                     return;
                 case "Recovery":
-                    Parameters.Recovery = new Percentage(value, Percentage.Subunit.Fractional);
+                    Parameters.Recovery = new Percentage(value, Percentage.Subunit.ratio);
                     return;
                 case "SedimentationDepth":
-                    Parameters.SedimentationDepth = new Length(value, Length.Subunit.Meter);
+                    Parameters.SedimentationDepth = new Length(value, Length.Subunit.meter);
                     return;
                 case "SedimentationLength":
-                    Parameters.SedimentationLength = new Length(value, Length.Subunit.Meter);
+                    Parameters.SedimentationLength = new Length(value, Length.Subunit.meter);
                     return;
                 case "SedimentationWidth":
-                    Parameters.SedimentationWidth = new Length(value, Length.Subunit.Meter);
+                    Parameters.SedimentationWidth = new Length(value, Length.Subunit.meter);
                     return;
                 case "ThickenerDepth":
-                    Parameters.ThickenerDepth = new Length(value, Length.Subunit.Meter);
+                    Parameters.ThickenerDepth = new Length(value, Length.Subunit.meter);
                     return;
                 case "ThickenerDiameter":
-                    Parameters.ThickenerDiameter = new Length(value, Length.Subunit.Meter);
+                    Parameters.ThickenerDiameter = new Length(value, Length.Subunit.meter);
                     return;
                 default:
                     throw new NotSupportedException(string.Format(ErrorStrings.ParameterNotSupported, parameterName));
@@ -197,13 +197,13 @@ namespace Bratero.Modeling.UnitOperation.Settlers
                 recovery = new Percentage(0.97);
             }
 
-            return Split(degasifiedStream, new[] { recovery[Percentage.Subunit.Fractional], 1 - recovery[Percentage.Subunit.Fractional] });
+            return Split(degasifiedStream, new[] { recovery[Percentage.Subunit.ratio], 1 - recovery[Percentage.Subunit.ratio] });
         }
 
         private IEnumerable<Stream> SettlerSplitter(Stream feedStream, Percentage recovery, Percentage tSSCaptureEfficiency)
         {
-            var componentSplitFractions = GetSpeciesSplitFractions(feedStream, new[] { recovery[Percentage.Subunit.Fractional], 1 - recovery[Percentage.Subunit.Fractional] }, recovery, tSSCaptureEfficiency);
-            return ComponentSplitter(feedStream, new[] { recovery[Percentage.Subunit.Fractional], 1 - recovery[Percentage.Subunit.Fractional] }, componentSplitFractions);
+            var componentSplitFractions = GetSpeciesSplitFractions(feedStream, new[] { recovery[Percentage.Subunit.ratio], 1 - recovery[Percentage.Subunit.ratio] }, recovery, tSSCaptureEfficiency);
+            return ComponentSplitter(feedStream, new[] { recovery[Percentage.Subunit.ratio], 1 - recovery[Percentage.Subunit.ratio] }, componentSplitFractions);
         }
 
         private Dictionary<string, double[]> GetSpeciesSplitFractions(Stream stream, double[] defaultSplitFraction, Percentage recovery, Percentage tSSCaptureEfficiency)
@@ -211,7 +211,7 @@ namespace Bratero.Modeling.UnitOperation.Settlers
             Dictionary<string, double[]> splits = new Dictionary<string, double[]>();
             // Solids fraction routed with the recovered flow, e.g. 90% capture and 0.8 recovery
             // give 0.1 × 0.8 = 0.08, leaving 0.92 for the other outlet.
-            double settledSplit = ((1 - tSSCaptureEfficiency[Percentage.Subunit.Fractional]) * recovery[Percentage.Subunit.Fractional]);
+            double settledSplit = ((1 - tSSCaptureEfficiency[Percentage.Subunit.ratio]) * recovery[Percentage.Subunit.ratio]);
             double clarifiedSplit = 1 - settledSplit;
             double fogSettledSplit = 0.0;
             // FOG is routed entirely to the second outlet, whatever the recovery.
@@ -246,19 +246,19 @@ namespace Bratero.Modeling.UnitOperation.Settlers
 
         private TotalSuspendedSolids GetEffluentTSS(TotalSuspendedSolids inletTSS, Percentage TSSCaptureEfficiency)
         {
-            return inletTSS * (1 - TSSCaptureEfficiency[Percentage.Subunit.Fractional]);
+            return inletTSS * (1 - TSSCaptureEfficiency[Percentage.Subunit.ratio]);
         }
 
         private MassRate GetEffluentMassRate(MassRate effluentSolidMassRate, TotalSuspendedSolids effluentTSS)
         {
             // The result is only meaningful with effluentTSS above zero, which the calling branch
             // already checks.
-            return effluentSolidMassRate / effluentTSS[SpeciesSubunit.mgPerL];
+            return effluentSolidMassRate / effluentTSS[SpeciesSubunit.MilligramPerLiter];
         }
 
         private MassRate GetSludgeMassRate(MassRate sludgeSolidsMassRate, TotalSuspendedSolids sludgeTSS)
         {
-            return sludgeSolidsMassRate / sludgeTSS[SpeciesSubunit.mgPerL];
+            return sludgeSolidsMassRate / sludgeTSS[SpeciesSubunit.MilligramPerLiter];
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace Bratero.Modeling.UnitOperation.Settlers
             }
             else
             {
-                var sludgeWaterRate = (1 - Parameters.Recovery[Percentage.Subunit.Fractional]) * feedStream.MassRate;
+                var sludgeWaterRate = (1 - Parameters.Recovery[Percentage.Subunit.ratio]) * feedStream.MassRate;
                 var sludgeSolidsRate = Parameters.SludgeTSS * sludgeWaterRate;
                 var effluentSolidsMassRate = feedStream.MassRate * feedStream.Calculated.TotalTSS - sludgeSolidsRate;
                 // A sludge TSS target higher than the feed can carry would make effluent solids
@@ -371,7 +371,7 @@ namespace Bratero.Modeling.UnitOperation.Settlers
             {
                 // Scales the precipitated iron in mg/L by a fixed factor to give the solid mass
                 // added under key 20310, adding to any amount already stored there.
-                var precipitated = 1.91324 * ironPrecip[SpeciesSubunit.mgPerL];
+                var precipitated = 1.91324 * ironPrecip[SpeciesSubunit.MilligramPerLiter];
                 if (feedStream.Conventional.PrecipitatedSpecies.ContainsKey(id))
                 {
                     feedStream.Conventional.PrecipitatedSpecies[id] = precipitated + feedStream.Conventional.PrecipitatedSpecies[id];
@@ -381,11 +381,11 @@ namespace Bratero.Modeling.UnitOperation.Settlers
                     feedStream.Conventional.PrecipitatedSpecies.Add(id, precipitated);
                 }
 
-                var hydroxide = ironPrecip[SpeciesSubunit.mgAsCaCO3PerL] * 0.05372;
+                var hydroxide = ironPrecip[SpeciesSubunit.MilligramPerLiterAsCaCO3] * 0.05372;
                 feedStream.Conventional.Fe3 = iron;
                 // Adds the hydroxide consumed by precipitation to H, in mg/L as CaCO3, before the
                 // stream is re-speciated.
-                feedStream.Conventional.H = new Hydrogen(feedStream.Conventional.H[SpeciesSubunit.mgAsCaCO3PerL] + hydroxide, SpeciesSubunit.mgAsCaCO3PerL);
+                feedStream.Conventional.H = new Hydrogen(feedStream.Conventional.H[SpeciesSubunit.MilligramPerLiterAsCaCO3] + hydroxide, SpeciesSubunit.MilligramPerLiterAsCaCO3);
                 feedStream.SpeciateByH();
             }
         }
@@ -404,9 +404,9 @@ namespace Bratero.Modeling.UnitOperation.Settlers
                 Output.pHProductDosage = product.Dosage;
                 Output.pHProductUsage = product.MassRate;
                 if (additiveMassRates.ContainsKey(Parameters.pHProductName))
-                    additiveMassRates[Parameters.pHProductName] = additiveMassRates[Parameters.pHProductName] + product.Dosage[SpeciesSubunit.mgAsCaCO3PerL];
+                    additiveMassRates[Parameters.pHProductName] = additiveMassRates[Parameters.pHProductName] + product.Dosage[SpeciesSubunit.MilligramPerLiter];
                 else
-                    additiveMassRates.TryAdd(Parameters.pHProductName, product.Dosage[SpeciesSubunit.mgAsCaCO3PerL]);
+                    additiveMassRates.TryAdd(Parameters.pHProductName, product.Dosage[SpeciesSubunit.MilligramPerLiter]);
                 feedStream.SpeciateByH();
             }
             return feedStream;

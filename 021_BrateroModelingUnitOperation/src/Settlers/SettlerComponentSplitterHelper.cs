@@ -39,7 +39,7 @@ internal class SettlerComponentSplitterHelper
     {
         // Solids fraction that follows the recovered flow, e.g. 95% removal and 0.5 recovery give
         // 0.025.
-        double settledSplit = ((1 - TSSRemovalEfficiency[Percentage.Subunit.Fractional]) * Recovery[Percentage.Subunit.Fractional]);
+        double settledSplit = ((1 - TSSRemovalEfficiency[Percentage.Subunit.ratio]) * Recovery[Percentage.Subunit.ratio]);
         double clarifiedSplit = 1 - settledSplit;
         Splits.Add("TSS", new[] { settledSplit, clarifiedSplit });
         Splits.Add("SusBOD5", new[] { settledSplit, clarifiedSplit });

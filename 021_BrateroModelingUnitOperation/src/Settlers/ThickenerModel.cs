@@ -48,7 +48,7 @@ namespace Bratero.Modeling.UnitOperation.Settlers
             if (Parameters.ThickenerDiameter != Length.Zero)
             {
                 // Area of one circular tank, πD²/4; for example D = 10 m gives about 78.5 m².
-                var area = new Area(Math.PI * Math.Pow(Parameters.ThickenerDiameter[Length.Subunit.Meter], 2) / 4);
+                var area = new Area(Math.PI * Math.Pow(Parameters.ThickenerDiameter[Length.Subunit.meter], 2) / 4);
 
                 //feed stream volume rate/area
                 (Output as ThickenerOutputParameters).RiseRate = (Velocity)(Output.FeedStream.VolumeRate / area);

@@ -14,6 +14,11 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
         AMBERJET1000Na = 0,
         [Display(Name = "AMBERLITE IR 120 Na")]
         AMBERLITEIR120Na = 1,
+        /// <summary>
+        /// Amberlite 200 Na (its own regeneration curves in SoftenerModel).
+        /// </summary>
+        [Display(Name = "AMBERLITE 200 Na")]
+        Amberlite200Na = 2,
     }
 
     /// <summary>

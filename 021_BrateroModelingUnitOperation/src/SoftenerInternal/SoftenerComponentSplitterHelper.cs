@@ -25,9 +25,9 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
         private static void AddSplitsByHardness(Percentage hardnessRatio, Dictionary<string, double[]> splitRatios)
         {
-            var key = hardnessRatio[Percentage.Subunit.Percentage];
+            var key = hardnessRatio[Percentage.Subunit.percent];
             // The second element is one minus the first, as read from the Percentage indexer.
-            var value = 1.0 - hardnessRatio[Percentage.Subunit.Percentage];
+            var value = 1.0 - hardnessRatio[Percentage.Subunit.percent];
 
             // Every hardness metal gets the same pair, so one ratio drives all of them.
             splitRatios.Add("Al", [key, value]);
@@ -48,7 +48,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
         private static void AddSplitsByNa(Percentage naSplitRatio, Dictionary<string, double[]> splitRatios)
         {
-            splitRatios.Add("Na", [naSplitRatio[Percentage.Subunit.Percentage], 1.0 - naSplitRatio[Percentage.Subunit.Percentage]]);
+            splitRatios.Add("Na", [naSplitRatio[Percentage.Subunit.percent], 1.0 - naSplitRatio[Percentage.Subunit.percent]]);
         }
     }
 }

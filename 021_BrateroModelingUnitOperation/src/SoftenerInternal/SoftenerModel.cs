@@ -4,7 +4,6 @@ using System.Linq;
 using Velrirel.Numerics;
 using Velrirel.Numerics.SI;
 using Bratero.Modeling.Species;
-using Bratero.Modeling.Messages;
 using Bratero.Modeling.Streams;
 using Bratero.Modeling.UnitOperation.ControlLoop;
 using Bratero.Modeling.UnitOperation.Resources;
@@ -36,7 +35,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
         /// Density used both for the NaCl solution volume and for the feed mass flow in the
         /// breakthrough time, so a change here moves both results.
         /// </summary>
-        private readonly Density NaCl_DENSITY = new Density(1000, Density.Subunit.KgPerM3);
+        private readonly Density NaCl_DENSITY = new Density(1000, Density.Subunit.kilogram_per_cubic_meter);
 
         protected SoftenerInputParameters mParameters;
 
@@ -144,9 +143,9 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
             // A 99.9% split keeps almost all flow in the treated stream. For example, a feed of 10
             // m3/h gives 9.99 m3/h treated and 0.01 m3/h waste, with no species separated.
-            Percentage recoveryRatio = new Percentage(99.9, Percentage.Subunit.Percent);
+            Percentage recoveryRatio = new Percentage(99.9, Percentage.Subunit.percent);
 
-            IEnumerable<Stream> splittedStream = Split(feedStream, new[] { recoveryRatio[Percentage.Subunit.n], 1 - recoveryRatio[Percentage.Subunit.n] });
+            IEnumerable<Stream> splittedStream = Split(feedStream, new[] { recoveryRatio[Percentage.Subunit.ratio], 1 - recoveryRatio[Percentage.Subunit.ratio] });
 
             messages.Add(new Message(MessageType.Warn, ErrorStrings.SoftenerNoSeperation));
 
@@ -165,7 +164,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
             // The sodium share of total cations is taken in meq/l. It divides by zero when the
             // feed has no cations other than H.
-            double NaPercentage = feedStream.Conventional.Na[SpeciesSubunit.meql] / (double)TotalCations(feedStream) * 100;
+            double NaPercentage = feedStream.Conventional.Na[SpeciesSubunit.PpmAsCaCO3] / (double)TotalCations(feedStream) * 100;
 
             // Linear correction in the sodium percentage. For example, 20% sodium gives
             // 0.0308*20+0.9456 = 1.5616.
@@ -185,18 +184,18 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
             // Below 250 mg/l of sodium as CaCO3 no flow correction is applied. Above that, for
             // example, 10 m3/h gives -0.056+1.032 = 0.976.
-            double flowrateCF = feedStream.Conventional.Na[SpeciesSubunit.mgl_CaCO3] < 250 ? 1 : (-0.0056 * feedStream.VolumeRate[VolumeRate.Subunit.M3perH]) + 1.0320;
+            double flowrateCF = feedStream.Conventional.Na[SpeciesSubunit.MilligramPerLiterAsCaCO3] < 250 ? 1 : (-0.0056 * feedStream.VolumeRate[VolumeRate.Subunit.cubic_meter_per_hour]) + 1.0320;
 
             // Correction based on specific flow (feed flow per resin volume) raised to the power
             // -0.04. Higher loading lowers the factor slowly.
-            double ecor = 1.1126 * Math.Pow((feedStream.VolumeRate / resinVolume)[VolumeRatioRate.Subunit.mperH], -0.04);
+            double ecor = 1.1126 * Math.Pow((feedStream.VolumeRate / resinVolume)[VolumeRatioRate.Subunit.cubic_meter_per_hour_per_cubic_meter], -0.04);
 
             //6.4- Calucate the Treated Water Usage until Breakthrough
             if (mParameters.CalculationMode == SoftenerCalculationMode.FirstCase)
             {
                 // Output was just cleared, so this reads OutletHardness from the new empty output.
                 // NAByAR is used again only in the SecondCase sodium formula.
-                NAByAR = Output.OutletHardness[SpeciesSubunit.mgl];
+                NAByAR = Output.OutletHardness[SpeciesSubunit.MilligramPerLiterAsCaCO3];
 
                 Output.OutletHardness = mParameters.OutletHardness;
 
@@ -204,12 +203,12 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
                 // solved from it.
                 Hardness outletHardness = mParameters.OutletHardness / (NaByTCCF / TDSCF);
 
-                double regenerantUsagePerKg = outletHardness[SpeciesSubunit.mgl_CaCO3] / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.KilogramPerKilomol];
+                double regenerantUsagePerKg = outletHardness[SpeciesSubunit.MilligramPerLiterAsCaCO3] / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole];
 
                 // The regenerant level is found by inverting the leakage curve of the chosen resin
                 // and is never allowed below 70 kg/m3.
                 RegenerantLevel = new Density(Math.Max(mParameters.ResinType == ResinType.Amberlite200Na ?
-                    416.21 * Math.Exp(-28.12 * regenerantUsagePerKg) : 410.67 * Math.Exp(-27.67 * regenerantUsagePerKg), 70), Density.Subunit.KgPerM3);
+                    416.21 * Math.Exp(-28.12 * regenerantUsagePerKg) : 410.67 * Math.Exp(-27.67 * regenerantUsagePerKg), 70), Density.Subunit.kilogram_per_cubic_meter);
             }
             //6.1- Caculate the NaCl Concentration in Outlet Water
             else if (mParameters.CalculationMode == SoftenerCalculationMode.SecondCase)
@@ -219,13 +218,13 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
                 // Leakage per kg falls exponentially with the regenerant level. For example, 100
                 // kg/m3 gives 0.1024*e^-0.7, about 0.0509, for Amberlite200Na.
-                double regenerantUsagePerKg = mParameters.ResinType == ResinType.Amberlite200Na ? 0.1024 * Math.Exp(-0.007 * RegenerantLevel[Density.Subunit.KgPerM3]) : 0.1027 * Math.Exp(-0.007 * RegenerantLevel[Density.Subunit.KgPerM3]);
+                double regenerantUsagePerKg = mParameters.ResinType == ResinType.Amberlite200Na ? 0.1024 * Math.Exp(-0.007 * RegenerantLevel[Density.Subunit.kilogram_per_cubic_meter]) : 0.1027 * Math.Exp(-0.007 * RegenerantLevel[Density.Subunit.kilogram_per_cubic_meter]);
 
                 //5.1- Calculate NaByAR
-                NAByAR = (NaByTCCF * TDSCF) * (regenerantUsagePerKg * CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.KilogramPerKilomol]);
+                NAByAR = (NaByTCCF * TDSCF) * (regenerantUsagePerKg * CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole]);
 
                 //6.1- Caculate the NaCl Concentration in Outlet Water
-                this.Output.OutletHardness = new Hardness(NAByAR, SpeciesSubunit.mgl);
+                this.Output.OutletHardness = new Hardness(NAByAR, SpeciesSubunit.MilligramPerLiterAsCaCO3);
 
             }
             //5- NaByAR Calculation, Quality of NaByAR depends on ResinType.
@@ -236,20 +235,20 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
             if (mParameters.ResinType == ResinType.Amberlite200Na)
             {
                 NaByAR = new Density(
-                    0.1930 * Math.Pow(RegenerantLevel[Density.Subunit.KgPerM3], 0.3938)
-                , Density.Subunit.KgPerM3);
+                    0.1930 * Math.Pow(RegenerantLevel[Density.Subunit.kilogram_per_cubic_meter], 0.3938)
+                , Density.Subunit.kilogram_per_cubic_meter);
             }
             else if (mParameters.ResinType == ResinType.AMBERLITEIR120Na)
             {
                 NaByAR = new Density(
-                  0.1789 * Math.Pow(RegenerantLevel[Density.Subunit.KgPerM3], 0.399)
-                  , Density.Subunit.KgPerM3);
+                  0.1789 * Math.Pow(RegenerantLevel[Density.Subunit.kilogram_per_cubic_meter], 0.399)
+                  , Density.Subunit.kilogram_per_cubic_meter);
 
             }
 
             // Resin exchange capacity after all correction factors. It is the numerator of the
             // breakthrough time and of the backwash volume.
-            Density ClMasterDosagePerResin = NaByAR * CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.KilogramPerKilomol] * hcf * flowrateCF * ecor * DERATING_FACTOR;
+            Density ClMasterDosagePerResin = NaByAR * CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole] * hcf * flowrateCF * ecor * DERATING_FACTOR;
 
             //7- Breakthrough Gross Treated Production (m3)
             Time BreakthroughGrossTreatedProduction = (resinVolume * ClMasterDosagePerResin / ((totalHardness / 1000000) * (feedStream.VolumeRate * NaCl_DENSITY)));
@@ -264,7 +263,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
             // NaClConcentration is read in mg/l and treated as a plain divisor, so a zero
             // concentration makes the result divide by zero.
-            Volume NaClSaltUsage = resinRegenerationUsage / mParameters.NaClConcentration[SpeciesSubunit.mgl] / NaCl_DENSITY;
+            Volume NaClSaltUsage = resinRegenerationUsage / mParameters.NaClConcentration[SpeciesSubunit.MilligramPerLiter] / NaCl_DENSITY;
 
             Volume SlowRinseVolume = resinVolume * mParameters.SlowRinse;
 
@@ -274,7 +273,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
             // The slow rinse time is the slow rinse bed volumes divided by 8, in hours. For
             // example, 4 bed volumes give 0.5 h.
-            Time SlowRinseTime = new Time(SlowRinseVolume / resinVolume / 8, Time.Subunit.Hours);
+            Time SlowRinseTime = new Time(SlowRinseVolume / resinVolume / 8, Time.Subunit.hour);
 
             Time RinseTime = FastRinseVolume / feedStream.VolumeRate + SlowRinseTime + mParameters.InjectionTime + mParameters.BackWashTime;
 
@@ -292,11 +291,11 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
             //7.4- Calculate mOUtletSodium, It is based on calculation mode.
             if (mParameters.CalculationMode == SoftenerCalculationMode.FirstCase)
             {
-                outputSodium = new Sodium(((totalHardness[SpeciesSubunit.mgl] - mParameters.OutletHardness[SpeciesSubunit.mgl]) + feedStream.Conventional.Na[SpeciesSubunit.mgl_CaCO3]), SpeciesSubunit.mgl_CaCO3);
+                outputSodium = new Sodium(((totalHardness[SpeciesSubunit.MilligramPerLiterAsCaCO3] - mParameters.OutletHardness[SpeciesSubunit.MilligramPerLiterAsCaCO3]) + feedStream.Conventional.Na[SpeciesSubunit.MilligramPerLiterAsCaCO3]), SpeciesSubunit.MilligramPerLiterAsCaCO3);
             }
             else if (mParameters.CalculationMode == SoftenerCalculationMode.SecondCase)
             {
-                outputSodium = new Sodium(((totalHardness[SpeciesSubunit.mgl] - NAByAR) + feedStream.Conventional.Na[SpeciesSubunit.mgl_CaCO3]), SpeciesSubunit.mgl_CaCO3);
+                outputSodium = new Sodium(((totalHardness[SpeciesSubunit.MilligramPerLiterAsCaCO3] - NAByAR) + feedStream.Conventional.Na[SpeciesSubunit.MilligramPerLiterAsCaCO3]), SpeciesSubunit.MilligramPerLiterAsCaCO3);
             }
             //10.1- Calculate Soft Water Density (g/L)
             Density softWaterDensity = resinRegenerationUsage / TotalRinseVolume;
@@ -314,12 +313,12 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
             MassRate softWaterClContentKGPerHour = softWaterClContent * CycleTimeRequirement;
 
             //11. Calculate Backwash Volume Consumption  (m3/h)
-            Volume backwashSaltConsumption = resinVolume * ClMasterDosagePerResin / ((totalHardness[SpeciesSubunit.mgl] / 1000000) * NaCl_DENSITY);
+            Volume backwashSaltConsumption = resinVolume * ClMasterDosagePerResin / ((totalHardness[SpeciesSubunit.MilligramPerLiterAsCaCO3] / 1000000) * NaCl_DENSITY);
 
             // Fraction of the cycle volume that is service flow rather than rinse. It sets the
             // treated/waste split, so values near 1 send almost all flow to treated water.
-            Percentage BreakthroughVolumePercentage = new Percentage(backwashSaltConsumption / (backwashSaltConsumption + TotalRinseVolume), Percentage.Subunit.n);
-            Output.BackwashRequirement = feedStream.VolumeRate * (1 - BreakthroughVolumePercentage[Percentage.Subunit.n]);
+            Percentage BreakthroughVolumePercentage = new Percentage(backwashSaltConsumption / (backwashSaltConsumption + TotalRinseVolume), Percentage.Subunit.ratio);
+            Output.BackwashRequirement = feedStream.VolumeRate * (1 - BreakthroughVolumePercentage[Percentage.Subunit.ratio]);
 
 
 
@@ -327,7 +326,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
             // Output.OutletHardness against the feed hardness.
             Dictionary<string, double[]> speciesComponentSplitFractions = GetSpeciesComponentSplittFractions(feedStream, BreakthroughVolumePercentage);
             //12. Set Up Conventional and NonConventional Species of Treated Water Stream and Waste Water Stream
-            List<Stream> outStreams = UnitModel.ComponentSplitter(feedStream, new[] { BreakthroughVolumePercentage[Percentage.Subunit.n], 1 - BreakthroughVolumePercentage[Percentage.Subunit.n] }, speciesComponentSplitFractions).ToList();
+            List<Stream> outStreams = UnitModel.ComponentSplitter(feedStream, new[] { BreakthroughVolumePercentage[Percentage.Subunit.ratio], 1 - BreakthroughVolumePercentage[Percentage.Subunit.ratio] }, speciesComponentSplitFractions).ToList();
 
 
             Stream treatedWaterStream = outStreams[0];
@@ -396,7 +395,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
                     Density updateRegenerantLevel = minRegenerantLevel / resinVolume;
 
-                    regenerantUsagePerKg = mParameters.ResinType == ResinType.Amberlite200Na ? 0.1024 * Math.Exp(-0.007 * updateRegenerantLevel[Density.Subunit.KgPerM3]) : 0.1027 * Math.Exp(-0.007 * updateRegenerantLevel[Density.Subunit.KgPerM3]);
+                    regenerantUsagePerKg = mParameters.ResinType == ResinType.Amberlite200Na ? 0.1024 * Math.Exp(-0.007 * updateRegenerantLevel[Density.Subunit.kilogram_per_cubic_meter]) : 0.1027 * Math.Exp(-0.007 * updateRegenerantLevel[Density.Subunit.kilogram_per_cubic_meter]);
 
 
                     double tdsCF = CalculateTDSCorrectionFactor(feedStream);
@@ -407,36 +406,36 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
                     double hCF = GetHardnessCF(feedHardness);
 
-                    double NaByAR = (NaByTCCF * tdsCF) * (regenerantUsagePerKg * CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.KilogramPerKilomol]);
+                    double NaByAR = (NaByTCCF * tdsCF) * (regenerantUsagePerKg * CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole]);
 
                     // Sodium leaving the bed as CaCO3, computed as feed hardness minus leakage
                     // plus feed sodium.
-                    double ClMasterDosagePerResin = (double)feedHardness[SpeciesSubunit.mgl] - NaByAR + feedStream.Conventional.Na[SpeciesSubunit.mgl_CaCO3];
+                    double ClMasterDosagePerResin = (double)feedHardness[SpeciesSubunit.MilligramPerLiterAsCaCO3] - NaByAR + feedStream.Conventional.Na[SpeciesSubunit.MilligramPerLiterAsCaCO3];
 
                     Mass RegenerationSalt = resinVolume * updateRegenerantLevel;
 
-                    Volume NaClSaltUsage = RegenerationSalt / mParameters.NaClConcentration[SpeciesSubunit.mgl] / NaCl_DENSITY;
+                    Volume NaClSaltUsage = RegenerationSalt / mParameters.NaClConcentration[SpeciesSubunit.MilligramPerLiter] / NaCl_DENSITY;
 
                     double grRegenActual = (ClMasterDosagePerResin * Sodium.FORMULA_WEIGHT) / CalciumCarbonate.EQUIVALENT_WEIGHT;
 
                     Volume TotalRinseVolume = SlowWaterRinse + NaClSaltUsage + SlowRinseVolume + FastRinseVolume;
 
-                    double NaByARPre180730 = (mParameters.ResinType == ResinType.Amberlite200Na ? 0.1930 * Math.Pow(updateRegenerantLevel[Density.Subunit.KgPerM3], 0.3938) :
-                    0.1789 * Math.Pow(updateRegenerantLevel[Density.Subunit.KgPerM3], 0.399)) * (CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.KilogramPerKilomol]);
+                    double NaByARPre180730 = (mParameters.ResinType == ResinType.Amberlite200Na ? 0.1930 * Math.Pow(updateRegenerantLevel[Density.Subunit.kilogram_per_cubic_meter], 0.3938) :
+                    0.1789 * Math.Pow(updateRegenerantLevel[Density.Subunit.kilogram_per_cubic_meter], 0.399)) * (CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole]);
 
-                    double ecor = 1.1126 * Math.Pow((feedStream.VolumeRate / resinVolume)[VolumeRatioRate.Subunit.mperH], -0.04);
+                    double ecor = 1.1126 * Math.Pow((feedStream.VolumeRate / resinVolume)[VolumeRatioRate.Subunit.cubic_meter_per_hour_per_cubic_meter], -0.04);
 
                     double ClMasterDosagePerResinPre180730 = NaByARPre180730 * hCF * NaCF * ecor * DERATING_FACTOR;
 
                     // The regeneration time passed in is added to the breakthrough time here,
                     // unlike the main calculation, which adds it separately.
-                    Time BreakthroughGrossTreatedProduction = resinVolume * 1000 * ClMasterDosagePerResinPre180730 / ((double)feedHardness[SpeciesSubunit.mgl] * feedStream.VolumeRate) + totalRegenTime;
+                    Time BreakthroughGrossTreatedProduction = resinVolume * 1000 * ClMasterDosagePerResinPre180730 / ((double)feedHardness[SpeciesSubunit.MilligramPerLiterAsCaCO3] * feedStream.VolumeRate) + totalRegenTime;
 
                     Density softWaterDensity = (RegenerationSalt * 1000 / TotalRinseVolume);
 
                     MassRate TotalRinseRate = (TotalRinseVolume / BreakthroughGrossTreatedProduction) * (feedStream.Calculated.Density);
 
-                    Volume resinTotalUsage = (resinVolume * (1000000) * ClMasterDosagePerResinPre180730) / ((double)feedHardness[SpeciesSubunit.mgl] * (1000));
+                    Volume resinTotalUsage = (resinVolume * (1000000) * ClMasterDosagePerResinPre180730) / ((double)feedHardness[SpeciesSubunit.MilligramPerLiterAsCaCO3] * (1000));
 
                     double OutletRinseVFDataAsDecimal = resinTotalUsage / (resinTotalUsage + (TotalRinseVolume));
 
@@ -452,13 +451,13 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
                     NaClUsageInKgPerHourWitWaterRinse = NaClUsageInKgPerHour + softWaterNaContent;
 
-                    minRegenerantLevel += new Mass(5, Mass.Subunit.kg);// adds 5 kg until the regenerant level is admissible.
+                    minRegenerantLevel += new Mass(5, Mass.Subunit.kilogram);// adds 5 kg until the regenerant level is admissible.
 
                 }
 
                 // The reported level is one 5 kg step above the last level actually evaluated,
                 // because the increment runs before the loop test.
-                messages.Add(new Message(MessageType.Warn, string.Format(ErrorStrings.SoftenerMinumRegenerantLevel, minRegenerantLevel[Mass.Subunit.kg])));
+                messages.Add(new Message(MessageType.Warn, string.Format(ErrorStrings.SoftenerMinumRegenerantLevel, minRegenerantLevel[Mass.Subunit.kilogram])));
             }
 
         }
@@ -481,7 +480,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
             // The treated sodium is set first, because the waste sodium below is found by
             // subtracting the treated stream's sodium flow.
-            treatedWaterStream.SetData("Na", NaOut[SpeciesSubunit.mgl]);
+            treatedWaterStream.SetData("Na", NaOut[SpeciesSubunit.MilligramPerLiter]);
 
             NaInKgPerH = feedStream.Conventional.Na * feedStream.MassRate;
 
@@ -510,10 +509,10 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
         {
             // The recovery ratio is passed twice, and the outlet/feed hardness ratio gives the
             // hardness fraction that stays in treated water.
-            var softenerFractions = SoftenerComponentSplitterHelper.GetSplits(recoveryRatio, new Percentage(recoveryRatio[Percentage.Subunit.n], Percentage.Subunit.n),
-                                                                                new Percentage(Output.OutletHardness / GetTotalHardness(feedStream), Percentage.Subunit.n), feedStream);
+            var softenerFractions = SoftenerComponentSplitterHelper.GetSplits(recoveryRatio, new Percentage(recoveryRatio[Percentage.Subunit.ratio], Percentage.Subunit.ratio),
+                                                                                new Percentage(Output.OutletHardness / GetTotalHardness(feedStream), Percentage.Subunit.ratio), feedStream);
             Dictionary<string, double[]> addtionalSplittedSpecies = GetSpeciesSplitFractions(feedStream, softenerFractions,
-                                                                                                    new[] { recoveryRatio[Percentage.Subunit.n], 1 - recoveryRatio[Percentage.Subunit.n] });
+                                                                                                    new[] { recoveryRatio[Percentage.Subunit.ratio], 1 - recoveryRatio[Percentage.Subunit.ratio] });
             return addtionalSplittedSpecies;
 
         }
@@ -532,7 +531,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
             // Multivalent cations counted as hardness, summed as CaCO3.
             IEnumerable<string> speciesIds = new List<string> { "Al", "Ba", "Ca", "Co", "Cu", "Fe3", "Fe2", "Pb", "Mg", "Mn", "Ni", "Sr", "Zn", "Cd" };
             IEnumerable<ISpecies> unitSpecies = speciesIds.Select(s => feedStream.Conventional[s]);
-            return new Hardness(unitSpecies.Sum(s => s[SpeciesSubunit.mgl_CaCO3]), SpeciesSubunit.mgl_CaCO3);
+            return new Hardness(unitSpecies.Sum(s => s[SpeciesSubunit.MilligramPerLiterAsCaCO3]), SpeciesSubunit.MilligramPerLiterAsCaCO3);
         }
         /// <summary>
         /// Hardness correction factor:
@@ -546,7 +545,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
             // Hardness is turned into an equivalent count by the CaCO3 equivalent weight before
             // the threshold test. Below 5 the factor is 1; for example, 10 gives 1.027-0.049 =
             // 0.978.
-            double feedHardness = totalhardness[SpeciesSubunit.mgl_CaCO3] / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.KilogramPerKilomol];
+            double feedHardness = totalhardness[SpeciesSubunit.MilligramPerLiterAsCaCO3] / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole];
 
             return feedHardness < 5 ? 1 : (-0.0049 * feedHardness) + 1.0270;
 
@@ -571,7 +570,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
         /// <returns></returns>
         double CalculateNaByTCCorrectionFactor(Stream feedStream)
         {
-            double NaPercentage = feedStream.Conventional.Na[(SpeciesSubunit.meql)] / (double)TotalCations(feedStream) * 100;
+            double NaPercentage = feedStream.Conventional.Na[(SpeciesSubunit.PpmAsCaCO3)] / (double)TotalCations(feedStream) * 100;
 
             return 0.0308 * NaPercentage + .9456;
 
@@ -592,9 +591,9 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
             foreach (var item in speciesTotalBasedCalculation)
             {
                 // Only species with a meq/l unit are counted, and H is left out.
-                if (item.AvailableSubunits.HasFlag(SpeciesSubunit.meql) && item.ShortName != "H")
+                if (item.AvailableSubunits.HasFlag(SpeciesSubunit.PpmAsCaCO3) && item.ShortName != "H")
                 {
-                    total += item[SpeciesSubunit.meql];
+                    total += item[SpeciesSubunit.PpmAsCaCO3];
                 }
             }
             return total;
@@ -604,14 +603,14 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
         {
             // TotalCO3 is left out, then its CO3, HCO3 and OH forms are added from Calculated so
             // carbonate is not counted twice.
-            double TDS = stream.Conventional.AllSpecies.Where(s => s.ShortName != "TotalCO3" && s.ShortName != "H" && (s.Type == SpeciesType.Anion || s.Type == SpeciesType.Cation) && s.AvailableSubunits.HasFlag(SpeciesSubunit.meql))
-                .Sum(s => s[SpeciesSubunit.meql]);
+            double TDS = stream.Conventional.AllSpecies.Where(s => s.ShortName != "TotalCO3" && s.ShortName != "H" && (s.Type == SpeciesType.Anion || s.Type == SpeciesType.Cation) && s.AvailableSubunits.HasFlag(SpeciesSubunit.PpmAsCaCO3))
+                .Sum(s => s[SpeciesSubunit.PpmAsCaCO3]);
 
-            TDS += stream.Calculated.CO3[SpeciesSubunit.meql];
+            TDS += stream.Calculated.CO3[SpeciesSubunit.PpmAsCaCO3];
 
-            TDS += stream.Calculated.HCO3[SpeciesSubunit.meql];
+            TDS += stream.Calculated.HCO3[SpeciesSubunit.PpmAsCaCO3];
 
-            TDS += stream.Calculated.OH[SpeciesSubunit.meql];
+            TDS += stream.Calculated.OH[SpeciesSubunit.PpmAsCaCO3];
 
             // Below 10 meq/l there is no correction. For example, 20 meq/l gives 0.0252*20^1.5966,
             // about 3.0.
@@ -625,7 +624,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
         /// </summary>
         private void CheckRegenerationRange(List<Message> messages, Density regenerationLevel)
         {
-            if (regenerationLevel[Density.Subunit.KgPerM3] < 50 || regenerationLevel[Density.Subunit.KgPerM3] > 150)
+            if (regenerationLevel[Density.Subunit.kilogram_per_cubic_meter] < 50 || regenerationLevel[Density.Subunit.kilogram_per_cubic_meter] > 150)
             {
                 messages.Add(new Message(MessageType.Info, ErrorStrings.Info_RegenerationLevelOutOfRange));
             }
@@ -655,31 +654,31 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
             switch (parameterName)
             {
                 case "BedDepth":
-                    return mParameters.BedDepth[Length.Subunit.m];
+                    return mParameters.BedDepth[Length.Subunit.meter];
                 case "Height":
-                    return mParameters.Height[Length.Subunit.m];
+                    return mParameters.Height[Length.Subunit.meter];
                 case "Diameter":
-                    return mParameters.Diameter[Length.Subunit.m];
+                    return mParameters.Diameter[Length.Subunit.meter];
                 case "NumberOfVessels":
                     return mParameters.NumberOfVessels;
                 case "RegenerantLevelPerCycle":
-                    return mParameters.RegenerantLevelPerCycle[Mass.Subunit.kg];
+                    return mParameters.RegenerantLevelPerCycle[Mass.Subunit.kilogram];
                 case "BackWashTime":
-                    return mParameters.BackWashTime[Time.Subunit.Seconds];
+                    return mParameters.BackWashTime[Time.Subunit.second];
                 case "BackWashRate":
-                    return mParameters.BackWashRate[Velocity.Subunit.MetersPerSecond];
+                    return mParameters.BackWashRate[Velocity.Subunit.meter_per_second];
                 case "NaClConcentration":
-                    return mParameters.NaClConcentration[SpeciesSubunit.mgl];
+                    return mParameters.NaClConcentration[SpeciesSubunit.MilligramPerLiter];
                 case "SlowRinse":
                     return mParameters.SlowRinse;
                 case "FastRinse":
                     return mParameters.FastRinse;
                 case "InjectionTime":
-                    return mParameters.InjectionTime[Time.Subunit.Seconds];
+                    return mParameters.InjectionTime[Time.Subunit.second];
                 case "ResinType":
                     return (int)mParameters.ResinType;
                 case "OutletHardness":
-                    return mParameters.OutletHardness[SpeciesSubunit.mgl];
+                    return mParameters.OutletHardness[SpeciesSubunit.MilligramPerLiterAsCaCO3];
                 default:
                     throw new NotSupportedException(String.Format(ErrorStrings.ParameterNotSupported, parameterName));
             }
@@ -695,28 +694,28 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
             switch (parameterName)
             {
                 case "BedDepth":
-                    mParameters.BedDepth = new Length(value, Length.Subunit.m);
+                    mParameters.BedDepth = new Length(value, Length.Subunit.meter);
                     break;
                 case "Height":
-                    mParameters.Height = new Length(value, Length.Subunit.m);
+                    mParameters.Height = new Length(value, Length.Subunit.meter);
                     break;
                 case "Diameter":
-                    mParameters.Diameter = new Length(value, Length.Subunit.m);
+                    mParameters.Diameter = new Length(value, Length.Subunit.meter);
                     break;
                 case "NumberOfVessels":
                     mParameters.NumberOfVessels = value;
                     break;
                 case "RegenerantLevelPerCycle":
-                    mParameters.RegenerantLevelPerCycle = new Mass(value, Mass.Subunit.kg);
+                    mParameters.RegenerantLevelPerCycle = new Mass(value, Mass.Subunit.kilogram);
                     break;
                 case "BackWashRate":
-                    mParameters.BackWashRate = new Velocity(value, Velocity.Subunit.MetersPerSecond);
+                    mParameters.BackWashRate = new Velocity(value, Velocity.Subunit.meter_per_second);
                     break;
                 case "BackWashTime":
-                    mParameters.BackWashTime = new Time(value, Time.Subunit.Seconds);
+                    mParameters.BackWashTime = new Time(value, Time.Subunit.second);
                     break;
                 case "NaClConcentration":
-                    mParameters.NaClConcentration = new Dosage(value, SpeciesSubunit.mgl);
+                    mParameters.NaClConcentration = new Dosage(value, SpeciesSubunit.MilligramPerLiter);
                     break;
                 case "SlowRinse":
                     mParameters.SlowRinse = value;
@@ -725,7 +724,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
                     mParameters.FastRinse = value;
                     break;
                 case "InjectionTime":
-                    mParameters.InjectionTime = new Time(value, Time.Subunit.Seconds);
+                    mParameters.InjectionTime = new Time(value, Time.Subunit.second);
                     break;
                 case "ResinType":
                     // ResinType round-trips as its integer value, and a value is truncated toward
@@ -733,7 +732,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
                     mParameters.ResinType = (ResinType)(int)value;
                     break;
                 case "OutletHardness":
-                    mParameters.OutletHardness = new Hardness(value, SpeciesSubunit.mgl);
+                    mParameters.OutletHardness = new Hardness(value, SpeciesSubunit.MilligramPerLiterAsCaCO3);
                     break;
                 default:
                     throw new NotSupportedException(String.Format(ErrorStrings.ParameterNotSupported, parameterName));

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Bratero.Modeling.Diagnostics.Exceptions;
 using Bratero.Modeling.Diagnostics.Logging;
 using Bratero.Modeling.Streams;
-using Bratero.Modeling.UnitOperation.Extensions.Streams;
 using Bratero.Modeling.UnitOperation.Resources;
 
 namespace Bratero.Modeling.UnitOperation.Solvers
@@ -194,12 +192,12 @@ namespace Bratero.Modeling.UnitOperation.Solvers
         {
             var guessStream = broyden.jacobian == Matrix.Empty ? InitializeJacobian(broyden) : UpdateJacobian(broyden, diagram);
 
-            Log.Write(Level.Detail, broyden.Name, "Final Jacobian {0}", broyden.jacobian);
+            Log.Write(Level.Verbose, broyden.Name, "Final Jacobian {0}", broyden.jacobian);
 
             // The step is jacobian times the latest residuals. After initialisation Diagrams holds
             // only the base diagram, and after an update it holds only the current one.
             var increments = (broyden.jacobian * broyden.Diagrams.Last().Deltas).ToList();
-            Log.Write(Level.Detail, broyden.Name, "Increment {0}", increments);
+            Log.Write(Level.Verbose, broyden.Name, "Increment {0}", increments);
             for(var i = 0; i < increments.Count; i++)
             {
                 var parameter = diagram.ConvergenceParameters.ElementAt(i);
@@ -234,20 +232,20 @@ namespace Bratero.Modeling.UnitOperation.Solvers
 
         private static IEnumerable<Stream> InitializeJacobian(Broyden broyden)
         {
-            Log.Write(Level.Detail, broyden.Name, "Start Broyden Guesses");
+            Log.Write(Level.Verbose, broyden.Name, "Start Broyden Guesses");
 
             var baseDiagram = broyden.Diagrams.First();
             var count = baseDiagram.ConvergenceParameters.Count();
 
             broyden.jacobian = new Matrix(count, count);
 
-            Log.Write(Level.Detail, broyden.Name, "Delta 0: {0}", baseDiagram.Deltas);
+            Log.Write(Level.Verbose, broyden.Name, "Delta 0: {0}", baseDiagram.Deltas);
 
             var column = 0;
             foreach (var parameter in baseDiagram.ConvergenceParameters)
             {
                 var diagram = broyden.Diagrams.First(d => d.EvaluatingParameter == parameter);
-                Log.Write(Level.Detail, broyden.Name, "{0}\t {1},\tDelta: {2}",
+                Log.Write(Level.Verbose, broyden.Name, "{0}\t {1},\tDelta: {2}",
                     string.Format("{0}-{1} Relative Delta:", parameter.ControlLoop == null ? parameter.Id : parameter.ControlLoop.ControlStreamId, parameter.ControlLoop == null ? parameter.Name : parameter.ControlLoop.ControlParameter).PadRight(40, ' '), diagram.RelativeDelta, diagram.Deltas);
 
                 for (var row = 0; row < broyden.jacobian.Rows; row++)
@@ -267,9 +265,9 @@ namespace Bratero.Modeling.UnitOperation.Solvers
                 }
                 column++;
             }
-            Log.Write(Level.Detail, broyden.Name, "Jacobian before invert {0}", broyden.jacobian);
+            Log.Write(Level.Verbose, broyden.Name, "Jacobian before invert {0}", broyden.jacobian);
             broyden.jacobian = broyden.jacobian.Invert();
-            Log.Write(Level.Detail, broyden.Name, "Jacobian before scaling {0}", broyden.jacobian);
+            Log.Write(Level.Verbose, broyden.Name, "Jacobian before scaling {0}", broyden.jacobian);
             // The inverse is negated so that multiplying it by the residuals directly gives the
             // Newton-like increment -J⁻¹·f.
             broyden.jacobian *= -1;
@@ -290,35 +288,35 @@ namespace Bratero.Modeling.UnitOperation.Solvers
         {
             var diagn = broyden.Diagrams.Last();
 
-            Log.Write(Level.Detail, broyden.Name, "N-1 {0}{2}N {1}", diagn.Guess, diagram.Guess, Environment.NewLine);
+            Log.Write(Level.Verbose, broyden.Name, "N-1 {0}{2}N {1}", diagn.Guess, diagram.Guess, Environment.NewLine);
 
             var nDeltamatrix = new Matrix(diagram.Deltas);
             var nMin1Deltamatrix = new Matrix(diagn.Deltas);
 
-            Log.Write(Level.Detail, broyden.Name, "Delta - 1 {0}{3}Delta {1}{3}Previous Jacobian {2}", nMin1Deltamatrix, nDeltamatrix, broyden.jacobian, Environment.NewLine);
+            Log.Write(Level.Verbose, broyden.Name, "Delta - 1 {0}{3}Delta {1}{3}Previous Jacobian {2}", nMin1Deltamatrix, nDeltamatrix, broyden.jacobian, Environment.NewLine);
 
             var currentDeltas = TearSolver.GetDeltas(diagram.Guess, diagn.Guess, diagram.ConvergenceParameters, diagram.Connectors, true);
 
             var pk = new Matrix(currentDeltas);
-            Log.Write(Level.Detail, broyden.Name, "pk {0}", pk);
+            Log.Write(Level.Verbose, broyden.Name, "pk {0}", pk);
 
             var yk = nDeltamatrix - nMin1Deltamatrix;
-            Log.Write(Level.Detail, broyden.Name, "yk{0}", yk);
+            Log.Write(Level.Verbose, broyden.Name, "yk{0}", yk);
 
             var alpha = broyden.jacobian * yk;
-            Log.Write(Level.Detail, broyden.Name, "alpha {0}", alpha);
+            Log.Write(Level.Verbose, broyden.Name, "alpha {0}", alpha);
 
             var palpha = pk + alpha;
-            Log.Write(Level.Detail, broyden.Name, "palpha {0}", palpha);
+            Log.Write(Level.Verbose, broyden.Name, "palpha {0}", palpha);
 
             var pkt = pk.Transpose();
-            Log.Write(Level.Detail, broyden.Name, "pkt {0}", pkt);
+            Log.Write(Level.Verbose, broyden.Name, "pkt {0}", pkt);
 
             var beta = pkt * broyden.jacobian;
-            Log.Write(Level.Detail, broyden.Name, "beta {0}", beta);
+            Log.Write(Level.Verbose, broyden.Name, "beta {0}", beta);
 
             var gamma = beta * yk;
-            Log.Write(Level.Detail, broyden.Name, "gamma {0}", gamma);
+            Log.Write(Level.Verbose, broyden.Name, "gamma {0}", gamma);
 
             var gammaValue = gamma[0, 0];
 
@@ -335,9 +333,9 @@ namespace Bratero.Modeling.UnitOperation.Solvers
 
             gammaValue = 1d / gammaValue;
             var temp = palpha * beta;
-            Log.Write(Level.Detail, broyden.Name, "temp before scaling {0}", temp);
+            Log.Write(Level.Verbose, broyden.Name, "temp before scaling {0}", temp);
             temp *= gammaValue;
-            Log.Write(Level.Detail, broyden.Name, "temp after scaling {0}", temp);
+            Log.Write(Level.Verbose, broyden.Name, "temp after scaling {0}", temp);
 
             broyden.jacobian -= temp;
             // Only the current diagram is kept, as the n-1 reference for the next update and the

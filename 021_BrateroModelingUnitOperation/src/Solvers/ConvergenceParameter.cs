@@ -31,6 +31,15 @@ namespace Bratero.Modeling.UnitOperation.Solvers
             private set;
         }
 
+        /// <summary>
+        /// Current value of the control loop's control parameter (a guess carries it to the next solve).
+        /// </summary>
+        public double ControlValue
+        {
+            get;
+            private set;
+        }
+
         static ConvergenceParameter()
         {
             Empty = default(ConvergenceParameter);
@@ -50,6 +59,12 @@ namespace Bratero.Modeling.UnitOperation.Solvers
             // name is null.
             Name = string.Empty;
             ControlLoop = controlLoop;
+        }
+
+        public ConvergenceParameter(string nodeId, ControlLoop.IControlLoop controlLoop, double controlValue)
+            : this(nodeId, controlLoop)
+        {
+            ControlValue = controlValue;
         }
 
         /// <summary>

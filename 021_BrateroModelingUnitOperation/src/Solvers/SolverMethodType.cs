@@ -6,6 +6,10 @@ namespace Bratero.Modeling.UnitOperation.Solvers
 	public enum SolverMethodType
 	{
 		Broyden,
-		DirectSubstitution
+		DirectSubstitution,
+		/// <summary>
+		/// Quasi-Newton solve with a numerically built Jacobian; converged by the Broyden solver.
+		/// </summary>
+		NumericalBFGS
 	}
 }

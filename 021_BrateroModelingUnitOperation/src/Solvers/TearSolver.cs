@@ -7,11 +7,8 @@ using Velrirel.Numerics.SI;
 using Bratero.Modeling.UnitOperation.Helpers;
 using Bratero.Modeling.Graph;
 using Bratero.Modeling.Streams;
-using Velrirel.Logging;
 using Velrirel.Steam;
-using Bratero.Modeling.UnitOperation.Interfaces;
 using Bratero.Modeling.UnitOperation.Resources;
-using Bratero.Modeling.UnitOperation.CustomUnits;
 
 namespace Bratero.Modeling.UnitOperation.Solvers
 {

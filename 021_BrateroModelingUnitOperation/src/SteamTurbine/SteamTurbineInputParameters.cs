@@ -1,5 +1,4 @@
 using Bratero.Modeling.Streams;
-using Bratero.Modeling.UnitOperation.Classification;
 using Velrirel.Numerics.SI;
 using System.Collections.Generic;
 

@@ -76,22 +76,22 @@ namespace Bratero.Modeling.UnitOperation.StirredTankReactor
 
             //Calculate the total TSS.
 
-            Output.HSP2Adsortption = new Percentage(Math.Min(MAXIMUM_HSP2_ADSORPTION, feedStream.Calculated.TotalFe[SpeciesSubunit.PPM] * TOTALFe_HSP2_COEFFICIENT), Percentage.Subunit.Percent);
+            Output.HSP2Adsortption = new Percentage(Math.Min(MAXIMUM_HSP2_ADSORPTION, feedStream.Calculated.TotalFe[SpeciesSubunit.Ppm] * TOTALFe_HSP2_COEFFICIENT), Percentage.Subunit.percent);
             // Adsorbed matter moves to TSS. For example, 5 ppm iron gives min(30, 14.4) = 14.4
             // percent, so 10 ppm of HSP2 adds 1.44 ppm to TSS.
-            feedStream.Nonconventional.TSS = new TotalSuspendedSolids(feedStream.Nonconventional.TSS[SpeciesSubunit.PPM]
-                                                     + (feedStream.Nonconventional.HSP2[SpeciesSubunit.PPM] * Output.HSP2Adsortption[Percentage.Subunit.Fraction])
-                                                     + (feedStream.Nonconventional.tagHSP2[SpeciesSubunit.PPM] * Output.HSP2Adsortption[Percentage.Subunit.Fraction]), SpeciesSubunit.PPM);
+            feedStream.Nonconventional.TSS = new TotalSuspendedSolids(feedStream.Nonconventional.TSS[SpeciesSubunit.Ppm]
+                                                     + (feedStream.Nonconventional.HSP2[SpeciesSubunit.Ppm] * Output.HSP2Adsortption[Percentage.Subunit.ratio])
+                                                     + (feedStream.Nonconventional.tagHSP2[SpeciesSubunit.Ppm] * Output.HSP2Adsortption[Percentage.Subunit.ratio]), SpeciesSubunit.Ppm);
             //Update hsp2 with reduced mass.
             feedStream.Nonconventional.HSP2 = feedStream.Nonconventional.HSP2
-                                                     - (feedStream.Nonconventional.HSP2 * Output.HSP2Adsortption[Percentage.Subunit.Fraction]);
+                                                     - (feedStream.Nonconventional.HSP2 * Output.HSP2Adsortption[Percentage.Subunit.ratio]);
 
             // The same fraction is taken from tagHSP2 as from HSP2, so mass is kept between the
             // two and TSS.
             feedStream.Nonconventional.tagHSP2 = feedStream.Nonconventional.tagHSP2
-                                                      - (feedStream.Nonconventional.tagHSP2 * Output.HSP2Adsortption[Percentage.Subunit.Fraction]);
+                                                      - (feedStream.Nonconventional.tagHSP2 * Output.HSP2Adsortption[Percentage.Subunit.ratio]);
 
-            Output.ResidualHSP2 = new HSP2(feedStream.Nonconventional.HSP2[SpeciesSubunit.PPM] + feedStream.Nonconventional.tagHSP2[SpeciesSubunit.PPM], SpeciesSubunit.PPM);
+            Output.ResidualHSP2 = new HSP2(feedStream.Nonconventional.HSP2[SpeciesSubunit.Ppm] + feedStream.Nonconventional.tagHSP2[SpeciesSubunit.Ppm], SpeciesSubunit.Ppm);
 
             //Precipitate only PO4
             PrecipitateFePO4(feedStream);
@@ -165,7 +165,7 @@ namespace Bratero.Modeling.UnitOperation.StirredTankReactor
             {
                 // The molar quantity of iron removed is scaled by 1.91324 to give the precipitate
                 // amount under this formula id.
-                double precipitateFe = 1.91324 * iron[SpeciesSubunit.Millimole];
+                double precipitateFe = 1.91324 * iron[SpeciesSubunit.MilligramPerLiter];
 
                 // Adds to any precipitate already listed under the id, so an earlier step's amount
                 // is kept.
@@ -179,10 +179,10 @@ namespace Bratero.Modeling.UnitOperation.StirredTankReactor
                 }
 
                 //Remove Fe and reduce H.
-                double reduceH = iron[SpeciesSubunit.PPM] * 0.05372;
+                double reduceH = iron[SpeciesSubunit.Ppm] * 0.05372;
 
                 feedStream.Conventional.Fe3 = residualFe;
-                feedStream.Conventional.H = new Hydrogen(feedStream.Conventional.H[SpeciesSubunit.PPM] + reduceH, SpeciesSubunit.PPM);
+                feedStream.Conventional.H = new Hydrogen(feedStream.Conventional.H[SpeciesSubunit.Ppm] + reduceH, SpeciesSubunit.Ppm);
                 feedStream.SpeciateByH();
             }
             else
@@ -207,11 +207,11 @@ namespace Bratero.Modeling.UnitOperation.StirredTankReactor
                 Output.pHProductUsage = resultpH.pHProduct.MassRate;
                 if (pHProductDosage.ContainsKey(mParameters.pHProductName))
                 {
-                    pHProductDosage[mParameters.pHProductName] = pHProductDosage[mParameters.pHProductName] + resultpH.pHProduct.Dosage[SpeciesSubunit.PPM];
+                    pHProductDosage[mParameters.pHProductName] = pHProductDosage[mParameters.pHProductName] + resultpH.pHProduct.Dosage[SpeciesSubunit.Ppm];
                 }
                 else
                 {
-                    pHProductDosage.TryAdd(mParameters.pHProductName, resultpH.pHProduct.Dosage[SpeciesSubunit.PPM]);
+                    pHProductDosage.TryAdd(mParameters.pHProductName, resultpH.pHProduct.Dosage[SpeciesSubunit.Ppm]);
                 }
                 feedStream.SpeciateByH();
             }
@@ -229,9 +229,9 @@ namespace Bratero.Modeling.UnitOperation.StirredTankReactor
                 case nameof(StirredTankReactorParameters.pHSetpoint):
                     return mParameters.pHSetpoint;
                 case nameof(StirredTankReactorParameters.CO2Removal):
-                    return mParameters.CO2Removal[Velrirel.Numerics.SI.Percentage.Subunit.Fraction];
+                    return mParameters.CO2Removal[Velrirel.Numerics.SI.Percentage.Subunit.ratio];
                 case nameof(StirredTankReactorParameters.WaterLoss):
-                    return mParameters.WaterLoss[Velrirel.Numerics.SI.Percentage.Subunit.Fraction];
+                    return mParameters.WaterLoss[Velrirel.Numerics.SI.Percentage.Subunit.ratio];
                 default:
                     throw new NotSupportedException(String.Format(ErrorStrings.ParameterNotSupported, parameterName));
             }

@@ -170,7 +170,7 @@ namespace Bratero.Modeling.UnitOperation.SurfaceCondenser
         /// </summary>
         private Temperature GetCalculatedSteamTemperature(Pressure designBackPressure)
         {
-            return new Temperature(-99.8188 + 106.8911 * Math.Pow(designBackPressure[Pressure.Subunit.KPa], 0.1343), Temperature.Subunit.Celsius);
+            return new Temperature(-99.8188 + 106.8911 * Math.Pow(designBackPressure[Pressure.Subunit.kilopascal], 0.1343), Temperature.Subunit.Celsius);
         }
 
         /// <summary>
@@ -235,10 +235,10 @@ namespace Bratero.Modeling.UnitOperation.SurfaceCondenser
         {
             // The steam flow is turned into lb/h per ft² of surface, divided by 8, and raised to
             // the power 0.25.
-            double singleTubeFlow_lb_hr_ft2 = Math.Pow((mParameters.DesignSteamFlow[MassRate.Subunit.Kg_hr] / 0.453592) / (condensingSurfaceArea[Area.Subunit.M2] / 0.092903) / 8, 0.25);
+            double singleTubeFlow_lb_hr_ft2 = Math.Pow((mParameters.DesignSteamFlow[MassRate.Subunit.kilogram_per_hour] / 0.453592) / (condensingSurfaceArea[Area.Subunit.square_meter] / 0.092903) / 8, 0.25);
             int C_HEITubeDiameterCorrectionFactor = GetC_HEITubeDiameterCorrectionFactor();
             // 0.0056783 converts Btu/(h·ft²·°F) to kW/(m²·K). 3.2808 turns m/s into ft/s.
-            return new HeatTransferCoefficient(0.0056783 * (C_HEITubeDiameterCorrectionFactor * f2_HEIMealAndWallCorrectionFactor * designTemperatureCorrectionFactor * singleTubeFlow_lb_hr_ft2 * Math.Pow(3.2808 * waterVelocity[Velocity.Subunit.Mps], 0.5)), HeatTransferCoefficient.Subunit.KW_m2K);
+            return new HeatTransferCoefficient(0.0056783 * (C_HEITubeDiameterCorrectionFactor * f2_HEIMealAndWallCorrectionFactor * designTemperatureCorrectionFactor * singleTubeFlow_lb_hr_ft2 * Math.Pow(3.2808 * waterVelocity[Velocity.Subunit.meter_per_second], 0.5)), HeatTransferCoefficient.Subunit.kilowatt_per_square_meter_Celsius);
         }
 
         private Percentage GetCalculatedCF(double designTemperatureCorrectionFactor, Velocity waterVelocity, double f2_HEIMealAndWallCorrectionFactor)
@@ -279,7 +279,7 @@ namespace Bratero.Modeling.UnitOperation.SurfaceCondenser
         {
             // Length and velocity are put into feet and ft/s through 0.3048 before the exponent is
             // applied.
-            return mParameters.TubeEffectiveLength[Length.Subunit.Meters] * mParameters.NumberOfPasses * (tubeDiameterAndTicknessConstant * f2_HEIMealAndWallCorrectionFactor * temperatureCorrectionFactor * calculatedDesignCF[Percentage.Subunit.Fraction]) / 0.3048 / Math.Pow(waterVelocity[Velocity.Subunit.Mps] / 0.3048, 0.5);
+            return mParameters.TubeEffectiveLength[Length.Subunit.meter] * mParameters.NumberOfPasses * (tubeDiameterAndTicknessConstant * f2_HEIMealAndWallCorrectionFactor * temperatureCorrectionFactor * calculatedDesignCF[Percentage.Subunit.ratio]) / 0.3048 / Math.Pow(waterVelocity[Velocity.Subunit.meter_per_second] / 0.3048, 0.5);
         }
 
         private double calculateR(double k)

@@ -20,12 +20,12 @@ namespace Bratero.Modeling.UnitOperation.Thermodynamics
         /// Convergence test on the absolute change in molar density between successive passes, so
         /// it scales with neither pressure nor temperature.
         /// </summary>
-        private static readonly MolarConcentration AIR_DENSITY_TOLERANCE = new MolarConcentration(1e-16, MolarConcentration.Subunit.kilogram_mole);
+        private static readonly MolarConcentration AIR_DENSITY_TOLERANCE = new MolarConcentration(1e-16, MolarConcentration.Subunit.mole_per_liter);
         /// <summary>
         /// Reduced density is density divided by this value, so a density of 5.22385 kmol per unit
         /// volume gives 0.5.
         /// </summary>
-        private static readonly MolarConcentration MAX_COND_THERM_DENSITY = new MolarConcentration(10.4477, MolarConcentration.Subunit.kilogram_mole);
+        private static readonly MolarConcentration MAX_COND_THERM_DENSITY = new MolarConcentration(10.4477, MolarConcentration.Subunit.mole_per_liter);
         /// <summary>
         /// Reduced temperature is this value divided by temperature, the inverse of reduced
         /// density's form, so 265.2624 K gives 0.5.

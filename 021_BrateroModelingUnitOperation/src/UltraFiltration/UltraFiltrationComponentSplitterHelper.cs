@@ -2,10 +2,9 @@ namespace Bratero.Modeling.UnitOperation.UltraFiltration
 {
     using System.Collections.Generic;
     using Bratero.Modeling.Data.Entity.Products;
-    using Bratero.Modeling.Helpers;
     using Bratero.Modeling.Species;
     using Bratero.Modeling.Streams;
-    using Velrirel.Density;
+    using Product = Bratero.Modeling.Streams.Product;
     using Velrirel.Numerics.SI;
 
     /// <summary>
@@ -66,7 +65,7 @@ namespace Bratero.Modeling.UnitOperation.UltraFiltration
         {
             // Filtrate fraction of solids is (1 - efficiency) * recovery; with efficiency 0.99 and
             // recovery 0.9 that is 0.01 * 0.9 = 0.009, so 0.991 stays in the retentate.
-            var tssRemoval = (1 - TSSRemovalEfficiency[Percentage.Subunit.Unit]) * Recovery[Percentage.Subunit.Unit];
+            var tssRemoval = (1 - TSSRemovalEfficiency[Percentage.Subunit.ratio]) * Recovery[Percentage.Subunit.ratio];
             var retentateSolidsFlow = 1 - tssRemoval;
 
             // Keys must match species short names, because GetSpeciesSplitFractions looks them up

@@ -4,9 +4,9 @@ namespace Bratero.Modeling.UnitOperation.UltraFiltration
     using System.Collections.Generic;
     using System.Linq;
     using Bratero.Modeling.Data.Entity.Products;
-    using Bratero.Modeling.Helpers;
     using Bratero.Modeling.Species;
     using Bratero.Modeling.Streams;
+    using Product = Bratero.Modeling.Streams.Product;
     using Bratero.Modeling.UnitOperation;
     using Bratero.Modeling.UnitOperation.ControlLoop;
     using Bratero.Modeling.UnitOperation.Helpers;
@@ -34,8 +34,8 @@ namespace Bratero.Modeling.UnitOperation.UltraFiltration
         /// Starting mass rate for the pH product stream; CalcDosage overwrites it before any
         /// mixing.
         /// </summary>
-        private static readonly MassRate InitialMassRate = new MassRate(1D, MassRate.Subunit.KilogramPerSec);
-        private static readonly Percentage MAX_TSS_REMOVAL_EFFICIENCY = new Percentage(1, Percentage.Subunit.Unit);
+        private static readonly MassRate InitialMassRate = new MassRate(1D, MassRate.Subunit.kilogram_per_second);
+        private static readonly Percentage MAX_TSS_REMOVAL_EFFICIENCY = new Percentage(1, Percentage.Subunit.ratio);
         private UltraFiltrationComponentSplitterHelper mHelper;
         private const int MAX_ITERATION = 40;
         private const double Tolerance = 0.1d;
@@ -70,7 +70,7 @@ namespace Bratero.Modeling.UnitOperation.UltraFiltration
                 if (this.ControlLoops.Any(x => x.ControlParameter.Equals(nameof(parameters.TSSRemovalEfficiency))) &&
                     parameters.TSSRemovalEfficiency >= MAX_TSS_REMOVAL_EFFICIENCY)
                 {
-                    parameters.TSSRemovalEfficiency = new Percentage(0.999, Percentage.Subunit.Unit);
+                    parameters.TSSRemovalEfficiency = new Percentage(0.999, Percentage.Subunit.ratio);
                 }
 
             }
@@ -159,13 +159,13 @@ namespace Bratero.Modeling.UnitOperation.UltraFiltration
             // recovery.
             var speciesSplits = this.GetSpeciesSplitFractions(feedStream, new[]
             {
-                this.mParameters.Recovery[Percentage.Subunit.Unit],
-                1 - this.mParameters.Recovery[Percentage.Subunit.Unit] });
+                this.mParameters.Recovery[Percentage.Subunit.ratio],
+                1 - this.mParameters.Recovery[Percentage.Subunit.ratio] });
 
             // Split with default split fractions.
             var outStreams = ComponentSplitter(
                                 feedStream,
-                                new[] { this.mParameters.Recovery[Percentage.Subunit.Unit], 1 - this.mParameters.Recovery[Percentage.Subunit.Unit] },
+                                new[] { this.mParameters.Recovery[Percentage.Subunit.ratio], 1 - this.mParameters.Recovery[Percentage.Subunit.ratio] },
                                 speciesSplits);
 
             var outputStreamIds = targetStreamIds.ToList();
@@ -201,8 +201,8 @@ namespace Bratero.Modeling.UnitOperation.UltraFiltration
         /// </summary>
         private SpecificEnergyConsumption CalculateSpecificEnergyConsumption(VolumeRate feedFlowRate, VolumeRate filtrateFlowrate, Pressure averageFeedPressure)
         {
-            Power power = feedFlowRate * averageFeedPressure / mParameters.PumpEfficiency[Percentage.Subunit.Unit] / mParameters.MotorEfficiency[Percentage.Subunit.Unit];
-            return new SpecificEnergyConsumption(power[Power.Subunit.KiloWatt] / filtrateFlowrate[VolumeRate.Subunit.CubicMeterPerHour], SpecificEnergyConsumption.Subunit.KiloWattHourPerCubicMeter);
+            Power power = feedFlowRate * averageFeedPressure / mParameters.PumpEfficiency[Percentage.Subunit.ratio] / mParameters.MotorEfficiency[Percentage.Subunit.ratio];
+            return new SpecificEnergyConsumption(power[Power.Subunit.kilowatt] / filtrateFlowrate[VolumeRate.Subunit.cubic_meter_per_hour], SpecificEnergyConsumption.Subunit.kilowatt_hour_per_cubic_meter);
         }
 
         private Dictionary<string, double[]> GetSpeciesSplitFractions(Stream stream, double[] defaultSplitFraction)
@@ -291,8 +291,8 @@ namespace Bratero.Modeling.UnitOperation.UltraFiltration
                 mixedStream2.SpeciateByH();
                 // Slope in pH per kg/s; if the 0.3% change leaves pH unchanged, slope is 0 and the
                 // step becomes infinite.
-                var slope = (mixedStream2.pH - phBefore) / (phProductStreamClone.MassRate[MassRate.Subunit.KilogramPerSec] - phProductStream.MassRate[MassRate.Subunit.KilogramPerSec]);
-                MassRate deltaDosage = new MassRate((pHSetPoint - phBefore) / slope, MassRate.Subunit.KilogramPerSec);
+                var slope = (mixedStream2.pH - phBefore) / (phProductStreamClone.MassRate[MassRate.Subunit.kilogram_per_second] - phProductStream.MassRate[MassRate.Subunit.kilogram_per_second]);
+                MassRate deltaDosage = new MassRate((pHSetPoint - phBefore) / slope, MassRate.Subunit.kilogram_per_second);
 
                 var trialMassRate = deltaDosage + phProductStream.MassRate;
                 var phProductStreamClone1 = phProductStream.DeepClone();
@@ -401,9 +401,9 @@ namespace Bratero.Modeling.UnitOperation.UltraFiltration
                 case nameof(this.mParameters.pHSetpoint):
                     return this.mParameters.pHSetpoint;
                 case nameof(this.mParameters.Recovery):
-                    return this.mParameters.Recovery[Percentage.Subunit.Unit];
+                    return this.mParameters.Recovery[Percentage.Subunit.ratio];
                 case nameof(this.mParameters.TSSRemovalEfficiency):
-                    return this.mParameters.TSSRemovalEfficiency[Percentage.Subunit.Unit];
+                    return this.mParameters.TSSRemovalEfficiency[Percentage.Subunit.ratio];
             }
 
             throw new NotSupportedException(
@@ -421,10 +421,10 @@ namespace Bratero.Modeling.UnitOperation.UltraFiltration
                     break;
                 case nameof(this.mParameters.Recovery):
                     // A value is read as a fraction, so 0.9 means 90%.
-                    this.mParameters.Recovery = new Percentage(value, Percentage.Subunit.Unit);
+                    this.mParameters.Recovery = new Percentage(value, Percentage.Subunit.ratio);
                     break;
                 case nameof(this.mParameters.TSSRemovalEfficiency):
-                    this.mParameters.TSSRemovalEfficiency = new Percentage(value, Percentage.Subunit.Unit);
+                    this.mParameters.TSSRemovalEfficiency = new Percentage(value, Percentage.Subunit.ratio);
                     break;
                 default:
                     throw new NotSupportedException(

@@ -1,6 +1,5 @@
 namespace Bratero.Modeling.UnitOperation.UltraFiltration
 {
-    using Bratero.Modeling.Data.Entity.Identity;
     using Bratero.Modeling.Species;
     using Bratero.Modeling.Streams;
     using Bratero.Modeling.UnitOperation.Utilities.Json;

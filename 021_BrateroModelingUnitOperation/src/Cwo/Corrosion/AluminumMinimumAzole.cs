@@ -58,7 +58,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 recommendation.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.PM_MaxAzoleDominantInhibitor, maxKey, System.Math.Round(MaxAzolePPM, 2));
                 // Exact equality with BZT means BZT is the dominant azole. That case scores 0 and
                 // red even when the level is high.
-                if (MaxAzolePPM == bzt[SpeciesSubunit.PPM_CaCO3]) // 8917
+                if (MaxAzolePPM == bzt[SpeciesSubunit.Ppm]) // 8917
                 {
                     performanceMetricResult.ResultValue = performanceMetricResult.ScaledResultValue = 0;
                     performanceMetricResult.ResultColor = MetricColor.Red;
@@ -107,10 +107,10 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
       // throw on building this dictionary.
       var toReturn = new Dictionary<string, double>()
       {
-        { "Benzotriazole", towerWater.Nonconventional.BZT[SpeciesSubunit.PPM_CaCO3]},
-        { "Tolyltriazole", towerWater.Nonconventional.TT[SpeciesSubunit.PPM_CaCO3]},
-        { Bratero.Modeling.UnitOperation.Properties.Resources.YellowMetalCorrosionInhibitor, towerWater.Nonconventional.BMDZ[SpeciesSubunit.PPM_CaCO3]},
-        { "Chlorotolyltriazole", towerWater.Nonconventional.ChloroTT[SpeciesSubunit.PPM_CaCO3]},
+        { "Benzotriazole", towerWater.Nonconventional.BZT[SpeciesSubunit.Ppm]},
+        { "Tolyltriazole", towerWater.Nonconventional.TT[SpeciesSubunit.Ppm]},
+        { Bratero.Modeling.UnitOperation.Properties.Resources.YellowMetalCorrosionInhibitor, towerWater.Nonconventional.BMDZ[SpeciesSubunit.Ppm]},
+        { "Chlorotolyltriazole", towerWater.Nonconventional.ChloroTT[SpeciesSubunit.Ppm]},
       };
 
       // On a tie the later entry wins, so if BZT ties with another azole the equality check above

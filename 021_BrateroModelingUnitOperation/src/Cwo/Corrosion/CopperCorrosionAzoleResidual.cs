@@ -7,14 +7,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 {
 	public class CopperCorrosionAzoleResidual : PerformanceMetric
 	{
-		static readonly Species.CuppericCopper CU_MIN = new Species.CuppericCopper(0.03, Species.SpeciesSubunit.ppm);
-		static readonly Species.Ammonia NH3_LOW = new Species.Ammonia(0.5, Species.SpeciesSubunit.ppm);
-		static readonly Species.Ammonia NH3_HIGH = new Species.Ammonia(20, Species.SpeciesSubunit.ppm);
-		static readonly Species.Zinc ZN_LOW = new Species.Zinc(0.5, Species.SpeciesSubunit.ppm);
+		static readonly Species.CuppericCopper CU_MIN = new Species.CuppericCopper(0.03, Species.SpeciesSubunit.Ppm);
+		static readonly Species.Ammonia NH3_LOW = new Species.Ammonia(0.5, Species.SpeciesSubunit.Ppm);
+		static readonly Species.Ammonia NH3_HIGH = new Species.Ammonia(20, Species.SpeciesSubunit.Ppm);
+		static readonly Species.Zinc ZN_LOW = new Species.Zinc(0.5, Species.SpeciesSubunit.Ppm);
 		const double CU_RATIO_VERY_LOW = 4.5;
 		const double CU_RATIO_LOW = 5;
-		static readonly Species.CuppericCopper CU_HIGH = new Species.CuppericCopper(0.75, Species.SpeciesSubunit.ppm);
-		static readonly Species.CuppericCopper CU_VERY_HIGH = new Species.CuppericCopper(1.5, Species.SpeciesSubunit.ppm);
+		static readonly Species.CuppericCopper CU_HIGH = new Species.CuppericCopper(0.75, Species.SpeciesSubunit.Ppm);
+		static readonly Species.CuppericCopper CU_VERY_HIGH = new Species.CuppericCopper(1.5, Species.SpeciesSubunit.Ppm);
 		const double THRESOLD_VERY_LOW_WITH_ZN = 0.25;
 		const double THRESOLD_LOW_WITH_ZN = 0.45;
 		const double THRESOLD_VERY_LOW = 0.5;
@@ -30,16 +30,16 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 						UnitSystem.SI,
 						new Dictionary<Type, string>()
 							{
-								{ typeof (Species.CuppericCopper), Species.SpeciesSubunit.ppm.ToString() },
-								{ typeof (Species.Ammonia), Species.SpeciesSubunit.ppm.ToString() }
+								{ typeof (Species.CuppericCopper), Species.SpeciesSubunit.Ppm.ToString() },
+								{ typeof (Species.Ammonia), Species.SpeciesSubunit.Ppm.ToString() }
 							}
 					},
 					{
-						UnitSystem.English,
+						UnitSystem.US,
 						new Dictionary<Type, string>()
 							{
-								{ typeof (Species.CuppericCopper), Species.SpeciesSubunit.ppm.ToString() },
-								{ typeof (Species.Ammonia), Species.SpeciesSubunit.ppm.ToString() }
+								{ typeof (Species.CuppericCopper), Species.SpeciesSubunit.Ppm.ToString() },
+								{ typeof (Species.Ammonia), Species.SpeciesSubunit.Ppm.ToString() }
 							}
 					}
 				};
@@ -73,8 +73,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			}
 
 			//run model calculations
-			var tta = towerWater.Nonconventional.TT[Species.SpeciesSubunit.ppm] + towerWater.Nonconventional.BZT[Species.SpeciesSubunit.ppm] +
-		              towerWater.Nonconventional.BBT[Species.SpeciesSubunit.ppm];
+			var tta = towerWater.Nonconventional.TT[Species.SpeciesSubunit.Ppm] + towerWater.Nonconventional.BZT[Species.SpeciesSubunit.Ppm] +
+		              towerWater.Nonconventional.BBT[Species.SpeciesSubunit.Ppm];
 
 			res.ResultValue = tta;
 			// Placeholder scale against the 50 ppm ceiling; it is overwritten below once the
@@ -94,22 +94,22 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 					if (towerWater.Conventional.Zn >= ZN_LOW)
 					{
 						//zinc present so not as necessary to protect Cu
-						redThreshold = THRESOLD_VERY_LOW_WITH_ZN + currentCu[Species.SpeciesSubunit.ppm] * CU_RATIO_VERY_LOW;
+						redThreshold = THRESOLD_VERY_LOW_WITH_ZN + currentCu[Species.SpeciesSubunit.Ppm] * CU_RATIO_VERY_LOW;
 						// Yellow always sits above red for the same copper, because both the base
 						// and the ratio are larger. Example: 0.2 ppm Cu with zinc gives red 0.25 +
 						// 0.9 = 1.15 and yellow 0.45 + 1.0 = 1.45.
-						yellowThreshold = THRESOLD_LOW_WITH_ZN + currentCu[Species.SpeciesSubunit.ppm] * CU_RATIO_LOW;
+						yellowThreshold = THRESOLD_LOW_WITH_ZN + currentCu[Species.SpeciesSubunit.Ppm] * CU_RATIO_LOW;
 					}
 					else
 					{
-						redThreshold = THRESOLD_VERY_LOW + currentCu[Species.SpeciesSubunit.ppm] * CU_RATIO_VERY_LOW;
-						yellowThreshold = THRESOLD_LOW + currentCu[Species.SpeciesSubunit.ppm] * CU_RATIO_LOW;
+						redThreshold = THRESOLD_VERY_LOW + currentCu[Species.SpeciesSubunit.Ppm] * CU_RATIO_VERY_LOW;
+						yellowThreshold = THRESOLD_LOW + currentCu[Species.SpeciesSubunit.Ppm] * CU_RATIO_LOW;
 					}
 				}
 				else if (towerWater.Conventional.NH3 < NH3_HIGH)
 				{
-					redThreshold = THRESOLD_VERY_LOW_WITH_NH3 + currentCu[Species.SpeciesSubunit.ppm] * CU_RATIO_VERY_LOW;
-					yellowThreshold = THRESOLD_LOW_WITH_NH3 + currentCu[Species.SpeciesSubunit.ppm] * CU_RATIO_LOW;
+					redThreshold = THRESOLD_VERY_LOW_WITH_NH3 + currentCu[Species.SpeciesSubunit.Ppm] * CU_RATIO_VERY_LOW;
+					yellowThreshold = THRESOLD_LOW_WITH_NH3 + currentCu[Species.SpeciesSubunit.Ppm] * CU_RATIO_LOW;
 				}
 				else
 				{
@@ -122,10 +122,10 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			else
 			{
 				// Copper corrosion is no longer a concern.
-				redThreshold = currentCu[Species.SpeciesSubunit.ppm] * CU_RATIO_VERY_LOW;
+				redThreshold = currentCu[Species.SpeciesSubunit.Ppm] * CU_RATIO_VERY_LOW;
 				// With no copper alloys the thresholds depend on dissolved copper alone. At 0 ppm
 				// Cu both are zero, so the scaled value below divides by zero.
-				yellowThreshold = currentCu[Species.SpeciesSubunit.ppm] * CU_RATIO_LOW;
+				yellowThreshold = currentCu[Species.SpeciesSubunit.Ppm] * CU_RATIO_LOW;
 			}
 
 			// Scaled value is azole over the yellow cutoff, so 1.0 marks the yellow/green
@@ -138,14 +138,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 				// Compared after rounding, so copper a hair above 1.5 ppm that rounds to 1.5 does
 				// not trip red. Very high copper on mild steel ends the check as red whatever the
 				// azole level is.
-				if (RoundConcentration(currentCu[Species.SpeciesSubunit.ppm]) > RoundConcentration(CU_VERY_HIGH[Species.SpeciesSubunit.ppm]))
+				if (RoundConcentration(currentCu[Species.SpeciesSubunit.Ppm]) > RoundConcentration(CU_VERY_HIGH[Species.SpeciesSubunit.Ppm]))
 				{
 					res.ResultColor = MetricColor.Red;
 					res.Recommendation += string.Format(ci, Properties.Resources.PM_CuAzole_CuVeryHigh,
 						string.Format(FormatSpecies(displayUnitCu, 0), currentCu), string.Format(FormatSpecies(displayUnitCu, 0), CU_VERY_HIGH));
 					return res;
 				}
-				else if (RoundConcentration(currentCu[Species.SpeciesSubunit.ppm]) > RoundConcentration(CU_HIGH[Species.SpeciesSubunit.ppm]))
+				else if (RoundConcentration(currentCu[Species.SpeciesSubunit.Ppm]) > RoundConcentration(CU_HIGH[Species.SpeciesSubunit.Ppm]))
 				{
 					// High copper only adds advice here. The colour is capped at yellow in the
 					// green branch below.

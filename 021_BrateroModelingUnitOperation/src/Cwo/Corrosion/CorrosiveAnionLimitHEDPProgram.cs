@@ -9,6 +9,7 @@ using Velrirel.Numerics.SI;
 
 namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 {
+    using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
 #region Corrosive Anion Limit -- HEDP Program
 	/// <summary>
 	/// Rates mild-steel corrosion risk for an all-organic HEDP program: chloride plus sulfate (ppm)
@@ -21,7 +22,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 		/// M-alkalinity above 500 is capped before the limit is computed, so the limit never
 		/// exceeds 3 x 500 = 1500 ppm Cl+SO4.
 		/// </summary>
-		private static readonly MAlkalinity MALK_MAX = new MAlkalinity(500, SpeciesSubunit.Literal);
+		private static readonly MAlkalinity MALK_MAX = new MAlkalinity(500, SpeciesSubunit.PpmAsCaCO3);
 		private static readonly Temperature CORROSION_TEMP_MAX = new Temperature(35, Temperature.Subunit.Celsius);
 
 		/// <summary>
@@ -29,15 +30,15 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 		/// above zero, molybdate above 10 ppm. For example 1 ppm Zn gives 200, 2 ppm PO4 gives 80
 		/// and 12 ppm MoO4 gives 180.
 		/// </summary>
-		private static readonly Zinc ZN_MIN = new Zinc(0.5, SpeciesSubunit.PPM);
+		private static readonly Zinc ZN_MIN = new Zinc(0.5, SpeciesSubunit.Ppm);
 		private const double ZN_ALKALINITY_CONVERSION_FACTOR = 200.0;
-		private static readonly Orthophosphate PO4_MIN = new Orthophosphate(0, SpeciesSubunit.PPM);
+		private static readonly Orthophosphate PO4_MIN = new Orthophosphate(0, SpeciesSubunit.Ppm);
 		private const double PO4_ALKALINITY_CONVERSION_FACTOR = 40.0;
-		private static readonly Molybdate MOO4_MIN = new Molybdate(10, SpeciesSubunit.PPM);
+		private static readonly Molybdate MOO4_MIN = new Molybdate(10, SpeciesSubunit.Ppm);
 		private const double MOO4_ALKALINITY_CONVERSION_FACTOR = 15.0;
 
-		private static readonly HEDP HEDP_MIN = new HEDP(0, SpeciesSubunit.PPM);
-		private static readonly PBTC PBTC_MAX = new PBTC(0, SpeciesSubunit.PPM);
+		private static readonly HEDP HEDP_MIN = new HEDP(0, SpeciesSubunit.Ppm);
+		private static readonly PBTC PBTC_MAX = new PBTC(0, SpeciesSubunit.Ppm);
 
 		/// <summary>
 		/// The stricter factor of 2 applies under known corrosion, heat-exchanger risk or a
@@ -54,20 +55,20 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			{
                 UnitSystem.US, new Dictionary<Type, string>
                 {
-                    {typeof(MAlkalinity), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Literal)},
-                    {typeof(Molybdate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PPM)},
-                    {typeof(Orthophosphate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PPM)},
-                    {typeof(Zinc), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PPM)},
+                    {typeof(MAlkalinity), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PpmAsCaCO3)},
+                    {typeof(Molybdate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Ppm)},
+                    {typeof(Orthophosphate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Ppm)},
+                    {typeof(Zinc), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Ppm)},
                     {typeof(Temperature), Enum.GetName(typeof(Temperature.Subunit), Temperature.Subunit.Celsius)}
                 }
             },
 			{
-                UnitSystem.METRIC, new Dictionary<Type, string>
+                UnitSystem.SI, new Dictionary<Type, string>
                 {
-                    {typeof(MAlkalinity), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Literal)},
-                    {typeof(Molybdate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PPM)},
-                    {typeof(Orthophosphate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PPM)},
-                    {typeof(Zinc), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PPM)},
+                    {typeof(MAlkalinity), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PpmAsCaCO3)},
+                    {typeof(Molybdate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Ppm)},
+                    {typeof(Orthophosphate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Ppm)},
+                    {typeof(Zinc), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Ppm)},
                     {typeof(Temperature), Enum.GetName(typeof(Temperature.Subunit), Temperature.Subunit.Fahrenheit)}
                 }
             }
@@ -126,14 +127,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			double zincAlkalinityEquivInMalk = 0;
 			if (zn > ZN_MIN)
 			{
-				zincAlkalinityEquivInMalk = ZN_ALKALINITY_CONVERSION_FACTOR * (double)zn[SpeciesSubunit.PPM];
+				zincAlkalinityEquivInMalk = ZN_ALKALINITY_CONVERSION_FACTOR * (double)zn[SpeciesSubunit.Ppm];
 				orgInhibitors += string .Format(ci, FormatResource(Resources.PM_CALHEDP_ZnConcentration, DISPLAY_UNITS[preferredUnit][typeof(Zinc)]), zn);
 			}
 			Orthophosphate orthophosphate = towerWater.Conventional.PO4;
 			double orthoPhosphateAlkalinityEquivInMalk = 0;
 			if (orthophosphate > PO4_MIN)
 			{
-				orthoPhosphateAlkalinityEquivInMalk = PO4_ALKALINITY_CONVERSION_FACTOR * (double)orthophosphate[SpeciesSubunit.PPM];
+				orthoPhosphateAlkalinityEquivInMalk = PO4_ALKALINITY_CONVERSION_FACTOR * (double)orthophosphate[SpeciesSubunit.Ppm];
 				if (!string.IsNullOrEmpty(orgInhibitors))
 				{
 					orgInhibitors += separator;
@@ -143,7 +144,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			double molybAlkalinityEquivInMalk = 0;
 			if (MoO4 > MOO4_MIN)
 			{
-				molybAlkalinityEquivInMalk = MOO4_ALKALINITY_CONVERSION_FACTOR * (double)MoO4[SpeciesSubunit.PPM];
+				molybAlkalinityEquivInMalk = MOO4_ALKALINITY_CONVERSION_FACTOR * (double)MoO4[SpeciesSubunit.Ppm];
 				if (!string.IsNullOrEmpty(orgInhibitors))
 				{
 					orgInhibitors += separator;
@@ -160,8 +161,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			double res = 0;
 			// Chloride and sulfate are added in ppm and compared directly with an M-alkalinity
 			// value, so both sides must stay in these subunits.
-			double clSO4 = towerWater.Conventional.Cl[SpeciesSubunit.PPM] + towerWater.Conventional.SO4[SpeciesSubunit.PPM];
-			double clSO4Limit = redFactor * resultMAlk[SpeciesSubunit.Literal];
+			double clSO4 = towerWater.Conventional.Cl[SpeciesSubunit.Ppm] + towerWater.Conventional.SO4[SpeciesSubunit.Ppm];
+			double clSO4Limit = redFactor * resultMAlk[SpeciesSubunit.PpmAsCaCO3];
 			// Inhibitor credits apply only while the anions are below the limit. At or above it
 			// the raw ratio is used, so the result is at least 1.0 and can never be green or
 			// yellow.
@@ -237,10 +238,10 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 				result.Recommendation += corrosionInhibitors;
 				result.Recommendation += hxMessage;
 			}
-			else if (clSO4 > (MALK_MAX[SpeciesSubunit.Literal] * redFactor))
+			else if (clSO4 > (MALK_MAX[SpeciesSubunit.PpmAsCaCO3] * redFactor))
 			{
 				result.ResultColor = MetricColor.Red;
-				result.Recommendation = string.Format(ci, Resources.PM_CALHEDP_TooHighClSO4, MALK_MAX[SpeciesSubunit.Literal] * redFactor);
+				result.Recommendation = string.Format(ci, Resources.PM_CALHEDP_TooHighClSO4, MALK_MAX[SpeciesSubunit.PpmAsCaCO3] * redFactor);
 			}
 			else
 			{

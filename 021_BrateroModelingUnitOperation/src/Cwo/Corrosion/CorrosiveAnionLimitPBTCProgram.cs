@@ -12,15 +12,15 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 	/// </summary>
 	public class CorrosiveAnionLimitPBTCProgram : PerformanceMetric
 	{
-		static readonly Species.MAlkalinity MALK_MAX = new Species.MAlkalinity(500.0, Species.SpeciesSubunit.CaCO3);
+		static readonly Species.MAlkalinity MALK_MAX = new Species.MAlkalinity(500.0, Species.SpeciesSubunit.PpmAsCaCO3);
 		static readonly Temperature CORROSION_TEMP_MAX = new Temperature(35, Temperature.Subunit.Celsius);
-		static readonly Species.Zinc ZN_MIN = new Species.Zinc(0.5, Species.SpeciesSubunit.ppm);
+		static readonly Species.Zinc ZN_MIN = new Species.Zinc(0.5, Species.SpeciesSubunit.Ppm);
 		const double ZN_ALKALINITY_CONVERSION_FACTOR = 200;
-		static readonly Species.Orthophosphate PO4_MIN = new Species.Orthophosphate(0.0, Species.SpeciesSubunit.ppm);
+		static readonly Species.Orthophosphate PO4_MIN = new Species.Orthophosphate(0.0, Species.SpeciesSubunit.Ppm);
 		const double PO4_ALKALINITY_CONVERSION_FACTOR = 40;
-		static readonly Species.Molybdate MOO4_MIN = new Species.Molybdate(10.0, Species.SpeciesSubunit.ppm);
+		static readonly Species.Molybdate MOO4_MIN = new Species.Molybdate(10.0, Species.SpeciesSubunit.Ppm);
 		const double MOO4_ALKALINITY_CONVERSION_FACTOR = 15;
-		static readonly Species.PBTC PBTC_MIN = new Species.PBTC(0, Species.SpeciesSubunit.ppm);
+		static readonly Species.PBTC PBTC_MIN = new Species.PBTC(0, Species.SpeciesSubunit.Ppm);
 		const double RED_FACTOR_HIGH_CORROSION = 2;
 		const double RED_FACTOR_LOW_CORROSION = 3;
 		const double YELLOW_LINE = 0.8;
@@ -34,21 +34,21 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 						UnitSystem.SI,
 						new Dictionary<Type, string>()
 							{
-								{ typeof (Species.MAlkalinity), Species.SpeciesSubunit.CaCO3.ToString() },
-								{ typeof (Species.Molybdate), Species.SpeciesSubunit.ppm.ToString() },
-								{ typeof (Species.Orthophosphate), Species.SpeciesSubunit.ppm.ToString() },
-								{ typeof (Species.Zinc), Species.SpeciesSubunit.ppm.ToString() },
+								{ typeof (Species.MAlkalinity), Species.SpeciesSubunit.PpmAsCaCO3.ToString() },
+								{ typeof (Species.Molybdate), Species.SpeciesSubunit.Ppm.ToString() },
+								{ typeof (Species.Orthophosphate), Species.SpeciesSubunit.Ppm.ToString() },
+								{ typeof (Species.Zinc), Species.SpeciesSubunit.Ppm.ToString() },
 								{ typeof (Temperature), Temperature.Subunit.Celsius.ToString() }
 							}
 					},
 					{
-						UnitSystem.English,
+						UnitSystem.US,
 						new Dictionary<Type, string>()
 							{
-								{ typeof (Species.MAlkalinity), Species.SpeciesSubunit.CaCO3.ToString() },
-								{ typeof (Species.Molybdate), Species.SpeciesSubunit.ppm.ToString() },
-								{ typeof (Species.Orthophosphate), Species.SpeciesSubunit.ppm.ToString() },
-								{ typeof (Species.Zinc), Species.SpeciesSubunit.ppm.ToString() },
+								{ typeof (Species.MAlkalinity), Species.SpeciesSubunit.PpmAsCaCO3.ToString() },
+								{ typeof (Species.Molybdate), Species.SpeciesSubunit.Ppm.ToString() },
+								{ typeof (Species.Orthophosphate), Species.SpeciesSubunit.Ppm.ToString() },
+								{ typeof (Species.Zinc), Species.SpeciesSubunit.Ppm.ToString() },
 								{ typeof (Temperature), Temperature.Subunit.Fahrenheit.ToString() }
 							}
 					}
@@ -83,11 +83,11 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			// Only the first matching case sets the wording, in the order HEDP, AMP, molybdate,
 			// then plain. Any molybdate above zero counts here, even below the 10 ppm credit
 			// threshold.
-			if (towerWater.Nonconventional.HEDP[Species.SpeciesSubunit.ppm] > 0)
+			if (towerWater.Nonconventional.HEDP[Species.SpeciesSubunit.Ppm] > 0)
 			{
 				requireAllOrganic = Properties.Resources.PM_CALPBTC_HEDPAllOrganic;
 			}
-			else if (towerWater.Nonconventional.AMP[Species.SpeciesSubunit.ppm] > 0)
+			else if (towerWater.Nonconventional.AMP[Species.SpeciesSubunit.Ppm] > 0)
 			{
 				requireAllOrganic = Properties.Resources.PM_CALPBTC_AMPAllOrganic;
 			}
@@ -139,7 +139,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			// credits 200.
 			if (zn > ZN_MIN)
 			{
-				inhibitedAlkalinity = ZN_ALKALINITY_CONVERSION_FACTOR * zn[Species.SpeciesSubunit.ppm];
+				inhibitedAlkalinity = ZN_ALKALINITY_CONVERSION_FACTOR * zn[Species.SpeciesSubunit.Ppm];
 				inhibitorLines += string.Format(ci, FormatResource(Properties.Resources.PM_CALPBTC_ZnConcentration, displayUnitZn), zn);
 			}
 			Species.Orthophosphate po4 = towerWater.Conventional.PO4;
@@ -147,7 +147,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			// PO4_MIN is zero, so any orthophosphate earns credit, at 40 per ppm.
 			if (po4 > PO4_MIN)
 			{
-				inhibitedAlkalinity2 = PO4_ALKALINITY_CONVERSION_FACTOR * po4[Species.SpeciesSubunit.ppm];
+				inhibitedAlkalinity2 = PO4_ALKALINITY_CONVERSION_FACTOR * po4[Species.SpeciesSubunit.Ppm];
 				if (!string.IsNullOrEmpty(inhibitorLines))
 				{
 					inhibitorLines += formattingSeparator;
@@ -159,7 +159,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			// credits 300.
 			if (moo4 > MOO4_MIN)
 			{
-				inhibitedAlkalinity3 = MOO4_ALKALINITY_CONVERSION_FACTOR * moo4[Species.SpeciesSubunit.ppm];
+				inhibitedAlkalinity3 = MOO4_ALKALINITY_CONVERSION_FACTOR * moo4[Species.SpeciesSubunit.Ppm];
 				if (!string.IsNullOrEmpty(inhibitorLines))
 				{
 					inhibitorLines += formattingSeparator;
@@ -175,8 +175,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
 			//calculate ion limit
 			double ionLimit = 0;
-			double sum = towerWater.Conventional.Cl[Species.SpeciesSubunit.ppm] + towerWater.Conventional.SO4[Species.SpeciesSubunit.ppm];
-			double limitRed = programAlkalinity * maxMAlk[Species.SpeciesSubunit.CaCO3];
+			double sum = towerWater.Conventional.Cl[Species.SpeciesSubunit.Ppm] + towerWater.Conventional.SO4[Species.SpeciesSubunit.Ppm];
+			double limitRed = programAlkalinity * maxMAlk[Species.SpeciesSubunit.PpmAsCaCO3];
 			// Inhibitor credit is applied only below the red limit, so it cannot bring an
 			// over-limit result back under 1.0. Example: 500 alkalinity at factor 2 gives limit
 			// 1000. A sum of 1200 gives 1.2. A sum of 800 with 1 ppm Zn gives (800 − 200) / 1000 =
@@ -255,10 +255,10 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 				res.Recommendation += inhibitedAlkalinityLine;
 				res.Recommendation += hxCorrosion;
 			}
-			else if (sum > MALK_MAX[Species.SpeciesSubunit.CaCO3] * programAlkalinity)
+			else if (sum > MALK_MAX[Species.SpeciesSubunit.PpmAsCaCO3] * programAlkalinity)
 			{
 				res.ResultColor = MetricColor.Red;
-				res.Recommendation = string.Format(ci, Properties.Resources.PM_CALPBTC_TooHighClSO4, MALK_MAX[Species.SpeciesSubunit.CaCO3] * programAlkalinity);
+				res.Recommendation = string.Format(ci, Properties.Resources.PM_CALPBTC_TooHighClSO4, MALK_MAX[Species.SpeciesSubunit.PpmAsCaCO3] * programAlkalinity);
 			}
 			else
 			{

@@ -8,6 +8,7 @@ using Bratero.Modeling.UnitOperation.Properties;
 
 namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 {
+    using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
 #region Corrosive Anion Limit -- PAPEMP/HPA Program
 	/// <summary>
 	/// Rates mild-steel corrosion for an all-organic PAPEMP/HPA program. The result is Cl+SO4 minus
@@ -18,21 +19,21 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 		/// <summary>
 		/// The cap affects only the divisor, while the messages show the uncapped M-alkalinity.
 		/// </summary>
-		private static readonly MAlkalinity MALK_MAX = new MAlkalinity(600, SpeciesSubunit.Literal);
+		private static readonly MAlkalinity MALK_MAX = new MAlkalinity(600, SpeciesSubunit.PpmAsCaCO3);
 
 		/// <summary>
 		/// Credits are the same as in the HEDP metric: Zn above 0.5 ppm gives 200 per ppm, PO4
 		/// above zero gives 40 per ppm, and MoO4 above 10 ppm gives 15 per ppm.
 		/// </summary>
-		private static readonly Zinc ZN_MIN = new Zinc(0.5, SpeciesSubunit.PPM);
+		private static readonly Zinc ZN_MIN = new Zinc(0.5, SpeciesSubunit.Ppm);
 		private const double ZN_ALKALINITY_CONVERSION_FACTOR = 200.0;
-		private static readonly Orthophosphate PO4_MIN = new Orthophosphate(0, SpeciesSubunit.PPM);
+		private static readonly Orthophosphate PO4_MIN = new Orthophosphate(0, SpeciesSubunit.Ppm);
 		private const double PO4_ALKALINITY_CONVERSION_FACTOR = 40.0;
-		private static readonly Molybdate MOO4_MIN = new Molybdate(10, SpeciesSubunit.PPM);
+		private static readonly Molybdate MOO4_MIN = new Molybdate(10, SpeciesSubunit.Ppm);
 		private const double MOO4_ALKALINITY_CONVERSION_FACTOR = 15.0;
 
-		private static readonly PAPEMP PAPEMP_MIN = new PAPEMP(0, SpeciesSubunit.PPM);
-		private static readonly HPA HPA_MIN = new HPA(0, SpeciesSubunit.PPM);
+		private static readonly PAPEMP PAPEMP_MIN = new PAPEMP(0, SpeciesSubunit.Ppm);
+		private static readonly HPA HPA_MIN = new HPA(0, SpeciesSubunit.Ppm);
 
 		private const double RED_FACTOR = 3.0;
 		private const double YELLOW_LINE = 0.8;
@@ -43,19 +44,19 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			{ 
                 UnitSystem.US, new Dictionary<Type, string>
                 {
-                    { typeof(MAlkalinity), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Literal) },
-                    { typeof(Molybdate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PPM) },
-                    { typeof(Orthophosphate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PPM) },
-                    { typeof(Zinc), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PPM) },
+                    { typeof(MAlkalinity), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PpmAsCaCO3) },
+                    { typeof(Molybdate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Ppm) },
+                    { typeof(Orthophosphate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Ppm) },
+                    { typeof(Zinc), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Ppm) },
                 }
             },
 			{
-                UnitSystem.METRIC, new Dictionary<Type, string>
+                UnitSystem.SI, new Dictionary<Type, string>
                 {
-                    { typeof (MAlkalinity), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Literal) },
-                    { typeof(Molybdate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PPM) },
-                    { typeof(Orthophosphate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PPM) },
-                    { typeof(Zinc), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PPM) },
+                    { typeof (MAlkalinity), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.PpmAsCaCO3) },
+                    { typeof(Molybdate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Ppm) },
+                    { typeof(Orthophosphate), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Ppm) },
+                    { typeof(Zinc), Enum.GetName(typeof(SpeciesSubunit), SpeciesSubunit.Ppm) },
                 }
             }
 		};
@@ -82,14 +83,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			double zincAlkalinityEquivInMalk = 0;
 			if (zn > ZN_MIN)
 			{
-				zincAlkalinityEquivInMalk = ZN_ALKALINITY_CONVERSION_FACTOR * (double)zn[SpeciesSubunit.PPM];
+				zincAlkalinityEquivInMalk = ZN_ALKALINITY_CONVERSION_FACTOR * (double)zn[SpeciesSubunit.Ppm];
 				orgInhibitors += string.Format(ci, FormatResource(Resources.PM_CALPAPEMPHPA_ZnConcentration, DISPLAY_UNITS[preferredUnit][typeof(Zinc)]), zn);
 			}
 			Orthophosphate orthophosphate = towerWater.Conventional.PO4;
 			double orthoPhosphateAlkalinityEquivInMalk = 0;
 			if (orthophosphate > PO4_MIN)
 			{
-				orthoPhosphateAlkalinityEquivInMalk = PO4_ALKALINITY_CONVERSION_FACTOR * (double)orthophosphate[SpeciesSubunit.PPM];
+				orthoPhosphateAlkalinityEquivInMalk = PO4_ALKALINITY_CONVERSION_FACTOR * (double)orthophosphate[SpeciesSubunit.Ppm];
 				if (!string.IsNullOrEmpty(orgInhibitors))
 				{
 					orgInhibitors += separator;
@@ -100,7 +101,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			double molybAlkalinityEquivInMalk = 0;
 			if (MoO4 > MOO4_MIN)
 			{
-				molybAlkalinityEquivInMalk = MOO4_ALKALINITY_CONVERSION_FACTOR * (double)MoO4[SpeciesSubunit.PPM];
+				molybAlkalinityEquivInMalk = MOO4_ALKALINITY_CONVERSION_FACTOR * (double)MoO4[SpeciesSubunit.Ppm];
 				if (!string.IsNullOrEmpty(orgInhibitors))
 				{
 					orgInhibitors += separator;
@@ -116,12 +117,12 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
 			double res = 0;
 			double yellowLine = YELLOW_LINE;
-			double clSO4 = towerWater.Conventional.Cl[SpeciesSubunit.PPM] + towerWater.Conventional.SO4[SpeciesSubunit.PPM];
+			double clSO4 = towerWater.Conventional.Cl[SpeciesSubunit.Ppm] + towerWater.Conventional.SO4[SpeciesSubunit.Ppm];
 			// Credits are ignored once Cl+SO4 reaches 3 x M-alkalinity, so these results are
 			// always at least 3.0 and red. Example: 1500 over 400 gives 3.75.
-			if (clSO4 >= (RED_FACTOR * resultMAlk[SpeciesSubunit.Literal]))
+			if (clSO4 >= (RED_FACTOR * resultMAlk[SpeciesSubunit.PpmAsCaCO3]))
 			{
-				res = RoundConcentration(clSO4 / resultMAlk[SpeciesSubunit.Literal]);
+				res = RoundConcentration(clSO4 / resultMAlk[SpeciesSubunit.PpmAsCaCO3]);
 			}
 			else
 			{
@@ -133,7 +134,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 					totalOrg = 0;
 				}
 				// A zero M-alkalinity divides by zero, giving infinity or NaN.
-				res = RoundConcentration(totalOrg / resultMAlk[SpeciesSubunit.Literal]);
+				res = RoundConcentration(totalOrg / resultMAlk[SpeciesSubunit.PpmAsCaCO3]);
 			}
 
 			string hxMessage = string.Empty;
@@ -184,10 +185,10 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 				result.Recommendation += corrosionInhibitors;
 				result.Recommendation += hxMessage;
 			}
-			else if (clSO4 > (MALK_MAX[SpeciesSubunit.Literal] * RED_FACTOR))
+			else if (clSO4 > (MALK_MAX[SpeciesSubunit.PpmAsCaCO3] * RED_FACTOR))
 			{
 				result.ResultColor = MetricColor.Red;
-				result.Recommendation = string.Format(ci, Resources.PM_CALPAPEMPHPA_TooHighClSO4, MALK_MAX[SpeciesSubunit.Literal] * RED_FACTOR);
+				result.Recommendation = string.Format(ci, Resources.PM_CALPAPEMPHPA_TooHighClSO4, MALK_MAX[SpeciesSubunit.PpmAsCaCO3] * RED_FACTOR);
 			}
 			else
 			{

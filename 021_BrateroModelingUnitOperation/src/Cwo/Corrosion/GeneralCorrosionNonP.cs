@@ -22,15 +22,15 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         /// These bounds mark the range the model is valid for: inputs outside a hard limit stop
         /// with gray or red, and soft limits are clamped with a warning.
         /// </summary>
-        private readonly Calcium CA_MIN = new Calcium(5, Calcium.Unit.ppm_Ca);
-        private readonly Calcium CA_MAX = new Calcium(800, Calcium.Unit.ppm_Ca);
-        private readonly Silica SIO2_MAX = new Silica(40, Silica.Unit.ppm_SiO2);
-        private readonly HPMA HPMA_MIN = new HPMA(10, HPMA.Unit.ppm_HPMA);
-        private readonly HPMA HPMA_MAX = new HPMA(25, HPMA.Unit.ppm_HPMA);
-        private readonly Zinc ZN_MIN = new Zinc(0.5, Zinc.Unit.ppm_Zn);
-        private readonly Zinc ZN_MAX = new Zinc(1.4, Zinc.Unit.ppm_Zn);
-        private readonly Temperature TEMP_MIN = new Temperature(30, Temperature.Subunit.DegreesC);
-        private readonly Temperature TEMP_MAX = new Temperature(60, Temperature.Subunit.DegreesC);
+        private readonly Calcium CA_MIN = new Calcium(5, SpeciesSubunit.Ppm);
+        private readonly Calcium CA_MAX = new Calcium(800, SpeciesSubunit.Ppm);
+        private readonly Silica SIO2_MAX = new Silica(40, SpeciesSubunit.Ppm);
+        private readonly HPMA HPMA_MIN = new HPMA(10, SpeciesSubunit.Ppm);
+        private readonly HPMA HPMA_MAX = new HPMA(25, SpeciesSubunit.Ppm);
+        private readonly Zinc ZN_MIN = new Zinc(0.5, SpeciesSubunit.Ppm);
+        private readonly Zinc ZN_MAX = new Zinc(1.4, SpeciesSubunit.Ppm);
+        private readonly Temperature TEMP_MIN = new Temperature(30, Temperature.Subunit.Celsius);
+        private readonly Temperature TEMP_MAX = new Temperature(60, Temperature.Subunit.Celsius);
         /// <summary>
         /// The limit is for chloride plus sulfate combined, in mg.
         /// </summary>
@@ -65,7 +65,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
             // Chloride plus sulfate is not clamped, so it enters the model unchanged once it
             // passes the limit check.
-            var clso4 = towerWater.Conventional.Cl[Chloride.Subunit.mg_Cl] + towerWater.Conventional.SO4[SulfateAsSO4.Subunit.mg_SO4];
+            var clso4 = towerWater.Conventional.Cl[SpeciesSubunit.MilligramPerLiter] + towerWater.Conventional.SO4[SpeciesSubunit.MilligramPerLiter];
             if (RoundConcentration(clso4) > RoundConcentration(CLSO4_MAX))
             {
                 metricResult.ResultColor = MetricColor.Gray;
@@ -85,62 +85,62 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 return metricResult;
             }
             // Low calcium returns gray, reusing the high-pH message text.
-            if (RoundConcentration(towerWater.Conventional.Ca[Calcium.Subunit.ppm_Ca]) < RoundConcentration(CA_MIN[Calcium.Subunit.ppm_Ca]))
+            if (RoundConcentration(towerWater.Conventional.Ca[SpeciesSubunit.Ppm]) < RoundConcentration(CA_MIN[SpeciesSubunit.Ppm]))
             {
                 metricResult.ResultColor = MetricColor.Gray;
                 metricResult.Recommendation = String.Format(ci, Res.PM_GeneralNonP_ErrorHighpH, towerWater.pH, PH_MIN);
                 return metricResult;
             }
-            double Ca = towerWater.Conventional.Ca[Calcium.Subunit.ppm_Ca];
-            if (RoundConcentration(towerWater.Conventional.Ca[Calcium.Subunit.ppm_Ca]) > RoundConcentration(CA_MAX[Calcium.Subunit.ppm_Ca]))
+            double Ca = towerWater.Conventional.Ca[SpeciesSubunit.Ppm];
+            if (RoundConcentration(towerWater.Conventional.Ca[SpeciesSubunit.Ppm]) > RoundConcentration(CA_MAX[SpeciesSubunit.Ppm]))
             {
                 sb.AppendFormat(ci, FormatResource(Res.PM_GeneralNonP_WarnHighCa, uCa, uCa), towerWater.Conventional.Ca, CA_MAX);
                 // Clamped to the bound: the warning reports the real value, but the model uses 800
                 // ppm.
-                Ca = CA_MAX[Calcium.Subunit.ppm_Ca];
+                Ca = CA_MAX[SpeciesSubunit.Ppm];
             }
-            double SiO2 = towerWater.Conventional.SiO2[Silica.Subunit.ppm_SiO2];
-            if (RoundConcentration(towerWater.Conventional.SiO2[Silica.Subunit.ppm_SiO2]) > RoundConcentration(SIO2_MAX[Silica.Subunit.ppm_SiO2]))
+            double SiO2 = towerWater.Conventional.SiO2[SpeciesSubunit.Ppm];
+            if (RoundConcentration(towerWater.Conventional.SiO2[SpeciesSubunit.Ppm]) > RoundConcentration(SIO2_MAX[SpeciesSubunit.Ppm]))
             {
                 sb.AppendFormat(ci, FormatResource(Res.PM_GeneralNonP_WarnHighSiO2, uSiO2, uSiO2), towerWater.Conventional.SiO2, SIO2_MAX);
-                SiO2 = SIO2_MAX[Silica.Subunit.ppm_SiO2];
+                SiO2 = SIO2_MAX[SpeciesSubunit.Ppm];
             }
             // HPMA below the minimum returns red with no rate, since the program lacks enough
             // inhibitor.
-            if (RoundConcentration(towerWater.Nonconventional.HPMA[HPMA.Subunit.ppm_HPMA]) < RoundConcentration(HPMA_MIN[HPMA.Subunit.ppm_HPMA]))
+            if (RoundConcentration(towerWater.Nonconventional.HPMA[SpeciesSubunit.Ppm]) < RoundConcentration(HPMA_MIN[SpeciesSubunit.Ppm]))
             {
                 metricResult.ResultColor = MetricColor.Red;
                 metricResult.Recommendation = String.Format(ci, FormatResource(Res.PM_GeneralNonP_ErrorLowHPMA, uHPMA, uHPMA), towerWater.Nonconventional.HPMA, HPMA_MIN);
                 return metricResult;
             }
-            double hpma = towerWater.Nonconventional.HPMA[HPMA.Subunit.ppm_HPMA];
-            if (RoundConcentration(towerWater.Nonconventional.HPMA[HPMA.Subunit.ppm_HPMA]) > RoundConcentration(HPMA_MAX[HPMA.Subunit.ppm_HPMA]))
+            double hpma = towerWater.Nonconventional.HPMA[SpeciesSubunit.Ppm];
+            if (RoundConcentration(towerWater.Nonconventional.HPMA[SpeciesSubunit.Ppm]) > RoundConcentration(HPMA_MAX[SpeciesSubunit.Ppm]))
             {
                 sb.AppendFormat(ci, FormatResource(Res.PM_GeneralNonP_WarnHightHPMA, uHPMA, uHPMA), towerWater.Nonconventional.HPMA, HPMA_MAX);
-                hpma = HPMA_MAX[HPMA.Subunit.ppm_HPMA];
+                hpma = HPMA_MAX[SpeciesSubunit.Ppm];
             }
             // Zinc is compared with <=, so exactly 0.5 ppm already gives red.
-            if (RoundConcentration(towerWater.Conventional.Zn[Zinc.Subunit.ppm_Zn]) <= ZN_MIN[Zinc.Subunit.ppm_Zn])
+            if (RoundConcentration(towerWater.Conventional.Zn[SpeciesSubunit.Ppm]) <= ZN_MIN[SpeciesSubunit.Ppm])
             {
                 metricResult.ResultColor = MetricColor.Red;
                 metricResult.Recommendation = String.Format(ci, FormatResource(Res.PM_GeneralNonP_ErrorLowZn, uZn, uZn), towerWater.Conventional.Zn, ZN_MIN);
                 return metricResult;
             }
-            double Zn = towerWater.Conventional.Zn[Zinc.Subunit.ppm_Zn];
-            if (RoundConcentration(Zn) > RoundConcentration(ZN_MAX[Zinc.Subunit.ppm_Zn]))
+            double Zn = towerWater.Conventional.Zn[SpeciesSubunit.Ppm];
+            if (RoundConcentration(Zn) > RoundConcentration(ZN_MAX[SpeciesSubunit.Ppm]))
             {
                 sb.AppendFormat(ci, FormatResource(Res.PM_GeneralNonP_WarnHighZn, uZn, uZn), towerWater.Conventional.Zn, ZN_MAX);
-                Zn = ZN_MAX[Zinc.Subunit.ppm_Zn];
+                Zn = ZN_MAX[SpeciesSubunit.Ppm];
             }
-            double T = cwoData.CorrosionTemperature[Velrirel.Numerics.SI.Temperature.Subunit.DegreesC];
+            double T = cwoData.CorrosionTemperature[Velrirel.Numerics.SI.Temperature.Subunit.Celsius];
             // Temperatures below 30 °C are raised to 30 with a warning; above 60 °C the result is
             // gray.
-            if (RoundTemperature(T) < RoundTemperature(TEMP_MIN[Velrirel.Numerics.SI.Temperature.Subunit.DegreesC]))
+            if (RoundTemperature(T) < RoundTemperature(TEMP_MIN[Velrirel.Numerics.SI.Temperature.Subunit.Celsius]))
             {
                 sb.AppendFormat(ci, FormatResource(Res.PM_GeneralNonP_WarnLowCorrosionTemp, uT, uT), cwoData.CorrosionTemperature, TEMP_MIN);
-                T = TEMP_MIN[Velrirel.Numerics.SI.Temperature.Subunit.DegreesC];
+                T = TEMP_MIN[Velrirel.Numerics.SI.Temperature.Subunit.Celsius];
             }
-            if (RoundTemperature(T) > RoundTemperature(TEMP_MAX[Velrirel.Numerics.SI.Temperature.Subunit.DegreesC]))
+            if (RoundTemperature(T) > RoundTemperature(TEMP_MAX[Velrirel.Numerics.SI.Temperature.Subunit.Celsius]))
             {
                 metricResult.ResultColor = MetricColor.Gray;
                 metricResult.Recommendation = String.Format(ci, FormatResource(Res.PM_GeneralNonP_ErrorHighCorrosionTemp, uT, uT), cwoData.CorrosionTemperature, TEMP_MAX);
@@ -149,7 +149,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             // Temperature effects are halved above 30 °C, so 50 °C enters the model as 40.
             T = 0.5 * (T - 30) + 30;
             // Total azole is the sum of BZT, TT and BMDZ in ppm and is capped at 1 ppm.
-            double T_Az = towerWater.Nonconventional.BZT[BZT.Subunit.ppm_BZT] + towerWater.Nonconventional.TT[TT.Subunit.ppm_TT] + towerWater.Nonconventional.BMDZ[BMDZ.Subunit.ppm_BMDZ];
+            double T_Az = towerWater.Nonconventional.BZT[SpeciesSubunit.Ppm] + towerWater.Nonconventional.TT[SpeciesSubunit.Ppm] + towerWater.Nonconventional.BMDZ[SpeciesSubunit.Ppm];
             if (T_Az > AZOLE_MAX)
             {
                 sb.AppendFormat(ci, Res.PM_GeneralNonP_WarnHighAzole, T_Az, AZOLE_MAX);
@@ -190,8 +190,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                     + .0127810156193688 * towerWater.pH * T
                     + -0.00141369235855227 * Math.Pow(T, 2));
             // With an acceptable rate of 0.1 mm/y, red starts above 2.1 and yellow above 0.1.
-            double highCorrosionRisk = VERY_HIGH_CORROSION + cwoData.MildSteelAcceptableCorrosionRate[Velrirel.Numerics.SI.Velocity.Subunit.mmpy];
-            double corrosionRateGoal = cwoData.MildSteelAcceptableCorrosionRate[Velrirel.Numerics.SI.Velocity.Subunit.mmpy];
+            double highCorrosionRisk = VERY_HIGH_CORROSION + cwoData.MildSteelAcceptableCorrosionRate[Velrirel.Numerics.SI.Velocity.Subunit.millimeter_per_year];
+            double corrosionRateGoal = cwoData.MildSteelAcceptableCorrosionRate[Velrirel.Numerics.SI.Velocity.Subunit.millimeter_per_year];
             if (FinalResult > highCorrosionRisk)
             {
                 sb.AppendFormat(ci, Res.PM_GeneralNonP_HighCorrosionRisk, FinalResult);

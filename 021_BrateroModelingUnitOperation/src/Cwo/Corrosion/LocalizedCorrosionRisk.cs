@@ -12,25 +12,26 @@ using Bratero.Modeling.UnitOperation.Properties;
 
 namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 {
+	using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
 	public class LocalizedCorrosionRisk : PerformanceMetric
 	{
-		private static readonly Calcium CA_MIN = new Calcium(50, SpeciesSubunit.AsCaCO3);
-		private static readonly Calcium CA_MAX = new Calcium(1000, SpeciesSubunit.AsCaCO3);
+		private static readonly Calcium CA_MIN = new Calcium(50, SpeciesSubunit.PpmAsCaCO3);
+		private static readonly Calcium CA_MAX = new Calcium(1000, SpeciesSubunit.PpmAsCaCO3);
 
 		// Low value of corrosion temperature is 90 F.
-		private static readonly Temperature CORROSION_TEMP_MIN = new Temperature(90, Temperature.Subunit.Farenheit);
-		private static readonly Temperature CORROSION_TEMP_MAX = new Temperature(180, Temperature.Subunit.Farenheit);
+		private static readonly Temperature CORROSION_TEMP_MIN = new Temperature(90, Temperature.Subunit.Fahrenheit);
+		private static readonly Temperature CORROSION_TEMP_MAX = new Temperature(180, Temperature.Subunit.Fahrenheit);
 		
-		private static readonly Orthophosphate OPO4_MIN = new Orthophosphate(4, SpeciesSubunit.AsIs);
-		private static readonly Orthophosphate OPO4_MAX = new Orthophosphate(20, SpeciesSubunit.AsIs);
+		private static readonly Orthophosphate OPO4_MIN = new Orthophosphate(4, SpeciesSubunit.Ppm);
+		private static readonly Orthophosphate OPO4_MAX = new Orthophosphate(20, SpeciesSubunit.Ppm);
 
-		private static readonly TotalInorganicPhosphate PPO4_MAX = new TotalInorganicPhosphate(6, SpeciesSubunit.AsPO4);
+		private static readonly TotalInorganicPhosphate PPO4_MAX = new TotalInorganicPhosphate(6, SpeciesSubunit.PpmAsPO4);
 
-		private static readonly Zinc ZN_MAX = new Zinc(4, SpeciesSubunit.AsIs);
+		private static readonly Zinc ZN_MAX = new Zinc(4, SpeciesSubunit.Ppm);
 		/// <summary>
 		/// Unlike the other limits, this one is an instance field, but it is still only read.
 		/// </summary>
-		private readonly PSO PSO_MAX = new PSO(30, SpeciesSubunit.AsIs);
+		private readonly PSO PSO_MAX = new PSO(30, SpeciesSubunit.Ppm);
 
 		/// <summary>
 		/// These zinc factors are not used in any of the calculations here.
@@ -44,9 +45,9 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 		private const double CLSO4_EXCESS_MIN = 0;
 		private const double CLSO4_EXCESS_MAX = 3000;
 
-		private static readonly HEDP HEDP_MAX = new HEDP(1, SpeciesSubunit.AsIs);
-		private static readonly AMP AMP_MAX = new AMP(1, SpeciesSubunit.AsIs);
-		private static readonly Molybdate MOO4_MAX = new Molybdate(4, SpeciesSubunit.AsIs);
+		private static readonly HEDP HEDP_MAX = new HEDP(1, SpeciesSubunit.Ppm);
+		private static readonly AMP AMP_MAX = new AMP(1, SpeciesSubunit.Ppm);
+		private static readonly Molybdate MOO4_MAX = new Molybdate(4, SpeciesSubunit.Ppm);
 
 		private const double THRESH_LOW = 11.5;
 		private const double THRESH_VERY_LOW = 11.0;
@@ -102,23 +103,23 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			// The chloride plus sulfate excess is summed in CaCO3 units. It can come out negative
 			// when hardness exceeds Cl + SO4 + M-alkalinity, and a negative value is clamped to
 			// zero further down.
-			double ClSO4Excess = Cl[SpeciesSubunit.AsCaCO3] + SO4[SpeciesSubunit.AsCaCO3] - (Ca[SpeciesSubunit.AsCaCO3] + Mg[SpeciesSubunit.AsCaCO3]) + towerWaterMAlk[SpeciesSubunit.AsCaCO3];
+			double ClSO4Excess = Cl[SpeciesSubunit.PpmAsCaCO3] + SO4[SpeciesSubunit.PpmAsCaCO3] - (Ca[SpeciesSubunit.PpmAsCaCO3] + Mg[SpeciesSubunit.PpmAsCaCO3]) + towerWaterMAlk[SpeciesSubunit.PpmAsCaCO3];
 
 			// check modeling conditions
 			int LCRSigFigUsed;
 			// The calcium limits are compared against the rounded value, so a reading that rounds
 			// up to 50 passes the minimum. The unrounded Ca is still the value fed into the model
 			// unless it gets clamped.
-			double CaRounded = Velrirel.Core.SignificantFiguresExt.RoundSignificantFigures(Ca[SpeciesSubunit.AsCaCO3], PerformanceMetric.CaSignificantFigures, out LCRSigFigUsed);
+			double CaRounded = Velrirel.Core.SignificantFiguresExt.RoundSignificantFigures(Ca[SpeciesSubunit.PpmAsCaCO3], PerformanceMetric.CaSignificantFigures, out LCRSigFigUsed);
 
-			if (CaRounded < CA_MIN[SpeciesSubunit.AsCaCO3])
+			if (CaRounded < CA_MIN[SpeciesSubunit.PpmAsCaCO3])
 			{
 				isValid = false;
 				sbInvalid.AppendFormat(ci, Resources.PM_LCR_ErrorLowCa, 
 					string.Format(ci, PerformanceMetric.FormatSpeciesAsSigFig(PerformanceMetric.CaSignificantFigures, caUnit, 0), Ca),
 					string.Format(ci, PerformanceMetric.FormatSpeciesAsSigFig(PerformanceMetric.CaSignificantFigures, caUnit, 0), CA_MIN));
 			}
-			else if (CaRounded > CA_MAX[SpeciesSubunit.AsCaCO3])
+			else if (CaRounded > CA_MAX[SpeciesSubunit.PpmAsCaCO3])
 			{
 				sbWarning.AppendFormat(ci, Resources.PM_LCR_WarnHighCa,
 					string.Format(ci, PerformanceMetric.FormatSpeciesAsSigFig(PerformanceMetric.CaSignificantFigures, caUnit, 0), Ca),
@@ -148,12 +149,12 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			Orthophosphate towerOrthoPO4 = towerWater.Conventional.PO4;
 			// A value below the orthophosphate floor makes the result invalid. A value above the
 			// ceiling produces a warning and is clamped, so the model never sees more than 20.
-			if (RoundConcentration(towerOrthoPO4[SpeciesSubunit.AsIs]) < RoundConcentration(OPO4_MIN[SpeciesSubunit.AsIs]))
+			if (RoundConcentration(towerOrthoPO4[SpeciesSubunit.Ppm]) < RoundConcentration(OPO4_MIN[SpeciesSubunit.Ppm]))
 			{
 				isValid = false;
 				sbInvalid.AppendFormat(ci, PerformanceMetric.FormatResource(Resources.PM_LCR_ErrorLowPO4, new string[] { orthoPO4Unit, orthoPO4Unit }), towerOrthoPO4, OPO4_MIN);
 			}
-			else if (RoundConcentration(towerOrthoPO4[SpeciesSubunit.AsIs]) > RoundConcentration(OPO4_MAX[SpeciesSubunit.AsIs]))
+			else if (RoundConcentration(towerOrthoPO4[SpeciesSubunit.Ppm]) > RoundConcentration(OPO4_MAX[SpeciesSubunit.Ppm]))
 			{
 				sbWarning.AppendFormat(ci, PerformanceMetric.FormatResource(Resources.PM_LCR_WarnHighPO4, new string[] { orthoPO4Unit, orthoPO4Unit }), towerOrthoPO4, OPO4_MAX);
 				towerOrthoPO4 = OPO4_MAX;
@@ -163,21 +164,21 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			TotalInorganicPhosphate towerPolyPO4 = towerWater.Calculated.PolyPO4;
 			// Polyphosphate, zinc and PSO have only an upper bound. Values above it produce a
 			// warning and are clamped to that bound.
-			if (RoundConcentration(towerPolyPO4[SpeciesSubunit.AsPO4]) > RoundConcentration(PPO4_MAX[SpeciesSubunit.AsPO4]))
+			if (RoundConcentration(towerPolyPO4[SpeciesSubunit.PpmAsPO4]) > RoundConcentration(PPO4_MAX[SpeciesSubunit.PpmAsPO4]))
 			{
 				sbWarning.AppendFormat(ci, PerformanceMetric.FormatResource(Resources.PM_LCR_WarnHighPPO4, new string[] { polyPO4Unit, polyPO4Unit }), towerPolyPO4, PPO4_MAX);
 				towerPolyPO4 = PPO4_MAX;
 			}
 
 			// Warn if the value increases over 4 ppm
-			if (RoundConcentration(Zn[SpeciesSubunit.AsIs]) > RoundConcentration(ZN_MAX[SpeciesSubunit.AsIs]))
+			if (RoundConcentration(Zn[SpeciesSubunit.Ppm]) > RoundConcentration(ZN_MAX[SpeciesSubunit.Ppm]))
 			{
 				sbWarning.AppendFormat(ci, PerformanceMetric.FormatResource(Resources.PM_LCR_WarnHighZn, new string[] { znUnit, znUnit }), Zn, ZN_MAX);
 				Zn = ZN_MAX;
 			}
 
 			// Warn if the value increases over 30 ppm
-			if (RoundConcentration(PSO[SpeciesSubunit.AsIs]) > RoundConcentration(PSO_MAX[SpeciesSubunit.AsIs]))
+			if (RoundConcentration(PSO[SpeciesSubunit.Ppm]) > RoundConcentration(PSO_MAX[SpeciesSubunit.Ppm]))
 			{
 				sbWarning.AppendFormat(ci, PerformanceMetric.FormatResource(Resources.PM_LCR_WarnHighPSO, new string[] { psoUnit, psoUnit }), PSO, PSO_MAX);
 				PSO = PSO_MAX;
@@ -225,12 +226,12 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			else
 			{
 				double corrosionRisk = CorrosionRisk(
-					Ca[SpeciesSubunit.AsCaCO3],
+					Ca[SpeciesSubunit.PpmAsCaCO3],
 					corrosionTempC[Temperature.Subunit.Celsius],
-					towerOrthoPO4[SpeciesSubunit.AsIs],
-					Zn[SpeciesSubunit.AsIs],
-					PSO[SpeciesSubunit.AsIs],
-					towerPolyPO4[SpeciesSubunit.AsPO4],
+					towerOrthoPO4[SpeciesSubunit.Ppm],
+					Zn[SpeciesSubunit.Ppm],
+					PSO[SpeciesSubunit.Ppm],
+					towerPolyPO4[SpeciesSubunit.PpmAsPO4],
 					ClSO4Excess,
 					pH
 				);
@@ -290,7 +291,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 				{
 					if (towerWater.Nonconventional.HEDP < HEDP_MAX || towerWater.Nonconventional.AMP < AMP_MAX)
 					{
-						if (towerWater.Nonconventional.HPMA[SpeciesSubunit.AsActive] <= 0)
+						if (towerWater.Nonconventional.HPMA[SpeciesSubunit.Ppm] <= 0)
 						{
 							return true;
 						}
@@ -313,7 +314,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 			// term means the zinc effect shrinks as pH rises, so changing one term on its own
 			// shifts every rating threshold.
 			return -6.22775854362686
-				+ 0.000958474839862211 * Ca - 0.0203911651231676 * correlationF[Temperature.Subunit.Farenheit]
+				+ 0.000958474839862211 * Ca - 0.0203911651231676 * correlationF[Temperature.Subunit.Fahrenheit]
 				+ 3.80474945264572 * Zn + 0.00930740717477981 * PSO
 				+ 0.0636621485973079 * towerPolyPO4
 				+ 0.0580068733855993 * towerOrthoPO4 - 0.000454366085597557 * ClSO4Excess
@@ -324,29 +325,29 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 		private static readonly Dictionary<UnitSystem, Dictionary<Type, string>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<Type, string>>
 		{
 			{ 
-				UnitSystem.Metric, 
+				UnitSystem.SI, 
 				new Dictionary<Type, string>()
 				{
-					{ typeof(Calcium), SpeciesSubunit.AsCaCO3.ToString() },
-					{ typeof(Molybdate), SpeciesSubunit.AsIs.ToString() },
-					{ typeof(Orthophosphate), SpeciesSubunit.AsIs.ToString() },
-					{ typeof(Polyphosphate), SpeciesSubunit.AsPO4.ToString() },
-					{ typeof(PSO), SpeciesSubunit.AsIs.ToString() },
-					{ typeof(Zinc), SpeciesSubunit.AsIs.ToString() },
+					{ typeof(Calcium), SpeciesSubunit.PpmAsCaCO3.ToString() },
+					{ typeof(Molybdate), SpeciesSubunit.Ppm.ToString() },
+					{ typeof(Orthophosphate), SpeciesSubunit.Ppm.ToString() },
+					{ typeof(Polyphosphate), SpeciesSubunit.PpmAsPO4.ToString() },
+					{ typeof(PSO), SpeciesSubunit.Ppm.ToString() },
+					{ typeof(Zinc), SpeciesSubunit.Ppm.ToString() },
 					{ typeof(Temperature), Temperature.Subunit.Celsius.ToString() }
 				}
 			},
 			{ 
-				UnitSystem.ImperialPlant, 
+				UnitSystem.US, 
 				new Dictionary<Type, string>()
 				{
-					{ typeof(Calcium), SpeciesSubunit.AsCaCO3.ToString() },
-					{ typeof(Molybdate), SpeciesSubunit.AsIs.ToString() },
-					{ typeof(Orthophosphate), SpeciesSubunit.AsIs.ToString() },
-					{ typeof(Polyphosphate), SpeciesSubunit.AsPO4.ToString() },
-					{ typeof(PSO), SpeciesSubunit.AsIs.ToString() },
-					{ typeof(Zinc), SpeciesSubunit.AsIs.ToString() },
-					{ typeof(Temperature), Temperature.Subunit.Farenheit.ToString() }
+					{ typeof(Calcium), SpeciesSubunit.PpmAsCaCO3.ToString() },
+					{ typeof(Molybdate), SpeciesSubunit.Ppm.ToString() },
+					{ typeof(Orthophosphate), SpeciesSubunit.Ppm.ToString() },
+					{ typeof(Polyphosphate), SpeciesSubunit.PpmAsPO4.ToString() },
+					{ typeof(PSO), SpeciesSubunit.Ppm.ToString() },
+					{ typeof(Zinc), SpeciesSubunit.Ppm.ToString() },
+					{ typeof(Temperature), Temperature.Subunit.Fahrenheit.ToString() }
 				}
 			}
 		};

@@ -26,15 +26,15 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         const double LOW_THRESHOLD = 12.7;
         const double VERY_LOW_THRESHOLD = 11.7;
 
-        private readonly CT.Calcium MIN_CA = new CT.Calcium(5.0, CT.SpeciesSubunit.PPM_CaCO3);
-        private readonly CT.Calcium MAX_CA = new CT.Calcium(800.0, CT.SpeciesSubunit.PPM_CaCO3);
+        private readonly CT.Calcium MIN_CA = new CT.Calcium(5.0, CT.SpeciesSubunit.PpmAsCaCO3);
+        private readonly CT.Calcium MAX_CA = new CT.Calcium(800.0, CT.SpeciesSubunit.PpmAsCaCO3);
 
-        private readonly CT.Silica MAX_SIO2 = new CT.Silica(30.0, CT.SpeciesSubunit.PPM);
+        private readonly CT.Silica MAX_SIO2 = new CT.Silica(30.0, CT.SpeciesSubunit.Ppm);
 
-        private readonly CT.HPMA MIN_HPMA = new CT.HPMA(10.0, CT.SpeciesSubunit.PPM);
-        private readonly CT.HPMA MAX_HPMA = new CT.HPMA(25, CT.SpeciesSubunit.PPM);
+        private readonly CT.HPMA MIN_HPMA = new CT.HPMA(10.0, CT.SpeciesSubunit.Ppm);
+        private readonly CT.HPMA MAX_HPMA = new CT.HPMA(25, CT.SpeciesSubunit.Ppm);
 
-        private readonly CT.Zinc MAX_ZN = new CT.Zinc(2.5, CT.SpeciesSubunit.PPM);
+        private readonly CT.Zinc MAX_ZN = new CT.Zinc(2.5, CT.SpeciesSubunit.Ppm);
 
         private readonly Temperature MIN_TEMP = new Temperature(30.0, Temperature.Subunit.Celsius);
         private readonly Temperature MAX_TEMP = new Temperature(60.0, Temperature.Subunit.Celsius);
@@ -53,10 +53,10 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
             // Chloride plus sulfate, both in ppm as CaCO3 so they can be summed with the hardness
             // and alkalinity terms below.
-            double clSO4 = towerWater.Conventional.Cl[CT.SpeciesSubunit.PPM_CaCO3] + towerWater.Conventional.SO4[CT.SpeciesSubunit.PPM_CaCO3];
+            double clSO4 = towerWater.Conventional.Cl[CT.SpeciesSubunit.PpmAsCaCO3] + towerWater.Conventional.SO4[CT.SpeciesSubunit.PpmAsCaCO3];
             // Bicarbonate cancels with MA as both are alkalinity.
-            double alPotential = Math.Max(0.0, clSO4 - (towerWater.Conventional.Ca[CT.SpeciesSubunit.PPM_CaCO3] +
-                towerWater.Conventional.Mg[CT.SpeciesSubunit.PPM_CaCO3] - towerWater.Calculated.MAlkalinity[CT.SpeciesSubunit.PPM_CaCO3]));
+            double alPotential = Math.Max(0.0, clSO4 - (towerWater.Conventional.Ca[CT.SpeciesSubunit.PpmAsCaCO3] +
+                towerWater.Conventional.Mg[CT.SpeciesSubunit.PpmAsCaCO3] - towerWater.Calculated.MAlkalinity[CT.SpeciesSubunit.PpmAsCaCO3]));
 
             // Out-of-range inputs return Gray with only the error text; warnings collected so far
             // are discarded.
@@ -87,7 +87,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
             // Calcium below the minimum stops the check, while calcium above the maximum is
             // clamped and only warned about.
-            if (RoundConcentration(ca[CT.SpeciesSubunit.PPM_CaCO3]) < RoundConcentration(MIN_CA[CT.SpeciesSubunit.PPM_CaCO3]))
+            if (RoundConcentration(ca[CT.SpeciesSubunit.PpmAsCaCO3]) < RoundConcentration(MIN_CA[CT.SpeciesSubunit.PpmAsCaCO3]))
             {
                 ret.ResultColor = MetricColor.Gray;
                 ret.Recommendation = string.Format(ci, PerformanceMetric.FormatResource(RS.PM_LCRP_ErrorLowCa, 
@@ -95,7 +95,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 return ret;
             }
 
-            if (RoundConcentration(ca[CT.SpeciesSubunit.PPM_CaCO3]) > RoundConcentration(MAX_CA[CT.SpeciesSubunit.PPM_CaCO3]))
+            if (RoundConcentration(ca[CT.SpeciesSubunit.PpmAsCaCO3]) > RoundConcentration(MAX_CA[CT.SpeciesSubunit.PpmAsCaCO3]))
             {
                 // Clamping replaces the value used in the equation; the warning still quotes the
                 // measured value.
@@ -106,7 +106,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
             CT.Silica sio2 = towerWater.Conventional.SiO2;
 
-            if (RoundConcentration(sio2[CT.SpeciesSubunit.PPM]) > RoundConcentration(MAX_SIO2[CT.SpeciesSubunit.PPM]))
+            if (RoundConcentration(sio2[CT.SpeciesSubunit.Ppm]) > RoundConcentration(MAX_SIO2[CT.SpeciesSubunit.Ppm]))
             {
                 sio2 = MAX_SIO2;
                 sb.AppendFormat(ci, PerformanceMetric.FormatResource(RS.PM_LCRP_WarnHighSIO2, 
@@ -117,7 +117,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
             // Low HPMA ends the check as Red rather than Gray, so it counts as a rated result
             // instead of an invalid input.
-            if (RoundConcentration(hpma[CT.SpeciesSubunit.PPM]) < RoundConcentration(MIN_HPMA[CT.SpeciesSubunit.PPM]))
+            if (RoundConcentration(hpma[CT.SpeciesSubunit.Ppm]) < RoundConcentration(MIN_HPMA[CT.SpeciesSubunit.Ppm]))
             {
                 ret.ResultColor = MetricColor.Red;
                 // The message is formatted with MAX_HPMA, not MIN_HPMA.
@@ -125,7 +125,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 return ret;
             }
 
-            if (RoundConcentration(hpma[CT.SpeciesSubunit.PPM]) > RoundConcentration(MAX_HPMA[CT.SpeciesSubunit.PPM]))
+            if (RoundConcentration(hpma[CT.SpeciesSubunit.Ppm]) > RoundConcentration(MAX_HPMA[CT.SpeciesSubunit.Ppm]))
             {
                 hpma = MAX_HPMA;
                 sb.AppendFormat(ci, PerformanceMetric.FormatResource(RS.PM_LCRP_WarnHighHPMA, 
@@ -134,7 +134,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
             CT.Zinc zn = towerWater.Conventional.Zn;
 
-            if (RoundConcentration(zn[CT.SpeciesSubunit.PPM]) > RoundConcentration(MAX_ZN[CT.SpeciesSubunit.PPM]))
+            if (RoundConcentration(zn[CT.SpeciesSubunit.Ppm]) > RoundConcentration(MAX_ZN[CT.SpeciesSubunit.Ppm]))
             {
                 zn = MAX_ZN;
                 sb.AppendFormat(ci, PerformanceMetric.FormatResource(RS.PM_LCRP_WarnHighZn, 
@@ -164,14 +164,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             // here, but it has already been checked to lie in 7.8 to 9.0.
             double crr = 
                 -48.0206539853787 +
-                0.00570495377181028 * ca[CT.SpeciesSubunit.PPM_CaCO3] +
+                0.00570495377181028 * ca[CT.SpeciesSubunit.PpmAsCaCO3] +
                 -0.0334563567500717 * alPotential +
-                1.66606731002793 * sio2[CT.SpeciesSubunit.PPM] +
-                2.95043073939696 * zn[CT.SpeciesSubunit.PPM] +
+                1.66606731002793 * sio2[CT.SpeciesSubunit.Ppm] +
+                2.95043073939696 * zn[CT.SpeciesSubunit.Ppm] +
                 6.59777222366457 * towerWater.pH +
-                ca[CT.SpeciesSubunit.PPM_CaCO3] * zn[CT.SpeciesSubunit.PPM] * -0.00346868170960943 +
+                ca[CT.SpeciesSubunit.PpmAsCaCO3] * zn[CT.SpeciesSubunit.Ppm] * -0.00346868170960943 +
                 alPotential * towerWater.pH * 0.00389274896913992 +
-                sio2[CT.SpeciesSubunit.PPM] * towerWater.pH * -0.188409230110752;
+                sio2[CT.SpeciesSubunit.Ppm] * towerWater.pH * -0.188409230110752;
 
             // Below 11.7 is Red, from 11.7 up to 12.7 is Yellow, and 12.7 or more is Green.
             if (crr < VERY_LOW_THRESHOLD)

@@ -6,6 +6,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
     using Bratero.Modeling.Species;
     using Bratero.Modeling.Streams;
     using Resx = Properties.Resources;
+    using Names = Bratero.Modeling.UnitOperation.Cwo.Names;
 
     /// <summary>
     /// Recommends an alkalinity for mild steel corrosion.
@@ -21,37 +22,37 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         /// <summary>
         /// Clamp range for the computed minimum alkalinity, in CaCO3 units.
         /// </summary>
-        private static readonly MAlkalinity MALK_MIN = new MAlkalinity(25, SpeciesSubunit.CaCO3);
-        private static readonly MAlkalinity MALK_MAX = new MAlkalinity(2000, SpeciesSubunit.CaCO3);
+        private static readonly MAlkalinity MALK_MIN = new MAlkalinity(25, SpeciesSubunit.PpmAsCaCO3);
+        private static readonly MAlkalinity MALK_MAX = new MAlkalinity(2000, SpeciesSubunit.PpmAsCaCO3);
         /// <summary>
         /// These thresholds apply to a difference (current minus minimum), not a ratio: 50 or more
         /// below the minimum is red, anything below it is yellow, and zero or above is green.
         /// </summary>
-        private static readonly MAlkalinity THRESOLD_VERY_LOW = new MAlkalinity(-50, SpeciesSubunit.CaCO3);
-        private static readonly MAlkalinity THRESOLD_LOW = new MAlkalinity(0.0, SpeciesSubunit.CaCO3);
+        private static readonly MAlkalinity THRESOLD_VERY_LOW = new MAlkalinity(-50, SpeciesSubunit.PpmAsCaCO3);
+        private static readonly MAlkalinity THRESOLD_LOW = new MAlkalinity(0.0, SpeciesSubunit.PpmAsCaCO3);
 
         private static readonly Dictionary<UnitSystem, Dictionary<System.Type, string>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<System.Type, string>>()
         {
             {
-                UnitSystem.Ppm, 
+                UnitSystem.US, 
                 new Dictionary<System.Type, string>()
                 {
-                    { typeof(Bratero.Modeling.Species.Calcium), SpeciesSubunit.CaCO3.ToString() },
-                    { typeof(Bratero.Modeling.Species.MAlkalinity), SpeciesSubunit.CaCO3.ToString() },
-                    { typeof(Bratero.Modeling.Species.Molybdate), SpeciesSubunit.Ionic.ToString() },
-                    { typeof(Bratero.Modeling.Species.Orthophosphate), SpeciesSubunit.Ionic.ToString() },
-                    { typeof(Bratero.Modeling.Species.Zinc), SpeciesSubunit.Ionic.ToString() }
+                    { typeof(Bratero.Modeling.Species.Calcium), SpeciesSubunit.PpmAsCaCO3.ToString() },
+                    { typeof(Bratero.Modeling.Species.MAlkalinity), SpeciesSubunit.PpmAsCaCO3.ToString() },
+                    { typeof(Bratero.Modeling.Species.Molybdate), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(Bratero.Modeling.Species.Orthophosphate), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(Bratero.Modeling.Species.Zinc), SpeciesSubunit.Ppm.ToString() }
                 }
             },
             {
-                UnitSystem.MgPerL, 
+                UnitSystem.SI, 
                 new Dictionary<System.Type, string>()
                 {
-                    { typeof(Bratero.Modeling.Species.Calcium), SpeciesSubunit.CaCO3.ToString() },
-                    { typeof(Bratero.Modeling.Species.MAlkalinity), SpeciesSubunit.CaCO3.ToString() },
-                    { typeof(Bratero.Modeling.Species.Molybdate), SpeciesSubunit.Ionic.ToString() },
-                    { typeof(Bratero.Modeling.Species.Orthophosphate), SpeciesSubunit.Ionic.ToString() },
-                    { typeof(Bratero.Modeling.Species.Zinc), SpeciesSubunit.Ionic.ToString() }
+                    { typeof(Bratero.Modeling.Species.Calcium), SpeciesSubunit.PpmAsCaCO3.ToString() },
+                    { typeof(Bratero.Modeling.Species.MAlkalinity), SpeciesSubunit.PpmAsCaCO3.ToString() },
+                    { typeof(Bratero.Modeling.Species.Molybdate), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(Bratero.Modeling.Species.Orthophosphate), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(Bratero.Modeling.Species.Zinc), SpeciesSubunit.Ppm.ToString() }
                 }
             }
         };
@@ -110,17 +111,17 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             System.Text.StringBuilder foundAggressives = new System.Text.StringBuilder(PerformanceMetric.DefaultStringBuilderCapacity);
             // An inhibitor is listed only if its rounded concentration is above zero. The formula
             // below still uses unrounded values.
-            if (RoundConcentration(towerWater.Conventional.MoO4[SpeciesSubunit.Ionic]) > 0)
+            if (RoundConcentration(towerWater.Conventional.MoO4[SpeciesSubunit.Ppm]) > 0)
             {
                 foundAggressives.AppendFormat(ci, Resx.PM_MSAnodicMAlk_MoO4Concentration, listSeparator, string.Format(FormatSpecies(displayUnitsMolybdate, 0), towerWater.Conventional.MoO4));
             }
 
-            if (RoundConcentration(towerWater.Conventional.Zn[SpeciesSubunit.Ionic]) > 0)
+            if (RoundConcentration(towerWater.Conventional.Zn[SpeciesSubunit.Ppm]) > 0)
             {
                 foundAggressives.AppendFormat(ci, Resx.PM_MSAnodicMAlk_ZnConcentration, listSeparator, string.Format(FormatSpecies(displayUnitsZinc, 0), towerWater.Conventional.Zn));
             }
 
-            if (RoundConcentration(towerWater.Conventional.PO4[SpeciesSubunit.Ionic]) > 0)
+            if (RoundConcentration(towerWater.Conventional.PO4[SpeciesSubunit.Ppm]) > 0)
             {
                 foundAggressives.AppendFormat(ci, Resx.PM_MSAnodicMAlk_PO4Concentration, listSeparator, string.Format(FormatSpecies(displayUnitsPhosphate, 0), towerWater.Conventional.PO4));
             }
@@ -128,12 +129,12 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             // Minimum alkalinity decays with calcium towards 300, then drops for each inhibitor.
             // For example, calcium 100 with no inhibitors gives 300 + 2470.8 * exp(-3.54), about
             // 371.8; adding 2 of PO4 takes off 40, giving about 331.8.
-            double tmp = 300 + 2470.8 * System.Math.Exp(-0.0354 * towerWater.Conventional.Ca[SpeciesSubunit.CaCO3])+
-                        ZN_FACTOR * towerWater.Conventional.Zn[SpeciesSubunit.Ionic] +
-                        PO4_FACTOR * towerWater.Conventional.PO4[SpeciesSubunit.Ionic] +
-                        MOO4_FACTOR * towerWater.Conventional.MoO4[SpeciesSubunit.Ionic];
+            double tmp = 300 + 2470.8 * System.Math.Exp(-0.0354 * towerWater.Conventional.Ca[SpeciesSubunit.PpmAsCaCO3])+
+                        ZN_FACTOR * towerWater.Conventional.Zn[SpeciesSubunit.Ppm] +
+                        PO4_FACTOR * towerWater.Conventional.PO4[SpeciesSubunit.Ppm] +
+                        MOO4_FACTOR * towerWater.Conventional.MoO4[SpeciesSubunit.Ppm];
 
-            var minActives = new Bratero.Modeling.Species.MAlkalinity(tmp, SpeciesSubunit.CaCO3);
+            var minActives = new Bratero.Modeling.Species.MAlkalinity(tmp, SpeciesSubunit.PpmAsCaCO3);
 
             // Clamp applied high then low; since MALK_MIN is below MALK_MAX the order does not
             // matter.

@@ -6,6 +6,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
     using Bratero.Modeling.Species;
     using Bratero.Modeling.Streams;
     using Resx = Properties.Resources;
+    using Names = Bratero.Modeling.UnitOperation.Cwo.Names;
 
     /// <summary>
     /// Determines the best level of orthophosphate for mild steel corrosion.
@@ -16,9 +17,9 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         /// Above this M-alkalinity the orthophosphate model is not applied and the result is gray
         /// with no ratio.
         /// </summary>
-        private static readonly MAlkalinity MALK_MAX = new MAlkalinity(600, SpeciesSubunit.CaCO3);
-        private static readonly Calcium CA_MIN = new Calcium(250, SpeciesSubunit.CaCO3);
-        private static readonly Calcium CA_MAX = new Calcium(550, SpeciesSubunit.CaCO3);
+        private static readonly MAlkalinity MALK_MAX = new MAlkalinity(600, SpeciesSubunit.PpmAsCaCO3);
+        private static readonly Calcium CA_MIN = new Calcium(250, SpeciesSubunit.PpmAsCaCO3);
+        private static readonly Calcium CA_MAX = new Calcium(550, SpeciesSubunit.PpmAsCaCO3);
         /// <summary>
         /// Lowest pH accepted; below it the result is red and no minimum is computed. Compared only
         /// after both sides pass through RoundpH.
@@ -26,8 +27,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         private const double MIN_PH = 6.495;
         private const double MODERATE_PH = 6.8;
         private const double MAX_PH = 9.2;
-        private static readonly Orthophosphate MAX_PO4_DEMAND = new Orthophosphate(25, SpeciesSubunit.Ionic);
-        private static readonly Orthophosphate MODERATE_PO4_DEMAND = new Orthophosphate(20, SpeciesSubunit.Ionic);
+        private static readonly Orthophosphate MAX_PO4_DEMAND = new Orthophosphate(25, SpeciesSubunit.Ppm);
+        private static readonly Orthophosphate MODERATE_PO4_DEMAND = new Orthophosphate(20, SpeciesSubunit.Ppm);
         /// <summary>
         /// Bounds for the pH-based fraction of zinc counted as soluble.
         /// </summary>
@@ -66,23 +67,23 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         private static readonly Dictionary<UnitSystem, Dictionary<System.Type, string>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<System.Type, string>>()
         {
             {
-                UnitSystem.Ppm, 
+                UnitSystem.US, 
                 new Dictionary<System.Type, string>()
                 {
-                    { typeof(Bratero.Modeling.Species.Calcium), SpeciesSubunit.CaCO3.ToString() },
-                    { typeof(Bratero.Modeling.Species.MAlkalinity), SpeciesSubunit.CaCO3.ToString() },
-                    { typeof(Bratero.Modeling.Species.Orthophosphate), SpeciesSubunit.Ionic.ToString() },
-                    { typeof(Bratero.Modeling.Species.Zinc), SpeciesSubunit.Ionic.ToString() }
+                    { typeof(Bratero.Modeling.Species.Calcium), SpeciesSubunit.PpmAsCaCO3.ToString() },
+                    { typeof(Bratero.Modeling.Species.MAlkalinity), SpeciesSubunit.PpmAsCaCO3.ToString() },
+                    { typeof(Bratero.Modeling.Species.Orthophosphate), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(Bratero.Modeling.Species.Zinc), SpeciesSubunit.Ppm.ToString() }
                 }
             },
             {
-                UnitSystem.MgPerL, 
+                UnitSystem.SI, 
                 new Dictionary<System.Type, string>()
                 {
-                    { typeof(Bratero.Modeling.Species.Calcium), SpeciesSubunit.CaCO3.ToString() },
-                    { typeof(Bratero.Modeling.Species.MAlkalinity), SpeciesSubunit.CaCO3.ToString() },
-                    { typeof(Bratero.Modeling.Species.Orthophosphate), SpeciesSubunit.Ionic.ToString() },
-                    { typeof(Bratero.Modeling.Species.Zinc), SpeciesSubunit.Ionic.ToString() }
+                    { typeof(Bratero.Modeling.Species.Calcium), SpeciesSubunit.PpmAsCaCO3.ToString() },
+                    { typeof(Bratero.Modeling.Species.MAlkalinity), SpeciesSubunit.PpmAsCaCO3.ToString() },
+                    { typeof(Bratero.Modeling.Species.Orthophosphate), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(Bratero.Modeling.Species.Zinc), SpeciesSubunit.Ppm.ToString() }
                 }
             }
         };
@@ -160,12 +161,12 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             solubilityAdj = System.Math.Max(solubilityAdj, SOL_ZN_FACTOR_LOW);
             solubilityAdj = System.Math.Min(solubilityAdj, SOL_ZN_FACTOR_HIGH);
             Zinc zincSolubility = towerWater.Conventional.Zn * solubilityAdj;
-            double calcium = towerWater.Conventional.Ca[SpeciesSubunit.CaCO3];
+            double calcium = towerWater.Conventional.Ca[SpeciesSubunit.PpmAsCaCO3];
 
             // Minimum orthophosphate before any reduction. The pH term needs pH above 6, which the
             // MIN_PH check makes sure of. For example, pH 7, calcium 300, no zinc: exp(147/365) *
             // (5 + 1), about 8.96 ionic.
-            double tmp = System.Math.Exp((147 / (65 + calcium + (zincSolubility[SpeciesSubunit.Ionic] * ZN_FACTOR))))
+            double tmp = System.Math.Exp((147 / (65 + calcium + (zincSolubility[SpeciesSubunit.Ppm] * ZN_FACTOR))))
                * (5 * System.Math.Pow(towerWater.pH - 6, -1.1) + 1);
 
             double feedIncrease = 0;
@@ -174,7 +175,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             // gives 35, and 8.96 becomes about 5.82.
             if (towerWater.Conventional.Ca >= CA_MIN && cwoData.NoMildSteelHeatExchanger)
             {
-                double ca = System.Math.Max(calcium, CA_MAX[SpeciesSubunit.CaCO3]);
+                double ca = System.Math.Max(calcium, CA_MAX[SpeciesSubunit.PpmAsCaCO3]);
                 feedIncrease = 0.1 * ca - 25;
                 result.Recommendation += string.Format(ci, Resx.PM_MSAnodicPO4_NoMSExchangers, feedIncrease);
             }
@@ -183,11 +184,11 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             feedIncrease = System.Math.Min(feedIncrease, MAX_PO4_ADJ);
             tmp = tmp * (1 - (feedIncrease / 100));
 
-            var minActives = new Bratero.Modeling.Species.Orthophosphate(tmp, SpeciesSubunit.Ionic);
+            var minActives = new Bratero.Modeling.Species.Orthophosphate(tmp, SpeciesSubunit.Ppm);
 
             // Rounded values are compared, so a minimum that rounds to exactly 25 still gets a
             // ratio.
-            if (RoundConcentration(minActives[SpeciesSubunit.Ionic]) > RoundConcentration(MAX_PO4_DEMAND[SpeciesSubunit.Ionic]))
+            if (RoundConcentration(minActives[SpeciesSubunit.Ppm]) > RoundConcentration(MAX_PO4_DEMAND[SpeciesSubunit.Ppm]))
             {
                 result.ResultColor = MetricColor.Gray;
                 // This replaces, rather than appends to, any reduction note added above; the gray
@@ -205,7 +206,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             {
                 // Ratio of present to required orthophosphate. minActives is always positive here,
                 // so this never divides by zero.
-                double defaultPo4Ratio = RoundConcentration(towerWater.Conventional.PO4[SpeciesSubunit.Ionic] / minActives[SpeciesSubunit.Ionic]);
+                double defaultPo4Ratio = RoundConcentration(towerWater.Conventional.PO4[SpeciesSubunit.Ppm] / minActives[SpeciesSubunit.Ppm]);
                 result.ResultValue = defaultPo4Ratio;
                 result.ScaledResultValue = (defaultPo4Ratio / 1d);
 
@@ -270,7 +271,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         {
             // Runs only for mild-steel systems with no all-organic product and no active HPMA. A
             // null product list counts as no all-organic product.
-            if (cwoData.HasMildSteel && ((products == null) || !products.Any(p => p.IsAllOrganic)) && (towerWater.Nonconventional.HPMA[SpeciesSubunit.Active] <= 0))
+            if (cwoData.HasMildSteel && ((products == null) || !products.Any(p => p.IsAllOrganic)) && (towerWater.Nonconventional.HPMA[SpeciesSubunit.Ppm] <= 0))
             {
                 return true;
             }

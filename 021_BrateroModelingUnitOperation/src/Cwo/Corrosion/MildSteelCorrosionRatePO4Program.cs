@@ -20,24 +20,24 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         #region Constants
 
         // Min and Max values used for computation
-        private static readonly Velocity CORROSION_THRESHOLD_WITH_PITTING = new Velocity(1.0, Velocity.Subunit.milsPMinus1);
+        private static readonly Velocity CORROSION_THRESHOLD_WITH_PITTING = new Velocity(1.0, Velocity.Subunit.mil_per_year);
         /// <summary>
         /// Added to the chosen acceptable rate to get the yellow band's upper edge. For example, an
         /// acceptable rate of 2 mpy gives green up to 2, yellow up to 4, then red.
         /// </summary>
-        private static readonly Velocity CORROSION_THRESHOLD_DIFFERENCE = new Velocity(2.0, Velocity.Subunit.milsPMinus1);
-        private static readonly Velocity CORROSION_THRESHOLD_NO_PITTING = new Velocity(2.0, Velocity.Subunit.milsPMinus1);
-        private static readonly Calcium CA_MIN = new Calcium(50.0, SpeciesSubunit.ppmAsCaCO3);
-        private static readonly Calcium CA_MAX = new Calcium(1000.0, SpeciesSubunit.ppmAsCaCO3);
-        private static readonly Temperature CORROSION_TEMP_MIN = new Temperature(90.0, Temperature.Subunit.F);
-        private static readonly Temperature CORROSION_TEMP_MAX = new Temperature(180.0, Temperature.Subunit.F);
-        private static readonly TotalInorganicPhosphate TOT_INORGANIC_PO4_MIN = new TotalInorganicPhosphate(4.0, SpeciesSubunit.ppmAsPO4);
-        private static readonly TotalInorganicPhosphate TOT_INORGANIC_PO4_MAX = new TotalInorganicPhosphate(25.0, SpeciesSubunit.ppmAsPO4);
-        private static readonly Zinc ZN_MAX = new Zinc(3.0, SpeciesSubunit.ppm);
+        private static readonly Velocity CORROSION_THRESHOLD_DIFFERENCE = new Velocity(2.0, Velocity.Subunit.mil_per_year);
+        private static readonly Velocity CORROSION_THRESHOLD_NO_PITTING = new Velocity(2.0, Velocity.Subunit.mil_per_year);
+        private static readonly Calcium CA_MIN = new Calcium(50.0, SpeciesSubunit.PpmAsCaCO3);
+        private static readonly Calcium CA_MAX = new Calcium(1000.0, SpeciesSubunit.PpmAsCaCO3);
+        private static readonly Temperature CORROSION_TEMP_MIN = new Temperature(90.0, Temperature.Subunit.Fahrenheit);
+        private static readonly Temperature CORROSION_TEMP_MAX = new Temperature(180.0, Temperature.Subunit.Fahrenheit);
+        private static readonly TotalInorganicPhosphate TOT_INORGANIC_PO4_MIN = new TotalInorganicPhosphate(4.0, SpeciesSubunit.PpmAsPO4);
+        private static readonly TotalInorganicPhosphate TOT_INORGANIC_PO4_MAX = new TotalInorganicPhosphate(25.0, SpeciesSubunit.PpmAsPO4);
+        private static readonly Zinc ZN_MAX = new Zinc(3.0, SpeciesSubunit.Ppm);
         private const double SOL_ZN_FACTOR_LOW = 0.2;
         private const double SOL_ZN_FACTOR_HIGH = 0.99;
-        private static readonly PSO PSO_MIN = new PSO(0.0, SpeciesSubunit.ppm);
-        private static readonly PSO PSO_MAX = new PSO(25.0, SpeciesSubunit.ppm);
+        private static readonly PSO PSO_MIN = new PSO(0.0, SpeciesSubunit.Ppm);
+        private static readonly PSO PSO_MAX = new PSO(25.0, SpeciesSubunit.Ppm);
         private const double PH_MIN = 6.5;
         private const double PH_MAX = 8.8;
         private const double CLSO4_EXCESS_MIN = 0.0;
@@ -48,8 +48,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         /// CLSO4_EXCESS_HIGH instead.
         /// </summary>
         private const double HIGH_CLSO4_EXCESS_FACTOR = 0.3333333333333333;
-        private static readonly HEDP HEDP_MAX = new HEDP(1.0, SpeciesSubunit.ppm);
-        private static readonly AMP AMP_MAX = new AMP(1.0, SpeciesSubunit.ppm);
+        private static readonly HEDP HEDP_MAX = new HEDP(1.0, SpeciesSubunit.Ppm);
+        private static readonly AMP AMP_MAX = new AMP(1.0, SpeciesSubunit.Ppm);
 
         #region Mod Rate
 
@@ -58,16 +58,16 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         /// Reuses SOL_ZN_FACTOR_LOW's value, so the "low calculated rate" message appears below 0.2
         /// mpy. Changing that factor also moves this threshold.
         /// </summary>
-        private static readonly Velocity CORROSION_LOW_THRESHOLD = new Velocity(SOL_ZN_FACTOR_LOW, Velocity.Subunit.milsPMinus1);
+        private static readonly Velocity CORROSION_LOW_THRESHOLD = new Velocity(SOL_ZN_FACTOR_LOW, Velocity.Subunit.mil_per_year);
         /// <summary>
         /// The rounded result is compared against zero, so a negative correlation output is
         /// reported as a system error in red.
         /// </summary>
-        private static readonly Velocity MIN_CORROSION = new Velocity(0.0, Velocity.Subunit.milsPMinus1);
+        private static readonly Velocity MIN_CORROSION = new Velocity(0.0, Velocity.Subunit.mil_per_year);
         /// <summary>
         /// Results above 30 mpy get the "too high" message rather than "very high"; both are red.
         /// </summary>
-        private static readonly Velocity MAX_CORROSION = new Velocity(30.0, Velocity.Subunit.milsPMinus1);
+        private static readonly Velocity MAX_CORROSION = new Velocity(30.0, Velocity.Subunit.mil_per_year);
 
         #endregion Mod Rate
 
@@ -81,26 +81,26 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                     UnitSystem.SI,
                     new Dictionary<Type, string>()
                         {
-                            { typeof(Calcium), SpeciesSubunit.ppmAsCaCO3.ToString() },
-                            { typeof(Molybdate), SpeciesSubunit.ppm.ToString() },
-                            { typeof(Orthophosphate), SpeciesSubunit.ppm.ToString() },
-                            { typeof(PSO), SpeciesSubunit.ppm.ToString() },
-                            { typeof(Zinc), SpeciesSubunit.ppm.ToString() },
-                            { typeof(Temperature), Temperature.Subunit.C.ToString() },
-                            { typeof(Velocity), Velocity.Subunit.milsPMinus1.ToString() },
+                            { typeof(Calcium), SpeciesSubunit.PpmAsCaCO3.ToString() },
+                            { typeof(Molybdate), SpeciesSubunit.Ppm.ToString() },
+                            { typeof(Orthophosphate), SpeciesSubunit.Ppm.ToString() },
+                            { typeof(PSO), SpeciesSubunit.Ppm.ToString() },
+                            { typeof(Zinc), SpeciesSubunit.Ppm.ToString() },
+                            { typeof(Temperature), Temperature.Subunit.Celsius.ToString() },
+                            { typeof(Velocity), Velocity.Subunit.mil_per_year.ToString() },
                         }
                 },
                 {
                     UnitSystem.US,
                     new Dictionary<Type, string>()
                         {
-                            { typeof(Calcium), SpeciesSubunit.ppmAsCaCO3.ToString() },
-                            { typeof(Molybdate), SpeciesSubunit.ppm.ToString() },
-                            { typeof(Orthophosphate), SpeciesSubunit.ppm.ToString() },
-                            { typeof(PSO), SpeciesSubunit.ppm.ToString() },
-                            { typeof(Zinc), SpeciesSubunit.ppm.ToString() },
-                            { typeof(Temperature), Temperature.Subunit.F.ToString() },
-                            { typeof(Velocity), Velocity.Subunit.milsPMinus1.ToString() },
+                            { typeof(Calcium), SpeciesSubunit.PpmAsCaCO3.ToString() },
+                            { typeof(Molybdate), SpeciesSubunit.Ppm.ToString() },
+                            { typeof(Orthophosphate), SpeciesSubunit.Ppm.ToString() },
+                            { typeof(PSO), SpeciesSubunit.Ppm.ToString() },
+                            { typeof(Zinc), SpeciesSubunit.Ppm.ToString() },
+                            { typeof(Temperature), Temperature.Subunit.Fahrenheit.ToString() },
+                            { typeof(Velocity), Velocity.Subunit.mil_per_year.ToString() },
                         }
                 }
             };
@@ -136,7 +136,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
             // The result starts as NaN. It stays NaN when validation fails, since only the valid
             // branch assigns ResultValue.
-            PerformanceMetricResult performanceMetricResult = new PerformanceMetricResult(MetricCategory.Corrosion, Names.MSCorrosionRatePO4Program, MetricModelID.MildSteelCorrosionRatePO4Program, new Velocity(double.NaN, Velocity.Subunit.milsPMinus1));
+            PerformanceMetricResult performanceMetricResult = new PerformanceMetricResult(MetricCategory.Corrosion, Names.MSCorrosionRatePO4Program, MetricModelID.MildSteelCorrosionRatePO4Program, new Velocity(double.NaN, Velocity.Subunit.mil_per_year));
 
             string tempDisplayUnit = DISPLAY_UNITS[preferredUnit][typeof(Temperature)];
             // The dictionary holds enum names, so Parse turns them back into the subunit used for
@@ -163,7 +163,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             // Chloride plus sulfate in excess of calcium plus magnesium hardness, plus M
             // alkalinity, all in ppm as CaCO3. For example, Cl 400, SO4 300, Ca 500, Mg 200 and
             // M-alk 100 give 400+300-700+100 = 100.
-            double clSO4Excess = cl[SpeciesSubunit.ppmAsCaCO3] + so4[SpeciesSubunit.ppmAsCaCO3] - (ca[SpeciesSubunit.ppmAsCaCO3] + mg[SpeciesSubunit.ppmAsCaCO3]) + mAlk[SpeciesSubunit.ppmAsCaCO3];
+            double clSO4Excess = cl[SpeciesSubunit.PpmAsCaCO3] + so4[SpeciesSubunit.PpmAsCaCO3] - (ca[SpeciesSubunit.PpmAsCaCO3] + mg[SpeciesSubunit.PpmAsCaCO3]) + mAlk[SpeciesSubunit.PpmAsCaCO3];
 
             // bound the inputs:
             // the inputs for the correlation equation in the PO4 program are different from the PO4-HEDP-ZnRatio program.
@@ -180,16 +180,16 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             int significantFigures;
             // Calcium is rounded to its significant figures before the limit checks, so a value
             // just below 50 that rounds to 50 still passes.
-            double roundedCa = ca[SpeciesSubunit.ppmAsCaCO3].RoundSignificantFigures(CaSignificantFigures, out significantFigures);
+            double roundedCa = ca[SpeciesSubunit.PpmAsCaCO3].RoundSignificantFigures(CaSignificantFigures, out significantFigures);
             // Ca Hardness min
-            if (roundedCa < CA_MIN[SpeciesSubunit.ppmAsCaCO3])
+            if (roundedCa < CA_MIN[SpeciesSubunit.PpmAsCaCO3])
             {
                 isValid = false;
                 errorText.AppendFormat(ci, PO4Res.PM_MSPO4program_ErrorLowCa, string.Format(ci, FormatSpeciesAsSigFig(CaSignificantFigures, calciumDisplayUnit, 0), ca), string.Format(ci, FormatSpeciesAsSigFig(CaSignificantFigures, calciumDisplayUnit, 0), CA_MIN));
             }
 
             // Ca Hardness max
-            else if (roundedCa > CA_MAX[SpeciesSubunit.ppmAsCaCO3])
+            else if (roundedCa > CA_MAX[SpeciesSubunit.PpmAsCaCO3])
             {
                 warningText.AppendFormat(ci, PO4Res.PM_MSPO4program_WarnHighCa, string.Format(ci, FormatSpeciesAsSigFig(CaSignificantFigures, calciumDisplayUnit, 0), ca), string.Format(ci, FormatSpeciesAsSigFig(CaSignificantFigures, calciumDisplayUnit, 0), CA_MAX));
 
@@ -218,16 +218,16 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
             // total inorganic po4 (total)
             TotalInorganicPhosphate totPO4 = towerWater.Calculated.TIP;
-            if (RoundConcentration(totPO4[SpeciesSubunit.ppmAsPO4]) < RoundConcentration(TOT_INORGANIC_PO4_MIN[SpeciesSubunit.ppmAsPO4]))
+            if (RoundConcentration(totPO4[SpeciesSubunit.PpmAsPO4]) < RoundConcentration(TOT_INORGANIC_PO4_MIN[SpeciesSubunit.PpmAsPO4]))
             {
                 // total inorganic po4 is not within valid range
                 isValid = false;
-                errorText.AppendFormat(ci, PO4Res.PM_MSPO4program_ErrorLowTotalInorganicPO4, totPO4[SpeciesSubunit.ppmAsPO4], TOT_INORGANIC_PO4_MIN[SpeciesSubunit.ppmAsPO4]);
+                errorText.AppendFormat(ci, PO4Res.PM_MSPO4program_ErrorLowTotalInorganicPO4, totPO4[SpeciesSubunit.PpmAsPO4], TOT_INORGANIC_PO4_MIN[SpeciesSubunit.PpmAsPO4]);
             }
-            else if (RoundConcentration(totPO4[SpeciesSubunit.ppmAsPO4]) > RoundConcentration(TOT_INORGANIC_PO4_MAX[SpeciesSubunit.ppmAsPO4]))
+            else if (RoundConcentration(totPO4[SpeciesSubunit.PpmAsPO4]) > RoundConcentration(TOT_INORGANIC_PO4_MAX[SpeciesSubunit.PpmAsPO4]))
             {
                 // total inorganic po4 is not within valid range
-                warningText.AppendFormat(ci, PO4Res.PM_MSPO4program_WarnHighTotalInorganicPO4, totPO4[SpeciesSubunit.ppmAsPO4], TOT_INORGANIC_PO4_MAX[SpeciesSubunit.ppmAsPO4]);
+                warningText.AppendFormat(ci, PO4Res.PM_MSPO4program_WarnHighTotalInorganicPO4, totPO4[SpeciesSubunit.PpmAsPO4], TOT_INORGANIC_PO4_MAX[SpeciesSubunit.PpmAsPO4]);
 
                 // The cap happens before the pyrophosphate ratio below, so the ratio uses the
                 // capped denominator.
@@ -239,7 +239,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 (towerWater.Conventional.P2O7 + towerWater.Conventional.P3O10 + towerWater.Nonconventional.HexametaPO4 + towerWater.Nonconventional.metaPO4) / totPO4 : 0.0;
 
             // zinc max
-            if (RoundConcentration(zn[SpeciesSubunit.ppm]) > RoundConcentration(ZN_MAX[SpeciesSubunit.ppm]))
+            if (RoundConcentration(zn[SpeciesSubunit.Ppm]) > RoundConcentration(ZN_MAX[SpeciesSubunit.Ppm]))
             {
                 warningText.AppendFormat(ci, FormatResource(PO4Res.PM_MSPO4program_WarnHighZn, zincDisplayUnit, zincDisplayUnit), zn, ZN_MAX);
 
@@ -248,7 +248,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             }
 
             // PSO max
-            if (RoundConcentration(pso[SpeciesSubunit.ppm]) > RoundConcentration(PSO_MAX[SpeciesSubunit.ppm]))
+            if (RoundConcentration(pso[SpeciesSubunit.Ppm]) > RoundConcentration(PSO_MAX[SpeciesSubunit.Ppm]))
             {
                 warningText.AppendFormat(ci, FormatResource(PO4Res.PM_MSPO4program_WarnHighPSO, psoDisplayUnit, psoDisplayUnit), pso, PSO_MAX);
 
@@ -326,7 +326,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             else
             {
                 // compute w/ local variables
-                Velocity result = ComputeCorrosionRate(ca[SpeciesSubunit.ppmAsCaCO3], corrosionTemp[Temperature.Subunit.C], totPO4[SpeciesSubunit.ppmAsPO4], ratioPyroResToInorganic, zn[SpeciesSubunit.ppm], pso[SpeciesSubunit.ppm], clSO4Excess, pH);
+                Velocity result = ComputeCorrosionRate(ca[SpeciesSubunit.PpmAsCaCO3], corrosionTemp[Temperature.Subunit.Celsius], totPO4[SpeciesSubunit.PpmAsPO4], ratioPyroResToInorganic, zn[SpeciesSubunit.Ppm], pso[SpeciesSubunit.Ppm], clSO4Excess, pH);
                 performanceMetricResult.ResultValue = result;
                 // A value of 1 means the result equals the acceptable rate. For example, 3 mpy
                 // against 2 gives 1.5.
@@ -378,7 +378,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 }
 
                 // molybdate
-                if (RoundConcentration(towerWater.Conventional.MoO4[SpeciesSubunit.ppm]) > 0.0)
+                if (RoundConcentration(towerWater.Conventional.MoO4[SpeciesSubunit.Ppm]) > 0.0)
                 {
                     performanceMetricResult.Recommendation += string.Format(ci, FormatResource(PO4Res.PM_MSPO4program_HasMolybdate, DISPLAY_UNITS[preferredUnit][typeof(Molybdate)]), towerWater.Conventional.MoO4);
                 }
@@ -415,7 +415,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                     if (towerWater.Nonconventional.HEDP < HEDP_MAX || towerWater.Nonconventional.AMP < AMP_MAX)
                     {
                         // and no non-phosphate treatment is being added
-                        if (towerWater.Nonconventional.HPMA[SpeciesSubunit.ppmAsActive] <= 0.0)
+                        if (towerWater.Nonconventional.HPMA[SpeciesSubunit.Ppm] <= 0.0)
                         {
                             return true;
                         }
@@ -475,7 +475,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 mpy = -0.6122449 * Math.Pow(mpy, 2) + 1.8367347 * mpy + 0.122449;
             }
 
-            return new Velocity(mpy, Velocity.Subunit.milsPMinus1);
+            return new Velocity(mpy, Velocity.Subunit.mil_per_year);
         }
 
         #endregion

@@ -9,18 +9,19 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
     using System.Globalization;
     using System.Linq;
     using System.Text;
+    using Names = Bratero.Modeling.UnitOperation.Cwo.Names;
 
     public class MildSteelCorrosionpHreeguard : PerformanceMetric
     {
         // Composition constraints
-        private static readonly Calcium CA_MIN = new Calcium(62.5, SpeciesSubunit.CaC03);
-        private static readonly Calcium CA_MAX = new Calcium(500, SpeciesSubunit.CaC03);
-        private static readonly MAlkalinity MALK_MIN = new MAlkalinity(20.5, SpeciesSubunit.CaC03);
-        private static readonly MAlkalinity MALK_MAX = new MAlkalinity(328, SpeciesSubunit.CaC03);
-        private static readonly Chloride CL_MIN = new Chloride(50, SpeciesSubunit.PPM);
-        private static readonly Chloride CL_MAX = new Chloride(1000, SpeciesSubunit.PPM);
-        private static readonly Sulfate SO4_MIN = new Sulfate(50, SpeciesSubunit.PPM);
-        private static readonly Sulfate SO4_MAX = new Sulfate(1000, SpeciesSubunit.PPM);
+        private static readonly Calcium CA_MIN = new Calcium(62.5, SpeciesSubunit.PpmAsCaCO3);
+        private static readonly Calcium CA_MAX = new Calcium(500, SpeciesSubunit.PpmAsCaCO3);
+        private static readonly MAlkalinity MALK_MIN = new MAlkalinity(20.5, SpeciesSubunit.PpmAsCaCO3);
+        private static readonly MAlkalinity MALK_MAX = new MAlkalinity(328, SpeciesSubunit.PpmAsCaCO3);
+        private static readonly Chloride CL_MIN = new Chloride(50, SpeciesSubunit.Ppm);
+        private static readonly Chloride CL_MAX = new Chloride(1000, SpeciesSubunit.Ppm);
+        private static readonly Sulfate SO4_MIN = new Sulfate(50, SpeciesSubunit.Ppm);
+        private static readonly Sulfate SO4_MAX = new Sulfate(1000, SpeciesSubunit.Ppm);
 
         private const double PH_MIN = 6.0;
         private const double PH_MAX = 9.0;
@@ -33,48 +34,48 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         /// These limits are used only by CanRun to choose the model. Whether the model can be
         /// evaluated is decided by AMP_MIN/MAX and HEDP_MIN/MAX in Solve.
         /// </summary>
-        private static readonly HEDP HEDP_LIMIT = new HEDP(1.0, SpeciesSubunit.PPM);
-        private static readonly AMP AMP_LIMIT = new AMP(1.0, SpeciesSubunit.PPM);
-        private static readonly Temperature CORROSION_TEMP_MAX = new Temperature(80, Temperature.Subunit.F);
-        private static readonly AMP AMP_MIN = new AMP(0.5, SpeciesSubunit.PPM);
-        private static readonly AMP AMP_MAX = new AMP(15, SpeciesSubunit.PPM);
-        private static readonly HEDP HEDP_MIN = new HEDP(1.5, SpeciesSubunit.PPM);
-        private static readonly HEDP HEDP_MAX = new HEDP(10, SpeciesSubunit.PPM);
+        private static readonly HEDP HEDP_LIMIT = new HEDP(1.0, SpeciesSubunit.Ppm);
+        private static readonly AMP AMP_LIMIT = new AMP(1.0, SpeciesSubunit.Ppm);
+        private static readonly Temperature CORROSION_TEMP_MAX = new Temperature(80, Temperature.Subunit.Fahrenheit);
+        private static readonly AMP AMP_MIN = new AMP(0.5, SpeciesSubunit.Ppm);
+        private static readonly AMP AMP_MAX = new AMP(15, SpeciesSubunit.Ppm);
+        private static readonly HEDP HEDP_MIN = new HEDP(1.5, SpeciesSubunit.Ppm);
+        private static readonly HEDP HEDP_MAX = new HEDP(10, SpeciesSubunit.Ppm);
         /// <summary>
         /// Rates at or below zero are banded as 0.1 mpy.
         /// </summary>
-        private static readonly Velocity MINIMUM_VALUE = new Velocity(0, Velocity.Subunit.mpy);
-        private static readonly Velocity LOW_CORROSION_RATE = new Velocity(0.1, Velocity.Subunit.mpy);
+        private static readonly Velocity MINIMUM_VALUE = new Velocity(0, Velocity.Subunit.mil_per_year);
+        private static readonly Velocity LOW_CORROSION_RATE = new Velocity(0.1, Velocity.Subunit.mil_per_year);
         /// <summary>
         /// This is the width of the yellow band above the acceptable rate.
         /// </summary>
-        private static readonly Velocity CORROSION_THRESHOLD_DIFFERENCE = new Velocity(2, Velocity.Subunit.mpy);
+        private static readonly Velocity CORROSION_THRESHOLD_DIFFERENCE = new Velocity(2, Velocity.Subunit.mil_per_year);
 
         private static readonly Dictionary<UnitSystem, Dictionary<Type, string>> DISPLAY_UNITS =
             new Dictionary<UnitSystem, Dictionary<Type, string>>
             {
-                {UnitSystem.English, new Dictionary<Type, string>
+                {UnitSystem.US, new Dictionary<Type, string>
                     {
-                        {typeof(AMP), SpeciesSubunit.PPM.ToString()},
-                        {typeof(Calcium), SpeciesSubunit.CaC03.ToString()},
-                        {typeof(Chloride), SpeciesSubunit.PPM.ToString()},
-                        {typeof(HEDP), SpeciesSubunit.PPM.ToString()},
-                        {typeof(MAlkalinity), SpeciesSubunit.CaC03.ToString()},
-                        {typeof(Sulfate), SpeciesSubunit.PPM.ToString()},
-                        {typeof(Temperature), Temperature.Subunit.F.ToString()},
-                        {typeof(Velocity), Velocity.Subunit.mpyy.ToString()}
+                        {typeof(AMP), SpeciesSubunit.Ppm.ToString()},
+                        {typeof(Calcium), SpeciesSubunit.PpmAsCaCO3.ToString()},
+                        {typeof(Chloride), SpeciesSubunit.Ppm.ToString()},
+                        {typeof(HEDP), SpeciesSubunit.Ppm.ToString()},
+                        {typeof(MAlkalinity), SpeciesSubunit.PpmAsCaCO3.ToString()},
+                        {typeof(Sulfate), SpeciesSubunit.Ppm.ToString()},
+                        {typeof(Temperature), Temperature.Subunit.Fahrenheit.ToString()},
+                        {typeof(Velocity), Velocity.Subunit.mil_per_year.ToString()}
                     }
                 },
                 {UnitSystem.SI, new Dictionary<Type, string>
                     {
-                        {typeof(AMP), SpeciesSubunit.PPM.ToString()},
-                        {typeof(Calcium), SpeciesSubunit.CaC03.ToString()},
-                        {typeof(Chloride), SpeciesSubunit.PPM.ToString()},
-                        {typeof(HEDP), SpeciesSubunit.PPM.ToString()},
-                        {typeof(MAlkalinity), SpeciesSubunit.CaC03.ToString()},
-                        {typeof(Sulfate), SpeciesSubunit.PPM.ToString()},
-                        {typeof(Temperature), Temperature.Subunit.C.ToString()},
-                        {typeof(Velocity), Velocity.Subunit.mpy.ToString()}
+                        {typeof(AMP), SpeciesSubunit.Ppm.ToString()},
+                        {typeof(Calcium), SpeciesSubunit.PpmAsCaCO3.ToString()},
+                        {typeof(Chloride), SpeciesSubunit.Ppm.ToString()},
+                        {typeof(HEDP), SpeciesSubunit.Ppm.ToString()},
+                        {typeof(MAlkalinity), SpeciesSubunit.PpmAsCaCO3.ToString()},
+                        {typeof(Sulfate), SpeciesSubunit.Ppm.ToString()},
+                        {typeof(Temperature), Temperature.Subunit.Celsius.ToString()},
+                        {typeof(Velocity), Velocity.Subunit.mil_per_year.ToString()}
                     }
                 }
             };
@@ -109,7 +110,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 MetricCategory.Corrosion,
                 Names.MSCorrosionpHreeguard,
                 MetricModelID.MildSteelCorrosionpHreeguard,
-                new Velocity(double.NaN, Velocity.Subunit.mpy));
+                new Velocity(double.NaN, Velocity.Subunit.mil_per_year));
 
             var strUnits = new StringBuilder(PerformanceMetric.DefaultStringBuilderCapacity);
 
@@ -133,8 +134,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             int Sigfig;
             // Only calcium is rounded to significant figures before the range test, so a value
             // just outside the limits can pass once rounded.
-            double caConc = SignificantFiguresExt.RoundSignificantFigures(towerWater.Conventional.Ca[SpeciesSubunit.CaC03], PerformanceMetric.CaSignificantFigures, out Sigfig);
-            if (caConc < CA_MIN[SpeciesSubunit.CaC03] || caConc > CA_MAX[SpeciesSubunit.CaC03])
+            double caConc = SignificantFiguresExt.RoundSignificantFigures(towerWater.Conventional.Ca[SpeciesSubunit.PpmAsCaCO3], PerformanceMetric.CaSignificantFigures, out Sigfig);
+            if (caConc < CA_MIN[SpeciesSubunit.PpmAsCaCO3] || caConc > CA_MAX[SpeciesSubunit.PpmAsCaCO3])
             {
                 string Ca_display = DISPLAY_UNITS[preferredUnit][typeof(Calcium)];
 
@@ -342,9 +343,9 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         private Velocity CalculateCorrosionRate(double pH, Temperature corrTemp, AMP AMPconc, HEDP HEDPconc, double wq)
         {
             // Calculate the corrosion value in mpy
-            double fahrenheitTemp = corrTemp[Temperature.Subunit.F];
-            double AMP = AMPconc[SpeciesSubunit.PPM];
-            double HEDP = HEDPconc[SpeciesSubunit.PPM];
+            double fahrenheitTemp = corrTemp[Temperature.Subunit.Fahrenheit];
+            double AMP = AMPconc[SpeciesSubunit.Ppm];
+            double HEDP = HEDPconc[SpeciesSubunit.Ppm];
 
             // From Chapter 31 of ISCC
             const int Order = 3; // Cubic Regression - Highest order term in the model.
@@ -392,7 +393,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             // Note that order terms are sequential from 0 starting at the variable with the highest grading in lexicographic order 
             var z = ((corrosionCoefficientx2[0] * Math.Pow(AMP, 2)) + (corrosionCoefficientx2[1] * AMP) + (corrosionCoefficientx2[2] * AMP * HEDP) + (corrosionCoefficientx2[3] * HEDP) + (corrosionCoefficientx2[4] * Math.Pow(HEDP, 2)) + corrosionCoefficientx2[5]);
 
-            return new Velocity(z, Velocity.Subunit.mpy);
+            return new Velocity(z, Velocity.Subunit.mil_per_year);
         }
 
         /// <summary>
@@ -405,14 +406,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         /// <returns>Whiteq.</returns>
         private double CalculateWQ(Calcium Ca, MAlkalinity MAlk, Chloride Cl, Sulfate SO4)
         {
-            double calciumConc = Ca[SpeciesSubunit.PPM];
+            double calciumConc = Ca[SpeciesSubunit.Ppm];
             // M-alkalinity is capped at 328 before the division. For example, 400 as CaCO3 becomes
             // 328 / 0.82 = 400, and 164 becomes 200.
-            double malk = Math.Min(MALK_MAX[SpeciesSubunit.CaC03], MAlk[SpeciesSubunit.CaC03]) / 0.82; // M-Alk is 82% of WhiteQ
+            double malk = Math.Min(MALK_MAX[SpeciesSubunit.PpmAsCaCO3], MAlk[SpeciesSubunit.PpmAsCaCO3]) / 0.82; // M-Alk is 82% of WhiteQ
             // Chloride and sulfate are floored at 50 ppm, so values below 50 give the same WhiteQ
             // as 50. This also keeps Log10 away from zero.
-            double chloride = Math.Max(CL_MIN[SpeciesSubunit.PPM], Cl[SpeciesSubunit.PPM]);
-            double sulfate = Math.Max(SO4_MIN[SpeciesSubunit.PPM], SO4[SpeciesSubunit.PPM]);
+            double chloride = Math.Max(CL_MIN[SpeciesSubunit.Ppm], Cl[SpeciesSubunit.Ppm]);
+            double sulfate = Math.Max(SO4_MIN[SpeciesSubunit.Ppm], SO4[SpeciesSubunit.Ppm]);
 
             // Log10 needs positive concentrations. Calcium is not clamped here, so it relies on
             // Solve having rejected calcium below 62.5 before this is called.

@@ -72,7 +72,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             // The rounded pH is used only for the limit checks. The rate model receives the
             // unrounded stream pH.
             double towerPH = RoundpH(towerWaterAtScaleTemp.pH);
-            PerformanceMetricResult result = new PerformanceMetricResult(MetricCategory.Corrosion, Names.MSNonPProgram, MetricModelID.MildSteelNonPProgram, new Velocity(double.NaN, Velocity.Subunit.mpy));
+            PerformanceMetricResult result = new PerformanceMetricResult(MetricCategory.Corrosion, Names.MSNonPProgram, MetricModelID.MildSteelNonPProgram, new Velocity(double.NaN, Velocity.Subunit.mil_per_year));
 
             // DISPLAY_UNITS has entries only for ISO and US, so any other unit system throws on
             // this lookup. The stored strings are enum names, parsed back into subunits.
@@ -85,32 +85,32 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
             // PBTC counts at 0.75 of its concentration toward PSO. For example, 4 ppm of PBTC adds
             // 3 ppm, while pyrophosphate, PSO and HEDP add one for one.
-            double towerPSO = towerWaterAtScaleTemp.Conventional.P2O7[SpeciesSubunit.ppm] +
-                towerWaterAtScaleTemp.Nonconventional.PSO[SpeciesSubunit.ppm] +
-                towerWaterAtScaleTemp.Nonconventional.PBTC[SpeciesSubunit.ppm] * PBTC_TO_PSO_FACTOR +
-                towerWaterAtScaleTemp.Nonconventional.HEDP[SpeciesSubunit.ppm];
-            PSO towerPSOInSpecies = new PSO(towerPSO, SpeciesSubunit.ppm);
-            double towerClSO4 = towerWaterAtScaleTemp.Conventional.Cl[SpeciesSubunit.ppm] +
-                towerWaterAtScaleTemp.Conventional.SO4[SpeciesSubunit.ppm];
+            double towerPSO = towerWaterAtScaleTemp.Conventional.P2O7[SpeciesSubunit.Ppm] +
+                towerWaterAtScaleTemp.Nonconventional.PSO[SpeciesSubunit.Ppm] +
+                towerWaterAtScaleTemp.Nonconventional.PBTC[SpeciesSubunit.Ppm] * PBTC_TO_PSO_FACTOR +
+                towerWaterAtScaleTemp.Nonconventional.HEDP[SpeciesSubunit.Ppm];
+            PSO towerPSOInSpecies = new PSO(towerPSO, SpeciesSubunit.Ppm);
+            double towerClSO4 = towerWaterAtScaleTemp.Conventional.Cl[SpeciesSubunit.Ppm] +
+                towerWaterAtScaleTemp.Conventional.SO4[SpeciesSubunit.Ppm];
             // The total of these tagged and untagged polymers is the inhibitor dosage used for
             // both the low and high limits and for the HSP difference.
             double towerPolymerDosage =
-                towerWaterAtScaleTemp.Nonconventional.HSP1[SpeciesSubunit.ppm] +
-                towerWaterAtScaleTemp.Nonconventional.tagHSP1[SpeciesSubunit.ppm] +
-                towerWaterAtScaleTemp.Nonconventional.HSP2[SpeciesSubunit.ppm] +
-                towerWaterAtScaleTemp.Nonconventional.tagHSP2[SpeciesSubunit.ppm] +
-                towerWaterAtScaleTemp.Nonconventional.tagHCP[SpeciesSubunit.ppm];
+                towerWaterAtScaleTemp.Nonconventional.HSP1[SpeciesSubunit.Ppm] +
+                towerWaterAtScaleTemp.Nonconventional.tagHSP1[SpeciesSubunit.Ppm] +
+                towerWaterAtScaleTemp.Nonconventional.HSP2[SpeciesSubunit.Ppm] +
+                towerWaterAtScaleTemp.Nonconventional.tagHSP2[SpeciesSubunit.Ppm] +
+                towerWaterAtScaleTemp.Nonconventional.tagHCP[SpeciesSubunit.Ppm];
 
             StringBuilder unableToRunMsg = new StringBuilder(PerformanceMetric.DefaultStringBuilderCapacity);
             // check conditions below LO limits; in this case, we can not run the metric, as the corrosion inhibitor is below specification
             if (RoundConcentration(towerPolymerDosage) < RoundConcentration(MIN_POLYMER))
             {
-                result.SetInvalidResult(new Velocity(double.NaN, Velocity.Subunit.mpy));
+                result.SetInvalidResult(new Velocity(double.NaN, Velocity.Subunit.mil_per_year));
                 unableToRunMsg.AppendFormat(ci, Bratero.Modeling.UnitOperation.Properties.Resources.PM_MSNonP_LowPolymer, towerPolymerDosage, MIN_POLYMER);
             }
             // Alkalinity and pH limits are compared on rounded values, so a value that lies just
             // outside a limit but rounds onto it still passes.
-            if (RoundConcentration(towerWaterAtScaleTemp.Calculated.MAlkalinity[SpeciesSubunit.ppmAsCaCO3]) < RoundConcentration(MALK_MIN[SpeciesSubunit.ppmAsCaCO3]) ||
+            if (RoundConcentration(towerWaterAtScaleTemp.Calculated.MAlkalinity[SpeciesSubunit.PpmAsCaCO3]) < RoundConcentration(MALK_MIN[SpeciesSubunit.PpmAsCaCO3]) ||
                 towerPH < RoundpH(PH_MIN))
             {
                 result.ResultColor = MetricColor.Red;
@@ -119,7 +119,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                     PH_MIN);
             }
             // check conditions beyond HI limits; in this case, we can not run the metric
-            if (RoundConcentration(towerWaterAtScaleTemp.Calculated.MAlkalinity[SpeciesSubunit.ppmAsCaCO3]) > RoundConcentration(MALK_MAX[SpeciesSubunit.ppmAsCaCO3]) ||
+            if (RoundConcentration(towerWaterAtScaleTemp.Calculated.MAlkalinity[SpeciesSubunit.PpmAsCaCO3]) > RoundConcentration(MALK_MAX[SpeciesSubunit.PpmAsCaCO3]) ||
                 towerPH > RoundpH(PH_MAX))
             {
                 result.ResultColor = MetricColor.Red;
@@ -130,7 +130,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             // The two chloride checks split on CL_MAX, so at most one of them fires. Above 800 ppm
             // of chloride, the chloride plus sulfate sum is limited to 1500. At or below 800 ppm,
             // the sum is allowed up to 3000.
-            if (RoundConcentration(towerWaterAtScaleTemp.Conventional.Cl[SpeciesSubunit.ppm]) > RoundConcentration(CL_MAX[SpeciesSubunit.ppm]) &&
+            if (RoundConcentration(towerWaterAtScaleTemp.Conventional.Cl[SpeciesSubunit.Ppm]) > RoundConcentration(CL_MAX[SpeciesSubunit.Ppm]) &&
                 RoundConcentration(towerClSO4) > RoundConcentration(CLSO4_MED))
             {
                 string clUnit = DISPLAY_UNITS[preferredUnit][typeof(Chloride)];
@@ -138,7 +138,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 unableToRunMsg.AppendFormat(ci, Bratero.Modeling.UnitOperation.Properties.Resources.PM_MSNonP_HighCl1,
                     towerClSO4, CLSO4_MED, String.Format(FormatSpecies(clUnit, 0), CL_MAX));
             }
-            if (RoundConcentration(towerWaterAtScaleTemp.Conventional.Cl[SpeciesSubunit.ppm]) <= RoundConcentration(CL_MAX[SpeciesSubunit.ppm]) &&
+            if (RoundConcentration(towerWaterAtScaleTemp.Conventional.Cl[SpeciesSubunit.Ppm]) <= RoundConcentration(CL_MAX[SpeciesSubunit.Ppm]) &&
                 RoundConcentration(towerClSO4) > RoundConcentration(CLSO4_MAX))
             {
                 result.ResultColor = MetricColor.Red;
@@ -174,7 +174,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 // Calcium is compared after rounding to CaSignificantFigures. When it is above the
                 // limit, a warning is added and the capped value is used in the model. The limit
                 // is 1500 ppm as CaCO3, because it reuses CLSO4_MED.
-                if (calculatedCa[SpeciesSubunit.ppmAsCaCO3].RoundSignificantFigures(CaSignificantFigures, out caSigFigs) > CA_LIMIT[SpeciesSubunit.ppmAsCaCO3])
+                if (calculatedCa[SpeciesSubunit.PpmAsCaCO3].RoundSignificantFigures(CaSignificantFigures, out caSigFigs) > CA_LIMIT[SpeciesSubunit.PpmAsCaCO3])
                 {
                     string displayCaUnit = DISPLAY_UNITS[preferredUnit][typeof(Calcium)];
                     warningMsg.AppendFormat(ci,
@@ -194,7 +194,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                     corrosionTemperature = CORROSION_TEMP_MIN;
                 }
 
-                if (RoundConcentration(towerPSOInSpecies[SpeciesSubunit.ppm]) > RoundConcentration(MAX_PSO[SpeciesSubunit.ppm]))
+                if (RoundConcentration(towerPSOInSpecies[SpeciesSubunit.Ppm]) > RoundConcentration(MAX_PSO[SpeciesSubunit.Ppm]))
                 {
                     string displayPSOUnit = DISPLAY_UNITS[preferredUnit][typeof(PSO)];
                     warningMsg.AppendFormat(ci,
@@ -207,7 +207,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 Zinc calculatedZinc = towerWaterAtScaleTemp.Conventional.Zn;
                 Orthophosphate calculatedPO4 = towerWaterAtScaleTemp.Conventional.PO4;
                 string displayZnUnit = DISPLAY_UNITS[preferredUnit][typeof(Zinc)];
-                if (RoundConcentration(calculatedPO4[SpeciesSubunit.ppm]) > RoundConcentration(PO4_MAX[SpeciesSubunit.ppm]))
+                if (RoundConcentration(calculatedPO4[SpeciesSubunit.Ppm]) > RoundConcentration(PO4_MAX[SpeciesSubunit.Ppm]))
                 {
                     string displayPO4Unit = DISPLAY_UNITS[preferredUnit][typeof(Orthophosphate)];
                     warningMsg.AppendFormat(ci,
@@ -216,7 +216,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                         calculatedPO4, PO4_MAX);
                     calculatedPO4 = PO4_MAX;
                 }
-                if (RoundConcentration(calculatedZinc[SpeciesSubunit.ppm]) > RoundConcentration(ZN_MAX[SpeciesSubunit.ppm]))
+                if (RoundConcentration(calculatedZinc[SpeciesSubunit.Ppm]) > RoundConcentration(ZN_MAX[SpeciesSubunit.Ppm]))
                 {
                     warningMsg.AppendFormat(ci,
                         FormatResource(Bratero.Modeling.UnitOperation.Properties.Resources.PM_MSNonP_HighZn,
@@ -224,7 +224,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                         calculatedZinc, ZN_MAX);
                     calculatedZinc = ZN_MAX;
                 }
-                else if (RoundConcentration(calculatedZinc[SpeciesSubunit.ppm]) < RoundConcentration(ZN_MIN[SpeciesSubunit.ppm]))
+                else if (RoundConcentration(calculatedZinc[SpeciesSubunit.Ppm]) < RoundConcentration(ZN_MIN[SpeciesSubunit.Ppm]))
                 {
                     informationalMsg.AppendFormat(ci,
                         FormatResource(Bratero.Modeling.UnitOperation.Properties.Resources.PM_MSNonP_LowZn,
@@ -265,15 +265,15 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                     0.16968499 -
                     0.6223 * towerlog10CaCO3SI +
                     0.6829276 * System.Math.Pow(towerlog10CaCO3SI, 2.0) +
-                    0.0504197 * corrosionTemperature[Temperature.Subunit.degC];
+                    0.0504197 * corrosionTemperature[Temperature.Subunit.Celsius];
                 // Zinc, total iron and aluminum are each subtracted from the polymer dosage. The
                 // zinc used here is the value after it may have been capped at ZN_MAX, and the
                 // polymer dosage may already be capped at MAX_POLYMER.
                 double towerHSPDiff = towerPolymerDosage -
                     towerTCP -
-                    calculatedZinc[SpeciesSubunit.ppm] -
-                    towerWaterAtScaleTemp.Calculated.TotalFe[SpeciesSubunit.ppm] -
-                    towerWaterAtScaleTemp.Conventional.Al[SpeciesSubunit.ppm];
+                    calculatedZinc[SpeciesSubunit.Ppm] -
+                    towerWaterAtScaleTemp.Calculated.TotalFe[SpeciesSubunit.Ppm] -
+                    towerWaterAtScaleTemp.Conventional.Al[SpeciesSubunit.Ppm];
 
                 Velocity acceptableCorrosionRate = cwoData.MildSteelAcceptableCorrosionRate;
                 Velocity minThreshold, maxThreshold;
@@ -307,14 +307,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                     }
                 }
 
-                Velocity corr = PSOLoAlkCorr(calculatedCa[SpeciesSubunit.ppmAsCaCO3],
+                Velocity corr = PSOLoAlkCorr(calculatedCa[SpeciesSubunit.PpmAsCaCO3],
                     towerWaterAtScaleTemp.pH,
                     towerClSO4,
                     towerHSPDiff,
-                    towerPSOInSpecies[SpeciesSubunit.ppm],
-                    calculatedPO4[SpeciesSubunit.ppm],
-                    corrosionTemperature[Temperature.Subunit.degC],
-                    calculatedZinc[SpeciesSubunit.ppm],
+                    towerPSOInSpecies[SpeciesSubunit.Ppm],
+                    calculatedPO4[SpeciesSubunit.Ppm],
+                    corrosionTemperature[Temperature.Subunit.Celsius],
+                    calculatedZinc[SpeciesSubunit.Ppm],
                     towerlog10CaCO3SI,
                     towerCaF2SaturationIndex);
                 result.ResultValue = corr;
@@ -348,7 +348,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 }
                 // Any molybdate present only adds a note and does not change the rate or the
                 // colour.
-                if (RoundConcentration(towerWaterAtScaleTemp.Conventional.MoO4[SpeciesSubunit.ppm]) > 0.0)
+                if (RoundConcentration(towerWaterAtScaleTemp.Conventional.MoO4[SpeciesSubunit.Ppm]) > 0.0)
                 {
                     result.Recommendation += String.Format(ci, FormatResource(Bratero.Modeling.UnitOperation.Properties.Resources.PM_MSNonP_HasMolybdate, new[] { DISPLAY_UNITS[preferredUnit][typeof(Molybdate)] }), towerWaterAtScaleTemp.Conventional.MoO4);
                 }
@@ -400,28 +400,28 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         /// All concentration limits here are in ppm unless they are marked as CaCO3. The rounded
         /// comparisons read them back in those same subunits.
         /// </summary>
-        private static readonly PSO MAX_PSO = new PSO(15, SpeciesSubunit.ppm);
-        private static readonly MAlkalinity MALK_MIN = new MAlkalinity(10, SpeciesSubunit.ppmAsCaCO3); // CORROSION.xla, row 8
-        private static readonly MAlkalinity MALK_MAX = new MAlkalinity(500, SpeciesSubunit.ppmAsCaCO3); // CORROSION.xla, row 9
+        private static readonly PSO MAX_PSO = new PSO(15, SpeciesSubunit.Ppm);
+        private static readonly MAlkalinity MALK_MIN = new MAlkalinity(10, SpeciesSubunit.PpmAsCaCO3); // CORROSION.xla, row 8
+        private static readonly MAlkalinity MALK_MAX = new MAlkalinity(500, SpeciesSubunit.PpmAsCaCO3); // CORROSION.xla, row 9
         private const double MIN_POLYMER = 3; // CORROSION.xla, cell D1255
         private const double MAX_POLYMER = 24;
         private const double PBTC_TO_PSO_FACTOR = 0.75;
         private const double PH_MIN = 6.495;
         private const double PH_MAX = 9.0;
-        private static readonly Chloride CL_MAX = new Chloride(800, SpeciesSubunit.ppm); // CORROSION.xla, row 15
+        private static readonly Chloride CL_MAX = new Chloride(800, SpeciesSubunit.Ppm); // CORROSION.xla, row 15
         private const double CLSO4_MED = 1500;
         private const double CLSO4_MAX = 3000;
-        private static readonly Calcium CA_LIMIT = new Calcium(CLSO4_MED, SpeciesSubunit.ppmAsCaCO3);  // CORROSION.xla, row 11
-        private static readonly Orthophosphate PO4_MAX = new Orthophosphate(25.0, SpeciesSubunit.ppm);  // CORROSION.xla, row 12
-        private static readonly Zinc ZN_MIN = new Zinc(1.5, SpeciesSubunit.ppm);  // CORROSION.xla, row 13
-        private static readonly Zinc ZN_MAX = new Zinc(3.0, SpeciesSubunit.ppm);  // CORROSION.xla, row 14
-        private static readonly Temperature CORROSION_TEMP_MAX = new Temperature(50.0, Temperature.Subunit.degC); // CORROSION.xla, row 16
-        private static readonly Temperature CORROSION_TEMP_MIN = new Temperature(30, Temperature.Subunit.degC); // CORROSION.xla, row 17
+        private static readonly Calcium CA_LIMIT = new Calcium(CLSO4_MED, SpeciesSubunit.PpmAsCaCO3);  // CORROSION.xla, row 11
+        private static readonly Orthophosphate PO4_MAX = new Orthophosphate(25.0, SpeciesSubunit.Ppm);  // CORROSION.xla, row 12
+        private static readonly Zinc ZN_MIN = new Zinc(1.5, SpeciesSubunit.Ppm);  // CORROSION.xla, row 13
+        private static readonly Zinc ZN_MAX = new Zinc(3.0, SpeciesSubunit.Ppm);  // CORROSION.xla, row 14
+        private static readonly Temperature CORROSION_TEMP_MAX = new Temperature(50.0, Temperature.Subunit.Celsius); // CORROSION.xla, row 16
+        private static readonly Temperature CORROSION_TEMP_MIN = new Temperature(30, Temperature.Subunit.Celsius); // CORROSION.xla, row 17
 
-        private static readonly Velocity CORROSION_THRESHOLD_WITH_PITTING = new Velocity(1, Velocity.Subunit.mpy); // CORROSION.xla, row 874
-        private static readonly Velocity CORROSION_THRESHOLD_DIFFERENCE = new Velocity(2, Velocity.Subunit.mpy);
-        private static readonly Velocity CORROSION_THRESHOLD_NO_PITTING = new Velocity(2, Velocity.Subunit.mpy); // CORROSION.xla, row 873
-        private static readonly Velocity MAX_CORROSION = new Velocity(40, Velocity.Subunit.mpy);
+        private static readonly Velocity CORROSION_THRESHOLD_WITH_PITTING = new Velocity(1, Velocity.Subunit.mil_per_year); // CORROSION.xla, row 874
+        private static readonly Velocity CORROSION_THRESHOLD_DIFFERENCE = new Velocity(2, Velocity.Subunit.mil_per_year);
+        private static readonly Velocity CORROSION_THRESHOLD_NO_PITTING = new Velocity(2, Velocity.Subunit.mil_per_year); // CORROSION.xla, row 873
+        private static readonly Velocity MAX_CORROSION = new Velocity(40, Velocity.Subunit.mil_per_year);
 
         // if the corrosion calculation falls below this threshold, we need to modify the value
         private const double CORROSION_MOD_THRESHOLD = 0.1;
@@ -431,30 +431,30 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         /// </summary>
         private static readonly Dictionary<UnitSystem, Dictionary<Type, String>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<Type, String>>
             {
-                { UnitSystem.ISO, new Dictionary<Type, String>
+                { UnitSystem.SI, new Dictionary<Type, String>
                     {
-                        {typeof(Velrirel.Numerics.SI.Temperature), Velrirel.Numerics.SI.Temperature.Subunit.degC.ToString()},
-                        {typeof(Velrirel.Numerics.SI.Velocity), Velrirel.Numerics.SI.Velocity.Subunit.mmpy.ToString()},
-                        {typeof(Bratero.Modeling.Species.MAlkalinity), Bratero.Modeling.Species.SpeciesSubunit.ppmAsCaCO3.ToString()},
-                        {typeof(Bratero.Modeling.Species.Calcium), Bratero.Modeling.Species.SpeciesSubunit.ppmAsCaCO3.ToString()},
-                        {typeof(Bratero.Modeling.Species.Orthophosphate), Bratero.Modeling.Species.SpeciesSubunit.ppm.ToString()},
-                        {typeof(Bratero.Modeling.Species.Zinc), Bratero.Modeling.Species.SpeciesSubunit.ppm.ToString()},
-                        {typeof(Bratero.Modeling.Species.Chloride), Bratero.Modeling.Species.SpeciesSubunit.ppm.ToString()},
-                        {typeof(Bratero.Modeling.Species.Molybdate), Bratero.Modeling.Species.SpeciesSubunit.ppm.ToString()},
-                        {typeof(Bratero.Modeling.Species.PSO), Bratero.Modeling.Species.SpeciesSubunit.ppm.ToString()}
+                        {typeof(Velrirel.Numerics.SI.Temperature), Velrirel.Numerics.SI.Temperature.Subunit.Celsius.ToString()},
+                        {typeof(Velrirel.Numerics.SI.Velocity), Velrirel.Numerics.SI.Velocity.Subunit.millimeter_per_year.ToString()},
+                        {typeof(Bratero.Modeling.Species.MAlkalinity), Bratero.Modeling.Species.SpeciesSubunit.PpmAsCaCO3.ToString()},
+                        {typeof(Bratero.Modeling.Species.Calcium), Bratero.Modeling.Species.SpeciesSubunit.PpmAsCaCO3.ToString()},
+                        {typeof(Bratero.Modeling.Species.Orthophosphate), Bratero.Modeling.Species.SpeciesSubunit.Ppm.ToString()},
+                        {typeof(Bratero.Modeling.Species.Zinc), Bratero.Modeling.Species.SpeciesSubunit.Ppm.ToString()},
+                        {typeof(Bratero.Modeling.Species.Chloride), Bratero.Modeling.Species.SpeciesSubunit.Ppm.ToString()},
+                        {typeof(Bratero.Modeling.Species.Molybdate), Bratero.Modeling.Species.SpeciesSubunit.Ppm.ToString()},
+                        {typeof(Bratero.Modeling.Species.PSO), Bratero.Modeling.Species.SpeciesSubunit.Ppm.ToString()}
                     }
                 },
                 { UnitSystem.US, new Dictionary<Type, String>
                     {
-                        {typeof(Velrirel.Numerics.SI.Temperature), Velrirel.Numerics.SI.Temperature.Subunit.degF.ToString()},
-                        {typeof(Velrirel.Numerics.SI.Velocity), Velrirel.Numerics.SI.Velocity.Subunit.mpy.ToString()},
-                        {typeof(Bratero.Modeling.Species.MAlkalinity), Bratero.Modeling.Species.SpeciesSubunit.ppmAsCaCO3.ToString()},
-                        {typeof(Bratero.Modeling.Species.Calcium), Bratero.Modeling.Species.SpeciesSubunit.ppmAsCaCO3.ToString()},
-                        {typeof(Bratero.Modeling.Species.Orthophosphate), Bratero.Modeling.Species.SpeciesSubunit.ppm.ToString()},
-                        {typeof(Bratero.Modeling.Species.Zinc), Bratero.Modeling.Species.SpeciesSubunit.ppm.ToString()},
-                        {typeof(Bratero.Modeling.Species.Chloride), Bratero.Modeling.Species.SpeciesSubunit.ppm.ToString()},
-                        {typeof(Bratero.Modeling.Species.Molybdate), Bratero.Modeling.Species.SpeciesSubunit.ppm.ToString()},
-                        {typeof(Bratero.Modeling.Species.PSO), Bratero.Modeling.Species.SpeciesSubunit.ppm.ToString()}
+                        {typeof(Velrirel.Numerics.SI.Temperature), Velrirel.Numerics.SI.Temperature.Subunit.Fahrenheit.ToString()},
+                        {typeof(Velrirel.Numerics.SI.Velocity), Velrirel.Numerics.SI.Velocity.Subunit.mil_per_year.ToString()},
+                        {typeof(Bratero.Modeling.Species.MAlkalinity), Bratero.Modeling.Species.SpeciesSubunit.PpmAsCaCO3.ToString()},
+                        {typeof(Bratero.Modeling.Species.Calcium), Bratero.Modeling.Species.SpeciesSubunit.PpmAsCaCO3.ToString()},
+                        {typeof(Bratero.Modeling.Species.Orthophosphate), Bratero.Modeling.Species.SpeciesSubunit.Ppm.ToString()},
+                        {typeof(Bratero.Modeling.Species.Zinc), Bratero.Modeling.Species.SpeciesSubunit.Ppm.ToString()},
+                        {typeof(Bratero.Modeling.Species.Chloride), Bratero.Modeling.Species.SpeciesSubunit.Ppm.ToString()},
+                        {typeof(Bratero.Modeling.Species.Molybdate), Bratero.Modeling.Species.SpeciesSubunit.Ppm.ToString()},
+                        {typeof(Bratero.Modeling.Species.PSO), Bratero.Modeling.Species.SpeciesSubunit.Ppm.ToString()}
                     }
                 }
             };
@@ -520,7 +520,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             {
                 corr = CORROSION_MOD_THRESHOLD;
             }
-            return new Velocity(corr, Velocity.Subunit.mpy);
+            return new Velocity(corr, Velocity.Subunit.mil_per_year);
         }
     }
 }

@@ -16,21 +16,21 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
     {
         #region Constants
 
-        private static readonly Temperature CORROSION_TEMP_MIN = new Temperature(25.0, Temperature.Subunit.F);
-        private static readonly Temperature CORROSION_TEMP_MAX = new Temperature(80.0, Temperature.Subunit.F);
-        private static readonly Chloride MAX_OUTPUT = new Chloride(50000, SpeciesSubunit.mgPerL);
+        private static readonly Temperature CORROSION_TEMP_MIN = new Temperature(25.0, Temperature.Subunit.Fahrenheit);
+        private static readonly Temperature CORROSION_TEMP_MAX = new Temperature(80.0, Temperature.Subunit.Fahrenheit);
+        private static readonly Chloride MAX_OUTPUT = new Chloride(50000, SpeciesSubunit.MilligramPerLiter);
         private static readonly Dictionary<UnitSystem, Dictionary<Type, string>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<Type, string>>
         {
             { UnitSystem.US, new Dictionary<Type, string>
                 {
-                    { typeof(Chloride), SpeciesSubunit.mgPerL.ToString() },
-                    { typeof(Temperature), Temperature.Subunit.F.ToString() }
+                    { typeof(Chloride), SpeciesSubunit.MilligramPerLiter.ToString() },
+                    { typeof(Temperature), Temperature.Subunit.Fahrenheit.ToString() }
                 }
             },
             { UnitSystem.SI, new Dictionary<Type, string>
                 {
-                    { typeof(Chloride), SpeciesSubunit.mgPerL.ToString() },
-                    { typeof(Temperature), Temperature.Subunit.C.ToString() }
+                    { typeof(Chloride), SpeciesSubunit.MilligramPerLiter.ToString() },
+                    { typeof(Temperature), Temperature.Subunit.Celsius.ToString() }
                 }
             }
         };
@@ -82,8 +82,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             }
 
             // Calculate max acceptable Cl level, which is also the minimum reportable level
-            double maxAcceptable_Cl = 152.034 + (2227657.0 * Math.Exp(-0.2452 * corrosionTemp[Temperature.Subunit.F]));
-            Chloride maxAcceptable = new Chloride(maxAcceptable_Cl, SpeciesSubunit.mgPerL);
+            double maxAcceptable_Cl = 152.034 + (2227657.0 * Math.Exp(-0.2452 * corrosionTemp[Temperature.Subunit.Fahrenheit]));
+            Chloride maxAcceptable = new Chloride(maxAcceptable_Cl, SpeciesSubunit.MilligramPerLiter);
 
             // Operating zone between Max Cl concentration and 20% greater than this concentration
             // without the 20% buffer in the operating zone we don't believe we can definitively determine Chloride Pitting Risk
@@ -94,7 +94,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             // A value of 1.0 marks the top of the yellow band.
             result.ScaledResultValue = towerWater_Cl / opZone;
 
-            if (RoundConcentration(towerWater_Cl[SpeciesSubunit.mgPerL]) <= RoundConcentration(maxAcceptable[SpeciesSubunit.mgPerL]))
+            if (RoundConcentration(towerWater_Cl[SpeciesSubunit.MilligramPerLiter]) <= RoundConcentration(maxAcceptable[SpeciesSubunit.MilligramPerLiter]))
             {
                 if (corrosionError)
                 {
@@ -108,7 +108,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                     result.Recommendation += string.Format(ci, FormatResource(Properties.Resources.PM_SS304_LowChloride, dispUnitsCl, dispUnitsTemp), maxAcceptable, corrosionTemp);
                 }
             }
-            else if (RoundConcentration(towerWater_Cl[SpeciesSubunit.mgPerL]) <= RoundConcentration(opZone[SpeciesSubunit.mgPerL]))
+            else if (RoundConcentration(towerWater_Cl[SpeciesSubunit.MilligramPerLiter]) <= RoundConcentration(opZone[SpeciesSubunit.MilligramPerLiter]))
             {
                 if (corrosionError)
                 {
@@ -121,7 +121,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                     result.Recommendation += string.Format(ci, FormatResource(Properties.Resources.PM_SS304_HighChloride, dispUnitsCl, dispUnitsTemp), maxAcceptable, corrosionTemp);
                 }
             }
-            else if (RoundConcentration(towerWater_Cl[SpeciesSubunit.mgPerL]) <= RoundConcentration(MAX_OUTPUT[SpeciesSubunit.mgPerL]))
+            else if (RoundConcentration(towerWater_Cl[SpeciesSubunit.MilligramPerLiter]) <= RoundConcentration(MAX_OUTPUT[SpeciesSubunit.MilligramPerLiter]))
             {
                 result.ResultColor = MetricColor.Red;
                 result.Recommendation += string.Format(ci, FormatResource(Properties.Resources.PM_SS304_VeryHighChloride, dispUnitsCl, dispUnitsTemp), maxAcceptable, corrosionTemp);

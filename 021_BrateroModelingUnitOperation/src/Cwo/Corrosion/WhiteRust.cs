@@ -27,26 +27,26 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         /// </summary>
         private const double RECOMMENDED_DOSAGE_FRACTION = 0.9; // 90% dosage recommended even when all aspects are favorable >= 0.9 * Required INH
 
-        private static readonly Calcium CA_MIN = new Calcium(50.0, Bratero.Modeling.Species.SpeciesSubunit.ppm);
-        private static readonly Chloride CHLORIDE_LOW = new Chloride(300.0, SpeciesSubunit.mgPerL);
-        private static readonly Chloride CHLORIDE_HIGH = new Chloride(1000.0, SpeciesSubunit.mgPerL);
-        private static readonly Sulfate SO4_LOW = new Sulfate(300.0, SpeciesSubunit.mgPerL);
-        private static readonly Sulfate SO4_HIGH = new Sulfate(1000.0, SpeciesSubunit.mgPerL);
-        private static readonly Chlorine FREEHALOGEN_MAX = new Chlorine(1.0, SpeciesSubunit.mgPerL);
+        private static readonly Calcium CA_MIN = new Calcium(50.0, Bratero.Modeling.Species.SpeciesSubunit.Ppm);
+        private static readonly Chloride CHLORIDE_LOW = new Chloride(300.0, SpeciesSubunit.MilligramPerLiter);
+        private static readonly Chloride CHLORIDE_HIGH = new Chloride(1000.0, SpeciesSubunit.MilligramPerLiter);
+        private static readonly Sulfate SO4_LOW = new Sulfate(300.0, SpeciesSubunit.MilligramPerLiter);
+        private static readonly Sulfate SO4_HIGH = new Sulfate(1000.0, SpeciesSubunit.MilligramPerLiter);
+        private static readonly Chlorine FREEHALOGEN_MAX = new Chlorine(1.0, SpeciesSubunit.MilligramPerLiter);
         private const double PH_MAX = 9.0;
-        private static readonly WhiteRustInhibitor REQUIRED_INH = new WhiteRustInhibitor(2.24, SpeciesSubunit.mgPerL);
+        private static readonly WhiteRustInhibitor REQUIRED_INH = new WhiteRustInhibitor(2.24, SpeciesSubunit.MilligramPerLiter);
         private static readonly Dictionary<UnitSystem, Dictionary<Type, string>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<Type, string>>
         {
             { UnitSystem.US, new Dictionary<Type, string> {
-                { typeof(Calcium), SpeciesSubunit.ppm.ToString() },
-                { typeof(Chloride), SpeciesSubunit.mgPerL.ToString() },
-                { typeof(Chlorine), SpeciesSubunit.mgPerL.ToString() },
-                { typeof(Sulfate), SpeciesSubunit.mgPerL.ToString() } } },
+                { typeof(Calcium), SpeciesSubunit.Ppm.ToString() },
+                { typeof(Chloride), SpeciesSubunit.MilligramPerLiter.ToString() },
+                { typeof(Chlorine), SpeciesSubunit.MilligramPerLiter.ToString() },
+                { typeof(Sulfate), SpeciesSubunit.MilligramPerLiter.ToString() } } },
             { UnitSystem.SI, new Dictionary<Type, string> {
-                { typeof(Calcium), SpeciesSubunit.ppm.ToString() },
-                { typeof(Chloride), SpeciesSubunit.mgPerL.ToString() },
-                { typeof(Chlorine), SpeciesSubunit.mgPerL.ToString() },
-                { typeof(Sulfate), SpeciesSubunit.mgPerL.ToString() } } }
+                { typeof(Calcium), SpeciesSubunit.Ppm.ToString() },
+                { typeof(Chloride), SpeciesSubunit.MilligramPerLiter.ToString() },
+                { typeof(Chlorine), SpeciesSubunit.MilligramPerLiter.ToString() },
+                { typeof(Sulfate), SpeciesSubunit.MilligramPerLiter.ToString() } } }
         };
 
         #endregion
@@ -77,7 +77,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
             int figures;
             // Ca is rounded to significant figures before the comparison, as it is for display.
-            if (towerWater.Conventional.Ca[SpeciesSubunit.ppm].RoundSignificantFigures(PerformanceMetric.CaSignificantFigures, out figures) < CA_MIN[SpeciesSubunit.ppm])
+            if (towerWater.Conventional.Ca[SpeciesSubunit.Ppm].RoundSignificantFigures(PerformanceMetric.CaSignificantFigures, out figures) < CA_MIN[SpeciesSubunit.Ppm])
             {
                 recommendation.AppendFormat(ci, Properties.Resources.PM_WhiteRust_LowCa
                                             , string.Format(ci, FormatSpeciesAsSigFig(CaSignificantFigures,
@@ -87,24 +87,24 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
             // Either Cl or SO4 at or above 1000 mg/L counts once, for 0.4. The message quotes only
             // the chloride limit.
-            if ((RoundConcentration(towerWater.Conventional.Cl[SpeciesSubunit.mgPerL]) >= RoundConcentration(CHLORIDE_HIGH[SpeciesSubunit.mgPerL]))
-                || (RoundConcentration(towerWater.Conventional.SO4[SpeciesSubunit.mgPerL]) >= RoundConcentration(SO4_HIGH[SpeciesSubunit.mgPerL])))
+            if ((RoundConcentration(towerWater.Conventional.Cl[SpeciesSubunit.MilligramPerLiter]) >= RoundConcentration(CHLORIDE_HIGH[SpeciesSubunit.MilligramPerLiter]))
+                || (RoundConcentration(towerWater.Conventional.SO4[SpeciesSubunit.MilligramPerLiter]) >= RoundConcentration(SO4_HIGH[SpeciesSubunit.MilligramPerLiter])))
             {
                 recommendation.AppendFormat(ci, FormatResource(Properties.Resources.PM_WhiteRust_ClSO4VHigh
                                             , DISPLAY_UNITS[preferredUnit][typeof(Chloride)]), CHLORIDE_HIGH);
                 numProblems -= 0.4;
             }
-            else if ((RoundConcentration(towerWater.Conventional.Cl[SpeciesSubunit.mgPerL]) > RoundConcentration(CHLORIDE_LOW[SpeciesSubunit.mgPerL])) &&
-                     (RoundConcentration(towerWater.Conventional.Cl[SpeciesSubunit.mgPerL]) < RoundConcentration(CHLORIDE_HIGH[SpeciesSubunit.mgPerL])) ||
-                     (RoundConcentration(towerWater.Conventional.SO4[SpeciesSubunit.mgPerL]) > RoundConcentration(SO4_LOW[SpeciesSubunit.mgPerL])) &&
-                     (RoundConcentration(towerWater.Conventional.SO4[SpeciesSubunit.mgPerL]) < RoundConcentration(SO4_HIGH[SpeciesSubunit.mgPerL])))
+            else if ((RoundConcentration(towerWater.Conventional.Cl[SpeciesSubunit.MilligramPerLiter]) > RoundConcentration(CHLORIDE_LOW[SpeciesSubunit.MilligramPerLiter])) &&
+                     (RoundConcentration(towerWater.Conventional.Cl[SpeciesSubunit.MilligramPerLiter]) < RoundConcentration(CHLORIDE_HIGH[SpeciesSubunit.MilligramPerLiter])) ||
+                     (RoundConcentration(towerWater.Conventional.SO4[SpeciesSubunit.MilligramPerLiter]) > RoundConcentration(SO4_LOW[SpeciesSubunit.MilligramPerLiter])) &&
+                     (RoundConcentration(towerWater.Conventional.SO4[SpeciesSubunit.MilligramPerLiter]) < RoundConcentration(SO4_HIGH[SpeciesSubunit.MilligramPerLiter])))
             {
                 recommendation.AppendFormat(ci, FormatResource(Properties.Resources.PM_WhiteRust_ClSO4High
                                             , DISPLAY_UNITS[preferredUnit][typeof(Chloride)]), CHLORIDE_LOW);
                 numProblems -= RESULT_REDUCTION_PER_PROBLEM;
             }
 
-            if (RoundConcentration(cwoData.FreeResidualChlorine[SpeciesSubunit.mgPerL]) > RoundConcentration(FREEHALOGEN_MAX[SpeciesSubunit.mgPerL]))
+            if (RoundConcentration(cwoData.FreeResidualChlorine[SpeciesSubunit.MilligramPerLiter]) > RoundConcentration(FREEHALOGEN_MAX[SpeciesSubunit.MilligramPerLiter]))
             {
                 string dispUnitsFreeHalogen = DISPLAY_UNITS[preferredUnit][typeof(Chlorine)];
                 recommendation.AppendFormat(ci, FormatResource(Properties.Resources.PM_WhiteRust_HighFRC, dispUnitsFreeHalogen, dispUnitsFreeHalogen), cwoData.FreeResidualChlorine, FREEHALOGEN_MAX);

@@ -18,7 +18,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
     {
         public override int SortOrder { get { return 10; } }
 
-        private readonly CT.CuppericCopper MIN_CU_TO_RUN = new CT.CuppericCopper(0.03, CT.SpeciesSubunit.PPM);
+        private readonly CT.CuppericCopper MIN_CU_TO_RUN = new CT.CuppericCopper(0.03, CT.SpeciesSubunit.Ppm);
         private const double NH3_HIGH_PPM = 0.5;
         private const double CU_HIGH_PPM = 0.05;
         private const double ZN_HIGH_PPM = 0.5;
@@ -63,14 +63,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             CT.Benzimidazole bmdz = towerWater.Nonconventional.BMDZ;
 
             // The three azoles are summed with equal weight for the residual checks.
-            double azoleResidual = bzt[CT.SpeciesSubunit.PPM] + tt[CT.SpeciesSubunit.PPM] + bmdz[CT.SpeciesSubunit.PPM];
+            double azoleResidual = bzt[CT.SpeciesSubunit.Ppm] + tt[CT.SpeciesSubunit.Ppm] + bmdz[CT.SpeciesSubunit.Ppm];
 
             if (cwoData.HasCopperOrOtherCopperAlloys == false && cwoData.HasAdmiraltyBrass == false)
             {
                 ret.ResultValue = azoleResidual;
                 // This branch is reached only through the copper test in CanRun, so Cu is above
                 // zero here. For example, 0.1 ppm Cu needs 0.5 ppm azole to reach 1.0.
-                ret.ScaledResultValue = (azoleResidual / (5.0 * towerWater.Conventional.Cu[CT.SpeciesSubunit.PPM]));
+                ret.ScaledResultValue = (azoleResidual / (5.0 * towerWater.Conventional.Cu[CT.SpeciesSubunit.Ppm]));
 
                 sb.AppendFormat(ci, RS.PM_YellowMetal_HighCu);
                 if (ret.ScaledResultValue < VERY_LOW_THRESHOLD)
@@ -94,24 +94,24 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
             // The driving force starts at 0 and the denominator below adds 0.75, so with no
             // penalties 0.75 ppm azole scales to 1.0.
-            if (towerWater.Conventional.NH3[CT.SpeciesSubunit.PPM] > NH3_HIGH_PPM)
+            if (towerWater.Conventional.NH3[CT.SpeciesSubunit.Ppm] > NH3_HIGH_PPM)
             {
                 corrDriivingForce += 2;
                 sb.AppendFormat(ci, RS.PM_YellowMetal_HighNH3);
             }
 
             double cuScaleFactor = 0.0;
-            if (towerWater.Conventional.Cu[CT.SpeciesSubunit.PPM] > CU_HIGH_PPM)
+            if (towerWater.Conventional.Cu[CT.SpeciesSubunit.Ppm] > CU_HIGH_PPM)
             {
                 // Kept separately because the same amount is later subtracted from the
                 // dominant-azole value.
-                cuScaleFactor = 5 * towerWater.Conventional.Cu[CT.SpeciesSubunit.PPM];
+                cuScaleFactor = 5 * towerWater.Conventional.Cu[CT.SpeciesSubunit.Ppm];
                 corrDriivingForce += cuScaleFactor;
                 sb.AppendFormat(ci, RS.PM_YellowMetal_HighCu);
             }
             
             // Zn is an inhibitor, subtract the effect
-            if (towerWater.Conventional.Zn[CT.SpeciesSubunit.PPM] > ZN_HIGH_PPM)
+            if (towerWater.Conventional.Zn[CT.SpeciesSubunit.Ppm] > ZN_HIGH_PPM)
             {
                 corrDriivingForce -= 0.3;
                 sb.AppendFormat(ci, RS.PM_YellowMetal_HighZn);
@@ -143,18 +143,18 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             double azoleType_ppm_v_2 = 0;
             // Ties favor TT over BMDZ; BMDZ is chosen when TT does not exceed it. The switch
             // statements below never see None.
-            if (bzt[CT.SpeciesSubunit.PPM] > tt[CT.SpeciesSubunit.PPM] && bzt[CT.SpeciesSubunit.PPM] > bmdz[CT.SpeciesSubunit.PPM])
+            if (bzt[CT.SpeciesSubunit.Ppm] > tt[CT.SpeciesSubunit.Ppm] && bzt[CT.SpeciesSubunit.Ppm] > bmdz[CT.SpeciesSubunit.Ppm])
             {
                 azoleType = AzoleType.BZT;
                 // In the BZT case TT and BMDZ are multiplied together, not added as in the other
                 // two cases.
-                azoleType_ppm_v_2 =  bzt[CT.SpeciesSubunit.PPM] + 2.0 * tt[CT.SpeciesSubunit.PPM] * bmdz[CT.SpeciesSubunit.PPM] - cuScaleFactor; 
-            }else if(tt[CT.SpeciesSubunit.PPM] > bmdz[CT.SpeciesSubunit.PPM]){
+                azoleType_ppm_v_2 =  bzt[CT.SpeciesSubunit.Ppm] + 2.0 * tt[CT.SpeciesSubunit.Ppm] * bmdz[CT.SpeciesSubunit.Ppm] - cuScaleFactor; 
+            }else if(tt[CT.SpeciesSubunit.Ppm] > bmdz[CT.SpeciesSubunit.Ppm]){
                 azoleType = AzoleType.TT;
-                azoleType_ppm_v_2 =  tt[CT.SpeciesSubunit.PPM] + bmdz[CT.SpeciesSubunit.PPM] + 0.5 * bzt[CT.SpeciesSubunit.PPM] - cuScaleFactor; 
+                azoleType_ppm_v_2 =  tt[CT.SpeciesSubunit.Ppm] + bmdz[CT.SpeciesSubunit.Ppm] + 0.5 * bzt[CT.SpeciesSubunit.Ppm] - cuScaleFactor; 
             }else{
                 azoleType = AzoleType.BMDZ;
-                azoleType_ppm_v_2 =  bmdz[CT.SpeciesSubunit.PPM] + tt[CT.SpeciesSubunit.PPM] + 0.5 * bzt[CT.SpeciesSubunit.PPM] - cuScaleFactor; 
+                azoleType_ppm_v_2 =  bmdz[CT.SpeciesSubunit.Ppm] + tt[CT.SpeciesSubunit.Ppm] + 0.5 * bzt[CT.SpeciesSubunit.Ppm] - cuScaleFactor; 
             }
             
             #region Compute the corrosion in mpy
@@ -257,7 +257,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
         {
             // The BZT helpers add TT a second time on top of the value already passed in; copper
             // weights it by 2 and brass by 1.
-            azoleResidual += 2.0 * tt[CT.SpeciesSubunit.PPM];
+            azoleResidual += 2.0 * tt[CT.SpeciesSubunit.Ppm];
             double A = 2.3313947;
             double B = 2.9602128;
             double C = -0.575473;
@@ -269,7 +269,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
         private double CalcBrassBZTCorrosionRate(double pH, CT.Chlorine frc, double azoleResidual, CT.Tolyltriazole tt)
         {
-            azoleResidual += 1.0 * tt[CT.SpeciesSubunit.PPM];
+            azoleResidual += 1.0 * tt[CT.SpeciesSubunit.Ppm];
             double A = 13.329793;
             double B = 1.8988598;
             double C = -1.915031;
@@ -326,7 +326,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             // Computes 0.45 * exp(A + B*E*FRC[ppb as Cl2] + C*min(pH, F) + D*azole), with a floor
             // of 0.1. pH above F gives no further reduction. Because D is negative, more azole
             // lowers the rate.
-            return Math.Max(0.45 * Math.Exp(A + B * E * frc[CT.SpeciesSubunit.PPB_Cl2] + C * Math.Min(pH, F) + D * azoleResidual), 0.1);
+            return Math.Max(0.45 * Math.Exp(A + B * E * frc[CT.SpeciesSubunit.Ppb] + C * Math.Min(pH, F) + D * azoleResidual), 0.1);
         }
         #endregion
 

@@ -7,7 +7,6 @@ using Velrirel.Numerics.SI;
 using Bratero.Modeling;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
-using Bratero.Modeling.Sites;
 
 #pragma warning disable 0169
 

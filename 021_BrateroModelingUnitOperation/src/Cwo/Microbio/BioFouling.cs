@@ -9,6 +9,7 @@ using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
 
 namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
 {
+    using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
     //M28
     public class BioFouling : PerformanceMetric
     {

@@ -8,6 +8,7 @@ using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
 
 namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
 {
+    using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
     /**************************************** M22 ****************************************/
     public class BiocideAntagonism : PerformanceMetric
     {
@@ -33,9 +34,9 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
         /// Ammonia above 0.5 ppm as NH3 counts as antagonizing chlorine and glutaraldehyde, the
         /// same as declaring ammonia or amine products.
         /// </summary>
-        private static readonly Ammonia NH3_LIMIT = new Ammonia(0.5, Ammonia.Unit.ppm_NH3);
-        private static readonly Bromide BR_LIMIT = new Bromide(0.1, Bromide.Unit.ppm_Br);
-        private static readonly Isothiazolone BIOCIDE_EFFECTIVE_DOSAGE = new Isothiazolone(0.01, Isothiazolone.Unit.ppm_ISOTHIAZOLONE);
+        private static readonly Ammonia NH3_LIMIT = new Ammonia(0.5, SpeciesSubunit.Ppm);
+        private static readonly Bromide BR_LIMIT = new Bromide(0.1, SpeciesSubunit.Ppm);
+        private static readonly Isothiazolone BIOCIDE_EFFECTIVE_DOSAGE = new Isothiazolone(0.01, SpeciesSubunit.Ppm);
         #endregion
 
         public override int SortOrder { get { return 1; } }

@@ -7,6 +7,7 @@ using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
 
 namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
 {
+    using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
     /// <summary>
     /// Steel casters are rated green when a bromine biocide product is present and yellow
     /// otherwise; the rating never goes red.
@@ -22,7 +23,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
         /// This bromide limit is not read in this class; the bromine decision comes only from the
         /// product list.
         /// </summary>
-        private static readonly Bromide BR_LIMIT = new Bromide(0.1, Bromide.Unit.ppm_Br);
+        private static readonly Bromide BR_LIMIT = new Bromide(0.1, SpeciesSubunit.Ppm);
         #endregion
 
         public override int SortOrder { get { return 2; } }

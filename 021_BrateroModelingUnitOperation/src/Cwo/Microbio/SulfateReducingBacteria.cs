@@ -8,6 +8,7 @@ using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
 
 namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
 {
+    using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
     /**************************************** M26 ****************************************/
     public class SulfateReducingBacteria : PerformanceMetric
     {

@@ -3,15 +3,12 @@ using System;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.UnitOperation.Properties;
 using Bratero.Modeling.Streams;
-using Bratero.Modeling.Solutions;
-using Bratero.Modeling.UnitOperation.Cwo.ROModel.Solutions;
-using Bratero.Modeling.Solutions.SaturationIndex;
-using Bratero.Modeling.Speciation;
 using System.Text;
 using System.Globalization;
 
 namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 {
+    using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
     /// <summary>
     /// Rates aluminium fouling risk from total Al, with looser limits when an aluminium-dispersing
     /// polymer is present; not run for sea water.
@@ -29,10 +26,10 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
         /// <summary>
         /// Limits without a dispersant polymer; with a polymer they rise to 2 and 3.
         /// </summary>
-        private static readonly Aluminum THRESH_HIGH_NO_POLYMER = new Aluminum(0.3, SpeciesSubunit.total);
-        private static readonly Aluminum THRESH_VERY_HIGH_NO_POLYMER = new Aluminum(0.55, SpeciesSubunit.total);
-        private static readonly Aluminum THRESH_HIGH_WITH_POLYMER = new Aluminum(2d, SpeciesSubunit.total);
-        private static readonly Aluminum THRESH_VERY_HIGH_WITH_POLYMER = new Aluminum(3d, SpeciesSubunit.total);
+        private static readonly Aluminum THRESH_HIGH_NO_POLYMER = new Aluminum(0.3, SpeciesSubunit.Ppm);
+        private static readonly Aluminum THRESH_VERY_HIGH_NO_POLYMER = new Aluminum(0.55, SpeciesSubunit.Ppm);
+        private static readonly Aluminum THRESH_HIGH_WITH_POLYMER = new Aluminum(2d, SpeciesSubunit.Ppm);
+        private static readonly Aluminum THRESH_VERY_HIGH_WITH_POLYMER = new Aluminum(3d, SpeciesSubunit.Ppm);
 
         /// <summary>
         /// Both unit systems show aluminium as total, so the preferred unit does not change the
@@ -44,14 +41,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
                 UnitSystem.SI,
                 new Dictionary<Type, string>
                 {
-                    { typeof(Aluminum), SpeciesSubunit.total.ToString() }
+                    { typeof(Aluminum), SpeciesSubunit.Ppm.ToString() }
                 }
             },
             {
-                UnitSystem.USCS,
+                UnitSystem.US,
                 new Dictionary<Type, string>
                 {
-                    { typeof(Aluminum), SpeciesSubunit.total.ToString() }
+                    { typeof(Aluminum), SpeciesSubunit.Ppm.ToString() }
                 }
             }
         };
@@ -120,12 +117,12 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 
             // Both sides are rounded first, so a value that rounds to the limit still rates Green;
             // the limits are inclusive.
-            if (RoundConcentration(resultAl[SpeciesSubunit.total]) <= RoundConcentration(threshhold[SpeciesSubunit.total]))
+            if (RoundConcentration(resultAl[SpeciesSubunit.Ppm]) <= RoundConcentration(threshhold[SpeciesSubunit.Ppm]))
             {
                 result.ResultColor = MetricColor.Green;
                 result.Recommendation += string.Format(ci, PerformanceMetric.FormatResource(Resources.PM_AlFoul_ValueGood, valueUnit), threshhold);
             }
-            else if (RoundConcentration(resultAl[SpeciesSubunit.total]) <= RoundConcentration(veryHigh[SpeciesSubunit.total]))
+            else if (RoundConcentration(resultAl[SpeciesSubunit.Ppm]) <= RoundConcentration(veryHigh[SpeciesSubunit.Ppm]))
             {
                 result.ResultColor = MetricColor.Yellow;
                 result.Recommendation += string.Format(ci, PerformanceMetric.FormatResource(Resources.PM_AlFoul_ValueHigh, valueUnit), threshhold);
@@ -139,7 +136,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 
             // Scaled against the very-high limit, so 1.0 marks the Red boundary; for example, 0.44
             // without polymer gives 0.44 / 0.55 = 0.8.
-            result.ScaledResultValue = (RoundConcentration(resultAl[SpeciesSubunit.total])/veryHigh[SpeciesSubunit.total]);
+            result.ScaledResultValue = (RoundConcentration(resultAl[SpeciesSubunit.Ppm])/veryHigh[SpeciesSubunit.Ppm]);
 
             return result;
         }

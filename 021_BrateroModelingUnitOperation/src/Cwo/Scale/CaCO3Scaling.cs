@@ -14,10 +14,10 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 	/// </summary>
 	public class CaCO3Scaling : PerformanceMetric
 	{
-		private static readonly PAPEMP MIN_PAPEMP = new PAPEMP(3, SpeciesSubunit.AsMolecule);
-		private static readonly HPA MIN_HPA = new HPA(3, SpeciesSubunit.AsMolecule);
-		private static readonly Temperature MAX_SCALE_TEMP = new Temperature(120, Temperature.Subunit.degC);
-		private static readonly Silica MIN_SILICA = new Silica(120, SpeciesSubunit.AsMolecule);
+		private static readonly PAPEMP MIN_PAPEMP = new PAPEMP(3, SpeciesSubunit.Ppm);
+		private static readonly HPA MIN_HPA = new HPA(3, SpeciesSubunit.Ppm);
+		private static readonly Temperature MAX_SCALE_TEMP = new Temperature(120, Temperature.Subunit.Celsius);
+		private static readonly Silica MIN_SILICA = new Silica(120, SpeciesSubunit.Ppm);
 		private const double CACO3_SI_GOOD = 6;
 		private const double CACO3_SI_VERY_HIGH = 200;
 		private const double CA2_HEDP_KSP = 2E+6; // kind of arbitrary could be adjusted to balance between improving speed and accuracy
@@ -116,17 +116,17 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 			// HSP2 and tagged HSP2 count at half their amount and tagged HCP at 0.4 of its amount,
 			// while polymaleic acid and HPMA count in full. For example, 10 of HSP2 and 10 of HCP
 			// add 5 + 4 = 9 to the polyacrylic acid equivalent.
-			var paa = towerWaterAtScaleTemp.Nonconventional.PolyacrylicAcid[SpeciesSubunit.AsMolecule] + (towerWaterAtScaleTemp.Nonconventional.HSP2[SpeciesSubunit.AsMolecule] + towerWaterAtScaleTemp.Nonconventional.tagHSP2[SpeciesSubunit.AsMolecule]) * HSP2_TO_PAA_FACTOR + towerWaterAtScaleTemp.Nonconventional.tagHCP[SpeciesSubunit.AsMolecule] * HCP_TO_PAA_FACTOR + towerWaterAtScaleTemp.Nonconventional.PolymaleicAcid[SpeciesSubunit.AsMolecule] + towerWaterAtScaleTemp.Nonconventional.HPMA[SpeciesSubunit.AsMolecule];
-			var paaCommonSpecies = new PolyacrylicAcid(paa, SpeciesSubunit.AsMolecule);
+			var paa = towerWaterAtScaleTemp.Nonconventional.PolyacrylicAcid[SpeciesSubunit.Ppm] + (towerWaterAtScaleTemp.Nonconventional.HSP2[SpeciesSubunit.Ppm] + towerWaterAtScaleTemp.Nonconventional.tagHSP2[SpeciesSubunit.Ppm]) * HSP2_TO_PAA_FACTOR + towerWaterAtScaleTemp.Nonconventional.tagHCP[SpeciesSubunit.Ppm] * HCP_TO_PAA_FACTOR + towerWaterAtScaleTemp.Nonconventional.PolymaleicAcid[SpeciesSubunit.Ppm] + towerWaterAtScaleTemp.Nonconventional.HPMA[SpeciesSubunit.Ppm];
+			var paaCommonSpecies = new PolyacrylicAcid(paa, SpeciesSubunit.Ppm);
 			if (towerWaterAtScaleTemp.Nonconventional.HEDP > HEDP.Zero || paaCommonSpecies > PolyacrylicAcid.Zero)
 			{
-				double ca = towerWaterAtScaleTemp.Conventional.Ca[SpeciesSubunit.AsCaCO3];
+				double ca = towerWaterAtScaleTemp.Conventional.Ca[SpeciesSubunit.PpmAsCaCO3];
 				// The cap limits how much HEDP counts as active by dividing a fixed product by
 				// calcium squared. For example, Ca = 1000 as CaCO3 gives 2E+6 / 1E+6 = 2, so HEDP
 				// above 2 adds nothing. If Ca is zero, the cap becomes positive infinity and the
 				// measured HEDP is used as is.
 				double maxHedpAa = CA2_HEDP_KSP / Math.Pow(ca, 2);
-				double hedpAa = Math.Min(towerWaterAtScaleTemp.Nonconventional.HEDP[SpeciesSubunit.AsMolecule], maxHedpAa);
+				double hedpAa = Math.Min(towerWaterAtScaleTemp.Nonconventional.HEDP[SpeciesSubunit.Ppm], maxHedpAa);
 				// This is the HEDP share of the combined HEDP and polymer dose. It is 0/0 = NaN
 				// only when both are zero, but the guard above means at least one is positive.
 				double c = hedpAa / (hedpAa + paa);
@@ -173,7 +173,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 				// This line gives the same value as the PSO fit below. For example, 5 of PBTC
 				// gives -7.15 + 52.56 = 45.4. Small doses give a negative value, and the Max step
 				// then ignores it.
-				pbtcThreshold = -7.15 + 10.5125 * pbtc[SpeciesSubunit.AsMolecule];
+				pbtcThreshold = -7.15 + 10.5125 * pbtc[SpeciesSubunit.Ppm];
 				pbtcThreshold = Math.Min(pbtcThreshold, MAX_PBTC_THRESHOLD);
 				// Each single inhibitor can only raise the tolerance, never lower it. The combined
 				// product rules below then replace the value outright.
@@ -183,7 +183,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 			PSO pso = towerWaterAtScaleTemp.Nonconventional.PSO;
 			if (pso > PSO.Zero)
 			{
-				phosphinoThreshold = -7.15 + 10.5125 * pso[SpeciesSubunit.AsMolecule];
+				phosphinoThreshold = -7.15 + 10.5125 * pso[SpeciesSubunit.Ppm];
 				phosphinoThreshold = Math.Min(phosphinoThreshold, MAX_PSO_THRESHOLD);
 				threshold = Math.Max(threshold, phosphinoThreshold);
 			}
@@ -191,7 +191,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 			AMP amp = towerWaterAtScaleTemp.Nonconventional.AMP;
 			if (amp > AMP.Zero)
 			{
-				ampThreshold = 3.0491 + 95.5017 * (1 - Math.Exp(-0.5002 * amp[SpeciesSubunit.AsMolecule]));
+				ampThreshold = 3.0491 + 95.5017 * (1 - Math.Exp(-0.5002 * amp[SpeciesSubunit.Ppm]));
 				threshold = Math.Max(threshold, ampThreshold);
 			}
 			bool hasOrgInstock = products != null && products.Any(p => p.IsAllOrganic);
@@ -257,7 +257,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 				rec2.AppendFormat(ci, Properties.Resources.PM_CaCO3_NoInhib);
 				// With no inhibitor, the base tolerance depends on the HSP1 level, counting plain
 				// and tagged HSP1 together, and on the scale temperature compared with 120 °C.
-				if (towerWaterAtScaleTemp.Nonconventional.HSP1[SpeciesSubunit.AsMolecule] + towerWaterAtScaleTemp.Nonconventional.tagHSP1[SpeciesSubunit.AsMolecule] > MIN_HSP1_UNTREATED_PPM)
+				if (towerWaterAtScaleTemp.Nonconventional.HSP1[SpeciesSubunit.Ppm] + towerWaterAtScaleTemp.Nonconventional.tagHSP1[SpeciesSubunit.Ppm] > MIN_HSP1_UNTREATED_PPM)
 				{
 					if (cwoData.ScaleTemperature > MAX_SCALE_TEMP)
 					{

@@ -9,6 +9,7 @@ using Bratero.Modeling.UnitOperation.Properties;
 using Velrirel.Core;
 
 namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
+	using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
 	/// <summary>
 	/// PerformanceMetric class that checks calcuim carbonate scaling when running Seawater.
 	/// </summary>
@@ -17,17 +18,17 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 		/// <summary>
 		/// HEDP dosing limit, above which we recommend using PAA.
 		/// </summary>
-		private static readonly HEDP MAX_HEDP_DOSE = new HEDP( 3.0, HEDP.Subunit.ppm);
+		private static readonly HEDP MAX_HEDP_DOSE = new HEDP( 3.0, SpeciesSubunit.Ppm);
 
 		/// <summary>
 		/// PAA dosing limit, above which we recommend using PAA/HEDP blend.
 		/// </summary>
-		private static readonly PolyacrylicAcid MAX_PAA_DOSE = new PolyacrylicAcid( 3.0, PolyacrylicAcid.Subunit.ppm);
+		private static readonly PolyacrylicAcid MAX_PAA_DOSE = new PolyacrylicAcid( 3.0, SpeciesSubunit.Ppm);
 
 		/// <summary>
 		/// Polymer/PAA dosing limit, above which we recommend using PAA/HEDP blend.
 		/// </summary>
-		private static readonly PolyacrylicAcidQuad MAX_PPAQUAD_DOSE = new PolyacrylicAcidQuad( 3.0, PolyacrylicAcidQuad.Subunit.ppm);
+		private static readonly PolyacrylicAcidQuad MAX_PPAQUAD_DOSE = new PolyacrylicAcidQuad( 3.0, SpeciesSubunit.Ppm);
 		#endregion
 
 		#region Constants
@@ -157,7 +158,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 			// Polymaleic acid is added into the PAA dose in ppm, so a PMA program is rated as a
 			// PAA program.
 			if ( towerWater.Nonconventional.PolymaleicAcid > PolymaleicAcid.Zero) {
-				paa = new PolyacrylicAcid( paa[PolyacrylicAcid.Subunit.ppm] + towerWater.Nonconventional.PolymaleicAcid[PolymaleicAcid.Subunit.ppm], PolyacrylicAcid.Subunit.ppm);
+				paa = new PolyacrylicAcid( paa[SpeciesSubunit.Ppm] + towerWater.Nonconventional.PolymaleicAcid[SpeciesSubunit.Ppm], SpeciesSubunit.Ppm);
 			}
 
 			// Get cooling tower polymer dose.
@@ -181,7 +182,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 					Resources.PM_CaCO3SeaWater_SeaWaterPolymer,
 					Formatter.FormatString( ci, paaQuad, preferredUnit, "PAAQuadSeaWater"));
 			
-				inhibitorDosage = paaQuad[PolyacrylicAcidQuad.Subunit.ppm];
+				inhibitorDosage = paaQuad[SpeciesSubunit.Ppm];
 				// Overrides the default of 2.0, so Polymer/PAA gets a yellow-or-red warning above
 				// an SDSI of 1.65; the other inhibitors keep 2.0.
 				stiffDavisIndexMax = 1.65;
@@ -191,13 +192,13 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 				// Check case where running blend.
 				if ( hedp > HEDP.Zero) {
 					// Use weighted PAA Dosage.
-					inhibitorDosage = paa[PolyacrylicAcid.Subunit.ppm] + hedp[HEDP.Subunit.ppm];
+					inhibitorDosage = paa[SpeciesSubunit.Ppm] + hedp[SpeciesSubunit.Ppm];
 					metric.Recommendation += String.Format( ci,
 						Resources.PM_CaCO3SeaWater_HEDP_Polymer_Blend,
 						inhibitorDosage);
 					// Always in (0, 1] here, because paa is above zero and so inhibitorDosage is
 					// above hedp.
-					double inhibRatioHEDPToBlend = hedp[HEDP.Subunit.ppm] / inhibitorDosage;
+					double inhibRatioHEDPToBlend = hedp[SpeciesSubunit.Ppm] / inhibitorDosage;
 					double inhibRatioPAAToBlend = 0.0;
 					// Only a near-even blend (HEDP share strictly between 40% and 60%) gets the
 					// higher SDSI ceiling of 1.4 and the 1.1 PAA weighting.
@@ -221,7 +222,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 					metric.Recommendation += String.Format( ci,
 						Resources.PM_CaCO3SeaWater_PAA,
 						Formatter.FormatString( ci, paa, preferredUnit, "PAASeaWater"));
-					inhibitorDosage = paa[PolyacrylicAcid.Subunit.ppm];
+					inhibitorDosage = paa[SpeciesSubunit.Ppm];
 					defaultPAAFactor = 1.3;
 					requiredDosage = this.GetRequiredDosage( typeof( PolyacrylicAcid), stiffDavisSaturationIndex);
 				}
@@ -230,7 +231,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 				metric.Recommendation += String.Format( ci,
 					Resources.PM_CaCO3SeaWater_HEDP,
 					Formatter.FormatString( ci, hedp, preferredUnit, "HEDPSeaWater"));
-				inhibitorDosage = hedp[HEDP.Subunit.ppm];
+				inhibitorDosage = hedp[SpeciesSubunit.Ppm];
 				defaultPAAFactor = 1.3;
 				requiredDosage = this.GetRequiredDosage( typeof( HEDP), stiffDavisSaturationIndex);
 			} else {
@@ -324,15 +325,15 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 		/// </remarks>
 		private double CalcIonicStrength( Stream basin) {
 			// (mg/l CaCO3) * (1 mol Bicarbonate)/(1 mol CaCO3) *(1 g HCO3/106.02 g CaCO3) / (1000 mg HCO3/1 g HCO3) = g/l HCO3.
-			double hco3g_l = basin.Calculated.MAlkalinity[MAlkalinity.Subunit.PPM_CaCO3] * (Bicarbonate.EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT) / 1e6;
+			double hco3g_l = basin.Calculated.MAlkalinity[SpeciesSubunit.PpmAsCaCO3] * (Bicarbonate.EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT) / 1e6;
 
 			// Calculate ionic strength.
-			double ionicStrength1 = basin.Conventional.Na[Sodium.Subunit.gpl]
-									 + basin.Conventional.Ca[Calcium.Subunit.gpl]
-									 + basin.Conventional.Mg[Magnesium.Subunit.gpl]
-									 + basin.Conventional.Cl[Chloride.Subunit.gpl]
-									 + basin.Conventional.K[Potassium.Subunit.gpl]
-									 + basin.Conventional.SO4[Sulfate.Subunit.gpl]
+			double ionicStrength1 = basin.Conventional.Na[SpeciesSubunit.MilligramPerLiter] / 1000
+									 + basin.Conventional.Ca[SpeciesSubunit.MilligramPerLiter] / 1000
+									 + basin.Conventional.Mg[SpeciesSubunit.MilligramPerLiter] / 1000
+									 + basin.Conventional.Cl[SpeciesSubunit.MilligramPerLiter] / 1000
+									 + basin.Conventional.K[SpeciesSubunit.MilligramPerLiter] / 1000
+									 + basin.Conventional.SO4[SpeciesSubunit.MilligramPerLiter] / 1000
 									 + hco3g_l;
 
 			// Concentration correction factor from the summed g/L of the major ions; the sum must
@@ -343,38 +344,38 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 			// formula weight, times the correction factor.
 			return 0.5 * (Math.Pow(
 										   basin.Conventional.Na.Charge, 2)
-									    *basin.Conventional.Na[Sodium.Subunit.gpl]
-							            / Sodium.FORMULA_WEIGHT[Sodium.Subunit.Mol] *ionicStrength3
+									    *basin.Conventional.Na[SpeciesSubunit.MilligramPerLiter] / 1000
+							            / Sodium.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *ionicStrength3
 
 							           + Math.Pow(
 										   basin.Conventional.K.Charge, 2)
-									    *basin.Conventional.K[Potassium.Subunit.gpl]
-							            / Potassium.FORMULA_WEIGHT[Potassium.Subunit.Mol] *ionicStrength3
+									    *basin.Conventional.K[SpeciesSubunit.MilligramPerLiter] / 1000
+							            / Potassium.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *ionicStrength3
 
 							           + Math.Pow(
 										   basin.Conventional.Ca.Charge, 2)
-									    *basin.Conventional.Ca[Calcium.Subunit.gpl]
-							            / Calcium.FORMULA_WEIGHT[Calcium.Subunit.Mol] *ionicStrength3
+									    *basin.Conventional.Ca[SpeciesSubunit.MilligramPerLiter] / 1000
+							            / Calcium.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *ionicStrength3
 
 							           + Math.Pow(
 										   basin.Conventional.Mg.Charge, 2)
-									    *basin.Conventional.Mg[Magnesium.Subunit.gpl]
-							            / Magnesium.FORMULA_WEIGHT[Magnesium.Subunit.Mol] *ionicStrength3
+									    *basin.Conventional.Mg[SpeciesSubunit.MilligramPerLiter] / 1000
+							            / Magnesium.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *ionicStrength3
 
 							           + Math.Pow(
 										   basin.Conventional.Cl.Charge, 2)
-									    *basin.Conventional.Cl[Chloride.Subunit.gpl]
-							            / Chloride.FORMULA_WEIGHT[Chloride.Subunit.Mol] *ionicStrength3
+									    *basin.Conventional.Cl[SpeciesSubunit.MilligramPerLiter] / 1000
+							            / Chloride.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *ionicStrength3
 
 							           + Math.Pow(
 										   basin.Conventional.SO4.Charge, 2)
-									    *basin.Conventional.SO4[Sulfate.Subunit.gpl]
-							            / Sulfate.FORMULA_WEIGHT[Sulfate.Subunit.Mol] *ionicStrength3
+									    *basin.Conventional.SO4[SpeciesSubunit.MilligramPerLiter] / 1000
+							            / Sulfate.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *ionicStrength3
 
 							           + Math.Pow(
 										   basin.Calculated.HCO3.Charge, 2)
 									    *hco3g_l
-										/ Bicarbonate.FORMULA_WEIGHT[Bicarbonate.Subunit.Mol] *ionicStrength3);
+										/ Bicarbonate.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *ionicStrength3);
 		}
 
 		/// <summary>
@@ -393,7 +394,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 
 			return 3.78342 + 0.16781 * lnIonicStrength - 0.26411 * Math.Pow( lnIonicStrength, 2)
 				- 0.1029 * Math.Pow( lnIonicStrength, 3) - 0.011024 * Math.Pow( lnIonicStrength, 4)
-				- 0.01221 * scaleTemperature[Temperature.Subunit.C] - 0.0001316 * Math.Pow( scaleTemperature[Temperature.Subunit.C], 2);
+				- 0.01221 * scaleTemperature[Temperature.Subunit.Celsius] - 0.0001316 * Math.Pow( scaleTemperature[Temperature.Subunit.Celsius], 2);
 		}
 
 		/// <summary>
@@ -405,8 +406,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 		private double CalculateStiffDavisSaturationpH(Stream basin, double stabilityConstant ) {
 			// Math.Log is the natural log; -0.4343 ln x equals -log10 x, giving pCa and pAlk. Zero
 			// calcium or alkalinity gives an infinite pHs.
-			return ( -0.4343 * Math.Log( basin.Conventional.Ca[Calcium.Subunit.Mg] ) + 5.0
-				+ ( -0.45 * Math.Log( basin.Calculated.MAlkalinity[MAlkalinity.Subunit.Mg] ) + 4.8 )
+			return ( -0.4343 * Math.Log( basin.Conventional.Ca[SpeciesSubunit.MilligramPerLiter] ) + 5.0
+				+ ( -0.45 * Math.Log( basin.Calculated.MAlkalinity[SpeciesSubunit.MilligramPerLiterAsCaCO3] ) + 4.8 )
 				+ stabilityConstant);
 		}
 
@@ -419,7 +420,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 		private double CalculateStiffDavisIndex(Stream basin, Temperature scaleTemperature) {
 
 			// SDSI = pH corrected to 25 C (0.0093 per degree C) minus the saturation pH.
-			return basin.pH  - 0.0093 * ( scaleTemperature[Temperature.Subunit.C] - 25 )
+			return basin.pH  - 0.0093 * ( scaleTemperature[Temperature.Subunit.Celsius] - 25 )
 				- this.CalculateStiffDavisSaturationpH( basin, this.CalculateStiffDavisK( this.CalcIonicStrength( basin), scaleTemperature ));
 
 		}

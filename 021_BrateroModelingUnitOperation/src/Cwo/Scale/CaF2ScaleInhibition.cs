@@ -11,6 +11,7 @@ using SpeciesSubunit = Bratero.Modeling.Species.SpeciesSubunit ;
 
 namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 {
+    using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
     /// <summary>
     /// Calcium fluoride scale inhibition performance metric
     /// Ported from version 4 code - CWO.CalciumFluorideScaleInhibition
@@ -92,14 +93,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
         {
             { UnitSystem.SI, new Dictionary<Type, string>
                 {
-                    { typeof(HEDP), SpeciesSubunit.MilligramsPerLiter.ToString() },
-                    { typeof(PSO), SpeciesSubunit.MilligramsPerLiter.ToString() }
+                    { typeof(HEDP), SpeciesSubunit.MilligramPerLiter.ToString() },
+                    { typeof(PSO), SpeciesSubunit.MilligramPerLiter.ToString() }
                 }
             },
-            { UnitSystem.USCS, new Dictionary<Type, string>
+            { UnitSystem.US, new Dictionary<Type, string>
                 {
-                    { typeof(HEDP), SpeciesSubunit.MilligramsPerLiter.ToString() },
-                    { typeof(PSO), SpeciesSubunit.MilligramsPerLiter.ToString() }
+                    { typeof(HEDP), SpeciesSubunit.MilligramPerLiter.ToString() },
+                    { typeof(PSO), SpeciesSubunit.MilligramPerLiter.ToString() }
                 }
             }
         };
@@ -179,14 +180,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
             {
                 result.Recommendation = string.Format(ci, Resources.PM_CaF2_CasterModel);
                 // The caster model is linear. Example: a scaled SI of 10 needs 1.147 mg/L HEDP.
-                requiredCaF2Dose = new HEDP(0.1147 * requiredCaF2SI, SpeciesSubunit.MilligramsPerLiter);
+                requiredCaF2Dose = new HEDP(0.1147 * requiredCaF2SI, SpeciesSubunit.MilligramPerLiter);
             }
             else
             {
                 result.Recommendation = string.Format(ci, Resources.PM_CaF2_StandardModel);//Documented in Scale_Inhibitor_Estimation_Doc
                 // The standard model is quadratic in the scaled SI. Example: 10 gives
                 // 0.0005922*100 + 0.04446*10, or about 0.504 mg/L HEDP.
-                requiredCaF2Dose = new HEDP(0.0005922 * Math.Pow((double)requiredCaF2SI, 2) + 0.04446 * requiredCaF2SI, SpeciesSubunit.MilligramsPerLiter);
+                requiredCaF2Dose = new HEDP(0.0005922 * Math.Pow((double)requiredCaF2SI, 2) + 0.04446 * requiredCaF2SI, SpeciesSubunit.MilligramPerLiter);
             }
 
             // "If (<PSO> > 0) Then" (per Green Cross documentation)
@@ -198,7 +199,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
                 usingPSO = true;
                 // PSO counts at half strength as HEDP. Example: 4 mg/L PSO gives 2 mg/L
                 // HEDP-equivalent.
-                currentTreatmentDose = new HEDP(towerWater.Nonconventional.PSO[SpeciesSubunit.MilligramsPerLiter] * PSO_TO_HEDP_FACTOR, SpeciesSubunit.MilligramsPerLiter);
+                currentTreatmentDose = new HEDP(towerWater.Nonconventional.PSO[SpeciesSubunit.MilligramPerLiter] * PSO_TO_HEDP_FACTOR, SpeciesSubunit.MilligramPerLiter);
             }
             // HEDP takes over only when it exceeds the PSO dose already converted to HEDP, so when
             // both are dosed the larger HEDP-equivalent dose wins and only one branch below

@@ -5,16 +5,14 @@ using System.Text;
 using Bratero.Modeling.Data.Entity;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
-using Bratero.Modeling.Streams.Extensions;
-using Bratero.Modeling.UnitOperation.Cwo.Scale.Rules;
 using Velrirel.Numerics.SI;
-using Bratero.Modeling.UnitOperation.Extensions;
 using System.Linq;
 using Bratero.Modeling.UnitOperation.Properties;
 using Velrirel.Core;
 
 namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 {
+    using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
     public class CaPO4TraceIonInhibition : PerformanceMetric
     {
         private const double HSP1_RR = 1.4;
@@ -23,29 +21,29 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
         private const double SOL_ZN_FACTOR_HIGH = .99;
 
         //Constraints for concentration ranges
-        private static readonly Calcium CA_MIN = new Calcium(200.0, SpeciesSubunit.PPM_CA);
-        private static readonly Calcium CA_MAX = new Calcium(1600.0, SpeciesSubunit.PPM_CA);
-        private static readonly Orthophosphate PO4_MAX = new Orthophosphate(25.0, SpeciesSubunit.PPM);
+        private static readonly Calcium CA_MIN = new Calcium(200.0, SpeciesSubunit.Ppm);
+        private static readonly Calcium CA_MAX = new Calcium(1600.0, SpeciesSubunit.Ppm);
+        private static readonly Orthophosphate PO4_MAX = new Orthophosphate(25.0, SpeciesSubunit.Ppm);
         private const double PH_MIN = 6.7;
         private const double PH_MAX = 8.5;
-        private static readonly PolyacrylicAcid PAA_MIN = new PolyacrylicAcid(5.0, SpeciesSubunit.PPM);
+        private static readonly PolyacrylicAcid PAA_MIN = new PolyacrylicAcid(5.0, SpeciesSubunit.Ppm);
         private static readonly Temperature SCALE_TEMP_MAX = new Temperature(84.0, Temperature.Subunit.Celsius);
 
         //Maximum CaPO4 Demand
         private const double MAX_CAPO4_DEMAND = 20.0;
 
         //CaPO4 Dispersant Demand
-        private static readonly Aluminum AL_UNTREATED = new Aluminum(0.3, SpeciesSubunit.PPM);
-        private static readonly TotalIron TOTAL_IRON_UNTREATED = new TotalIron(0.5, SpeciesSubunit.PPM);
-        private static readonly Manganese MN_UNTREATED = new Manganese(0.4, SpeciesSubunit.PPM);
-        private static readonly TotalSuspendedSolids TSS_UNTREATED = new TotalSuspendedSolids(50.0, SpeciesSubunit.PPM);
-        private static readonly Zinc ZN_UNTREATED = new Zinc(1.0, SpeciesSubunit.PPM);
+        private static readonly Aluminum AL_UNTREATED = new Aluminum(0.3, SpeciesSubunit.Ppm);
+        private static readonly TotalIron TOTAL_IRON_UNTREATED = new TotalIron(0.5, SpeciesSubunit.Ppm);
+        private static readonly Manganese MN_UNTREATED = new Manganese(0.4, SpeciesSubunit.Ppm);
+        private static readonly TotalSuspendedSolids TSS_UNTREATED = new TotalSuspendedSolids(50.0, SpeciesSubunit.Ppm);
+        private static readonly Zinc ZN_UNTREATED = new Zinc(1.0, SpeciesSubunit.Ppm);
         private const double MINIMUM_DISPERSANT = 3.0;
         private const double MINIMUM_DISPERSANT_FOR_POWER_PLANT = 2.0;
 
 
         //Total Iron
-        private static TotalIron FE_HX_DEMAND = new TotalIron(2.0, SpeciesSubunit.PPM);
+        private static TotalIron FE_HX_DEMAND = new TotalIron(2.0, SpeciesSubunit.Ppm);
         private const double FE_FACTOR = 2.0;
         private const double MN_FACTOR = 2.0;
         private const double ZN_FACTOR = 1.0;
@@ -66,31 +64,31 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
         private static readonly Dictionary<UnitSystem, Dictionary<Type, string>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<Type, string>>
         {
             {
-                UnitSystem.Metric, new Dictionary<Type, string>
+                UnitSystem.SI, new Dictionary<Type, string>
                 {
-                    { typeof(Aluminum), SpeciesSubunit.PPM.ToString() },
-                    { typeof(Calcium), SpeciesSubunit.PPM_CA.ToString() },
-                    { typeof(Manganese), SpeciesSubunit.PPM.ToString() },
-                    { typeof(Orthophosphate), SpeciesSubunit.PPM.ToString() },
+                    { typeof(Aluminum), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(Calcium), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(Manganese), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(Orthophosphate), SpeciesSubunit.Ppm.ToString() },
                     { typeof(Temperature), Temperature.Subunit.Celsius.ToString() },
-                    { typeof(Time), Time.Subunit.Hour.ToString() },
-                    { typeof(TotalIron), SpeciesSubunit.PPM.ToString() },
-                    { typeof(TotalSuspendedSolids), SpeciesSubunit.PPM.ToString() },
-                    { typeof(Zinc), SpeciesSubunit.PPM.ToString() }
+                    { typeof(Time), Time.Subunit.hour.ToString() },
+                    { typeof(TotalIron), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(TotalSuspendedSolids), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(Zinc), SpeciesSubunit.Ppm.ToString() }
                 }
             },
             {
-                UnitSystem.English, new Dictionary<Type, string>
+                UnitSystem.US, new Dictionary<Type, string>
                 {
-                    { typeof(Aluminum), SpeciesSubunit.PPM.ToString() },
-                    { typeof(Calcium), SpeciesSubunit.PPM_CA.ToString() },
-                    { typeof(Manganese), SpeciesSubunit.PPM.ToString() },
-                    { typeof(Orthophosphate), SpeciesSubunit.PPM.ToString() },
+                    { typeof(Aluminum), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(Calcium), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(Manganese), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(Orthophosphate), SpeciesSubunit.Ppm.ToString() },
                     { typeof(Temperature), Temperature.Subunit.Fahrenheit.ToString() },
-                    { typeof(Time), Time.Subunit.Hour.ToString() },
-                    { typeof(TotalIron), SpeciesSubunit.PPM.ToString() },
-                    { typeof(TotalSuspendedSolids), SpeciesSubunit.PPM.ToString() },
-                    { typeof(Zinc), SpeciesSubunit.PPM.ToString() }
+                    { typeof(Time), Time.Subunit.hour.ToString() },
+                    { typeof(TotalIron), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(TotalSuspendedSolids), SpeciesSubunit.Ppm.ToString() },
+                    { typeof(Zinc), SpeciesSubunit.Ppm.ToString() }
                 }
             }
         };
@@ -145,14 +143,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 
             //The total PSO to be used in the solubility to polymer factor equation
             //Methodology to code total PSO factor in .Net : PSO = 1 * PSO + 1 * PBTC + 1 * PAA + 2 * HEDP + 2 * AMP + 0 * PAPEMP
-            double PSO = towerWaterAtScaleTemp.Nonconventional.PSO[SpeciesSubunit.PPM] +
-                towerWaterAtScaleTemp.Nonconventional.PBTC[SpeciesSubunit.PPM] * PBTC_PSO_FACTOR +
-                towerWaterAtScaleTemp.Nonconventional.PolyacrylicAcid[SpeciesSubunit.PPM] * PAA_PSO_FACTOR +
-                towerWaterAtScaleTemp.Nonconventional.HEDP[SpeciesSubunit.PPM] * HEDP_PSO_FACTOR +
-                towerWaterAtScaleTemp.Nonconventional.AMP[SpeciesSubunit.PPM] * AMP_PSO_FACTOR +
-                towerWaterAtScaleTemp.Nonconventional.PAPEMP[SpeciesSubunit.PPM] * PAPEMP_PSO_FACTOR;
+            double PSO = towerWaterAtScaleTemp.Nonconventional.PSO[SpeciesSubunit.Ppm] +
+                towerWaterAtScaleTemp.Nonconventional.PBTC[SpeciesSubunit.Ppm] * PBTC_PSO_FACTOR +
+                towerWaterAtScaleTemp.Nonconventional.PolyacrylicAcid[SpeciesSubunit.Ppm] * PAA_PSO_FACTOR +
+                towerWaterAtScaleTemp.Nonconventional.HEDP[SpeciesSubunit.Ppm] * HEDP_PSO_FACTOR +
+                towerWaterAtScaleTemp.Nonconventional.AMP[SpeciesSubunit.Ppm] * AMP_PSO_FACTOR +
+                towerWaterAtScaleTemp.Nonconventional.PAPEMP[SpeciesSubunit.Ppm] * PAPEMP_PSO_FACTOR;
 
-            PSO psoConverted = new PSO(PSO, SpeciesSubunit.PPM);
+            PSO psoConverted = new PSO(PSO, SpeciesSubunit.Ppm);
 
             // Zinc solubility factor falls 0.35 per pH unit. At pH 7.0 it is 0.85; at pH 8.5 the
             // raw value is 0.325. It is then held between 0.20 and 0.99.
@@ -167,13 +165,13 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
             int ignoredpowerOfTenOffset;
             // Calcium is compared after rounding to its displayed significant figures, so a value
             // that shows as 200 is not flagged as low.
-            double roundedCaConcentration = towerWaterAtScaleTemp.Conventional.Ca[SpeciesSubunit.PPM_CA].RoundSignificantFigures(CaSignificantFigures, out ignoredpowerOfTenOffset);
-            if (roundedCaConcentration < CA_MIN[SpeciesSubunit.PPM_CA])
+            double roundedCaConcentration = towerWaterAtScaleTemp.Conventional.Ca[SpeciesSubunit.Ppm].RoundSignificantFigures(CaSignificantFigures, out ignoredpowerOfTenOffset);
+            if (roundedCaConcentration < CA_MIN[SpeciesSubunit.Ppm])
             {
                 sbProductProblems.AppendFormat(ci, Resources.PM_CaPO4Trace_LowCalcium,
                     string.Format(ci, FormatSpeciesAsSigFig(CaSignificantFigures, calciumUnit, 0), CA_MIN));
             }
-            else if (roundedCaConcentration > CA_MAX[SpeciesSubunit.PPM_CA])
+            else if (roundedCaConcentration > CA_MAX[SpeciesSubunit.Ppm])
             {
                 sbProductProblems.AppendFormat(ci, Resources.PM_CaPO4Trace_HighCalcium,
                     string.Format(ci, FormatSpeciesAsSigFig(CaSignificantFigures, calciumUnit, 0), CA_MAX));
@@ -208,11 +206,11 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
             }
 
             //Compute the dispersants demand
-            double hupHcp = towerWaterAtScaleTemp.Nonconventional.tagHCP[SpeciesSubunit.PPM];
-            double hupHsp1 = towerWaterAtScaleTemp.Nonconventional.tagHSP1[SpeciesSubunit.PPM] +
-                             towerWaterAtScaleTemp.Nonconventional.HSP1[SpeciesSubunit.PPM];
-            double hupHsp2 = towerWaterAtScaleTemp.Nonconventional.tagHSP2[SpeciesSubunit.PPM] +
-                             towerWaterAtScaleTemp.Nonconventional.HSP2[SpeciesSubunit.PPM];
+            double hupHcp = towerWaterAtScaleTemp.Nonconventional.tagHCP[SpeciesSubunit.Ppm];
+            double hupHsp1 = towerWaterAtScaleTemp.Nonconventional.tagHSP1[SpeciesSubunit.Ppm] +
+                             towerWaterAtScaleTemp.Nonconventional.HSP1[SpeciesSubunit.Ppm];
+            double hupHsp2 = towerWaterAtScaleTemp.Nonconventional.tagHSP2[SpeciesSubunit.Ppm] +
+                             towerWaterAtScaleTemp.Nonconventional.HSP2[SpeciesSubunit.Ppm];
 
             double hupUsed = 0;
             double capo4DemandUsed = 0;
@@ -360,13 +358,13 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 
             //Add up all the currently identified sources of dispersant need
             double totalDispersantsDemandSource =
-                alDemand[SpeciesSubunit.PPM] +
-                ironDemand[SpeciesSubunit.PPM] +
-                totalIronDemand[SpeciesSubunit.PPM] +
-                manganeseDemand[SpeciesSubunit.PPM] +
-                tssDemand[SpeciesSubunit.PPM] +
+                alDemand[SpeciesSubunit.Ppm] +
+                ironDemand[SpeciesSubunit.Ppm] +
+                totalIronDemand[SpeciesSubunit.Ppm] +
+                manganeseDemand[SpeciesSubunit.Ppm] +
+                tssDemand[SpeciesSubunit.Ppm] +
                 capo4DemandUsed +
-                zincDemand[SpeciesSubunit.PPM];
+                zincDemand[SpeciesSubunit.Ppm];
 
             //Report the calculated dispersant needs for CaPO4
             sbAdditionalInfo.AppendFormat(ci, Resources.PM_CaPO4Trace_DispFactors, dispFactors);
@@ -470,8 +468,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
         {
             //New rule -  note returns in ppm/mg/l
 
-            double ca_mol = Ca.ToMolarConcentration(density)[MolarConcentration.Subunit.MOL_PER_L];
-            double po4_mol = PO4.ToMolarConcentration(density)[MolarConcentration.Subunit.MOL_PER_L];
+            double ca_mol = Ca.ToMolarConcentration(density)[MolarConcentration.Subunit.mole_per_liter];
+            double po4_mol = PO4.ToMolarConcentration(density)[MolarConcentration.Subunit.mole_per_liter];
 
             // Log10 of a zero concentration is negative infinity, and Exp of that is 0, so a
             // missing Ca or PO4 gives zero demand rather than an exception.
@@ -479,9 +477,9 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
             double logPO4 = Math.Log10(po4_mol);
             // Temperature must be absolute (Kelvin) for the reciprocal term. Example: 50 °C is
             // 323.15 K, which gives about 0.003095.
-            double NewTemp = 1.0 / scaleTemp[Temperature.Subunit.Kelvin];
+            double NewTemp = 1.0 / scaleTemp[Temperature.Subunit.kelvin];
 
-            double bPSO = PSO[SpeciesSubunit.PPM];
+            double bPSO = PSO[SpeciesSubunit.Ppm];
 
             double a = -0.5423 * bPSO + 20.163;
             double b = 0.0166 * bPSO + 1.5531;

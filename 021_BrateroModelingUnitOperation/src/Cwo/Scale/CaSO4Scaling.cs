@@ -8,19 +8,20 @@ using System.Collections.Generic;
 using Velrirel.Core;
  
 namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
+	using Resources = Bratero.Modeling.UnitOperation.Properties.Resources;
 	/// <summary>
 	/// Determines if a simulation is at risk of CaSO4 Scaling issues.
 	/// </summary>
 	public class CaSO4Scaling : PerformanceMetric {
 		#region Static Vars
 		// Dosages.
-		private static readonly PolyacrylicAcid PAA_LOW = new PolyacrylicAcid( 2.0, PolyacrylicAcid.Subunit.ppm);
-		private static readonly PSO PSO_LOW = new PSO( 2.0, PSO.Subunit.ppm);
-		private static readonly PSO PSO_HIGH = new PSO( 4.0, PSO.Subunit.ppm);
-		private static readonly PAPEMP PAPEMP_LOW = new PAPEMP( 0.1, PAPEMP.Subunit.ppm);
-		private static readonly PAPEMP PAPEMP_MED = new PAPEMP( 0.5, PAPEMP.Subunit.ppm);
-		private static readonly PAPEMP PAPEMP_HIGH = new PAPEMP( 0.8, PAPEMP.Subunit.ppm);
-		private static readonly PAPEMP PAPEMP_VERY_HIGH = new PAPEMP( 1.8, PAPEMP.Subunit.ppm);
+		private static readonly PolyacrylicAcid PAA_LOW = new PolyacrylicAcid( 2.0, SpeciesSubunit.Ppm);
+		private static readonly PSO PSO_LOW = new PSO( 2.0, SpeciesSubunit.Ppm);
+		private static readonly PSO PSO_HIGH = new PSO( 4.0, SpeciesSubunit.Ppm);
+		private static readonly PAPEMP PAPEMP_LOW = new PAPEMP( 0.1, SpeciesSubunit.Ppm);
+		private static readonly PAPEMP PAPEMP_MED = new PAPEMP( 0.5, SpeciesSubunit.Ppm);
+		private static readonly PAPEMP PAPEMP_HIGH = new PAPEMP( 0.8, SpeciesSubunit.Ppm);
+		private static readonly PAPEMP PAPEMP_VERY_HIGH = new PAPEMP( 1.8, SpeciesSubunit.Ppm);
 		#endregion
 
 		#region Static Const Vars
@@ -43,10 +44,10 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 
 		// Display units.
 		private static readonly Dictionary<UnitSystem, Dictionary<System.Type, string>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<System.Type, string>>() {
-			{ UnitSystem.Metric, new Dictionary<System.Type, string>() {
-				{ typeof( Temperature ), Temperature.Subunit.C.ToString() }}},
-			{ UnitSystem.USCustomary, new Dictionary<System.Type, string>() {
-				{ typeof( Temperature ), Temperature.Subunit.F.ToString() }}}};
+			{ UnitSystem.SI, new Dictionary<System.Type, string>() {
+				{ typeof( Temperature ), Temperature.Subunit.Celsius.ToString() }}},
+			{ UnitSystem.US, new Dictionary<System.Type, string>() {
+				{ typeof( Temperature ), Temperature.Subunit.Fahrenheit.ToString() }}}};
 		#endregion
 
 		/// <summary>
@@ -142,17 +143,17 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 				// Selecting pap emp as the determinant of max saturation index.
 				maxSaturationIndex = recommendedPAPEMP;
 				inhibitorName = Resources.PM_CaSO4Scale_InhibPAPEMP;
-				inhibitorLevel = towerWater.Nonconventional.PAPEMP[PAPEMP.Subunit.ppm];
+				inhibitorLevel = towerWater.Nonconventional.PAPEMP[SpeciesSubunit.Ppm];
 			} else if (recommendedPSO > 0 && recommendedPSO >= recommendedPAA && recommendedPSO >= recommendedPAPEMP) {
 				// Selecing pso as the determinant of max saturation index.
 				maxSaturationIndex = recommendedPSO;
 				inhibitorName = Resources.PM_CaSO4Scale_InhibPSO;
-				inhibitorLevel = towerWater.Nonconventional.PSO[PSO.Subunit.ppm];
+				inhibitorLevel = towerWater.Nonconventional.PSO[SpeciesSubunit.Ppm];
 			} else if (recommendedPAA > 0) {
 				// Selecting paa as the the determinant of max saturation index.
 				maxSaturationIndex = recommendedPAA;
 				inhibitorName = Resources.PM_CaSO4Scale_InhibPAA;
-				inhibitorLevel = towerWater.Nonconventional.PolyacrylicAcid[PolyacrylicAcid.Subunit.ppm];
+				inhibitorLevel = towerWater.Nonconventional.PolyacrylicAcid[SpeciesSubunit.Ppm];
 			}
 
 			// Green only up to 95% of the allowed SI. Example: PSO at 4 ppm allows 2.0, so green

@@ -6,7 +6,6 @@ using System.Globalization;
 using Bratero.Modeling.Streams;
 using Bratero.Modeling.Species;
 
-using Velrirel.Exceptions;
 using Velrirel.Numerics.SI;
 
 using P = Bratero.Modeling.UnitOperation.Properties;
@@ -22,20 +21,20 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
    {
       #region Constants
 
-      private static readonly Orthophosphate OPO4_MAX = new Orthophosphate(6.0, SpeciesSubunit.mg_L);
-      private static readonly Molybdate MOO4_CRITICAL = new Molybdate(9.2, SpeciesSubunit.mg_L);
+      private static readonly Orthophosphate OPO4_MAX = new Orthophosphate(6.0, SpeciesSubunit.MilligramPerLiter);
+      private static readonly Molybdate MOO4_CRITICAL = new Molybdate(9.2, SpeciesSubunit.MilligramPerLiter);
 
-      private static readonly Temperature THRESHOLD_TEMP_HIGH = new Temperature(100.0, Temperature.Subunit.F);
-      private static readonly Temperature THRESHOLD_TEMP_VERY_HIGH = new Temperature(110.0, Temperature.Subunit.F);
+      private static readonly Temperature THRESHOLD_TEMP_HIGH = new Temperature(100.0, Temperature.Subunit.Fahrenheit);
+      private static readonly Temperature THRESHOLD_TEMP_VERY_HIGH = new Temperature(110.0, Temperature.Subunit.Fahrenheit);
 
-      private static readonly Temperature MOO4_HIGH_TEMP_HIGH = new Temperature(130.0, Temperature.Subunit.F);
-      private static readonly Temperature MOO4_HIGH_TEMP_VERY_HIGH = new Temperature(140.0, Temperature.Subunit.F);
+      private static readonly Temperature MOO4_HIGH_TEMP_HIGH = new Temperature(130.0, Temperature.Subunit.Fahrenheit);
+      private static readonly Temperature MOO4_HIGH_TEMP_VERY_HIGH = new Temperature(140.0, Temperature.Subunit.Fahrenheit);
 
-      private static readonly Temperature MOO4_NORM_TEMP_HIGH = new Temperature(105.0, Temperature.Subunit.F);
-      private static readonly Temperature MOO4_NORM_TEMP_VERY_HIGH = new Temperature(115.0, Temperature.Subunit.F);
+      private static readonly Temperature MOO4_NORM_TEMP_HIGH = new Temperature(105.0, Temperature.Subunit.Fahrenheit);
+      private static readonly Temperature MOO4_NORM_TEMP_VERY_HIGH = new Temperature(115.0, Temperature.Subunit.Fahrenheit);
 
       // Correction due to shell-side exchangers
-      private static readonly TemperatureInterval SHELL_SIDE_TEMP_CORRECTION = new TemperatureInterval(10.0, TemperatureInterval.Subunit.F);
+      private static readonly TemperatureInterval SHELL_SIDE_TEMP_CORRECTION = new TemperatureInterval(10.0, TemperatureInterval.Subunit.Fahrenheit);
 
       // Display units for thresholds
       private static readonly Dictionary<UnitSystem, Dictionary<Type, String>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<Type, String>>
@@ -44,14 +43,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
             UnitSystem.SI,
             new Dictionary<Type, String>
             {
-               { typeof(Temperature), Temperature.Subunit.C.ToString() }
+               { typeof(Temperature), Temperature.Subunit.Celsius.ToString() }
             }
          },
          { 
-            UnitSystem.English,
+            UnitSystem.US,
             new Dictionary<Type, String>
             {
-               { typeof(Temperature), Temperature.Subunit.F.ToString() }
+               { typeof(Temperature), Temperature.Subunit.Fahrenheit.ToString() }
             }
          }
       };
@@ -89,7 +88,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
          ValidateInputs(towerWater, products, cwoData);
 
          PerformanceMetricResult result = new PerformanceMetricResult(MetricCategory.Scale, Names.HEDPProgramTempLimits,
-            MetricModelID.HEDPProgramTemperatureLimit, new Temperature(Double.NaN, Temperature.Subunit.K));
+            MetricModelID.HEDPProgramTemperatureLimit, new Temperature(Double.NaN, Temperature.Subunit.kelvin));
 
          TemperatureInterval tempCorrection = TemperatureInterval.Zero;
 
@@ -145,7 +144,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
                result.ResultValue = cwoData.ScaleTemperature;
                // The ratio is taken in Celsius, so it is not the same as a ratio of Fahrenheit or
                // kelvin values. For example, 110 °F against 115 °F gives about 43.3/46.1 ≈ 0.94.
-               result.ScaledResultValue = ((Temperature)result.ResultValue).As(Temperature.Subunit.C) / faultThreshold.As(Temperature.Subunit.C);
+               result.ScaledResultValue = ((Temperature)result.ResultValue)[Temperature.Subunit.Celsius] / faultThreshold[Temperature.Subunit.Celsius];
                result.ResultColor = MetricColor.Red;
                result.Recommendation += P.Resources.PM_HEDPTempLim_DoseTooLow;
             }
@@ -167,7 +166,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
          {
             Temperature scaleTemp = cwoData.ScaleTemperature;
             result.ResultValue = scaleTemp;
-            result.ScaledResultValue = scaleTemp.As(Temperature.Subunit.C) / faultThreshold.As(Temperature.Subunit.C);
+            result.ScaledResultValue = scaleTemp[Temperature.Subunit.Celsius] / faultThreshold[Temperature.Subunit.Celsius];
 
             String displayUnits = DISPLAY_UNITS[preferredUnit][typeof(Temperature)];
             // This relies on the stored display-unit string parsing back to the

@@ -7,7 +7,6 @@ using System.Text;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
 
-using Velrirel.Exceptions;
 using Velrirel.Numerics.SI;
 
 using P = Bratero.Modeling.UnitOperation.Properties;
@@ -23,14 +22,14 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
    {
       #region Constants
 
-      private static readonly Hardness MIN_HARDNESS = new Hardness(50.0, SpeciesSubunit.MG);
+      private static readonly Hardness MIN_HARDNESS = new Hardness(50.0, SpeciesSubunit.PpmAsCaCO3);
       private const Double MIN_HSP2 = 5.0;
       private const Double MIN_HCP = 5.0;
 
-      private static readonly Time INCREMENT_FACTOR = new Time(25.0, Time.Subunit.hr);
+      private static readonly Time INCREMENT_FACTOR = new Time(25.0, Time.Subunit.hour);
 
-      private static readonly Time HIGH_HTI = new Time(150.0, Time.Subunit.hr);
-      private static readonly Time VERY_HIGH_HTI = new Time(200.0, Time.Subunit.hr);
+      private static readonly Time HIGH_HTI = new Time(150.0, Time.Subunit.hour);
+      private static readonly Time VERY_HIGH_HTI = new Time(200.0, Time.Subunit.hour);
 
       private static readonly Dictionary<UnitSystem, Dictionary<Type, String>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<Type, String>>
       {
@@ -38,16 +37,16 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
             UnitSystem.SI,
             new Dictionary<Type, String>
             {
-               { typeof(Time), Time.Subunit.hr.ToString() },
-               { typeof(Hardness), SpeciesSubunit.MG.ToString() }
+               { typeof(Time), Time.Subunit.hour.ToString() },
+               { typeof(Hardness), SpeciesSubunit.PpmAsCaCO3.ToString() }
             }
          },
          { 
-            UnitSystem.English,
+            UnitSystem.US,
             new Dictionary<Type, String>
             {
-               { typeof(Time), Time.Subunit.hr.ToString() },
-               { typeof(Hardness), SpeciesSubunit.MG.ToString() }
+               { typeof(Time), Time.Subunit.hour.ToString() },
+               { typeof(Hardness), SpeciesSubunit.PpmAsCaCO3.ToString() }
             }
          }
       };
@@ -85,13 +84,13 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
          ValidateInputs(towerWater, products, cwoData);
 
          PerformanceMetricResult result = new PerformanceMetricResult(MetricCategory.Scale, Names.HTILimit,
-            MetricModelID.HTILimit, new Time(Double.NaN, Time.Subunit.hr));
+            MetricModelID.HTILimit, new Time(Double.NaN, Time.Subunit.hour));
 
          String htiDisplayUnits = DISPLAY_UNITS[preferredUnit][typeof(Time)];
          String hardnessDisplayUnits = DISPLAY_UNITS[preferredUnit][typeof(Hardness)];
 
          // Account for extra HTI from non-standard conditions
-         Time incFactor = new Time(0.0, Time.Subunit.hr);
+         Time incFactor = new Time(0.0, Time.Subunit.hour);
          Hardness hardness = towerWater.Calculated.Hardness;
 
          StringBuilder sb = new StringBuilder(PerformanceMetric.DefaultStringBuilderCapacity);
@@ -99,20 +98,20 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
          {
             // Soft water raises the limits by one hour for each mg of hardness below 50, so a
             // hardness of 30 mg adds 20 h. The mg value is used directly as a number of hours.
-            incFactor = new Time(MIN_HARDNESS.As(SpeciesSubunit.MG) - hardness.As(SpeciesSubunit.MG), Time.Subunit.hr);
+            incFactor = new Time(MIN_HARDNESS[SpeciesSubunit.PpmAsCaCO3] - hardness[SpeciesSubunit.PpmAsCaCO3], Time.Subunit.hour);
             sb.AppendFormat(ci,
                PerformanceMetric.FormatResource(P.Resources.PM_HTILimit_TooSoft, hardnessDisplayUnits),
                hardness);
          }
          // HSP2 and tagged HSP2 are added together before the comparison with 5 mg/L, so either
          // one alone or the two combined can earn the 25 h increment.
-         if (towerWater.Nonconventional.HSP2.As(SpeciesSubunit.mg_L) + towerWater.Nonconventional.tagHSP2.As(SpeciesSubunit.mg_L) > MIN_HSP2)
+         if (towerWater.Nonconventional.HSP2[SpeciesSubunit.MilligramPerLiter] + towerWater.Nonconventional.tagHSP2[SpeciesSubunit.MilligramPerLiter] > MIN_HSP2)
          {
             incFactor += INCREMENT_FACTOR;
             sb.AppendFormat(ci,
                P.Resources.PM_HTILimit_HSP2Inc);
          }
-         if (towerWater.Nonconventional.tagHCP.As(SpeciesSubunit.mg_L) > MIN_HCP)
+         if (towerWater.Nonconventional.tagHCP[SpeciesSubunit.MilligramPerLiter] > MIN_HCP)
          {
             incFactor += INCREMENT_FACTOR;
             sb.AppendFormat(ci,
@@ -172,7 +171,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 
          // Both sides are rounded before the comparison, so a value that rounds to the limit is
          // rated green, not yellow.
-         if (RoundHoldingTimeIndex(holdingTimeIndex.As(Time.Subunit.hr)) <= RoundHoldingTimeIndex(filteredHIGH_HTI.As(Time.Subunit.hr)))
+         if (RoundHoldingTimeIndex(holdingTimeIndex[Time.Subunit.hour]) <= RoundHoldingTimeIndex(filteredHIGH_HTI[Time.Subunit.hour]))
          {
             result.ResultColor = MetricColor.Green;
 
@@ -182,7 +181,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
                   PerformanceMetric.FormatSpeciesAsSigFigUsingDescription(HtiSignificantFigures, htiDisplayUnits, 0), 
                   holdingTimeIndex));
          }
-         else if (RoundHoldingTimeIndex(holdingTimeIndex.As(Time.Subunit.hr)) <= RoundHoldingTimeIndex(filteredVERY_HIGH_HTI.As(Time.Subunit.hr)))
+         else if (RoundHoldingTimeIndex(holdingTimeIndex[Time.Subunit.hour]) <= RoundHoldingTimeIndex(filteredVERY_HIGH_HTI[Time.Subunit.hour]))
          {
             result.ResultColor = MetricColor.Yellow;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
 
-using Velrirel.Exceptions;
 using Velrirel.Numerics.SI;
 
 using P = Bratero.Modeling.UnitOperation.Properties;
@@ -20,7 +19,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
    {
       #region Constants
 
-      private static readonly MAlkalinity MAX_MALKALINITY = new MAlkalinity(400.0, SpeciesSubunit.MG);
+      private static readonly MAlkalinity MAX_MALKALINITY = new MAlkalinity(400.0, SpeciesSubunit.PpmAsCaCO3);
 
       private static readonly Dictionary<UnitSystem, Dictionary<Type, String>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<Type, String>>
       {
@@ -28,16 +27,16 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
             UnitSystem.SI,
             new Dictionary<Type, String>
             {
-               { typeof(Time), Time.Subunit.hr.ToString() },
-               { typeof(MAlkalinity), SpeciesSubunit.MG.ToString() }
+               { typeof(Time), Time.Subunit.hour.ToString() },
+               { typeof(MAlkalinity), SpeciesSubunit.PpmAsCaCO3.ToString() }
             }
          },
          { 
-            UnitSystem.English,
+            UnitSystem.US,
             new Dictionary<Type, String>
             {
-               { typeof(Time), Time.Subunit.hr.ToString() },
-               { typeof(MAlkalinity), SpeciesSubunit.MG.ToString() }
+               { typeof(Time), Time.Subunit.hour.ToString() },
+               { typeof(MAlkalinity), SpeciesSubunit.PpmAsCaCO3.ToString() }
             }
          }
       };
@@ -75,7 +74,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
          ValidateInputs(towerWater, products, cwoData);
 
          PerformanceMetricResult result = new PerformanceMetricResult(MetricCategory.Scale, Names.HTILimitAllOrganic,
-            MetricModelID.HTILimitAllOrganic, new Time(Double.NaN, Time.Subunit.hr));
+            MetricModelID.HTILimitAllOrganic, new Time(Double.NaN, Time.Subunit.hour));
 
          String htiDisplayUnits = DISPLAY_UNITS[preferredUnit][typeof(Time)];
          String malkDisplayUnits = DISPLAY_UNITS[preferredUnit][typeof(MAlkalinity)];
@@ -91,8 +90,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 
          // For example, with M-alkalinity of 200 mg the limits are 120 − 20 = 100 h for green and
          // 180 − 30 = 150 h for yellow.
-         Time HIGH_HTI = new Time(120.0 - 0.1 * mAlk.As(SpeciesSubunit.MG), Time.Subunit.hr);
-         Time VERY_HIGH_HTI = new Time(180.0 - 0.15 * mAlk.As(SpeciesSubunit.MG), Time.Subunit.hr);
+         Time HIGH_HTI = new Time(120.0 - 0.1 * mAlk[SpeciesSubunit.PpmAsCaCO3], Time.Subunit.hour);
+         Time VERY_HIGH_HTI = new Time(180.0 - 0.15 * mAlk[SpeciesSubunit.PpmAsCaCO3], Time.Subunit.hour);
 
          // The message shows the M-alkalinity as measured, not the capped value used to work out
          // the limits.
@@ -108,7 +107,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 
          // Rounding is done on both sides before comparing, as in HTILimit, so a value equal to
          // the limit after rounding is rated green.
-         if (RoundHoldingTimeIndex(holdingTimeIndex.As(Time.Subunit.hr)) <= RoundHoldingTimeIndex(HIGH_HTI.As(Time.Subunit.hr)))
+         if (RoundHoldingTimeIndex(holdingTimeIndex[Time.Subunit.hour]) <= RoundHoldingTimeIndex(HIGH_HTI[Time.Subunit.hour]))
          {
             result.ResultColor = MetricColor.Green;
 
@@ -118,7 +117,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
                   PerformanceMetric.FormatSpeciesAsSigFigUsingDescription(HtiSignificantFigures, htiDisplayUnits, 0),
                   holdingTimeIndex));
          }
-         else if (RoundHoldingTimeIndex(holdingTimeIndex.As(Time.Subunit.hr)) <= RoundHoldingTimeIndex(VERY_HIGH_HTI.As(Time.Subunit.hr)))
+         else if (RoundHoldingTimeIndex(holdingTimeIndex[Time.Subunit.hour]) <= RoundHoldingTimeIndex(VERY_HIGH_HTI[Time.Subunit.hour]))
          {
             result.ResultColor = MetricColor.Yellow;
 

@@ -9,7 +9,6 @@ using Velrirel.Numerics.SI;
 using Bratero.Modeling;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
-using Bratero.Modeling.Sites;
 
 #pragma warning disable 0169
 
@@ -23,10 +22,10 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 	{
 		#region Constants
 
-		private static readonly TotalIron THRESH_HIGH_NO_POLYMER = new TotalIron(0.4D, TotalIron.GperL);
-		private static readonly TotalIron THRESH_VERY_HIGH_NO_POLYMER = new TotalIron(0.6D, TotalIron.GperL);
-		private static readonly TotalIron THRESH_HIGH_WITH_POLYMER = new TotalIron(5.0D, TotalIron.GperL);
-		private static readonly TotalIron THRESH_VERY_HIGH_WITH_POLYMER = new TotalIron(8.0D, TotalIron.GperL);
+		private static readonly TotalIron THRESH_HIGH_NO_POLYMER = new TotalIron(0.4D, SpeciesSubunit.MilligramPerLiter);
+		private static readonly TotalIron THRESH_VERY_HIGH_NO_POLYMER = new TotalIron(0.6D, SpeciesSubunit.MilligramPerLiter);
+		private static readonly TotalIron THRESH_HIGH_WITH_POLYMER = new TotalIron(5.0D, SpeciesSubunit.MilligramPerLiter);
+		private static readonly TotalIron THRESH_VERY_HIGH_WITH_POLYMER = new TotalIron(8.0D, SpeciesSubunit.MilligramPerLiter);
 
 		#endregion
 		#region Properties
@@ -35,8 +34,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 
 		private static readonly Dictionary<UnitSystem, Dictionary<Type, string>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<Type, string>>()
 {
-{UnitSystem.US,   new Dictionary<Type, string>() { {typeof(TotalIron), TotalIron.GperL.ToString()} }},
-{UnitSystem.Metric, new Dictionary<Type, string>() { {typeof(TotalIron), TotalIron.GperL.ToString()} }},
+{UnitSystem.US,   new Dictionary<Type, string>() { {typeof(TotalIron), SpeciesSubunit.MilligramPerLiter.ToString()} }},
+{UnitSystem.SI, new Dictionary<Type, string>() { {typeof(TotalIron), SpeciesSubunit.MilligramPerLiter.ToString()} }},
 };
 		#endregion
 		#region Constructors
@@ -96,13 +95,13 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 			var rawVal = towerWater.Conventional.Fe2 + towerWater.Conventional.Fe3;
 			metric.ResultValue = rawVal;
 			
-			if (RoundConcentration(rawVal[TotalIron.GperL]) <= RoundConcentration(thresh_high[TotalIron.GperL]))
+			if (RoundConcentration(rawVal[SpeciesSubunit.MilligramPerLiter]) <= RoundConcentration(thresh_high[SpeciesSubunit.MilligramPerLiter]))
 			{
 				metric.ResultColor = MetricColor.Green;
 				metric.Recommendation += string.Format(ci, FormatResource(Bratero.Modeling.UnitOperation.Properties.Resources.PM_FeFoul_ValueGood, units),
 					thresh_high);
 			}
-			else if (RoundConcentration(rawVal[TotalIron.GperL]) <= RoundConcentration(thresh_very_high[TotalIron.GperL]))
+			else if (RoundConcentration(rawVal[SpeciesSubunit.MilligramPerLiter]) <= RoundConcentration(thresh_very_high[SpeciesSubunit.MilligramPerLiter]))
 			{
 				// SS304 escalates the middle band to red while still adding the high-value advice.
 				if (cwoData.HasSS304)
@@ -126,7 +125,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 
 			// Scaled against the very-high limit, so 1.0 marks the start of red; 0.3 without
 			// dispersant scales to 0.5.
-			metric.ScaledResultValue = RoundConcentration(rawVal[TotalIron.GperL]) / thresh_very_high[TotalIron.GperL];
+			metric.ScaledResultValue = RoundConcentration(rawVal[SpeciesSubunit.MilligramPerLiter]) / thresh_very_high[SpeciesSubunit.MilligramPerLiter];
 
 			return metric;
 		}

@@ -9,7 +9,6 @@ using Velrirel.Numerics.SI;
 using Bratero.Modeling;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
-using Bratero.Modeling.Sites;
 
 namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 {
@@ -21,12 +20,12 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 	{		
         #region Constants
 
-		private static readonly Manganese THRESH_HIGH_NO_POLYMER = new Manganese(0.1D, Manganese.GperL);
-		private static readonly Manganese THRESH_VERY_HIGH_NO_POLYMER = new Manganese(0.3D, Manganese.GperL);
-		private static readonly Manganese THRESH_HIGH_WITH_POLYMER = new Manganese(1.5D, Manganese.GperL);
-		private static readonly Manganese THRESH_VERY_HIGH_WITH_POLYMER = new Manganese(2.0D, Manganese.GperL);
-		private static readonly Manganese THRESH_HIGH_WITH_POLYMER_SS304 = new Manganese(0.5D, Manganese.GperL);
-		private static readonly Manganese THRESH_VERY_HIGH_WITH_POLYMER_SS304 = new Manganese(1.0D, Manganese.GperL);
+		private static readonly Manganese THRESH_HIGH_NO_POLYMER = new Manganese(0.1D, SpeciesSubunit.MilligramPerLiter);
+		private static readonly Manganese THRESH_VERY_HIGH_NO_POLYMER = new Manganese(0.3D, SpeciesSubunit.MilligramPerLiter);
+		private static readonly Manganese THRESH_HIGH_WITH_POLYMER = new Manganese(1.5D, SpeciesSubunit.MilligramPerLiter);
+		private static readonly Manganese THRESH_VERY_HIGH_WITH_POLYMER = new Manganese(2.0D, SpeciesSubunit.MilligramPerLiter);
+		private static readonly Manganese THRESH_HIGH_WITH_POLYMER_SS304 = new Manganese(0.5D, SpeciesSubunit.MilligramPerLiter);
+		private static readonly Manganese THRESH_VERY_HIGH_WITH_POLYMER_SS304 = new Manganese(1.0D, SpeciesSubunit.MilligramPerLiter);
 
         #endregion
         #region Properties
@@ -35,8 +34,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 
 		private static readonly Dictionary<UnitSystem, Dictionary<Type, string>> DISPLAY_UNITS = new Dictionary<UnitSystem,Dictionary<Type,string>>()
 		{
-			{UnitSystem.US,   new Dictionary<Type, string>() { {typeof(Manganese), Manganese.GperL.ToString()} }},
-			{UnitSystem.Metric, new Dictionary<Type, string>() { {typeof(Manganese), Manganese.GperL.ToString()} }},
+			{UnitSystem.US,   new Dictionary<Type, string>() { {typeof(Manganese), SpeciesSubunit.MilligramPerLiter.ToString()} }},
+			{UnitSystem.SI, new Dictionary<Type, string>() { {typeof(Manganese), SpeciesSubunit.MilligramPerLiter.ToString()} }},
 		};
         #endregion
         #region Constructors
@@ -108,13 +107,13 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 
             // Both sides are rounded with the same routine so a measured value matching a
             // threshold after rounding compares equal and stays in the lower band.
-            if (RoundConcentration(rawVal[Manganese.GperL]) <= RoundConcentration(thresh_high[Manganese.GperL]))
+            if (RoundConcentration(rawVal[SpeciesSubunit.MilligramPerLiter]) <= RoundConcentration(thresh_high[SpeciesSubunit.MilligramPerLiter]))
 			{
 				metric.ResultColor = MetricColor.Green;
                 metric.Recommendation += string.Format(ci, FormatResource(Bratero.Modeling.UnitOperation.Properties.Resources.PM_MnFoul_ValueGood, units),
 					thresh_high);
 			}			
-			else if (RoundConcentration(rawVal[Manganese.GperL]) <= RoundConcentration(thresh_very_high[Manganese.GperL]))
+			else if (RoundConcentration(rawVal[SpeciesSubunit.MilligramPerLiter]) <= RoundConcentration(thresh_very_high[SpeciesSubunit.MilligramPerLiter]))
 			{
 				// With SS304 the middle band is reported red, not yellow, though it still gets the
 				// high-value advice.
@@ -138,7 +137,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 			}
 
 			// Uses the unrounded very-high threshold; with no dispersant, 0.15 scales to 0.5.
-			metric.ScaledResultValue = RoundConcentration(rawVal[Manganese.GperL]) / thresh_very_high[Manganese.GperL];
+			metric.ScaledResultValue = RoundConcentration(rawVal[SpeciesSubunit.MilligramPerLiter]) / thresh_very_high[SpeciesSubunit.MilligramPerLiter];
 			
 			return metric;
 		}

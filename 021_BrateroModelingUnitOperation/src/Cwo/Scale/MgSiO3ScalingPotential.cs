@@ -8,11 +8,8 @@ using Velrirel.Numerics.SI;
 using Bratero.Modeling;
 
 using Bratero.Modeling.Species;
-using Bratero.Modeling.Reactions;
-using Bratero.Modeling.Reactions.Aqueous;
 
 using Bratero.Modeling.Streams;
-using Bratero.Modeling.Sites;
 
 #pragma warning disable 0169
 
@@ -24,7 +21,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 	/// </summary>
 	public class MgSiO3ScalingPotential : PerformanceMetric
 	{
-		private static readonly Silica SIO2_MAX = new Silica(300.00D, Silica.GperL);
+		private static readonly Silica SIO2_MAX = new Silica(300.00D, SpeciesSubunit.MilligramPerLiter);
 		private const double THRESH_HIGH = 1.00D;
 		private const double THRESH_VERY_HIGH = 1.20D;
 
@@ -32,8 +29,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 
 		private static readonly Dictionary<UnitSystem, Dictionary<Type, string>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<Type, string>>()
 		{
-			{UnitSystem.US,   new Dictionary<Type, string>() { {typeof(Silica), Silica.GperL.ToString()}, {typeof(Temperature), Temperature.Subunit.Celsius.ToString()} }},
-			{UnitSystem.Metric, new Dictionary<Type, string>() { {typeof(Silica), Silica.GperL.ToString()}, {typeof(Temperature), Temperature.Subunit.Fahrenheit.ToString()} }},
+			{UnitSystem.US,   new Dictionary<Type, string>() { {typeof(Silica), SpeciesSubunit.MilligramPerLiter.ToString()}, {typeof(Temperature), Temperature.Subunit.Celsius.ToString()} }},
+			{UnitSystem.SI, new Dictionary<Type, string>() { {typeof(Silica), SpeciesSubunit.MilligramPerLiter.ToString()}, {typeof(Temperature), Temperature.Subunit.Fahrenheit.ToString()} }},
 		};
 
 		public override int SortOrder { get { return 8; } }
@@ -55,18 +52,18 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 			string silicaUnit = DISPLAY_UNITS[preferredUnit][typeof(Silica)];
 
 			double scaleTemp = cwoData.ScaleTemperature[Temperature.Subunit.Celsius];
-			double mg = towerWater.Conventional.Mg[Magnesium.GperL];
+			double mg = towerWater.Conventional.Mg[SpeciesSubunit.MilligramPerLiter];
 
 			// Max SiO2 = 100 * 10^((9.5 - pH - 0.026(T - 25) - 0.85 log10(Mg/100)) / 1.1); at pH
 			// 8.4, 25 C and Mg 100 this gives 100 * 10^(1.1/1.1) = 1000, then capped. Zero Mg
 			// makes log10 negative infinity and the exponent infinite.
-			Silica max_sio2 = new Silica(100.00D * Math.Pow(10.00D, (9.5D - towerWater.pH - 0.026D * (scaleTemp - 25D) - 0.85D * Math.Log10(mg / 100.00D)) / 1.1D), Silica.GperL);
+			Silica max_sio2 = new Silica(100.00D * Math.Pow(10.00D, (9.5D - towerWater.pH - 0.026D * (scaleTemp - 25D) - 0.85D * Math.Log10(mg / 100.00D)) / 1.1D), SpeciesSubunit.MilligramPerLiter);
 			
 			// Capped at 300 so low pH or low Mg cannot push the allowed silica without bound.
 			if (max_sio2 > SIO2_MAX)
 				max_sio2 = SIO2_MAX;
 
-			double roundedSio2 = RoundConcentration(towerWater.Conventional.SiO2[Silica.GperL] / max_sio2[Silica.GperL]);
+			double roundedSio2 = RoundConcentration(towerWater.Conventional.SiO2[SpeciesSubunit.MilligramPerLiter] / max_sio2[SpeciesSubunit.MilligramPerLiter]);
 			metric.ResultValue = roundedSio2;
 			// Scaled so that 1.0 is the yellow/red boundary at ratio 1.2.
 			metric.ScaledResultValue = roundedSio2 / THRESH_VERY_HIGH;

@@ -24,9 +24,9 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
         /// compared after RoundpH on both sides.
         /// </summary>
         private const double PH_MIN = 8.9;
-        private static readonly Zinc ZN_MAX = new Zinc(0.75, SpeciesSubunit.ParticlesPerMillion);
-        private static readonly Orthophosphate OPO4_MAX = new Orthophosphate(4.0, SpeciesSubunit.ParticlesPerMillion);
-        private static readonly Molybdate MOO4_CRITICAL = new Molybdate(9.9, SpeciesSubunit.ParticlesPerMillion);
+        private static readonly Zinc ZN_MAX = new Zinc(0.75, SpeciesSubunit.Ppm);
+        private static readonly Orthophosphate OPO4_MAX = new Orthophosphate(4.0, SpeciesSubunit.Ppm);
+        private static readonly Molybdate MOO4_CRITICAL = new Molybdate(9.9, SpeciesSubunit.Ppm);
         /// <summary>
         /// AMP programs get limits 10 °F lower than plain PBTC (120/130 against 130/140 °F).
         /// </summary>
@@ -43,7 +43,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
         /// Subtracted from both limits for low-flow or shell-side exchangers. For example, PBTC
         /// 130/140 °F becomes 110/120 °F.
         /// </summary>
-        private static readonly TemperatureInterval SHELL_SIDE_TEMP_CORRECTION = new TemperatureInterval(20.0, TemperatureInterval.Subunit.DeltaFahrenheit);
+        private static readonly TemperatureInterval SHELL_SIDE_TEMP_CORRECTION = new TemperatureInterval(20.0, TemperatureInterval.Subunit.Fahrenheit);
         /// <summary>
         /// Sets the unit used to compare and display temperatures. Every UnitSystem passed to Solve
         /// needs an entry, or the lookup throws KeyNotFoundException.
@@ -51,7 +51,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
         private static readonly Dictionary<UnitSystem, Dictionary<Type, string>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<Type, string>>()
         {
             { UnitSystem.SI, new Dictionary<Type, string> { { typeof(Temperature), Temperature.Subunit.Celsius.ToString() } } },
-            { UnitSystem.English, new Dictionary<Type, string> { { typeof(Temperature), Temperature.Subunit.Fahrenheit.ToString() } } }
+            { UnitSystem.US, new Dictionary<Type, string> { { typeof(Temperature), Temperature.Subunit.Fahrenheit.ToString() } } }
         };
 
         #endregion Constants
@@ -92,7 +92,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
             ValidateInputs(towerWater, products, cwoData);
             // The result starts as NaN kelvin. Every branch below overwrites ResultValue with the
             // scale temperature.
-            PerformanceMetricResult result = new PerformanceMetricResult(MetricCategory.Scale, Names.PBTCProgramTempLimits, MetricModelID.PBTCProgramTemperatureLimit, new Temperature(Double.NaN, Temperature.Subunit.Kelvin));
+            PerformanceMetricResult result = new PerformanceMetricResult(MetricCategory.Scale, Names.PBTCProgramTempLimits, MetricModelID.PBTCProgramTemperatureLimit, new Temperature(Double.NaN, Temperature.Subunit.kelvin));
 
             string pbtcProgramDescription = string.Empty;
             Temperature limitValueHigh, limitValueVeryHigh;

@@ -30,11 +30,11 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
         /// Subtracted from both limits for low-flow or shell-side exchangers. For example, 150/160
         /// °F becomes 130/140 °F.
         /// </summary>
-        private static readonly TemperatureInterval SHELL_SIDE_TEMP_CORRECTION = new TemperatureInterval(20.0, TemperatureInterval.Subunit.DeltaFahrenheit);
+        private static readonly TemperatureInterval SHELL_SIDE_TEMP_CORRECTION = new TemperatureInterval(20.0, TemperatureInterval.Subunit.Fahrenheit);
         private static readonly Dictionary<UnitSystem, Dictionary<Type, string>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<Type, string>>()
         {
             { UnitSystem.SI, new Dictionary<Type, string> { { typeof(Temperature), Temperature.Subunit.Celsius.ToString() } } },
-            { UnitSystem.English, new Dictionary<Type, string> { { typeof(Temperature), Temperature.Subunit.Fahrenheit.ToString() } } }
+            { UnitSystem.US, new Dictionary<Type, string> { { typeof(Temperature), Temperature.Subunit.Fahrenheit.ToString() } } }
         };
 
         #endregion Constants
@@ -73,7 +73,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
         public override PerformanceMetricResult Solve(CultureInfo ci, Stream towerWater, List<ProductInfo> products, CWOData cwoData, UnitSystem preferredUnit)
         {
             ValidateInputs(towerWater, products, cwoData);
-            PerformanceMetricResult result = new PerformanceMetricResult(MetricCategory.Scale, Names.PapempHPAProgramTempLimits, MetricModelID.PapempHPAProgramTemperatureLimit, new Temperature(Double.NaN, Temperature.Subunit.Kelvin));
+            PerformanceMetricResult result = new PerformanceMetricResult(MetricCategory.Scale, Names.PapempHPAProgramTempLimits, MetricModelID.PapempHPAProgramTemperatureLimit, new Temperature(Double.NaN, Temperature.Subunit.kelvin));
 
             TemperatureInterval shellSideTempCorrection = TemperatureInterval.Zero;
 

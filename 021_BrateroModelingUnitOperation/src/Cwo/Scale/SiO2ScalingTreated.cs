@@ -31,12 +31,12 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
         /// + 136.5 ≈ 180 ppm, which matches SIO2_LIMIT_HIGH, so the curve has no jump.
         /// </summary>
         private static readonly Temperature BASIN_TEMP_HIGH = new Temperature(32.222, Temperature.Subunit.Celsius);
-        private static readonly Silica SIO2_LIMIT_LOW = new Silica(150.0, SpeciesSubunit.ParticlesPerMillion);
+        private static readonly Silica SIO2_LIMIT_LOW = new Silica(150.0, SpeciesSubunit.Ppm);
         private const double SIO2_MEDIUM_SLOPE = 1.35;
-        private static readonly Silica SIO2_MEDIUM_INTERCEPT = new Silica(136.5, SpeciesSubunit.ParticlesPerMillion);
-        private static readonly Silica SIO2_LIMIT_HIGH = new Silica(180.0, SpeciesSubunit.ParticlesPerMillion);
-        private static readonly SiO2Inhibitor_2 SIO2_INH_HIGH = new SiO2Inhibitor_2(270.0, SpeciesSubunit.ParticlesPerMillion);
-        private static readonly SiO2Inhibitor_2 SIO2_INH_VERY_HIGH = new SiO2Inhibitor_2(300.0, SpeciesSubunit.ParticlesPerMillion);
+        private static readonly Silica SIO2_MEDIUM_INTERCEPT = new Silica(136.5, SpeciesSubunit.Ppm);
+        private static readonly Silica SIO2_LIMIT_HIGH = new Silica(180.0, SpeciesSubunit.Ppm);
+        private static readonly SiO2Inhibitor_2 SIO2_INH_HIGH = new SiO2Inhibitor_2(270.0, SpeciesSubunit.Ppm);
+        private static readonly SiO2Inhibitor_2 SIO2_INH_VERY_HIGH = new SiO2Inhibitor_2(300.0, SpeciesSubunit.Ppm);
         /// <summary>
         /// The required dose falls 1 % per °F above 70 °F and rises below it. For example, 90 °F
         /// gives a factor of 0.8.
@@ -52,8 +52,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
         private const double HIGH_SIO2_RESULT = 0.5;
         private static readonly Dictionary<UnitSystem, Dictionary<Type, string>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<Type, string>>()
         {
-            { UnitSystem.SI, new Dictionary<Type, string> { { typeof(Silica), SpeciesSubunit.ParticlesPerMillion.ToString() }, { typeof(SiO2Inhibitor_2), SpeciesSubunit.ParticlesPerMillion.ToString() } } },
-            { UnitSystem.English, new Dictionary<Type, string> { { typeof(Silica), SpeciesSubunit.ParticlesPerMillion.ToString() }, { typeof(SiO2Inhibitor_2), SpeciesSubunit.ParticlesPerMillion.ToString() } } }
+            { UnitSystem.SI, new Dictionary<Type, string> { { typeof(Silica), SpeciesSubunit.Ppm.ToString() }, { typeof(SiO2Inhibitor_2), SpeciesSubunit.Ppm.ToString() } } },
+            { UnitSystem.US, new Dictionary<Type, string> { { typeof(Silica), SpeciesSubunit.Ppm.ToString() }, { typeof(SiO2Inhibitor_2), SpeciesSubunit.Ppm.ToString() } } }
         };
 
         #endregion Constants
@@ -109,7 +109,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
             }
             else if (bt < BASIN_TEMP_HIGH)
             {
-                solScale = new Silica(SIO2_MEDIUM_SLOPE * bt[Temperature.Subunit.Celsius], SpeciesSubunit.ParticlesPerMillion) + SIO2_MEDIUM_INTERCEPT;
+                solScale = new Silica(SIO2_MEDIUM_SLOPE * bt[Temperature.Subunit.Celsius], SpeciesSubunit.Ppm) + SIO2_MEDIUM_INTERCEPT;
             }
             else
             {
@@ -121,7 +121,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
             // inhibitor dose is evaluated.
             double solFactor = sio2 / solScale;
 
-            if (sio2[SpeciesSubunit.ParticlesPerMillion] <= SIO2_INH_VERY_HIGH[SpeciesSubunit.ParticlesPerMillion])
+            if (sio2[SpeciesSubunit.Ppm] <= SIO2_INH_VERY_HIGH[SpeciesSubunit.Ppm])
             {
                 if (solFactor > 1.0)
                 {
@@ -131,19 +131,19 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
                     // Silica below 175 ppm is clamped to 175 so the quadratic stays on its
                     // intended range. At 175 ppm it gives about 0.80 ppm, and at 200 ppm about
                     // 2.24 ppm.
-                    double temp200Base = Math.Max(sio2[SpeciesSubunit.ParticlesPerMillion], 175.0D);
+                    double temp200Base = Math.Max(sio2[SpeciesSubunit.Ppm], 175.0D);
                     double TempUnitInhibitor = (DOSEA * Math.Pow(temp200Base, 2.0D)) + (DOSEB * temp200Base) + DOSEC;
-                    SiO2Inhibitor_2 dosageNeeded = new SiO2Inhibitor_2((tempFactrCalc * TempUnitInhibitor), SpeciesSubunit.ParticlesPerMillion);
+                    SiO2Inhibitor_2 dosageNeeded = new SiO2Inhibitor_2((tempFactrCalc * TempUnitInhibitor), SpeciesSubunit.Ppm);
                     // The ratio is actual inhibitor divided by the required dose. A dose exactly
                     // equal to the requirement gives 1.0, which rates green.
-                    double tempInhibitorScaling = RoundConcentration((towerWater.Nonconventional.SiO2Inhibitor_2[SpeciesSubunit.ParticlesPerMillion] / dosageNeeded[SpeciesSubunit.ParticlesPerMillion]));
+                    double tempInhibitorScaling = RoundConcentration((towerWater.Nonconventional.SiO2Inhibitor_2[SpeciesSubunit.Ppm] / dosageNeeded[SpeciesSubunit.Ppm]));
                     result.ResultValue = tempInhibitorScaling;
                     result.ScaledResultValue = tempInhibitorScaling  / THRESH_LOW;
                     result.Recommendation += string.Format(ci, PerformanceMetric.FormatResource(Properties.Resources.PM_SiO2Treated_InhibitorPresent, trueUnitSi, trueUnitInh, trueUnitInh), sio2, dosageNeeded, towerWater.Nonconventional.SiO2Inhibitor_2);
 
                     // Above 270 ppm silica a warning is added, and the colour is held at yellow or
                     // worse even when the dose is sufficient.
-                    if (RoundConcentration(sio2[SpeciesSubunit.ParticlesPerMillion]) > RoundConcentration(SIO2_INH_HIGH[SpeciesSubunit.ParticlesPerMillion]))
+                    if (RoundConcentration(sio2[SpeciesSubunit.Ppm]) > RoundConcentration(SIO2_INH_HIGH[SpeciesSubunit.Ppm]))
                     {
                         result.Recommendation += string.Format(ci, PerformanceMetric.FormatResource(Properties.Resources.PM_SiO2Treated_SiO2NotRec, trueUnitInh), SIO2_INH_HIGH);
                     }
@@ -153,7 +153,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
                         result.ResultColor = MetricColor.Red;
                         result.Recommendation += Properties.Resources.PM_SiO2Treated_ValueTooHigh;
                     }
-                    else if (tempInhibitorScaling < THRESH_LOW || sio2[SpeciesSubunit.ParticlesPerMillion] > SIO2_INH_HIGH[SpeciesSubunit.ParticlesPerMillion])
+                    else if (tempInhibitorScaling < THRESH_LOW || sio2[SpeciesSubunit.Ppm] > SIO2_INH_HIGH[SpeciesSubunit.Ppm])
                     {
                         result.ResultColor = MetricColor.Yellow;
                         result.Recommendation += Properties.Resources.PM_SiO2Treated_ValueHigh;

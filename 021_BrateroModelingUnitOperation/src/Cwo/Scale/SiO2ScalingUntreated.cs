@@ -10,7 +10,6 @@ using Bratero.Modeling;
 using Bratero.Modeling.Species;
 
 using Bratero.Modeling.Streams;
-using Bratero.Modeling.Sites;
 
 #pragma warning disable 0169
 
@@ -34,18 +33,18 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
         private const double THRESH_VERY_HIGH_WITH_SCALE_HISTORY = 1.00D;
 		private static readonly Temperature BASIN_TEMP_LOW = new Temperature(10.00D, Temperature.Subunit.Celsius);
 		private static readonly Temperature BASIN_TEMP_HIGH = new Temperature(32.222D, Temperature.Subunit.Celsius);
-		private static readonly Silica SIO2_LIMIT_LOW = new Silica(150.00D, Silica.GperL);
+		private static readonly Silica SIO2_LIMIT_LOW = new Silica(150.00D, SpeciesSubunit.MilligramPerLiter);
 		private const double SIO2_MEDIUM_SLOPE = 1.35D;
-		private static readonly Silica SIO2_MEDIUM_INTERCEPT = new Silica(136.50D, Silica.GperL);
-		private static readonly Silica SIO2_LIMIT_HIGH = new Silica(180.00D, Silica.GperL);		
+		private static readonly Silica SIO2_MEDIUM_INTERCEPT = new Silica(136.50D, SpeciesSubunit.MilligramPerLiter);
+		private static readonly Silica SIO2_LIMIT_HIGH = new Silica(180.00D, SpeciesSubunit.MilligramPerLiter);		
         #endregion
 
 		#region Properties
 
 		private static readonly Dictionary<UnitSystem, Dictionary<Type, string>> DISPLAY_UNITS = new Dictionary<UnitSystem, Dictionary<Type, string>>()
 		{
-			{UnitSystem.US,   new Dictionary<Type, string>() { {typeof(Silica), Silica.GperL.ToString()} }},
-			{UnitSystem.Metric, new Dictionary<Type, string>() { {typeof(Silica), Silica.GperL.ToString()} }},
+			{UnitSystem.US,   new Dictionary<Type, string>() { {typeof(Silica), SpeciesSubunit.MilligramPerLiter.ToString()} }},
+			{UnitSystem.SI, new Dictionary<Type, string>() { {typeof(Silica), SpeciesSubunit.MilligramPerLiter.ToString()} }},
 		};
 
 		public override int SortOrder { get { return 9; } }
@@ -74,7 +73,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 			{
 				// Linear middle band: at 20 C the limit is 1.35 * 20 + 136.5 = 163.5; at 10 C it
 				// gives 150, matching the low plateau.
-				limit = new Silica(SIO2_MEDIUM_SLOPE * temp[Temperature.Subunit.Celsius], Silica.GperL) + SIO2_MEDIUM_INTERCEPT;
+				limit = new Silica(SIO2_MEDIUM_SLOPE * temp[Temperature.Subunit.Celsius], SpeciesSubunit.MilligramPerLiter) + SIO2_MEDIUM_INTERCEPT;
 			}
 			else	// Fixed above 32 C
 			{
@@ -82,7 +81,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 			}
 			// The result is a unitless ratio, rounded before banding, so a value just above a
 			// threshold can round down to it.
-			double roundedSio2 = RoundConcentration(towerWater.Conventional.SiO2[Silica.GperL] / limit[Silica.GperL]);
+			double roundedSio2 = RoundConcentration(towerWater.Conventional.SiO2[SpeciesSubunit.MilligramPerLiter] / limit[SpeciesSubunit.MilligramPerLiter]);
 			double resultValue = roundedSio2;
 			metric.ResultValue = resultValue;
 

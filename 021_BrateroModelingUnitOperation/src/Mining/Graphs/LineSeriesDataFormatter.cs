@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Bratero.Modeling.UnitOperation.Mining.Graphs;
-using Velrirel.Core.Diagnostics;
 
 namespace Bratero.Modeling.UnitOperation.Mining.Graphs
 {
@@ -24,7 +23,7 @@ namespace Bratero.Modeling.UnitOperation.Mining.Graphs
                 {
                     var contentValues = new LineSeriesData
                     {
-                        Category = miningCategory == MiningProductCategoryTypes.CalciteInhibitor ? "Calcite" : "Gypsum",
+                        Category = miningCategory == MiningProductCategoryTypes.CaCO3_Calcite ? "Calcite" : "Gypsum",
                         ProductId = kvpList.Key,
                         XAxis = kvpList.Value,
                         YAxis = kvpYAxis.Key

@@ -1,4 +1,3 @@
-using Bratero.Core.Engines.VelrirelDataTypes;
 using Bratero.Modeling.UnitOperation.Mining.Graphs;
 using System.Collections.Generic;
 

@@ -63,15 +63,15 @@ namespace Bratero.Modeling.UnitOperation.OTO.Scale
             // Each inhibitor level is reduced by the share that iron, manganese and suspended
             // solids consume. The result can be negative, and it is clamped to zero further down
             // only when that branch runs.
-            var shmp = new HexametaPO4(treatedWaterAtTempSim.Nonconventional.HexametaPO4.PPM_CaCO3 - treatedWaterAtTempSim.Conventional.Fe3.PPM_CaCO3 / 2.5 - treatedWaterAtTempSim.Conventional.Mn.PPM_CaCO3 / 5, SpeciesSubunit.PPM_CaCO3);
-            var trc = new HSP2(treatedWaterAtTempSim.Nonconventional.HSP2.PPM_CaCO3 + treatedWaterAtTempSim.Nonconventional.tagHSP2.PPM_CaCO3 - treatedWaterAtTempSim.Conventional.Fe3.PPM_CaCO3 / 4 - treatedWaterAtTempSim.Conventional.Mn.PPM_CaCO3 / 4 - 0.014345 * treatedWaterAtTempSim.Nonconventional.TSS.PPM_CaCO3, SpeciesSubunit.PPM_CaCO3);
-            var paa = new PolyacrylicAcid(treatedWaterAtTempSim.Nonconventional.PolyacrylicAcid.PPM_CaCO3 - treatedWaterAtTempSim.Conventional.Fe3.PPM_CaCO3 / 5 - treatedWaterAtTempSim.Conventional.Mn.PPM_CaCO3 / 5 - 1.33 * (0.014345 * treatedWaterAtTempSim.Nonconventional.TSS.PPM_CaCO3), SpeciesSubunit.PPM_CaCO3);
-            var hedp = new HEDP(treatedWaterAtTempSim.Nonconventional.HEDP.PPM_CaCO3 - treatedWaterAtTempSim.Conventional.Fe3.PPM_CaCO3 / 20 - treatedWaterAtTempSim.Conventional.Mn.PPM_CaCO3 / 20, SpeciesSubunit.PPM_CaCO3);
-            var pso = new PSO(treatedWaterAtTempSim.Nonconventional.PSO.PPM_CaCO3 - treatedWaterAtTempSim.Conventional.Fe3.PPM_CaCO3 / 20 - treatedWaterAtTempSim.Conventional.Mn.PPM_CaCO3 / 20, SpeciesSubunit.PPM_CaCO3);
+            var shmp = new HexametaPO4(treatedWaterAtTempSim.Nonconventional.HexametaPO4[SpeciesSubunit.Ppm] - treatedWaterAtTempSim.Conventional.Fe3[SpeciesSubunit.Ppm] / 2.5 - treatedWaterAtTempSim.Conventional.Mn[SpeciesSubunit.Ppm] / 5, SpeciesSubunit.Ppm);
+            var trc = new HSP2(treatedWaterAtTempSim.Nonconventional.HSP2[SpeciesSubunit.Ppm] + treatedWaterAtTempSim.Nonconventional.tagHSP2[SpeciesSubunit.Ppm] - treatedWaterAtTempSim.Conventional.Fe3[SpeciesSubunit.Ppm] / 4 - treatedWaterAtTempSim.Conventional.Mn[SpeciesSubunit.Ppm] / 4 - 0.014345 * treatedWaterAtTempSim.Nonconventional.TSS[SpeciesSubunit.Ppm], SpeciesSubunit.Ppm);
+            var paa = new PolyacrylicAcid(treatedWaterAtTempSim.Nonconventional.PolyacrylicAcid[SpeciesSubunit.Ppm] - treatedWaterAtTempSim.Conventional.Fe3[SpeciesSubunit.Ppm] / 5 - treatedWaterAtTempSim.Conventional.Mn[SpeciesSubunit.Ppm] / 5 - 1.33 * (0.014345 * treatedWaterAtTempSim.Nonconventional.TSS[SpeciesSubunit.Ppm]), SpeciesSubunit.Ppm);
+            var hedp = new HEDP(treatedWaterAtTempSim.Nonconventional.HEDP[SpeciesSubunit.Ppm] - treatedWaterAtTempSim.Conventional.Fe3[SpeciesSubunit.Ppm] / 20 - treatedWaterAtTempSim.Conventional.Mn[SpeciesSubunit.Ppm] / 20, SpeciesSubunit.Ppm);
+            var pso = new PSO(treatedWaterAtTempSim.Nonconventional.PSO[SpeciesSubunit.Ppm] - treatedWaterAtTempSim.Conventional.Fe3[SpeciesSubunit.Ppm] / 20 - treatedWaterAtTempSim.Conventional.Mn[SpeciesSubunit.Ppm] / 20, SpeciesSubunit.Ppm);
 
 
             // Determine temperature in degrees kelvin
-            var tinK = (1.987 * (otoData.TemperatureIn.DegK + otoData.TemperatureOut.DegK) / 2); // 651 BRATERO_CODE_REVISION=52 tinK
+            var tinK = (1.987 * (otoData.TemperatureIn[Temperature.Subunit.kelvin] + otoData.TemperatureOut[Temperature.Subunit.kelvin]) / 2); // 651 BRATERO_CODE_REVISION=52 tinK
 
             // TRC determination of KspTRC   
             var lnKspSHMPof2ProtonFactor = 1 + 21.9 * Math.Exp(1242.1 / tinK); // 652 BRATERO_CODE_REVISION=39 lnKspSHmpof2ProtonFactor
@@ -105,11 +105,11 @@ namespace Bratero.Modeling.UnitOperation.OTO.Scale
                 else
                 {
                     if (treatedWaterAtTempSim.Conventional.Fe3 > FerricIron.Zero)
-                    { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_Fe, RoundConcentration(treatedWaterAtTempSim.Conventional.Fe3.PPM_CO3)); }
+                    { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_Fe, RoundConcentration(treatedWaterAtTempSim.Conventional.Fe3[SpeciesSubunit.Ppm])); }
                     if (treatedWaterAtTempSim.Conventional.Mn > Manganese.Zero)
-                    { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_Mn, RoundConcentration(treatedWaterAtTempSim.Conventional.Mn.PPM_CO3)); }
+                    { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_Mn, RoundConcentration(treatedWaterAtTempSim.Conventional.Mn[SpeciesSubunit.Ppm])); }
                     if (treatedWaterAtTempSim.Nonconventional.TSS > TotalSuspendedSolids.Zero)
-                    { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_TSS, RoundConcentration(treatedWaterAtTempSim.Nonconventional.TSS.PPM_CaCO3)); }
+                    { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_TSS, RoundConcentration(treatedWaterAtTempSim.Nonconventional.TSS[SpeciesSubunit.Ppm])); }
                 }
 
                 // 688 BRATERO_CODE_REVISION=9
@@ -118,20 +118,20 @@ namespace Bratero.Modeling.UnitOperation.OTO.Scale
                 { shmp = HexametaPO4.Zero; } // 690 If(H120 = 0 Then myShmp = 0
                 else if (shmp < HexametaPO4.Zero)
                 { shmp = HexametaPO4.Zero; } // 691 < 692 >
-                else { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_SHMP, RoundConcentration(shmp.PPM_CO3), RoundConcentration(treatedWaterAtTempSim.Nonconventional.HexametaPO4.PPM_CO3)); }
+                else { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_SHMP, RoundConcentration(shmp[SpeciesSubunit.Ppm]), RoundConcentration(treatedWaterAtTempSim.Nonconventional.HexametaPO4[SpeciesSubunit.Ppm])); }
                 //693 BRATERO_CODE_REVISION=9 lblFactorConsumingCalcite
-                var shmpPAA = shmp.PPM_CaCO3 * SHMPTOPAAConvert / MWPAA / MWPAA; // 695 <
+                var shmpPAA = shmp[SpeciesSubunit.Ppm] * SHMPTOPAAConvert / MWPAA / MWPAA; // 695 <
                 // 696
                 if (adjustedMinEqCalcite > SATLIMSHMP && (shmpPAA > 0))
                 {
                     shmpPAA = 0; // 697 < 698 718
                     factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.SHMP_NotRecommendedAboveCalcite, RoundConcentration(SATLIMSHMP));
                 } 
-                if (treatedWaterAtTempSim.Nonconventional.HSP2.PPM_CaCO3 + treatedWaterAtTempSim.Nonconventional.tagHSP2.PPM_CaCO3 <= 0) { trc = HSP2.Zero; } // 699
+                if (treatedWaterAtTempSim.Nonconventional.HSP2[SpeciesSubunit.Ppm] + treatedWaterAtTempSim.Nonconventional.tagHSP2[SpeciesSubunit.Ppm] <= 0) { trc = HSP2.Zero; } // 699
                 else if (trc < HSP2.Zero)
                 { trc = HSP2.Zero; } // 700 < 701 719 BRATERO_CODE_REVISION=9 lblFactorConsumingCalcite
-                else { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_HSP2, RoundConcentration(trc.PPM_CO3), RoundConcentration(treatedWaterAtTempSim.Nonconventional.HSP2.PPM_CO3)); }
-                var trcMW = trc.PPM_CaCO3 / MWPAA / MWTRC; // 703
+                else { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_HSP2, RoundConcentration(trc[SpeciesSubunit.Ppm]), RoundConcentration(treatedWaterAtTempSim.Nonconventional.HSP2[SpeciesSubunit.Ppm])); }
+                var trcMW = trc[SpeciesSubunit.Ppm] / MWPAA / MWTRC; // 703
                 // < 704
                 if (adjustedMinEqCalcite > SATLIMTRC && (trcMW > 0))
                 {
@@ -140,10 +140,10 @@ namespace Bratero.Modeling.UnitOperation.OTO.Scale
                 }
                 if (treatedWaterAtTempSim.Nonconventional.PolyacrylicAcid <= PolyacrylicAcid.Zero) { paa = PolyacrylicAcid.Zero; } // 707
                 else if (paa < PolyacrylicAcid.Zero) { paa = PolyacrylicAcid.Zero; } // 708
-                else { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_PAA, RoundConcentration(paa.PPM_CO3), RoundConcentration(treatedWaterAtTempSim.Nonconventional.PolyacrylicAcid.PPM_CO3)); }
+                else { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_PAA, RoundConcentration(paa[SpeciesSubunit.Ppm]), RoundConcentration(treatedWaterAtTempSim.Nonconventional.PolyacrylicAcid[SpeciesSubunit.Ppm])); }
                 // < 722 (nul) 709
                 // 710 BRATERO_CODE_REVISION=9
-                var paaMW = paa.PPM_CaCO3 / MWPAA / MWPAA; // 711
+                var paaMW = paa[SpeciesSubunit.Ppm] / MWPAA / MWPAA; // 711
                 // < 712
                 if (adjustedMinEqCalcite > SATLIMPAA && (paaMW > 0))
                 {
@@ -152,10 +152,10 @@ namespace Bratero.Modeling.UnitOperation.OTO.Scale
                 } 
                 if (treatedWaterAtTempSim.Nonconventional.PSO <= PSO.Zero) { pso = PSO.Zero; } // 715
                 else if (pso < PSO.Zero) { pso = PSO.Zero; } // 716 < 717
-                else { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_PSO, RoundConcentration(pso.PPM_CO3), RoundConcentration(treatedWaterAtTempSim.Nonconventional.PSO.PPM_CO3)); }// 723
+                else { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_PSO, RoundConcentration(pso[SpeciesSubunit.Ppm]), RoundConcentration(treatedWaterAtTempSim.Nonconventional.PSO[SpeciesSubunit.Ppm])); }// 723
                 // PSO counts as HEDP after the 0.2 conversion. Its limit check still uses the PSO
                 // limit.
-                var hedpFromPSO = pso.PPM_CaCO3 * PSOTOHEDPConvert / MWPAA / MWHEDP; // 724
+                var hedpFromPSO = pso[SpeciesSubunit.Ppm] * PSOTOHEDPConvert / MWPAA / MWHEDP; // 724
                 // < 725
                 if (adjustedMinEqCalcite > SATLIMPSO && (hedpFromPSO > 0))
                 {
@@ -164,8 +164,8 @@ namespace Bratero.Modeling.UnitOperation.OTO.Scale
                 } 
                 if (treatedWaterAtTempSim.Nonconventional.HEDP <= HEDP.Zero) { hedp = HEDP.Zero; } // 727 < 732
                 else if (hedp < HEDP.Zero) { hedp = HEDP.Zero; } // 728
-                else { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_HEDP, RoundConcentration(hedp.PPM_CO3), RoundConcentration(treatedWaterAtTempSim.Nonconventional.HEDP.PPM_CO3)); }
-                var hedpMW = hedp.PPM_CaCO3 / MWPAA / MWHEDP; // 732
+                else { factorConsumingCalcite.AppendFormat(ci, Modeling.UnitOperation.Properties.Resources.FactorConsumingCaCO3_HEDP, RoundConcentration(hedp[SpeciesSubunit.Ppm]), RoundConcentration(treatedWaterAtTempSim.Nonconventional.HEDP[SpeciesSubunit.Ppm])); }
+                var hedpMW = hedp[SpeciesSubunit.Ppm] / MWPAA / MWHEDP; // 732
                 // < 733
                 if (adjustedMinEqCalcite > SATLIMHEDP && (hedpMW > 0))
                 {
@@ -175,7 +175,7 @@ namespace Bratero.Modeling.UnitOperation.OTO.Scale
                 // AMP is neither reduced by Fe3, Mn or TSS nor clamped, so a negative AMP level
                 // would lower the sum.
                 var amp = treatedWaterAtTempSim.Nonconventional.AMP;
-                var ampMW = amp.PPM_CaCO3 / MWPAA / MWAMP; // 739
+                var ampMW = amp[SpeciesSubunit.Ppm] / MWPAA / MWAMP; // 739
                 // < 740
                 if (adjustedMinEqCalcite > SATLIMAMP && (ampMW > 0))
                 {
@@ -254,7 +254,7 @@ namespace Bratero.Modeling.UnitOperation.OTO.Scale
 
                 var lnKspRatio = lnKspRatioAMP + lnKspRatioPAA + lnKspRatioHEDP + lnKspRatioSHMP + lnKspRatioTRC + lnKspRatioPSO;
 
-                var resTimeMinutes = otoData.ResidenceTime.Minutes; // 831
+                var resTimeMinutes = otoData.ResidenceTime[Time.Subunit.minute]; // 831
                 // set inh dose
                 double minimumInhibitDoseRequired;
 
@@ -404,10 +404,10 @@ namespace Bratero.Modeling.UnitOperation.OTO.Scale
             #region var
             // Math.Log10 gives -Infinity for an alkalinity or Ca of zero and NaN for a negative
             // value. A Na of zero is replaced by 1 so that log10 gives 0.
-            var logP = Math.Log10(treatedWaterAtTempSim.Calculated.MAlkalinity[SpeciesSubunit.PPM_AsIon]);
-            var logNa = Math.Log10(treatedWaterAtTempSim.Conventional.Na == Sodium.Zero ? 1 : treatedWaterAtTempSim.Conventional.Na[SpeciesSubunit.PPM_AsIon]);//binq 57
-            var log4 = Math.Log10(treatedWaterAtTempSim.Conventional.Ca[SpeciesSubunit.PPM_AsIon]);
-            var temperature = streamTemp.DegK;
+            var logP = Math.Log10(treatedWaterAtTempSim.Calculated.MAlkalinity[SpeciesSubunit.PpmAsCaCO3]);
+            var logNa = Math.Log10(treatedWaterAtTempSim.Conventional.Na == Sodium.Zero ? 1 : treatedWaterAtTempSim.Conventional.Na[SpeciesSubunit.Ppm]);//binq 57
+            var log4 = Math.Log10(treatedWaterAtTempSim.Conventional.Ca[SpeciesSubunit.Ppm]);
+            var temperature = streamTemp[Temperature.Subunit.kelvin];
             var r_temperature = 1.0 / (temperature);
             var logCalcite = Math.Log10(minEqlCalcite);
             var root = Math.Sqrt(treatedWaterAtTempSim.IonicStrength);

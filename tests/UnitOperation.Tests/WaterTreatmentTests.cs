@@ -1,0 +1,148 @@
+using System.Globalization;
+using Bratero.Modeling.Data.Entity;
+using Bratero.Modeling.Species;
+using Bratero.Modeling.Streams;
+using Bratero.Modeling.UnitOperation;
+using Bratero.Modeling.UnitOperation.CoolingTower;
+using Bratero.Modeling.UnitOperation.Cwo;
+using Bratero.Modeling.UnitOperation.Helpers;
+using Bratero.Modeling.UnitOperation.Mining;
+using Bratero.Modeling.UnitOperation.OTO;
+using Bratero.Modeling.UnitOperation.ReverseOsmosis;
+using Velrirel.Numerics.SI;
+using Xunit;
+using static UnitOperation.Tests.Waters;
+using ProductInfo = Bratero.Modeling.UnitOperation.ProductInfo;
+using MetricColor = Bratero.Modeling.UnitOperation.Cwo.MetricColor;
+
+namespace UnitOperation.Tests
+{
+    public class WaterTreatmentTests
+    {
+        private static CWOData Tower(double corrosionCelsius) => new CWOData(1,
+            new Temperature(35, Temperature.Subunit.Celsius), new Temperature(50, Temperature.Subunit.Celsius), new Temperature(corrosionCelsius, Temperature.Subunit.Celsius),
+            new Velocity(3, Velocity.Subunit.mil_per_year), new Volume(1000, Volume.Subunit.cubic_meter), new VolumeRate(1000, VolumeRate.Subunit.cubic_meter_per_hour),
+            new Chlorine(0.3, SpeciesSubunit.Ppm), 5, false, false, new Time(48, Time.Subunit.hour),
+            true, false, true, false, true, false, false, false, true, false, false, false, true, false, false, false,
+            false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false,
+            new Chlorine(0.2, SpeciesSubunit.Ppm));
+
+        [Fact]
+        public void PerformanceMetricsRateATowerWater()
+        {
+            var tower = Water("T", 100, 35, 8.2, alkalinityAsCaCO3: 250, calciumAsCaCO3: 400);
+            tower.Conventional.SO4 = new Sulfate(300, SpeciesSubunit.Ppm);
+            tower.Conventional.SiO2 = new Silica(60, SpeciesSubunit.Ppm);
+            tower.Conventional.PO4 = new Orthophosphate(5, SpeciesSubunit.Ppm);
+            Speciated(tower);
+            var products = new List<ProductInfo> { new ProductInfo("Inhibitor", "M1", false, ProductRoles.Multifunctional, 1, 1, false) };
+
+            var results = new PerformanceMetricManager().Solve(CultureInfo.InvariantCulture, tower, products, Tower(45), UnitSystem.US, new CancellationTokenSource(), out var atScaleTemp).ToList();
+
+            Assert.Equal("-T", atScaleTemp.Id);
+            // Speciated with a pH scale temperature, so it carries the saturation indices.
+            Assert.True(atScaleTemp.SaturationIndices.ContainsKey(ScalingSpecies.CaCO3_Calcite));
+            Assert.True(results.Count > 10);
+            Assert.Equal(results.Count, results.Select(r => r.ModelID).Distinct().Count());
+            Assert.All(results, r => Assert.False(string.IsNullOrEmpty(r.Recommendation)));
+            Assert.Contains(results, r => r.ModelID == MetricModelID.CaCO3Scaling);
+            // 45 C is above the SS304 rule's temperature limit: no rating, a gray gauge.
+            Assert.Equal(MetricColor.Gray, results.Single(r => r.ModelID == MetricModelID.SS304CorrosionChlorideLimit).ResultColor);
+            Assert.Contains("ppm", results.Single(r => r.ModelID == MetricModelID.AlFouling).Recommendation);
+        }
+
+        [Fact]
+        public void PerformanceMetricsRejectMissingWater()
+        {
+            Assert.Throws<ArgumentNullException>(() => new PerformanceMetricManager().Solve(CultureInfo.InvariantCulture, null, new List<ProductInfo>(), Tower(30), UnitSystem.SI, new CancellationTokenSource(), out _));
+        }
+
+        [Fact]
+        public void PhDosageReachesTheSetpoint()
+        {
+            var water = Speciated(Water("W", 10, 25, 8.5, alkalinityAsCaCO3: 200));
+            var messages = new List<Message>();
+
+            var result = pHHelper.GetpHDosage(new[] { Acid() }, 7.0, "Acid", water, messages);
+
+            // Converged means the acid mixed into the water gives pH 7.0 within 0.01.
+            Assert.True(result.Item3);
+            Assert.True(string.IsNullOrEmpty(result.message));
+            Assert.Empty(messages);
+            // About 0.8 meq/L of acid turns that share of the bicarbonate into CO2.
+            Assert.InRange(result.pHProduct.Dosage[SpeciesSubunit.Ppm], 20, 80);
+            Assert.Equal(result.pHProduct.Dosage[SpeciesSubunit.MassFraction] * 10, result.pHProduct.MassRate[MassRate.Subunit.kilogram_per_second], 9);
+        }
+
+        [Theory]
+        [InlineData(7.55)]  // within 0.1 of the inlet pH: nothing to do
+        [InlineData(9.0)]   // an acid cannot raise the pH
+        public void PhDosageIsZeroWhenAcidCannotHelp(double setpoint)
+        {
+            var water = Speciated(Water("W", 10, 25, 7.5));
+            var messages = new List<Message>();
+
+            var result = pHHelper.GetpHDosage(new[] { Acid() }, setpoint, "Acid", water, messages);
+
+            Assert.Equal(Dosage.Zero, result.pHProduct.Dosage);
+            Assert.Single(messages);
+        }
+
+        [Fact]
+        public void OtoDosesAcidToTheSetpointAndRatesCalcite()
+        {
+            var makeup = Speciated(Water("MU", 10, 25, 8.3));
+            var parameters = new OTOParameters("MU", "T",
+                new pHAlkalinityCurve(new[] { new pHAlkalinityPoint(7.5, new MAlkalinity(50, SpeciesSubunit.PpmAsCaCO3)), new pHAlkalinityPoint(8.5, new MAlkalinity(300, SpeciesSubunit.PpmAsCaCO3)) }),
+                new phSetpoint("Acid", 7.8), new Temperature(40, Temperature.Subunit.Celsius));
+            var oto = new OTOModel("OTO", parameters, null, Acid());
+
+            Solver.Solve(oto, new[] { "T" }, new[] { makeup });
+
+            var treated = oto.OutputStreams.Single();
+            Assert.Equal("T", treated.Id);
+            Assert.Equal(40, treated.Temperature[Temperature.Subunit.Celsius], 6);
+            // The makeup is charge-balanced with NaCl before dosing.
+            Assert.True(treated.Conventional.Cl[SpeciesSubunit.Ppm] > 60);
+            var data = new OTOData(1, new Temperature(30, Temperature.Subunit.Celsius), new Temperature(40, Temperature.Subunit.Celsius), new Temperature(45, Temperature.Subunit.Celsius),
+                new Temperature(50, Temperature.Subunit.Celsius), 1.0, new Time(2, Time.Subunit.hour), new VolumeRate(100, VolumeRate.Subunit.cubic_meter_per_hour), 0);
+            var metric = new OTOPerformanceMetricManager().Solve(CultureInfo.InvariantCulture, treated, new List<ProductInfo>(), data, UnitSystem.SI, new CancellationTokenSource()).Single();
+            Assert.Equal(Bratero.Modeling.UnitOperation.MetricColor.Green, metric.ResultColor);
+            Assert.False(string.IsNullOrEmpty(metric.Recommendation));
+        }
+
+        [Fact]
+        public void MiningOptimizerRecommendsInhibitorsByDose()
+        {
+            var water = Water("IN", 10, 25, 7.8, alkalinityAsCaCO3: 250, calciumAsCaCO3: 1500);
+            water.Conventional.SO4 = new Sulfate(2500, SpeciesSubunit.Ppm);
+            Speciated(water);
+            var model = new MiningOptimizerModel("MO", new MiningOptimizerParameter("S1", 60, 0, "None", 600, false) { OutputStreamId = "OUT" });
+
+            Solver.Solve(model, new[] { "OUT" }, new[] { water });
+
+            var output = model.Output;
+            Assert.InRange(output.CalciteSaturationRatio.Value, 5, 100);
+            Assert.InRange(output.GypsumSaturationRatio.Value, 0.3, 3);
+            var calcite = output.ProductRecomendations.Where(p => p.ProductName != null && p.Dosage.HasValue).ToList();
+            Assert.NotEmpty(calcite);
+            Assert.Equal("OUT", model.OutputStreams.Single().Id);
+        }
+
+        [Fact]
+        public void RoRecommendationFollowsSystemType()
+        {
+            var feed = Water("F", 10, 25, 7.5);
+            feed.SpeciateBypH(new Temperature(25, Temperature.Subunit.Celsius));
+            var small = new VolumeRate(100, VolumeRate.Subunit.gallon_per_minute);
+
+            var brackish = ROProductRecommendationHelper.GetRecommenedProduct(feed, SystemTypes.Brackish, new Dosage(1, SpeciesSubunit.MilligramPerLiter), MassRate.Zero, small);
+            var seawater = ROProductRecommendationHelper.GetRecommenedProduct(feed, SystemTypes.Seawater, new Dosage(1, SpeciesSubunit.MilligramPerLiter), MassRate.Zero, small);
+
+            Assert.False(string.IsNullOrEmpty(brackish.DefaultProduct));
+            Assert.False(string.IsNullOrEmpty(seawater.DefaultProduct));
+            Assert.NotEmpty(brackish.AcceptableProducts);
+            Assert.True(feed.GetDominantCaCO3Saturation() < 90);
+        }
+    }
+}
