@@ -34,7 +34,7 @@ namespace Bratero.CorePlatform.Library.UnitConversion
         /// </summary>
         private static Type GetConversionUnitAndEnumType(string designUnit, string conversionSource, ref Assembly assembly, ref Type unitType, ref Type enumType, bool loadSymbols = true)
         {
-            if (conversionSource.Equals(EnumDescripions.GetDescription<ConversionSource>(ConversionSource.species), StringComparison.InvariantCultureIgnoreCase))
+            if (conversionSource.Equals(EnumDescripions.GetDescription<ConversionSource>(ConversionSource.Species), StringComparison.InvariantCultureIgnoreCase))
             {
                 assembly = assemblyBrateroModeling;
                 unitType = assembly.GetType($"Bratero.Modeling.Species.{designUnit}");

@@ -38,22 +38,22 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 // The change-out interval arrives in seconds. Converting it to years and dividing
                 // NUM_DAYS by that interval gives change-outs per year only when the interval is
                 // read in days, which is how this formula treats it.
-                Time currFrequencyVal = new Time((double)currFrequency, Time.Subunit.Second);
+                Time currFrequencyVal = new Time((double)currFrequency, Time.Subunit.second);
                 // Each change-out costs one labor charge plus every element in every housing. For
                 // example, 50 + 20 × 4 × 2 = 210 per event.
                 double? filterCost = laborcostperfilterchangeoutevent + (costperFilter * numberoffilterelementsperhousing * numberoffilterhousings);
                 double? annualFilterCost = (filterCost) * NUM_DAYS;
-                double timeVal = currFrequencyVal[Time.Subunit.Year];
+                double timeVal = currFrequencyVal[Time.Subunit.year];
                 // There is no guard against a zero interval; with double arithmetic it yields
                 // Infinity instead of throwing.
                 currAnnualCost = annualFilterCost / timeVal;
             }
             if (costperFilter != null && propFrequency != null && numberoffilterhousings != null && laborcostperfilterchangeoutevent != null && numberoffilterelementsperhousing != null)
             {
-                Time propFrequencyVal = new Time((double)propFrequency, Time.Subunit.Second);
+                Time propFrequencyVal = new Time((double)propFrequency, Time.Subunit.second);
                 double? filterCost = laborcostperfilterchangeoutevent + (costperFilter * numberoffilterelementsperhousing * numberoffilterhousings);
                 double? annualFilterCost = (filterCost) * NUM_DAYS;
-                double timeVal = propFrequencyVal[Time.Subunit.Year];
+                double timeVal = propFrequencyVal[Time.Subunit.year];
                 propAnnualCost = annualFilterCost / timeVal;
             }
             List<double?> results = new List<double?>()
@@ -78,52 +78,52 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             {
                 if (currFrequency != null && numberoffilterhousings != null && filterHeight != null && filterDiameter != null && amineConcentration != null)
                 {
-                    Time currFrequencyVal = new Time((double)currFrequency, Time.Subunit.Second);
-                    Length filterHeightVal = new Length((double)filterHeight, Length.Subunit.Meter);
-                    Length filterDiameterVal = new Length((double)filterDiameter, Length.Subunit.Meter);
-                    Percentage amineConcentrationVal = new Percentage((double)amineConcentration, Percentage.Subunit.Value);
+                    Time currFrequencyVal = new Time((double)currFrequency, Time.Subunit.second);
+                    Length filterHeightVal = new Length((double)filterHeight, Length.Subunit.meter);
+                    Length filterDiameterVal = new Length((double)filterDiameter, Length.Subunit.meter);
+                    Percentage amineConcentrationVal = new Percentage((double)amineConcentration, Percentage.Subunit.ratio);
                     // Annual drained volume per housing in US gallons: change-outs per year times
                     // the cylinder volume in cubic inches, divided by 231 cubic inches per gallon.
                     // For example, a 30 in by 6 in filter changed every 30 days gives 365/30 ×
                     // 3.1428 × 9 × 30 / 231 ≈ 44.7 gal per year.
-                    double volumeVal = (NUM_DAYS / (currFrequencyVal[Time.Subunit.Year]) * (PI * (Math.Pow((filterDiameterVal[Length.Subunit.Inch] / 2), 2)) * (filterHeightVal[Length.Subunit.Inch]) / 231));
+                    double volumeVal = (NUM_DAYS / (currFrequencyVal[Time.Subunit.year]) * (PI * (Math.Pow((filterDiameterVal[Length.Subunit.inch] / 2), 2)) * (filterHeightVal[Length.Subunit.inch]) / 231));
                     double? amineLossBeforeGallonConv = volumeVal * numberoffilterhousings;
-                    double amineConc = amineConcentrationVal[Percentage.Subunit.Value];
-                    // Amine concentration is a fraction in Percentage.Subunit.Value, so the water
+                    double amineConc = amineConcentrationVal[Percentage.Subunit.ratio];
+                    // Amine concentration is a fraction in Percentage.Subunit.ratio, so the water
                     // share further down is 1 minus it, and the amine and water losses add up to
                     // the full drained volume.
                     double? VarAmineLoss = (amineLossBeforeGallonConv) * amineConc;
-                    VolumeRate currAnnualAmineLossRate = new VolumeRate((double)VarAmineLoss, VolumeRate.Subunit.USGalPerYear);
+                    VolumeRate currAnnualAmineLossRate = new VolumeRate((double)VarAmineLoss, VolumeRate.Subunit.gallon_per_year);
                     // The gallon-per-year figure is stored back in SI, as cubic metres per second,
                     // despite the "Gallons" name; callers pass it on as SI and convert it again.
-                    currAnnualAmineLossGallons = currAnnualAmineLossRate[VolumeRate.Subunit.CubicMeterPerSecond];
+                    currAnnualAmineLossGallons = currAnnualAmineLossRate[VolumeRate.Subunit.cubic_meter_per_second];
 
-                    volumeVal = (NUM_DAYS / (currFrequencyVal[Time.Subunit.Year]) * (PI * (Math.Pow((filterDiameterVal[Length.Subunit.Inch] / 2), 2)) * (filterHeightVal[Length.Subunit.Inch]) / 231));
+                    volumeVal = (NUM_DAYS / (currFrequencyVal[Time.Subunit.year]) * (PI * (Math.Pow((filterDiameterVal[Length.Subunit.inch] / 2), 2)) * (filterHeightVal[Length.Subunit.inch]) / 231));
                     double? waterLossBeforeGallonConv = volumeVal * numberoffilterhousings;
-                    double waterConc = 1 - amineConcentrationVal[Percentage.Subunit.Value];
+                    double waterConc = 1 - amineConcentrationVal[Percentage.Subunit.ratio];
                     double? VarWaterLoss = waterLossBeforeGallonConv * waterConc;
-                    VolumeRate currAnnualWaterLossRate = new VolumeRate((double)VarWaterLoss, VolumeRate.Subunit.USGalPerYear);
-                    currAnnualWaterLossGallons = currAnnualWaterLossRate[VolumeRate.Subunit.CubicMeterPerSecond];
+                    VolumeRate currAnnualWaterLossRate = new VolumeRate((double)VarWaterLoss, VolumeRate.Subunit.gallon_per_year);
+                    currAnnualWaterLossGallons = currAnnualWaterLossRate[VolumeRate.Subunit.cubic_meter_per_second];
                 }
                 if (propFrequency != null && numberoffilterhousings != null && filterHeight != null && filterDiameter != null && amineConcentration != null)
                 {
-                    Time propFrequencyVal = new Time((double)propFrequency, Time.Subunit.Second);
-                    Length filterHeightVal = new Length((double)filterHeight, Length.Subunit.Meter);
-                    Length filterDiameterVal = new Length((double)filterDiameter, Length.Subunit.Meter);
-                    Percentage amineConcentrationVal = new Percentage((double)amineConcentration, Percentage.Subunit.Value);
-                    double volumeVal = (NUM_DAYS / (propFrequencyVal[Time.Subunit.Year])) * (PI * (Math.Pow((filterDiameterVal[Length.Subunit.Inch] / 2), 2)) * (filterHeightVal[Length.Subunit.Inch]) / 231);
+                    Time propFrequencyVal = new Time((double)propFrequency, Time.Subunit.second);
+                    Length filterHeightVal = new Length((double)filterHeight, Length.Subunit.meter);
+                    Length filterDiameterVal = new Length((double)filterDiameter, Length.Subunit.meter);
+                    Percentage amineConcentrationVal = new Percentage((double)amineConcentration, Percentage.Subunit.ratio);
+                    double volumeVal = (NUM_DAYS / (propFrequencyVal[Time.Subunit.year])) * (PI * (Math.Pow((filterDiameterVal[Length.Subunit.inch] / 2), 2)) * (filterHeightVal[Length.Subunit.inch]) / 231);
                     double? amineLossBeforeGallonConv = volumeVal * numberoffilterhousings;
-                    double amineConc = amineConcentrationVal[Percentage.Subunit.Value];
+                    double amineConc = amineConcentrationVal[Percentage.Subunit.ratio];
                     double? VarAmineLoss = (amineLossBeforeGallonConv) * amineConc;
-                    VolumeRate propAnnualAmineLossRate = new VolumeRate((double)VarAmineLoss, VolumeRate.Subunit.USGalPerYear);
-                    propAnnualAmineLossGallons = propAnnualAmineLossRate[VolumeRate.Subunit.CubicMeterPerSecond];
+                    VolumeRate propAnnualAmineLossRate = new VolumeRate((double)VarAmineLoss, VolumeRate.Subunit.gallon_per_year);
+                    propAnnualAmineLossGallons = propAnnualAmineLossRate[VolumeRate.Subunit.cubic_meter_per_second];
 
-                    volumeVal = (NUM_DAYS / (propFrequencyVal[Time.Subunit.Year])) * (PI * (Math.Pow((filterDiameterVal[Length.Subunit.Inch] / 2), 2)) * (filterHeightVal[Length.Subunit.Inch]) / 231);
+                    volumeVal = (NUM_DAYS / (propFrequencyVal[Time.Subunit.year])) * (PI * (Math.Pow((filterDiameterVal[Length.Subunit.inch] / 2), 2)) * (filterHeightVal[Length.Subunit.inch]) / 231);
                     double? waterLossBeforeGallonConv = volumeVal * numberoffilterhousings;
-                    double waterConc = 1 - amineConcentrationVal[Percentage.Subunit.Value];
+                    double waterConc = 1 - amineConcentrationVal[Percentage.Subunit.ratio];
                     double? VarWaterLoss = waterLossBeforeGallonConv * waterConc;
-                    VolumeRate propAnnualWaterLossRate = new VolumeRate((double)VarWaterLoss, VolumeRate.Subunit.USGalPerYear);
-                    propAnnualWaterLossGallons = propAnnualWaterLossRate[VolumeRate.Subunit.CubicMeterPerSecond];
+                    VolumeRate propAnnualWaterLossRate = new VolumeRate((double)VarWaterLoss, VolumeRate.Subunit.gallon_per_year);
+                    propAnnualWaterLossGallons = propAnnualWaterLossRate[VolumeRate.Subunit.cubic_meter_per_second];
                 }
             }
             else
@@ -156,23 +156,23 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                     case 1:
                         if (AmineCostMass != null && AmineDensity != null && currAnnualAmineLossGallons != null)
                         {
-                            ReciprocalMass amineCostMassMetric = new ReciprocalMass((double)AmineCostMass, ReciprocalMass.Subunit.ReciprocalKilogram);
-                            Density amineDensityMetric = new Density((double)AmineDensity, Velrirel.Numerics.SI.Density.Subunit.KilogramPerCubicMeter);
-                            VolumeRate currAnnualAmineLossGallonsImperial = new VolumeRate((double)currAnnualAmineLossGallons, VolumeRate.Subunit.CubicMeterPerSecond);
+                            ReciprocalMass amineCostMassMetric = new ReciprocalMass((double)AmineCostMass, ReciprocalMass.Subunit.reciprocal_kilogram);
+                            Density amineDensityMetric = new Density((double)AmineDensity, Velrirel.Numerics.SI.Density.Subunit.kilogram_per_cubic_meter);
+                            VolumeRate currAnnualAmineLossGallonsImperial = new VolumeRate((double)currAnnualAmineLossGallons, VolumeRate.Subunit.cubic_meter_per_second);
 
                             // Cost per pound times pounds per gallon times gallons per year gives
                             // cost per year. The loss input is read as cubic metres per second,
                             // matching what CalculateAnnualAmineAndWaterLossGallons returns.
-                            currAnnualAmineLoss = amineCostMassMetric[ReciprocalMass.Subunit.ReciprocalPound] * amineDensityMetric[Density.Subunit.PoundPerUsGallon] * currAnnualAmineLossGallonsImperial[VolumeRate.Subunit.USGalPerYear];
+                            currAnnualAmineLoss = amineCostMassMetric[ReciprocalMass.Subunit.reciprocal_pound] * amineDensityMetric[Density.Subunit.pound_per_gallon] * currAnnualAmineLossGallonsImperial[VolumeRate.Subunit.gallon_per_year];
                         }
 
                         if (AmineCostMass != null && AmineDensity != null && propAnnualAmineLossGallons != null)
                         {
-                            ReciprocalMass amineCostMassMetric = new ReciprocalMass((double)AmineCostMass, ReciprocalMass.Subunit.ReciprocalKilogram);
-                            Density amineDensityMetric = new Density((double)AmineDensity, Velrirel.Numerics.SI.Density.Subunit.KilogramPerCubicMeter);
-                            VolumeRate propAnnualAmineLossGallonsImperial = new VolumeRate((double)propAnnualAmineLossGallons, VolumeRate.Subunit.CubicMeterPerSecond);
+                            ReciprocalMass amineCostMassMetric = new ReciprocalMass((double)AmineCostMass, ReciprocalMass.Subunit.reciprocal_kilogram);
+                            Density amineDensityMetric = new Density((double)AmineDensity, Velrirel.Numerics.SI.Density.Subunit.kilogram_per_cubic_meter);
+                            VolumeRate propAnnualAmineLossGallonsImperial = new VolumeRate((double)propAnnualAmineLossGallons, VolumeRate.Subunit.cubic_meter_per_second);
 
-                            propAnnualAmineLoss = amineCostMassMetric[ReciprocalMass.Subunit.ReciprocalPound] * amineDensityMetric[Density.Subunit.PoundPerUsGallon] * propAnnualAmineLossGallonsImperial[VolumeRate.Subunit.USGalPerYear];
+                            propAnnualAmineLoss = amineCostMassMetric[ReciprocalMass.Subunit.reciprocal_pound] * amineDensityMetric[Density.Subunit.pound_per_gallon] * propAnnualAmineLossGallonsImperial[VolumeRate.Subunit.gallon_per_year];
                         }
 
                         break;
@@ -180,15 +180,15 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                     case 2:
                         if (AmineCost != null && currAnnualAmineLossGallons != null)
                         {
-                            ReciprocalVolume amineCostVal = new ReciprocalVolume((double)AmineCost, ReciprocalVolume.Subunit.ReciprocalCubicMeter);
-                            VolumeRate currAnnualAmineLossGallonsVal = new VolumeRate((double)currAnnualAmineLossGallons, VolumeRate.Subunit.CubicMeterPerSecond);
-                            currAnnualAmineLoss = amineCostVal[ReciprocalVolume.Subunit.ReciprocalGallon] * currAnnualAmineLossGallonsVal[VolumeRate.Subunit.USGalPerYear];
+                            ReciprocalVolume amineCostVal = new ReciprocalVolume((double)AmineCost, ReciprocalVolume.Subunit.reciprocal_cubic_meter);
+                            VolumeRate currAnnualAmineLossGallonsVal = new VolumeRate((double)currAnnualAmineLossGallons, VolumeRate.Subunit.cubic_meter_per_second);
+                            currAnnualAmineLoss = amineCostVal[ReciprocalVolume.Subunit.reciprocal_gallon] * currAnnualAmineLossGallonsVal[VolumeRate.Subunit.gallon_per_year];
                         }
                         if (AmineCost != null && propAnnualAmineLossGallons != null)
                         {
-                            ReciprocalVolume amineCostVal = new ReciprocalVolume((double)AmineCost, ReciprocalVolume.Subunit.ReciprocalCubicMeter);
-                            VolumeRate propAnnualAmineLossGallonsVal = new VolumeRate((double)propAnnualAmineLossGallons, VolumeRate.Subunit.CubicMeterPerSecond);
-                            propAnnualAmineLoss = amineCostVal[ReciprocalVolume.Subunit.ReciprocalGallon] * propAnnualAmineLossGallonsVal[VolumeRate.Subunit.USGalPerYear];
+                            ReciprocalVolume amineCostVal = new ReciprocalVolume((double)AmineCost, ReciprocalVolume.Subunit.reciprocal_cubic_meter);
+                            VolumeRate propAnnualAmineLossGallonsVal = new VolumeRate((double)propAnnualAmineLossGallons, VolumeRate.Subunit.cubic_meter_per_second);
+                            propAnnualAmineLoss = amineCostVal[ReciprocalVolume.Subunit.reciprocal_gallon] * propAnnualAmineLossGallonsVal[VolumeRate.Subunit.gallon_per_year];
                         }
                         break;
 
@@ -217,18 +217,18 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             {
                 if (dIwatercost != null && currAnnualWaterLoss != null)
                 {
-                    ReciprocalVolume dIwatercostVar = new ReciprocalVolume((double)dIwatercost, ReciprocalVolume.Subunit.ReciprocalCubicMeter);
-                    VolumeRate currAnnualWaterLossVar = new VolumeRate((double)currAnnualWaterLoss, VolumeRate.Subunit.CubicMeterPerSecond);
+                    ReciprocalVolume dIwatercostVar = new ReciprocalVolume((double)dIwatercost, ReciprocalVolume.Subunit.reciprocal_cubic_meter);
+                    VolumeRate currAnnualWaterLossVar = new VolumeRate((double)currAnnualWaterLoss, VolumeRate.Subunit.cubic_meter_per_second);
                     // The price is converted to cost per thousand gallons and the annual gallons
                     // are divided by 1000 to match. For example, 5 per kgal with 2000 gal per year
                     // gives 10.
-                    dIWaterCostCurrentVar = dIwatercostVar[ReciprocalVolume.Subunit.ReciprocalKiloGallon] * currAnnualWaterLossVar[VolumeRate.Subunit.USGalPerYear] / 1000;
+                    dIWaterCostCurrentVar = dIwatercostVar[ReciprocalVolume.Subunit.reciprocal_1000_gallon] * currAnnualWaterLossVar[VolumeRate.Subunit.gallon_per_year] / 1000;
                 }
                 if (dIwatercost != null && propAnnualWaterLoss != null)
                 {
-                    ReciprocalVolume dIwatercostVar = new ReciprocalVolume((double)dIwatercost, ReciprocalVolume.Subunit.ReciprocalCubicMeter);
-                    VolumeRate propAnnualWaterLossVar = new VolumeRate((double)propAnnualWaterLoss, VolumeRate.Subunit.CubicMeterPerSecond);
-                    dIWaterCostProposedVar = dIwatercostVar[ReciprocalVolume.Subunit.ReciprocalKiloGallon] * propAnnualWaterLossVar[VolumeRate.Subunit.USGalPerYear] / 1000;
+                    ReciprocalVolume dIwatercostVar = new ReciprocalVolume((double)dIwatercost, ReciprocalVolume.Subunit.reciprocal_cubic_meter);
+                    VolumeRate propAnnualWaterLossVar = new VolumeRate((double)propAnnualWaterLoss, VolumeRate.Subunit.cubic_meter_per_second);
+                    dIWaterCostProposedVar = dIwatercostVar[ReciprocalVolume.Subunit.reciprocal_1000_gallon] * propAnnualWaterLossVar[VolumeRate.Subunit.gallon_per_year] / 1000;
                 }
             }
             else
@@ -252,49 +252,49 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             double? propAnnualCostCarbonTradingEmissions = null;
             if (currLostProduction != null && dailyGasProcessed != null && gasPrice != null && dailyNGLProduction != null && nglPrice != null)
             {
-                NormalizedVolumeRate dailyGasProcessedVal = new NormalizedVolumeRate((double)dailyGasProcessed, NormalizedVolumeRate.Subunit.NormalCubicMeterPerDay);
-                Time currLostProductionVal = new Time((double)currLostProduction, Time.Subunit.Second);
-                ReciprocalNormalizedVolume gasPriceVal = new ReciprocalNormalizedVolume((double)gasPrice, ReciprocalNormalizedVolume.Subunit.ReciprocalNormalCubicMeter);
-                VolumeRate dailyNGLProductionVal = new VolumeRate((double)dailyNGLProduction, VolumeRate.Subunit.CubicMeterPerSecond);
-                ReciprocalVolume nglPriceVal = new ReciprocalVolume((double)nglPrice, ReciprocalVolume.Subunit.ReciprocalCubicMeter);
+                NormalizedVolumeRate dailyGasProcessedVal = new NormalizedVolumeRate((double)dailyGasProcessed, NormalizedVolumeRate.Subunit.normal_cubic_meter_per_day_20C_1atm_dry);
+                Time currLostProductionVal = new Time((double)currLostProduction, Time.Subunit.second);
+                ReciprocalNormalizedVolume gasPriceVal = new ReciprocalNormalizedVolume((double)gasPrice, ReciprocalNormalizedVolume.Subunit.reciprocal_normal_cubic_meter_20C_1atm_dry);
+                VolumeRate dailyNGLProductionVal = new VolumeRate((double)dailyNGLProduction, VolumeRate.Subunit.cubic_meter_per_second);
+                ReciprocalVolume nglPriceVal = new ReciprocalVolume((double)nglPrice, ReciprocalVolume.Subunit.reciprocal_cubic_meter);
 
                 // Lost production is reported in days; multiplying the hourly rate by days and
                 // dividing by NUM_HOURS applies the hourly flow over that period. The gas term is
                 // priced per thousand standard cubic feet and the NGL term per gallon, while the
                 // volumes stay in normal cubic metres per hour and cubic metres per hour.
-                annualCurrCostOfProdLoss = ((dailyGasProcessedVal[NormalizedVolumeRate.Subunit.NormalCubicMeterPerHour] * currLostProductionVal[Time.Subunit.Day] / NUM_HOURS * gasPriceVal[ReciprocalNormalizedVolume.Subunit.ReciprocalThousandStandardCubicFeet]) + (dailyNGLProductionVal[VolumeRate.Subunit.CubicMeterPerHour] * currLostProductionVal[Time.Subunit.Day] / NUM_HOURS * nglPriceVal[ReciprocalVolume.Subunit.ReciprocalGallon]));
+                annualCurrCostOfProdLoss = ((dailyGasProcessedVal[NormalizedVolumeRate.Subunit.normal_cubic_meter_per_hour] * currLostProductionVal[Time.Subunit.day] / NUM_HOURS * gasPriceVal[ReciprocalNormalizedVolume.Subunit.reciprocal_thousand_standard_cubic_foot_68F_1atm_dry]) + (dailyNGLProductionVal[VolumeRate.Subunit.cubic_meter_per_hour] * currLostProductionVal[Time.Subunit.day] / NUM_HOURS * nglPriceVal[ReciprocalVolume.Subunit.reciprocal_gallon]));
             }
             // The proposed case shares the daily gas and NGL rates and prices with the current
             // case; only the lost production time differs.
             if (propLostProduction != null && dailyGasProcessed != null && gasPrice != null && dailyNGLProduction != null && nglPrice != null)
             {
-                NormalizedVolumeRate dailyGasProcessedVal = new NormalizedVolumeRate((double)dailyGasProcessed, NormalizedVolumeRate.Subunit.NormalCubicMeterPerDay);
-                Time propLostProductionVal = new Time((double)propLostProduction, Time.Subunit.Second);
-                ReciprocalNormalizedVolume gasPriceVal = new ReciprocalNormalizedVolume((double)gasPrice, ReciprocalNormalizedVolume.Subunit.ReciprocalNormalCubicMeter);
-                VolumeRate dailyNGLProductionVal = new VolumeRate((double)dailyNGLProduction, VolumeRate.Subunit.CubicMeterPerSecond);
-                ReciprocalVolume nglPriceVal = new ReciprocalVolume((double)nglPrice, ReciprocalVolume.Subunit.ReciprocalCubicMeter);
+                NormalizedVolumeRate dailyGasProcessedVal = new NormalizedVolumeRate((double)dailyGasProcessed, NormalizedVolumeRate.Subunit.normal_cubic_meter_per_day_20C_1atm_dry);
+                Time propLostProductionVal = new Time((double)propLostProduction, Time.Subunit.second);
+                ReciprocalNormalizedVolume gasPriceVal = new ReciprocalNormalizedVolume((double)gasPrice, ReciprocalNormalizedVolume.Subunit.reciprocal_normal_cubic_meter_20C_1atm_dry);
+                VolumeRate dailyNGLProductionVal = new VolumeRate((double)dailyNGLProduction, VolumeRate.Subunit.cubic_meter_per_second);
+                ReciprocalVolume nglPriceVal = new ReciprocalVolume((double)nglPrice, ReciprocalVolume.Subunit.reciprocal_cubic_meter);
 
-                annualPropCostOfProdLoss = ((dailyGasProcessedVal[NormalizedVolumeRate.Subunit.NormalCubicMeterPerHour] * propLostProductionVal[Time.Subunit.Day] / NUM_HOURS * gasPriceVal[ReciprocalNormalizedVolume.Subunit.ReciprocalThousandStandardCubicFeet]) + (dailyNGLProductionVal[VolumeRate.Subunit.CubicMeterPerHour] * propLostProductionVal[Time.Subunit.Day] / NUM_HOURS * nglPriceVal[ReciprocalVolume.Subunit.ReciprocalGallon]));
+                annualPropCostOfProdLoss = ((dailyGasProcessedVal[NormalizedVolumeRate.Subunit.normal_cubic_meter_per_hour] * propLostProductionVal[Time.Subunit.day] / NUM_HOURS * gasPriceVal[ReciprocalNormalizedVolume.Subunit.reciprocal_thousand_standard_cubic_foot_68F_1atm_dry]) + (dailyNGLProductionVal[VolumeRate.Subunit.cubic_meter_per_hour] * propLostProductionVal[Time.Subunit.day] / NUM_HOURS * nglPriceVal[ReciprocalVolume.Subunit.reciprocal_gallon]));
             }
             if (currFrequency != null && currLostProduction != null && dailyGasProcessed != null && gasPrice != null)
             {
-                Time currFrequencyVal = new Time((double)currFrequency, Time.Subunit.Second);
-                ReciprocalNormalizedVolume gasPriceVal = new ReciprocalNormalizedVolume((double)gasPrice, ReciprocalNormalizedVolume.Subunit.ReciprocalNormalCubicMeter);
-                NormalizedVolumeRate dailyGasProcessedVal = new NormalizedVolumeRate((double)dailyGasProcessed, NormalizedVolumeRate.Subunit.NormalCubicMeterPerDay);
-                Time currLostProductionVal = new Time((double)currLostProduction, Time.Subunit.Second);
+                Time currFrequencyVal = new Time((double)currFrequency, Time.Subunit.second);
+                ReciprocalNormalizedVolume gasPriceVal = new ReciprocalNormalizedVolume((double)gasPrice, ReciprocalNormalizedVolume.Subunit.reciprocal_normal_cubic_meter_20C_1atm_dry);
+                NormalizedVolumeRate dailyGasProcessedVal = new NormalizedVolumeRate((double)dailyGasProcessed, NormalizedVolumeRate.Subunit.normal_cubic_meter_per_day_20C_1atm_dry);
+                Time currLostProductionVal = new Time((double)currLostProduction, Time.Subunit.second);
                 // The emissions figure uses NUM_DAYS divided by the interval in years as the
                 // number of change-outs per year, multiplies by 117.11 lb CO2 per MMBtu and 1050
                 // MMBtu per MMscf, and divides by 2000 to get US tons. gasPrice is required by the
                 // null check but does not enter this result.
-                currAnnualCostCarbonTradingEmissions = dailyGasProcessedVal[NormalizedVolumeRate.Subunit.NormalCubicMeterPerHour] * currLostProductionVal[Time.Subunit.Day] / NUM_HOURS * (NUM_DAYS / currFrequencyVal[Time.Subunit.Year]) * CO2_EMISSION_COEFFICIENT_FOR_NATURAL_GAS * MMBtu_MMscf / lb_to_US_tons;
+                currAnnualCostCarbonTradingEmissions = dailyGasProcessedVal[NormalizedVolumeRate.Subunit.normal_cubic_meter_per_hour] * currLostProductionVal[Time.Subunit.day] / NUM_HOURS * (NUM_DAYS / currFrequencyVal[Time.Subunit.year]) * CO2_EMISSION_COEFFICIENT_FOR_NATURAL_GAS * MMBtu_MMscf / lb_to_US_tons;
             }
             if (propFrequency != null && propLostProduction != null && dailyGasProcessed != null && gasPrice != null)
             {
-                Time propFrequencyVal = new Time((double)propFrequency, Time.Subunit.Second);
-                ReciprocalNormalizedVolume gasPriceVal = new ReciprocalNormalizedVolume((double)gasPrice, ReciprocalNormalizedVolume.Subunit.ReciprocalNormalCubicMeter);
-                NormalizedVolumeRate dailyGasProcessedVal = new NormalizedVolumeRate((double)dailyGasProcessed, NormalizedVolumeRate.Subunit.NormalCubicMeterPerDay);
-                Time propLostProductionVal = new Time((double)propLostProduction, Time.Subunit.Second);
-                propAnnualCostCarbonTradingEmissions = dailyGasProcessedVal[NormalizedVolumeRate.Subunit.NormalCubicMeterPerHour] * propLostProductionVal[Time.Subunit.Day] / NUM_HOURS * (NUM_DAYS / propFrequencyVal[Time.Subunit.Year]) * CO2_EMISSION_COEFFICIENT_FOR_NATURAL_GAS * MMBtu_MMscf / lb_to_US_tons;
+                Time propFrequencyVal = new Time((double)propFrequency, Time.Subunit.second);
+                ReciprocalNormalizedVolume gasPriceVal = new ReciprocalNormalizedVolume((double)gasPrice, ReciprocalNormalizedVolume.Subunit.reciprocal_normal_cubic_meter_20C_1atm_dry);
+                NormalizedVolumeRate dailyGasProcessedVal = new NormalizedVolumeRate((double)dailyGasProcessed, NormalizedVolumeRate.Subunit.normal_cubic_meter_per_day_20C_1atm_dry);
+                Time propLostProductionVal = new Time((double)propLostProduction, Time.Subunit.second);
+                propAnnualCostCarbonTradingEmissions = dailyGasProcessedVal[NormalizedVolumeRate.Subunit.normal_cubic_meter_per_hour] * propLostProductionVal[Time.Subunit.day] / NUM_HOURS * (NUM_DAYS / propFrequencyVal[Time.Subunit.year]) * CO2_EMISSION_COEFFICIENT_FOR_NATURAL_GAS * MMBtu_MMscf / lb_to_US_tons;
             }
             List<double?> results = new List<double?>()
             {
@@ -310,9 +310,9 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             double? propAnnualCostOfCorrosion = null;
             if (currCorrosionRate != null && costofTubeRepair != null && originalWallThickness != null && replacementWallThickness != null)
             {
-                Length originalWallThicknessVal = new Length((double)originalWallThickness, Length.Subunit.Meter);
-                Length replacementWallThicknessVal = new Length((double)replacementWallThickness, Length.Subunit.Meter);
-                Velocity currCorrosionRateVal = new Velocity((double)currCorrosionRate, Velocity.Subunit.CentimeterPerYear);
+                Length originalWallThicknessVal = new Length((double)originalWallThickness, Length.Subunit.meter);
+                Length replacementWallThicknessVal = new Length((double)replacementWallThickness, Length.Subunit.meter);
+                Velocity currCorrosionRateVal = new Velocity((double)currCorrosionRate, Velocity.Subunit.centimeter_per_year);
                 // The whole repair cost is charged once per wear-out period, so the annual cost
                 // scales linearly with the corrosion rate.
                 double? annualCostofCorr = costofTubeRepair;
@@ -320,16 +320,16 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 // in mils divided by the rate in mils per year. The repair cost is spread over
                 // that many years; for example, 100 mil / 10 mil per year = 10 years, so a repair
                 // cost of 5000 becomes 500 per year.
-                double time = (originalWallThicknessVal[Length.Subunit.Mil] - replacementWallThicknessVal[Length.Subunit.Mil]) / currCorrosionRateVal[Velocity.Subunit.MilPerYear];
+                double time = (originalWallThicknessVal[Length.Subunit.mil] - replacementWallThicknessVal[Length.Subunit.mil]) / currCorrosionRateVal[Velocity.Subunit.mil_per_year];
                 currAnnualCostOfCorrosion = annualCostofCorr / time;
             }
             if (propCorrosionRate != null && costofTubeRepair != null && originalWallThickness != null && replacementWallThickness != null)
             {
-                Length originalWallThicknessVal = new Length((double)originalWallThickness, Length.Subunit.Meter);
-                Length replacementWallThicknessVal = new Length((double)replacementWallThickness, Length.Subunit.Meter);
-                Velocity propCorrosionRateVal = new Velocity((double)propCorrosionRate, Velocity.Subunit.CentimeterPerYear);
+                Length originalWallThicknessVal = new Length((double)originalWallThickness, Length.Subunit.meter);
+                Length replacementWallThicknessVal = new Length((double)replacementWallThickness, Length.Subunit.meter);
+                Velocity propCorrosionRateVal = new Velocity((double)propCorrosionRate, Velocity.Subunit.centimeter_per_year);
                 double? annualCostofCorr = costofTubeRepair;
-                double time = (originalWallThicknessVal[Length.Subunit.Mil] - replacementWallThicknessVal[Length.Subunit.Mil]) / propCorrosionRateVal[Velocity.Subunit.MilPerYear];
+                double time = (originalWallThicknessVal[Length.Subunit.mil] - replacementWallThicknessVal[Length.Subunit.mil]) / propCorrosionRateVal[Velocity.Subunit.mil_per_year];
                 propAnnualCostOfCorrosion = annualCostofCorr / time;
             }
             List<double?> results = new List<double?>()

@@ -39,7 +39,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 double? inputHP= DimensionalUnitConverter.Convert(compressorCapacity, "Power", "", "horsepower_brake");
                 // The pressure is converted to psi before the lookup, whatever the variable name
                 // says.
-                double? headPressureBar = Pressure.Conversions.Convert(headPressure.Value, Pressure.Subunit.Kgf_per_Square_Centimeter, Pressure.Subunit.Pound_per_Square_Inch);
+                double? headPressureBar = Pressure.Conversions.Convert(headPressure.Value, Pressure.Subunit.kilogram_force_per_square_centimeter, Pressure.Subunit.pound_per_square_inch);
 
                 // The lookup takes a whole number. Math.Round rounds halves to even, so 12.5
                 // becomes 12 and 13.5 becomes 14.
@@ -62,12 +62,12 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             if (condenserCapacity.HasValue && operatingHoursPerDay.HasValue)
             {
                 // Hours are stored in seconds, so 86400 s becomes 24 h here.
-                operatingHoursPerDay = Time.Conversions.Convert(operatingHoursPerDay.Value, Time.Subunit.Second, Time.Subunit.Hour);
+                operatingHoursPerDay = Time.Conversions.Convert(operatingHoursPerDay.Value, Time.Subunit.second, Time.Subunit.hour);
                 // The result is in gallons per hour. Example: capacity 100 and 24 h give
                 // 100*12*24*0.85/8.34, about 2935.3 gal/h, before the conversion below.
                 double? evapRate = ((condenserCapacity * 12) * operatingHoursPerDay * 0.85) / 8.34;
 
-                return new List<double?>() { VolumeRate.Conversions.Convert(evapRate.Value, VolumeRate.Subunit.Gallon_per_Hour, VolumeRate.Subunit.Cubic_Meter_per_Hour) };
+                return new List<double?>() { VolumeRate.Conversions.Convert(evapRate.Value, VolumeRate.Subunit.gallon_per_hour, VolumeRate.Subunit.cubic_meter_per_hour) };
             }
             return new List<double?>() { null };
         }
@@ -84,8 +84,8 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             {
                 // Both pressures go to psi and are rounded the same way as in CondenserCapacity,
                 // so the two lookups are comparable.
-                proposedHeadPressure = Pressure.Conversions.Convert(proposedHeadPressure.Value, Pressure.Subunit.Kgf_per_Square_Centimeter, Pressure.Subunit.Pound_per_Square_Inch);
-                currentHeadPressure = Pressure.Conversions.Convert(currentHeadPressure.Value, Pressure.Subunit.Kgf_per_Square_Centimeter, Pressure.Subunit.Pound_per_Square_Inch);
+                proposedHeadPressure = Pressure.Conversions.Convert(proposedHeadPressure.Value, Pressure.Subunit.kilogram_force_per_square_centimeter, Pressure.Subunit.pound_per_square_inch);
+                currentHeadPressure = Pressure.Conversions.Convert(currentHeadPressure.Value, Pressure.Subunit.kilogram_force_per_square_centimeter, Pressure.Subunit.pound_per_square_inch);
 
                 double? proposedPressure = AmmoniaEnergyLookup.GetPressureEnergyConsumption(Math.Round(proposedHeadPressure.Value));
                 double? currentPressure = AmmoniaEnergyLookup.GetPressureEnergyConsumption(Math.Round(currentHeadPressure.Value));
@@ -100,7 +100,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                     // The result is in thousandths of an inch. Example: 0.1*100/148.089 is about
                     // 0.0675, which is then converted to inches.
                     double? estimatedScaleThickness = (differenceInPressure * 100) / 148.089;
-                    return new List<double?>() { Length.Conversions.Convert(estimatedScaleThickness.Value, Length.Subunit.Thousandths_of_an_Inch, Length.Subunit.Inch) };
+                    return new List<double?>() { Length.Conversions.Convert(estimatedScaleThickness.Value, Length.Subunit.mil, Length.Subunit.inch) };
                 }
             }
             return new List<double?>() { null };
@@ -125,11 +125,11 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 double? headPressurePsi = DimensionalUnitConverter.Convert(headPressure, "Pressure", "", "pound_per_square_inch_g");
                 // The cost rate is stored per megajoule and is turned back into cost per
                 // kilowatt-hour for the product below.
-                energyCost = ReciprocalEnergy.Conversions.Convert(energyCost.Value, ReciprocalEnergy.Subunit.Kilowatt_Hour, ReciprocalEnergy.Subunit.Megajoule);
+                energyCost = ReciprocalEnergy.Conversions.Convert(energyCost.Value, ReciprocalEnergy.Subunit.reciprocal_kilowatt_hour, ReciprocalEnergy.Subunit.reciprocal_megajoule);
                 if (headPressurePsi.HasValue)
                 {
-                    operatingHoursPerDay = Time.Conversions.Convert(operatingHoursPerDay.Value, Time.Subunit.Second, Time.Subunit.Hour);
-                    operatingDaysPerYear = Time.Conversions.Convert(operatingDaysPerYear.Value, Time.Subunit.Second, Time.Subunit.Day);
+                    operatingHoursPerDay = Time.Conversions.Convert(operatingHoursPerDay.Value, Time.Subunit.second, Time.Subunit.hour);
+                    operatingDaysPerYear = Time.Conversions.Convert(operatingDaysPerYear.Value, Time.Subunit.second, Time.Subunit.day);
                     // The pressure is rounded to a whole psi before the lookup. A null lookup
                     // value gives [null].
                     double? evapRateBHP = AmmoniaEnergyLookup.GetPressureEnergyConsumption(Math.Round(headPressurePsi.Value));
@@ -193,8 +193,8 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             // 365 days and 12 h give 10*365/365*12/24 = 5.
             if (makeUp.HasValue && daysPerYear.HasValue && hoursPerDay.HasValue)
             {
-                hoursPerDay = Time.Conversions.Convert(hoursPerDay.Value, Time.Subunit.Second, Time.Subunit.Hour);
-                daysPerYear = Time.Conversions.Convert(daysPerYear.Value, Time.Subunit.Second, Time.Subunit.Day);
+                hoursPerDay = Time.Conversions.Convert(hoursPerDay.Value, Time.Subunit.second, Time.Subunit.hour);
+                daysPerYear = Time.Conversions.Convert(daysPerYear.Value, Time.Subunit.second, Time.Subunit.day);
                 // Division by 365 happens before multiplying by hours. Both orders give the same
                 // value, because the expression is a chain of multiplications and divisions.
                 return new List<double?>() { ((makeUp * daysPerYear) / 365 * hoursPerDay) / 24 };
@@ -214,8 +214,8 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             {
                 // The rate is converted from cubic metres per hour to thousand gallons per day, so
                 // the cost is applied per day in that unit.
-                calculateMakeUpAnnualized = VolumeRate.Conversions.Convert(calculateMakeUpAnnualized.Value, VolumeRate.Subunit.Cubic_Meter_per_Hour, VolumeRate.Subunit.Thousand_Gallon_per_Day);
-                makeUpWaterCost = ReciprocalVolume.Conversions.Convert(makeUpWaterCost.Value, ReciprocalVolume.Subunit.Per_US_Gallon, ReciprocalVolume.Subunit.Per_US_Gallon);
+                calculateMakeUpAnnualized = VolumeRate.Conversions.Convert(calculateMakeUpAnnualized.Value, VolumeRate.Subunit.cubic_meter_per_hour, VolumeRate.Subunit.thousand_gallons_per_day);
+                makeUpWaterCost = ReciprocalVolume.Conversions.Convert(makeUpWaterCost.Value, ReciprocalVolume.Subunit.reciprocal_gallon, ReciprocalVolume.Subunit.reciprocal_gallon);
                 return new List<double?>() { (calculateMakeUpAnnualized * makeUpWaterCost) };
             }
             return new List<double?>() { null };
@@ -233,15 +233,15 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
         {
             if (calculateMakeUpAnnualized.HasValue && calculateBlowDownAnnualized.HasValue && blowDownWaterCost.HasValue && evaporationCredits.HasValue)
             {
-                blowDownWaterCost = ReciprocalVolume.Conversions.Convert(blowDownWaterCost.Value, ReciprocalVolume.Subunit.Per_US_Gallon, ReciprocalVolume.Subunit.Per_US_Gallon); ;
+                blowDownWaterCost = ReciprocalVolume.Conversions.Convert(blowDownWaterCost.Value, ReciprocalVolume.Subunit.reciprocal_gallon, ReciprocalVolume.Subunit.reciprocal_gallon); ;
                 // When evaporationCredits is exactly 3, the discharge cost is charged on the
                 // make-up volume instead of the blow-down volume. Any other value uses blow-down.
                 if (evaporationCredits == 3)
                 {
-                    calculateMakeUpAnnualized = VolumeRate.Conversions.Convert(calculateMakeUpAnnualized.Value, VolumeRate.Subunit.Cubic_Meter_per_Hour, VolumeRate.Subunit.Thousand_Gallon_per_Day);
+                    calculateMakeUpAnnualized = VolumeRate.Conversions.Convert(calculateMakeUpAnnualized.Value, VolumeRate.Subunit.cubic_meter_per_hour, VolumeRate.Subunit.thousand_gallons_per_day);
                     return new List<double?>() { calculateMakeUpAnnualized * blowDownWaterCost };
                 }
-                calculateBlowDownAnnualized = VolumeRate.Conversions.Convert(calculateBlowDownAnnualized.Value, VolumeRate.Subunit.Cubic_Meter_per_Hour, VolumeRate.Subunit.Thousand_Gallon_per_Day);
+                calculateBlowDownAnnualized = VolumeRate.Conversions.Convert(calculateBlowDownAnnualized.Value, VolumeRate.Subunit.cubic_meter_per_hour, VolumeRate.Subunit.thousand_gallons_per_day);
                 return new List<double?>() { calculateBlowDownAnnualized * blowDownWaterCost };
             }
             return new List<double?>() { null };
@@ -354,10 +354,10 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             // The cost must be present and non-zero, because it is the divisor below.
             if (energyCost != null && energyCost != 0 && compressorEnergy != null)
             {
-                energyCost = ReciprocalEnergy.Conversions.Convert(energyCost.Value, ReciprocalEnergy.Subunit.Kilowatt_Hour, ReciprocalEnergy.Subunit.Megajoule);
+                energyCost = ReciprocalEnergy.Conversions.Convert(energyCost.Value, ReciprocalEnergy.Subunit.reciprocal_kilowatt_hour, ReciprocalEnergy.Subunit.reciprocal_megajoule);
                 // Cost divided by the per-unit rate gives energy. The result is then passed
                 // through a kilowatt-to-watt conversion for storage.
-                return new List<double?>() { Power.Conversions.Convert(compressorEnergy.Value / energyCost.Value, Power.Subunit.Kilowatt, Power.Subunit.Watt) };
+                return new List<double?>() { Power.Conversions.Convert(compressorEnergy.Value / energyCost.Value, Power.Subunit.kilowatt, Power.Subunit.watt) };
             }
             return new List<double?>() { null };
         }
@@ -373,7 +373,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             {
                 // Savings are stored in watts and are converted to kilowatts before the factor is
                 // applied.
-                energySavings = Power.Conversions.Convert(energySavings.Value, Power.Subunit.Watt, Power.Subunit.Kilowatt);
+                energySavings = Power.Conversions.Convert(energySavings.Value, Power.Subunit.watt, Power.Subunit.kilowatt);
                 return new List<double?>() { energySavings * ENERGYSAVINGS_MULTIPLIER };
             }
             return new List<double?>() { null };

@@ -43,12 +43,12 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
         {
             if (operatingHoursPerDay != null)
             {
-                operatingHoursPerDay = Time.Conversions.Convert(operatingHoursPerDay.Value, Time.Subunit.Day, Time.Subunit.HourStandard);
+                operatingHoursPerDay = Time.Conversions.Convert(operatingHoursPerDay.Value, Time.Subunit.day, Time.Subunit.hour);
             }
 
             if (operatingDaysPerYear != null)
             {
-                operatingDaysPerYear = Time.Conversions.Convert(operatingDaysPerYear.Value, Time.Subunit.Day, Time.Subunit.YearStandard);
+                operatingDaysPerYear = Time.Conversions.Convert(operatingDaysPerYear.Value, Time.Subunit.day, Time.Subunit.year);
             }
 
             return new List<double?>()
@@ -72,7 +72,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             // The volume is converted first so that the heat term below is worked in the units the
             // unit converter expects.
-            totalWaterLost = VolumeRate.Conversions.Convert(totalWaterLost.Value, VolumeRate.Subunit.CubicMeterPerDay, VolumeRate.Subunit.BarrelPerYearStandard);
+            totalWaterLost = VolumeRate.Conversions.Convert(totalWaterLost.Value, VolumeRate.Subunit.cubic_meter_per_day, VolumeRate.Subunit.oil_barrels_per_year);
 
             // 4.184 * 1,000,000 scales temperature difference times volume into joules before
             // conversion to "Power". For example, a delta of 5 and a converted volume of 2 give
@@ -123,10 +123,10 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             // Both readings go through the same conversion, so their difference keeps one unit.
             // The cost is converted to a per-megawatt-hour rate to match.
-            energySavingsCurrent = Power.Conversions.Convert(energySavingsCurrent.Value, Power.Subunit.KiloWatt, Power.Subunit.MegaWattPerDayStandard);
-            energySavingsProposed = Power.Conversions.Convert(energySavingsProposed.Value, Power.Subunit.KiloWatt, Power.Subunit.MegaWattPerDayStandard);
+            energySavingsCurrent = Power.Conversions.Convert(energySavingsCurrent.Value, Power.Subunit.kilowatt, Power.Subunit.megawatt_hour_per_day);
+            energySavingsProposed = Power.Conversions.Convert(energySavingsProposed.Value, Power.Subunit.kilowatt, Power.Subunit.megawatt_hour_per_day);
 
-            energyCost = ReciprocalEnergy.Conversions.Convert(energyCost.Value, ReciprocalEnergy.Subunit.ReciprocalKiloWattHour, ReciprocalEnergy.Subunit.ReciprocalMegaWattHour);
+            energyCost = ReciprocalEnergy.Conversions.Convert(energyCost.Value, ReciprocalEnergy.Subunit.reciprocal_kilowatt_hour, ReciprocalEnergy.Subunit.reciprocal_megawatt_hour);
 
             return new List<double?>()
             {
@@ -146,11 +146,11 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             // The current and proposed volumes share one conversion, so the subtraction below
             // stays in a single unit.
-            waterSavedCurrent = VolumeRate.Conversions.Convert(waterSavedCurrent.Value, VolumeRate.Subunit.CubicMeterPerDay, VolumeRate.Subunit.BarrelPerYearStandard);
-            waterSavedProposed = VolumeRate.Conversions.Convert(waterSavedProposed.Value, VolumeRate.Subunit.CubicMeterPerDay, VolumeRate.Subunit.BarrelPerYearStandard);
+            waterSavedCurrent = VolumeRate.Conversions.Convert(waterSavedCurrent.Value, VolumeRate.Subunit.cubic_meter_per_day, VolumeRate.Subunit.oil_barrels_per_year);
+            waterSavedProposed = VolumeRate.Conversions.Convert(waterSavedProposed.Value, VolumeRate.Subunit.cubic_meter_per_day, VolumeRate.Subunit.oil_barrels_per_year);
             // The source and target subunits are the same here, so this call leaves the cost
             // unchanged.
-            waterCost = ReciprocalVolume.Conversions.Convert(waterCost.Value, ReciprocalVolume.Subunit.ReciprocalCubicMeter, ReciprocalVolume.Subunit.ReciprocalCubicMeter);
+            waterCost = ReciprocalVolume.Conversions.Convert(waterCost.Value, ReciprocalVolume.Subunit.reciprocal_cubic_meter, ReciprocalVolume.Subunit.reciprocal_cubic_meter);
 
             return new List<double?>()
             {
@@ -211,7 +211,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 };
             }
 
-            energyLost = Power.Conversions.Convert(energyLost.Value, Power.Subunit.KiloWatt, Power.Subunit.MegaWattPerDayStandard);
+            energyLost = Power.Conversions.Convert(energyLost.Value, Power.Subunit.kilowatt, Power.Subunit.megawatt_hour_per_day);
 
             var greenhouseGasSavings = energyLost * 490;
             // An int, but the numerator is a nullable double, so the division below is

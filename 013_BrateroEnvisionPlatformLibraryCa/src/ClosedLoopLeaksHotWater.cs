@@ -49,12 +49,12 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             if (operatingHoursPerDay != null)
             {
-                operatingHoursPerDay = Time.Conversions.Convert(operatingHoursPerDay.Value, Time.Subunit.Day, Time.Subunit.HourStandard);
+                operatingHoursPerDay = Time.Conversions.Convert(operatingHoursPerDay.Value, Time.Subunit.day, Time.Subunit.hour);
             }
 
             if (operatingDaysPerYear != null)
             {
-                operatingDaysPerYear = Time.Conversions.Convert(operatingDaysPerYear.Value, Time.Subunit.Day, Time.Subunit.YearStandard);
+                operatingDaysPerYear = Time.Conversions.Convert(operatingDaysPerYear.Value, Time.Subunit.day, Time.Subunit.year);
             }
 
             // Scales the flow by the share of the day and year in operation, using the converted
@@ -80,7 +80,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             // The volume is converted before the heat term so the units line up with the converter
             // call below.
-            totalWaterLost = VolumeRate.Conversions.Convert(totalWaterLost.Value, VolumeRate.Subunit.CubicMeterPerDay, VolumeRate.Subunit.BarrelPerYearStandard);
+            totalWaterLost = VolumeRate.Conversions.Convert(totalWaterLost.Value, VolumeRate.Subunit.cubic_meter_per_day, VolumeRate.Subunit.oil_barrels_per_year);
 
             // 4.184 * 1,000,000 turns temperature difference times volume into joules before
             // conversion to "Power".
@@ -142,9 +142,9 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             // Current and proposed energy share one conversion, and the cost is converted to a
             // per-megawatt-hour rate so the product matches.
-            energySavingsCurrent = Power.Conversions.Convert(energySavingsCurrent.Value, Power.Subunit.KiloWatt, Power.Subunit.MegaWattPerDayStandard);
-            energySavingsProposed = Power.Conversions.Convert(energySavingsProposed.Value, Power.Subunit.KiloWatt, Power.Subunit.MegaWattPerDayStandard);
-            energyCost = ReciprocalEnergy.Conversions.Convert(energyCost.Value, ReciprocalEnergy.Subunit.ReciprocalKiloWattHour, ReciprocalEnergy.Subunit.ReciprocalMegaWattHour);
+            energySavingsCurrent = Power.Conversions.Convert(energySavingsCurrent.Value, Power.Subunit.kilowatt, Power.Subunit.megawatt_hour_per_day);
+            energySavingsProposed = Power.Conversions.Convert(energySavingsProposed.Value, Power.Subunit.kilowatt, Power.Subunit.megawatt_hour_per_day);
+            energyCost = ReciprocalEnergy.Conversions.Convert(energyCost.Value, ReciprocalEnergy.Subunit.reciprocal_kilowatt_hour, ReciprocalEnergy.Subunit.reciprocal_megawatt_hour);
 
             return new List<double?>()
             {
@@ -163,10 +163,10 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             }
 
             // Both volumes use the same conversion so their difference stays in one unit.
-            waterSavedCurrent = VolumeRate.Conversions.Convert(waterSavedCurrent.Value, VolumeRate.Subunit.CubicMeterPerDay, VolumeRate.Subunit.BarrelPerYearStandard);
-            waterSavedProposed = VolumeRate.Conversions.Convert(waterSavedProposed.Value, VolumeRate.Subunit.CubicMeterPerDay, VolumeRate.Subunit.BarrelPerYearStandard);
+            waterSavedCurrent = VolumeRate.Conversions.Convert(waterSavedCurrent.Value, VolumeRate.Subunit.cubic_meter_per_day, VolumeRate.Subunit.oil_barrels_per_year);
+            waterSavedProposed = VolumeRate.Conversions.Convert(waterSavedProposed.Value, VolumeRate.Subunit.cubic_meter_per_day, VolumeRate.Subunit.oil_barrels_per_year);
             // Source and target subunits are identical, so the cost passes through unchanged.
-            waterCost = ReciprocalVolume.Conversions.Convert(waterCost.Value, ReciprocalVolume.Subunit.ReciprocalCubicMeter, ReciprocalVolume.Subunit.ReciprocalCubicMeter);
+            waterCost = ReciprocalVolume.Conversions.Convert(waterCost.Value, ReciprocalVolume.Subunit.reciprocal_cubic_meter, ReciprocalVolume.Subunit.reciprocal_cubic_meter);
 
             return new List<double?>()
             {

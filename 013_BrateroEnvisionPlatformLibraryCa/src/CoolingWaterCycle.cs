@@ -1,12 +1,9 @@
 using Bratero.EnvisionPlatform.Library.Model.DimensionalUnit;
 using System.Collections.Generic;
-using Conversions = Velrirel.Numerics.SI.TemperatureInterval.Conversions;
+using Velrirel.Numerics.SI;
 using TempertureSubunit = Velrirel.Numerics.SI.TemperatureInterval.Subunit;
-using VolumeRateConversions = Velrirel.Numerics.SI.VolumeRate.Conversions;
 using VolumeRateSubunit = Velrirel.Numerics.SI.VolumeRate.Subunit;
-using TimeConversions = Velrirel.Numerics.SI.Time.Conversions;
 using TimeSubunit = Velrirel.Numerics.SI.Time.Subunit;
-using ReciprocalVolumeConversions = Velrirel.Numerics.SI.ReciprocalVolume.Conversions;
 using ReciprocalVolumeSubunit = Velrirel.Numerics.SI.ReciprocalVolume.Subunit;
 
 namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
@@ -27,10 +24,11 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
       // The temperature drop is converted from C to F and the flow from gallons per minute to
       // pounds per hour before the factor is applied, so the inputs are read in those units.
-      double deltaTempFinalValue = Conversions.Convert(deltaTemperature.Value, TempertureSubunit.C, TempertureSubunit.F);
+      double deltaTempFinalValue = TemperatureInterval.Conversions.Convert(deltaTemperature.Value, TempertureSubunit.Celsius, TempertureSubunit.Fahrenheit);
       double recirculationRateFinalValue =
-          VolumeRateConversions.Convert(recirculationRate.Value, VolumeRateSubunit.Gallonsuksperminute,
-                                        VolumeRateSubunit.Pounduksperhour);
+          // An imperial gallon is the volume of 10 lb of water, so pounds (UK) per hour are 10 x gallons (UK) per hour.
+          VolumeRate.Conversions.Convert(recirculationRate.Value, VolumeRateSubunit.gallon_imperial_per_minute,
+                                        VolumeRateSubunit.gallon_imperial_per_hour) * 10;
 
       // The evaporation factor is converted from a fraction to a decimal before it is multiplied.
       evaporationFactor = DimensionalUnitConverter.Convert(evaporationFactor, "Fraction", "", "Decimal");
@@ -38,7 +36,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
       // result is in the same flow unit as the input.
       double temp = recirculationRateFinalValue * (deltaTempFinalValue) * evaporationFactor.Value /
                     1000;
-      return new List<double?> { VolumeRateConversions.Convert(temp, VolumeRateSubunit.Pounduksperhour, VolumeRateSubunit.Gallonsuksperminute) };
+      return new List<double?> { VolumeRate.Conversions.Convert(temp / 10, VolumeRateSubunit.gallon_imperial_per_hour, VolumeRateSubunit.gallon_imperial_per_minute) };
     }
 
     public static List<double?> CalculateMakeUp(double? evaporationRate, double? cyclesOfConcentration)
@@ -64,8 +62,8 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
         return new List<double?> { null };
       }
 
-      hoursPerDay = TimeConversions.Convert(hoursPerDay.Value, TimeSubunit.Hour, TimeSubunit.Hr);
-      daysPerYear = TimeConversions.Convert(daysPerYear.Value, TimeSubunit.Hour, TimeSubunit.Dy);
+      hoursPerDay = Time.Conversions.Convert(hoursPerDay.Value, TimeSubunit.hour, TimeSubunit.hour);
+      daysPerYear = Time.Conversions.Convert(daysPerYear.Value, TimeSubunit.hour, TimeSubunit.day);
 
       double daysPerYearDefaultValue = 365;
       double hoursPerDayHours = 24;
@@ -87,8 +85,8 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
       // The annualized rate is converted from per minute to per hour before it is multiplied by
       // the per-gallon cost.
-      calculateMakeUpAnnualized = VolumeRateConversions.Convert(calculateMakeUpAnnualized.Value, VolumeRateSubunit.Gallonsuksperminute, VolumeRateSubunit.Gallonsuksperhour);
-      makeUpWaterCost = ReciprocalVolumeConversions.Convert(makeUpWaterCost.Value, ReciprocalVolumeSubunit.PerGallonuks, ReciprocalVolumeSubunit.PerGallonuks);
+      calculateMakeUpAnnualized = VolumeRate.Conversions.Convert(calculateMakeUpAnnualized.Value, VolumeRateSubunit.gallon_imperial_per_minute, VolumeRateSubunit.gallon_imperial_per_hour);
+      makeUpWaterCost = ReciprocalVolume.Conversions.Convert(makeUpWaterCost.Value, ReciprocalVolumeSubunit.reciprocal_gallon_imperial, ReciprocalVolumeSubunit.reciprocal_gallon_imperial);
 
       return new List<double?> { calculateMakeUpAnnualized * makeUpWaterCost };
     }
@@ -112,8 +110,8 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
         return new List<double?> { null };
       }
 
-      hoursPerDay = TimeConversions.Convert(hoursPerDay.Value, TimeSubunit.Hour, TimeSubunit.Hr);
-      daysPerYear = TimeConversions.Convert(daysPerYear.Value, TimeSubunit.Hour, TimeSubunit.Dy);
+      hoursPerDay = Time.Conversions.Convert(hoursPerDay.Value, TimeSubunit.hour, TimeSubunit.hour);
+      daysPerYear = Time.Conversions.Convert(daysPerYear.Value, TimeSubunit.hour, TimeSubunit.day);
 
       double daysPerYearDefaultValue = 365;
       double hoursPerDayHours = 24;
@@ -131,16 +129,16 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
         return new List<double?> { null };
       }
 
-      blowDownWaterCost = ReciprocalVolumeConversions.Convert(blowDownWaterCost.Value, ReciprocalVolumeSubunit.PerGallonuks, ReciprocalVolumeSubunit.PerGallonuks);
+      blowDownWaterCost = ReciprocalVolume.Conversions.Convert(blowDownWaterCost.Value, ReciprocalVolumeSubunit.reciprocal_gallon_imperial, ReciprocalVolumeSubunit.reciprocal_gallon_imperial);
 
       // Only an evaporationCredits value of exactly 3 prices the makeup volume at the blowdown
       // rate; every other value prices the blowdown volume.
       if (evaporationCredits == 3)
       {
-        calculateMakeUpAnnualized = VolumeRateConversions.Convert(calculateMakeUpAnnualized.Value, VolumeRateSubunit.Gallonsuksperminute, VolumeRateSubunit.Gallonsuksperhour);
+        calculateMakeUpAnnualized = VolumeRate.Conversions.Convert(calculateMakeUpAnnualized.Value, VolumeRateSubunit.gallon_imperial_per_minute, VolumeRateSubunit.gallon_imperial_per_hour);
         return new List<double?> { calculateMakeUpAnnualized * blowDownWaterCost };
       }
-      calculateBlowDownAnnualized = VolumeRateConversions.Convert(calculateBlowDownAnnualized.Value, VolumeRateSubunit.Gallonsuksperminute, VolumeRateSubunit.Gallonsuksperhour);
+      calculateBlowDownAnnualized = VolumeRate.Conversions.Convert(calculateBlowDownAnnualized.Value, VolumeRateSubunit.gallon_imperial_per_minute, VolumeRateSubunit.gallon_imperial_per_hour);
       return new List<double?> { calculateBlowDownAnnualized * blowDownWaterCost };
     }
 

@@ -32,7 +32,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             {
                 Common.Calculations.AnnualizeByDays(
                 dailyProductionRate,
-                new Time(averageYearOperation.Value, Time.Subunit.Day)[Time.Subunit.Day])
+                new Time(averageYearOperation.Value, Time.Subunit.day)[Time.Subunit.day])
                     
             };
         }
@@ -53,24 +53,24 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 case 1:
                     if (productPricePerUnitMass != null && dailyProductionRateMass != null)
                     {
-                        result = new MassRate(dailyProductionRateMass.Value, MassRate.Subunit.TonnePerDay)[MassRate.Subunit.TonnePerDay] *
-                                 new ReciprocalMass((double)productPricePerUnitMass.Value, ReciprocalMass.Subunit.PerTonne)[ReciprocalMass.Subunit.PerTonne];
+                        result = new MassRate(dailyProductionRateMass.Value, MassRate.Subunit.ton_per_day_metric)[MassRate.Subunit.ton_per_day_metric] *
+                                 new ReciprocalMass((double)productPricePerUnitMass.Value, ReciprocalMass.Subunit.reciprocal_ton_metric)[ReciprocalMass.Subunit.reciprocal_ton_metric];
                     }
                     break;
                 // case VolumeFlowBaseCase
                 case 2:
                     if (productPricePerUnitVolume != null && dailyProductionRateVolume != null)
                     {
-                        result = new VolumeRate(dailyProductionRateVolume.Value, VolumeRate.Subunit.LiterPerAnnum)[VolumeRate.Subunit.LiterPerAnnum] *
-                                 new ReciprocalVolume((double)productPricePerUnitVolume.Value, ReciprocalVolume.Subunit.PerGallon)[ReciprocalVolume.Subunit.PerGallon];
+                        result = new VolumeRate(dailyProductionRateVolume.Value, VolumeRate.Subunit.liter_per_year)[VolumeRate.Subunit.liter_per_year] *
+                                 new ReciprocalVolume((double)productPricePerUnitVolume.Value, ReciprocalVolume.Subunit.reciprocal_gallon)[ReciprocalVolume.Subunit.reciprocal_gallon];
                     }
                     break;
                 // case PowerBaseCase
                 case 3:
                     if (productPricePerUnitPower != null && dailyProductionRatePower != null)
                     {
-                        result = new Power(dailyProductionRatePower.Value, Power.Subunit.Watt)[Power.Subunit.Watt] *
-                                 new ReciprocalEnergy((double)productPricePerUnitPower.Value, ReciprocalEnergy.Subunit.PerTonnePerDayTimesRefrigerationTonHour)[ReciprocalEnergy.Subunit.PerTonnePerDayTimesRefrigerationTonHour];
+                        result = new Power(dailyProductionRatePower.Value, Power.Subunit.watt)[Power.Subunit.watt] *
+                                 new ReciprocalEnergy((double)productPricePerUnitPower.Value, ReciprocalEnergy.Subunit.reciprocal_joule)[ReciprocalEnergy.Subunit.reciprocal_joule];
                     }
                     break;
             }
@@ -126,11 +126,11 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             double? result = null;
             if (turnaroundCycleMaintanace != null && noOfHeatExchanger != null && cleaningCostMechChem != null)
             {
-                var double_Year_To_Year = new Time(turnaroundCycleMaintanace.Value, Time.Subunit.Day);
+                var double_Year_To_Year = new Time(turnaroundCycleMaintanace.Value, Time.Subunit.day);
                 // The combined cleaning cost for all exchangers is spread over the turnaround
                 // interval, which is entered in days and read back in years. A zero interval gives
                 // infinity.
-                result = (noOfHeatExchanger * cleaningCostMechChem) / double_Year_To_Year[Time.Subunit.Year];
+                result = (noOfHeatExchanger * cleaningCostMechChem) / double_Year_To_Year[Time.Subunit.year];
             }
 
             return new List<double?>
@@ -160,14 +160,14 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             // capitalCost is null. The operating lives are given in days and divided out in years.
             if (operatingLifeCurrent != null && result != null)
             {
-                var assetYearCurrent = new Time(operatingLifeCurrent.Value, Time.Subunit.Day);
-                result2 = (result) / assetYearCurrent[Time.Subunit.Year];
+                var assetYearCurrent = new Time(operatingLifeCurrent.Value, Time.Subunit.day);
+                result2 = (result) / assetYearCurrent[Time.Subunit.year];
             }
 
             if (operatingLifeProposed != null && result != null)
             {
-                var assetYearProposed = new Time(operatingLifeProposed.Value, Time.Subunit.Day);
-                result3 = (result) / assetYearProposed[Time.Subunit.Year];
+                var assetYearProposed = new Time(operatingLifeProposed.Value, Time.Subunit.day);
+                result3 = (result) / assetYearProposed[Time.Subunit.year];
             }
 
 
@@ -203,7 +203,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 case 1:
                     if (yearlyProductionMass != null && productPricePerUnitMass != null)
                     {
-                        result = new MassRate(yearlyProductionMass.Value, MassRate.Subunit.TonnePerDay)[MassRate.Subunit.TonnePerAnnum] * new ReciprocalMass((double)productPricePerUnitMass.Value, ReciprocalMass.Subunit.PerTonne)[ReciprocalMass.Subunit.PerTonne];
+                        result = new MassRate(yearlyProductionMass.Value, MassRate.Subunit.ton_per_day_metric)[MassRate.Subunit.ton_per_year_metric] * new ReciprocalMass((double)productPricePerUnitMass.Value, ReciprocalMass.Subunit.reciprocal_ton_metric)[ReciprocalMass.Subunit.reciprocal_ton_metric];
 
                     }
                     break;
@@ -211,7 +211,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 case 2:
                     if (yearlyProductionVolume != null && productPricePerUnitVolume != null)
                     {
-                        result = new VolumeRate(yearlyProductionVolume.Value, VolumeRate.Subunit.LiterPerAnnum)[VolumeRate.Subunit.GallonPerAnnum] * new ReciprocalVolume((double)productPricePerUnitVolume.Value, ReciprocalVolume.Subunit.PerGallon)[ReciprocalVolume.Subunit.PerGallon];
+                        result = new VolumeRate(yearlyProductionVolume.Value, VolumeRate.Subunit.liter_per_year)[VolumeRate.Subunit.gallon_per_year] * new ReciprocalVolume((double)productPricePerUnitVolume.Value, ReciprocalVolume.Subunit.reciprocal_gallon)[ReciprocalVolume.Subunit.reciprocal_gallon];
 
                     }
                     break;
@@ -222,7 +222,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                         // The unit-converted product assigned here is discarded by the next line,
                         // so the returned revenue for the power case is always the raw product of
                         // yearly production and price, with no unit conversion applied.
-                        result = new Power(yearlyProductionPower.Value, Power.Subunit.Watt)[Power.Subunit.TonnePerAnnum] * new ReciprocalEnergy((double)productPricePerUnitPower.Value, ReciprocalEnergy.Subunit.PerTonnePerDayTimesRefrigerationTonHour)[ReciprocalEnergy.Subunit.PerTonneCoalEquivalent];
+                        result = new Power(yearlyProductionPower.Value, Power.Subunit.watt)[Power.Subunit.ton_coal_equivalent_per_year] * new ReciprocalEnergy((double)productPricePerUnitPower.Value, ReciprocalEnergy.Subunit.reciprocal_joule)[ReciprocalEnergy.Subunit.reciprocal_ton_coal_equivalent];
                         
                         result = (yearlyProductionPower * productPricePerUnitPower);
                     }
@@ -231,11 +231,11 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             if (result != null && productionIncreaseProposed != null)
             {
-                var productionIncrease = new Percentage(productionIncreaseProposed.Value, Percentage.Subunit.Percent);
+                var productionIncrease = new Percentage(productionIncreaseProposed.Value, Percentage.Subunit.percent);
                 // Production rises by the proposed increase. For example, an input of 10 percent
                 // gives a factor of 0.1, so revenue of 1000 becomes 1100. The second list element
                 // stays null when either input is null.
-                intermediateValue = result * (1 + productionIncrease[Percentage.Subunit.PercentageFactor]);
+                intermediateValue = result * (1 + productionIncrease[Percentage.Subunit.percent]);
             }
 
             return new List<double?>
@@ -259,12 +259,12 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             if (daysOfTurnaround != null && turnaroundCycle != null && grossRevenuePerDay != null)
             {
-                var double_Year_To_Year = new Time((double)daysOfTurnaround.Value, Time.Subunit.Day)[Time.Subunit.Day];
-                var double_Mass_Per_Year = new Time((double)turnaroundCycle.Value, Time.Subunit.Day);
+                var double_Year_To_Year = new Time((double)daysOfTurnaround.Value, Time.Subunit.day)[Time.Subunit.day];
+                var double_Mass_Per_Year = new Time((double)turnaroundCycle.Value, Time.Subunit.day);
                 // Revenue lost over the turnaround days is spread over the cycle length in years.
                 // If the cycle is zero days, the double division yields infinity instead of
                 // throwing.
-                result = (double_Year_To_Year * grossRevenuePerDay) / double_Mass_Per_Year[Time.Subunit.Year];
+                result = (double_Year_To_Year * grossRevenuePerDay) / double_Mass_Per_Year[Time.Subunit.year];
             }
 
             return new List<double?>
@@ -292,31 +292,31 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 case 1:
                     if (yearlyProductionMass != null && energyFactorMassCurrent != null && energyCostCurrent != null)
                     {
-                        result = new MassRate(yearlyProductionMass.Value, MassRate.Subunit.TonnePerDay)[MassRate.Subunit.KilogramPerAnnum] * new SpecificEnthalpy(energyFactorMassCurrent.Value, SpecificEnthalpy.Subunit.JoulePerKilogram)[SpecificEnthalpy.Subunit.KilojoulePerTonne] * new ReciprocalEnergy(energyCostCurrent.Value, ReciprocalEnergy.Subunit.PerTonnePerDayTimesRefrigerationTonHour)[ReciprocalEnergy.Subunit.PerRefrigerationEffectKiloWattHour];
+                        result = new MassRate(yearlyProductionMass.Value, MassRate.Subunit.ton_per_day_metric)[MassRate.Subunit.kilogram_per_year] * new SpecificEnthalpy(energyFactorMassCurrent.Value, SpecificEnthalpy.Subunit.joule_per_kilogram)[SpecificEnthalpy.Subunit.kilojoule_per_ton_metric] * new ReciprocalEnergy(energyCostCurrent.Value, ReciprocalEnergy.Subunit.reciprocal_joule)[ReciprocalEnergy.Subunit.reciprocal_kilowatt_hour];
                     }
                     break;
                 // case VolumeFlowBaseCase
                 case 2:
                     if (yearlyProductionVolume != null && energyFactorVolumeCurrent != null && energyCostCurrent != null)
                     {
-                        result = new VolumeRate(yearlyProductionVolume.Value, VolumeRate.Subunit.LiterPerAnnum)[VolumeRate.Subunit.LiterPerMinute] * new EnergyDensity(energyFactorVolumeCurrent.Value, EnergyDensity.Subunit.JoulePerMetreCubed)[EnergyDensity.Subunit.KilojoulePerLitre] * new ReciprocalEnergy(energyCostCurrent.Value, ReciprocalEnergy.Subunit.PerTonnePerDayTimesRefrigerationTonHour)[ReciprocalEnergy.Subunit.PerRefrigerationEffectKiloWattHour];
+                        result = new VolumeRate(yearlyProductionVolume.Value, VolumeRate.Subunit.liter_per_year)[VolumeRate.Subunit.liter_per_minute] * new EnergyDensity(energyFactorVolumeCurrent.Value, EnergyDensity.Subunit.joule_per_cubic_meter)[EnergyDensity.Subunit.kilojoule_per_liter] * new ReciprocalEnergy(energyCostCurrent.Value, ReciprocalEnergy.Subunit.reciprocal_joule)[ReciprocalEnergy.Subunit.reciprocal_kilowatt_hour];
                     }
                     break;
                 // case PowerBaseCase
                 case 3:
                     if (yearlyProductionPower != null && energyFactorPowerCurrent != null && energyCostCurrent != null)
                     {
-                        result = new Power(yearlyProductionPower.Value, Power.Subunit.Watt)[Power.Subunit.TonnePerAnnum] * new Efficiency(energyFactorPowerCurrent.Value, Efficiency.Subunit.Fraction)[Efficiency.Subunit.BritishThermalUnitPerWattHour] * new ReciprocalEnergy(energyCostCurrent.Value, ReciprocalEnergy.Subunit.PerTonnePerDayTimesRefrigerationTonHour)[ReciprocalEnergy.Subunit.PerRefrigerationEffectKiloWattHour];
+                        result = new Power(yearlyProductionPower.Value, Power.Subunit.watt)[Power.Subunit.ton_coal_equivalent_per_year] * new Efficiency(energyFactorPowerCurrent.Value, Efficiency.Subunit.joule_per_joule)[Efficiency.Subunit.Btu_IT_per_watt_hour] * new ReciprocalEnergy(energyCostCurrent.Value, ReciprocalEnergy.Subunit.reciprocal_joule)[ReciprocalEnergy.Subunit.reciprocal_kilowatt_hour];
                     }
                     break;
             }
 
             if (result != null && energyReductionProposed != null)
             {
-                var energyReduction = new Percentage(energyReductionProposed.Value, Percentage.Subunit.Percent);
+                var energyReduction = new Percentage(energyReductionProposed.Value, Percentage.Subunit.percent);
                 // Energy cost falls by the proposed reduction. For example, a 20 percent reduction
                 // turns 500 into 400.
-                intermediateValue = result * (1 - energyReduction[Percentage.Subunit.PercentageFactor]);
+                intermediateValue = result * (1 - energyReduction[Percentage.Subunit.percent]);
             }
 
             return new List<double?>
@@ -343,15 +343,15 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             if (recirculationRateCurrent != null && evaporationFCurrent != null && deltaTCurrent != null)
             {
-                var evaporationFactorCurrent = new Percentage(evaporationFCurrent.Value, Percentage.Subunit.Percent);
-                var recirculationFCurrent = new VolumeRate(recirculationRateCurrent.Value, VolumeRate.Subunit.LiterPerAnnum);
-                var deltatCurrent = new TemperatureInterval(deltaTCurrent.Value, TemperatureInterval.Subunit.Kelvin);
+                var evaporationFactorCurrent = new Percentage(evaporationFCurrent.Value, Percentage.Subunit.percent);
+                var recirculationFCurrent = new VolumeRate(recirculationRateCurrent.Value, VolumeRate.Subunit.liter_per_year);
+                var deltatCurrent = new TemperatureInterval(deltaTCurrent.Value, TemperatureInterval.Subunit.kelvin);
 
                 // The percentage factor is divided by a further 10 before it is multiplied by the
                 // recirculation rate and the temperature difference in Fahrenheit degrees.
                 // Changing either the factor or the temperature unit changes the result.
-                result = (recirculationFCurrent[VolumeRate.Subunit.LiterPerAnnum] * (evaporationFactorCurrent[Percentage.Subunit.PercentageFactor] / 10) *
-                          (deltatCurrent[TemperatureInterval.Subunit.DegreeFahrenheit]));
+                result = (recirculationFCurrent[VolumeRate.Subunit.liter_per_year] * (evaporationFactorCurrent[Percentage.Subunit.percent] / 10) *
+                          (deltatCurrent[TemperatureInterval.Subunit.Fahrenheit]));
 
             }
 
@@ -422,18 +422,18 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             if (makeupWaterCostCurrent != null && sewerWaterCostCurrent != null && blowdownCurrent != null && blowdownProposed != null && averageYearOperation != null)
             {
 
-                var makeupWaterCost = new ReciprocalVolume(makeupWaterCostCurrent.Value, ReciprocalVolume.Subunit.PerGallon);
-                var sewerWaterCost = new ReciprocalVolume(sewerWaterCostCurrent.Value, ReciprocalVolume.Subunit.PerGallon);
-                var blowdownProposedValue = new VolumeRate(blowdownProposed.Value, VolumeRate.Subunit.LiterPerAnnum);
-                var blowdownCurrentValue = new VolumeRate(blowdownCurrent.Value, VolumeRate.Subunit.LiterPerAnnum);
-                var averageOperationDay = new Time(averageYearOperation.Value, Time.Subunit.Day);
+                var makeupWaterCost = new ReciprocalVolume(makeupWaterCostCurrent.Value, ReciprocalVolume.Subunit.reciprocal_gallon);
+                var sewerWaterCost = new ReciprocalVolume(sewerWaterCostCurrent.Value, ReciprocalVolume.Subunit.reciprocal_gallon);
+                var blowdownProposedValue = new VolumeRate(blowdownProposed.Value, VolumeRate.Subunit.liter_per_year);
+                var blowdownCurrentValue = new VolumeRate(blowdownCurrent.Value, VolumeRate.Subunit.liter_per_year);
+                var averageOperationDay = new Time(averageYearOperation.Value, Time.Subunit.day);
 
                 // Each blowdown volume is its per-minute rate times 60 times the operating hours,
                 // which gives a volume for the year. The difference is divided by 1000 before it
                 // is multiplied by the combined make-up and sewer cost per cubic metre. If the
                 // proposed blowdown exceeds the current one, the saving comes out negative.
-                result = (((blowdownCurrentValue[VolumeRate.Subunit.LiterPerMinute] * 60 * averageOperationDay[Time.Subunit.Hour]) - (blowdownProposedValue[VolumeRate.Subunit.LiterPerMinute] * 60 * averageOperationDay[Time.Subunit.Hour])) / 1000) *
-                          (makeupWaterCost[ReciprocalVolume.Subunit.PerCubicMetre] + sewerWaterCost[ReciprocalVolume.Subunit.PerCubicMetre]);
+                result = (((blowdownCurrentValue[VolumeRate.Subunit.liter_per_minute] * 60 * averageOperationDay[Time.Subunit.hour]) - (blowdownProposedValue[VolumeRate.Subunit.liter_per_minute] * 60 * averageOperationDay[Time.Subunit.hour])) / 1000) *
+                          (makeupWaterCost[ReciprocalVolume.Subunit.reciprocal_cubic_meter] + sewerWaterCost[ReciprocalVolume.Subunit.reciprocal_cubic_meter]);
             }
 
             if (result != null && waterProbabilityFactor != null)
@@ -585,15 +585,15 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             if (blowdownCurrent != null && blowdownProposed != null)
             {
-                var blowdownCurrentProposed = new VolumeRate(blowdownProposed.Value, VolumeRate.Subunit.LiterPerAnnum);
-                var blowdownCurrentCurrent = new VolumeRate(blowdownCurrent.Value, VolumeRate.Subunit.LiterPerAnnum);
+                var blowdownCurrentProposed = new VolumeRate(blowdownProposed.Value, VolumeRate.Subunit.liter_per_year);
+                var blowdownCurrentCurrent = new VolumeRate(blowdownCurrent.Value, VolumeRate.Subunit.liter_per_year);
 
                 // The difference is taken in cubic metres per annum and returned in litres per
                 // annum, the same unit as the inputs.
-                var savedWater = blowdownCurrentCurrent[VolumeRate.Subunit.CubicMetrePerAnnum] - blowdownCurrentProposed[VolumeRate.Subunit.CubicMetrePerAnnum];
-                var saveWaterValue = new VolumeRate(savedWater, VolumeRate.Subunit.CubicMetrePerAnnum);
+                var savedWater = blowdownCurrentCurrent[VolumeRate.Subunit.cubic_meter_per_year] - blowdownCurrentProposed[VolumeRate.Subunit.cubic_meter_per_year];
+                var saveWaterValue = new VolumeRate(savedWater, VolumeRate.Subunit.cubic_meter_per_year);
 
-                result = saveWaterValue[VolumeRate.Subunit.LiterPerAnnum];
+                result = saveWaterValue[VolumeRate.Subunit.liter_per_year];
             }
 
             return new List<double?>
@@ -613,15 +613,15 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             if (energyConsumptionCurrent != null && energyConsumptionProposed != null && energyCostCurrent != null)
             {
-                var eneryCostCurrent = new ReciprocalEnergy(energyCostCurrent.Value, ReciprocalEnergy.Subunit.PerTonnePerDayTimesRefrigerationTonHour);
+                var eneryCostCurrent = new ReciprocalEnergy(energyCostCurrent.Value, ReciprocalEnergy.Subunit.reciprocal_joule);
 
                 // The saved energy cost is divided by the unit energy cost to give a quantity of
                 // energy, which is then converted from watt-hours to watts. A zero cost gives
                 // infinity or NaN.
-                result = (energyConsumptionCurrent - energyConsumptionProposed) / eneryCostCurrent[ReciprocalEnergy.Subunit.PerRefrigerationEffectKiloWattHour];
+                result = (energyConsumptionCurrent - energyConsumptionProposed) / eneryCostCurrent[ReciprocalEnergy.Subunit.reciprocal_kilowatt_hour];
 
-                var result2 = new Power(result.Value, Power.Subunit.WattHour);
-                result = result2[Power.Subunit.Watt];
+                var result2 = new Power(result.Value, Power.Subunit.watt);
+                result = result2[Power.Subunit.watt];
             }
 
             return new List<double?>

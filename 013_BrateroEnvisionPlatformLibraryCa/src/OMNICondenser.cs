@@ -39,10 +39,10 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             {
                 // The hours value is wrapped as seconds and read back in days, so the unit library
                 // does the scaling before the division by NUM_HOURS.
-                var hrsPerDay = new Time((double)avgOPHrsPerDay, Time.Subunit.Second);
-                var risk = new Percentage((double)capacityFactor, Percentage.Subunit.Percent);
-                var dailyProductionRateGeneric1 = steamTurbineOPCapacity * hrsPerDay[Time.Subunit.Day] / NUM_HOURS;
-                dailyProductionRateGeneric = dailyProductionRateGeneric1 * risk[Percentage.Subunit.Percent];
+                var hrsPerDay = new Time((double)avgOPHrsPerDay, Time.Subunit.second);
+                var risk = new Percentage((double)capacityFactor, Percentage.Subunit.percent);
+                var dailyProductionRateGeneric1 = steamTurbineOPCapacity * hrsPerDay[Time.Subunit.day] / NUM_HOURS;
+                dailyProductionRateGeneric = dailyProductionRateGeneric1 * risk[Percentage.Subunit.percent];
             }
             return new List<double?> { dailyProductionRateGeneric };
         }
@@ -71,11 +71,11 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             double? yearlyProdPerYear = default(double?);
             if (dailyProdRate != null && avgOpDaysPerYear != null)
             {
-                var val1 = new Velrirel.Numerics.SI.Power((double)dailyProdRate, Velrirel.Numerics.SI.Power.Subunit.Watt);
+                var val1 = new Velrirel.Numerics.SI.Power((double)dailyProdRate, Velrirel.Numerics.SI.Power.Subunit.watt);
 
-                Time days = new Time((double)avgOpDaysPerYear, Time.Subunit.Second);
+                Time days = new Time((double)avgOpDaysPerYear, Time.Subunit.second);
 
-                yearlyProdPerYear = val1[Power.Subunit.Watt] * days[Time.Subunit.Year];
+                yearlyProdPerYear = val1[Power.Subunit.watt] * days[Time.Subunit.year];
             }
 
             return new List<double?> { yearlyProdPerYear };
@@ -90,11 +90,11 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             var revenuePerMWDay = default(double?);
             if (averageRevenue != null && capacityFactor != null && dailyProductionRateGeneric != null)
             {
-                var percentage = new Percentage((double)capacityFactor, Percentage.Subunit.Unit);
+                var percentage = new Percentage((double)capacityFactor, Percentage.Subunit.ratio);
 
-                var val1 = new Power((double)averageRevenue, Power.Subunit.Watt);
+                var val1 = new Power((double)averageRevenue, Power.Subunit.watt);
 
-                revenuePerMWDay = (dailyProductionRateGeneric) * percentage[Percentage.Subunit.Unit] * val1[Power.Subunit.Watt];
+                revenuePerMWDay = (dailyProductionRateGeneric) * percentage[Percentage.Subunit.ratio] * val1[Power.Subunit.watt];
             }
             return new List<double?> { revenuePerMWDay };
         }
@@ -147,15 +147,15 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             if (yearsBetwRetubeCurrent != null && retubeCostVal1 != null)
             {
-                var yearsBetwRetubeCurrentVal1 = new Time((double)yearsBetwRetubeCurrent, Time.Subunit.Second);
+                var yearsBetwRetubeCurrentVal1 = new Time((double)yearsBetwRetubeCurrent, Time.Subunit.second);
                 // A zero interval divides by zero and yields infinity rather than throwing.
-                retubeCostValCurrent = retubeCostVal1 / yearsBetwRetubeCurrentVal1[Time.Subunit.Year];
+                retubeCostValCurrent = retubeCostVal1 / yearsBetwRetubeCurrentVal1[Time.Subunit.year];
             }
 
             if (yearsBetwRetubeProposed != null && retubeCostVal1 != null)
             {
-                var yearsBetwRetubeProposedVal1 = new Time((double)yearsBetwRetubeProposed, Time.Subunit.Second);
-                retubeCostValProposed = retubeCostVal1 / yearsBetwRetubeProposedVal1[Time.Subunit.Year];
+                var yearsBetwRetubeProposedVal1 = new Time((double)yearsBetwRetubeProposed, Time.Subunit.second);
+                retubeCostValProposed = retubeCostVal1 / yearsBetwRetubeProposedVal1[Time.Subunit.year];
             }
 
             return new List<double?> { retubeCostVal1, retubeCostValCurrent, retubeCostValProposed };
@@ -173,11 +173,11 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             double? mwLossPerEvent = default(double?);
             if (mwDerateCond != null && avgOPHrsPerDay != null)
             {
-                var avghrsPerDay = new Time((double)avgOPHrsPerDay, Time.Subunit.Second);
+                var avghrsPerDay = new Time((double)avgOPHrsPerDay, Time.Subunit.second);
 
-                var mwLossPerTerminologies = new Energy((double)mwDerateCond, Energy.Subunit.Joule);
+                var mwLossPerTerminologies = new Energy((double)mwDerateCond, Energy.Subunit.joule);
 
-                mwLossPerEvent = mwLossPerTerminologies[Energy.Subunit.Joule] * avghrsPerDay[Time.Subunit.Hour];
+                mwLossPerEvent = mwLossPerTerminologies[Energy.Subunit.joule] * avghrsPerDay[Time.Subunit.hour];
             }
 
             return new List<double?> { mwLossPerEvent };
@@ -193,21 +193,21 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             var outageValCurrent = default(double?);
             if (outageHrsPerEvent != null && steamTurbineOPCapacity != null)
             {
-                var outageHrsPerYear = new Time((double)outageHrsPerEvent, Time.Subunit.Second);
-                var steamTurbineOPCapacity1 = new Energy((double)steamTurbineOPCapacity, Energy.Subunit.Joule);
+                var outageHrsPerYear = new Time((double)outageHrsPerEvent, Time.Subunit.second);
+                var steamTurbineOPCapacity1 = new Energy((double)steamTurbineOPCapacity, Energy.Subunit.joule);
 
                 // Capacity times the outage duration, expressed in days via the time type.
-                mwLostPerYear = steamTurbineOPCapacity1[Energy.Subunit.Joule] * outageHrsPerYear[Time.Subunit.Day];
+                mwLostPerYear = steamTurbineOPCapacity1[Energy.Subunit.joule] * outageHrsPerYear[Time.Subunit.day];
             }
 
             if (weightedAverage != null && mwLostPerYear != null)
             {
-                var forcedOutageRiskVal = new ReciprocalEnergy((double)weightedAverage, ReciprocalEnergy.Subunit.Joule);
-                var mwLostPerYearVal = new Power((double)mwLostPerYear, Power.Subunit.Watt);
+                var forcedOutageRiskVal = new ReciprocalEnergy((double)weightedAverage, ReciprocalEnergy.Subunit.reciprocal_joule);
+                var mwLostPerYearVal = new Power((double)mwLostPerYear, Power.Subunit.watt);
 
                 // Lost output is read as megawatt-years and the price as per gigawatt-day, so the
                 // unit library reconciles the scales.
-                outageValCurrent = mwLostPerYearVal[Power.Subunit.MegawattYear] * forcedOutageRiskVal[ReciprocalEnergy.Subunit.GigawattDay];
+                outageValCurrent = mwLostPerYearVal[Power.Subunit.megawatt] * forcedOutageRiskVal[ReciprocalEnergy.Subunit.reciprocal_gigawatt_day];
             }
 
             return new List<double?> { mwLostPerYear, outageValCurrent };
@@ -233,12 +233,12 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             double? proposedSysBlowDownM3PerSecond = default(double?);
             if (recirculationRateCurrent != null && evaporationFCurrent != null && deltaTCurrent != null)
             {
-                var valEvaporationFCurrent = new Percentage((double)evaporationFCurrent, Percentage.Subunit.Unit);
-                var valRecirculationRateCurrent = new VolumeRate((double)recirculationRateCurrent, VolumeRate.Subunit.Lps);
-                var valDeltaTCurrent = new TemperatureInterval((double)deltaTCurrent, TemperatureInterval.Subunit.Kelvin);
+                var valEvaporationFCurrent = new Percentage((double)evaporationFCurrent, Percentage.Subunit.ratio);
+                var valRecirculationRateCurrent = new VolumeRate((double)recirculationRateCurrent, VolumeRate.Subunit.liter_per_second);
+                var valDeltaTCurrent = new TemperatureInterval((double)deltaTCurrent, TemperatureInterval.Subunit.kelvin);
                 // The evaporation factor is read as a percent and divided by 10 before it
                 // multiplies recirculation and the temperature rise.
-                calculatedMakeUpWaterRateCurrentM3PerSecond = valRecirculationRateCurrent[VolumeRate.Subunit.Lps] * (valEvaporationFCurrent[Percentage.Subunit.Percent] / 10) * valDeltaTCurrent[TemperatureInterval.Subunit.Celcius];
+                calculatedMakeUpWaterRateCurrentM3PerSecond = valRecirculationRateCurrent[VolumeRate.Subunit.liter_per_second] * (valEvaporationFCurrent[Percentage.Subunit.percent] / 10) * valDeltaTCurrent[TemperatureInterval.Subunit.Celsius];
             }
 
             if (calculatedMakeUpWaterRateCurrentM3PerSecond != null && cyclesCurrent != null)
@@ -319,17 +319,17 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             double? vsWaterProbability = default(double?);
             if (makeupWaterCostCurrent != null && sewerWaterCostCurrent != null && blowdownCurrent != null && blowdownProposed != null && averageOperatingDaysPerYear != null)
             {
-                var makeupWaterCostCur = new ReciprocalVolume((double)makeupWaterCostCurrent, ReciprocalVolume.Subunit.Unit);
-                var sewerWaterCostCur = new ReciprocalVolume((double)sewerWaterCostCurrent, ReciprocalVolume.Subunit.Unit);
-                var proposedBlowdown = new VolumeRate((double)blowdownProposed, VolumeRate.Subunit.Lps);
-                var currentBlowdown = new VolumeRate((double)blowdownCurrent, VolumeRate.Subunit.Lps);
-                var averageOperatingDays = new Time((double)averageOperatingDaysPerYear, Time.Subunit.Second);
+                var makeupWaterCostCur = new ReciprocalVolume((double)makeupWaterCostCurrent, ReciprocalVolume.Subunit.reciprocal_cubic_meter);
+                var sewerWaterCostCur = new ReciprocalVolume((double)sewerWaterCostCurrent, ReciprocalVolume.Subunit.reciprocal_cubic_meter);
+                var proposedBlowdown = new VolumeRate((double)blowdownProposed, VolumeRate.Subunit.liter_per_second);
+                var currentBlowdown = new VolumeRate((double)blowdownCurrent, VolumeRate.Subunit.liter_per_second);
+                var averageOperatingDays = new Time((double)averageOperatingDaysPerYear, Time.Subunit.second);
 
                 // Blowdown in litres per minute times 60 times operating hours gives the volume.
                 // Dividing by NUM_MWD takes litres to cubic metres before pricing.
-                vsWaterSaving = ((currentBlowdown[VolumeRate.Subunit.Lpm] * 60 * averageOperatingDays[Time.Subunit.Hour]) -
-                                (proposedBlowdown[VolumeRate.Subunit.Lpm] * 60 * averageOperatingDays[Time.Subunit.Hour])) / NUM_MWD *
-                                (makeupWaterCostCur[ReciprocalVolume.Subunit.CubedMetres] + sewerWaterCostCur[ReciprocalVolume.Subunit.CubedMetres]);
+                vsWaterSaving = ((currentBlowdown[VolumeRate.Subunit.liter_per_minute] * 60 * averageOperatingDays[Time.Subunit.hour]) -
+                                (proposedBlowdown[VolumeRate.Subunit.liter_per_minute] * 60 * averageOperatingDays[Time.Subunit.hour])) / NUM_MWD *
+                                (makeupWaterCostCur[ReciprocalVolume.Subunit.reciprocal_cubic_meter] + sewerWaterCostCur[ReciprocalVolume.Subunit.reciprocal_cubic_meter]);
             }
 
             if (vsWaterSaving != null && waterProbabilityFactor != null)
@@ -360,15 +360,15 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             // saving itself null.
             if (fuelPriceGenric != null && yearlyProductionPerYear != null && heatRateCost != null && heatRateImpact_Current != null && vsEnergyProbabilityFactor != null)
             {
-                var heatRateImpactCurrent = new Percentage((double)heatRateImpact_Current, Percentage.Subunit.Percent);
-                var fuelPriceGenericCall = new ReciprocalEnergy((double)fuelPriceGenric, ReciprocalEnergy.Subunit.Joule);
-                var yearlyProdPerYear = new Velrirel.Numerics.SI.Power((double)yearlyProductionPerYear, Velrirel.Numerics.SI.Power.Subunit.Watt);
-                var heatRateCostCall = new Efficiency((double)heatRateCost, Efficiency.Subunit.Percent);
+                var heatRateImpactCurrent = new Percentage((double)heatRateImpact_Current, Percentage.Subunit.percent);
+                var fuelPriceGenericCall = new ReciprocalEnergy((double)fuelPriceGenric, ReciprocalEnergy.Subunit.reciprocal_joule);
+                var yearlyProdPerYear = new Velrirel.Numerics.SI.Power((double)yearlyProductionPerYear, Velrirel.Numerics.SI.Power.Subunit.watt);
+                var heatRateCostCall = new Efficiency((double)heatRateCost, Efficiency.Subunit.percent);
 
                 // Heat-rate impact percent times heat-rate cost times yearly production times fuel
                 // price, scaled by NUM_MWD.
-                vsEnergySaving = (heatRateImpactCurrent[Percentage.Subunit.Percent] * heatRateCostCall[Efficiency.Subunit.Unit] *
-                         yearlyProdPerYear[Power.Subunit.GigawattHour] * fuelPriceGenericCall[ReciprocalEnergy.Subunit.GigajouleMegawattHour]) / NUM_MWD;
+                vsEnergySaving = (heatRateImpactCurrent[Percentage.Subunit.percent] * heatRateCostCall[Efficiency.Subunit.joule_per_joule] *
+                         yearlyProdPerYear[Power.Subunit.gigawatt_hour_per_year] * fuelPriceGenericCall[ReciprocalEnergy.Subunit.reciprocal_gigajoule]) / NUM_MWD;
             }
 
             if (vsEnergySaving != null && vsEnergyProbabilityFactor != null)
@@ -455,19 +455,19 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             double? backPressCostCurrentProb = default(double?);
             if (fuelPriceGenric != null && steamTurbineOPCapacity != null && lossPerYear != null && capacityFactorValue != null && heatRatePenality != null)
             {
-                var capacityFactor = new Percentage((double)capacityFactorValue, Percentage.Subunit.Percent);
-                var steamTurbineOPCapacityVal = new Power((double)steamTurbineOPCapacity, Power.Subunit.Watt);
-                var fuelPriceGenericVal = new ReciprocalEnergy((double)fuelPriceGenric, ReciprocalEnergy.Subunit.Joule);
+                var capacityFactor = new Percentage((double)capacityFactorValue, Percentage.Subunit.percent);
+                var steamTurbineOPCapacityVal = new Power((double)steamTurbineOPCapacity, Power.Subunit.watt);
+                var fuelPriceGenericVal = new ReciprocalEnergy((double)fuelPriceGenric, ReciprocalEnergy.Subunit.reciprocal_joule);
 
-                var lossPerYearVal = new Time((double)lossPerYear, Time.Subunit.Second);
+                var lossPerYearVal = new Time((double)lossPerYear, Time.Subunit.second);
 
-                var heatRateHeatRatePenality = new Efficiency((double)heatRatePenality, Efficiency.Subunit.Percent);
+                var heatRateHeatRatePenality = new Efficiency((double)heatRatePenality, Efficiency.Subunit.percent);
 
                 // Penalty fraction times loss days times capacity in gigawatts times capacity
                 // factor times fuel price, scaled by NUM_MWD.
-                backPressCostCurrentVal = heatRateHeatRatePenality[Efficiency.Subunit.Fraction] * lossPerYearVal[Time.Subunit.Day]
-                    * steamTurbineOPCapacityVal[Power.Subunit.Gigawatts] * capacityFactor[Percentage.Subunit.Percent]
-                    * fuelPriceGenericVal[ReciprocalEnergy.Subunit.GigajouleMegawattHour] / NUM_MWD;
+                backPressCostCurrentVal = heatRateHeatRatePenality[Efficiency.Subunit.joule_per_joule] * lossPerYearVal[Time.Subunit.day]
+                    * steamTurbineOPCapacityVal[Power.Subunit.gigawatt] * capacityFactor[Percentage.Subunit.percent]
+                    * fuelPriceGenericVal[ReciprocalEnergy.Subunit.reciprocal_gigajoule] / NUM_MWD;
             }
 
             if (backPressCostCurrentVal != null && vsSRelbltyBackPressProbabilityFactor != null)

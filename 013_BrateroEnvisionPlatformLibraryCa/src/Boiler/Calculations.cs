@@ -64,7 +64,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
                 // Condensate mass is the percent applied to the boiler feed, which is steam * C /
                 // (C - 1). For example, 10000 lb/h at 5 cycles with 20% return gives 12500 * 0.2 =
                 // 2500 lb/h.
-                newCondensateMassRate = CalculateCondensateMassRate(new Velrirel.Numerics.SI.MassRate((double)steamRate, Velrirel.Numerics.SI.MassRate.Subunit.PoundPerHour), (double)boilerCycles, new Velrirel.Numerics.SI.Percentage((double)percentCondensateReturn, Velrirel.Numerics.SI.Percentage.Subunit.Percent));
+                newCondensateMassRate = CalculateCondensateMassRate(new Velrirel.Numerics.SI.MassRate((double)steamRate, Velrirel.Numerics.SI.MassRate.Subunit.pound_per_hour), (double)boilerCycles, new Velrirel.Numerics.SI.Percentage((double)percentCondensateReturn, Velrirel.Numerics.SI.Percentage.Subunit.percent));
             }
 
             return Solve(boilerEfficiency, operatingDays, bdHeatRecovery, heatRecorveryPercentageEfficiency, percentCondensateReturn, boilerCycles, steamRate, steamPressure, steamTemperatureSaturated, steamTemperatureSuperheated, makeupWaterTemperature, returnCondensateTemperature, fuelType,  newCondensateMassRate);
@@ -81,10 +81,10 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
             double? newCondensatePercent = null;
             if (boilerCycles != null && steamRate != null && condensateReturnFlow != null)
             {
-                newCondensateMassRate = new Velrirel.Numerics.SI.MassRate((double)condensateReturnFlow, Velrirel.Numerics.SI.MassRate.Subunit.PoundPerHour);
+                newCondensateMassRate = new Velrirel.Numerics.SI.MassRate((double)condensateReturnFlow, Velrirel.Numerics.SI.MassRate.Subunit.pound_per_hour);
                 // The percent is the return flow over the feed. For example, 2500 lb/h against
                 // 10000 lb/h steam at 5 cycles gives 2500 / 12500 = 20%.
-                newCondensatePercent = CalculateCondensatePercent(new Velrirel.Numerics.SI.MassRate((double)steamRate, Velrirel.Numerics.SI.MassRate.Subunit.PoundPerHour), (double)boilerCycles, newCondensateMassRate)[Velrirel.Numerics.SI.Percentage.Subunit.Percent];
+                newCondensatePercent = CalculateCondensatePercent(new Velrirel.Numerics.SI.MassRate((double)steamRate, Velrirel.Numerics.SI.MassRate.Subunit.pound_per_hour), (double)boilerCycles, newCondensateMassRate)[Velrirel.Numerics.SI.Percentage.Subunit.percent];
             }
 
             List<double?> results = Solve(boilerEfficiency, operatingDays, bdHeatRecovery, heatRecorveryPercentageEfficiency, newCondensatePercent, boilerCycles, steamRate, steamPressure, steamTemperatureSaturated, steamTemperatureSuperheated, makeupWaterTemperature, returnCondensateTemperature, fuelType,  newCondensateMassRate);
@@ -126,10 +126,10 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
             }
             FuelType currentType = Common.Calculations.GetFuelTypes().FirstOrDefault(f => f.Id == fuelTypeId);
 
-            Velrirel.Numerics.SI.Percentage percentageHeatRecoveryEfficiency = new Velrirel.Numerics.SI.Percentage(heatRecorveryPercentageEfficiency.GetValueOrDefault(), Velrirel.Numerics.SI.Percentage.Subunit.Fraction);
+            Velrirel.Numerics.SI.Percentage percentageHeatRecoveryEfficiency = new Velrirel.Numerics.SI.Percentage(heatRecorveryPercentageEfficiency.GetValueOrDefault(), Velrirel.Numerics.SI.Percentage.Subunit.ratio);
             // Mode 1 routes blowdown through an exchanger that preheats makeup. Every other value
             // uses the plain layout.
-            Diagram diagram = (bdHeatRecovery == 1) ? WithHeatRecovery(currentType.CombustionEfficiency, percentageHeatRecoveryEfficiency, condensateReturn, (double)boilerCycles, new Velrirel.Numerics.SI.MassRate((double)steamRate, Velrirel.Numerics.SI.MassRate.Subunit.PoundPerHour), new Velrirel.Numerics.SI.Pressure((double)steamPressure, Velrirel.Numerics.SI.Pressure.Subunit.PoundPerSquareInchGuage), new Velrirel.Numerics.SI.Temperature(steamTemperature, Velrirel.Numerics.SI.Temperature.Subunit.DegreeFahrenheit), new Velrirel.Numerics.SI.Temperature((double)makeupWaterTemperature, Velrirel.Numerics.SI.Temperature.Subunit.DegreeFahrenheit), new Velrirel.Numerics.SI.Temperature((double)returnCondensateTemperature, Velrirel.Numerics.SI.Temperature.Subunit.DegreeFahrenheit), currentType.CO2EmissionFactor, currentType.HeatingValueOfFuelByVolume) : NoHeatRecovery(currentType.CombustionEfficiency, condensateReturn, (double)boilerCycles, new Velrirel.Numerics.SI.MassRate((double)steamRate, Velrirel.Numerics.SI.MassRate.Subunit.PoundPerHour), new Velrirel.Numerics.SI.Pressure((double)steamPressure, Velrirel.Numerics.SI.Pressure.Subunit.PoundPerSquareInchGuage), new Velrirel.Numerics.SI.Temperature(steamTemperature, Velrirel.Numerics.SI.Temperature.Subunit.DegreeFahrenheit), new Velrirel.Numerics.SI.Temperature((double)makeupWaterTemperature, Velrirel.Numerics.SI.Temperature.Subunit.DegreeFahrenheit), new Velrirel.Numerics.SI.Temperature((double)returnCondensateTemperature, Velrirel.Numerics.SI.Temperature.Subunit.DegreeFahrenheit), currentType.CO2EmissionFactor, currentType.HeatingValueOfFuelByVolume);
+            Diagram diagram = (bdHeatRecovery == 1) ? WithHeatRecovery(currentType.CombustionEfficiency, percentageHeatRecoveryEfficiency, condensateReturn, (double)boilerCycles, new Velrirel.Numerics.SI.MassRate((double)steamRate, Velrirel.Numerics.SI.MassRate.Subunit.pound_per_hour), new Velrirel.Numerics.SI.Pressure((double)steamPressure, Velrirel.Numerics.SI.Pressure.Subunit.pound_per_square_inch_g), new Velrirel.Numerics.SI.Temperature(steamTemperature, Velrirel.Numerics.SI.Temperature.Subunit.Fahrenheit), new Velrirel.Numerics.SI.Temperature((double)makeupWaterTemperature, Velrirel.Numerics.SI.Temperature.Subunit.Fahrenheit), new Velrirel.Numerics.SI.Temperature((double)returnCondensateTemperature, Velrirel.Numerics.SI.Temperature.Subunit.Fahrenheit), currentType.CO2EmissionFactor, currentType.HeatingValueOfFuelByVolume) : NoHeatRecovery(currentType.CombustionEfficiency, condensateReturn, (double)boilerCycles, new Velrirel.Numerics.SI.MassRate((double)steamRate, Velrirel.Numerics.SI.MassRate.Subunit.pound_per_hour), new Velrirel.Numerics.SI.Pressure((double)steamPressure, Velrirel.Numerics.SI.Pressure.Subunit.pound_per_square_inch_g), new Velrirel.Numerics.SI.Temperature(steamTemperature, Velrirel.Numerics.SI.Temperature.Subunit.Fahrenheit), new Velrirel.Numerics.SI.Temperature((double)makeupWaterTemperature, Velrirel.Numerics.SI.Temperature.Subunit.Fahrenheit), new Velrirel.Numerics.SI.Temperature((double)returnCondensateTemperature, Velrirel.Numerics.SI.Temperature.Subunit.Fahrenheit), currentType.CO2EmissionFactor, currentType.HeatingValueOfFuelByVolume);
 
             // Blocks until every solver task finishes, because the stream values read below exist
             // only after solving.
@@ -156,49 +156,49 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
 
             var boilerSteam = streams.First(s => s.Id == BOILER_STEAM_ID);
             var boilerSteamSpecificEnthalpySI = boilerSteam.SpecificEnthalpy;
-            var boilerSteamSpecificEnthalpy = boilerSteamSpecificEnthalpySI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.BtuPerLb];
+            var boilerSteamSpecificEnthalpy = boilerSteamSpecificEnthalpySI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound];
             var condesateSpecificEnthalpySI = sewage.SpecificEnthalpy;
-            var condesateSpecificEnthalpy = condesateSpecificEnthalpySI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.BtuPerLb];
+            var condesateSpecificEnthalpy = condesateSpecificEnthalpySI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound];
 
             var makeupMassRateSI = makeupStream.MassRate;
-            var makeupMassRate = makeupMassRateSI[Velrirel.Numerics.SI.MassRate.Subunit.PoundPerHour];
+            var makeupMassRate = makeupMassRateSI[Velrirel.Numerics.SI.MassRate.Subunit.pound_per_hour];
 
             var condensateMassRateSI = sewage.MassRate;
-            var condensateMassRate = condensateMassRateSI[Velrirel.Numerics.SI.MassRate.Subunit.PoundPerHour];
+            var condensateMassRate = condensateMassRateSI[Velrirel.Numerics.SI.MassRate.Subunit.pound_per_hour];
 
             var boilerFeed = streams.First(s => s.Id == BOILER_FEED_STREAM_ID);
             if (boilerFeed == null)
                 return new List<double?> { null, null, null, null, null, null, null, null, null, null, null, null };
             var boilerFeedMassRateSI = boilerFeed.MassRate;
-            var boilerFeedMassRate = boilerFeedMassRateSI[Velrirel.Numerics.SI.MassRate.Subunit.PoundPerHour];
+            var boilerFeedMassRate = boilerFeedMassRateSI[Velrirel.Numerics.SI.MassRate.Subunit.pound_per_hour];
 
             var boilerBlowdownMassRateSI = blowdown.MassRate;
-            var boilerBlowdownMassRate = boilerBlowdownMassRateSI[Velrirel.Numerics.SI.MassRate.Subunit.PoundPerHour];
+            var boilerBlowdownMassRate = boilerBlowdownMassRateSI[Velrirel.Numerics.SI.MassRate.Subunit.pound_per_hour];
 
             // Volumes are taken at standard conditions as gallons per day, then scaled by
             // operating days.
             var boilerMakeupVoumeRateActual = makeupStream.VolumeRateSTP();
-            var boilerMakeupVoumeRate = Common.Calculations.AnnualizeByDays(boilerMakeupVoumeRateActual[Velrirel.Numerics.SI.VolumeRate.Subunit.GallonPerDay], operatingDays);
+            var boilerMakeupVoumeRate = Common.Calculations.AnnualizeByDays(boilerMakeupVoumeRateActual[Velrirel.Numerics.SI.VolumeRate.Subunit.gallon_per_day], operatingDays);
 
             var boilerBlowdownVoumeRateActual = blowdown.VolumeRateSTP();
-            var boilerBlowdownVoumeRate = Common.Calculations.AnnualizeByDays(boilerBlowdownVoumeRateActual[Velrirel.Numerics.SI.VolumeRate.Subunit.GallonPerDay], operatingDays);
+            var boilerBlowdownVoumeRate = Common.Calculations.AnnualizeByDays(boilerBlowdownVoumeRateActual[Velrirel.Numerics.SI.VolumeRate.Subunit.gallon_per_day], operatingDays);
 
             var boilerCondensateVoumeRateActual = sewage.VolumeRateSTP();
-            var boilerCondensateVoumeRate = Common.Calculations.AnnualizeByDays(boilerCondensateVoumeRateActual[Velrirel.Numerics.SI.VolumeRate.Subunit.GallonPerDay], operatingDays);
+            var boilerCondensateVoumeRate = Common.Calculations.AnnualizeByDays(boilerCondensateVoumeRateActual[Velrirel.Numerics.SI.VolumeRate.Subunit.gallon_per_day], operatingDays);
 
             // Despite its name, this value is the makeup stream's specific enthalpy. Callers use
             // it as the makeup enthalpy in the savings formulas.
             var boilerBlowdownTempSI = makeupStream.SpecificEnthalpy;
-            var boilerBlowdownTemp = boilerBlowdownTempSI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.BtuPerLb];
+            var boilerBlowdownTemp = boilerBlowdownTempSI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound];
 
             // Fuel demand comes from the boiler unit itself, not from a stream.
             var fuelMassRate = ((BoilerModel)diagram.UnitOperations.FirstOrDefault(b => b is BoilerModel)).FuelNeeded;
-            var boilerFuelNeeded = Common.Calculations.AnnualizeByDays(fuelMassRate[Velrirel.Numerics.SI.Power.Subunit.MillionBtuPerDay], operatingDays);
+            var boilerFuelNeeded = Common.Calculations.AnnualizeByDays(fuelMassRate[Velrirel.Numerics.SI.Power.Subunit.MillionBtu_IT_per_day], operatingDays);
 
             // Despite its name, this value is the specific enthalpy of the outgoing blowdown
             // stream.
             var boilerBoilerStackHeatLost = blowdown.SpecificEnthalpy;
-            var boilerStackHeatLost = boilerBoilerStackHeatLost[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.BtuPerLb];
+            var boilerStackHeatLost = boilerBoilerStackHeatLost[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound];
 
             ret.Add(boilerSteamSpecificEnthalpy);
             ret.Add(boilerStackHeatLost);
@@ -222,7 +222,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
         /// </summary>
         private static Velrirel.Numerics.SI.MassRate CalculateCondensateMassRate(Velrirel.Numerics.SI.MassRate steamRate, double boilerCycles, Velrirel.Numerics.SI.Percentage condensateReturnPecentage)
         {
-            var ret = steamRate * boilerCycles / (boilerCycles - 1) * condensateReturnPecentage[Velrirel.Numerics.SI.Percentage.Subunit.Fraction];
+            var ret = steamRate * boilerCycles / (boilerCycles - 1) * condensateReturnPecentage[Velrirel.Numerics.SI.Percentage.Subunit.ratio];
             return ret;
         }
 
@@ -232,7 +232,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
         private static Velrirel.Numerics.SI.Percentage CalculateCondensatePercent(Velrirel.Numerics.SI.MassRate steamRate, double boilerCycles, Velrirel.Numerics.SI.MassRate condensateReturnMassRate)
         {
             Velrirel.Numerics.SI.MassRate boilerMakeupWaterMassRate = steamRate * boilerCycles / (boilerCycles - 1);
-            var ret = new Velrirel.Numerics.SI.Percentage(condensateReturnMassRate / boilerMakeupWaterMassRate, Velrirel.Numerics.SI.Percentage.Subunit.Fraction);
+            var ret = new Velrirel.Numerics.SI.Percentage(condensateReturnMassRate / boilerMakeupWaterMassRate, Velrirel.Numerics.SI.Percentage.Subunit.ratio);
             return ret;
         }
 
@@ -290,12 +290,12 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
 
             boilerEfficiency = Library.Model.DimensionalUnit.DimensionalUnitConverter.Convert(boilerEfficiency, "Fraction", "Percent", "Decimal");
 
-            Velrirel.Numerics.SI.ReciprocalEnergy energyCostSI = new Velrirel.Numerics.SI.ReciprocalEnergy((double)energyCost, Velrirel.Numerics.SI.ReciprocalEnergy.Subunit.ReciprocalBtu);
-            Velrirel.Numerics.SI.MassRate deltaCondensateReturnFlowSI = new Velrirel.Numerics.SI.MassRate((double)(condensateReturnFlowProposed - condensateReturnFlowCurrent), Velrirel.Numerics.SI.MassRate.Subunit.PoundPerHour);
-            Velrirel.Numerics.SI.SpecificEnthalpy deltaCondensateSpecificEnthalpySI = new Velrirel.Numerics.SI.SpecificEnthalpy((double)(condensateEnthalpy - makeupEnthalpy), Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.BtuPerLb);
+            Velrirel.Numerics.SI.ReciprocalEnergy energyCostSI = new Velrirel.Numerics.SI.ReciprocalEnergy((double)energyCost, Velrirel.Numerics.SI.ReciprocalEnergy.Subunit.reciprocal_Btu_IT);
+            Velrirel.Numerics.SI.MassRate deltaCondensateReturnFlowSI = new Velrirel.Numerics.SI.MassRate((double)(condensateReturnFlowProposed - condensateReturnFlowCurrent), Velrirel.Numerics.SI.MassRate.Subunit.pound_per_hour);
+            Velrirel.Numerics.SI.SpecificEnthalpy deltaCondensateSpecificEnthalpySI = new Velrirel.Numerics.SI.SpecificEnthalpy((double)(condensateEnthalpy - makeupEnthalpy), Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound);
 
             var ret = new List<double?>();
-            var temp = deltaCondensateReturnFlowSI[Velrirel.Numerics.SI.MassRate.Subunit.PoundPerMonth] * deltaCondensateSpecificEnthalpySI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.BtuPerLb] * energyCostSI[Velrirel.Numerics.SI.ReciprocalEnergy.Subunit.ReciprocalBtu];
+            var temp = deltaCondensateReturnFlowSI[Velrirel.Numerics.SI.MassRate.Subunit.pound_per_month] * deltaCondensateSpecificEnthalpySI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound] * energyCostSI[Velrirel.Numerics.SI.ReciprocalEnergy.Subunit.reciprocal_Btu_IT];
             ret.Add(Common.Calculations.AnnualizeByDays(temp / boilerEfficiency, operatingDaysPerYear));
 
             return ret;
@@ -347,10 +347,10 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
             if (totalCost == null || steamRate == null)
                 return new List<double?>();
 
-            Velrirel.Numerics.SI.MassRate steam = new Velrirel.Numerics.SI.MassRate((double)steamRate, Velrirel.Numerics.SI.MassRate.Subunit.PoundPerHour);
-            Velrirel.Numerics.SI.ReciprocalMass result = new Velrirel.Numerics.SI.ReciprocalMass((double)totalCost / steam[Velrirel.Numerics.SI.MassRate.Subunit.PoundPerMonth], Velrirel.Numerics.SI.ReciprocalMass.Subunit.ReciprocalPound);
+            Velrirel.Numerics.SI.MassRate steam = new Velrirel.Numerics.SI.MassRate((double)steamRate, Velrirel.Numerics.SI.MassRate.Subunit.pound_per_hour);
+            Velrirel.Numerics.SI.ReciprocalMass result = new Velrirel.Numerics.SI.ReciprocalMass((double)totalCost / steam[Velrirel.Numerics.SI.MassRate.Subunit.pound_per_month], Velrirel.Numerics.SI.ReciprocalMass.Subunit.reciprocal_pound);
 
-            return new List<double?> { Common.Calculations.AnnualizeByDays(result[Velrirel.Numerics.SI.ReciprocalMass.Subunit.ReciprocalPound], operatingDaysPerYear) };
+            return new List<double?> { Common.Calculations.AnnualizeByDays(result[Velrirel.Numerics.SI.ReciprocalMass.Subunit.reciprocal_pound], operatingDaysPerYear) };
         }
 
         /// <summary>
@@ -399,7 +399,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
             MixerModel cooledModel = new MixerModel(COOLED_STREAM_ID, makeup.Pressure, BOILER_FEED_STREAM_ID, null);
 
             /**********Boiler**********/
-            BoilerModel boilerMerged = new BoilerModel(BOILER_FEED_STREAM_ID, new BoilerParameters(BOILER_BLOWDOWN_STREAM_ID, BOILER_STEAM_ID, steamPressure, new Velrirel.Numerics.SI.Percentage(100, Velrirel.Numerics.SI.Percentage.Subunit.Percent), steamTemperature, boilerCycles, boilerEfficiency, heatingValueByVolume, co2EmissionFactor));
+            BoilerModel boilerMerged = new BoilerModel(BOILER_FEED_STREAM_ID, new BoilerParameters(BOILER_BLOWDOWN_STREAM_ID, BOILER_STEAM_ID, steamPressure, new Velrirel.Numerics.SI.Percentage(100, Velrirel.Numerics.SI.Percentage.Subunit.percent), steamTemperature, boilerCycles, boilerEfficiency, heatingValueByVolume, co2EmissionFactor));
             /**********Condensate****************/
             Stream condensate = new Stream
             {
@@ -477,7 +477,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
             MixerModel cooledModel = new MixerModel(BOILER_FEED_STREAM_ID, makeup.Pressure, BOILER_FEED_STREAM_ID, null);
 
             /**********Boiler**********/
-            BoilerModel boilerMerged = new BoilerModel(BOILER_BLOWDOWN_STREAM_ID, new BoilerParameters(BOILER_BLOWDOWN_STREAM_ID, BOILER_STEAM_ID, steamPressure, new Velrirel.Numerics.SI.Percentage(100, Velrirel.Numerics.SI.Percentage.Subunit.Percent), steamTemperature, boilerCycles, boilerEfficiency, heatingValueByVolume, co2EmissionFactor));
+            BoilerModel boilerMerged = new BoilerModel(BOILER_BLOWDOWN_STREAM_ID, new BoilerParameters(BOILER_BLOWDOWN_STREAM_ID, BOILER_STEAM_ID, steamPressure, new Velrirel.Numerics.SI.Percentage(100, Velrirel.Numerics.SI.Percentage.Subunit.percent), steamTemperature, boilerCycles, boilerEfficiency, heatingValueByVolume, co2EmissionFactor));
             /**********Condensate****************/
             Stream condensate = new Stream
             {
@@ -544,9 +544,9 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
                 return new List<double?> { null };
             }
 
-            Velrirel.Numerics.SI.Pressure pressureSI = new Velrirel.Numerics.SI.Pressure((double)pressure, Velrirel.Numerics.SI.Pressure.Subunit.PoundPerSquareInchGuage);
+            Velrirel.Numerics.SI.Pressure pressureSI = new Velrirel.Numerics.SI.Pressure((double)pressure, Velrirel.Numerics.SI.Pressure.Subunit.pound_per_square_inch_g);
             Velrirel.Steam.Steam97 saturationVapor = new Steam97(pressureSI, 1);
-            ret.Add(saturationVapor.Enthalpy[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.BtuPerLb]);
+            ret.Add(saturationVapor.Enthalpy[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound]);
 
             return ret;
         }
@@ -565,40 +565,40 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
             {
                 return ret;
             }
-            Velrirel.Numerics.SI.ReciprocalEnergy fuelCostSI = new Velrirel.Numerics.SI.ReciprocalEnergy((double)fuelCost, Velrirel.Numerics.SI.ReciprocalEnergy.Subunit.ReciprocalBtu);
+            Velrirel.Numerics.SI.ReciprocalEnergy fuelCostSI = new Velrirel.Numerics.SI.ReciprocalEnergy((double)fuelCost, Velrirel.Numerics.SI.ReciprocalEnergy.Subunit.reciprocal_Btu_IT);
 
             //we are converting square inch to square feet 
-            orificeSize = Velrirel.Numerics.SI.Length.Conversions.Convert(orificeSize.Value, Velrirel.Numerics.SI.Length.Subunit.SquareInch, Velrirel.Numerics.SI.Length.Subunit.SquareFoot);
+            orificeSize = Velrirel.Numerics.SI.Area.Conversions.Convert(orificeSize.Value, Velrirel.Numerics.SI.Area.Subunit.square_inch, Velrirel.Numerics.SI.Area.Subunit.square_foot);
             boilerEfficiency = Library.Model.DimensionalUnit.DimensionalUnitConverter.Convert(boilerEfficiency, "Fraction", "Percent", "Decimal");
-            Velrirel.Numerics.SI.Pressure pressureSI = new Velrirel.Numerics.SI.Pressure((double)pressure, Velrirel.Numerics.SI.Pressure.Subunit.PoundPerSquareInchGuage);
+            Velrirel.Numerics.SI.Pressure pressureSI = new Velrirel.Numerics.SI.Pressure((double)pressure, Velrirel.Numerics.SI.Pressure.Subunit.pound_per_square_inch_g);
 
             //steam mass flow
-            var steamMassFlow = orificeSize * orificeSize * pressureSI[Velrirel.Numerics.SI.Pressure.Subunit.BariaInGuage] * 0.304942 * quantity;
+            var steamMassFlow = orificeSize * orificeSize * pressureSI[Velrirel.Numerics.SI.Pressure.Subunit.bar_g] * 0.304942 * quantity;
             // The orifice formula yields pounds per second, which is converted to pounds per hour
             // for the first output.
-            Velrirel.Numerics.SI.MassRate steamMassFlowSI = new Velrirel.Numerics.SI.MassRate((double)steamMassFlow, Velrirel.Numerics.SI.MassRate.Subunit.PoundPerSecond);
-            steamMassFlow = steamMassFlowSI[Velrirel.Numerics.SI.MassRate.Subunit.PoundPerHour];
+            Velrirel.Numerics.SI.MassRate steamMassFlowSI = new Velrirel.Numerics.SI.MassRate((double)steamMassFlow, Velrirel.Numerics.SI.MassRate.Subunit.pound_per_second);
+            steamMassFlow = steamMassFlowSI[Velrirel.Numerics.SI.MassRate.Subunit.pound_per_hour];
             ret.Add(steamMassFlow);
 
             // Quality 0 gives saturated liquid at makeup temperature. Its density turns steam mass
             // into water volume, and its enthalpy is the baseline that the lost steam had to be
             // heated from.
-            Velrirel.Steam.Steam97 makeupWaterSpecificVolume = new Steam97(new Velrirel.Numerics.SI.Temperature((double)makeupWaterTemperature, Velrirel.Numerics.SI.Temperature.Subunit.DegreeFahrenheit), 0);
+            Velrirel.Steam.Steam97 makeupWaterSpecificVolume = new Steam97(new Velrirel.Numerics.SI.Temperature((double)makeupWaterTemperature, Velrirel.Numerics.SI.Temperature.Subunit.Fahrenheit), 0);
 
             Velrirel.Numerics.SI.Density makeupWaterSpecificVolumeSI = (Velrirel.Numerics.SI.Density)makeupWaterSpecificVolume.SpecificVolume;
 
             var makeupWaterSpecificEnthalpySI = makeupWaterSpecificVolume.Enthalpy;
-            var makeupWaterSpecificEnthalpy = makeupWaterSpecificEnthalpySI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.BtuPerLb];
+            var makeupWaterSpecificEnthalpy = makeupWaterSpecificEnthalpySI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound];
 
-            var specificVol = makeupWaterSpecificVolumeSI[Velrirel.Numerics.SI.Density.Subunit.PoundsPerCubicFoot];
+            var specificVol = makeupWaterSpecificVolumeSI[Velrirel.Numerics.SI.Density.Subunit.pound_per_cubic_foot];
 
             var annulizedMassFlowVolume = Common.Calculations.AnnualizeByDays(steamMassFlow / specificVol, new double?(operatingDays.Value));
 
             ret.Add(annulizedMassFlowVolume);
 
-            Velrirel.Numerics.SI.VolumeRate annulizedMassFlowVolumeSI = new Velrirel.Numerics.SI.VolumeRate((double)annulizedMassFlowVolume, Velrirel.Numerics.SI.VolumeRate.Subunit.GallonPerDay);
+            Velrirel.Numerics.SI.VolumeRate annulizedMassFlowVolumeSI = new Velrirel.Numerics.SI.VolumeRate((double)annulizedMassFlowVolume, Velrirel.Numerics.SI.VolumeRate.Subunit.gallon_per_day);
 
-            var ApproximateCostofWater = annulizedMassFlowVolumeSI[Velrirel.Numerics.SI.VolumeRate.Subunit.Gallon] * makeupWaterCost;
+            var ApproximateCostofWater = annulizedMassFlowVolumeSI[Velrirel.Numerics.SI.VolumeRate.Subunit.gallon_per_year] * makeupWaterCost;
             ret.Add(ApproximateCostofWater);
 
 
@@ -607,18 +607,18 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
 
             // Energy per pound lost is the saturated steam enthalpy at the leak pressure minus the
             // makeup enthalpy.
-            Velrirel.Numerics.SI.SpecificEnthalpy enthalpy = new Velrirel.Numerics.SI.SpecificEnthalpy((double)(steamingEnergy[0] - makeupWaterSpecificEnthalpy), Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.BtuPerLb);
+            Velrirel.Numerics.SI.SpecificEnthalpy enthalpy = new Velrirel.Numerics.SI.SpecificEnthalpy((double)(steamingEnergy[0] - makeupWaterSpecificEnthalpy), Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound);
 
-            var energy = enthalpy[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.BtuPerMass] * steamMassFlowSI[Velrirel.Numerics.SI.MassRate.Subunit.PoundPerSecond];
+            var energy = enthalpy[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound] * steamMassFlowSI[Velrirel.Numerics.SI.MassRate.Subunit.pound_per_second];
 
             // Dividing by boiler efficiency counts fuel fired rather than heat in the steam.
             // Efficiency was converted to a fraction above.
             var AnnualizedEnergy = energy / boilerEfficiency;
 
             var annualizedHeatLost = Common.Calculations.AnnualizeByDays(AnnualizedEnergy, new double?(operatingDays.Value));
-            Velrirel.Numerics.SI.Power annualizedHeatLostSI = new Velrirel.Numerics.SI.Power((double)annualizedHeatLost, Velrirel.Numerics.SI.Power.Subunit.BtuPerMonth);
-            ret.Add(annualizedHeatLostSI[Velrirel.Numerics.SI.Power.Subunit.MillionBtuPerDay]);
-            var fuelCostOfLostEnergy = annualizedHeatLostSI[Velrirel.Numerics.SI.Power.Subunit.MillionBtuPerHour] * fuelCostSI[Velrirel.Numerics.SI.ReciprocalEnergy.Subunit.ReciprocalMillionBtu];
+            Velrirel.Numerics.SI.Power annualizedHeatLostSI = new Velrirel.Numerics.SI.Power((double)annualizedHeatLost, Velrirel.Numerics.SI.Power.Subunit.Btu_IT_per_month);
+            ret.Add(annualizedHeatLostSI[Velrirel.Numerics.SI.Power.Subunit.MillionBtu_IT_per_day]);
+            var fuelCostOfLostEnergy = annualizedHeatLostSI[Velrirel.Numerics.SI.Power.Subunit.MillionBtu_IT_per_hour] * fuelCostSI[Velrirel.Numerics.SI.ReciprocalEnergy.Subunit.reciprocal_MillionBtu_th];
             ret.Add(fuelCostOfLostEnergy);
 
             return ret;
@@ -660,11 +660,11 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
             if (energySavings == null || fuelCost == null)
                 return new List<double?> { null };
 
-            fuelCost = Velrirel.Numerics.SI.ReciprocalEnergy.Conversions.Convert((double)fuelCost, Velrirel.Numerics.SI.ReciprocalEnergy.Subunit.ReciprocalBtu, Velrirel.Numerics.SI.ReciprocalEnergy.Subunit.ReciprocalMillionBtu);
+            fuelCost = Velrirel.Numerics.SI.ReciprocalEnergy.Conversions.Convert((double)fuelCost, Velrirel.Numerics.SI.ReciprocalEnergy.Subunit.reciprocal_Btu_IT, Velrirel.Numerics.SI.ReciprocalEnergy.Subunit.reciprocal_MillionBtu_th);
 
             var ret = energySavings / fuelCost;
 
-            ret = Velrirel.Numerics.SI.Power.Conversions.Convert((double)ret, Velrirel.Numerics.SI.Power.Subunit.MillionBtuPerHour, Velrirel.Numerics.SI.Power.Subunit.MillionBtuPerDay);
+            ret = Velrirel.Numerics.SI.Power.Conversions.Convert((double)ret, Velrirel.Numerics.SI.Power.Subunit.MillionBtu_IT_per_hour, Velrirel.Numerics.SI.Power.Subunit.MillionBtu_IT_per_day);
 
             return new List<double?> { ret };
         }
