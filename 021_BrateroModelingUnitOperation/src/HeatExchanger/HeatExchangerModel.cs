@@ -468,6 +468,31 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
             return values;
         }
 
+        /// <summary>
+        /// Computes the performance metric of a shell and tube exchanger from its operational
+        /// specifications and geometry.
+        /// </summary>
+        /// <param name="shellAndTube">The exchanger, with its actual operational specifications.</param>
+        /// <param name="isCooling">Whether the exchanger cools the process.</param>
+        public static PerformanceMetric EvaluateUsingShellAndTube(ShellAndTube shellAndTube, bool isCooling)
+        {
+            var specs = shellAndTube.ActualHXOperationalSpecs;
+            var values = new PerformanceMetric();
+            // UValue sets the duty, flux, LMTD, skin temperature and cleanliness of the exchanger.
+            values.HeatTransferCoefficient = shellAndTube.UValue(Temperature.Average(specs.CoolingWaterIn, specs.CoolingWaterOut), isCooling);
+            values.ActualHeatDuty = shellAndTube.ActualHeatDuty;
+            values.ActualHeatFlux = shellAndTube.CalculatedHeatFlux;
+            values.LMTD = shellAndTube.LMTD;
+            values.Cleanliness = shellAndTube.CleanlinessFactor;
+            values.SkinTemperature = shellAndTube.SkinTemperature;
+            values.WaterVelocity = shellAndTube.WaterVelocity();
+            if (shellAndTube.Side != CoolingSide.Tube)
+                values.BaffleVelocity = shellAndTube.BaffleVelocity;
+            // As in Evaluate: gallons per hour over the square root of the psi drop.
+            values.C_Factor = 60 * shellAndTube.CFactor()[HeatExchangerFouling_CFactor.Subunit.gallon_per_minute_per_sqrt_psig];
+            return values;
+        }
+
     }
 
     /// <summary>
