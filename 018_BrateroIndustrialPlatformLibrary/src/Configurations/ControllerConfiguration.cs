@@ -42,7 +42,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Configurations
 
         public List<Product> Products { get; set; }
 
-        public List<Output> Outputs { get; set; }
+        public List<LiteConfigurator.Output> Outputs { get; set; }
 
         public List<ControlLoopSetting> ControlLoopSettings { get; set; }
 

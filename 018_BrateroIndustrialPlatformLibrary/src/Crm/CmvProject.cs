@@ -104,7 +104,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
                 Id = projectVersion.CmvProjectGuid;
             }
             Name = projectVersion.ProjectName;
-            Stage = CmvProjectStageType.TCOCreated;
+            Stage = CmvProjectStageType.Identified;
             // The account name is cut at the first slash, so "12345/Plant A" gives "12345"; a name
             // without a slash, or null, is passed through unchanged.
             AccountNumber = projectVersion?.AccountName != null && projectVersion.AccountName.Contains('/') ? projectVersion.AccountName.Split('/')[0] : projectVersion.AccountName;
@@ -159,10 +159,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
             {
                 // Waste readings map to the Wastewater entry and never receive miscellaneous
                 // savings.
-                CmvProjectFinancial wasteObj = new CmvProjectFinancial(projectVersion.EroiWasteReadings, CmvProjectFinancialType.Wastewater);
-                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.Wastewater))
+                CmvProjectFinancial wasteObj = new CmvProjectFinancial(projectVersion.EroiWasteReadings, CmvProjectFinancialType.Waste);
+                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.Waste))
                 {
-                    Guid wasteGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.Wastewater];
+                    Guid wasteGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.Waste];
                     if (wasteGuid != Guid.Empty)
                     {
                         wasteObj.Id = wasteGuid;
@@ -173,7 +173,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
 
             if (projectVersion.EroiAssetReadings != null && projectVersion.EroiAssetReadings.Any())
             {
-                CmvProjectFinancial assetReturnObj = new CmvProjectFinancial(projectVersion.EroiAssetReadings, CmvProjectFinancialType.AssetReturn);
+                CmvProjectFinancial assetReturnObj = new CmvProjectFinancial(projectVersion.EroiAssetReadings, CmvProjectFinancialType.Assets);
                 // Miscellaneous savings go on the asset return entry only for the
                 // ReducedCorrosionRates calculator type.
                 if (projectVersion.CalculatorType.Id.Equals("ReducedCorrosionRates", StringComparison.OrdinalIgnoreCase))
@@ -187,9 +187,9 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
                         assetReturnObj.CapatialSavings = miscellaneousCapital_Savings.NumericDisplayValue;
                     }
                 }
-                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.AssetReturn))
+                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.Assets))
                 {
-                    Guid assetReturnGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.AssetReturn];
+                    Guid assetReturnGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.Assets];
                     if (assetReturnGuid != Guid.Empty)
                     {
                         assetReturnObj.Id = assetReturnGuid;
@@ -200,7 +200,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
 
             if (projectVersion.EroiEnergyReadings != null && projectVersion.EroiEnergyReadings.Any())
             {
-                CmvProjectFinancialType type = CmvProjectFinancialType.Energy;
+                CmvProjectFinancialType type = CmvProjectFinancialType.Termal_Energy;
                 CmvProjectFinancial energyObj = new CmvProjectFinancial(projectVersion.EroiEnergyReadings, type);
                 // Boiler and ClosedLoop groups put the miscellaneous savings on the energy entry.
                 // If a study also has electrical readings, the same values are written to that
@@ -237,7 +237,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
                 // happens only when its group is found, because the check sits inside the group
                 // null test.
                 bool isAmmonia = projectVersion.CalculatorType.Id.Equals("AmmoniaCondensers", StringComparison.OrdinalIgnoreCase);
-                CmvProjectFinancialType type = CmvProjectFinancialType.ElectricalEnergy;
+                CmvProjectFinancialType type = CmvProjectFinancialType.Electrical_Energy;
                 CmvProjectFinancial electricalObj = new CmvProjectFinancial(projectVersion.EroiElectricalEnergyReadings, type);
                 if (tcoCalculatorTypeGroup != null)
                 {
@@ -268,10 +268,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
 
             if (projectVersion.EroiAirQualityReadings != null && projectVersion.EroiAirQualityReadings.Any())
             {
-                CmvProjectFinancial airObj = new CmvProjectFinancial(projectVersion.EroiAirQualityReadings, CmvProjectFinancialType.AirQuality);
-                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.AirQuality))
+                CmvProjectFinancial airObj = new CmvProjectFinancial(projectVersion.EroiAirQualityReadings, CmvProjectFinancialType.Air);
+                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.Air))
                 {
-                    Guid airGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.AirQuality];
+                    Guid airGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.Air];
                     if (airGuid != Guid.Empty)
                     {
                         airObj.Id = airGuid;
@@ -282,10 +282,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
 
             if (projectVersion.EroiReliabilityReadings != null && projectVersion.EroiReliabilityReadings.Any())
             {
-                CmvProjectFinancial reliabilityObj = new CmvProjectFinancial(projectVersion.EroiReliabilityReadings, CmvProjectFinancialType.ReliabilityReturn);
-                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.ReliabilityReturn))
+                CmvProjectFinancial reliabilityObj = new CmvProjectFinancial(projectVersion.EroiReliabilityReadings, CmvProjectFinancialType.Reliability);
+                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.Reliability))
                 {
-                    Guid reliabilityGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.ReliabilityReturn];
+                    Guid reliabilityGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.Reliability];
                     if (reliabilityGuid != Guid.Empty)
                     {
                         reliabilityObj.Id = reliabilityGuid;
@@ -298,10 +298,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
             {
                 // Productivity readings map to LaborReturn and profitability readings to
                 // OptimizationReturn; the category names differ from the reading names.
-                CmvProjectFinancial laborObj = new CmvProjectFinancial(projectVersion.EroiProductivityReadings, CmvProjectFinancialType.LaborReturn);
-                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.LaborReturn))
+                CmvProjectFinancial laborObj = new CmvProjectFinancial(projectVersion.EroiProductivityReadings, CmvProjectFinancialType.Productivity);
+                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.Productivity))
                 {
-                    Guid laborGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.LaborReturn];
+                    Guid laborGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.Productivity];
                     if (laborGuid != Guid.Empty)
                     {
                         laborObj.Id = laborGuid;
@@ -312,10 +312,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
 
             if (projectVersion.EroiProfitabilityReadings != null && projectVersion.EroiProfitabilityReadings.Any())
             {
-                CmvProjectFinancial optimizationObj = new CmvProjectFinancial(projectVersion.EroiProfitabilityReadings, CmvProjectFinancialType.OptimizationReturn);
-                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.OptimizationReturn))
+                CmvProjectFinancial optimizationObj = new CmvProjectFinancial(projectVersion.EroiProfitabilityReadings, CmvProjectFinancialType.Profibitality);
+                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.Profibitality))
                 {
-                    Guid optimizationGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.OptimizationReturn];
+                    Guid optimizationGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.Profibitality];
                     if (optimizationGuid != Guid.Empty)
                     {
                         optimizationObj.Id = optimizationGuid;
@@ -326,10 +326,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
 
             if (projectVersion.EroiReducedCostReadings != null && projectVersion.EroiReducedCostReadings.Any())
             {
-                CmvProjectFinancial rcObj = new CmvProjectFinancial(projectVersion.EroiReducedCostReadings, CmvProjectFinancialType.ReducedCosts);
-                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.ReducedCosts))
+                CmvProjectFinancial rcObj = new CmvProjectFinancial(projectVersion.EroiReducedCostReadings, CmvProjectFinancialType.Reduced_Cost);
+                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.Reduced_Cost))
                 {
-                    Guid rcGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.ReducedCosts];
+                    Guid rcGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.Reduced_Cost];
                     if (rcGuid != Guid.Empty)
                     {
                         rcObj.Id = rcGuid;
@@ -340,10 +340,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
 
             if (projectVersion.EroiProductivityChemistryReadings != null && projectVersion.EroiProductivityChemistryReadings.Any())
             {
-                CmvProjectFinancial pcObj = new CmvProjectFinancial(projectVersion.EroiProductivityChemistryReadings, CmvProjectFinancialType.ProductivityChemistry);
-                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.ProductivityChemistry))
+                CmvProjectFinancial pcObj = new CmvProjectFinancial(projectVersion.EroiProductivityChemistryReadings, CmvProjectFinancialType.Chemistry);
+                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.Chemistry))
                 {
-                    Guid pcGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.ProductivityChemistry];
+                    Guid pcGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.Chemistry];
                     if (pcGuid != Guid.Empty)
                     {
                         pcObj.Id = pcGuid;
@@ -355,10 +355,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
             if (projectVersion.EroiComplianceReadings != null && projectVersion.EroiComplianceReadings.Any())
             {
                 // Compliance readings map to the ULB category.
-                CmvProjectFinancial ulbObj = new CmvProjectFinancial(projectVersion.EroiComplianceReadings, CmvProjectFinancialType.ULB);
-                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.ULB))
+                CmvProjectFinancial ulbObj = new CmvProjectFinancial(projectVersion.EroiComplianceReadings, CmvProjectFinancialType.Compliance);
+                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.Compliance))
                 {
-                    Guid ulbGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.ULB];
+                    Guid ulbGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.Compliance];
                     if (ulbGuid != Guid.Empty)
                     {
                         ulbObj.Id = ulbGuid;
@@ -370,10 +370,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
             if (projectVersion.EroiQualityProductReadings != null && projectVersion.EroiQualityProductReadings.Any())
             {
                 // Quality product readings map to the QualityFinished category.
-                CmvProjectFinancial qualityProductReadings = new CmvProjectFinancial(projectVersion.EroiQualityProductReadings, CmvProjectFinancialType.QualityFinished);
-                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.QualityFinished))
+                CmvProjectFinancial qualityProductReadings = new CmvProjectFinancial(projectVersion.EroiQualityProductReadings, CmvProjectFinancialType.ProductQuality);
+                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.ProductQuality))
                 {
-                    Guid qualityProductReadingsGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.QualityFinished];
+                    Guid qualityProductReadingsGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.ProductQuality];
                     if (qualityProductReadingsGuid != Guid.Empty)
                     {
                         qualityProductReadings.Id = qualityProductReadingsGuid;
@@ -384,10 +384,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
 
             if (projectVersion.EroiProductivityRawMaterialsReadings != null && projectVersion.EroiProductivityRawMaterialsReadings.Any())
             {
-                CmvProjectFinancial prmObj = new CmvProjectFinancial(projectVersion.EroiProductivityRawMaterialsReadings, CmvProjectFinancialType.ProductivityRawMaterials);
-                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.ProductivityRawMaterials))
+                CmvProjectFinancial prmObj = new CmvProjectFinancial(projectVersion.EroiProductivityRawMaterialsReadings, CmvProjectFinancialType.Productivity_Raw_Materials);
+                if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.Productivity_Raw_Materials))
                 {
-                    Guid rmpGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.ProductivityRawMaterials];
+                    Guid rmpGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.Productivity_Raw_Materials];
                     if (rmpGuid != Guid.Empty)
                     {
                         prmObj.Id = rmpGuid;

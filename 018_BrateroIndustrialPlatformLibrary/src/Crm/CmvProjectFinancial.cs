@@ -79,22 +79,22 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
                         valueEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROISavedWater", StringComparison.OrdinalIgnoreCase));
                         savingTypeEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROISavedWater_AnnualSavingsType", StringComparison.OrdinalIgnoreCase));
                         break;
-                    case (int)CmvProjectFinancialType.SavedWaste:
+                    case (int)CmvProjectFinancialType.Waste:
                         potentialEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIReducedWaste_Cost", StringComparison.OrdinalIgnoreCase));
                         valueEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIReducedWaste", StringComparison.OrdinalIgnoreCase));
                         savingTypeEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIReducedWaste_AnnualSavingsType", StringComparison.OrdinalIgnoreCase));
                         break;
-                    case (int)CmvProjectFinancialType.Energy:
+                    case (int)CmvProjectFinancialType.Termal_Energy:
                         valueEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROISavedEnergy", StringComparison.OrdinalIgnoreCase));
                         potentialEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROISavedEnergy_Cost", StringComparison.OrdinalIgnoreCase));
                         savingTypeEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROISavedEnergy_AnnualSavingsType", StringComparison.OrdinalIgnoreCase));
                         break;
-                    case (int)CmvProjectFinancialType.ElectricalEnergy:
+                    case (int)CmvProjectFinancialType.Electrical_Energy:
                         valueEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROISavedElectricalEnergy", StringComparison.OrdinalIgnoreCase));
                         potentialEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROISavedElectricalEnergy_Cost", StringComparison.OrdinalIgnoreCase));
                         savingTypeEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROISavedElectricalEnergy_AnnualSavingsType", StringComparison.OrdinalIgnoreCase));
                         break;
-                    case (int)CmvProjectFinancialType.AirQuality:
+                    case (int)CmvProjectFinancialType.Air:
                         // Two parameter ids are accepted for the value and for the cost, whichever
                         // comes first in the list; the annual savings type is looked up only under
                         // the shorter id.
@@ -102,22 +102,22 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
                         potentialEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIImprovedAirQuality_Cost", StringComparison.OrdinalIgnoreCase) || x.ParameterId.Equals("eROIAirQuality_Cost", StringComparison.OrdinalIgnoreCase));
                         savingTypeEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIAirQuality_AnnualSavingsType", StringComparison.OrdinalIgnoreCase));
                         break;
-                    case (int)CmvProjectFinancialType.AssetImproved:
+                    case (int)CmvProjectFinancialType.Assets:
                         valueEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIAssetLife", StringComparison.OrdinalIgnoreCase));
                         potentialEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIAssetLife_Cost", StringComparison.OrdinalIgnoreCase));
                         savingTypeEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIAssetLife_AnnualSavingsType", StringComparison.OrdinalIgnoreCase));
                         break;
-                    case (int)CmvProjectFinancialType.ImprovedReliability:
+                    case (int)CmvProjectFinancialType.Reliability:
                         valueEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIReliability", StringComparison.OrdinalIgnoreCase));
                         potentialEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIReliability_Cost", StringComparison.OrdinalIgnoreCase));
                         savingTypeEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIReliability_AnnualSavingsType", StringComparison.OrdinalIgnoreCase));
                         break;
-                    case (int)CmvProjectFinancialType.ReducedCost:
+                    case (int)CmvProjectFinancialType.Reduced_Cost:
                         valueEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIReducedCostUnitValue", StringComparison.OrdinalIgnoreCase));
                         potentialEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIReducedCost_Cost", StringComparison.OrdinalIgnoreCase));
                         savingTypeEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIReducedCost_AnnualSavingsType", StringComparison.OrdinalIgnoreCase));
                         break;
-                    case (int)CmvProjectFinancialType.Profitability:
+                    case (int)CmvProjectFinancialType.Profibitality:
                         valueEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIProfitability", StringComparison.OrdinalIgnoreCase));
                         potentialEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIProfitability_Cost", StringComparison.OrdinalIgnoreCase));
                         savingTypeEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIProfitability_AnnualSavingsType", StringComparison.OrdinalIgnoreCase));
@@ -127,7 +127,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
                         potentialEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIProductivity_Cost", StringComparison.OrdinalIgnoreCase));
                         savingTypeEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIProductivity_AnnualSavingsType", StringComparison.OrdinalIgnoreCase));
                         break;
-                    case (int)CmvProjectFinancialType.SavedProductivity:
+                    case (int)CmvProjectFinancialType.Chemistry:
                         valueEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROISavedProductivityChemistry", StringComparison.OrdinalIgnoreCase));
                         potentialEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROISavedProductivityChemistry_Cost", StringComparison.OrdinalIgnoreCase));
                         savingTypeEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROISavedProductivityChemistry_AnnualSavingsType", StringComparison.OrdinalIgnoreCase));
@@ -139,12 +139,12 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
                         potentialEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROISavedCompliance_Cost", StringComparison.OrdinalIgnoreCase));
                         savingTypeEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROISavedCompliance_AnnualSavingsType", StringComparison.OrdinalIgnoreCase));
                         break;
-                    case (int)CmvProjectFinancialType.Quality:
+                    case (int)CmvProjectFinancialType.ProductQuality:
                         valueEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIQualityProduct", StringComparison.OrdinalIgnoreCase));
                         potentialEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIQualityProduct_Cost", StringComparison.OrdinalIgnoreCase));
                         savingTypeEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIQualityProduct_AnnualSavingsType", StringComparison.OrdinalIgnoreCase));
                         break;
-                    case (int)CmvProjectFinancialType.ProductivityRawMaterial:
+                    case (int)CmvProjectFinancialType.Productivity_Raw_Materials:
                         valueEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIProductivityRawMaterials", StringComparison.OrdinalIgnoreCase));
                         potentialEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIProductivityRawMaterials_Cost", StringComparison.OrdinalIgnoreCase));
                         savingTypeEroiReading = eRoiReadings.FirstOrDefault(x => x.ParameterId.Equals("eROIProductivityRawMaterials_AnnualSavingsType", StringComparison.OrdinalIgnoreCase));

@@ -24,8 +24,8 @@ public class CurrencyEntityModel : CurrencyEntity
     public CurrencyEntityModel(string currencyCodeId, string currencyname, string symbol)
     {
         // Sets the inherited members directly after the base's parameterless constructor has run.
-        base.CurrencyCodeId = currencyCodeId;
-        base.CurrencyName = currencyname;
+        base.CurrencyCode = currencyCodeId;
+        base.Name = currencyname;
         base.Symbol = symbol;
     }
 }

@@ -1,4 +1,3 @@
-using Bratero.CorePlatform.Library.Base.WaterServices.DataVisualization;
 
 namespace Bratero.IndustrialPlatform.Library.Model.DataVisualization {
     /// <summary>

@@ -1,4 +1,3 @@
-using Bratero.IndustrialPlatform.Library.Entity.Demo;
 
 namespace Bratero.IndustrialPlatform.Library.Model.Demo
 {

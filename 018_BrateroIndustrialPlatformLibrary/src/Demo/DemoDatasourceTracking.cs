@@ -1,4 +1,3 @@
-using Bratero.IndustrialPlatform.Library.Entity.Demo;
 using System;
 
 namespace Bratero.IndustrialPlatform.Library.Model.Demo

@@ -1,7 +1,6 @@
 using Bratero.CorePlatform.Library.Base.Event;
 using Bratero.CorePlatform.Library.Base.Status;
 using Bratero.CorePlatform.Library.Entity.Event;
-using Bratero.IndustrialPlatform.Library.Base.Maintenance;
 
 
 namespace Bratero.IndustrialPlatform.Library.Model.Event

@@ -1,3 +1,4 @@
+using Bratero.CorePlatform.Library.Base.Graph;
 using System.Collections.Concurrent;
 using Bratero.CorePlatform.Library.Base.WaterServices.FinancialImpact;
 using Bratero.CorePlatform.Library.Model.Graph;

@@ -1,7 +1,6 @@
 using Bratero.CorePlatform.Library.Base.Graph;
 using Bratero.CorePlatform.Library.Model.Graph;
 using Bratero.CorePlatform.Library.Model.Telemetry.AssetCreationConfig;
-using Bratero.CorePlatform.Library.UnitConversion.UnitOfMeasure;
 using Bratero.IndustrialPlatform.Library.Base.Graph;
 using Bratero.IndustrialPlatform.Library.Model.Graph.AssetProperties;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Bratero.CorePlatform.Library.Base.Graph;
 using Bratero.CorePlatform.Library.Model.Measurements;
-using Bratero.IndustrialPlatform.Library.Model.EvcCommands;
 using Bratero.IndustrialPlatform.Library.Model.Graph.AssetProperties;
 
 namespace Bratero.IndustrialPlatform.Library.Model.Graph

@@ -2,7 +2,6 @@ using Bratero.CorePlatform.Library.Base.Graph;
 using Bratero.IndustrialPlatform.Library.Entity.Graph;
 using System;
 using System.Collections.Generic;
-using static Bratero.CorePlatform.Library.Constants.Common;
 
 namespace Bratero.IndustrialPlatform.Library.Model.Graph
 {

@@ -1,8 +1,8 @@
  #nullable enable
-using Base = Bratero.CorePlatform.Library.Base;
 using Bratero.CorePlatform.Library.Model.Notifications;
 
 namespace Bratero.IndustrialPlatform.Library.Model.Graph;
+using Base = Bratero.CorePlatform.Library.Base;
 
 /// <summary>
 /// Data for a decommissioning notice: the account, the site, the devices and the recipients.

@@ -1,8 +1,8 @@
  using Bratero.CorePlatform.Library.Base.TimeSeries;
-using Base = Bratero.CorePlatform.Library.Base;
 using IndustrialBase = Bratero.IndustrialPlatform.Library.Base;
 
 namespace Bratero.IndustrialPlatform.Library.Model.Graph;
+using Base = Bratero.CorePlatform.Library.Base;
 
 /// <summary>
 /// Usage summary for one inventory item. Readings are keyed by source type.

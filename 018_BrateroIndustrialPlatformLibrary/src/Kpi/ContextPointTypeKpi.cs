@@ -1,7 +1,6 @@
 using Base = Bratero.IndustrialPlatform.Library.Base.Aggregation;
 using Entities = Bratero.IndustrialPlatform.Library.Entity;
 using Graph = Bratero.CorePlatform.Library.Base.Graph;
-using Bratero.IndustrialPlatform.Library.Base.Kpi;
 using System.Collections.Generic;
 
 namespace Bratero.IndustrialPlatform.Library.Model.Kpi

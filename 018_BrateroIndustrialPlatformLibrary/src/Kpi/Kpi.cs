@@ -1,4 +1,3 @@
-using Base = Bratero.IndustrialPlatform.Library.Base.Aggregation;
 using Entities = Bratero.IndustrialPlatform.Library.Entity;
 using Graph = Bratero.CorePlatform.Library.Base.Graph;
 using Newtonsoft.Json;
@@ -7,6 +6,7 @@ using System.Collections.Generic;
 
 namespace Bratero.IndustrialPlatform.Library.Model.Kpi
 {
+    using Base = Bratero.IndustrialPlatform.Library.Base.Aggregation;
     /// <summary>
     /// KPI model layered on KpiEntity. It adds display and port naming fields, the service map id
     /// and the performance ratio.

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Base = Bratero.CorePlatform.Library.Model.Limits;
 
 namespace Bratero.IndustrialPlatform.Library.Model.Limits
 {
+    using Base = Bratero.CorePlatform.Library.Model.Limits;
     /// <summary>
     /// View model built from a base limit-instance document, holding the limit list as FEDLimit
     /// items.

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using Base = Bratero.CorePlatform.Library.Model.Limits;
 
 namespace Bratero.IndustrialPlatform.Library.Model.Limits
 {
+    using Base = Bratero.CorePlatform.Library.Model.Limits;
     /// <summary>
     /// Mapping of one measurement to a mapping-location context point, with its STUI details.
     /// </summary>

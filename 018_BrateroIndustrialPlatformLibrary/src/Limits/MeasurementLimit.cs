@@ -1,9 +1,9 @@
 using System;
-using Base = Bratero.CorePlatform.Library.Base;
 using kpiBase = Bratero.IndustrialPlatform.Library.Base;
 
 namespace Bratero.IndustrialPlatform.Library.Model.Limits
 {
+    using Base = Bratero.CorePlatform.Library.Base;
     /// <summary>
     /// One configured limit set for a measurement on a data-source context point, running from the
     /// low-low-low limit up to the high-high-high limit.

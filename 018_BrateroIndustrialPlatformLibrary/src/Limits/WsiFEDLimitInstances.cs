@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Base = Bratero.CorePlatform.Library.Model.Limits;
 
 namespace Bratero.IndustrialPlatform.Library.Model.Limits
 {
+    using Base = Bratero.CorePlatform.Library.Model.Limits;
     /// <summary>
     /// View model for a WSI limit-instance document, which adds a secondary context point and asset
     /// type fields to the FED header.

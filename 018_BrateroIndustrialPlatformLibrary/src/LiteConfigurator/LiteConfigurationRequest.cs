@@ -1,5 +1,5 @@
 using Bratero.CorePlatform.Library.Base.MultiConfig;
-using Bratero.IndustrialPlatform.Library.Entity.Tracking;
+using Bratero.CorePlatform.Library.Entity.Tracking;
 using System;
 
 namespace Bratero.IndustrialPlatform.Library.Model.LiteConfigurator
@@ -24,11 +24,11 @@ namespace Bratero.IndustrialPlatform.Library.Model.LiteConfigurator
     {
       RequestGuid = requestGuid;
       RequestedBy = requestedBy;
-      DatasouceCpId = datasouceCpId;
+      DatasourceCpId = datasouceCpId;
       RequestedOn = requestedOn;
       CompletedOn = completedOn;
       RequestType  = (LiteConfigRequestType)requestType;
-      RequestStatusTypeId  = (LiteConfigRequestStatusType)requestStatusType;
+      RequestStatusType  = (LiteConfigRequestStatusType)requestStatusType;
       ResponseType = (LiteConfigResponseType)responseType;
       RetryCount = retryCount;
       RequestSourceType = (RequestSourceType)requestSourceType;

@@ -1,5 +1,4 @@
 using Bratero.CorePlatform.Library.Base.EData;
-using Bratero.CorePlatform.Library.Base.Measurements;
 using Bratero.IndustrialPlatform.Library.Base.Telemetry;
 using Newtonsoft.Json;
 using System.Text.Json;

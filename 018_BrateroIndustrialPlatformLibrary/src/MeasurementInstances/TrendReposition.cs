@@ -1,3 +1,4 @@
+using Bratero.CorePlatform.Library.Base.Chart;
 using System.Collections.Generic;
 
 namespace Bratero.IndustrialPlatform.Library.Model.MeasurementInstances;

@@ -59,7 +59,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Measurements
                 MappedDataSource = new ContextPointLite(
                        dataSourceCpId.Value,
                        dataSourceName,
-                       (byte)ManagedResourceStatusType.Active,
+                       (byte)ContextPointStatusType.Active,
                        dataSourceTypeId,
                        dataSourceSubTypeId,
                        dataSourceSubTypeName
@@ -133,7 +133,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Measurements
             Group = new ContextPointLite(
                 groupCpId,
                 groupName,
-                (byte)ManagedResourceStatusType.Active,
+                (byte)ContextPointStatusType.Active,
                 (int)ContextPointType.Group,
                 groupSubTypeId,
                 groupSubTypeName
@@ -142,7 +142,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Measurements
             System = new ContextPointLite(
                 systemCpId,
                 systemName,
-                (byte)ManagedResourceStatusType.Active,
+                (byte)ContextPointStatusType.Active,
                 (int)ContextPointType.System,
                 systemSubTypeId,
                 systemSubTypeName
@@ -165,7 +165,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Measurements
             MappingLocation = new ContextPointLite(
                 mappingLocationCpId,
                 mappingLocationName,
-                (byte)ManagedResourceStatusType.Active,
+                (byte)ContextPointStatusType.Active,
                 toContextPointTypeId,
                 mappingLocationSubTypeId,
                 mappingLocationSubTypeName
@@ -186,7 +186,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Measurements
                 MappedDataSource = new ContextPointLite(
                        dataSourceCpId.Value,
                        dataSourceName,
-                       (byte)ManagedResourceStatusType.Active,
+                       (byte)ContextPointStatusType.Active,
                        dataSourceTypeId,
                        dataSourceSubTypeId,
                        dataSourceSubTypeName
@@ -258,7 +258,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Measurements
             Group = new ContextPointLite(
                 groupCpId,
                 groupName,
-                (byte)ManagedResourceStatusType.Active,
+                (byte)ContextPointStatusType.Active,
                 (int)ContextPointType.Group,
                 groupSubTypeId,
                 groupSubTypeName
@@ -267,7 +267,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Measurements
             System = new ContextPointLite(
                 systemCpId,
                 systemName,
-                (byte)ManagedResourceStatusType.Active,
+                (byte)ContextPointStatusType.Active,
                 (int)ContextPointType.System,
                 systemSubTypeId,
                 systemSubTypeName
@@ -288,7 +288,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Measurements
             MappingLocation = new ContextPointLite(
                 mappingLocationCpId,
                 mappingLocationName,
-                (byte)ManagedResourceStatusType.Active,
+                (byte)ContextPointStatusType.Active,
                 toContextPointTypeId,
                 mappingLocationSubTypeId,
                 mappingLocationSubTypeName

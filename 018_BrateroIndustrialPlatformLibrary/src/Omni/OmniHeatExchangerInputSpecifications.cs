@@ -73,7 +73,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Omni
         {
             Specification spec = new Specification()
             {
-                CoolingWaterInFlow = new VolumeRate(CoolingWaterInFlow, VolumeRate.Subunit.GallonsPerMinute),
+                CoolingWaterInFlow = new VolumeRate(CoolingWaterInFlow, VolumeRate.Subunit.gallon_per_minute),
                 DesignTemperatures = new Temperatures()
                 {
                     CoolingWaterIn = new Temperature(DesignCoolingWaterInTemperature, Temperature.Subunit.Fahrenheit),
@@ -94,7 +94,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Omni
                 MeanTemperatureDifference = OmniDesignData.DesignMeanTemperatureDifference,
                 Side = OmniDesignData.DesignWaterSide,
                 TubeDimension = Tube.Data.FirstOrDefault(t => t.BwgType.ToString() == GetWordFromNumeric(OmniDesignData.DesignBwg.ToString()) &&
-                Math.Round(t.OuterDiameter[Length.Subunit.Inch], 4) == Math.Round(Convert.ToDouble(OmniDesignData.DesignTubeDiameter.ToString()), 4)),
+                Math.Round(t.OuterDiameter[Length.Subunit.inch], 4) == Math.Round(OmniDesignData.DesignTubeDiameter[Length.Subunit.inch], 4)),
                 TubeLength = OmniDesignData.DesignTubeLength,
                 Tubes = OmniDesignData.DesignTubes,
                 TubeSidePasses = OmniDesignData.DesignTubeSidePasses
@@ -135,7 +135,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Omni
         public PerformanceMetric DoOmniCalculationsUsingShellAndTube(bool actual, TemperatureInterval idealOrDesignLMTD)
         {
             HXOperationalSpecs hXOperationalSpecs = new HXOperationalSpecs();
-            hXOperationalSpecs.CoolingWaterInFlow = new VolumeRate(CoolingWaterInFlow, VolumeRate.Subunit.GallonsPerMinute); 
+            hXOperationalSpecs.CoolingWaterInFlow = new VolumeRate(CoolingWaterInFlow, VolumeRate.Subunit.gallon_per_minute); 
             Pressure defaultPressure = Pressure.Zero;
             // Subtracting Pressure.Zero leaves the design pressure drop unchanged.
             hXOperationalSpecs.CoolingWaterPressureDrop = OmniDesignData.DesignPressureDrop - defaultPressure;
@@ -172,7 +172,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Omni
             // This uses the same gauge-word and rounded-diameter match as DoOmniCalculations. Keep
             // the two in step.
             shellAndTube.TubeDimension = Tube.Data.FirstOrDefault(t => t.BwgType.ToString() == GetWordFromNumeric(OmniDesignData.DesignBwg.ToString()) &&
-            Math.Round(t.OuterDiameter[Length.Subunit.Inch], 4) == Math.Round(Convert.ToDouble(OmniDesignData.DesignTubeDiameter.ToString()), 4));
+            Math.Round(t.OuterDiameter[Length.Subunit.inch], 4) == Math.Round(OmniDesignData.DesignTubeDiameter[Length.Subunit.inch], 4));
             shellAndTube.TubeLength = OmniDesignData.DesignTubeLength;
             shellAndTube.Tubes = OmniDesignData.DesignTubes;
             shellAndTube.TubeSidePasses = OmniDesignData.DesignTubeSidePasses;

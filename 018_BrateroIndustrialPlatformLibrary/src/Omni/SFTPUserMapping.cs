@@ -1,5 +1,4 @@
 #region References
-using Bratero.IndustrialPlatform.Library.Base.Enums;
 #endregion
 
 namespace Bratero.IndustrialPlatform.Library.Model.Omni

@@ -1,5 +1,5 @@
 using Bratero.CorePlatform.Library.Base.MultiConfig;
-using Bratero.IndustrialPlatform.Library.Entity.Tracking;
+using Bratero.CorePlatform.Library.Entity.Tracking;
 using System;
 
 namespace Bratero.IndustrialPlatform.Library.Model.PushLimitsToController
@@ -54,12 +54,12 @@ namespace Bratero.IndustrialPlatform.Library.Model.PushLimitsToController
         {
             RequestGuid = requestGuid;
             RequestedBy = requestedBy;
-            DatasouceCpId = datasouceCpId;
+            DatasourceCpId = datasouceCpId;
             RequestedOn = requestedOn;
             CompletedOn = completedOn;
             // Values outside the enum are kept as plain numbers by the cast, not rejected.
             RequestType = (LiteConfigRequestType)requestType;
-            RequestStatusTypeId = (LiteConfigRequestStatusType)requestStatusType;
+            RequestStatusType = (LiteConfigRequestStatusType)requestStatusType;
             ResponseType = (LiteConfigResponseType)responseType;
             RetryCount = retryCount;
         }

@@ -1,5 +1,4 @@
 using Bratero.CorePlatform.Library.Base.Telemetry;
-using Bratero.CorePlatform.Library.Model.Telemetry.UnitOps;
 using System;
 using System.Collections.Generic;
 

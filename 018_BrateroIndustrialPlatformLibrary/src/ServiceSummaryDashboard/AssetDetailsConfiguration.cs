@@ -1,5 +1,3 @@
-using Bratero.IndustrialPlatform.Library.Entity.ServicesTestTool.Api;
-using Bratero.IndustrialPlatform.Library.Entity.ServiceSummaryDashboard.Api;
 using System.Collections.Generic;
 using Bratero.IndustrialPlatform.Library.Model.Measurements;
 

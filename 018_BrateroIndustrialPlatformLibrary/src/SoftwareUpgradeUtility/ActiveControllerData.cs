@@ -1,5 +1,3 @@
-using Bratero.CorePlatform.Library.Base.ContextPoints;
-using Bratero.IndustrialPlatform.Library.Base.SoftwareUpgradeUtility;
 using System;
 
 namespace Bratero.IndustrialPlatform.Library.Model.SoftwareUpgradeUtility

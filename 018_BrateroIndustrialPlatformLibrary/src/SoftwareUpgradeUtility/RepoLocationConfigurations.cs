@@ -1,4 +1,3 @@
-using Bratero.CorePlatform.Library.Base.ContextPoints;
 using System.Collections.Generic;
 
 namespace Bratero.IndustrialPlatform.Library.Model.SoftwareUpgradeUtility

@@ -32,13 +32,13 @@ namespace Bratero.IndustrialPlatform.Library.Model.Storage
         public LegacyConfig LegacyConfig { get; set; }
 
         [DataMember]
-        public Model.Telemetry.Cooked.CurrentCommonCookedConfigMeasures Message { get; set; }
+        public CorePlatform.Library.Model.Telemetry.Cooked.CurrentCommonCookedConfigMeasures Message { get; set; }
 
         public CurrentCommonConfigs()
         {
             // Message starts non-null, so readers of a newly constructed object need no null
             // check.
-            Message = new Model.Telemetry.Cooked.CurrentCommonCookedConfigMeasures();
+            Message = new CorePlatform.Library.Model.Telemetry.Cooked.CurrentCommonCookedConfigMeasures();
         }
     }
 }

@@ -15,6 +15,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
+using Bratero.EnvisionPlatform.Library.Base.Tco;
+using StringExt = Bratero.IndustrialPlatform.Library.Base.Extensions.StringExt;
+using Bratero.CorePlatform.Library.Base.Extensions;
 using Bratero.CorePlatform.Library.UnitConversion;
 using units = Bratero.Modeling.Species;
 
@@ -42,7 +45,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
         /// Default assembly searched for calculation methods. Calculations can override it through
         /// AssemblyPath.
         /// </summary>
-        private string mAssemblyName = "Bratero.IndustrialPlatform.Library.TcoCalculations";
+        private string mAssemblyName = "Bratero.EnvisionPlatform.Library.Calculation";
         private string mAssemblyClass;
         private string mLinkedValue;
         private bool mIsValid;
@@ -453,9 +456,9 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                     var currencySymbol = Currency?.Symbol;
                     // Currencies listed as unsupported print their code instead of their symbol.
                     // No space is added here, unlike ReportDisplayValue.
-                    if (Currency != null && UnsupportedCurrencySymbols.UnsupportedCurrencyCodes.Contains(Currency.CurrencyCodeId))
+                    if (Currency != null && UnsupportedCurrencySymbols.UnsupportedCurrencyCodes.Contains(Currency.CurrencyCode))
                     {
-                        currencySymbol = Currency.CurrencyCodeId;
+                        currencySymbol = Currency.CurrencyCode;
                     }
                     if (string.IsNullOrEmpty(DimensionalUnit))
                     {
@@ -494,7 +497,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
 
                     // A sub-unit with a null symbol leaves just the currency code.
                     symbol = symbol == null ? "" : symbol;
-                    return Currency.CurrencyCodeId + symbol;
+                    return Currency.CurrencyCode + symbol;
                 }
 
                 return SubUnitSelected?.Symbol ?? "";
@@ -533,11 +536,11 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                 if (NumericValue != null)
                 {
                     string currencySymbol = Currency?.Symbol;
-                    if (Currency != null && UnsupportedCurrencySymbols.UnsupportedCurrencyCodes.Contains(Currency.CurrencyCodeId))
+                    if (Currency != null && UnsupportedCurrencySymbols.UnsupportedCurrencyCodes.Contains(Currency.CurrencyCode))
                     {
                         // The trailing space separates the code from the number, e.g. "<code>
                         // 12.5".
-                        currencySymbol = Currency.CurrencyCodeId + " ";
+                        currencySymbol = Currency.CurrencyCode + " ";
                     }
                     if (string.IsNullOrEmpty(DimensionalUnit))
                     {
@@ -653,7 +656,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
             }
             // The class name has the form "<AssemblyName>.Tco.<calculatorTypeId>". Example:
             // calculatorTypeId "X" with the default assembly gives
-            // "Bratero.IndustrialPlatform.Library.TcoCalculations.Tco.X".
+            // "Bratero.EnvisionPlatform.Library.Calculation.Tco.X".
             AssemblyClass = AssemblyName + ".Tco." + calculatorTypeId;
             // Only parameters marked HasCurrency carry a currency, which then appears in every
             // display and report value.
@@ -673,9 +676,9 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
 
         public void SetDefaultValue(TcoParameter parameter)
         {
-            // Relies on enum order: only data types ordered at or before Dimensional take the
+            // Relies on enum order: only data types ordered at or before Numeric (dimensional ones too) take the
             // numeric default. Other types leave the value untouched.
-            if (parameter.DataType <= InputDataType.Dimensional)
+            if (parameter.DataType <= InputDataType.Numeric)
             {
                 NumericValue = parameter.DefaultValue;
             }
@@ -699,7 +702,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         // therefore refers to its position among the outputs that were found, not
                         // among all declared outputs.
                         var outputParameters = calculation.OutputParameters.Where(o => ParameterToReadingMap.ContainsKey(o)).Select(k => ParameterToReadingMap[k]).ToList();
-                        if (calculation.CalculationType == TcoCalculationType.Assignment)
+                        if (calculation.CalculationType == TcoCalculationType.Link)
                         {
                             foreach (var outputParameter in outputParameters)
                             {
@@ -760,7 +763,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         var inputParametersValue = calculation.InputParameters.Where(i => ParameterToReadingMap.ContainsKey(i)).Select(k => ParameterToReadingMap[k]).Select(d => d.DateTimeValue ?? (object)d.NumericValue ?? d.StringValue).ToArray();
                         switch (calculation.CalculationType)
                         {
-							case TcoCalculationType.Double:
+							case TcoCalculationType.Numeric:
                                 // The invoked method must return exactly List<double?>, or the
                                 // cast throws. Results are written by position, so the list may
                                 // not be longer than the list of outputs that were found.
@@ -774,7 +777,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                                     outputParameters[i].NumericValue = calculationsResult[i];
                                 }
                                 break;
-                            case TcoCalculationType.Boolean:
+                            case TcoCalculationType.ToggleEnable:
                                 var boolCalculationsResult = (List<bool?>)methodInfo?.Invoke(this, inputParametersValue);
                                 if (boolCalculationsResult == null) continue;
                                 for (int i = 0; i < boolCalculationsResult.Count; i++)
@@ -783,7 +786,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                                     outputParameters[i].IsEnabled = (bool)boolCalculationsResult[i];
                                 }
                                 break;                            
-                            case TcoCalculationType.String:
+                            case TcoCalculationType.Validation:
                                 var stringCalculationsResult = (List<string>)methodInfo?.Invoke(this, inputParametersValue);
                                 if (stringCalculationsResult == null) continue;
                                 for (int i = 0; i < stringCalculationsResult.Count; i++)
@@ -793,7 +796,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                                     outputParameters[i].Error = ResourceHelper.GetResourceKeyValue(stringCalculationsResult[i]);
                                 }
                                 break;
-                            case TcoCalculationType.Addition:
+                            case TcoCalculationType.Total:
                                 // The output is cleared first, so it stays null when every input
                                 // is null. Null inputs are skipped. Example: inputs [2, null, 3]
                                 // give 5. Each intermediate sum is a separate assignment, so the
@@ -808,7 +811,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                                 }
                                 break;
 
-                            case TcoCalculationType.Subtraction:
+                            case TcoCalculationType.Difference:
                                 outputParameters[0].NumericValue = null;
                                 // A result is produced if either operand is present, and a missing
                                 // operand counts as 0. Example: [null, 4] gives -4, and [null,
@@ -838,7 +841,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                                 }
                                 break;
 
-                            case TcoCalculationType.UnitConverter:
+                            case TcoCalculationType.Units:
                                 // Each non-null argument is wrapped in the unit type named by the
                                 // matching method parameter's type name, so parameters and inputs
                                 // line up by position. The method may not declare more parameters

@@ -152,7 +152,7 @@ public class TcoProject : INotifyPropertyChanged
         }
     }
 
-    private TcoStatusType mStatusType = TcoStatusType.ACTIVE;
+    private TcoStatusType mStatusType = TcoStatusType.Active;
     public TcoStatusType StatusType
     {
         get { return mStatusType; }

@@ -1253,10 +1253,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         case TileType.Waste:
                             SyncParametersToReadings(tileParameters, EroiWasteReadings, parameterToReadingMap);
                             break;
-                        case TileType.Assets:
+                        case TileType.Asset:
                             SyncParametersToReadings(tileParameters, EroiAssetReadings, parameterToReadingMap);
                             break;
-                        case TileType.Energy:
+                        case TileType.ThermalEnergy:
                             SyncParametersToReadings(tileParameters, EroiEnergyReadings, parameterToReadingMap);
                             break;
                         case TileType.AirQuality:
@@ -1265,16 +1265,16 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         case TileType.Reliability:
                             SyncParametersToReadings(tileParameters, EroiReliabilityReadings, parameterToReadingMap);
                             break;
-                        case TileType.Productivity:
+                        case TileType.ProductivityPeople:
                             SyncParametersToReadings(tileParameters, EroiProductivityReadings, parameterToReadingMap);
                             break;
                         case TileType.Profitability:
                             SyncParametersToReadings(tileParameters, EroiProfitabilityReadings, parameterToReadingMap);
                             break;
-                        case TileType.ReducedCost:
+                        case TileType.ProductivityPlant:
                             SyncParametersToReadings(tileParameters, EroiReducedCostReadings, parameterToReadingMap);
                             break;
-                        case TileType.ElectricalEnergyUsage:
+                        case TileType.ElectricalEnergy:
                             SyncParametersToReadings(tileParameters, EroiElectricalEnergyReadings, parameterToReadingMap);
                             break;
                         case TileType.ProductivityChemistry:

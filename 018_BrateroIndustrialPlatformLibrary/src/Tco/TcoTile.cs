@@ -143,19 +143,19 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         bottomValue = bottomValue != null && (bottomValue.Id.Equals("eROISavedWater") || bottomValue.Id.Equals("eROISavedWater_Cost")) ? bottomValue : null;
                         annualSavingsType = annualSavingsType != null && annualSavingsType.Id.Equals("eROISavedWater_AnnualSavingsType") ? annualSavingsType : null;
                     break;
-                case TileType.Wastewater:
+                case TileType.Waste:
                         percent = percent != null && percent.Id.Equals("eROIReducedWaste_Percent") ? percent : null;
                         topValue = topValue != null && (topValue.Id.Equals("eROIReducedWaste") || topValue.Id.Equals("eROIReducedWaste_Cost")) ? topValue : null;
                         bottomValue = bottomValue != null && (bottomValue.Id.Equals("eROIReducedWaste") || bottomValue.Id.Equals("eROIReducedWaste_Cost")) ? bottomValue : null;
                         annualSavingsType = annualSavingsType != null && annualSavingsType.Id.Equals("eROIReducedWaste_AnnualSavingsType") ? annualSavingsType : null;
                     break;
-                case TileType.AssetLife:
+                case TileType.Asset:
                         percent = percent != null && percent.Id.Equals("eROIAssetLife_Percent") ? percent : null;
                         topValue = topValue != null && (topValue.Id.Equals("eROIAssetLife") || topValue.Id.Equals("eROIAssetLife_Cost")) ? topValue : null;
                         bottomValue = bottomValue != null && (bottomValue.Id.Equals("eROIAssetLife") || bottomValue.Id.Equals("eROIAssetLife_Cost")) ? bottomValue : null;
                         annualSavingsType = annualSavingsType != null && annualSavingsType.Id.Equals("eROIAssetLife_AnnualSavingsType") ? annualSavingsType : null;
                     break;
-                case TileType.Energy:
+                case TileType.ThermalEnergy:
                         percent = percent != null && percent.Id.Equals("eROISavedEnergy_Percent") ? percent : null;
                         topValue = topValue != null && (topValue.Id.Equals("eROISavedEnergy") || topValue.Id.Equals("eROISavedEnergy_Cost")) ? topValue : null;
                         bottomValue = bottomValue != null && (bottomValue.Id.Equals("eROISavedEnergy") || bottomValue.Id.Equals("eROISavedEnergy_Cost")) ? bottomValue : null;
@@ -174,7 +174,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         annualSavingsType = annualSavingsType != null && annualSavingsType.Id.Equals("eROIReliability_AnnualSavingsType") ? annualSavingsType : null;
                     break;
                 // As with Reliability, percent and top are kept here unchecked.
-                case TileType.Productivity:
+                case TileType.ProductivityPeople:
                         bottomValue = bottomValue != null && (bottomValue.Id.Equals("eROIProductivity") || bottomValue.Id.Equals("eROIProductivity_Cost")) ? bottomValue : null;
                         annualSavingsType = annualSavingsType != null && annualSavingsType.Id.Equals("eROIProductivity_AnnualSavingsType") ? annualSavingsType : null;
                     break;
@@ -184,19 +184,19 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         bottomValue = bottomValue != null && (bottomValue.Id.Equals("eROIProfitability") || bottomValue.Id.Equals("eROIProfitability_Cost")) ? bottomValue : null;
                         annualSavingsType = annualSavingsType != null && annualSavingsType.Id.Equals("eROIProfitability_AnnualSavingsType") ? annualSavingsType : null;
                     break;
-                case TileType.ReducedCost:
+                case TileType.ProductivityPlant:
                         percent = percent != null && percent.Id.Equals("eROIReducedCostPercent") ? percent : null;
                         topValue = topValue != null && (topValue.Id.Equals("eROIReducedCostUnitValue") || topValue.Id.Equals("eROIReducedCost_Cost")) ? topValue : null;
                         bottomValue = bottomValue != null && (bottomValue.Id.Equals("eROIReducedCostUnitValue") || bottomValue.Id.Equals("eROIReducedCost_Cost")) ? bottomValue : null;
                         annualSavingsType = annualSavingsType != null && annualSavingsType.Id.Equals("eROIReducedCost_AnnualSavingsType") ? annualSavingsType : null;
                     break;
-                case TileType.EnergySaved:
+                case TileType.ElectricalEnergy:
                         percent = percent != null && percent.Id.Equals("eROISavedElectricalEnergy_Percent") ? percent : null;
                         topValue = topValue != null && (topValue.Id.Equals("eROISavedElectricalEnergy") || topValue.Id.Equals("eROISavedElectricalEnergy_Cost")) ? topValue : null;
                         bottomValue = bottomValue != null && (bottomValue.Id.Equals("eROISavedElectricalEnergy") || bottomValue.Id.Equals("eROISavedElectricalEnergy_Cost")) ? bottomValue : null;
                         annualSavingsType = annualSavingsType != null && annualSavingsType.Id.Equals("eROISavedElectricalEnergy_AnnualSavingsType") ? annualSavingsType : null;
                     break;
-                case TileType.ProductivitySaved:
+                case TileType.ProductivityChemistry:
                         percent = percent != null && percent.Id.Equals("eROISavedProductivityChemistry_Percent") ? percent : null;
                         topValue = topValue != null && (topValue.Id.Equals("eROISavedProductivityChemistry") || topValue.Id.Equals("eROISavedProductivityChemistry_Cost")) ? topValue : null;
                         bottomValue = bottomValue != null && (bottomValue.Id.Equals("eROISavedProductivityChemistry") || bottomValue.Id.Equals("eROISavedProductivityChemistry_Cost")) ? bottomValue : null;
@@ -211,7 +211,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         annualSavingsType = annualSavingsType != null && annualSavingsType.Id.Equals("eROISavedCompliance_AnnualSavingsType") ? annualSavingsType : null;
                     break;
                 // No percent rule for this type, so percent is kept as passed, whatever its Id.
-                case TileType.ProductQuality:
+                case TileType.QualityProduct:
                         topValue = topValue != null && (topValue.Id.Equals("eROIQualityProduct") || topValue.Id.Equals("eROIQualityProduct_Cost")) ? topValue : null;
                         bottomValue = bottomValue != null && (bottomValue.Id.Equals("eROIQualityProduct") || bottomValue.Id.Equals("eROIQualityProduct_Cost")) ? bottomValue : null;
                         annualSavingsType = annualSavingsType != null && annualSavingsType.Id.Equals("eROIQualityProduct_AnnualSavingsType") ? annualSavingsType : null;

@@ -1,4 +1,3 @@
-using Bratero.IndustrialPlatform.Library.Entity.Core;
 
 namespace Bratero.IndustrialPlatform.Library.Model.Translations
 {

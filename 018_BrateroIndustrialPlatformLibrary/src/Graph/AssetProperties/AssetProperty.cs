@@ -1,6 +1,5 @@
 using Bratero.IndustrialPlatform.Library.Model.Limits;
 using Bratero.IndustrialPlatform.Library.Model.Omni;
-using Bratero.IndustrialPlatform.Library.Model.WaterServices.Chemistry;
 
 namespace Bratero.IndustrialPlatform.Library.Model.Graph.AssetProperties
 {

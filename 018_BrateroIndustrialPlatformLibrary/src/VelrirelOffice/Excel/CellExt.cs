@@ -70,6 +70,6 @@ public static class CellExt
             }
         }
 
-        return Tuple.Create(new CellValue(Convert.ToString(content, CultureInfo.InvariantCulture)), dataType);
+        return System.Tuple.Create(new CellValue(Convert.ToString(content, CultureInfo.InvariantCulture)), dataType);
     }
 }

@@ -117,7 +117,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.VelrirelOffice.Excel
 
         public void Close()
         {
-            mSpreadsheet.Close();
+            mSpreadsheet.Dispose();
         }
 
         ~SpreadsheetManager()

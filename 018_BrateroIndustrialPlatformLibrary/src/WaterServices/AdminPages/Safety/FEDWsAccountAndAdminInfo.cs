@@ -147,7 +147,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.WaterServices.AdminPages.Safe
                         {
                             // Matches KPI names by their description text, ignoring case. A KPI
                             // with any other name is skipped.
-                            if (string.Equals(sourceThreshold.KpiType,KpiType.WaterPerformanceIndex.GetDescription(), StringComparison.OrdinalIgnoreCase))
+                            if (string.Equals(sourceThreshold.KpiType,KpiType.Performance.GetDescription(), StringComparison.OrdinalIgnoreCase))
                             {
                                 // Red gets the red/amber cut point and Green the amber/green one.
                                 // For example, RedAmber 60 and AmberGreen 80 give Red 60, Amber
@@ -166,7 +166,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.WaterServices.AdminPages.Safe
                                 continue;
                             }
 
-                            if (string.Equals(sourceThreshold.KpiType, KpiType.WaterComplianceIndex.GetDescription(), StringComparison.OrdinalIgnoreCase)){
+                            if (string.Equals(sourceThreshold.KpiType, KpiType.Compliance.GetDescription(), StringComparison.OrdinalIgnoreCase)){
                                 // Colour names are compared with case, against the literals set
                                 // above.
                                 if (targetThreshold.Status.Equals("Red"))

@@ -52,20 +52,20 @@ namespace Bratero.IndustrialPlatform.Library.Model.WaterServices.AdminPages.Safe
                 Id = fedWsOverview.Id;
                 // Legislative limits take the legislative id, standard limits take
                 // brateroParentId, and any other type takes brateroStandardId.
-                ParentId = limitType == (int)LimitType.LegislativeRangeLimits ? brateroLegislativeId : limitType == (int)LimitType.StandardRangeLimits ? brateroParentId : brateroStandardId;
+                ParentId = limitType == (int)LimitType.LegislativeRangeLimits ? brateroLegislativeId : limitType == (int)LimitType.IndustryLimit ? brateroParentId : brateroStandardId;
                 ParentTypeId = 1000;
                 // Standard limits fix the sub type at 1, legislative limits reuse the legislative
                 // id, others keep the front-end value.
-                ParentSubTypeId = limitType == (int)LimitType.StandardRangeLimits ? 1 : limitType == (int)LimitType.LegislativeRangeLimits ? brateroLegislativeId : fedWsOverview.ParentSubTypeId;
+                ParentSubTypeId = limitType == (int)LimitType.IndustryLimit ? 1 : limitType == (int)LimitType.LegislativeRangeLimits ? brateroLegislativeId : fedWsOverview.ParentSubTypeId;
                 // Only standard limits keep the front-end context point; every other type is
                 // stored against the corporate account.
-                ContextPointId = limitType == (int)LimitType.StandardRangeLimits ? fedWsOverview.ContextPointId : corporateAccounttId;
+                ContextPointId = limitType == (int)LimitType.IndustryLimit ? fedWsOverview.ContextPointId : corporateAccounttId;
                 // Any limit type that is neither legislative nor corporate is stored as an asset
                 // context point.
-                ContextPointTypeId = limitType == (int)LimitType.LegislativeRangeLimits ? (int)ContextPointType.LegislativeLimit : limitType == (int)LimitType.CorporateRangeLimits ? (int)ContextPointType.CorporateLimit : (int)ContextPointType.Asset;
+                ContextPointTypeId = limitType == (int)LimitType.LegislativeRangeLimits ? (int)ContextPointType.LegislativeLimit : limitType == (int)LimitType.CorporateLimit ? (int)ContextPointType.CorporateLimit : (int)ContextPointType.Asset;
                 ContextPointSubTypeId = 1;
                 // Standard limits carry no service plan, so the plan type is forced to 0.
-                ServicePlanTypeId = limitType == (int)LimitType.StandardRangeLimits ? 0 : fedWsOverview.ServicePlanTypeId;
+                ServicePlanTypeId = limitType == (int)LimitType.IndustryLimit ? 0 : fedWsOverview.ServicePlanTypeId;
                 ServiceTypeId = fedWsOverview.ServiceTypeId;
                 VersionNo = fedWsOverview.VersionNo;
                 ModifiedDate = fedWsOverview.ModifiedDate;

@@ -158,7 +158,7 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
             // Compares the month with the enum's integer value, so each non-default member's value
             // must be its start month. Example: if the value is 4, April 2024 falls in fiscal year
             // 2025.
-            if ((month >= (int)fiscalPeriodType) && (fiscalPeriodType != FiscalPeriodType.Default))
+            if ((month >= (int)fiscalPeriodType) && (fiscalPeriodType != FiscalPeriodType.JanDec))
             {
                 fiscalYr = year + 1;
             }
@@ -183,7 +183,7 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
             switch (fiscalPeriodType)
             {
                 // Calendar quarters: January to March is quarter 1, and so on.
-                case FiscalPeriodType.Default:
+                case FiscalPeriodType.JanDec:
                     if (month < 4)
                     {
                         fiscalQtr = 1;
@@ -201,7 +201,7 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
                         fiscalQtr = 4;
                     }
                     break;
-                case FiscalPeriodType.JanToDec:
+                case FiscalPeriodType.FebJan:
                     // January and November to December are quarter 4, February to April is quarter
                     // 1.
                     if (month < 2)
@@ -225,7 +225,7 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
                         fiscalQtr = 4;
                     }
                     break;
-                case FiscalPeriodType.FebToJan:
+                case FiscalPeriodType.MarFeb:
                     // January, February and December are quarter 4, March to May is quarter 1.
                     if (month < 3)
                     {
@@ -248,7 +248,7 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
                         fiscalQtr = 4;
                     }
                     break;
-                case FiscalPeriodType.MarToFeb:
+                case FiscalPeriodType.AprMar:
                     // January to March is quarter 4 and October to December is quarter 3, so the
                     // last else is reached only for months above 12.
                     if (month < 4)
@@ -272,7 +272,7 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
                         fiscalQtr = 4;
                     }
                     break;
-                case FiscalPeriodType.OctToSep:
+                case FiscalPeriodType.MayApr:
                     // January, November and December give quarter 3, and this check must come
                     // before the lower bound checks. February to April gives quarter 4.
                     if ((month == 1) || (month > 10))
@@ -296,7 +296,7 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
                         fiscalQtr = 4;
                     }
                     break;
-                case FiscalPeriodType.NovToOct:
+                case FiscalPeriodType.JunMay:
                     // December and January to February give quarter 3, March to May gives quarter
                     // 4.
                     if ((month < 3) || (month == 12))
@@ -316,7 +316,7 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
                         fiscalQtr = 2;
                     }
                     break;
-                case FiscalPeriodType.DecToNov:
+                case FiscalPeriodType.JulJun:
                     // January to March give quarter 3, October to December give quarter 2.
                     if (month < 4)
                     {
@@ -335,7 +335,7 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
                         fiscalQtr = 2;
                     }
                     break;
-                case FiscalPeriodType.SepToOct:
+                case FiscalPeriodType.AugJul:
                     // January, November and December give quarter 2, February to April gives
                     // quarter 3.
                     if ((month == 1) || (month > 10))
@@ -355,7 +355,7 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
                         fiscalQtr = 1;
                     }
                     break;
-                case FiscalPeriodType.AprilToMarch:
+                case FiscalPeriodType.SepAug:
                     // December and January to February give quarter 2, September to November give
                     // quarter 1.
                     if ((month < 3) || (month == 12))
@@ -375,7 +375,7 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
                         fiscalQtr = 1;
                     }
                     break;
-                case FiscalPeriodType.May:
+                case FiscalPeriodType.OctSep:
                     // January to March give quarter 2, October to December give quarter 1.
                     if (month < 4)
                     {
@@ -394,7 +394,7 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
                         fiscalQtr = 1;
                     }
                     break;
-                case FiscalPeriodType.AugToJul:
+                case FiscalPeriodType.NovOct:
                     // January, November and December give quarter 1, so the bounds in the default
                     // branch only handle February to October.
                     switch (month)
@@ -422,7 +422,7 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
                             break;
                     }
                     break;
-                case FiscalPeriodType.DecToNovQtr2:
+                case FiscalPeriodType.DecNov:
                     // December and January to February give quarter 1, September to November give
                     // quarter 4.
                     if ((month < 3) || (month == 12))

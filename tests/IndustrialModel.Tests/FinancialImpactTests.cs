@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using Bratero.CorePlatform.Library.Base.WaterServices.FinancialImpact;
+using Bratero.Industrial.Library.Model.FinancialImpact;
+using Xunit;
+
+namespace IndustrialModel.Tests
+{
+    public class FinancialImpactTests
+    {
+        [Fact]
+        public void PhasedBreakoutSpreadsTheAnnualFiguresMonthly()
+        {
+            var project = new ProjectBase();
+
+            project.LoadProjectFiscalBreakOutSet(7, EroiValueType.Assets, AssignmentTimeType.Phased, FiscalPeriodType.OctSep, 1, 1200, 2400, new DateTime(2024, 9, 15));
+
+            Assert.Equal(13, project.FinancialBreakOuts.Count);
+            Assert.All(project.FinancialBreakOuts, b => Assert.Equal(100, b.Amount));
+            Assert.All(project.FinancialBreakOuts, b => Assert.Equal(200, b.Value));
+            var first = project.FinancialBreakOuts.First();
+            Assert.Equal("2024-09", first.BreakOutYearMonth);
+            Assert.Equal((2024, 4), (first.FiscalYear, first.FiscalQuarter));
+            var october = project.FinancialBreakOuts[1];
+            Assert.Equal((2025, 1), (october.FiscalYear, october.FiscalQuarter));
+        }
+
+        [Fact]
+        public void ImmediateTimingKeepsTheExistingBreakouts()
+        {
+            var project = new ProjectBase();
+
+            project.LoadProjectFiscalBreakOutSet(7, EroiValueType.Assets, AssignmentTimeType.Immediate, FiscalPeriodType.JanDec, 1, 1200, 2400, new DateTime(2024, 1, 1));
+
+            Assert.Empty(project.FinancialBreakOuts);
+        }
+
+        [Theory]
+        [InlineData(FiscalPeriodType.JanDec, 2024, 5, 2024, 2)]
+        [InlineData(FiscalPeriodType.JanDec, 2024, 12, 2024, 4)]
+        [InlineData(FiscalPeriodType.AprMar, 2024, 3, 2024, 4)]
+        [InlineData(FiscalPeriodType.AprMar, 2024, 4, 2025, 1)]
+        [InlineData(FiscalPeriodType.JulJun, 2024, 6, 2024, 4)]
+        [InlineData(FiscalPeriodType.JulJun, 2024, 7, 2025, 1)]
+        [InlineData(FiscalPeriodType.OctSep, 2024, 1, 2024, 2)]
+        [InlineData(FiscalPeriodType.DecNov, 2024, 12, 2025, 1)]
+        [InlineData(FiscalPeriodType.DecNov, 2024, 2, 2024, 1)]
+        public void FiscalYearAndQuarterStartAtThePeriodsFirstMonth(FiscalPeriodType type, int year, int month, int fiscalYear, int quarter)
+        {
+            var result = ProjectBase.GetFiscalYearQuarter(type, year, month);
+
+            Assert.Equal(fiscalYear, result.Key);
+            Assert.Equal(quarter, result.Value);
+        }
+    }
+}
