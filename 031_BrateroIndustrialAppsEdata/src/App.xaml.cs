@@ -4,36 +4,30 @@ using System;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Prism;
 using Prism.Unity;
 using Bratero.IndustrialApps.Edata.Resources;
-using Bratero.IndustrialApps.Library.AppCore.Properties;
 using Bratero.IndustrialApps.Library.AppCore.Models;
 using Bratero.IndustrialApps.Library.AppCore;
+using Prism.Ioc;
 using Prism.Modularity;
 using Microsoft.Identity.Client;
 using Bratero.IndustrialApps.Library.AppCore.Services;
 using Bratero.IndustrialApps.Edata.Repositories.Interfaces;
-using Bratero.IndustrialApps.Edata.Dependencies.Properties;
 using Bratero.IndustrialApps.Edata.Helpers;
 using Bratero.IndustrialApps.Library.AppCore.Dependencies;
 using Newtonsoft.Json;
-using Bratero.IndustrialApps.Library.AppCore.Data.WebResponse;
 using Bratero.IndustrialApps.Library.AppCore.Helpers;
 using AppDynamics.Agent;
-using Bratero.IndustrialApps.Edata.Constants.Properties;
-using Bratero.IndustrialApps.Library.AppCore.ViewModels;
-using Bratero.IndustrialApps.Library.AppCore.Services.WebResponse;
 using Bratero.IndustrialApps.Edata.Dependencies;
 using System.Threading.Tasks;
 using Plugin.Multilingual;
 using System.Globalization;
 using Xamarin.Essentials;
 using Bratero.IndustrialApps.Edata.Entities;
-using Bratero.IndustrialApps.Edata.Entities.Properties;
 using Bratero.IndustrialApps.Edata.Extensions;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.CommunityToolkit.UI.Views.Options;
-using Bratero.IndustrialApps.Edata.Constants;
 using Plugin.Multilingual.Abstractions;
 using Newtonsoft.Json.Linq;
 
@@ -351,6 +345,36 @@ namespace Bratero.IndustrialApps.Edata
             }
         }
 
+        /// <summary>
+        /// The pages with their view models (the list of the app's other version), the
+        /// repositories as the single instances App holds, the options and the network service.
+        /// </summary>
+        protected override void RegisterTypes(IContainerRegistry containerRegistry)
+        {
+            containerRegistry.Register<IAppDiagnosticsOptions, EdataAppDiagnosticsOptions>();
+            containerRegistry.Register<IIndustrialAppsADOptions, EdataADOptions>();
+            containerRegistry.Register<IServiceOptions, EdataServiceOptions>();
+            containerRegistry.Register<INetworkService, NetworkService>();
+
+            containerRegistry.RegisterForNavigation<NavigationPage>();
+            // The start path names NavigationAwarePage, the app's NavigationPage.
+            containerRegistry.RegisterForNavigation<Views.NavigationAwarePage>();
+            containerRegistry.RegisterForNavigation<Views.LandingPage, ViewModel.PageViewModels.LandingPageViewModel>();
+            containerRegistry.RegisterForNavigation<Views.FeedbackPage, ViewModel.PageViewModels.FeedbackPageViewModel>();
+            containerRegistry.RegisterForNavigation<Views.PendingActionsPage, ViewModel.PageViewModels.PendingActionsPageViewModel>();
+            containerRegistry.RegisterForNavigation<Views.SitesPage, ViewModel.PageViewModels.SitesPageViewModel>();
+            containerRegistry.RegisterForNavigation<Views.ConfigurationsPage, ViewModel.PageViewModels.ConfigurationsPageViewModel>();
+            containerRegistry.RegisterForNavigation<Views.SamplesEntryPage, ViewModel.PageViewModels.SamplesEntryPageViewModel>();
+            containerRegistry.RegisterForNavigation<Views.RBICameraPage, ViewModel.PageViewModels.RBICameraPageViewModel>();
+            containerRegistry.RegisterForNavigation<Views.RapidBioPage, ViewModel.PageViewModels.RapidBioPageViewModel>();
+
+            containerRegistry.RegisterInstance<IUserRepository>(EdataUserRepo);
+            containerRegistry.RegisterInstance<ISitesRepository>(EdataSitesRepo);
+            containerRegistry.RegisterInstance<ISyncActionRepository>(EdataSyncActionRepo);
+            containerRegistry.RegisterInstance<IConfigurationSetupRepository>(EdataConfigRepo);
+            containerRegistry.RegisterInstance<IMeasurementInstanceRepository>(EdataMeasurementInstanceRepo);
+        }
+
         protected override void ConfigureModuleCatalog(IModuleCatalog moduleCatalog)
         {
             moduleCatalog.AddModule<AppAuthenticationModule>();
@@ -384,7 +408,7 @@ namespace Bratero.IndustrialApps.Edata
             #endregion App Center
 
             /// First Launch Index after app load with Landing Page Initialization
-            await base.NavigationService.NavigateAsync($"{nameof(NavigationAwarePage)}/{nameof(Views.Authentication.LandingPage)}");
+            await base.NavigationService.NavigateAsync($"{nameof(Views.NavigationAwarePage)}/{nameof(Views.LandingPage)}");
         }
 
         protected override void OnSleep()
@@ -466,6 +490,14 @@ namespace Bratero.IndustrialApps.Edata
 
             return await p.DisplaySnackBarAsync(option);
 
+        }
+
+        /// <summary>
+        /// Shows a snack bar of the given kind; a confirmation uses the app's standard snack bar.
+        /// </summary>
+        public Task<bool> DisplaySnackBarAsync(string message, AlertIndicator alertIndicator, int secondsToShow = 0)
+        {
+            return DisplaySnackBarAsync(message, secondsToShow);
         }
 
         public void PopPreviousPage()

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Bratero.IndustrialApps.Library.AppCore.Models;
 using Bratero.IndustrialApps.Library.AppCore.Services;
 using Bratero.IndustrialApps.Edata.Repositories;
+using Bratero.IndustrialApps.Edata.Repositories.Interfaces;
 using Bratero.IndustrialApps.Edata.Helpers;
 using Bratero.IndustrialPlatform.Library.Base.Graph;
 using Bratero.CorePlatform.Library.Base.WaterServices;
@@ -88,7 +89,7 @@ namespace Bratero.IndustrialApps.Edata
                     SearchIds = null,
                     SearchString = "",
                     ServiceTypeId = default(ServiceType),
-                    SiteSearchType = SiteSearchType.Name
+                    SiteSearchType = SiteSearchType.MySites
                 };
 
                 // The token is validated before each request. A failed validation throws, the

@@ -1,6 +1,5 @@
 using Bratero.CorePlatform.Library.Base.EData;
 using Bratero.CorePlatform.Library.Base.TimeSeries;
-using Bratero.CorePlatform.Library.Entity.DataVisualization;
 using Bratero.CorePlatform.Library.Entity.MeasurementInstances;
 using Bratero.CorePlatform.Library.Entity.Measurements;
 using Bratero.CorePlatform.Library.Model.DataVisualization;

@@ -1,7 +1,6 @@
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Bratero.IndustrialApps.Edata.Constants;
 using Bratero.IndustrialApps.Edata.Resources;
 using System.Collections;
 

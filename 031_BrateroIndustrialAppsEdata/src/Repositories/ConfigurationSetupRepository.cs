@@ -34,7 +34,8 @@ namespace Bratero.IndustrialApps.Edata.Repositories
             // The lookup decides whether to insert with CreatedOn or update with ModifiedOn. Only
             // one of the two timestamps is set on the new entity, so an update replaces the row
             // without the other value.
-            if (await GetSubConfigurationByIdAsync(Guid.Parse(configurationSetup.id)) == null)
+            var storedSubConfiguration = await GetSubConfigurationByIdAsync(Guid.Parse(configurationSetup.id));
+            if (storedSubConfiguration == null)
              {
                 subConfigurationEntity.CreatedOn = DateTime.Now;
                 await SQLiteHelper.DB.InsertAsync(subConfigurationEntity);
@@ -42,6 +43,7 @@ namespace Bratero.IndustrialApps.Edata.Repositories
             else
             {
                 subConfigurationEntity.ModifiedOn = DateTime.Now;
+                subConfigurationEntity.EdataSubConfigId = storedSubConfiguration.EdataSubConfigId;
                 await SQLiteHelper.DB.UpdateAsync(subConfigurationEntity);
             }
             // All context-point rows for this sub-configuration are removed before the loop below,

@@ -236,7 +236,7 @@ namespace Bratero.IndustrialApps.Edata.Repositories
             EdataContextPointAnnotationEntity contextPointAnnotationData = null;
             // Site annotations are matched without a sub-configuration id, because they are kept
             // once per site rather than per configuration.
-            if (contextPointAnnotation.AnnotationType == AnnotationType.Site)
+            if (contextPointAnnotation.AnnotationType == AnnotationType.EDataGeneral)
             {
                 contextPointAnnotationData = await SQLiteHelper.DB.Table<EdataContextPointAnnotationEntity>().Where(i => i.ContextPointId == contextPointAnnotation.ContextPointId && i.MeasurementDateTime == contextPointAnnotation.MeasurementDateTime && (int)i.AnnotationType == (int)contextPointAnnotation.AnnotationType).FirstOrDefaultAsync();
             }
@@ -313,7 +313,7 @@ namespace Bratero.IndustrialApps.Edata.Repositories
         {
             // Combines the non-empty, non-pending site annotations of the site with the non-empty,
             // non-pending annotations of the sub-configuration, newest first.
-            return await SQLiteHelper.DB.Table<EdataContextPointAnnotationEntity>().Where(i => (i.SiteId == siteId && i.Status != DataStatus.Pending && !string.IsNullOrEmpty(i.CurrentAnnotation) && (int)i.AnnotationType == (int)AnnotationType.Site) || (i.SubConfigurationId == subConfigId && i.Status != DataStatus.Pending && !string.IsNullOrEmpty(i.CurrentAnnotation))).OrderByDescending(i => i.MeasurementDateTime).ToListAsync();
+            return await SQLiteHelper.DB.Table<EdataContextPointAnnotationEntity>().Where(i => (i.SiteId == siteId && i.Status != DataStatus.Pending && !string.IsNullOrEmpty(i.CurrentAnnotation) && (int)i.AnnotationType == (int)AnnotationType.EDataGeneral) || (i.SubConfigurationId == subConfigId && i.Status != DataStatus.Pending && !string.IsNullOrEmpty(i.CurrentAnnotation))).OrderByDescending(i => i.MeasurementDateTime).ToListAsync();
         }
 
         /// <summary>

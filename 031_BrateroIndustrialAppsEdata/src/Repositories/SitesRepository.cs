@@ -47,6 +47,7 @@ namespace Bratero.IndustrialApps.Edata.Repositories
                 // Keeps the timestamp from the first insert. Only a site not yet stored gets the
                 // current local time.
                 entityToSave.CreatedOn = edataSitesEntity.CreatedOn;
+                entityToSave.EdataSiteId = edataSitesEntity.EdataSiteId;
                 await SQLiteHelper.DB.UpdateAsync(entityToSave);
             }
         }

@@ -151,7 +151,7 @@ namespace Bratero.IndustrialApps.Edata.Repositories
                 syncActionFromTable.SyncStatus = SyncActionStatusType.Cancelled;
                 syncActionFromTable.ModifiedOn = DateTime.Now;
                 syncActionFromTable.EndDate = DateTime.Now;
-                await this.AddOrUpdateSyncAction(syncActionFromTable);
+                await SQLiteHelper.DB.UpdateAsync(syncActionFromTable);
             }
         }
 

@@ -76,6 +76,7 @@ namespace Bratero.IndustrialApps.Edata.Repositories
             }
             else
             {
+                userEntity.EdataUserId = existingUser.EdataUserId;
                 return await SQLiteHelper.DB.UpdateAsync(userEntity);
             }
         }

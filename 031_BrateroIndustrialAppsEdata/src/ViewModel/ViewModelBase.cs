@@ -178,7 +178,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel
                         // Image3 behave the same.
                         App.CameraCaptureResponse.Image1 = newFileName;
                         objRapidBioImage.ImagePath = App.CameraCaptureResponse.Image1;
-                        objRapidBioImage.ImageType = RapidBioBlobImageType.Normal;
+                        objRapidBioImage.ImageType = RapidBioBlobImageType.DebugImage1;
                         EdataSyncActionEntity syncEntity = new EdataSyncActionEntity
                         {
                             CreatedOn = DateTime.Now,
@@ -204,7 +204,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel
                         }
                         App.CameraCaptureResponse.Image2 = newFileName;
                         objRapidBioImage.ImagePath = App.CameraCaptureResponse.Image2;
-                        objRapidBioImage.ImageType = RapidBioBlobImageType.Cropped;
+                        objRapidBioImage.ImageType = RapidBioBlobImageType.DebugImage2;
                         EdataSyncActionEntity syncEntity = new EdataSyncActionEntity
                         {
                             CreatedOn = DateTime.Now,
@@ -230,7 +230,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel
                         }
                         App.CameraCaptureResponse.Image3 = newFileName;
                         objRapidBioImage.ImagePath = App.CameraCaptureResponse.Image3;
-                        objRapidBioImage.ImageType = RapidBioBlobImageType.Rcnn;
+                        objRapidBioImage.ImageType = RapidBioBlobImageType.DebugImage3;
                         EdataSyncActionEntity syncEntity = new EdataSyncActionEntity
                         {
                             CreatedOn = DateTime.Now,
@@ -278,7 +278,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel
                             newFileName = System.IO.Path.Combine(directoryName, fileName);
                             App.CameraCaptureResponse.Image4 = newFileName;
                             objRapidBioImage.ImagePath = App.CameraCaptureResponse.Image4;
-                            objRapidBioImage.ImageType = RapidBioBlobImageType.Thumb;
+                            objRapidBioImage.ImageType = RapidBioBlobImageType.AcceptedImage4;
                             // ReadingValue keeps its 0 default when the reading is missing or NaN.
                             if (App.CameraCaptureResponse.ImageReadingValue.HasValue && !Double.IsNaN(App.CameraCaptureResponse.ImageReadingValue.Value))
                             {

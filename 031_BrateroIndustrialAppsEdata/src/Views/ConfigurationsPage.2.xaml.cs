@@ -1,12 +1,10 @@
 using Xamarin.Forms;
 using Xamarin.Essentials;
-using Bratero.IndustrialPlatform.Library.Base.Services;
 using Bratero.IndustrialPlatform.Library.Base;
 using Bratero.IndustrialPlatform.Library.Model;
 using System.Net.Http;
 using Newtonsoft.Json;
 using Telerik.XamarinForms.Input;
-using Bratero.IndustrialApps.Edata.ViewModels;
 using Microsoft.Identity.Client;
 using Prism.Navigation;
 using Xamarin.CommunityToolkit.Extensions;
@@ -20,7 +18,6 @@ namespace Bratero.IndustrialApps.Edata.Views
     /// <summary>
     /// Code behind for Configurations page
     /// </summary>
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ConfigurationsPage : ContentPage
     {
 

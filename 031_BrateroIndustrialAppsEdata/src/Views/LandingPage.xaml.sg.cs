@@ -25,7 +25,7 @@ namespace Bratero.IndustrialApps.Edata.Views
 #pragma warning disable 618
             SetValue(Prism.Mvvm.ViewModelLocator.AutowireViewModelProperty, (bool?)true);
 #pragma warning restore 618
-            SetBinding(Page.TitleProperty, "Title");
+            this.SetBinding(Page.TitleProperty, "Title");
             this.SetAppThemeColor(VisualElement.BackgroundColorProperty,
                 GetStaticResource<Color>("LWhite"),
                 GetStaticResource<Color>("DBlack232323"));
@@ -39,11 +39,11 @@ namespace Bratero.IndustrialApps.Edata.Views
             {
                 StyleId = "imgBackgroundImage",
                 Aspect = Aspect.AspectFill,
-                Source = GetStaticResource<ImageSource>("imgLandingBackground")
+                Source = GetStaticResource<string>("imgLandingBackground")
             };
             RelativeLayout.SetWidthConstraint(backgroundImage, Constraint.RelativeToParent(parent => parent.Width));
             RelativeLayout.SetHeightConstraint(backgroundImage, Constraint.RelativeToParent(parent => parent.Height));
-            backgroundLayout.Children.Add(backgroundImage);
+            ((ICollection<View>)backgroundLayout.Children).Add(backgroundImage);
 
             var mainGrid = new Grid
             {
@@ -108,7 +108,7 @@ namespace Bratero.IndustrialApps.Edata.Views
 
             var logoImage = new Image
             {
-                Source = GetStaticResource<ImageSource>("imgBrateroLogo"),
+                Source = GetStaticResource<string>("imgBrateroLogo"),
                 HorizontalOptions = LayoutOptions.StartAndExpand,
                 VerticalOptions = LayoutOptions.CenterAndExpand
             };
@@ -239,7 +239,7 @@ namespace Bratero.IndustrialApps.Edata.Views
             contentGrid.Children.Add(carouselPanel);
             contentScrollView.Content = contentGrid;
             mainGrid.Children.Add(contentScrollView);
-            backgroundLayout.Children.Add(mainGrid);
+            ((ICollection<View>)backgroundLayout.Children).Add(mainGrid);
             rootLayout.Children.Add(backgroundLayout);
 
             // Release notes overlay

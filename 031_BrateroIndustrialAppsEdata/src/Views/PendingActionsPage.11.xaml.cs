@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Bratero.IndustrialApps.Edata.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PendingActionsPage : ContentPage
     {
         private const double CaptionFontSize = 10d;

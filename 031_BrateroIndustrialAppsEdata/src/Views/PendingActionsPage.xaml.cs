@@ -1,7 +1,6 @@
 using Bratero.IndustrialApps.Edata.Converters;
 using Bratero.IndustrialApps.Edata.Models;
 using Bratero.IndustrialApps.Edata.Resources;
-using Bratero.IndustrialApps.Edata.ViewModels;
 using Prism.Mvvm;
 using Telerik.XamarinForms.DataControls;
 using Telerik.XamarinForms.Primitives;
@@ -98,7 +97,7 @@ namespace Bratero.IndustrialApps.Edata.Views
             ViewModelLocator.SetAutowireViewModel(this, true);
             SetValue(Xamarin.Forms.PlatformConfiguration.iOSSpecific.Page.UseSafeAreaProperty, true);
             this.SetAppThemeColor(VisualElement.BackgroundColorProperty, GetResource<Color>("LWhite"), GetResource<Color>("DBlack232323"));
-            SetBinding(Page.TitleProperty, "Title");
+            this.SetBinding(Page.TitleProperty, "Title");
 
             var mainGrid = new Grid { RowSpacing = 0, ColumnSpacing = 0 };
             mainGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
@@ -126,7 +125,7 @@ namespace Bratero.IndustrialApps.Edata.Views
             var backImage = new Image
             {
                 AutomationId = "imgBack",
-                Source = GetResource<ImageSource>("imgLBack"),
+                Source = GetResource<string>("imgLBack"),
                 Margin = new Thickness(14, 0, 0, 0),
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalOptions = LayoutOptions.Center

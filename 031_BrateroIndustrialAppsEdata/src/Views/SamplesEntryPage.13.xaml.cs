@@ -1,6 +1,5 @@
 using Bratero.IndustrialApps.Edata.Converters;
 using Bratero.IndustrialApps.Edata.Resources;
-using Bratero.IndustrialApps.Edata.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using CustomEditor = Bratero.IndustrialApps.Edata.CustomControls.Editor;
@@ -14,6 +13,7 @@ namespace Bratero.IndustrialApps.Edata.Views
         {
             InitializeComponent();
             listView.BindingContext = viewModel;
+            BuildEntryTree();
         }
 
         protected override void OnAppearing()

@@ -9,7 +9,6 @@ namespace Bratero.IndustrialApps.Edata.Views
     /// <summary>
     /// Description: A page that allows the user to choose a registered site.
     /// </summary>
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SitesPage : ContentPage
     {
         private sealed partial class co

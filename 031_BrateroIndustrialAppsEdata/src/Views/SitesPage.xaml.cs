@@ -1,8 +1,5 @@
 using System;
 using Bratero.IndustrialApps.Edata.Models;
-using Bratero.IndustrialApps.Edata.Services;
-using Bratero.IndustrialApps.Edata.Utilities;
-using Bratero.IndustrialApps.Edata.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

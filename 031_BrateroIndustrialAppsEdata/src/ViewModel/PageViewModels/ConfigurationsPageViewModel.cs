@@ -195,7 +195,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
                 // Clears any leftover camera reading so the entry page does not start with a value
                 // captured for another configuration.
                 App.CameraCaptureResponse.ImageReadingValue = null;
-                string ScreenName = nameof(SamplesEntryPage);
+                string ScreenName = nameof(Views.SamplesEntryPage);
                 // The entry page reads these two keys, so their names must match on both sides.
                 var navigationParams = new NavigationParameters
                 {

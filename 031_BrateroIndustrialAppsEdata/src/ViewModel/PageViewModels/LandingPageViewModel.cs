@@ -606,7 +606,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
             // An empty or null server value falls back to the default image type.
             if(string.IsNullOrEmpty(imageTypes))
             {
-                imageTypes = RapidBioBlobImageType.AzureBob_RawData_SBC_SWAB_BAG.ToString();
+                imageTypes = RapidBioBlobImageType.AllImages.ToString();
             }
             return imageTypes;
         }

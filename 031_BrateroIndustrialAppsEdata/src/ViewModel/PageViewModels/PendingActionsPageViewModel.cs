@@ -14,7 +14,6 @@ using Bratero.IndustrialApps.Edata.Repositories;
 using Bratero.IndustrialApps.Edata.Repositories.Interfaces;
 using Bratero.IndustrialApps.Edata.Resources;
 using Bratero.IndustrialApps.Library.AppCore.Services;
-using Bratero.IndustrialPlatform.Library.Model.V1;
 using Prism.Commands;
 using Prism.Navigation;
 using Xamarin.Essentials;

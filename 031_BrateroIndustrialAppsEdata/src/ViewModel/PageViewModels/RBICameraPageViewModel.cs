@@ -1,7 +1,6 @@
 using Bratero.IndustrialApps.Edata.Dependencies;
 using Bratero.IndustrialApps.Edata.Repositories.Interfaces;
 using Bratero.IndustrialApps.Edata.Resources;
-using Bratero.IndustrialApps.Edata.Theme;
 using Bratero.IndustrialApps.Library.AppCore.Services;
 using Prism.Commands;
 using Prism.Navigation;

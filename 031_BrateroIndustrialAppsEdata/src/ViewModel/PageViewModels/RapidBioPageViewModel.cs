@@ -2,7 +2,6 @@ using Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteria;
 using Bratero.IndustrialApps.Edata.Helpers;
 using Bratero.IndustrialApps.Edata.Repositories.Interfaces;
 using Bratero.IndustrialApps.Edata.Resources;
-using Bratero.IndustrialApps.Edata.Theme;
 using Bratero.IndustrialApps.Edata.Dependencies;
 using Bratero.IndustrialApps.Library.AppCore.Services;
 using Prism.Commands;
@@ -466,7 +465,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
             {
                 if (DependencyService.Get<IImageRejectionCriteria>().IsImageTooBright(App.CameraCaptureResponse.Image4Bytes))
                 {
-                    SetCalculationErrorMessage(BacteriaCalculation.GetErrorMessage(CalculationErrorValue.ImageTooBright));
+                    SetCalculationErrorMessage(BacteriaCalculation.GetErrorMessage(CalculationErrorValue.ImageUnacceptableTooBright));
                 }
                 else
                 {

@@ -10,13 +10,12 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
     using Bratero.IndustrialApps.Edata.Helpers;
     using Bratero.IndustrialApps.Edata.Models;
     using Bratero.IndustrialApps.Edata.Repositories.Interfaces;
-    using Bratero.IndustrialApps.Library.AppCore.Entity.Local;
     using Bratero.IndustrialApps.Library.AppCore.Services;
     using Bratero.IndustrialPlatform.Library.Base.Annotations;
-    using Bratero.IndustrialPlatform.Library.CalculationForApps;
     using Bratero.IndustrialPlatform.Library.Model.MeasurementInstances;
     using Plugin.Permissions;
     using Prism.Commands;
+    using Telerik.XamarinForms.Input;
     using Prism.Navigation;
     using System;
     using System.Collections.Generic;
@@ -559,14 +558,14 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
 
             GeneralAnnotationUnFocusedCommand = new DelegateCommand<string>(async (genralAnnotation) =>
             {
-                await SaveGeneralAndCPAnnotation(null, genralAnnotation, AnnotationType.GeneralAnnotation);
+                await SaveGeneralAndCPAnnotation(null, genralAnnotation, AnnotationType.EDataGeneral);
             });
 
             FilterMeasurementReadingsCommand = new DelegateCommand(FilterMeasurementReadings);
 
             CPAnnotationUnFocusedCommand = new DelegateCommand<MeasurementContextPoint>(async (measurementInstance) =>
             {
-                await SaveGeneralAndCPAnnotation(measurementInstance, null, AnnotationType.CPAnnotation);
+                await SaveGeneralAndCPAnnotation(measurementInstance, null, AnnotationType.ContextPoint);
             });
 
             ToggleMeasurementCommentCommand = new DelegateCommand<ContextPointAndMeasurement>((measurement) =>
@@ -926,10 +925,10 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
                 if (mPendingOrReloadAnnotations != null && mPendingOrReloadAnnotations.Any())
                 {
                     IsEmptyOrFillAnnotations = true;
-                    EdataContextPointAnnotationEntity comment = mPendingOrReloadAnnotations.FirstOrDefault(i => i.AnnotationType == AnnotationType.GeneralAnnotation);
+                    EdataContextPointAnnotationEntity comment = mPendingOrReloadAnnotations.FirstOrDefault(i => i.AnnotationType == AnnotationType.EDataGeneral);
                     if (comment == null && pendingReloadAnnotations != null)
                     {
-                        comment = pendingReloadAnnotations.FirstOrDefault(i => i.AnnotationType == AnnotationType.GeneralAnnotation);
+                        comment = pendingReloadAnnotations.FirstOrDefault(i => i.AnnotationType == AnnotationType.EDataGeneral);
                     }
 
                     if (comment != null)
@@ -1442,7 +1441,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
                 {
                     foreach (var item in CPAnnotation)
                     {
-                        await this.SubmitGeneralAndCPAnnotation(item, null, AnnotationType.CPAnnotation, mIsReload);
+                        await this.SubmitGeneralAndCPAnnotation(item, null, AnnotationType.ContextPoint, mIsReload);
                         // Context point comments are cleared after submit so the next collection
                         // starts empty.
                         item.Annotation = string.Empty;
@@ -1451,19 +1450,19 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
 
                 if (!string.IsNullOrEmpty(GeneralCommentText))
                 {
-                    await this.SubmitGeneralAndCPAnnotation(null, GeneralCommentText, AnnotationType.GeneralAnnotation, mIsReload);
+                    await this.SubmitGeneralAndCPAnnotation(null, GeneralCommentText, AnnotationType.EDataGeneral, mIsReload);
                 }
                 else if (mIsReload)
                 {
-                    if (mPendingOrReloadAnnotations?.FirstOrDefault(i => i.AnnotationType == AnnotationType.GeneralAnnotation) != null)
+                    if (mPendingOrReloadAnnotations?.FirstOrDefault(i => i.AnnotationType == AnnotationType.EDataGeneral) != null)
                     {
                         // On reload an emptied general comment is still submitted, so the stored
                         // comment is replaced by an empty one.
-                        await SubmitGeneralAndCPAnnotation(null, GeneralCommentText, AnnotationType.GeneralAnnotation, mIsReload);
+                        await SubmitGeneralAndCPAnnotation(null, GeneralCommentText, AnnotationType.EDataGeneral, mIsReload);
                     }
                 }
 
-                if (((CPAnnotation != null && CPAnnotation.Any()) || !string.IsNullOrEmpty(GeneralCommentText)) || (mIsReload && mPendingOrReloadAnnotations?.FirstOrDefault(i => i.AnnotationType == AnnotationType.GeneralAnnotation) != null))
+                if (((CPAnnotation != null && CPAnnotation.Any()) || !string.IsNullOrEmpty(GeneralCommentText)) || (mIsReload && mPendingOrReloadAnnotations?.FirstOrDefault(i => i.AnnotationType == AnnotationType.EDataGeneral) != null))
                 {
                     edataSyncActionEntity.SyncAction = "SaveGeneralAnnotation";
                     await mSyncActionRepository.AddOrUpdateSyncAction(edataSyncActionEntity);
@@ -1602,14 +1601,14 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
             cpAnnotation.SiteId = App.Instance.SelectedSite.SiteId;
             // A context point comment is written when it has text or, on reload, even when empty
             // so a cleared comment replaces the stored one.
-            if ((measurementDetails != null && !string.IsNullOrEmpty(measurementDetails.Annotation)) || (isReload && annotationType != AnnotationType.GeneralAnnotation))
+            if ((measurementDetails != null && !string.IsNullOrEmpty(measurementDetails.Annotation)) || (isReload && annotationType != AnnotationType.EDataGeneral))
             {
                 cpAnnotation.ContextPointId = measurementDetails.ContextPointId;
                 cpAnnotation.CurrentAnnotation = measurementDetails.Annotation;
                 cpAnnotation.PreviousAnnotation = measurementDetails.Annotation;
                 await mMeasurementInstanceRepository.AddOrUpdateGeneralAndContextPointAnnotations(cpAnnotation, DataStatus.Submitted);
             }
-            else if (!string.IsNullOrEmpty(genralAnnotation) || (isReload && annotationType == AnnotationType.GeneralAnnotation))
+            else if (!string.IsNullOrEmpty(genralAnnotation) || (isReload && annotationType == AnnotationType.EDataGeneral))
             {
                 // General comments are stored against the site id in place of a context point id.
                 cpAnnotation.ContextPointId = App.Instance.SelectedSite.SiteId;
@@ -1860,8 +1859,8 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
 
             // Infinity or NaN, as from dividing by zero, is shown as "Error" and is kept out of
             // the text field.
-            calculationMeasurement.ReadingValue = (mCalculatedValue != null && (mCalculatedValue.Contains("Infinity") || mCalculatedValue.Contains("NaN"))) ? "Error" : mCalculatedValue;
-            calculationMeasurement.ReadingValueText = (mCalculatedValue != null && (mCalculatedValue.Contains("Infinity") || mCalculatedValue.Contains("NaN"))) ? null : mCalculatedValue;
+            calculationMeasurement.ReadingValue = (mCalculatedValue != null && (mCalculatedValue.Contains("Infinity") || mCalculatedValue.Contains("NaN") || mCalculatedValue.Contains("∞"))) ? "Error" : mCalculatedValue;
+            calculationMeasurement.ReadingValueText = (mCalculatedValue != null && (mCalculatedValue.Contains("Infinity") || mCalculatedValue.Contains("NaN") || mCalculatedValue.Contains("∞"))) ? null : mCalculatedValue;
             // The computed result is stored as a draft right away, like a typed value.
             this.EntryUnFocused(calculationMeasurement);
         }
@@ -2131,7 +2130,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
             {
                 // A general comment has no context point id, so the delete uses the other fields
                 // to find it.
-                if (annotationType == AnnotationType.CPAnnotation)
+                if (annotationType == AnnotationType.ContextPoint)
                 {
                     cpAnnotation.ContextPointId = measurementDetails.ContextPointId;
                 }

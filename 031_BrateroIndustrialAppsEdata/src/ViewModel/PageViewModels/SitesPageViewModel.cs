@@ -23,7 +23,6 @@ using System.Threading.Tasks;
 using Telerik.XamarinForms.DataControls.ListView;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using Bratero.IndustrialApps.Library.AppCore.Diagnostics;
 
 namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
 {

@@ -1,0 +1,7 @@
+namespace Bratero.IndustrialApps.Edata.Dependencies
+{
+    public interface IKeyboardInteractions
+    {
+        void HideKeyboard();
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using Bratero.IndustrialApps.Edata.ViewModel.PageViewModels;
+using Xamarin.Forms;
+
+namespace Bratero.IndustrialApps.Edata.Views
+{
+    /// <summary>
+    /// The template loaders and event handlers that the code-built PendingActionsPage
+    /// (PendingActionsPage.xaml.cs) names, in the shape XamlC gives them. Every sync-action row is
+    /// LoadPendingActionTemplate (PendingActionsPage.11); even rows take the plain page colour.
+    /// </summary>
+    public partial class PendingActionsPage : ContentPage
+    {
+        private abstract class SyncTemplateLoader
+        {
+            internal object[] parentValues;
+            internal PendingActionsPage root;
+            protected virtual bool IsEven => false;
+
+            internal object LoadDataTemplate()
+            {
+                View row = LoadPendingActionTemplate();
+                if (IsEven)
+                {
+                    row.SetAppThemeColor(VisualElement.BackgroundColorProperty, ResourceColor("LWhite"), ResourceColor("DBlack232323"));
+                }
+                return row;
+            }
+        }
+
+        private sealed class UnevenPendingSyncTemplateLoader : SyncTemplateLoader { }
+        private sealed class EvenPendingSyncTemplateLoader : SyncTemplateLoader { protected override bool IsEven => true; }
+        private sealed class UnevenCompletedSyncTemplateLoader : SyncTemplateLoader { }
+        private sealed class EvenCompletedSyncTemplateLoader : SyncTemplateLoader { protected override bool IsEven => true; }
+        private sealed class UnevenCancelledSyncTemplateLoader : SyncTemplateLoader { }
+        private sealed class EvenCancelledSyncTemplateLoader : SyncTemplateLoader { protected override bool IsEven => true; }
+
+        /// <summary> One log line: its time and text. </summary>
+        private sealed class EdataLogDataTemplateLoader
+        {
+            internal object[] parentValues;
+            internal PendingActionsPage root;
+
+            internal object LoadDataTemplate()
+            {
+                var label = new Label { FontSize = 12d, Margin = new Thickness(14, 4, 14, 4) };
+                label.SetBinding(Label.TextProperty, new Binding("Hour"));
+                label.SetAppThemeColor(Label.TextColorProperty, ResourceColor("LShuttleGray"), ResourceColor("DMercury"));
+                return label;
+            }
+        }
+
+        private void SyncActionsListPage_BindingContextChanged(object sender, EventArgs e)
+        {
+            // The log tree and the three lists take the page's view model.
+            if (BindingContext is PendingActionsPageViewModel && treeView != null)
+            {
+                treeView.BindingContext = BindingContext;
+            }
+        }
+
+        private void SyncActionsListPage_Appearing(object sender, EventArgs e)
+        {
+            // Each visit opens on the Pending tab.
+            if (lstPendingSyncActions != null && lstPendingSyncActions.Items.Count > 0)
+            {
+                lstPendingSyncActions.SelectedItem = lstPendingSyncActions.Items[0];
+            }
+        }
+    }
+}
