@@ -264,7 +264,7 @@ namespace PlatformServer
             string serialNo = c.Q("serialNo");
             if (c.User == null)
                 return new JObject { ["Result"] = null, ["Status"] = "InvalidUser" };
-            if (!DateTime.TryParse(c.Q("passwordDate"), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var date))
+            if (!DateTime.TryParseExact(c.Q("passwordDate"), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var date))
                 return new JObject { ["Result"] = null, ["Status"] = "InvalidDate" };
             bool standAlone = c.Bool("isStandAlone") ?? false;
             if (!standAlone && Controllers(x => Json.Same(Json.Get(x, "SerialNo"), serialNo)).Count == 0)
