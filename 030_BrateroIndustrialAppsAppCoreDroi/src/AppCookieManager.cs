@@ -1,6 +1,8 @@
 using Android.Webkit;
 using Bratero.IndustrialApps.Library.AppCore.Dependencies;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Bratero.IndustrialApps.AppCore.Droid.Dependencies.AppCookieManager))]
+
 namespace Bratero.IndustrialApps.AppCore.Droid.Dependencies;
 
 /// <summary>

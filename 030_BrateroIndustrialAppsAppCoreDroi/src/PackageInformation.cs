@@ -6,6 +6,8 @@ using Android.App;
 using Android.Net;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Bratero.IndustrialApps.AppCore.Droid.Dependencies.PackageInformation))]
+
 namespace Bratero.IndustrialApps.AppCore.Droid.Dependencies;
 
 public class PackageInformation : IPackageInformation

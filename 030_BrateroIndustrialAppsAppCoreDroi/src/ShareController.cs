@@ -10,6 +10,8 @@ using AndroidX.Core.Content;
 using Android.OS;
 using Android.App;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Bratero.IndustrialApps.AppCore.Droid.Dependencies.ShareController))]
+
 namespace Bratero.IndustrialApps.AppCore.Droid.Dependencies;
 
 /// <summary>

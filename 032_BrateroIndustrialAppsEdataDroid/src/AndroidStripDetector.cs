@@ -3,7 +3,6 @@ using Android.Media;
 using Android.OS;
 using Bratero.IndustrialApps.Edata.Dependencies;
 using Bratero.IndustrialApps.Edata.Droid.AutoSync;
-using Bratero.IndustrialApps.Edata.UniversalService.OnlineStorage;
 using Bratero.IndustrialApps.Edata.ViewModel.PageViewModels;
 using Java.Nio;
 using System;

@@ -5,9 +5,9 @@ using Emgu.CV;
 using Emgu.CV.Structure;
 using System.Drawing;
 using Emgu.CV.Util;
-using static Bratero.IndustrialApps.Edata.ViewModel.ModelPopulation.DecoderRingTestStripOne;
 using Java.Util;
 using Android.Graphics;
+using Bratero.IndustrialApps.Edata.Droid.AutoSync;
 
 namespace Bratero.IndustrialApps.Edata.Droid
 {

@@ -6,6 +6,8 @@ using Android.Provider;
 using Bratero.IndustrialApps.Edata.Dependencies;
 using static Android.Provider.UserDictionary;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Bratero.IndustrialApps.Edata.Droid.AutoSync.AutoSync))]
+
 namespace Bratero.IndustrialApps.Edata.Droid.AutoSync
 {
 	public class AutoSync : IAutoSync

@@ -9,6 +9,8 @@ using Bratero.IndustrialApps.Edata.Helpers;
 using Environment = Android.OS.Environment;
 using Path = System.IO.Path;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Bratero.IndustrialApps.Edata.Droid.AutoSync.FileSystem))]
+
 namespace Bratero.IndustrialApps.Edata.Droid.AutoSync
 {
     public class FileSystem : IFileSystem
@@ -324,6 +326,16 @@ namespace Bratero.IndustrialApps.Edata.Droid.AutoSync
             Task task = Task.Run(async () => { result = await compressedImage.BitmapToBytes(); });
             task.Wait();
             return result;
+        }
+
+        /// <summary>
+        /// Gets the Documents folder path
+        /// </summary>
+        /// <returns>Absolute filepath of used folder</returns>
+        public string GetAbsoluteFolderPath()
+        {
+            string documentsPath = Environment.GetExternalStoragePublicDirectory(Environment.DirectoryDocuments).AbsolutePath;
+            return documentsPath;
         }
 
         private void WriteToFile(string folderName, string fileName, string contents)

@@ -1,6 +1,8 @@
 using Android.Graphics;
 using Bratero.IndustrialApps.Edata.Dependencies;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Bratero.IndustrialApps.Edata.Droid.AutoSync.GetPoints))]
+
 namespace Bratero.IndustrialApps.Edata.Droid.AutoSync
 {
     public class GetPoints : IGetPoints

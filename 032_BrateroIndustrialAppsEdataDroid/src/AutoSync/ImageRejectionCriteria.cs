@@ -3,6 +3,8 @@ using Bratero.IndustrialApps.Edata.Dependencies;
 using Emgu.CV;
 using Emgu.CV.Structure;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Bratero.IndustrialApps.Edata.Droid.AutoSync.ImageRejectionCriteria))]
+
 namespace Bratero.IndustrialApps.Edata.Droid.AutoSync
 {
     public class ImageRejectionCriteria : IImageRejectionCriteria

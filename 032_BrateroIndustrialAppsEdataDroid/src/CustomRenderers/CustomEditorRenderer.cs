@@ -10,6 +10,8 @@ using Xamarin.Forms.Platform.Android;
 using AView = Android.Views.View;
 using EditText = Android.Widget.EditText;
 
+[assembly: ExportRenderer(typeof(Xamarin.Forms.Editor), typeof(Bratero.IndustrialApps.Edata.Droid.CustomRenderers.CustomEditorRenderer))]
+
 namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
 {
     public class CustomEditorRenderer : EditorRenderer

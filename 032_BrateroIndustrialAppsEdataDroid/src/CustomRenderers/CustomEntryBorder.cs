@@ -6,6 +6,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using EditText = Android.Widget.EditText;
 
+[assembly: ExportRenderer(typeof(Xamarin.Forms.Entry), typeof(Bratero.IndustrialApps.Edata.Droid.CustomRenderers.CustomEntryBorder))]
+
 namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
 {
     public class CustomEntryBorder : EntryRenderer

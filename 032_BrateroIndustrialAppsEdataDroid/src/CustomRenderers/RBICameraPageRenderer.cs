@@ -31,6 +31,8 @@ using Size = Android.Util.Size;
 using View = Android.Views.View;
 using Semaphore = Java.Util.Concurrent.Semaphore;
 
+[assembly: ExportRenderer(typeof(Bratero.IndustrialApps.Edata.Views.RBICameraPage), typeof(Bratero.IndustrialApps.Edata.Droid.CustomRenderers.RBICameraPageRenderer))]
+
 namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
 {
     public partial class RBICameraPageRenderer : PageRenderer, View.IOnTouchListener

@@ -7,6 +7,8 @@ using Bratero.IndustrialApps.Edata.Dependencies;
 using Plugin.CurrentActivity;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Bratero.IndustrialApps.Edata.Droid.Dependencies.KeyboardInteractions))]
+
 namespace Bratero.IndustrialApps.Edata.Droid.Dependencies
 {
     /// <summary>
