@@ -10,11 +10,9 @@ using Bratero.EnvisionApps.Library.AppCore.Dependencies;
 using System.Threading.Tasks;
 using Bratero.EnvisionPlatform.Library.Base;
 using System.Collections.Generic;
-using Bratero.EnvisionApps.Library.AppCore.Enums;
 using System.Web;
 using Bratero.EnvisionApps.ControllerApp.Dependencies;
 using Bratero.CybeDor.Azure.Core.Library.Model.Core.Community;
-using Bratero.EnvisionPlatform.Library.Base.Helpers;
 using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.EnvisionApps.ControllerApp.Resources;
 using AppDynamics.Agent;
@@ -73,7 +71,7 @@ namespace Bratero.EnvisionApps.ControllerApp
                         {
                             AppCenterCrashParameters[LOGGED_USER_NAME] = string.Format(CultureInfo.CurrentCulture, "{0} {1}", WebUser.FirstName, WebUser.LastName);
                             AppCenterCrashParameters[LOGGED_USER_EMAIL] = emailAddress;
-                            Agent.Instrumentation.SetUserData("EmailAddress", emailAddress);
+                            AppDynamics.Agent.Instrumentation.SetUserData("EmailAddress", emailAddress);
 
                             mEventTracker.SendEvent("UserData", new Dictionary<string, string>
                             {

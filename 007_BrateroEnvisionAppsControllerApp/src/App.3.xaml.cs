@@ -1,5 +1,4 @@
 using Bratero.EnvisionApps.ControllerApp.Helpers;
-using Bratero.EnvisionApps.ControllerApp.Services;
 using Bratero.EnvisionApps.Library.AppCore.Dependencies;
 using Bratero.EnvisionApps.Library.AppCore.Helpers;
 using Prism.Events;
@@ -199,8 +198,8 @@ namespace Bratero.EnvisionApps.ControllerApp
                 {"Black", Black},
                 {"Grey5" ,  Grey5}, 
                 {"Grey6" ,  Grey6},            
-                { "SegoeUISemiboldFont", SegoeUISemiboldFont },
-                { "SegoeUIRegularFont", SegoeUIRegularFont },
+                { "SegoeUISemiboldFont", (string)SegoeUISemiboldFont },
+                { "SegoeUIRegularFont", (string)SegoeUIRegularFont },
                 { "imgAddFavorite", imgAddFavorite },
                 { "imgFavoriteGray", imgFavoriteGray },
                 { "imgFavoriteWhite", imgFavoriteWhite },

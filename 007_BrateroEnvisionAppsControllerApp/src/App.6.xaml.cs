@@ -1,9 +1,7 @@
 using Acr.UserDialogs;
-using AppDynamics.Agent.Xamarin.Forms;
 using Bratero.EnvisionApps.Library.AppCore;
 using Bratero.EnvisionApps.Library.AppCore.Dependencies;
 using Bratero.EnvisionApps.Library.AppCore.Helpers;
-using Bratero.EnvisionPlatform.Library.Base.CacheActivity;
 using Bratero.EnvisionPlatform.Library.Model;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
@@ -24,7 +22,7 @@ namespace Bratero.EnvisionApps.ControllerApp
         /// <summary>
         /// Header template of the customers tab: icon and title, coloured by selection.
         /// </summary>
-        private ControlTemplate CreateCustomersTabTemplate()
+        internal ControlTemplate CreateCustomersTabTemplate()
         {
             // The factory runs once per templated tab, so every tab header gets its own grid,
             // image and label rather than sharing instances.

@@ -10,7 +10,7 @@ namespace Bratero.EnvisionApps.ControllerApp
         /// <summary>
         /// Resource lookups and casts throw if a key is absent.
         /// </summary>
-        private View LoadProgramsTabHeader()
+        internal View LoadProgramsTabHeader()
         {
             var header = new Grid
             {

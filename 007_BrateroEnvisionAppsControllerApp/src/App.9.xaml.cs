@@ -10,14 +10,8 @@ using Xamarin.Forms.Xaml;
 
 using Bratero.EnvisionApps.Library.AppCore;
 using Bratero.EnvisionApps.Library.AppCore.Dependencies;
-using Bratero.EnvisionApps.Library.AppCore.Events;
-using Bratero.EnvisionApps.Library.AppCore.Services;
-using Bratero.EnvisionApps.Library.AppCore.Interfaces;
-using Bratero.EnvisionApps.Library.AppCore.Models;
-using Bratero.EnvisionApps.Library.AppCore.Clients;
 
 using Bratero.CybeDor.Azure.Core.Library.Model;
-using Bratero.CybeDor.Azure.Core.Library.Model.Misc;
 
 using Bratero.EnvisionPlatform.Library.Entity;
 using Bratero.EnvisionPlatform.EnvisionContAlarmsClient;
@@ -49,7 +43,7 @@ namespace Bratero.EnvisionApps.ControllerApp
         /// Builds a fresh layout on each call; the returned grid has no data of its own and relies
         /// on its template host for both bindings.
         /// </summary>
-        Grid CreateControllersTab()
+        internal Grid CreateControllersTab()
         {
             /* Root element of the tab layout */
             Grid ctrlMainLayout = new Grid

@@ -4,7 +4,6 @@ using Bratero.EnvisionApps.ControllerApp.Dependencies;
 using Microsoft.Rest;
 using Prism;
 using Prism.Unity;
-using Bratero.CybeDor.Azure.Core.Library.Base.Core.Security;
 using Bratero.CybeDor.Azure.Core.Library.Model.Core.Community;
 using Bratero.CybeDor.Azure.Core.Library.Model.Telemetry;
 using Bratero.CybeDor.Azure.Core.Library.Model.Alarms;
@@ -42,6 +41,9 @@ using System.Collections.Concurrent;
 
 using Xamarin.Essentials;
 using Bratero.CybeDor.Azure.Core.Library.Entity.Core.Community;
+using Facility = Bratero.EnvisionApps.ControllerApp.Models.Facility;
+using ActionTaken = Bratero.EnvisionApps.ControllerApp.Models.ActionTaken;
+using UserType = Bratero.CybeDor.Azure.Core.Library.Base.Core.Community.UserType;
 
 namespace Bratero.EnvisionApps.ControllerApp
 {
@@ -705,7 +707,7 @@ namespace Bratero.EnvisionApps.ControllerApp
             {
                 return (string)Current.Resources["imgStatusOpenEcoRed"];
             }
-            else if (recommendationInstance != null && recommendationInstance.ActionStatusTypeId == ActionStatusType.Defer)
+            else if (recommendationInstance != null && recommendationInstance.ActionStatusTypeId == ActionStatusType.Deferred)
             {
                 return (string)Current.Resources["imgStatusDeferredGray"];
             }
@@ -728,11 +730,11 @@ namespace Bratero.EnvisionApps.ControllerApp
                 return (string)Current.Resources["imgImpactSafetyEcoRed"];
             }
 
-            else if (recommendationInstance != null && recommendationInstance.ActionImpactTypeId == ActionImpactType.HighEconomicImpact)
+            else if (recommendationInstance != null && recommendationInstance.ActionImpactTypeId == ActionImpactType.High)
             {
                 return (string)Current.Resources["imgImpacthighEcoRed"];
             }
-            else if (recommendationInstance != null && recommendationInstance.ActionImpactTypeId == ActionImpactType.MediumEconomicImpact)
+            else if (recommendationInstance != null && recommendationInstance.ActionImpactTypeId == ActionImpactType.Medium)
             {
                 return (string)Current.Resources["imgImpactMediumEcoOrange"];
             }

@@ -75,6 +75,9 @@ namespace AndroidHost
             }
             var label = type.GetCustomAttribute<ActivityAttribute>()?.Label
                 ?? FindTypes(typeof(Activity)).Where(t => t.Namespace == type.Namespace).Select(t => t.GetCustomAttribute<ActivityAttribute>()?.Label).FirstOrDefault(l => l != null);
+            // On a device the app's name is its application label: the [Application] attribute, else the manifest's.
+            label = FindTypes(typeof(Android.App.Application)).Where(t => t.Assembly == type.Assembly).Select(t => t.GetCustomAttribute<ApplicationAttribute>()?.Label).FirstOrDefault(l => l != null)
+                ?? ManifestLabel(type.Assembly) ?? label;
             if (label != null) Xamarin.Essentials.EssentialsHost.AppName = label;
             Xamarin.Essentials.EssentialsHost.PackageName = type.Assembly.GetName().Name.ToLowerInvariant();
             Xamarin.Essentials.EssentialsHost.VersionString = (type.Assembly.GetName().Version ?? new Version(1, 0)).ToString(3);
@@ -132,6 +135,17 @@ namespace AndroidHost
             var (ns, fallback) = sApps[app];
             return activities.FirstOrDefault(t => t.FullName.StartsWith(ns, StringComparison.Ordinal) && t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
                 ?? activities.FirstOrDefault(t => t.FullName == fallback);
+        }
+
+        /// <summary>The application label of the manifest that the head embeds as AndroidManifest.xml, if any.</summary>
+        private static string ManifestLabel(Assembly head)
+        {
+            using (var stream = head.GetManifestResourceStream("AndroidManifest.xml"))
+            {
+                if (stream == null) return null;
+                var application = System.Xml.Linq.XDocument.Load(stream).Root?.Element("application");
+                return (string)application?.Attribute(System.Xml.Linq.XName.Get("label", "http://schemas.android.com/apk/res/android"));
+            }
         }
 
         internal static IEnumerable<Type> FindTypes(Type baseType)

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
 using Bratero.EnvisionPlatform.Library.Base.Oip;
+using Bratero.CorePlatform.Library.Base.Graph;
 
 namespace Bratero.EnvisionApps.ControllerApp.Models
 {

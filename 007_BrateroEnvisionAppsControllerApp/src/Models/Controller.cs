@@ -20,7 +20,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Models
 		/// controllerPlatform defaults to null. AssetStatus, FavoriteImageSource and
 		/// ActiveAlarmCountColor are not set here.
 		/// </summary>
-		public Controller(int controllerId, string controllerName, ControllerTechnology mConTech, string serialNumber,
+		public Controller(int controllerId, string controllerName, Bratero.CybeDor.Azure.Core.Library.Entity.Telemetry.ControllerTechnologyEntity mConTech, string serialNumber,
 			bool isAFavorite, bool isNextGenSupported, bool isSACController, bool isNextGenController,
 			string controllerTimeZoneName, int activeAlarmsCount = 0, int? controllerPlatform = default)
 		{
@@ -101,7 +101,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Models
 		public string AssetStatus { get; set; }
 		public int? ControllerPlatform { get; set; }
 
-		public ControllerTechnology ConTech { get; set; }
+		public Bratero.CybeDor.Azure.Core.Library.Entity.Telemetry.ControllerTechnologyEntity ConTech { get; set; }
 
 		public event PropertyChangedEventHandler PropertyChanged;
 

@@ -12,6 +12,12 @@ namespace Bratero.EnvisionApps.ControllerApp.Models
         // notification for device config fetch response
         ConfigFetchResponse = 4,
         // notification for device config save response
-        ConfigSaveResponse = 5
+        ConfigSaveResponse = 5,
+        //notification for an alarm re-assigned to the user
+        ReAssignAlarmNotification = 6,
+        //notification for pick config fetch response
+        PickConfigGetResponseNotification = 7,
+        //notification for pick config save response
+        PickConfigSetResponseNotification = 8
     }
 }

@@ -4,6 +4,7 @@ using Xamarin.Forms.Xaml;
 
 namespace Bratero.EnvisionApps.ControllerApp.Templates
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AlarmsByControllerListItemTemplate : ListViewTemplateCell
     {
         /// <summary>
@@ -12,5 +13,22 @@ namespace Bratero.EnvisionApps.ControllerApp.Templates
         /// </summary>
         public static readonly BindableProperty ParentContextActiveAlarmProperty =
             BindableProperty.Create(nameof(ParentContextActiveAlarm), typeof(object), typeof(ListViewTemplateCell), default(object), BindingMode.OneWay, null, OnParentContextPropertyChanged);
+
+        public AlarmsByControllerListItemTemplate()
+        {
+            InitializeComponent();
+        }
+
+        public object ParentContextActiveAlarm
+        {
+            get { return GetValue(ParentContextActiveAlarmProperty); }
+            set { SetValue(ParentContextActiveAlarmProperty, value); }
+        }
+
+        static void OnParentContextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
+        {
+            if (newValue != oldValue && newValue != null)
+                (bindable as AlarmsByControllerListItemTemplate).ParentContextActiveAlarm = newValue;
+        }
     }
 }

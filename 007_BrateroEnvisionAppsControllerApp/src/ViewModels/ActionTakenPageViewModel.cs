@@ -11,7 +11,6 @@ using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.EnvisionApps.ControllerApp.Resources;
 using Bratero.EnvisionApps.Library.AppCore.Helpers;
 using Bratero.EnvisionPlatform.Library.Base.Oip;
-using Bratero.EnvisionPlatform.Library.Model.Interface;
 using Prism;
 using Prism.Commands;
 using Prism.Navigation;

@@ -13,6 +13,12 @@ using Telerik.XamarinForms.Input;
 using Xamarin.Forms;
 using Plugin.InputKit.Shared.Controls;
 using PrismApplicationBase = Prism.PrismApplicationBase;
+using ControlLoopType = Bratero.EnvisionApps.ControllerApp.Models.ControlLoopType;
+using ControlLoopSetting = Bratero.EnvisionApps.ControllerApp.Models.ControlLoopSetting;
+using ControllerConfiguration = Bratero.EnvisionApps.ControllerApp.Models.ControllerConfiguration;
+using ControlParameter = Bratero.EnvisionApps.ControllerApp.Models.ControlParameter;
+using StartWeekDaysMonthly = Bratero.EnvisionApps.ControllerApp.Models.StartWeekDaysMonthly;
+using TimerSchedule = Bratero.EnvisionApps.ControllerApp.Models.TimerSchedule;
 
 namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 {
@@ -1417,7 +1423,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 }
 
                 // NGC needs at least one selected day. A null day map skips this check.
-                if (mControllerType == ControllerType.NGC && DayValues != null && DayValues.Count == 0)
+                if (mControllerType == ControllerType.Ngc && DayValues != null && DayValues.Count == 0)
                 {
                     ShowToastMessage(AppResources.txtDaysAlert);
                     return;
@@ -1445,7 +1451,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     {
                         ControlLoopSetting.TimerSchedules = new List<TimerSchedule>();
 
-                        if (mControllerType == ControllerType.NGC)
+                        if (mControllerType == ControllerType.Ngc)
                         {
                             AddNGCSlugSchedule();
                         }
@@ -1512,7 +1518,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                 }
                             }
                         }
-                        else if (mControllerType == ControllerType.NGC)
+                        else if (mControllerType == ControllerType.Ngc)
                         {
                             AddNGCSlugSchedule();
                         }
@@ -1523,7 +1529,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     }
                     else
                     {
-                        if (mControllerType == ControllerType.NGC)
+                        if (mControllerType == ControllerType.Ngc)
                         {
                             AddNGCSlugSchedule();
                         }
@@ -1617,7 +1623,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
         {
             if (ControlLoopSetting != null && ControlLoopSetting.TimerSchedules != null)
             {
-                if (mControllerType == ControllerType.NGC)
+                if (mControllerType == ControllerType.Ngc)
                 {
                     (from c in ControlLoopSetting.TimerSchedules where c.IsSlugSchedule == true select c).Select(c =>
                    {
@@ -1978,7 +1984,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
         {
             // Both product checks compare exact, case-sensitive names, so "7639s" and "73650S"
             // must match the product name as stored, including case.
-            if (mSelectedControlLoop.ProductDetail.ProductName == "7639s")
+            if (mSelectedControlLoop?.ProductDetail?.ProductName == "7639s")
             {
                 // For this product the end time is always start plus a fixed 3 minutes. Example:
                 // 10:58 becomes 11:01. A start at 23:58 wraps to 0:01 because TimeSpan.Hours drops
@@ -1988,7 +1994,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 this.EndingMinute = endTime.Minutes;
             }
 
-            if (mSelectedControlLoop.ProductDetail.ProductName == "73650S")
+            if (mSelectedControlLoop?.ProductDetail?.ProductName == "73650S")
             {
                 this.IsShowHideProductDosage = true;
 
@@ -2179,7 +2185,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 
             mControllerType = this.GetControllerType(controllerTechId, isNextGenController, controllerPlatform);
 
-            if (mControllerType == ControllerType.NGC || mControllerType == ControllerType.UB3UL)
+            if (mControllerType == ControllerType.Ngc || mControllerType == ControllerType.UB3UL)
             {
                 IsNGCControlsVisible = true;
                 IsNXCControlsVisible = false;
@@ -2206,7 +2212,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 IsHeroController = false;
                 IsFeedNowChanged = false;
                 this.IsHeroDailyIntervalTimer = true;
-                if (mControllerType.Equals(ControllerType.NGC))
+                if (mControllerType.Equals(ControllerType.Ngc))
                 {
                     PopulateNGCScheduleCommand.Execute();
                 }

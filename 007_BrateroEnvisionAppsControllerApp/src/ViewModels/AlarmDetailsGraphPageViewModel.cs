@@ -14,7 +14,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using static Bratero.EnvisionApps.Library.AppCore.AppEnums;
 
 namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 {

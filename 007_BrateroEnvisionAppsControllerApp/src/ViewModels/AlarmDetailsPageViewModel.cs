@@ -1438,8 +1438,8 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             // technology id to be in the NXC or NGC list, and otherwise show an "under
             // implementation" toast.
             switch (this.GetControllerType(
-                                            conTechId: this.mConTechId,
-                                            isControllerNextGen: this.mIsControllerNexGen))
+                                            mControllerTechId: this.mConTechId,
+                                            IsNextGenController: this.mIsControllerNexGen))
             {
                 case ControllerType.Esmall:
                     {
@@ -1693,9 +1693,9 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 if (!App.WebUser.IsCustomer && this.SelectedAlarm != null)
                 {
                     this.IsConfiguratorVisible = this.LiteConfiguratorVisibility(
-                        conTechId: this.SelectedAlarm.ConTechID,
-                        isControllerNextGen: this.SelectedAlarm.IsControllerNextGen,
-                        userEnabledFeatures: this.mUserEnabledFeatures);
+                        mConTechId: this.SelectedAlarm.ConTechID,
+                        mIsControllerNexGen: this.SelectedAlarm.IsControllerNextGen,
+                        mUserEnabledFeatures: this.mUserEnabledFeatures);
                 }
                 else
                 {

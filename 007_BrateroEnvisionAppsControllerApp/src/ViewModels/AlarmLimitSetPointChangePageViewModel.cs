@@ -432,7 +432,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 }
                 // The helper keeps the working list of limits; the view's collection is rebuilt
                 // from it after every add or remove rather than edited in place.
-                mAlarmsViewModel.AddUpdateRemoveAlarmLimitAndType(new AlarmLimitAndType { ChangedLimitType = SelectedAlarmLimitType, ChangedLimitValue = ChangedLimitValue });
+                mAlarmsViewModel.AddUpdateRemoveAlarmLimitAndType(new AlarmLimitAndType { ChangedLimitType = SelectedAlarmLimitType, ChangedLimitValue = ChangedLimitValue }, false);
                 AlarmLimitSetPoint.AlarmLimits = new ObservableCollection<AlarmLimitAndType>(mAlarmsViewModel.GetAlarmLimitAndType());
                 // The list view is sized at 60 units per row, so three limits give a height of
                 // 180.

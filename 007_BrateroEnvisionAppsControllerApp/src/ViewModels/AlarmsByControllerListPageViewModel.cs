@@ -7,10 +7,8 @@ using Bratero.EnvisionApps.ControllerApp.Helpers;
 using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.EnvisionApps.ControllerApp.Resources;
 using Bratero.EnvisionApps.ControllerApp.Views;
-using Bratero.EnvisionApps.ControllerApp.Views.AlarmsByController;
 using Bratero.EnvisionApps.Library.AppCore;
 using Bratero.EnvisionApps.Library.AppCore.Helpers;
-using Bratero.CybeDor.Azure.Core.Library.Base.Message;
 using Bratero.CybeDor.Azure.Core.Library.Base.Telemetry;
 using GalaSoft.MvvmLight;
 using Prism.Commands;
@@ -19,7 +17,6 @@ using Prism.Navigation;
 using Telerik.XamarinForms.DataControls;
 using Telerik.XamarinForms.Primitives;
 using Xamarin.Forms;
-using Bratero.EnvisionApps.ControllerApp.Common;
 using Prism;
 
 namespace Bratero.EnvisionApps.ControllerApp.ViewModels

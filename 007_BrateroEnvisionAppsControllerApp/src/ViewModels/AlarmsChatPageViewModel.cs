@@ -271,9 +271,9 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 
             assignedChat.Author = isRequested ? Sender : Receiver;
             assignedChat.Text = isRequested ? chat.RequestSubject : chat.ResponseSubject;
-            // The message type only separates the two sides: requests use Text and responses use
-            // Image, so any template keyed on Type must keep that pairing.
-            assignedChat.Type = isRequested ? MessageType.Text : MessageType.Image;
+            // The message type only separates the two sides: requests use Sender and responses use
+            // Receiver, so any template keyed on Type must keep that pairing.
+            assignedChat.Type = isRequested ? MessageType.Sender : MessageType.Receiver;
 
             if (isRequested)
             {

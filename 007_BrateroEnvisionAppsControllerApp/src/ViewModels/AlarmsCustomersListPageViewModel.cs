@@ -1,12 +1,9 @@
-using Bratero.EnvisionApps.Controller.Enums;
-using Bratero.EnvisionApps.ControllerApp.Enums;
 using Bratero.EnvisionApps.ControllerApp.Helpers;
 using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.EnvisionApps.ControllerApp.Resources;
 using Bratero.EnvisionApps.ControllerApp.Views;
 using Bratero.EnvisionApps.Library.AppCore;
 using Bratero.EnvisionApps.Library.AppCore.Helpers;
-using Bratero.EnvisionPlatform.Library.Base.Alarms;
 using Bratero.EnvisionPlatform.Library.Entity.Alarms;
 using Bratero.EnvisionPlatform.Library.Model.Alarms;
 using Prism.Commands;
@@ -17,13 +14,14 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
+using Telerik.XamarinForms.DataControls;
 using Telerik.XamarinForms.DataControls.ListView;
 using Telerik.XamarinForms.DataControls.ListView.Commands;
 using Telerik.XamarinForms.Primitives;
 using Xamarin.Forms;
 using Bratero.EnvisionApps.ControllerApp.Dependencies;
-using Bratero.EnvisionPlatform.Library.Base.Controllers;
 using AlarmCriticality = Bratero.CybeDor.Azure.Core.Library.Base.Alarms.AlarmCriticality;
+using Facility = Bratero.EnvisionApps.ControllerApp.Models.Facility;
 
 namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 {

@@ -1,5 +1,4 @@
 using System;
-using Bratero.EnvisionApps.ControllerApp.Core;
 using Bratero.EnvisionApps.ControllerApp.Helpers;
 using Bratero.EnvisionApps.ControllerApp.Models;
 using Prism.Commands;

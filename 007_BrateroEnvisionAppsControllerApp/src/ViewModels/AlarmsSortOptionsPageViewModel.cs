@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using System.Windows.Input;
-using Bratero.EnvisionApps.ControllerApp.Core;
 using Bratero.EnvisionApps.ControllerApp.Constants;
 using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.EnvisionApps.ControllerApp.Resources;

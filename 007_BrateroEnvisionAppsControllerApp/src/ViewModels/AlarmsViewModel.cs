@@ -7,7 +7,6 @@ using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.CybeDor.Azure.Core.Library.Base.Alarms;
 using Bratero.CybeDor.Azure.Core.Library.Model.Alarms;
 using Bratero.CybeDor.Azure.Core.Library.Model.Telemetry;
-using Bratero.CybeDor.Azure.Core.Library.Model.View;
 using Prism.Mvvm;
 using Xamarin.Forms;
 using Bratero.EnvisionPlatform.Library.Model.Alarms;

@@ -111,7 +111,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 // OBC shred loops are matched by product as well, since one template can hold
                 // several shred entries that differ only by product; without a ProductDetail
                 // nothing is selected and null is returned.
-                if (controlLoopType.ControlLoopTypeId == ControlLoopTypes.SHRED.ToString() && controllerType == ControllerType.OBC)
+                if (controlLoopType.ControlLoopTypeId == ControlLoopTypes.SHRED.ToString() && controllerType == ControllerType.Obc)
                 {
                     if (controlLoopType.ProductDetail != null)
                     {
@@ -240,11 +240,11 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
         {
             string fileName = null;
 
-            if (controllerType == ControllerType.OBC)
+            if (controllerType == ControllerType.Obc)
             {
                 fileName = OBC_CONFIGURATION;
             }
-            else if (controllerType == ControllerType.NXC)
+            else if (controllerType == ControllerType.Nxc)
             {
                 // Technology ids without a case leave fileName null and end in the exception
                 // below.
@@ -293,7 +293,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                         break;
                 }
             }
-            else if (controllerType == ControllerType.NGC)
+            else if (controllerType == ControllerType.Ngc)
             {
                 switch (conTechId)
                 {
@@ -315,7 +315,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                         break;
                 }
             }
-            else if (controllerType == ControllerType.CASSADY)
+            else if (controllerType == ControllerType.CassadyBoiler)
             {
                 //Boiler
                 if (conTechId == 6)
@@ -323,7 +323,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     fileName = CASSADY_BOILER_CONFIGURATION;
                 }
             }
-            else if (controllerType == ControllerType.HERO)
+            else if (controllerType == ControllerType.Hero)
             {
                 fileName = HERO_CONFIGURATION;
             }
@@ -356,7 +356,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     if (settings.ControlLoopType != null)
                     {
                         List<ControlLoopSetting> controlLoopSettings = null;
-                        if (settings.ControlLoopType.ControlLoopTypeId == ControlLoopTypes.SHRED.ToString() && controllerType == ControllerType.OBC)
+                        if (settings.ControlLoopType.ControlLoopTypeId == ControlLoopTypes.SHRED.ToString() && controllerType == ControllerType.Obc)
                         {
                             controlLoopSettings = (from control in ControllerJsonConfiguration.ControlLoopSettings
                                                    where control.ControlLoopType != null && control.ControlLoopType.ControlLoopTypeId == settings.ControlLoopType.ControlLoopTypeId

@@ -556,12 +556,12 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 				await AlarmsServiceClientHelper.PerformActionAsync(() =>
 					{
 						UserDialogs.Instance.ShowLoading(AppResources.txtValidatingRequests);
-						AlarmManagerRequests = App.WebApi.GetPendingRequests(mControllerId, ((UserEntity)App.WebUser).UserId).Result as List<AlarmManagerRequest>;
+						AlarmManagerRequests = App.WebApi.GetPendingRequests(mControllerId, (int)((UserEntity)App.WebUser).UserId).Result as List<AlarmManagerRequest>;
 						if (AlarmManagerRequests != null && AlarmManagerRequests.Any())
 						{
 							// Only fetch requests made by the current user trigger the fetch
 							// prompt. Otherwise the user is offered a refresh.
-							var requests = AlarmManagerRequests.Where(c => c.RequestType == LiteConfigRequestType.GetController && c.RequestedBy == ((UserEntity)App.WebUser).UserId).ToList();
+							var requests = AlarmManagerRequests.Where(c => c.RequestType == LiteConfigRequestType.GetControllerConfig && c.RequestedBy == ((UserEntity)App.WebUser).UserId).ToList();
 							if (requests != null && requests.Any())
 							{
 								// The loading dialog is hidden before any popup, so the prompt is
@@ -621,7 +621,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 						{
 							// The fetch request is only submitted here; the result is not read.
 							// The cached configuration is reloaded afterwards regardless.
-							App.WebApi.GetControllerConfiguration(mControllerId, ((UserEntity)App.WebUser).UserId, null);
+							App.WebApi.GetControllerConfiguration(mControllerId, (int)((UserEntity)App.WebUser).UserId, null);
 							return true;
 						},
 						ex =>
@@ -745,12 +745,12 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 						if (ControllerConfiguration != null)
 						{
 							UserDialogs.Instance.ShowLoading(AppResources.txtValidatingRequests);
-							AlarmManagerRequests = App.WebApi.GetPendingRequests(mControllerId, ((UserEntity)App.WebUser).UserId).Result as List<AlarmManagerRequest>;
+							AlarmManagerRequests = App.WebApi.GetPendingRequests(mControllerId, (int)((UserEntity)App.WebUser).UserId).Result as List<AlarmManagerRequest>;
 							if (AlarmManagerRequests != null && AlarmManagerRequests.Any())
 							{
 								// Pending save requests from any user block a new save. The user
 								// is shown the first one's configuration instead.
-								var requests = AlarmManagerRequests.Where(c => c.RequestType == LiteConfigRequestType.SaveController).ToList();
+								var requests = AlarmManagerRequests.Where(c => c.RequestType == LiteConfigRequestType.SaveConfig).ToList();
 								if (requests != null && requests.Any())
 								{
 									UserDialogs.Instance.HideLoading();
@@ -817,7 +817,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 			Guid guid;
 			await AlarmsServiceClientHelper.PerformActionAsync(async () =>
 			{
-				var result = App.LiteConfiguratorWebApi.SaveControllerConfiguration(ControllerConfiguration as ControllerConfiguration, ((UserEntity)App.WebUser).UserId, null, null).Result;
+				var result = App.LiteConfiguratorWebApi.SaveControllerConfiguration(ControllerConfiguration as ControllerConfiguration, (int)((UserEntity)App.WebUser).UserId, null, null).Result;
 				UserDialogs.Instance.HideLoading();
 				UserDialogs.Instance.ShowLoading(AppResources.txtLoading);
 				// The save returns a request id on success. Any other text is treated as a message
@@ -1008,10 +1008,10 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 		{
 			await AlarmsServiceClientHelper.PerformActionAsync(() =>
 				{
-					AlarmManagerRequests = App.WebApi.GetPendingRequests(mControllerId, ((UserEntity)App.WebUser).UserId).Result as List<AlarmManagerRequest>;
+					AlarmManagerRequests = App.WebApi.GetPendingRequests(mControllerId, (int)((UserEntity)App.WebUser).UserId).Result as List<AlarmManagerRequest>;
 					if (AlarmManagerRequests != null && AlarmManagerRequests.Any())
 					{
-						var requests = AlarmManagerRequests.Where(c => c.RequestType == LiteConfigRequestType.SaveController).ToList();
+						var requests = AlarmManagerRequests.Where(c => c.RequestType == LiteConfigRequestType.SaveConfig).ToList();
 						if (requests != null && requests.Any())
 						{
 							UserDialogs.Instance.HideLoading();
@@ -1030,7 +1030,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 								}
 							});
 						}
-						else if (AlarmManagerRequests.Any(c => c.RequestType == LiteConfigRequestType.GetController))
+						else if (AlarmManagerRequests.Any(c => c.RequestType == LiteConfigRequestType.GetControllerConfig))
 						{
 							UserDialogs.Instance.HideLoading();
 							ShowFetchConfigurationPopup();
@@ -1115,7 +1115,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 			UserDialogs.Instance.ShowLoading(AppResources.txtLoading);
 			await AlarmsServiceClientHelper.PerformActionAsync(() =>
 			{
-				var result = App.WebApi.GetCachedControllerConfiguration(((UserEntity)App.WebUser).UserId, mControllerId).Result;
+				var result = App.WebApi.GetCachedControllerConfiguration((int)((UserEntity)App.WebUser).UserId, mControllerId).Result;
 				if (result != null)
 				{
 					ControllerConfiguration = new Models.ControllerConfiguration(result);

@@ -6,7 +6,6 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
     using System.Linq;
     using System.Text;
     using System.Threading.Tasks;
-    using Bratero.EnvisionApps.ControllerApp.Common;
     using Bratero.EnvisionApps.ControllerApp.Dependencies;
     using Bratero.EnvisionApps.ControllerApp.Helpers;
     using Bratero.EnvisionApps.ControllerApp.Models;
@@ -616,7 +615,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                                                       }
                                                                   }
 
-                                                                  if (this.mControllerType == LiteConfigurator.ControllerType.HERO &&
+                                                                  if (this.mControllerType == LiteConfigurator.ControllerType.Hero &&
                                                                         this.SelectedControlLoop.ControlLoopTypeName.Equals("Timer"))
                                                                   {
                                                                       this.ControlParameters[(int)ControlParameterForHeroController.SundayEnable].IsEnabled = false;
@@ -689,7 +688,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                                                           this.IsTimerBiocide = false;
                                                                       }
                                                                   }
-                                                                  else if (this.mControllerType == LiteConfigurator.ControllerType.HERO &&
+                                                                  else if (this.mControllerType == LiteConfigurator.ControllerType.Hero &&
                                                                          this.SelectedControlLoop.ControlMethodName.Equals(CassadySmallCoolingControlMethod_BleedAndFeed))
                                                                   {
                                                                       // Captions follow the extension input. Blowdown gets
@@ -728,8 +727,8 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                                                       this.ControlParameters[56].IsEnabled = true;
                                                                   }
 
-                                                                  if (this.mControllerType == LiteConfigurator.ControllerType.HERO ||
-                                                                      this.mControllerType == LiteConfigurator.ControllerType.LITE)
+                                                                  if (this.mControllerType == LiteConfigurator.ControllerType.Hero ||
+                                                                      this.mControllerType == LiteConfigurator.ControllerType.Lite)
                                                                   {
                                                                       if (this.SelectedControlLoop.ControlLoopTypeName.Equals("Inhibitor"))
                                                                       {
@@ -770,7 +769,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                                               // This block sits outside the null check on
                                                               // ControlLoopSettings, so a HERO load that returns
                                                               // no settings throws NullReferenceException.
-                                                              if (this.mControllerType == LiteConfigurator.ControllerType.HERO)
+                                                              if (this.mControllerType == LiteConfigurator.ControllerType.Hero)
                                                               {
                                                                   if (this.ControlLoopSettings.ControlLoopType.ControlLoopTypeName == "Timer")
                                                                   {
@@ -839,8 +838,8 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     this.SelectedTimerSchedule.Clear();
                     foreach (TimerSchedule schedule in this.ControlLoopSettings.TimerSchedules)
                     {
-                        if (this.mControllerType == LiteConfigurator.ControllerType.NEXTGEN ||
-                            this.mControllerType == LiteConfigurator.ControllerType.HERO)
+                        if (this.mControllerType == LiteConfigurator.ControllerType.Ngc ||
+                            this.mControllerType == LiteConfigurator.ControllerType.Hero)
                         {
                             StringBuilder dayValues = new StringBuilder();
 
@@ -911,7 +910,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 
                     // HERO loops cannot add occurrences from this page; they can only edit
                     // existing ones.
-                    this.IsVisibleAddScheduleOccurence = this.mControllerType != LiteConfigurator.ControllerType.HERO;
+                    this.IsVisibleAddScheduleOccurence = this.mControllerType != LiteConfigurator.ControllerType.Hero;
                 }
                 else
                 {
@@ -956,7 +955,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
         {
             if (this.ControlLoopSettings != null && this.ControlLoopSettings.TimerSchedules != null)
             {
-                if (this.mControllerType == LiteConfigurator.ControllerType.NEXTGEN)
+                if (this.mControllerType == LiteConfigurator.ControllerType.Ngc)
                 {
                     // For NextGen, only the first timer schedule with the same start and end time
                     // is removed.
@@ -1002,7 +1001,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
         {
             // HERO schedules can be edited only while the feed-now value is unchanged or the loop
             // is not a timer loop.
-            if (this.ControlLoopSettings != null && this.ControlLoopSettings.TimerSchedules != null && schedule != null && this.mControllerType == LiteConfigurator.ControllerType.HERO
+            if (this.ControlLoopSettings != null && this.ControlLoopSettings.TimerSchedules != null && schedule != null && this.mControllerType == LiteConfigurator.ControllerType.Hero
                 && ((this.ControlLoopSettings.Parameters[(int)ControlParameterForHeroController.IsFeedNow].OriginalValue
                 == this.ControlLoopSettings.Parameters[(int)ControlParameterForHeroController.IsFeedNow].ParameterValue)
                 || !this.SelectedControlLoop.ControlLoopTypeName.Equals("Timer")))
@@ -1079,12 +1078,12 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             {
                 // The OBC inhibitor check comes first because that loop uses the NGC inhibitor
                 // slot layout rather than the HERO one.
-                if (this.mControllerType == LiteConfigurator.ControllerType.OBC && this.SelectedControlLoop.ControlLoopTypeName.Equals("Inhibitor"))
+                if (this.mControllerType == LiteConfigurator.ControllerType.Obc && this.SelectedControlLoop.ControlLoopTypeName.Equals("Inhibitor"))
                 {
                     return this.ValidateLimitsObcControllerInhibitorLoop();
                 }
 
-                if (this.mControllerType == LiteConfigurator.ControllerType.NEXTGEN)
+                if (this.mControllerType == LiteConfigurator.ControllerType.Ngc)
                 {
                     // NextGen loops choose their rule set by the control-signal value held in slot
                     // 2.
@@ -1107,7 +1106,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 double.TryParse(this.ControlParameters[(int)ControlParameterForHeroController.SetpointHyst].ParameterValue, out setPointHyst);
                 double.TryParse(this.ControlParameters[(int)ControlParameterForHeroController.LowFailsafe].ParameterValue, out lowFailsafe);
 
-                if (this.mControllerType == LiteConfigurator.ControllerType.HERO && this.ControlParameters[(int)ControlParameterForHeroController.ProportionalFactorDropRate].IsVisible &&
+                if (this.mControllerType == LiteConfigurator.ControllerType.Hero && this.ControlParameters[(int)ControlParameterForHeroController.ProportionalFactorDropRate].IsVisible &&
                             this.ControlParameters[(int)ControlParameterForHeroController.ProportionalFactorOutput].IsVisible &&
                             this.ControlParameters[(int)ControlParameterForHeroController.ProportionalFactorDropRate].IsEnabled &&
                             this.ControlParameters[(int)ControlParameterForHeroController.ProportionalFactorOutput].IsEnabled)
@@ -1146,7 +1145,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                         }
                     }
 
-                    if (this.mControllerType != LiteConfigurator.ControllerType.OBC)
+                    if (this.mControllerType != LiteConfigurator.ControllerType.Obc)
                     {
                         if (this.ControlParameters[(int)ControlParameterForHeroController.Setpoint].IsVisible &&
                             this.ControlParameters[(int)ControlParameterForHeroController.SetpointHyst].IsVisible)
@@ -1511,7 +1510,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                             // be equal, because type and method alone can name another product's
                             // loop.
                             if (this.mSelectedControlLoop.ControlLoopTypeId == LiteConfigurator.ControlLoopTypes.STANDALONE_SLUG_FEEDER.ToString() &&
-                                this.mSelectedControlLoop.ProductDetail != null && this.mControllerType == LiteConfigurator.ControllerType.OBC)
+                                this.mSelectedControlLoop.ProductDetail != null && this.mControllerType == LiteConfigurator.ControllerType.Obc)
                             {
                                 // For OBC SSF the product id is different
                                 configControlLoopSettings = this.PlatformControllerConfiguration.ControlLoopSettings.Where(c => c.ControlLoopType != null &&
@@ -1706,7 +1705,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 
             // SelectedControlLoop must already be set for a HERO controller, otherwise this line
             // throws.
-            if (this.mControllerType.Equals(LiteConfigurator.ControllerType.HERO) &&
+            if (this.mControllerType.Equals(LiteConfigurator.ControllerType.Hero) &&
                 this.SelectedControlLoop.ControlLoopTypeName == "Timer")
             {
                 this.IsHeroControllerTimerLoop = true;

@@ -1,10 +1,6 @@
 using Prism.Navigation;
-using Bratero.EnvisionPlatform.Library.Base.Data.Common;
-using Bratero.EnvisionPlatform.Library.Base.Service;
-using Bratero.EnvisionPlatform.Library.Entity.ItemEntity;
 using Xamarin.Forms;
 using Bratero.EnvisionApps.ControllerApp.Constants;
-using Bratero.EnvisionApps.ControllerApp.Core;
 using Bratero.EnvisionApps.ControllerApp.Helpers;
 using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.CybeDor.Azure.Core.Library.Entity;
@@ -12,10 +8,7 @@ using Bratero.CybeDor.Azure.Core.Library.Model;
 using Prism.Commands;
 using Bratero.CybeDor.Azure.Core.Library.Base;
 using Bratero.EnvisionApps.ControllerApp.Resources;
-using Bratero.EnvisionApps.ControllerApp.Services;
-using Bratero.CybeDor.Azure.Core.Library.Loader;
 using Telerik.XamarinForms.ConversationalUI;
-using Bratero.EnvisionPlatform.Library.Entity.AlarmEntity;
 
 namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 {

@@ -1,4 +1,3 @@
-using Bratero.EnvisionApps.ControllerApp.Core;
 using Bratero.EnvisionApps.ControllerApp.Helpers;
 using Bratero.EnvisionApps.ControllerApp.Resources;
 using Prism.Commands;

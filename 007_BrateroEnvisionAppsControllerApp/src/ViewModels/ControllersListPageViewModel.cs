@@ -22,6 +22,8 @@ using Bratero.EnvisionPlatform.Library.Model.OipModels;
 using Bratero.EnvisionApps.Library.AppCore.Helpers;
 using Bratero.CybeDor.Azure.Core.Library.Model.Telemetry;
 using Microsoft.AppCenter.Analytics;
+using ControllerType = Bratero.EnvisionPlatform.Library.Model.LiteConfigurator.ControllerType;
+using ControllerTechnologyType = Bratero.CybeDor.Azure.Core.Library.Base.Telemetry.ControllerTechnologyType;
 
 namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 {
@@ -768,14 +770,14 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     else
                         ShowToastMessage(AppResources.txtUnderImplementation);
                 }
-                else if (isLiteConfigurator == ControllerType.NGC)
+                else if (isLiteConfigurator == ControllerType.Ngc)
                 {
 
                     // NGC controllers likewise need the technology id in
                     // App.NGC_ControllerTechIDs.
                     if (App.NGC_ControllerTechIDs.Contains((int)mControllerTechId))
                     {
-                        mControllerType = ControllerType.NGC;
+                        mControllerType = ControllerType.Ngc;
                         SetupPreNavigation(controller);
                         App.IsPushNotificationEnabled = false;
                         NavigateTo("ControlLoopTypePage");

@@ -2,6 +2,9 @@ using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.EnvisionPlatform.Library.Model.LiteConfigurator;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using ControlLoopSetting = Bratero.EnvisionApps.ControllerApp.Models.ControlLoopSetting;
+using ControllerConfiguration = Bratero.EnvisionApps.ControllerApp.Models.ControllerConfiguration;
+using ControlLoopType = Bratero.EnvisionApps.ControllerApp.Models.ControlLoopType;
 
 namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.EnvisionPlatform.Library.Model.Alarms;
+using Facility = Bratero.EnvisionApps.ControllerApp.Models.Facility;
 
 namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 {

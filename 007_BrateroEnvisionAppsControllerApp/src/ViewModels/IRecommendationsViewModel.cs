@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.EnvisionPlatform.Library.Model.OipModels;
+using ActionTaken = Bratero.EnvisionApps.ControllerApp.Models.ActionTaken;
 
 namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 {

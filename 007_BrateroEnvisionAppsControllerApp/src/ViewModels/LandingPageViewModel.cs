@@ -464,13 +464,13 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 NotificationType notificationType = (NotificationType)type;
                 switch (notificationType)
                 {
-                    case NotificationType.Chat:
+                    case NotificationType.SacResponse:
                         NavigateTo("AlarmsChatPage", App.mNavigationParameters);
                         break;
 
                     // For a get-configuration response, only UploadQueued opens the loop page. A
                     // successful fetch opens the response popup, and failures only show a toast.
-                    case NotificationType.LiteConfigGetResponseNotification:
+                    case NotificationType.ConfigFetchResponse:
                         if (!string.IsNullOrEmpty(responseType))
                         {
                             // Enum.Parse accepts either a member name or a numeric string, and
@@ -506,7 +506,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 
                     // For a set-configuration response, queued and failed saves show a toast,
                     // while pick and fetch states open the response popup.
-                    case NotificationType.LiteConfigSetResponseNotification:
+                    case NotificationType.ConfigSaveResponse:
                         if (!string.IsNullOrEmpty(responseType))
                         {
                             LiteConfigResponseType configResponseType = (LiteConfigResponseType)Enum.Parse(typeof(LiteConfigResponseType), responseType);
@@ -596,7 +596,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 
                             switch ((int)type)
                             {
-                                case (int)NotificationType.LiteConfigGetResponseNotification:
+                                case (int)NotificationType.ConfigFetchResponse:
                                     LiteConfigResponseType latestConfigResponseType = (LiteConfigResponseType)Enum.Parse(typeof(LiteConfigResponseType), responseType);
                                     switch (latestConfigResponseType)
                                     {
@@ -628,7 +628,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                     }
                                     break;
 
-                                case (int)NotificationType.LiteConfigSetResponseNotification:
+                                case (int)NotificationType.ConfigSaveResponse:
                                     LiteConfigResponseType saveConfigResponseType = (LiteConfigResponseType)Enum.Parse(typeof(LiteConfigResponseType), responseType);
                                     switch (saveConfigResponseType)
                                     {

@@ -10,6 +10,11 @@ using Bratero.EnvisionPlatform.Library.Model.LiteConfigurator;
 using Prism.Commands;
 using Prism.Navigation;
 using Xamarin.Forms;
+using ControlLoopType = Bratero.EnvisionApps.ControllerApp.Models.ControlLoopType;
+using ControlLoopSetting = Bratero.EnvisionApps.ControllerApp.Models.ControlLoopSetting;
+using ControllerConfiguration = Bratero.EnvisionApps.ControllerApp.Models.ControllerConfiguration;
+using ManualControl = Bratero.EnvisionApps.ControllerApp.Models.ManualControl;
+using ManualValue = Bratero.EnvisionApps.ControllerApp.Models.ManualValue;
 
 namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 {
@@ -518,7 +523,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
         {
             ManualOverrideTypes = new ObservableCollection<ManualOverrideType>();
             ControllerType controllerType = GetControllerType(mConTechId, mIsNextGenController, mControllerPlatform);
-            if (controllerType == ControllerType.Hero || controllerType == ControllerType.Cassady)
+            if (controllerType == ControllerType.Hero || controllerType == ControllerType.CassadyBoiler)
             {
                 ManualOverrideTypes.Add(new ManualOverrideType(1, "Timed"));
                 ManualOverrideTypes.Add(new ManualOverrideType(2, "Continuous"));
@@ -583,7 +588,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 // Hero/Cassady id 2 is "Continuous": the output has no duration or value choice,
                 // so the time and setpoint are zeroed and the only value is AUTO with the picker
                 // disabled.
-                if ((controllerType == ControllerType.Hero || controllerType == ControllerType.Cassady) && SelectedManualOverrideType.OverrideTypeId == 2)
+                if ((controllerType == ControllerType.Hero || controllerType == ControllerType.CassadyBoiler) && SelectedManualOverrideType.OverrideTypeId == 2)
                 {
                     IsManualValuesEnable = false;
                     Hour = 0;
@@ -594,13 +599,13 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     ManualValues.Add(new ManualValue(2, "AUTO"));
                 }
                 // Analog ManualValues for Cassady 304
-                else if (controllerType == ControllerType.Cassady && !String.IsNullOrEmpty(SelectedOutputType) && SelectedOutputType == "analog")
+                else if (controllerType == ControllerType.CassadyBoiler && !String.IsNullOrEmpty(SelectedOutputType) && SelectedOutputType == "analog")
                 {
                     IsManualValuesEnable = true;
                     ManualValues.Clear();
                     ManualValues.Add(new ManualValue(1, "AnalogManual"));
                 }
-                else if (controllerType == ControllerType.Cassady && !String.IsNullOrEmpty(SelectedOutputType) && SelectedOutputType == "relay")
+                else if (controllerType == ControllerType.CassadyBoiler && !String.IsNullOrEmpty(SelectedOutputType) && SelectedOutputType == "relay")
                 {
                     IsManualValuesEnable = true;
                     ManualValues.Clear();
@@ -696,7 +701,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 IsCurrentSensorValueVisible = false;
             }
 
-            if (!String.IsNullOrEmpty(SelectedOutputType) && SelectedOutputType == "analog" && controllerType == ControllerType.Cassady)
+            if (!String.IsNullOrEmpty(SelectedOutputType) && SelectedOutputType == "analog" && controllerType == ControllerType.CassadyBoiler)
             {
                 IsManualOutPutValueVisible = true;
             }
@@ -870,7 +875,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
         {
             // Duration limits apply only to Cassady controllers whose tech id is in the boiler or
             // membrane lists; every other controller passes with no check.
-            if (mControllerType == ControllerType.Cassady)
+            if (mControllerType == ControllerType.CassadyBoiler)
             {
                 // Total minutes ignore seconds, e.g. 2 h 45 min gives 165 and passes the boiler
                 // limit, while 3 h 5 min gives 185 and fails.
@@ -960,7 +965,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     // These controller types take the value from the picker. NextGen relays do too
                     // unless the type is a setpoint (id 8); other NextGen outputs keep the value
                     // already on the control, such as the analog text box value.
-                    if (mControllerType == ControllerType.Hero || mControllerType == ControllerType.Cassady || mControllerType == ControllerType.pHIER || mControllerType == ControllerType.NextGenPt)
+                    if (mControllerType == ControllerType.Hero || mControllerType == ControllerType.CassadyBoiler || mControllerType == ControllerType.pHIER || mControllerType == ControllerType.NextGenPt)
                     {
                         SelectedManualControl.ManualValueId = SelectedManualValue.ManualValueId;
                         SelectedManualControl.ManualValueName = SelectedManualValue.ManualValueName;

@@ -77,7 +77,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
         public ICommand OnNotificationSelectedCommand { get; set; }
 
         public NotificationsPageViewModel(INavigationService navigationService, IAlarmsViewModel alarmsViewModelInstance, IControllersViewModel controllerViewModel, INotificationsViewModel notificationViewModel, IUserProfileViewModel userProfileViewModel, ICustomNavigationHelper customNavigationHelper)
-            : base(navigationService: navigationService, customNavigationHelper: customNavigationHelper, pageName: "Notifications screen")
+            : base(navService: navigationService, customNavigationHelper: customNavigationHelper, metricNameInAPPD: "Notifications screen")
         {
             mAlarmsViewModel = alarmsViewModelInstance;
             mControllerViewModel = controllerViewModel;

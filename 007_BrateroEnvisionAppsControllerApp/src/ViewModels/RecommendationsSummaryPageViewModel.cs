@@ -3,7 +3,6 @@ using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.EnvisionApps.ControllerApp.Resources;
 using Bratero.EnvisionApps.Library.AppCore;
 using Bratero.EnvisionApps.Library.AppCore.Helpers;
-using Bratero.EnvisionApps.Library.AppCore.Values;
 using Bratero.EnvisionPlatform.Library.Base.Oip;
 using Bratero.EnvisionPlatform.Library.Model.Alarms;
 using Bratero.EnvisionPlatform.Library.Model.OipModels;

@@ -5,7 +5,6 @@ using Bratero.EnvisionApps.ControllerApp.Resources;
 using Bratero.EnvisionApps.Library.AppCore;
 using Bratero.EnvisionApps.Library.AppCore.Dependencies;
 using Bratero.EnvisionApps.Library.AppCore.Helpers;
-using Bratero.EnvisionPlatform.Library.Base.Configuration;
 using Bratero.EnvisionPlatform.Library.Model.LiteConfigurator;
 using Prism.Commands;
 using Prism.Navigation;
@@ -13,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using Xamarin.Forms;
+using ControllerConfiguration = Bratero.EnvisionApps.ControllerApp.Models.ControllerConfiguration;
 
 namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 {
@@ -142,7 +142,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 
                                         // Sends an empty ControllerConfiguration; the request is
                                         // identified by RequestGUID and the IP address.
-                                        ControllerConfiguration controllerConfiguration = App.LiteConfiguratorWebApi.SaveControllerConfiguration(new ControllerConfiguration(), App.WebUser.UserId, RequestGUID, ControllerIPAddress).Result;
+                                        var controllerConfiguration = App.LiteConfiguratorWebApi.SaveControllerConfiguration(new ControllerConfiguration(), (int)App.WebUser.UserId, RequestGUID, ControllerIPAddress).Result;
                                         Acr.UserDialogs.UserDialogs.Instance.HideLoading();
                                         DependencyService.Get<IToast>().ShowToastMessage(AppResources.txtSaveConfiguration);
                                     }
@@ -161,7 +161,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                             Func<bool> action = () =>
                             {
                                 Acr.UserDialogs.UserDialogs.Instance.ShowLoading(AppResources.txtLoading);
-                                ControllerConfiguration controllerConfiguration = App.WebApi.GetControllerConfiguration(ControllerId, App.WebUser.UserId, ControllerIPAddress).Result;
+                                var controllerConfiguration = App.WebApi.GetControllerConfiguration(ControllerId, (int)App.WebUser.UserId, ControllerIPAddress).Result;
                                 Acr.UserDialogs.UserDialogs.Instance.HideLoading();
                                 // The fetched configuration is not used here; the user only gets
                                 // an alert that the request was submitted.

@@ -1,9 +1,7 @@
 using Bratero.EnvisionApps.ControllerApp.Helpers;
 using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.EnvisionApps.ControllerApp.Resources;
-using Bratero.EnvisionApps.ControllerApp.Services;
 using Bratero.EnvisionApps.Library.AppCore;
-using Bratero.EnvisionPlatform.Library.Base.Alarms;
 using Bratero.EnvisionPlatform.Library.Model.Alarms;
 using Prism.Commands;
 using Prism.Navigation;

@@ -10,6 +10,11 @@ using Bratero.EnvisionPlatform.Library.Model.LiteConfigurator;
 using Prism.Commands;
 using Prism.Navigation;
 using Xamarin.Forms;
+using ControlLoopType = Bratero.EnvisionApps.ControllerApp.Models.ControlLoopType;
+using ControlLoopSetting = Bratero.EnvisionApps.ControllerApp.Models.ControlLoopSetting;
+using ControllerConfiguration = Bratero.EnvisionApps.ControllerApp.Models.ControllerConfiguration;
+using ControlParameter = Bratero.EnvisionApps.ControllerApp.Models.ControlParameter;
+using Slave = Bratero.EnvisionApps.ControllerApp.Models.Slave;
 
 namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 {

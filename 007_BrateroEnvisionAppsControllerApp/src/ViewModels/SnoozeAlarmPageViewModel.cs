@@ -81,7 +81,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                             // it, and result stays null if it throws.
                             Func<bool> func = () =>
                             {
-                                result = App.WebApi.SnoozeAlarmByControllerId(mSelectedAlarmId, App.WebUser.UserId, mControllerId, Convert.ToInt32(DurationInHours), createdOn).Result; return true;
+                                result = App.WebApi.SnoozeAlarmByControllerId(mSelectedAlarmId, (int)App.WebUser.UserId, mControllerId, Convert.ToInt32(DurationInHours), createdOn).Result; return true;
                             };
                             Action<Exception> actionOnException = (ex) =>
                             {

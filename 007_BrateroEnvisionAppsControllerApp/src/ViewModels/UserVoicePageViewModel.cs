@@ -6,7 +6,6 @@ using Prism.Navigation;
 using System;
 using Prism.Commands;
 using Telerik.XamarinForms.Input;
-using Bratero.EnvisionApps.Library.AppCore.Entities;
 
 namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 {

@@ -6,7 +6,6 @@ using Bratero.EnvisionApps.ControllerApp.Dependencies;
 using Bratero.EnvisionApps.ControllerApp.Helpers;
 using Bratero.EnvisionApps.ControllerApp.Resources;
 using Bratero.EnvisionApps.Library.AppCore.Dependencies;
-using Bratero.EnvisionApps.Library.AppCore.Services;
 using Bratero.EnvisionPlatform.Library.Model;
 using Bratero.EnvisionPlatform.Library.Model.Foundation;
 using Bratero.EnvisionPlatform.Library.Model.LiteConfigurator;
@@ -17,7 +16,6 @@ using Prism.Navigation;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
 using System.Runtime.InteropServices;
-using Bratero.EnvisionApps.ControllerApp.Services;
 using AppDynamics.Agent;
 using Xamarin.Forms;
 
@@ -332,13 +330,13 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels {
             // supported no matter what the user's features are.
             ControllerType controllerId = GetControllerType(mConTechId, mIsControllerNexGen, controllerPlatform);
 
-            if (controllerId.Equals(ControllerType.OBC) && Array.Exists(App.OBC_ControllerTechIDs, element => element == mConTechId)) {
+            if (controllerId.Equals(ControllerType.Obc) && Array.Exists(App.OBC_ControllerTechIDs, element => element == mConTechId)) {
                 return true;
             }
-            if (controllerId.Equals(ControllerType.NGC) && Array.Exists(App.NGC_ControllerTechIDs, element => element == mConTechId)) {
+            if (controllerId.Equals(ControllerType.Ngc) && Array.Exists(App.NGC_ControllerTechIDs, element => element == mConTechId)) {
                 return true;
             }
-            if (controllerId.Equals(ControllerType.NXC) && Array.Exists(App.NXC_ControllerTechIDs, element => element == mConTechId)) {
+            if (controllerId.Equals(ControllerType.Nxc) && Array.Exists(App.NXC_ControllerTechIDs, element => element == mConTechId)) {
                 return true;
             }
             // Both HERO types are always supported, with no tech ID or feature check.
@@ -349,7 +347,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels {
             // non-empty; a null or empty list gives false here.
             if (App.IsUserFeaturesAvailable && mUserEnabledFeatures != null && mUserEnabledFeatures.Any()) {
                 //ConTech Based Handling
-                if (mUserEnabledFeatures.Where(c => c.Name.Equals(UserFeatures.OBC.ToString())).Count() > 0) {
+                if (mUserEnabledFeatures.Where(c => c.Name.Equals(UserFeatures.LiteConfigurator_OBC.ToString())).Count() > 0) {
                     // A user with the OBC feature gets the configurator for any tech ID in the
                     // OBC, NGC or NXC lists, whatever type it mapped to, and for nothing else.
                     if (Array.Exists(App.NXC_ControllerTechIDs, element => element == mConTechId) ||
@@ -364,14 +362,14 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels {
                     // by its own feature; any other type falls through to false.
                     switch (controllerId) {
                         //NXC User Features Handling
-                        case ControllerType.NXC:
-                        if (mUserEnabledFeatures.Where(c => c.Name.Equals(UserFeatures.NXC.ToString())).Count() > 0) {
+                        case ControllerType.Nxc:
+                        if (mUserEnabledFeatures.Where(c => c.Name.Equals(UserFeatures.LiteConfigurator_NXC.ToString())).Count() > 0) {
                             return true;
                         }
                         return false;
                         //NGC User Features Handling
-                        case ControllerType.NGC:
-                        if (mUserEnabledFeatures.Where(c => c.Name.Equals(UserFeatures.NGC.ToString())).Count() > 0) {
+                        case ControllerType.Ngc:
+                        if (mUserEnabledFeatures.Where(c => c.Name.Equals(UserFeatures.LiteConfigurator_NGC.ToString())).Count() > 0) {
                             return true;
                         }
                         return false;
@@ -394,7 +392,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels {
             // maps by the earliest rule whose flags fit. OBC needs a null platform and a
             // controller that is not next gen.
             if (Array.Exists(App.OBC_ControllerTechIDs, element => element == mControllerTechId) && !IsNextGenController && controllerPlatform == null) {
-                return ControllerType.OBC;
+                return ControllerType.Obc;
             }
             // Platform 1 with a HERO tech ID and no next-gen flag maps to HERO_2OBC.
             if (Array.Exists(App.HERO_ControllerTechIDs, element => element == mControllerTechId) && !IsNextGenController && controllerPlatform == 1) {
@@ -402,12 +400,12 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels {
             }
             // NGC depends only on the tech ID and the next-gen flag, not on the platform.
             if (Array.Exists(App.NGC_ControllerTechIDs, element => element == mControllerTechId) & IsNextGenController) {
-                return ControllerType.NGC;
+                return ControllerType.Ngc;
             }
             // An NXC tech ID with a null platform is plain NXC; with platform 1 it becomes
             // HERO_2NXC below.
             if (Array.Exists(App.NXC_ControllerTechIDs, element => element == mControllerTechId) && controllerPlatform == null) {
-                return ControllerType.NXC;
+                return ControllerType.Nxc;
             }
             if (Array.Exists(App.NXC_ControllerTechIDs, element => element == mControllerTechId) && controllerPlatform == 1) {
                 return ControllerType.HERO_2NXC;

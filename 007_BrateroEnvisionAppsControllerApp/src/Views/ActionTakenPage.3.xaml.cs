@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Bratero.EnvisionApps.ControllerApp.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ActionTakenPage : ContentPageBase
     {
         private ViewCell CreateOwnerCell()

@@ -1,8 +1,5 @@
 using System;
-using Bratero.EnvisionApps.ControllerApp.Model.Helpers;
 using Bratero.EnvisionApps.ControllerApp.ViewModels;
-using Bratero.EnvisionApps.Library.AppCore.Singleton;
-using Bratero.EnvisionPlatform.Library.Entity.Entities;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -19,6 +16,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
             NavigationPage.SetHasNavigationBar(this, false);
             // The counter stays hidden until the first edit.
             RemainingCharactersLabel.IsVisible = false;
+            lstOwners.ItemTemplate = new DataTemplate(CreateOwnerCell);
         }
 
         void ActionEditor_TextChanged(object sender, TextChangedEventArgs e)

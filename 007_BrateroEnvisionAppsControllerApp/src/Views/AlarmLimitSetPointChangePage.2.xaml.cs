@@ -3,14 +3,8 @@ using Xamarin.Forms.Xaml;
 
 namespace Bratero.EnvisionApps.ControllerApp.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AlarmLimitSetPointChangePage : ContentPageBase
     {
-        public AlarmLimitSetPointChangePage()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds each row of the changed-limit list: value, limit type, and a close icon that
         /// removes that change.
@@ -57,7 +51,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
                 var closeImage = new Image
                 {
                     AutomationId = "imgCloseAlarmLimit",
-                    Source = (ImageSource)GetResource("imgClose"),
+                    Source = (string)GetResource("imgClose"),
                     VerticalOptions = LayoutOptions.Center
                 };
 

@@ -12,6 +12,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
             InitializeComponent();
             // Hides the navigation bar for this page.
             NavigationPage.SetHasNavigationBar(this, false);
+            lstChangedLimits.ItemTemplate = CreateChangedLimitTemplate();
         }
 
         private void PointLimits_TextChanged(object sender, TextChangedEventArgs e)

@@ -6,7 +6,6 @@ using Telerik.XamarinForms.DataControls;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ContentPageBase = Bratero.EnvisionApps.ControllerApp.Templates.ContentPageBase;
 
 namespace Bratero.EnvisionApps.ControllerApp.Views
 {

@@ -5,7 +5,6 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
     using Telerik.XamarinForms.ConversationalUI;
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
-    using Telerik.XamarinForms.Common.Model;
     using Telerik.XamarinForms.Input;
 
     [XamlCompilation(XamlCompilationOptions.Compile)]

@@ -1,7 +1,7 @@
+using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.EnvisionApps.ControllerApp.ViewModels;
 using Bratero.EnvisionApps.Library.AppCore.Dependencies;
 using Bratero.EnvisionPlatform.EnvisionContAlarmsClient.Models;
-using Rg.Plugins.Popup.Services;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -81,14 +81,14 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
                 var viewModelBase = BindingContext as ViewModelBase;
                 switch ((NotificationType)i)
                 {
-                    case NotificationType.AlarmChat:
+                    case NotificationType.SacResponse:
                         // As with the other page checks here, comparing against the current page
                         // title keeps a page from being opened on top of itself.
                         if (!string.IsNullOrEmpty(App.Instance.CurrentPage) && App.Instance.CurrentPage != "Alarm Chat")
                             Device.BeginInvokeOnMainThread(() => (BindingContext as ViewModelBase).NavigateTo("AlarmsChatPage", App.mNavigationParameters));
                         break;
 
-                    case NotificationType.Configuration:
+                    case NotificationType.ConfigFetchResponse:
 
                         if (string.IsNullOrEmpty(responseType))
                             break;
@@ -128,7 +128,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
                         break;
                     // Unlike a Configuration result, a successful save only shows a toast. Busy
                     // and retryable outcomes open the retry popup.
-                    case NotificationType.SaveConfiguration:
+                    case NotificationType.ConfigSaveResponse:
                         if (string.IsNullOrEmpty(responseType))
                             break;
 
@@ -177,7 +177,8 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
                                 break;
                         }
                         break;
-                    case NotificationType.AlarmNotification:
+                    case NotificationType.SuperCriticalAlarm:
+                    case NotificationType.CriticalOrNoncriticalAlarm:
                     case NotificationType.ReAssignAlarmNotification:
                         if (!string.IsNullOrEmpty(App.Instance.CurrentPage) && App.Instance.CurrentPage != "Active Alarms and Alarm History")
                             Device.BeginInvokeOnMainThread(() => (BindingContext as ViewModelBase).NavigateTo("AlarmsByControllerListPage", App.mNavigationParameters));

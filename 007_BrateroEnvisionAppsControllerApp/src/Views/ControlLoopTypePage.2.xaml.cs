@@ -1,9 +1,6 @@
 using Bratero.EnvisionApps.ControllerApp.Models;
-using Bratero.EnvisionApps.ControllerApp.Services;
-using Bratero.Models.Messaging;
 using Bratero.CybeDor.Azure.Core.Library.Entity;
 using Bratero.CybeDor.Azure.Core.Library.Model;
-using Bratero.CybeDor.Azure.Core.Library.Model.Telerik;
 using TelerikListView = Telerik.XamarinForms.DataControls.ListView;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -11,7 +8,6 @@ using GalaSoft.MvvmLight.Messaging;
 
 namespace Bratero.EnvisionApps.ControllerApp.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ControlLoopTypePage : ContentPageBase
     {
         private DataTemplate CreateTrainGroupHeaderTemplate()

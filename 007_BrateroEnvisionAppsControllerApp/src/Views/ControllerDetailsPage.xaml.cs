@@ -1,4 +1,3 @@
-using Prism.Logging;
 using Prism.Navigation;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

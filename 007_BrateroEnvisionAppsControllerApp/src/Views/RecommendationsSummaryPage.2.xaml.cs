@@ -107,7 +107,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
             imgaddRecommendation = new Image
             {
                 AutomationId = "imgaddRecommendation",
-                Source = FindResource<ImageSource>("imgAddEcoBlue"),
+                Source = FindResource<string>("imgAddEcoBlue"),
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalOptions = LayoutOptions.Start
             };
@@ -134,7 +134,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
             imginfo = new Image
             {
                 AutomationId = "imginfo",
-                Source = FindResource<ImageSource>("imgInfoEcoBlue"),
+                Source = FindResource<string>("imgInfoEcoBlue"),
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalOptions = LayoutOptions.End
             };

@@ -1,4 +1,3 @@
-using Bratero.EnvisionApps.ControllerApp.Controls;
 using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.EnvisionApps.ControllerApp.Templates;
 using Prism.Navigation;

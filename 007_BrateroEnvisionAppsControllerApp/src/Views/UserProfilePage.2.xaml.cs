@@ -1,4 +1,3 @@
-using Bratero.EnvisionApps.ControllerApp.GlobalsSettings;
 using Bratero.EnvisionApps.ControllerApp.ViewModels;
 using Telerik.XamarinForms.Primitives;
 using Xamarin.Forms;
@@ -6,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Bratero.EnvisionApps.ControllerApp.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class UserProfilePage : ContentPageBase
     {
         private DataTemplate CreateTextItemTemplate()

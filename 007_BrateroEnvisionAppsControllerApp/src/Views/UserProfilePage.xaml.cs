@@ -18,6 +18,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
 			// Opens on the first tab; Items[0] throws if the tab view has no items, so it must
 			// follow InitializeComponent.
 			userNotificationsTabView.SelectedItem = userNotificationsTabView.Items[0];
+			lstReleaseNotes.ItemTemplate = CreateTextItemTemplate();
         }       
     }
 }

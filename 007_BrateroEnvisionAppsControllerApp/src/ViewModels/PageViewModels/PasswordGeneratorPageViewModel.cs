@@ -177,7 +177,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels.PageViewModels
         /// <param name="customNavigationHelper"></param>
         ///
         public PasswordGeneratorPageViewModel(INavigationService navigationService, ICustomNavigationHelper customNavigationHelper)
-          : base(navigationService, customNavigationHelper, trackingPageName: "Password Generator Screen")
+          : base(navigationService, customNavigationHelper, metricNameInAPPD: "Password Generator Screen")
         {
             #region variables Initialization
 

@@ -1,0 +1,9 @@
+namespace Bratero.EnvisionApps.ControllerApp.Models
+{
+    public class LandingPageDetails
+    {
+        public string Header { get; set; }
+
+        public string Value { get; set; }
+    }
+}

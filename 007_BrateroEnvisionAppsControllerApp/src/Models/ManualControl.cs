@@ -1,0 +1,62 @@
+namespace Bratero.EnvisionApps.ControllerApp.Models
+{
+    /// <summary>
+    /// A loop's manual control as the configurator pages list it, with the text shown for the
+    /// chosen override.
+    /// </summary>
+    public class ManualControl : Bratero.EnvisionPlatform.Library.Model.LiteConfigurator.ManualControl
+    {
+        public ManualControl()
+        {
+        }
+
+        public ManualControl(Bratero.EnvisionPlatform.Library.Model.LiteConfigurator.ManualControl manualControl)
+        {
+            ManualOverrideTypeId = manualControl.ManualOverrideTypeId;
+            ManualOverrideTypeName = manualControl.ManualOverrideTypeName;
+            ManualValueId = manualControl.ManualValueId;
+            ManualValueName = manualControl.ManualValueName;
+            Hour = manualControl.Hour;
+            Minutes = manualControl.Minutes;
+            Seconds = manualControl.Seconds;
+            RelayTagSuffix = manualControl.RelayTagSuffix;
+            RelayName = manualControl.RelayName;
+            OutputType = manualControl.OutputType;
+            IsChanged = manualControl.IsChanged;
+            Setpoint = manualControl.Setpoint;
+            InputName = manualControl.InputName;
+            ProductName = manualControl.ProductName;
+            CurrentSensorValue = manualControl.CurrentSensorValue;
+            OutputValue = manualControl.OutputValue;
+            Ratio = manualControl.Ratio;
+            if (manualControl is ManualControl appManualControl)
+            {
+                SelectedManualControlName = appManualControl.SelectedManualControlName;
+                OriginalManualOverrideTypeId = appManualControl.OriginalManualOverrideTypeId;
+                OriginalManualValueId = appManualControl.OriginalManualValueId;
+                OriginalHour = appManualControl.OriginalHour;
+                OriginalMinute = appManualControl.OriginalMinute;
+                OriginalSeconds = appManualControl.OriginalSeconds;
+                OriginalSetpoint = appManualControl.OriginalSetpoint;
+                OriginalRatio = appManualControl.OriginalRatio;
+            }
+        }
+
+        public string SelectedManualControlName { get; set; }
+
+        // The values the manual control had on the controller, to find a change before saving.
+        public int OriginalManualOverrideTypeId { get; set; }
+
+        public int OriginalManualValueId { get; set; }
+
+        public int OriginalHour { get; set; }
+
+        public int OriginalMinute { get; set; }
+
+        public int OriginalSeconds { get; set; }
+
+        public double? OriginalSetpoint { get; set; }
+
+        public double? OriginalRatio { get; set; }
+    }
+}

@@ -1,0 +1,34 @@
+namespace Bratero.EnvisionApps.ControllerApp.Models
+{
+    /// <summary>
+    /// A timer schedule occurrence as listed and edited on the control settings pages, with the
+    /// values it had when loaded so that a change can be found.
+    /// </summary>
+    public class Schedule : Bratero.EnvisionPlatform.Library.Model.LiteConfigurator.Schedule
+    {
+        public Schedule()
+        {
+        }
+
+        public Schedule(int startingHour, int startingMinute, int endingHour, int endingMinute)
+            : base(startingHour, startingMinute, endingHour, endingMinute)
+        {
+        }
+
+        public Schedule(int startingHour, int startingMinute, int endingHour, int endingMinute, string scheduleText)
+            : this(startingHour, startingMinute, endingHour, endingMinute)
+        {
+            ScheduleText = scheduleText;
+        }
+
+        public string ScheduleText { get; set; }
+
+        public int StartingHrOriginalValue { get; set; }
+
+        public int StartingMinuteOriginalValue { get; set; }
+
+        public int EndingHrOriginalValue { get; set; }
+
+        public int EndingMinuteOriginalValue { get; set; }
+    }
+}
