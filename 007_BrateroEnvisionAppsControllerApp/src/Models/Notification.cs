@@ -1,5 +1,5 @@
 using System;
-using Bratero.EnvisionPlatform.Library.Base.MultiConfig;
+using Bratero.CorePlatform.Library.Base.MultiConfig;
 using Bratero.CybeDor.Azure.Core.Library.Base.Telemetry;
 
 namespace Bratero.EnvisionApps.ControllerApp.Models

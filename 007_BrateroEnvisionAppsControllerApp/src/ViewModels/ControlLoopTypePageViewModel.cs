@@ -12,7 +12,7 @@ using Bratero.EnvisionPlatform.Library.Model.LiteConfigurator;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using Prism.Events;
-using Bratero.EnvisionPlatform.Library.Base.MultiConfig;
+using Bratero.CorePlatform.Library.Base.MultiConfig;
 using Bratero.CybeDor.Azure.Core.Library.Entity.Core.Community;
 using Bratero.EnvisionApps.ControllerApp.Dependencies;
 using Bratero.EnvisionPlatform.Library.Model.Alarms;

@@ -4,7 +4,7 @@ using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.EnvisionApps.ControllerApp.Resources;
 using Bratero.EnvisionApps.ControllerApp.Views;
 using Bratero.EnvisionApps.Library.AppCore.Helpers;
-using Bratero.EnvisionPlatform.Library.Base.MultiConfig;
+using Bratero.CorePlatform.Library.Base.MultiConfig;
 using Bratero.EnvisionPlatform.Library.Model.Alarms;
 using Prism.Commands;
 using Prism.Navigation;

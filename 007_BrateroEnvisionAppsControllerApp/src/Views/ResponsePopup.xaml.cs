@@ -7,7 +7,7 @@ using Bratero.CybeDor.Azure.Core.Library.Entity.Core.Community;
 using Bratero.EnvisionApps.ControllerApp.Resources;
 using Bratero.EnvisionApps.ControllerApp.Helpers;
 using Bratero.EnvisionApps.ControllerApp.Models;
-using Bratero.EnvisionPlatform.Library.Base.MultiConfig;
+using Bratero.CorePlatform.Library.Base.MultiConfig;
 using Bratero.EnvisionPlatform.Library.Model.LiteConfigurator;
 using Bratero.EnvisionApps.Library.AppCore.Dependencies;
 

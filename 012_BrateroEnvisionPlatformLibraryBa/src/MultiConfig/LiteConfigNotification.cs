@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using Bratero.CorePlatform.Library.Base.MultiConfig;
 
 namespace Bratero.EnvisionPlatform.Library.Base.MultiConfig
 {

@@ -1,5 +1,5 @@
 using Bratero.CybeDor.Azure.Core.Library.Base.Telemetry;
-using Bratero.EnvisionPlatform.Library.Base.MultiConfig;
+using Bratero.CorePlatform.Library.Base.MultiConfig;
 using System;
 
 using System.Collections.Generic;

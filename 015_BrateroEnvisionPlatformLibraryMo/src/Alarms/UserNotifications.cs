@@ -1,7 +1,7 @@
 using Bratero.CybeDor.Azure.Core.Library.Base.Telemetry;
 using Bratero.CybeDor.Azure.Core.Library.Model.Alarms;
 using System;
-using Bratero.EnvisionPlatform.Library.Base.MultiConfig;
+using Bratero.CorePlatform.Library.Base.MultiConfig;
 namespace Bratero.EnvisionPlatform.Library.Model.Alarms
 {
     /// <summary>

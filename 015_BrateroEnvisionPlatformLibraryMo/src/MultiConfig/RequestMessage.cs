@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Bratero.EnvisionPlatform.Library.Base.MultiConfig;
+using Bratero.CorePlatform.Library.Base.MultiConfig;
 
 namespace Bratero.EnvisionPlatform.Library.Model.MultiConfig
 {
