@@ -83,7 +83,9 @@ namespace ControllerApp.Tests
             Log.Listeners.Add(log);
             try
             {
-                var view = (Page)Activator.CreateInstance(pageType);
+                // Built on the app's main thread, as the platform builds pages, so that work the view
+                // models queue there cannot run while the bindings are applied.
+                var view = (Page)Device.InvokeOnMainThreadAsync(() => Activator.CreateInstance(pageType)).GetAwaiter().GetResult();
 
                 Assert.Equal("Bratero.EnvisionApps.ControllerApp.ViewModels." + viewModel, view.BindingContext?.GetType().FullName);
                 Assert.Empty(log.Messages);
