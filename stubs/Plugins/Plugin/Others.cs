@@ -164,7 +164,27 @@ namespace Plugin.InputKit.Shared.Controls
     {
         public static readonly BindableProperty SelectedIndexProperty =
             BindableProperty.Create(nameof(SelectedIndex), typeof(int), typeof(RadioButtonGroupView), -1,
-                BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) => ((RadioButtonGroupView)bindable).CheckButton((int)newValue));
+                BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) => ((RadioButtonGroupView)bindable).OnSelectedIndexChanged((int)newValue));
+
+        public static readonly BindableProperty SelectedItemChangedCommandProperty =
+            BindableProperty.Create(nameof(SelectedItemChangedCommand), typeof(System.Windows.Input.ICommand), typeof(RadioButtonGroupView));
+
+        /// <summary>Runs with CommandParameter after the selection changes.</summary>
+        public System.Windows.Input.ICommand SelectedItemChangedCommand
+        {
+            get => (System.Windows.Input.ICommand)GetValue(SelectedItemChangedCommandProperty);
+            set => SetValue(SelectedItemChangedCommandProperty, value);
+        }
+
+        /// <summary>A plain property, as in InputKit: a {Binding} written here is kept as the Binding itself.</summary>
+        public object CommandParameter { get; set; }
+
+        private void OnSelectedIndexChanged(int index)
+        {
+            CheckButton(index);
+            if (SelectedItemChangedCommand?.CanExecute(CommandParameter) == true)
+                SelectedItemChangedCommand.Execute(CommandParameter);
+        }
 
         public int SelectedIndex
         {
