@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Bratero.CybeDor.Azure.Core.Library.Base.Identity;
+using Bratero.CorePlatform.Library.Base.Identity;
 using Bratero.CybeDor.Azure.Core.Library.Base.Reference.Iot;
 using Bratero.CybeDor.Azure.Core.Library.Base.Telemetry;
 using Bratero.CybeDor.Azure.Core.Library.Model.DimensionalUnit;

@@ -20,6 +20,8 @@ namespace Bratero.CorePlatform.Library.Base.Identity
         /// </summary>
         [System.Obsolete("This sample location value is no longer valid. It was used for the Contoso IoT POC.")]
         SampleLocation = 11,
-        ContextPoint = 12
+        ContextPoint = 12,
+        Collector = 13,
+        Transmitter = 14
     }
 }
