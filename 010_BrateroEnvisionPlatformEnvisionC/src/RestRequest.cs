@@ -25,8 +25,8 @@ namespace Bratero.EnvisionPlatform.EnvisionContAlarmsClient
     }
 
     /// <summary>
-    /// The request code that every operation of the EnvisionContAlarmsApi and
-    /// EnvisionLiteConfiguratorApi clients goes through. Route convention: BaseUri +
+    /// The request code that every operation of the EnvisionContAlarmsApi,
+    /// EnvisionLiteConfiguratorApi and (011, compiled in there) EnvisionPlatformApi clients goes through. Route convention: BaseUri +
     /// "api/{Group}/{Operation}"; query values are written as their JSON text (strings as they
     /// are, enums by name, lists as repeated keys, nulls left out); the body is JSON; the credentials sign the
     /// request; a status outside 2xx throws HttpOperationException carrying the response body.
