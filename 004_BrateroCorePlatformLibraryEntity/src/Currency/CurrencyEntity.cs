@@ -1,28 +1,13 @@
-using System.ComponentModel.DataAnnotations;
-
 namespace Bratero.CorePlatform.Library.Entity.Currency
 {
     /// <summary>
-    /// Currency code, name and symbol, with no rate attached.
+    /// Currency code, name and symbol, with no rate attached: the CybeDor currency entity under the
+    /// CorePlatform name that 005 and 018 use.
     /// </summary>
-    public class CurrencyEntity
+    public class CurrencyEntity : Bratero.CybeDor.Azure.Core.Library.Entity.Currency.CurrencyEntity
     {
-        [StringLength(8)]
-        public string CurrencyCode { get; set; }
-
-        [StringLength(128)]
-        public string Name { get; set; }
-
-        [StringLength(4)]
-        public string Symbol { get; set; }
-
         public CurrencyEntity() { }
 
-        public CurrencyEntity(string currencyCode, string name, string symbol)
-        {
-            CurrencyCode = currencyCode;
-            Name = name;
-            Symbol = symbol;
-        }
+        public CurrencyEntity(string currencyCode, string name, string symbol) : base(currencyCode, name, symbol) { }
     }
 }
