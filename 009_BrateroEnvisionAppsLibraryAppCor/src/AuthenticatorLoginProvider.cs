@@ -9,7 +9,6 @@ using Android.Preferences;
 using Android.Webkit;
 using Plugin.CurrentActivity;
 using Microsoft.Identity.Client;
-using Microsoft.Identity.Client.Broker;
 using Microsoft.Rest;
 using Xamarin.Auth;
 using Xamarin.Essentials;
@@ -61,7 +60,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
                 bool broker = DetectBroker();
                 clientApplication = PublicClientApplicationBuilder.Create(clientId)
                     .WithAuthority(authority, true)
-                    .WithBroker(new BrokerOptions(broker ? BrokerOptions.OperatingSystems.Linux : BrokerOptions.OperatingSystems.None))
+                    .WithBroker(broker)
                     .WithRedirectUri(returnUri)
                     .Build();
             }
@@ -229,7 +228,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
                     bool broker = DetectBroker();
                     clientApplication = PublicClientApplicationBuilder.Create(clientId)
                         .WithAuthority(authority, true)
-                        .WithBroker(new BrokerOptions(broker ? BrokerOptions.OperatingSystems.Linux : BrokerOptions.OperatingSystems.None))
+                        .WithBroker(broker)
                         .WithRedirectUri(returnUri)
                         .Build();
                 }

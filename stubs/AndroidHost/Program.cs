@@ -77,10 +77,12 @@ namespace AndroidHost
                 ?? FindTypes(typeof(Activity)).Where(t => t.Namespace == type.Namespace).Select(t => t.GetCustomAttribute<ActivityAttribute>()?.Label).FirstOrDefault(l => l != null);
             // On a device the app's name is its application label: the [Application] attribute, else the manifest's.
             label = FindTypes(typeof(Android.App.Application)).Where(t => t.Assembly == type.Assembly).Select(t => t.GetCustomAttribute<ApplicationAttribute>()?.Label).FirstOrDefault(l => l != null)
-                ?? ManifestLabel(type.Assembly) ?? label;
+                ?? Manifest(type.Assembly, "application", "label") ?? label;
             if (label != null) Xamarin.Essentials.EssentialsHost.AppName = label;
             Xamarin.Essentials.EssentialsHost.PackageName = type.Assembly.GetName().Name.ToLowerInvariant();
-            Xamarin.Essentials.EssentialsHost.VersionString = (type.Assembly.GetName().Version ?? new Version(1, 0)).ToString(3);
+            // The installed version is the manifest's versionName/versionCode, as Android's PackageInfo gives it.
+            Xamarin.Essentials.EssentialsHost.VersionString = Manifest(type.Assembly, null, "versionName") ?? (type.Assembly.GetName().Version ?? new Version(1, 0)).ToString(3);
+            Xamarin.Essentials.EssentialsHost.BuildString = Manifest(type.Assembly, null, "versionCode") ?? Xamarin.Essentials.EssentialsHost.BuildString;
 
             Looper.UnhandledException += (s, e) => Plugins.DialogConsole.Print("error", e.GetType().Name + ": " + e.Message + Environment.NewLine + e.StackTrace);
             AppDomain.CurrentDomain.UnhandledException += (s, e) => Console.Error.WriteLine("FATAL EXCEPTION: " + e.ExceptionObject);
@@ -137,14 +139,15 @@ namespace AndroidHost
                 ?? activities.FirstOrDefault(t => t.FullName == fallback);
         }
 
-        /// <summary>The application label of the manifest that the head embeds as AndroidManifest.xml, if any.</summary>
-        private static string ManifestLabel(Assembly head)
+        /// <summary>An android: attribute of the manifest (or of its ELEMENT) that the head embeds as AndroidManifest.xml, if any.</summary>
+        private static string Manifest(Assembly head, string element, string attribute)
         {
             using (var stream = head.GetManifestResourceStream("AndroidManifest.xml"))
             {
                 if (stream == null) return null;
-                var application = System.Xml.Linq.XDocument.Load(stream).Root?.Element("application");
-                return (string)application?.Attribute(System.Xml.Linq.XName.Get("label", "http://schemas.android.com/apk/res/android"));
+                var root = System.Xml.Linq.XDocument.Load(stream).Root;
+                var node = element == null ? root : root?.Element(element);
+                return (string)node?.Attribute(System.Xml.Linq.XName.Get(attribute, "http://schemas.android.com/apk/res/android"));
             }
         }
 
