@@ -17,18 +17,13 @@ namespace Microsoft.Identity.Client
 
     public class AccountId
     {
-        public AccountId(string identifier, string objectId, string tenantId)
+        public AccountId(string identifier)
         {
             Identifier = identifier;
-            ObjectId = objectId;
-            TenantId = tenantId;
         }
 
+        /// <summary>The account's home id: object id and tenant id, dot-separated.</summary>
         public string Identifier { get; }
-
-        public string ObjectId { get; }
-
-        public string TenantId { get; }
     }
 
     public class AuthenticationResultMetadata

@@ -74,8 +74,7 @@ namespace Microsoft.Identity.Client
             {
                 Username = username;
                 Environment = environment;
-                int dot = homeAccountId.LastIndexOf('.');
-                HomeAccountId = new AccountId(homeAccountId, dot < 0 ? homeAccountId : homeAccountId.Substring(0, dot), dot < 0 ? null : homeAccountId.Substring(dot + 1));
+                HomeAccountId = new AccountId(homeAccountId);
             }
 
             public string Username { get; }
