@@ -121,5 +121,25 @@ namespace Core.Tests
             Assert.True(double.IsNaN(f.d2));
             Assert.Throws<ArgumentOutOfRangeException>(() => ControlChartFactor.Get(1));
         }
+
+        // Exact c4(n) = √(2/(n-1))·Γ(n/2)/Γ((n-1)/2).
+        [Theory]
+        [InlineData(26, 0.99005246884091)]
+        [InlineData(27, 0.99043303920945)]
+        [InlineData(50, 0.99491130466973)]
+        public void ControlChartFactor_BeyondTableC4IsExact(int n, double c4)
+        {
+            Assert.Equal(c4, ControlChartFactor.Get(n).C4, 12);
+        }
+
+        [Fact]
+        public void Histogram_RangeAWholeNumberOfWidthsPutsMaxInLastBin()
+        {
+            // s = 2, n = 8: width 3.5, range 7.
+            var h = new Histogram(new double[] { 0, 7, 5, 3, 4, 4, 4, 5 });
+
+            Assert.Equal(3.5, h.Width, 12);
+            Assert.Equal(new[] { 2, 6 }, h.Counts);
+        }
     }
 }

@@ -30,5 +30,21 @@ namespace Speciation.Tests
             Assert.Equal(7.5, byH.SolvedpH(), 6);
             Assert.InRange(byH.ScalingIndexAtStreamTemperature()[ScalingSpecies.Calcite], 0.35, 0.5);
         }
+
+        [Fact]
+        public void SilicaScaleIndexIsAmorphousSilica()
+        {
+            var stream = new Stream();
+            stream.Temperature = new Temperature(25, Temperature.Subunit.Celsius);
+            stream.Calculated.Density = Density.STANDARD_WATER();
+            stream.Conventional.Mg = new Magnesium(50, SpeciesSubunit.MilligramPerLiter);
+            stream.Conventional.SiO2 = new Silica(120, SpeciesSubunit.MilligramPerLiter);
+            var me = new MinEql(25);
+            me.AssignComponentsToMinEql(stream);
+            me.FromAnalyticalInput(7.0, 2.0, false);
+
+            // 2 mmol/L of silica against amorphous silica's log K of -2.71: SI ≈ 0.
+            Assert.InRange(me.ScalingIndexAtStreamTemperature()[ScalingSpecies.SiO2], -0.1, 0.1);
+        }
     }
 }

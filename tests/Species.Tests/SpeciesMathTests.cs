@@ -45,11 +45,12 @@ namespace Species.Tests
         [Fact]
         public void CompoundSpeciesConvertsBetweenBases()
         {
-            var po4 = new CompoundSpecies { MassFraction = 0.3, Species = new EntitySpecies { ShortName = "PO4" } };
-            var p = po4.Convert(Orthophosphate.Zero, Phosphorus.Zero);
-            Assert.Equal("P", p.Species.ShortName);
-            Assert.Equal(0.3 * Phosphorus.Zero.EquivalentWeight / Orthophosphate.Zero.EquivalentWeight, p.MassFraction, 12);
-            Assert.Equal(0.3, p.Convert(Phosphorus.Zero, Orthophosphate.Zero).MassFraction, 12);
+            // Sulfite oxidised to sulfate (as the cooling tower does): equal charges, so the molar ratio.
+            var so3 = new CompoundSpecies { MassFraction = 0.3, Species = new EntitySpecies { ShortName = "SO3" } };
+            var so4 = so3.Convert(Sulfite.Zero, Sulfate.Zero);
+            Assert.Equal("SO4", so4.Species.ShortName);
+            Assert.Equal(0.3 * 96.0626 / 80.056, so4.MassFraction, 3);
+            Assert.Equal(0.3, so4.Convert(Sulfate.Zero, Sulfite.Zero).MassFraction, 12);
 
             // Acetate to TOC uses the carbon mass of acetate (2 C per 59.04 g/mol).
             var ac = new CompoundSpecies { MassFraction = 0.5, Species = new EntitySpecies { ShortName = "Ac" } };

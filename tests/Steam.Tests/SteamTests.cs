@@ -8,9 +8,8 @@ namespace Steam.Tests
 {
     public class SteamTests
     {
-        // The library takes R = 8.3144598 / 18.015268 kJ/(kg K); IF97 fixes R = 0.461526, so
-        // every value lies 6.6E-06 (relative) off the release's tables.
-        private const double Tol = 2E-05;
+        // The tables give nine digits.
+        private const double Tol = 1E-08;
 
         private static Pressure MPa(double v) => new Pressure(v, Pressure.Subunit.megapascal);
         private static Temperature K(double v) => new Temperature(v, Temperature.Subunit.kelvin);
@@ -38,7 +37,6 @@ namespace Steam.Tests
         }
 
         // IF97 Table 33 gives p from (rho, T); Steam97 goes back from (p, T) through v(p, T).
-        // Near the critical point (650 K, 200 kg/m3) the small R offset moves rho by 6E-05.
         [Theory]
         [InlineData(650, 500, 0.255837018e2, 0.186343019e4, 0.405427273e1, 0.502005554e3)]
         [InlineData(650, 200, 0.222930643e2, 0.237512401e4, 0.485438792e1, 0.383444594e3)]
@@ -46,10 +44,10 @@ namespace Steam.Tests
         public void Region3_MatchesIF97VerificationValues(double t, double rho, double p, double h, double s, double w)
         {
             var steam = new Steam97(MPa(p), K(t));
-            Assert.True(Rel(1 / steam.SpecificVolume[SpecificVolume.Subunit.cubic_meter_per_kilogram], rho) < 1E-04);
-            Assert.True(Rel(steam.Enthalpy[SpecificEnthalpy.Subunit.kilojoule_per_kilogram], h) < 1E-04);
-            Assert.True(Rel(steam.Entropy[SpecificEntropy.Subunit.kilojoule_per_kilogram_kelvin], s) < 1E-04);
-            Assert.True(Rel(steam.SonicVelocity[Velocity.Subunit.meter_per_second], w) < 1E-04);
+            Assert.True(Rel(1 / steam.SpecificVolume[SpecificVolume.Subunit.cubic_meter_per_kilogram], rho) < 1E-07);
+            Assert.True(Rel(steam.Enthalpy[SpecificEnthalpy.Subunit.kilojoule_per_kilogram], h) < 1E-07);
+            Assert.True(Rel(steam.Entropy[SpecificEntropy.Subunit.kilojoule_per_kilogram_kelvin], s) < 1E-07);
+            Assert.True(Rel(steam.SonicVelocity[Velocity.Subunit.meter_per_second], w) < 1E-07);
         }
 
         // IF97 Tables 35 and 36.

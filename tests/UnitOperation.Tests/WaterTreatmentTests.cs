@@ -144,5 +144,42 @@ namespace UnitOperation.Tests
             Assert.NotEmpty(brackish.AcceptableProducts);
             Assert.True(feed.GetDominantCaCO3Saturation() < 90);
         }
+
+        [Fact]
+        public void RoFeedPressureRisesAboutOnePsiPer100MgLOfSalt()
+        {
+            var current = Water("C", 10, 25);
+            var proposed = Water("P", 10, 25);
+            // 1000 mg/L more NaCl.
+            proposed.Conventional.Na = new Sodium(50 + 393.4, SpeciesSubunit.Ppm);
+            proposed.Conventional.Cl = new Chloride(60 + 606.6, SpeciesSubunit.Ppm);
+            var feedPressure = new Pressure(150, Pressure.Subunit.pound_per_square_inch);
+            var p = new ReverseOsmosisEnergyParameters { CurrentFeed = current, CurrentConcentrate = current, ProposedFeed = proposed, ProposedConcentrate = proposed,
+                PumpEfficiency = new Percentage(0.8, Percentage.Subunit.ratio), MotorEfficiency = new Percentage(0.9, Percentage.Subunit.ratio), FeedPressure = feedPressure };
+
+            var (_, newPressure) = ReverseOsmosisEnergyCalculationHelper.CalculateSpecificEnergyConsumptionForProposed(p, false);
+
+            // 1.19 psi·L/(mol·K) × 298 K × 0.034 mol/L of ions.
+            Assert.InRange((newPressure - feedPressure)[Pressure.Subunit.pound_per_square_inch], 11, 13);
+        }
+
+        private static ReverseOsmosisNormalizationParameter RoReading(double feedPsi) => new()
+        {
+            FeedFlow = new VolumeRate(100, VolumeRate.Subunit.cubic_meter_per_hour), PermeateFlow = new VolumeRate(75, VolumeRate.Subunit.cubic_meter_per_hour),
+            ConcentrateFlow = new VolumeRate(25, VolumeRate.Subunit.cubic_meter_per_hour), FeedTemperature = new Temperature(25, Temperature.Subunit.Celsius),
+            FeedConductivity = new ConductivityElectrolytic(1000, ConductivityElectrolytic.Subunit.microSiemens_per_centimeter),
+            PermeateConductivity = new ConductivityElectrolytic(20, ConductivityElectrolytic.Subunit.microSiemens_per_centimeter),
+            FeedPressure = new Pressure(feedPsi, Pressure.Subunit.pound_per_square_inch), ConcentratePressure = new Pressure(feedPsi - 20, Pressure.Subunit.pound_per_square_inch),
+            PermeatePressure = new Pressure(10, Pressure.Subunit.pound_per_square_inch),
+        };
+
+        [Fact]
+        public void RoNormalizedPermeateFlowTakesOffTheOsmoticPressure()
+        {
+            var output = ReverseOsmosisHelper.CalculateCurrentNormalizedValues(RoReading(250), RoReading(200));
+
+            // Net driving 180 and 230 psi less the osmotic 10.33 psi of ~900 mg/L (ASTM D4516).
+            Assert.Equal(75 * (180 - 10.33) / (230 - 10.33), output.NormalizedPermeateFlow[VolumeRate.Subunit.cubic_meter_per_hour], 2);
+        }
     }
 }

@@ -74,8 +74,8 @@ namespace Bratero.CorePlatform.Library.Model.Spc
         }
 
         /// <summary>
-        /// With an integer n, n % 1 is always 0, so only the first branch ever runs; for n = 5 it
-        /// returns 2!, because 5 / 2 is integer division.
+        /// (n/2)!: an even n gives the integer factorial, an odd n the half-integer one,
+        /// Γ(n/2 + 1); for n = 5 that is 2.5! = 3.323.
         /// </summary>
         public static double NOverTwoFactorial(int n)
         {
@@ -83,7 +83,7 @@ namespace Bratero.CorePlatform.Library.Model.Spc
             {
                 throw new ArgumentException("n cannot be negative.", "n");
             }
-            if (n % 1 == 0) // faster integer factorials
+            if (n % 2 == 0) // faster integer factorials
             {
                 var wholePart = n / 2;
                 return SpecialFunctions.Factorial(wholePart);
@@ -97,16 +97,16 @@ namespace Bratero.CorePlatform.Library.Model.Spc
                     --tempValue;
                     factorial = factorial * tempValue;
                 }
-                return factorial;
+                return factorial * Math.Sqrt(Math.PI);
             }
         }
 
         /// <summary>
-        /// Integer division inside the arguments: for n = 30 this gives √(2/29)·14!/13!.
+        /// c4(n) = √(2/(n-1))·Γ(n/2)/Γ((n-1)/2), where Γ(n/2) = ((n-2)/2)!: for n = 30 this gives √(2/29)·14!/13.5!.
         /// </summary>
         public static double GetC4(int n)
         {
-            var res = Math.Sqrt(2.0 / (n - 1.0)) * NOverTwoFactorial(n / 2 - 1) / NOverTwoFactorial((n - 1) / 2 - 1);
+            var res = Math.Sqrt(2.0 / (n - 1.0)) * NOverTwoFactorial(n - 2) / NOverTwoFactorial(n - 3);
             return res;
         }
 

@@ -36,7 +36,7 @@ namespace Bratero.CorePlatform.Library.Model.Spc
             Max = data.Maximum();
             var n = data.Count();
 
-            // For example, s = 2 and n = 8 give 3.5·2·0.5 = 7. A single point gives a NaN standard
+            // For example, s = 2 and n = 8 give 3.5·2·0.5 = 3.5. A single point gives a NaN standard
             // deviation, and equal values give a width of 0.
             Width = 3.5 * StdDev * Math.Pow(n, -1.0 / 3.0);
 
@@ -60,7 +60,7 @@ namespace Bratero.CorePlatform.Library.Model.Spc
                 else
                 {
                     var tempBinSlot = (Int32)((d - Min) / Width);
-                    Counts[tempBinSlot]++;
+                    Counts[Math.Min(tempBinSlot, Counts.Length - 1)]++; // Max falls in the last bin
                 }
             }
             // DataPoints counts only the points that were placed in bins, not the raw input count.

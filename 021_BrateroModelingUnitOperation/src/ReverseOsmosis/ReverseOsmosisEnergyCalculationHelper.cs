@@ -73,9 +73,9 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
         private static Pressure CalculateOsmoticpressure(Stream feedStream, Stream concentrateStream)
         {
             // Osmotic pressure from the mean molar concentration of feed and concentrate, times
-            // 1.19 and absolute temperature.
+            // 1.19 and absolute temperature, which gives psi.
             var osmoticPressure = 1.19 * feedStream.Temperature[Temperature.Subunit.kelvin] * (CalculateMolarConcentration(feedStream) + CalculateMolarConcentration(concentrateStream)) / 2;            
-            return new Pressure(osmoticPressure[MolarConcentration.Subunit.mole_per_liter], Pressure.Subunit.bar);
+            return new Pressure(osmoticPressure[MolarConcentration.Subunit.mole_per_liter], Pressure.Subunit.pound_per_square_inch);
         }
 
         private static MolarConcentration CalculateMolarConcentration(Stream stream)
@@ -85,7 +85,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
             {
                 // H and TotalCO3 are skipped because carbonate, bicarbonate and free H+ are added
                 // below from the calculated speciation, which avoids counting them twice.
-                if (species[SpeciesSubunit.MilligramPerLiter] > 0 && !species.ShortName.Equals("H") && !species.ShortName.Equals("TotalCO3"))
+                if (species[SpeciesSubunit.MassFraction] > 0 && !species.ShortName.Equals("H") && !species.ShortName.Equals("TotalCO3"))
                     totalMolarConcentration += species.ToMolarConcentration(stream.Calculated.Density);
             }
 

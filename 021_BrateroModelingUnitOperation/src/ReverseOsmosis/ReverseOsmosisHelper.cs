@@ -102,16 +102,15 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
                     if (IsValidInputForNPF(current, reference, messages))
                     {
                         // Net osmotic driving pressure taken from the average-feed-to-permeate TDS
-                        // difference and the absolute temperature in kelvin. The division by
-                        // 6.89476 is applied to the raw number before it is wrapped as a
-                        // DifferentialPressure.
+                        // difference and the absolute temperature in kelvin: kPa, divided by
+                        // 6.89476 to psi.
                         DifferentialPressure currentDrivingPressure =
                             new DifferentialPressure(
                                 (0.2654 * (currentAvgTDS - currentPermeateTDS) *
                                  (current.FeedTemperature[Temperature.Subunit.kelvin] / (1000 -
                                                                                          (currentAvgTDS -
                                                                                           currentPermeateTDS) / 1000)) /
-                                 6.89476));
+                                 6.89476), DifferentialPressure.Subunit.pound_per_square_inch);
 
                         DifferentialPressure referenceDrivingPressure =
                             GetReferenceDrivingPressure(reference, referencePermeateTDS, referenceAvgTDS);
@@ -193,7 +192,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
                 (0.2654 * (referenceTDSAvg - referencePermeateTDS) *
                  (reference.FeedTemperature[Temperature.Subunit.kelvin] /
                   (1000 - (referenceTDSAvg - referencePermeateTDS) / 1000)) /
-                 6.89476)));
+                 6.89476), DifferentialPressure.Subunit.pound_per_square_inch));
         }
 
         /// <summary>

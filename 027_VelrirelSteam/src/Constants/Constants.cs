@@ -28,11 +28,10 @@ namespace Velrirel.Steam.Constants
       // H2O reference values.
       public static readonly MolarMass H2OMoleWt = new MolarMass(18.015268, MolarMass.Subunit.gram_per_mole);
       /// <summary>
-      /// This is derived as the universal gas constant divided by the molar mass of water. With R
-      /// of about 8.314 kJ/(kmol·K) and a molar mass of 18.015268 kg/kmol, it comes to about 0.4615
-      /// kJ/(kg·K).
+      /// The specific gas constant of water as IF97 fixes it (eq. 1): 0.461526 kJ/(kg·K), from
+      /// R = 8.31451 kJ/(kmol·K) and a molar mass of 18.015268 kg/kmol.
       /// </summary>
-      public static readonly SpecificHeatCapacity GasConstH2O = MolarHeatCapacity.UniversalGasConstant / H2OMoleWt;
+      public static readonly SpecificHeatCapacity GasConstH2O = new SpecificHeatCapacity(0.461526, SpecificHeatCapacity.Subunit.kilojoule_per_kilogram_kelvin);
 
       /// <summary>
       /// This minimum is 0.01 K below TriplePointTemperature, so MinIF97Temperature and

@@ -111,11 +111,6 @@ namespace Bratero.Modeling.Streams
         CalciteROsmoticPressure,
 
         /// <summary>
-        /// Amorphous silica hydroxide (H2SiO2).
-        /// </summary>
-        AmorphousSilicaHydroxide,
-
-        /// <summary>
         /// Kaolinite - aluminium silicate hydroxide.
         /// </summary>
         Kaolinite,
@@ -152,7 +147,6 @@ namespace Bratero.Modeling.Streams
         Celestite = SrSO4,
         Ferrihydrite = FeOH3,
         Barite = BaSO4,
-        AmorphousSilica = SiO2,
         Alumina = AlOH3,
         LangelierIndex = Langelier,
         RyznarIndex = Ryznar,
