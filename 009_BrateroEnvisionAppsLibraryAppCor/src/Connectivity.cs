@@ -150,7 +150,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
                 {
                     isReachable = false;
                 }
-                catch (System.IO.IOException e)
+                catch (Java.IO.IOException e)
                 {
                     isReachable = false;
                 }

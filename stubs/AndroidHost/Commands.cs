@@ -5,6 +5,15 @@
 //                       on a chat, sends the text as a message
 //   pick NAME ITEM      chooses an item of a picker (Picker, Telerik RadPicker through its ToggleCommand), a date,
 //                       or on/off of a switch
+//   touch X Y           a finger on the screen at pixel X,Y (the 1080 x 1920 screen, density 3): Down then Up,
+//                       delivered through the device's touch path to the view under the point (its renderer first)
+//   touch NAME          the same at the centre of the view with that AutomationId, x:Name or text (a scroll view
+//                       holding it scrolls it onto the screen first); NAME#N (here and in enter, pick, bounds): the
+//                       N-th view with that name, e.g. the entry of a list's second row
+//   bounds NAME         where that view is on the screen: left top width height, in pixels
+//   swipe NAME [left|right|up|down]  a swipe (left without a direction) on the view with that name or text, taken
+//                       by it or the nearest parent with a swipe recognizer for it (a list row's swipe content)
+//   sync                the device runs the app's periodic syncs now (as when their period comes round)
 //   back                the hardware back button; pause / resume: the app leaves and comes back; quit
 // Dialogs and snack bars print as they appear (Plugins.DialogConsole); `answer TEXT` queues the next answer.
 using System;
@@ -48,6 +57,8 @@ namespace AndroidHost
                 var (verb, rest) = Split(line);
                 try
                 {
+                    // What the user acts on is the screen as drawn: the layout pass has run.
+                    OnMain(() => { FormsPlatform.Current?.LayOutScreen(); return 0; });
                     switch (verb.ToLowerInvariant())
                     {
                         case "quit":
@@ -71,6 +82,21 @@ namespace AndroidHost
                             Report(OnMain(() => Pick(Unquote(name), Unquote(item))));
                             break;
                         }
+                        case "touch":
+                            Report(Touch(rest));
+                            break;
+                        case "swipe":
+                        {
+                            var (name, direction) = SplitDirection(Unquote(rest));
+                            Report(OnMain(() => Swipe(name, direction)));
+                            break;
+                        }
+                        case "bounds":
+                            Report(OnMain(() => Bounds(Unquote(rest))));
+                            break;
+                        case "sync":
+                            Report(Android.Content.ContentResolver.RunPeriodicSyncs() == 0 ? "no periodic sync is registered" : null);
+                            break;
                         case "answer":
                             Plugins.DialogConsole.Answer(Unquote(rest));
                             break;
@@ -87,7 +113,7 @@ namespace AndroidHost
                             System.Threading.Thread.Sleep(int.TryParse(rest, out var ms) ? ms : 1000);
                             break;
                         default:
-                            mOutput.WriteLine("? unknown command: " + verb + " (screen, tap, enter, pick, answer, back, pause, resume, wait, quit)");
+                            mOutput.WriteLine("? unknown command: " + verb + " (screen, tap, enter, pick, touch, swipe, bounds, sync, answer, back, pause, resume, wait, quit)");
                             break;
                     }
                 }
@@ -161,11 +187,13 @@ namespace AndroidHost
             {
                 case ContentPage contentPage:
                     return contentPage.Content != null ? new Element[] { contentPage.Content } : Array.Empty<Element>();
-                case ListView _:
-                case CollectionView _:
-                    return Array.Empty<Element>();
-                case ContentView contentView when contentView.Content != null && !((IElementController)contentView).LogicalChildren.Contains(contentView.Content):
+                case ListView listView:
+                    // The rows the list shows (its templated cells), so that inputs and buttons in them can be reached.
+                    return FormsPlatform.Rows(listView).OfType<ViewCell>().Select(c => (Element)c.View).Where(v => v != null).ToList();
+                case ContentView contentView when contentView.ControlTemplate == null && contentView.Content != null && !((IElementController)contentView).LogicalChildren.Contains(contentView.Content):
                     return new Element[] { contentView.Content };
+                case ItemsView itemsView when FormsPlatform.Current?.ItemViews(itemsView) is IReadOnlyList<(View view, bool isItem)> shown:
+                    return shown.Select(v => (Element)v.view).ToList();
                 default:
                     return ((IElementController)element).LogicalChildren;
             }
@@ -181,31 +209,59 @@ namespace AndroidHost
                 sb.Append(new string(' ', depth * 2)).AppendLine(text);
                 next = depth + 1;
             }
-            if (element is ListView listView) WriteItems(listView.ItemsSource, listView.ItemTemplate, next, sb);
-            else if (element is CollectionView collection) WriteItems(collection.ItemsSource, collection.ItemTemplate, next, sb);
+            if (element is ListView listView)
+            {
+                if (listView.IsGroupingEnabled) WriteGroups(listView.ItemsSource, listView.GroupHeaderTemplate, listView.ItemTemplate, next, sb);
+                else WriteItems(listView.ItemsSource, listView.ItemTemplate, next, sb);
+            }
+            else if (element is CollectionView collection)
+            {
+                var shown = FormsPlatform.Current.ItemViews(collection);
+                if (shown != null)
+                {
+                    // The items as the device shows them (made from the templates, bound to their items).
+                    foreach (var (view, isItem) in shown)
+                    {
+                        if (!view.IsVisible) continue;
+                        var texts = string.Join(" | ", Texts(view).Where(t => !string.IsNullOrWhiteSpace(t)));
+                        sb.Append(new string(' ', (next + (isItem && collection.IsGrouped ? 1 : 0)) * 2)).AppendLine((isItem ? "- " : "# ") + texts);
+                    }
+                }
+                else if (collection.IsGrouped) WriteGroups(collection.ItemsSource, collection.GroupHeaderTemplate, collection.ItemTemplate, next, sb);
+                else WriteItems(collection.ItemsSource, collection.ItemTemplate, next, sb);
+            }
             else foreach (var child in Children(element)) Walk(child, next, sb);
         }
 
         private static void WriteItems(IEnumerable items, DataTemplate template, int depth, StringBuilder sb)
         {
             if (items == null) return;
-            foreach (var item in items)
+            foreach (var item in items) sb.Append(new string(' ', depth * 2)).AppendLine("- " + RowText(item, template));
+        }
+
+        /// <summary>A grouped list: each group's header (`# text`), then the group's items under it.</summary>
+        private static void WriteGroups(IEnumerable groups, DataTemplate headerTemplate, DataTemplate template, int depth, StringBuilder sb)
+        {
+            if (groups == null) return;
+            foreach (var group in groups)
             {
-                string text = item?.ToString();
-                if (template != null)
-                {
-                    var content = (template is DataTemplateSelector selector ? selector.SelectTemplate(item, null) : template).CreateContent();
-                    Element root = content as Element;
-                    if (content is ViewCell viewCell) root = viewCell.View;
-                    if (content is TextCell textCell) { textCell.BindingContext = item; text = textCell.Text + (string.IsNullOrEmpty(textCell.Detail) ? string.Empty : " / " + textCell.Detail); root = null; }
-                    if (root != null)
-                    {
-                        root.BindingContext = item;
-                        text = string.Join(" | ", Texts(root).Where(t => !string.IsNullOrWhiteSpace(t)));
-                    }
-                }
-                sb.Append(new string(' ', depth * 2)).AppendLine("- " + text);
+                sb.Append(new string(' ', depth * 2)).AppendLine("# " + RowText(group, headerTemplate));
+                WriteItems(group as IEnumerable, template, depth + 1, sb);
             }
+        }
+
+        /// <summary>The texts of a list row made from its template (the item's text without one).</summary>
+        private static string RowText(object item, DataTemplate template)
+        {
+            string text = item?.ToString();
+            if (template == null) return text;
+            var content = (template is DataTemplateSelector selector ? selector.SelectTemplate(item, null) : template).CreateContent();
+            Element root = content as Element;
+            if (content is ViewCell viewCell) root = viewCell.View;
+            if (content is TextCell textCell) { textCell.BindingContext = item; return textCell.Text + (string.IsNullOrEmpty(textCell.Detail) ? string.Empty : " / " + textCell.Detail); }
+            if (root == null) return text;
+            root.BindingContext = item;
+            return string.Join(" | ", Texts(root).Where(t => !string.IsNullOrWhiteSpace(t)));
         }
 
         private static IEnumerable<string> Texts(Element element)
@@ -333,7 +389,7 @@ namespace AndroidHost
             {
                 switch (element)
                 {
-                    case Button button when Same(button.Text, text):
+                    case Button button when Same(button.Text, text) || Same(NameOf(button), text):
                         if (!button.IsEnabled) return "button " + text + " is disabled";
                         ((IButtonController)button).SendClicked();
                         return null;
@@ -346,10 +402,12 @@ namespace AndroidHost
                     case CheckBox checkBox when Same(NameOf(checkBox), text):
                         checkBox.IsChecked = !checkBox.IsChecked;
                         return null;
-                    case ListView listView:
+                    case ListView listView when !FormsPlatform.Rows(listView).OfType<ViewCell>().Any():
+                        // Text cells; rows with views are reached through their views below.
                         if (TapListItem(listView, text)) return null;
                         break;
-                    case CollectionView collectionView:
+                    case CollectionView collectionView when FormsPlatform.Current.ItemViews(collectionView) == null:
+                        // Items not shown yet; shown items are reached through their views below.
                         if (TapCollectionItem(collectionView, text)) return null;
                         break;
                     case TableView tableView:
@@ -360,15 +418,29 @@ namespace AndroidHost
                 if (Same(TextOf(element), text) || element is Image image && image.Source is FileImageSource file && Same(file.File, text)
                     || Same(element.AutomationId, text))
                 {
-                    // The nearest view (itself or a parent) with a tap recognizer takes the tap.
-                    for (var target = element; target != null && !(target is Page); target = target.Parent)
+                    // The nearest view (itself or a parent) with a tap recognizer takes the tap; a list row (or an item
+                    // of a collection view that selects) that nothing in it takes is tapped as a row.
+                    Element previous = null;
+                    for (var target = element; target != null && !(target is Page); previous = target, target = target.Parent)
                     {
+                        if (target is ListView rows && previous is Cell cell)
+                        {
+                            FormsPlatform.TapRow(rows, cell);
+                            return null;
+                        }
+                        if (target is SelectableItemsView selectable && selectable.SelectionMode != SelectionMode.None && previous != null)
+                        {
+                            if (selectable.SelectionMode == SelectionMode.Single) selectable.SelectedItem = previous.BindingContext;
+                            else if (!selectable.SelectedItems.Contains(previous.BindingContext)) selectable.SelectedItems.Add(previous.BindingContext);
+                            return null;
+                        }
                         if (target is View view)
                         {
-                            var recognizer = view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
-                            if (recognizer != null)
+                            // Forms hands a tap to every tap recognizer of the view.
+                            var recognizers = view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
+                            if (recognizers.Count > 0)
                             {
-                                recognizer.SendTapped(view);
+                                foreach (var recognizer in recognizers) recognizer.SendTapped(view);
                                 return null;
                             }
                         }
@@ -378,9 +450,129 @@ namespace AndroidHost
             return "nothing to tap: " + text;
         }
 
+        /// <summary>`touch X Y` or `touch NAME`: a Down and an Up at that point, each a turn of the main loop.</summary>
+        private static string Touch(string rest)
+        {
+            var parts = Unquote(rest).Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            float x, y;
+            if (parts.Length == 2 && float.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
+                && float.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
+            {
+            }
+            else
+            {
+                var (error, point) = OnMain(() => CentreOf(Unquote(rest)));
+                if (error != null) return error;
+                (x, y) = point;
+            }
+            var activity = ActivityManager.Current ?? throw new InvalidOperationException("No activity is in front.");
+            bool down = OnMain(() => activity.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(0, 0, Android.Views.MotionEventActions.Down, x, y, 0)));
+            bool up = OnMain(() => activity.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(0, 100, Android.Views.MotionEventActions.Up, x, y, 0)));
+            return down || up ? null : "nothing took the touch at " + x.ToString(CultureInfo.InvariantCulture) + "," + y.ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The shown view named NAME: by AutomationId, x:Name, then its text (the page laid out first).</summary>
+        private static VisualElement FindNamed(string name)
+        {
+            var page = CurrentPage();
+            FormsPlatform.Current.LayOutScreen();
+            int nth = Nth(ref name);
+            var elements = Flatten(page).OfType<VisualElement>().ToList();
+            VisualElement target = elements.Where(e => Same(e.AutomationId, name) || Same(e.StyleId, name)).Skip(nth - 1).FirstOrDefault();
+            if (target == null && nth == 1)
+            {
+                try { target = page.FindByName<VisualElement>(name); }
+                catch (Exception) { }
+                if (target != null && !elements.Contains(target)) target = null;
+            }
+            return target ?? elements.Where(e => Same(TextOf(e), name) || e is ImageButton b && b.Source is FileImageSource f && Same(f.File, name)).Skip(nth - 1).FirstOrDefault();
+        }
+
+        /// <summary>"NAME [left|right|up|down]": the direction at the end (left without one).</summary>
+        private static (string name, SwipeDirection direction) SplitDirection(string text)
+        {
+            int space = text.LastIndexOf(' ');
+            if (space > 0 && Enum.TryParse(text.Substring(space + 1), true, out SwipeDirection direction)) return (Unquote(text.Substring(0, space)), direction);
+            return (text, SwipeDirection.Left);
+        }
+
+        /// <summary>`swipe NAME [DIRECTION]`: the nearest view (the named one or a parent) that takes that swipe gets it.</summary>
+        private static string Swipe(string name, SwipeDirection direction)
+        {
+            var page = CurrentPage();
+            for (Element target = FindNamed(name); target != null && !(target is Page); target = target.Parent)
+            {
+                if (!(target is View view)) continue;
+                var swipes = view.GestureRecognizers.OfType<SwipeGestureRecognizer>().Where(r => r.Direction.HasFlag(direction)).ToList();
+                if (swipes.Count == 0) continue;
+                foreach (var swipe in swipes) swipe.SendSwiped(view, direction);
+                return null;
+            }
+            return "nothing to swipe " + direction.ToString().ToLowerInvariant() + ": " + name;
+        }
+
+        /// <summary>`bounds NAME`: where the view is on the screen, in pixels.</summary>
+        private static string Bounds(string name)
+        {
+            var target = FindNamed(name);
+            if (target == null) return "nothing named " + name;
+            var r = FormsPlatform.BoundsOnScreen(target);
+            return string.Join(" ", new[] { r.X, r.Y, r.Width, r.Height }.Select(v => Math.Round(v).ToString(CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>The centre (screen pixels) of the view named NAME: by AutomationId, x:Name, then its text.</summary>
+        private static (string error, (float x, float y) point) CentreOf(string name)
+        {
+            var target = FindNamed(name);
+            if (target == null) return ("nothing named " + name, default);
+            var bounds = FormsPlatform.BoundsOnScreen(target);
+            if (bounds.Width <= 0 || bounds.Height <= 0) return (name + " has no size on the screen", default);
+            var screen = Xamarin.Forms.Device.Info.PixelScreenSize;
+            if (bounds.Center.Y < 0 || bounds.Center.Y >= screen.Height || bounds.Center.X < 0 || bounds.Center.X >= screen.Width)
+            {
+                // Off the screen: the scroll view that holds it scrolls it into view, as a finger would.
+                for (var parent = target.Parent; parent != null && !(parent is Page); parent = parent.Parent)
+                {
+                    if (!(parent is ScrollView scroll)) continue;
+                    var scrollBounds = FormsPlatform.BoundsOnScreen(scroll);
+                    double density = Xamarin.Forms.Device.Info.ScalingFactor;
+                    double dy = (bounds.Center.Y - (scrollBounds.Y + scrollBounds.Height / 2)) / density;
+                    double dx = (bounds.Center.X - (scrollBounds.X + scrollBounds.Width / 2)) / density;
+                    double maxY = Math.Max(0, scroll.ContentSize.Height - scroll.Height), maxX = Math.Max(0, scroll.ContentSize.Width - scroll.Width);
+                    ((IScrollViewController)scroll).SetScrolledPosition(Math.Clamp(scroll.ScrollX + dx, 0, maxX), Math.Clamp(scroll.ScrollY + dy, 0, maxY));
+                    bounds = FormsPlatform.BoundsOnScreen(target);
+                    break;
+                }
+            }
+            if (bounds.Center.Y < 0 || bounds.Center.Y >= screen.Height || bounds.Center.X < 0 || bounds.Center.X >= screen.Width)
+                return (name + " is off the screen", default);
+            return (null, ((float)bounds.Center.X, (float)bounds.Center.Y));
+        }
+
         private static bool TapListItem(ListView listView, string text)
         {
             int index = 0;
+            if (listView.IsGroupingEnabled)
+            {
+                int groupIndex = 0;
+                foreach (var group in listView.ItemsSource?.Cast<object>() ?? Enumerable.Empty<object>())
+                {
+                    int inGroup = 0;
+                    foreach (var item in (group as IEnumerable)?.Cast<object>() ?? Enumerable.Empty<object>())
+                    {
+                        if (RowMatches(item, listView.ItemTemplate, text))
+                        {
+                            listView.SelectedItem = item;
+                            try { listView.NotifyRowTapped(groupIndex, inGroup, null); }
+                            catch (Exception) { }
+                            return true;
+                        }
+                        inGroup++;
+                    }
+                    groupIndex++;
+                }
+                return false;
+            }
             foreach (var item in listView.ItemsSource?.Cast<object>() ?? Enumerable.Empty<object>())
             {
                 if (RowMatches(item, listView.ItemTemplate, text))
@@ -397,7 +589,9 @@ namespace AndroidHost
 
         private static bool TapCollectionItem(CollectionView view, string text)
         {
-            foreach (var item in view.ItemsSource?.Cast<object>() ?? Enumerable.Empty<object>())
+            var items = view.ItemsSource?.Cast<object>() ?? Enumerable.Empty<object>();
+            if (view.IsGrouped) items = items.SelectMany(g => (g as IEnumerable)?.Cast<object>() ?? Enumerable.Empty<object>()).ToList();
+            foreach (var item in items)
             {
                 if (!RowMatches(item, view.ItemTemplate, text)) continue;
                 view.SelectedItem = item;
@@ -423,25 +617,42 @@ namespace AndroidHost
         /// <summary>The input named NAME: by AutomationId, x:Name, placeholder/title, or the label just before it.</summary>
         private static Element FindInput(Page page, string name, Func<Element, bool> isInput)
         {
+            // NAME#N: the N-th input that answers to NAME (rows of a list repeat their names).
+            int nth = Nth(ref name);
+            Element Pick(IEnumerable<Element> found) => found.Skip(nth - 1).FirstOrDefault();
             var elements = Flatten(page).ToList();
-            var byId = elements.FirstOrDefault(e => isInput(e) && (Same(e.AutomationId, name) || Same(e.StyleId, name)));
+            var byId = Pick(elements.Where(e => isInput(e) && (Same(e.AutomationId, name) || Same(e.StyleId, name))));
             if (byId != null) return byId;
             try
             {
-                if (page.FindByName<Element>(name) is Element byName && isInput(byName)) return byName;
+                if (nth == 1 && page.FindByName<Element>(name) is Element byName && isInput(byName)) return byName;
             }
             catch (Exception) { }
-            var byPlaceholder = elements.FirstOrDefault(e => isInput(e) && (Same((e as InputView as Entry)?.Placeholder, name) || Same((e as Editor)?.Placeholder, name)
-                || Same((e as Picker)?.Title, name) || Same((e as SearchBar)?.Placeholder, name)));
+            var byPlaceholder = Pick(elements.Where(e => isInput(e) && (Same((e as InputView as Entry)?.Placeholder, name) || Same((e as Editor)?.Placeholder, name)
+                || Same((e as Picker)?.Title, name) || Same((e as SearchBar)?.Placeholder, name))));
             if (byPlaceholder != null) return byPlaceholder;
             string lastLabel = null;
+            var byLabel = new List<Element>();
             foreach (var element in elements)
             {
                 if (element is Label label) lastLabel = TextOf(label);
-                else if (isInput(element) && Same(lastLabel, name)) return element;
+                else if (isInput(element) && Same(lastLabel, name)) byLabel.Add(element);
             }
+            if (byLabel.Count >= nth) return byLabel[nth - 1];
             var inputs = elements.Where(isInput).ToList();
             return inputs.Count == 1 && string.Equals(name, "-", StringComparison.Ordinal) ? inputs[0] : null;
+        }
+
+        /// <summary>Takes a trailing "#N" off the name: which of the views with that name (1 without it).</summary>
+        private static int Nth(ref string name)
+        {
+            int hash = name.LastIndexOf('#');
+            if (hash > 0 && int.TryParse(name.Substring(hash + 1), NumberStyles.None, CultureInfo.InvariantCulture, out int n) && n >= 1)
+            {
+                name = name.Substring(0, hash);
+                return n;
+            }
+            return 1;
         }
 
         private static string Enter(string name, string text)
@@ -468,7 +679,8 @@ namespace AndroidHost
                     // A chat: the message goes out through its send command.
                     var type = input.GetType();
                     type.GetProperty("Message")?.SetValue(input, text);
-                    var send = type.GetProperty("SendMessageCommand")?.GetValue(input) as ICommand;
+                    // What the chat's own Send runs (the bound SendMessageCommand with the message), else that command.
+                    var send = (type.GetProperty("ActualSendMessageCommand") ?? type.GetProperty("SendMessageCommand"))?.GetValue(input) as ICommand;
                     if (send?.CanExecute(null) == true) send.Execute(null);
                     return null;
             }

@@ -71,13 +71,13 @@ namespace PlatformServer
         HashSet<long> SiteIdsOf(long userId) =>
             mStore.Find("UserSites", m => Json.Long(m, "UserId") == userId).Select(m => Json.Long(m, "SiteId") ?? 0).ToHashSet();
 
-        // Body: 018 SitePaging. MySites = the user's sites (UserSites), MyTeamSites = all sites.
+        // Body: 018 SitePaging. MySites (1, 016 SiteSearchType) = the user's sites (UserSites), MyTeamSites = all sites.
         async Task<IResult> DagPagingByUser(HttpContext c)
         {
             var paging = await Body(c) as JObject ?? new JObject();
             long uId = QLong(c, "uId") ?? 0;
             var searchType = Json.Str(paging, "SiteSearchType");
-            bool mySites = searchType == null || searchType == "0" || searchType.Equals("MySites", StringComparison.OrdinalIgnoreCase);
+            bool mySites = searchType == null || searchType == "1" || searchType.Equals("MySites", StringComparison.OrdinalIgnoreCase);
             var allowed = SiteIdsOf(uId);
             string search = Json.Str(paging, "SearchString");
             var ids = (Json.Get(paging, "SearchIds") as JArray)?.Select(t => t.Value<long>()).ToHashSet();

@@ -74,8 +74,8 @@ namespace PlatformServer
             });
         }
 
-        /// <summary>A notification to the requesting user that a configuration request ended.</summary>
-        void Notify(JObject request, string response)
+        /// <summary>A notification to the requesting user that a configuration request ended (of notificationType, if given).</summary>
+        void Notify(JObject request, string response, int? notificationType = null)
         {
             var controller = mStore.FindOne("Controllers", x => Json.Same(Json.Get(x, "ControllerId"), Json.Get(request, "ControllerId")));
             mStore.Upsert("Notifications", new JObject
@@ -94,6 +94,7 @@ namespace PlatformServer
                 ["ResponseType"] = response,
                 ["ContTechId"] = Json.Get(controller, "ConTechId"),
                 ["IsNextGenController"] = Json.Get(controller, "IsNextGenController") ?? false,
+                ["NotificationType"] = notificationType,
             }, "NotificationId");
         }
 
@@ -147,13 +148,20 @@ namespace PlatformServer
                 return Void;
             });
             // Save request (LiteConfigurator client): the control-loop configuration is stored for the
-            // controller; the controller's part (SendRequestToSAC) completes the request.
+            // controller, which confirms it at once (a type-5 notification); SendRequestToSAC then sends it on.
             Op("MultiConfig", "SaveConfiguration", c =>
             {
                 var config = c.BodyObject;
-                string controllerId = Json.Str(config, "ControllerId") ?? throw new CallException(400, "ControllerId is required.");
                 string guid = c.Q("requestGUID");
                 var request = guid == null ? null : mStore.FindOne("ConfigRequests", r => Json.Same(Json.Get(r, "RequestGUID"), guid));
+                // A retry (the response popup) sends an empty configuration with the request: the stored one goes again.
+                if (request != null && (Json.Long(config, "ControllerId") ?? 0) == 0)
+                {
+                    CompleteRequest(guid, "Completed", "Confirmed");
+                    Notify(request, "Confirmed", 5);
+                    return guid;
+                }
+                string controllerId = Json.Str(config, "ControllerId") ?? throw new CallException(400, "ControllerId is required.");
                 if (request == null)
                 {
                     request = NewRequest(c, controllerId, "SaveConfig");
@@ -169,17 +177,21 @@ namespace PlatformServer
                 mStore.Add("ControllerConfigurations", config);
                 if (c.Q("ipAddress") != null)
                     mStore.Update("Controllers", x => Json.Same(Json.Get(x, "ControllerId"), controllerId), x => x["IpAddress"] = c.Q("ipAddress"));
+                // The controller's answer: it confirms the new settings (a control-loop change response, type 5).
+                CompleteRequest(Json.Str(request, "RequestGUID"), "Completed", "Confirmed");
+                Notify(request, "Confirmed", 5);
                 return Json.Str(request, "RequestGUID");
             });
             Op("MultiConfig", "SendRequestToSAC", c =>
             {
                 string guid = c.Required("requestGUID");
                 var request = mStore.FindOne("ConfigRequests", r => Json.Same(Json.Get(r, "RequestGUID"), guid));
+                // The app reads the answer as a boolean: whether the request was sent.
                 if (request == null)
-                    return "RequestCouldNotBeSent";
+                    return "False";
                 CompleteRequest(guid, "Completed", "Success");
                 Notify(request, "Success");
-                return "Success";
+                return "True";
             });
         }
 
@@ -232,8 +244,18 @@ namespace PlatformServer
                 ["TotalOpenActions"] = Count("ActionStatusTypeId", "Open"),
                 ["TotalClosedActions"] = Count("ActionStatusTypeId", "Closed"),
                 ["TotalDeferredActions"] = Count("ActionStatusTypeId", "Deferred"),
-                ["Recommendations"] = Array(recommendations),
+                ["Recommendations"] = Array(recommendations.Select(WithResponsiblePerson)),
             };
+        }
+
+        /// <summary>A recommendation with its responsible person (015 OipUser of OipUsers by ResponsiblePersonId) filled in.</summary>
+        JObject WithResponsiblePerson(JObject recommendation)
+        {
+            if (Json.Get(recommendation, "ResponsiblePerson") is JObject)
+                return recommendation;
+            var copy = (JObject)recommendation.DeepClone();
+            copy["ResponsiblePerson"] = mStore.FindOne("OipUsers", u => Json.Same(Json.Get(u, "UserId"), Json.Get(recommendation, "ResponsiblePersonId")));
+            return copy;
         }
 
         void AddOip()

@@ -1,6 +1,8 @@
 // Stand-in for the databases behind the apps' servers (Envision API, industrial platform API, B2C directory):
 // an in-memory store of JSON entities by collection name, filled from the seed file given at start.
 // What a client saves is put here and returned by later reads; nothing is written back to the seed file.
+using System.Globalization;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -23,6 +25,7 @@ namespace PlatformServer
             foreach (var seedFile in (seedFiles ?? "").Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 var root = (JObject)Json.Parse(File.ReadAllText(seedFile));
+                ShiftDates(root);
                 foreach (var prop in root.Properties())
                 {
                     if (prop.Name.Equals("Settings", StringComparison.OrdinalIgnoreCase) && prop.Value is JObject settings)
@@ -39,6 +42,23 @@ namespace PlatformServer
                 }
             }
             return store;
+        }
+
+        /// <summary>
+        /// A seed's dates are written as of its "SeedDate" setting and move by the days since then, so the samples
+        /// stay within the apps' "last N days" queries.
+        /// </summary>
+        private static void ShiftDates(JObject root)
+        {
+            if (!DateTime.TryParseExact((string)root["Settings"]?["SeedDate"], "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var seeded))
+                return;
+            int days = (DateTime.UtcNow.Date - seeded).Days;
+            foreach (var value in root.Descendants().OfType<JValue>().Where(v => v.Type == JTokenType.String).ToList())
+            {
+                var match = Regex.Match((string)value.Value, @"^(\d{4}-\d{2}-\d{2})(T.*)?$");
+                if (match.Success && DateTime.TryParseExact(match.Groups[1].Value, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var date))
+                    value.Value = date.AddDays(days).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + match.Groups[2].Value;
+            }
         }
 
         public JToken Setting(string name)

@@ -12,6 +12,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Models
 
         public ControlParameter()
         {
+            PropertyChanged += FlagEdit;
         }
 
         public ControlParameter(string parameterName, bool isVisible, string caption, string unit = null, string parameterValue = null,
@@ -22,6 +23,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Models
             IsEnabled = isEnabled;
             DoBlankValueValidation = doBlankValueValidation;
             IsChanged = isChanged;
+            PropertyChanged += FlagEdit;
         }
 
         public ControlParameter(Bratero.EnvisionPlatform.Library.Model.LiteConfigurator.ControlParameter parameter)
@@ -40,6 +42,17 @@ namespace Bratero.EnvisionApps.ControllerApp.Models
             {
                 IsVisible = true;
             }
+            PropertyChanged += FlagEdit;
+        }
+
+        /// <summary>
+        /// An edit of a loaded value (one with an OriginalValue) marks the parameter changed, or
+        /// unchanged again when the original value is typed back; the save reads IsChanged.
+        /// </summary>
+        void FlagEdit(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(ParameterValue) && OriginalValue != null)
+                IsChanged = ParameterValue != OriginalValue;
         }
 
         public bool IsVisible

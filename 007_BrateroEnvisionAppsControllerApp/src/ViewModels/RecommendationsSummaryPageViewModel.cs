@@ -25,7 +25,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
     /// <summary>
     /// View model class for summary page
     /// </summary>
-    public class RecommendationsSummaryPageViewModel : ViewModelBase
+    public class RecommendationsSummaryPageViewModel : ViewModelBase, INavigationAware
     {
         #region Member declaration
 

@@ -20,7 +20,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
     /// Retries a controller configuration save or fetch for the IP address entered, choosing the
     /// operation by NotificationType.
     /// </summary>
-    public class SaveConfigurationRetryPageViewModel : ViewModelBase
+    public class SaveConfigurationRetryPageViewModel : ViewModelBase, INavigationAware
     {
         #region members
         private string mControllerNameSerialNumber;

@@ -10,7 +10,7 @@ using Xamarin.Forms;
 
 namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 {
-    public class SearchAlarmsCustomersPageViewModel : ViewModelBase
+    public class SearchAlarmsCustomersPageViewModel : ViewModelBase, INavigationAware
     {
         #region Constructor
         /// <summary>

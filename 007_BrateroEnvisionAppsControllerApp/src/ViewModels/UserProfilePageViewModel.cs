@@ -213,9 +213,9 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 confirmConfig.CancelText = AppResources.txtLogoutCancelText;
 
                 // ConfirmAsync returns true when the user accepts, so despite its name isCancelled
-                // being false means the user cancelled.
+                // being true means the user chose to log out.
                 bool isCancelled = await UserDialogs.Instance.ConfirmAsync(confirmConfig);
-                if (!isCancelled)
+                if (isCancelled)
                 {
                     if (await App.IsDataConnected())
                     {                      

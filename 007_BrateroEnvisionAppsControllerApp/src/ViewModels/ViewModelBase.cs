@@ -25,7 +25,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels {
     /// Shared base for screen view models: titles, dialog and loading state, back navigation,
     /// toasts, navigation parameters, configurator checks, refresh timing and usage metrics.
     /// </summary>
-    public class ViewModelBase : BindableBase, IDestructible {
+    public class ViewModelBase : BindableBase, INavigationAware, IDestructible {
 
         string mTitle;
         string mSelectedTabIcon;

@@ -11,6 +11,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
         {
             InitializeComponent();
             NavigationPage.SetHasNavigationBar(this, false);
+            lstControlLoops.GroupHeaderTemplate = CreateTrainGroupHeaderTemplate();
         }
 
         protected override void OnAppearing()

@@ -138,9 +138,9 @@ namespace Bratero.IndustrialApps.Edata.Views
             {
                 foreach (var parent in parentValues)
                 {
-                    // IsResourcesCreated is checked first so a parent without a resource
-                    // dictionary is skipped.
-                    if (parent is IResourcesProvider provider && provider.IsResourcesCreated && provider.Resources.TryGetValue(key, out var value))
+                    // Only visual elements (the page) carry resources here; the template and the
+                    // dictionary entries are skipped.
+                    if (parent is VisualElement provider && provider.Resources.TryGetValue(key, out var value))
                         return value;
                 }
 

@@ -1,25 +1,35 @@
 using System;
 using Bratero.IndustrialApps.Edata.ViewModel.PageViewModels;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 
 namespace Bratero.IndustrialApps.Edata.Views
 {
     /// <summary>
     /// The template loaders and event handlers that the code-built PendingActionsPage
-    /// (PendingActionsPage.xaml.cs) names, in the shape XamlC gives them. Every sync-action row is
-    /// LoadPendingActionTemplate (PendingActionsPage.11); even rows take the plain page colour.
+    /// (PendingActionsPage.xaml.cs) names, in the shape XamlC gives them. A pending row is "bu"
+    /// (PendingActionsPage.3, with its cancel tap), a completed row PendingActionTemplate
+    /// (PendingActionsPage.7), a cancelled row LoadPendingActionTemplate (PendingActionsPage.11);
+    /// even rows take the plain page colour.
     /// </summary>
     public partial class PendingActionsPage : ContentPage
     {
+        private sealed partial class bu
+        {
+            internal object[] parentValues;
+            internal PendingActionsPage root;
+        }
+
         private abstract class SyncTemplateLoader
         {
             internal object[] parentValues;
             internal PendingActionsPage root;
             protected virtual bool IsEven => false;
+            protected virtual View LoadRow() => LoadPendingActionTemplate();
 
             internal object LoadDataTemplate()
             {
-                View row = LoadPendingActionTemplate();
+                View row = LoadRow();
                 if (IsEven)
                 {
                     row.SetAppThemeColor(VisualElement.BackgroundColorProperty, ResourceColor("LWhite"), ResourceColor("DBlack232323"));
@@ -28,10 +38,30 @@ namespace Bratero.IndustrialApps.Edata.Views
             }
         }
 
-        private sealed class UnevenPendingSyncTemplateLoader : SyncTemplateLoader { }
-        private sealed class EvenPendingSyncTemplateLoader : SyncTemplateLoader { protected override bool IsEven => true; }
-        private sealed class UnevenCompletedSyncTemplateLoader : SyncTemplateLoader { }
-        private sealed class EvenCompletedSyncTemplateLoader : SyncTemplateLoader { protected override bool IsEven => true; }
+        private abstract class PendingSyncLoader : SyncTemplateLoader
+        {
+            protected override View LoadRow()
+            {
+                // The row's cancel tap finds the page by its x:Name "SyncActionsListPage".
+                if (NameScope.GetNameScope(root) == null)
+                {
+                    var scope = new NameScope();
+                    NameScope.SetNameScope(root, scope);
+                    ((INameScope)scope).RegisterName("SyncActionsListPage", root);
+                }
+                return (View)new bu { parentValues = parentValues, root = root }.LoadDataTemplate();
+            }
+        }
+
+        private abstract class CompletedSyncLoader : SyncTemplateLoader
+        {
+            protected override View LoadRow() => (View)new PendingActionTemplate().LoadDataTemplate();
+        }
+
+        private sealed class UnevenPendingSyncTemplateLoader : PendingSyncLoader { }
+        private sealed class EvenPendingSyncTemplateLoader : PendingSyncLoader { protected override bool IsEven => true; }
+        private sealed class UnevenCompletedSyncTemplateLoader : CompletedSyncLoader { }
+        private sealed class EvenCompletedSyncTemplateLoader : CompletedSyncLoader { protected override bool IsEven => true; }
         private sealed class UnevenCancelledSyncTemplateLoader : SyncTemplateLoader { }
         private sealed class EvenCancelledSyncTemplateLoader : SyncTemplateLoader { protected override bool IsEven => true; }
 

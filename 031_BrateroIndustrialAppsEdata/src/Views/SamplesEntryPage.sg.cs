@@ -161,6 +161,8 @@ namespace Bratero.IndustrialApps.Edata.Views
             {
                 var reading = new Label { FontSize = 12, Margin = new Thickness(22, 0, 0, 2) };
                 reading.SetBinding(Label.TextProperty, new Binding(".", converter: new Converters.HistoricalReadingsConverter()));
+                // Red when the reading lies outside its measurement's limits (the row's item).
+                reading.SetBinding(Label.TextColorProperty, new MultiBinding { Converter = new Converters.LimitHistoryReadingColorConverter(), Bindings = { new Binding("ReadingValue"), new Binding("BindingContext", source: row) } });
                 var tap = new TapGestureRecognizer();
                 tap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.HistoricalCommentViewCommand", source: this));
                 tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, ".");

@@ -41,7 +41,6 @@ namespace Bratero.IndustrialApps.Edata.Views
             var welcome = new Label { TextColor = Color.White, VerticalOptions = LayoutOptions.Center, HorizontalOptions = LayoutOptions.StartAndExpand };
             welcome.SetBinding(Label.TextProperty, "WelcomeMessage");
             header.Children.Add(welcome);
-            header.Children.Add(CommandButton(AppResources.txtSync, "RefreshSitesCommand", "btnRefresh"));
             var pending = CommandButton(AppResources.txtPendingSyncActions, "PendingActionsCommand", "btnPendingActions");
             header.Children.Add(pending);
             header.Children.Add(CommandButton(AppResources.txtFacilitiesScreen_FeedbackTitle, "FeedbackCommand", "btnFeedback"));

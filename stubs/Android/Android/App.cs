@@ -118,6 +118,10 @@ namespace Android.App
                 var orientation = value == ScreenOrientation.Landscape ? Orientation.Landscape : Orientation.Portrait;
                 if (orientation == Resources.System.Configuration.Orientation) return;
                 Resources.System.Configuration.Orientation = orientation;
+                // The display's metrics turn with it: width is the side across, as Android reports it.
+                var metrics = Resources.System.DisplayMetrics;
+                int shortSide = Math.Min(metrics.WidthPixels, metrics.HeightPixels), longSide = Math.Max(metrics.WidthPixels, metrics.HeightPixels);
+                (metrics.WidthPixels, metrics.HeightPixels) = orientation == Orientation.Landscape ? (longSide, shortSide) : (shortSide, longSide);
                 Plugins.DialogConsole.Print("orientation", orientation.ToString().ToLowerInvariant());
                 OnConfigurationChanged(Resources.System.Configuration);
             }
@@ -164,6 +168,15 @@ namespace Android.App
         }
 
         public virtual void OnBackPressed() => Finish();
+
+        /// <summary>A touch on the screen: the window's views first, then the activity.</summary>
+        public virtual bool DispatchTouchEvent(MotionEvent ev)
+        {
+            if (Window.DecorView.DispatchTouchEvent(ev)) return true;
+            return OnTouchEvent(ev);
+        }
+
+        public virtual bool OnTouchEvent(MotionEvent e) => false;
 
         public virtual void Finish()
         {

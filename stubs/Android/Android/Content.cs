@@ -403,6 +403,7 @@ namespace Android.Content
         private static readonly Dictionary<(string, string), int> sSyncable = new Dictionary<(string, string), int>();
         private static readonly HashSet<(string, string)> sAutomatic = new HashSet<(string, string)>();
         private static readonly Dictionary<(string, string), Timer> sPeriodic = new Dictionary<(string, string), Timer>();
+        private static readonly Dictionary<(string, string), Action> sPeriodicRuns = new Dictionary<(string, string), Action>();
 
         public int Delete(Android.Net.Uri uri, string where, string[] selectionArgs)
         {
@@ -440,20 +441,34 @@ namespace Android.Content
             lock (sLock) return sAutomatic.Contains(Key(account, authority));
         }
 
-        /// <summary>Runs the sync every pollFrequency seconds while the account syncs automatically.</summary>
+        /// <summary>
+        /// Runs the sync every pollFrequency seconds (at least every 15 minutes, Android's floor from API 24) while
+        /// the account syncs automatically.
+        /// </summary>
         public static void AddPeriodicSync(Account account, string authority, Bundle extras, long pollFrequency)
         {
             var key = Key(account, authority);
-            var period = TimeSpan.FromSeconds(Math.Max(60, pollFrequency));
+            var period = TimeSpan.FromSeconds(Math.Max(15 * 60, pollFrequency));
+            void Run()
+            {
+                if (GetSyncAutomatically(account, authority) && GetIsSyncable(account, authority) > 0)
+                    RunSync(account, authority, extras);
+            }
             lock (sLock)
             {
                 if (sPeriodic.TryGetValue(key, out var old)) old.Dispose();
-                sPeriodic[key] = new Timer(_ =>
-                {
-                    if (GetSyncAutomatically(account, authority) && GetIsSyncable(account, authority) > 0)
-                        RunSync(account, authority, extras);
-                }, null, period, period);
+                sPeriodic[key] = new Timer(_ => Run(), null, period, period);
+                sPeriodicRuns[key] = Run;
             }
+        }
+
+        /// <summary>Runs every registered periodic sync now, as when its period comes round; returns how many there are.</summary>
+        public static int RunPeriodicSyncs()
+        {
+            List<Action> due;
+            lock (sLock) due = sPeriodicRuns.Values.ToList();
+            foreach (var run in due) run();
+            return due.Count;
         }
 
         public static void RemovePeriodicSync(Account account, string authority, Bundle extras)
@@ -461,6 +476,7 @@ namespace Android.Content
             lock (sLock)
             {
                 if (sPeriodic.Remove(Key(account, authority), out var timer)) timer.Dispose();
+                sPeriodicRuns.Remove(Key(account, authority));
             }
         }
 

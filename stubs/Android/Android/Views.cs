@@ -95,6 +95,7 @@ namespace Android.Views
         Mask = 255,
     }
 
+    /// <summary>A touch event; its position is in the coordinates of the view it is given to.</summary>
     public sealed class MotionEvent : Java.Lang.Object
     {
         public MotionEvent(MotionEventActions action, float x, float y)
@@ -104,8 +105,18 @@ namespace Android.Views
             mY = y;
         }
 
-        private readonly float mX;
-        private readonly float mY;
+        private float mX;
+        private float mY;
+
+        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
+            => new MotionEvent(action, x, y);
+
+        /// <summary>Moves the event's position (a parent hands its child the event in the child's coordinates).</summary>
+        public void OffsetLocation(float deltaX, float deltaY)
+        {
+            mX += deltaX;
+            mY += deltaY;
+        }
 
         public MotionEventActions Action { get; }
         public MotionEventActions ActionMasked => Action & MotionEventActions.Mask;
@@ -372,6 +383,25 @@ namespace Android.Views
         {
             DisallowIntercept = disallowIntercept;
             Parent?.RequestDisallowInterceptTouchEvent(disallowIntercept);
+        }
+
+        /// <summary>
+        /// A touch goes to the child under it (the last drawn first), in the child's coordinates; when no
+        /// child takes it, the group handles it as a view.
+        /// </summary>
+        public override bool DispatchTouchEvent(MotionEvent e)
+        {
+            float x = e.GetX(), y = e.GetY();
+            for (int i = mChildren.Count - 1; i >= 0; i--)
+            {
+                var child = mChildren[i];
+                if (child.Visibility != ViewStates.Visible || x < child.Left || x >= child.Right || y < child.Top || y >= child.Bottom) continue;
+                e.OffsetLocation(-child.Left, -child.Top);
+                bool handled = child.DispatchTouchEvent(e);
+                e.OffsetLocation(child.Left, child.Top);
+                if (handled) return true;
+            }
+            return base.DispatchTouchEvent(e);
         }
 
         protected override void OnLayout(bool changed, int l, int t, int r, int b)

@@ -113,16 +113,28 @@ namespace Xamarin.Forms.Platform.Android
 
         public void QuitApplication() => global::Android.App.ActivityManager.Current?.Finish();
 
-        /// <summary>Views have no native size here: text is measured at 0.6 em a character, 1.2 em a line.</summary>
+        /// <summary>
+        /// Views have no native size here: text is measured at 0.6 em a character, 1.2 em a line; a label wraps
+        /// onto more lines in a narrower width (unless it truncates), and may shrink to 10 units as Android's
+        /// label renderer allows.
+        /// </summary>
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint)
         {
-            string text = (view as Label)?.Text ?? (view as Button)?.Text ?? (view as Entry)?.Text ?? (view as Editor)?.Text;
-            double fontSize = (view as Label)?.FontSize ?? (view as Button)?.FontSize ?? 14;
-            double width = Math.Max(1, (text?.Length ?? 0)) * fontSize * 0.6;
-            double height = fontSize * 1.2 * (1 + (text?.Count(c => c == '\n') ?? 0));
+            var label = view as Label;
+            string text = label?.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(span => span.Text)) : label?.Text;
+            text ??= (view as Button)?.Text ?? (view as Entry)?.Text ?? (view as Editor)?.Text;
+            double fontSize = label?.FontSize ?? (view as Button)?.FontSize ?? 14;
+            var lines = (text ?? string.Empty).Split('\n');
+            double width = Math.Max(1, lines.Max(l => l.Length)) * fontSize * 0.6;
+            int lineCount = lines.Length;
+            bool wraps = label != null && (label.LineBreakMode == LineBreakMode.WordWrap || label.LineBreakMode == LineBreakMode.CharacterWrap);
+            if (wraps && !double.IsInfinity(widthConstraint) && widthConstraint > 0)
+                lineCount = lines.Sum(l => Math.Max(1, (int)Math.Ceiling(l.Length * fontSize * 0.6 / widthConstraint)));
+            if (label != null && label.MaxLines > 0) lineCount = Math.Min(lineCount, label.MaxLines);
+            double height = fontSize * 1.2 * lineCount;
             if (view is Entry || view is Editor || view is Button) height += 20;
             if (!double.IsInfinity(widthConstraint)) width = Math.Min(width, widthConstraint);
-            return new SizeRequest(new Size(width, height));
+            return label != null ? new SizeRequest(new Size(width, height), new Size(Math.Min(10, width), height)) : new SizeRequest(new Size(width, height));
         }
 
         private sealed class LoopTicker : Ticker
@@ -166,14 +178,12 @@ namespace Xamarin.Forms.Platform.Android
         }
     }
 
-    /// <summary>The 1080 x 1920 screen at density 3, turning with the activity's orientation.</summary>
+    /// <summary>The 1080 x 1920 screen at density 3, turning with the activity's orientation (its display metrics do).</summary>
     internal sealed class HeadlessDeviceInfo : DeviceInfo
     {
         private static global::Android.Util.DisplayMetrics Metrics => global::Android.Content.Res.Resources.System.DisplayMetrics;
 
-        private static bool Landscape => global::Android.Content.Res.Resources.System.Configuration.Orientation == global::Android.Content.Res.Orientation.Landscape;
-
-        public override Size PixelScreenSize => Landscape ? new Size(Metrics.HeightPixels, Metrics.WidthPixels) : new Size(Metrics.WidthPixels, Metrics.HeightPixels);
+        public override Size PixelScreenSize => new Size(Metrics.WidthPixels, Metrics.HeightPixels);
 
         public override Size ScaledScreenSize => new Size(PixelScreenSize.Width / ScalingFactor, PixelScreenSize.Height / ScalingFactor);
 

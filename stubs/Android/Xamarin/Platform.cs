@@ -17,7 +17,7 @@ using AView = Android.Views.View;
 
 namespace Xamarin.Forms.Platform.Android
 {
-    public class Platform : INavigation
+    public partial class Platform : INavigation
     {
         private static readonly BindableProperty RendererProperty =
             BindableProperty.CreateAttached("Renderer", typeof(IVisualElementRenderer), typeof(Platform), null);
@@ -172,8 +172,10 @@ namespace Xamarin.Forms.Platform.Android
             foreach (var page in live)
             {
                 Watch(page);
-                // A page the platform holds runs its queued alerts and busy signals.
+                // A page the platform holds runs its queued alerts and busy signals; its views are on the
+                // platform too (each has its renderer on Android), so Forms lays them out.
                 page.IsPlatformEnabled = true;
+                foreach (var view in Descendants(page)) Enable(view);
             }
             var chain = VisibleChain().ToList();
             var old = mShown;
@@ -189,6 +191,7 @@ namespace Xamarin.Forms.Platform.Android
                 var page = element as Page ?? FindPage(element);
                 if (page == null || !live.Contains(page)) RemoveRenderer(element);
             }
+            LayOutScreen();
         }
 
         private static Page FindPage(Element element)
@@ -201,6 +204,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             if (!mWatched.Add(page)) return;
             page.PropertyChanged += OnPagePropertyChanged;
+            page.DescendantAdded += OnDescendantAdded;
             if (page is NavigationPage navigation)
             {
                 navigation.Pushed += (s, e) => Refresh();
@@ -244,18 +248,7 @@ namespace Xamarin.Forms.Platform.Android
             var view = renderer.View;
             if (view.Parent == null) decor.AddView(view);
             view.DispatchAttached();
-            LayOut(view);
-        }
-
-        private static void LayOut(AView view)
-        {
-            var metrics = global::Android.Content.Res.Resources.System.DisplayMetrics;
-            bool landscape = global::Android.Content.Res.Resources.System.Configuration.Orientation == global::Android.Content.Res.Orientation.Landscape;
-            int width = landscape ? metrics.HeightPixels : metrics.WidthPixels;
-            int height = landscape ? metrics.WidthPixels : metrics.HeightPixels;
-            view.Measure(global::Android.Views.MeasureSpec.MakeMeasureSpec(width, global::Android.Views.MeasureSpecMode.Exactly),
-                global::Android.Views.MeasureSpec.MakeMeasureSpec(height, global::Android.Views.MeasureSpecMode.Exactly));
-            view.Layout(0, 0, width, height);
+            LayOut(element, view);
         }
 
         private void RemoveRenderer(VisualElement element)
@@ -274,8 +267,8 @@ namespace Xamarin.Forms.Platform.Android
             foreach (var renderer in mRenderers.Values.ToList())
             {
                 renderer.View.DispatchConfigurationChanged(configuration);
-                LayOut(renderer.View);
             }
+            LayOutScreen();
         }
 
         private static void ShowAlert(AlertArguments args)
@@ -355,6 +348,13 @@ namespace Xamarin.Forms.Platform.Android
         {
             base.OnConfigurationChanged(newConfig);
             mPlatform?.OnConfigurationChanged(newConfig);
+        }
+
+        /// <summary>A touch on the screen goes to the app's views under it (see Platform.DispatchTouchEvent).</summary>
+        public override bool DispatchTouchEvent(global::Android.Views.MotionEvent ev)
+        {
+            if (mPlatform != null && mPlatform.DispatchTouchEvent(ev)) return true;
+            return base.DispatchTouchEvent(ev);
         }
     }
 }

@@ -86,7 +86,8 @@ namespace Prism.Behaviors
         {
             var command = Command;
             if (command == null) return;
-            var parameter = CommandParameter ?? eventArgs;
+            // Prism hands on the CommandParameter only (null when none is set), never the raw event args.
+            var parameter = CommandParameter;
             if (command.CanExecute(parameter)) command.Execute(parameter);
         }
     }

@@ -2,8 +2,9 @@
 // Telerik.XamarinForms.ConversationalUI): RadChat, Author, ChatItem, TextMessage, IChatItemConverter,
 // ChatItemConverterContext and ChatItemTemplateSelector. The chat lists its items (the ItemsSource data
 // items turned into chat items by ItemConverter) each from ItemTemplateSelector, and has an entry for
-// Message: sending it adds a TextMessage by Author, or, with an ItemsSource list and a converter, the data
-// item that the converter makes of the text.
+// Message: sending it runs SendMessageCommand with the text. The default command adds a TextMessage by Author,
+// or, with an ItemsSource list and a converter, the data item that the converter makes of the text; a bound
+// SendMessageCommand replaces it.
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
@@ -124,6 +125,10 @@ namespace Telerik.XamarinForms.ConversationalUI
         public static readonly BindableProperty MessageProperty =
             BindableProperty.Create(nameof(Message), typeof(string), typeof(RadChat), null, BindingMode.TwoWay);
 
+        public static readonly BindableProperty SendMessageCommandProperty =
+            BindableProperty.Create(nameof(SendMessageCommand), typeof(ICommand), typeof(RadChat), null,
+                defaultValueCreator: bindable => new Command<object>(message => ((RadChat)bindable).AddMessage(message as string)));
+
         private readonly StackLayout itemsPanel = new StackLayout();
         private INotifyCollectionChanged observedSource;
 
@@ -131,11 +136,11 @@ namespace Telerik.XamarinForms.ConversationalUI
         {
             Items = new ObservableCollection<ChatItem>();
             Items.CollectionChanged += (s, e) => RebuildViews();
-            SendMessageCommand = new Command(SendMessage);
+            ActualSendMessageCommand = new Command(SendMessage);
             var entry = new Entry { HorizontalOptions = LayoutOptions.FillAndExpand };
             entry.SetBinding(Entry.TextProperty, new Binding(nameof(Message), BindingMode.TwoWay, source: this));
             entry.Completed += (s, e) => SendMessage();
-            var send = new Button { Text = "Send", Command = SendMessageCommand };
+            var send = new Button { Text = "Send", Command = ActualSendMessageCommand };
             Content = new StackLayout
             {
                 Children =
@@ -181,16 +186,33 @@ namespace Telerik.XamarinForms.ConversationalUI
         /// <summary>The chat items shown, in order.</summary>
         public ObservableCollection<ChatItem> Items { get; }
 
-        public ICommand SendMessageCommand { get; }
+        /// <summary>Run with the typed text when a message is sent.</summary>
+        public ICommand SendMessageCommand
+        {
+            get => (ICommand)GetValue(SendMessageCommandProperty);
+            set => SetValue(SendMessageCommandProperty, value);
+        }
+
+        /// <summary>What the entry's completion and the send button run: SendMessageCommand with the typed text.</summary>
+        public ICommand ActualSendMessageCommand { get; }
 
         private void SendMessage()
         {
             string text = Message;
-            if (string.IsNullOrEmpty(text))
+            if (string.IsNullOrEmpty(text) || SendMessageCommand?.CanExecute(text) != true)
             {
                 return;
             }
             Message = null;
+            SendMessageCommand.Execute(text);
+        }
+
+        private void AddMessage(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                return;
+            }
             if (ItemsSource is IList list && ItemConverter != null)
             {
                 object dataItem = ItemConverter.ConvertToDataItem(text, new ChatItemConverterContext(this));

@@ -3,7 +3,8 @@
 // the order of the sort descriptors, each made from ItemTemplate with the item as binding context, in one
 // column or in the grid of a ListViewGridLayout. A tap on an item selects it (SelectionMode Single) and runs
 // the ItemTap user commands with an ItemTapCommandContext; a swipe shows the item's swipe content until
-// EndItemSwipe; a pull (the RefreshView) raises RefreshRequested until EndRefresh.
+// EndItemSwipe; a pull (the RefreshView) raises RefreshRequested until EndRefresh. With a group descriptor the
+// items come in groups of the same key, each after its header (GroupHeaderTemplate, bound to a GroupHeaderContext).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -77,7 +78,10 @@ namespace Telerik.XamarinForms.DataControls
 
         public static readonly BindableProperty GroupDescriptorsProperty =
             BindableProperty.Create(nameof(GroupDescriptors), typeof(ObservableCollection<GroupDescriptorBase>), typeof(RadListView), null,
-                defaultValueCreator: b => new ObservableCollection<GroupDescriptorBase>());
+                propertyChanged: OnDescriptorsChanged, defaultValueCreator: b => new ObservableCollection<GroupDescriptorBase>());
+
+        public static readonly BindableProperty GroupHeaderTemplateProperty =
+            BindableProperty.Create(nameof(GroupHeaderTemplate), typeof(DataTemplate), typeof(RadListView), null, propertyChanged: OnLookChanged);
 
         private readonly ScrollView scrollView = new ScrollView();
         private readonly RefreshView refreshView = new RefreshView();
@@ -85,6 +89,7 @@ namespace Telerik.XamarinForms.DataControls
         private INotifyCollectionChanged observedSource;
         private ObservableCollection<FilterDescriptorBase> observedFilters;
         private ObservableCollection<SortDescriptorBase> observedSorts;
+        private ObservableCollection<GroupDescriptorBase> observedGroups;
 
         public RadListView()
         {
@@ -204,6 +209,12 @@ namespace Telerik.XamarinForms.DataControls
         {
             get => (ObservableCollection<GroupDescriptorBase>)GetValue(GroupDescriptorsProperty);
             set => SetValue(GroupDescriptorsProperty, value);
+        }
+
+        public DataTemplate GroupHeaderTemplate
+        {
+            get => (DataTemplate)GetValue(GroupHeaderTemplateProperty);
+            set => SetValue(GroupHeaderTemplateProperty, value);
         }
 
         public ObservableCollection<ListViewCommand> Commands { get; }
@@ -326,8 +337,17 @@ namespace Telerik.XamarinForms.DataControls
                     sort.PropertyChanged -= OnDescriptorPropertyChanged;
                 }
             }
+            if (observedGroups != null)
+            {
+                observedGroups.CollectionChanged -= OnDescriptorCollectionChanged;
+            }
             observedFilters = FilterDescriptors;
             observedSorts = SortDescriptors;
+            observedGroups = GroupDescriptors;
+            if (observedGroups != null)
+            {
+                observedGroups.CollectionChanged += OnDescriptorCollectionChanged;
+            }
             if (observedFilters != null)
             {
                 observedFilters.CollectionChanged += OnDescriptorCollectionChanged;
@@ -410,6 +430,34 @@ namespace Telerik.XamarinForms.DataControls
             else
             {
                 panel = new StackLayout { Spacing = layout?.VerticalItemSpacing ?? 0 };
+            }
+            GroupDescriptorBase group = GroupDescriptors?.FirstOrDefault();
+            if (group != null)
+            {
+                // Groups in the order their keys first appear, each header before its items.
+                var groups = items.GroupBy(group.GetKey).ToList();
+                var withHeaders = new StackLayout { Spacing = 0 };
+                foreach (var groupItems in groups)
+                {
+                    var context = new GroupHeaderContext(groupItems.Key, 0);
+                    View header = GroupHeaderTemplate != null ? CreateView(GroupHeaderTemplate, context, this, out _) : new Label { Text = context.ToString() };
+                    header.BindingContext = context;
+                    withHeaders.Children.Add(header);
+                    var groupPanel = new StackLayout { Spacing = panel is StackLayout stack ? stack.Spacing : 0 };
+                    foreach (object item in groupItems)
+                    {
+                        var realizedItem = new RealizedItem(this, item);
+                        realized.Add(realizedItem);
+                        if (layout != null && layout.ItemLength >= 0)
+                        {
+                            realizedItem.Container.HeightRequest = layout.ItemLength;
+                        }
+                        groupPanel.Children.Add(realizedItem.Container);
+                    }
+                    withHeaders.Children.Add(groupPanel);
+                }
+                scrollView.Content = withHeaders;
+                return;
             }
             for (int index = 0; index < items.Count; index++)
             {

@@ -160,6 +160,7 @@ namespace Telerik.XamarinForms.Primitives
         private readonly Grid contentArea = new Grid { VerticalOptions = LayoutOptions.FillAndExpand };
         private readonly StackLayout root = new StackLayout { Spacing = 0 };
         private readonly Dictionary<TabViewItem, ContentView> contentHosts = new Dictionary<TabViewItem, ContentView>();
+        private readonly Dictionary<TabViewHeaderItem, TapGestureRecognizer> selectTaps = new Dictionary<TabViewHeaderItem, TapGestureRecognizer>();
 
         public RadTabView()
         {
@@ -274,9 +275,11 @@ namespace Telerik.XamarinForms.Primitives
                 if (header != null)
                 {
                     header.IsSelected = selected;
-                    if (header.GestureRecognizers.OfType<TapGestureRecognizer>().All(t => t.CommandParameter != item))
+                    // A header tap selects its tab, also where the app adds recognizers of its own.
+                    if (!selectTaps.TryGetValue(header, out TapGestureRecognizer selectTap) || !header.GestureRecognizers.Contains(selectTap))
                     {
-                        header.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(p => SelectedItem = (TabViewItem)p), CommandParameter = item });
+                        selectTaps[header] = selectTap = new TapGestureRecognizer { Command = new Command(p => SelectedItem = (TabViewItem)p), CommandParameter = item };
+                        header.GestureRecognizers.Add(selectTap);
                     }
                     headerStrip.Children.Add(header);
                 }

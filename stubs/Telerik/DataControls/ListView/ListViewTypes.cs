@@ -195,6 +195,41 @@ namespace Telerik.XamarinForms.DataControls.ListView
     /// <summary>Puts items with the same key into one group.</summary>
     public abstract class GroupDescriptorBase : BindableObject
     {
+        public abstract object GetKey(object item);
+    }
+
+    /// <summary>Groups items by the value of the property named PropertyName.</summary>
+    public class PropertyGroupDescriptor : GroupDescriptorBase
+    {
+        public static readonly BindableProperty PropertyNameProperty =
+            BindableProperty.Create(nameof(PropertyName), typeof(string), typeof(PropertyGroupDescriptor), null);
+
+        public string PropertyName
+        {
+            get => (string)GetValue(PropertyNameProperty);
+            set => SetValue(PropertyNameProperty, value);
+        }
+
+        public override object GetKey(object item) =>
+            item == null || string.IsNullOrEmpty(PropertyName) ? null : item.GetType().GetRuntimeProperty(PropertyName)?.GetValue(item);
+    }
+
+    /// <summary>What a group header is bound to: the group's key and whether its items show.</summary>
+    public class GroupHeaderContext
+    {
+        public GroupHeaderContext(object key, int level)
+        {
+            Key = key;
+            Level = level;
+        }
+
+        public object Key { get; }
+
+        public int Level { get; }
+
+        public bool IsExpanded { get; } = true;
+
+        public override string ToString() => Key?.ToString();
     }
 
     /// <summary>A group of the list's items that share a key.</summary>

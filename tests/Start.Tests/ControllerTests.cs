@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Start.Tests
+{
+    /// <summary>The Controller app (002 MainActivity) walked through the host, signed in against the stand-in server.</summary>
+    public class ControllerTests
+    {
+        static readonly string[] SignIn = { "tap Sign In", "enter email sam.tech@example.com", "enter password controller-pass", "tap Sign in" };
+
+        static string Walk(Stand stand, params object[] commands) => stand.Run("controller", SignIn.Concat(commands).ToArray());
+
+        [Fact]
+        public void SignInOpensTheAlarmsCustomersList()
+        {
+            using var stand = new Stand();
+            var screen = Stand.LastScreen(Walk(stand, "?== AlarmsCustomersListPage"));
+            Assert.StartsWith("== AlarmsCustomersListPage: Alarms Customers List", screen);
+            Assert.Contains("label: Wastewater Clarifier # NGC-0403", screen);
+            Assert.Contains("label: Turbidity High (12.4NTU)", screen);
+        }
+
+        [Fact]
+        public void UrlSchemeLaunchOpensTheControllersAlarms()
+        {
+            using var stand = new Stand();
+            var output = stand.Run("controller --extra UrlSchemeData=controllerapp://open?ControllerId=401&ControllerTechId=1&FacilityId=301",
+                SignIn.Append("?== AlarmsByControllerListPage").ToArray());
+            var screen = Stand.LastScreen(output);
+            Assert.StartsWith("== AlarmsByControllerListPage", screen);
+            Assert.Contains("label: Conductivity High\nlabel: Alarm value\nlabel: 2650.00 µS/cm", screen);
+        }
+
+        [Fact]
+        public void SecondStartSignsInSilently()
+        {
+            using var stand = new Stand();
+            Walk(stand);
+            var output = stand.Run("controller", "tap Sign In", "?== AlarmsCustomersListPage");
+            Assert.DoesNotContain("EmbeddedWebView", output);
+            Assert.StartsWith("== AlarmsCustomersListPage", Stand.LastScreen(output));
+        }
+
+        [Fact]
+        public void LogoutReturnsToTheLandingPage()
+        {
+            using var stand = new Stand();
+            var output = Walk(stand, "?== AlarmsCustomersListPage", "tap stkProfile", "?== UserProfilePage", "tap Logout", "?== LandingPage");
+            Assert.StartsWith("== LandingPage", Stand.LastScreen(output));
+            Assert.Contains("EmbeddedWebView", stand.Run("controller", "tap Sign In", "?== EmbeddedWebView"));
+        }
+
+        [Fact]
+        public void WrongPasswordStaysOnTheSignInPage()
+        {
+            using var stand = new Stand();
+            var output = stand.Run("controller", "tap Sign In", "enter email sam.tech@example.com", "enter password wrong", "tap Sign in", "?is not correct", "tap Cancel", "?== LandingPage");
+            Assert.Contains("== EmbeddedWebView: Sign in\nlabel: The email or password is not correct.", output);
+            Assert.StartsWith("== LandingPage", Stand.LastScreen(output));
+            Assert.DoesNotContain("AlarmsCustomersListPage", output);
+        }
+
+        /// <summary>
+        /// Notifications, "Mark all as read": a server error first (a 4xx answer; 5xx ones the REST client retries with back-off)
+        /// leaves them unread with a failure message; the next try marks them read and the bell's count goes.
+        /// </summary>
+        [Fact]
+        public void MarkAllNotificationsReadReachesTheServerAfterAServerError()
+        {
+            using var stand = new Stand();
+            bool failing = true, unreadAfterError = false;
+            stand.Server.Intercept = c =>
+            {
+                if (!failing || !c.Request.Path.Value.EndsWith("/AcknowledgeAllAlarmNotifications")) return false;
+                c.Response.StatusCode = 400;
+                return true;
+            };
+            var output = Walk(stand, "screen", "tap grdNotifications", "tap Mark all as read", @"?\[toast\] Failure message",
+                (Action)(() => (unreadAfterError, failing) = (stand.Server.Store.Find("Notifications").All(n => !(bool)n["IsRead"]), false)),
+                "tap Mark all as read", "back", @"?Alarms Customers List\nlabel: Alarms\n");
+            Assert.True(unreadAfterError);
+            Assert.All(stand.Server.Store.Find("Notifications"), n => Assert.True((bool)n["IsRead"]));
+            Assert.Contains("Alarms Customers List\nlabel: 1\n", output);
+            Assert.DoesNotContain("label: 1\n", Stand.LastScreen(output));
+        }
+
+        /// <summary>
+        /// The actions on the seed's active alarm 601 (Conductivity High on Cooling Tower 1) from its details page, one after
+        /// another: the server stores each, and the alarm's action log (or the app's answer) shows it.
+        /// </summary>
+        [Fact]
+        public void AlarmActionsReachTheServer()
+        {
+            using var stand = new Stand();
+            var output = Walk(stand, "tap Conductivity High (2650µS/cm)", "tap Actions", "tap Acknowledge",
+                "tap Actions", "tap Limit set point change", "enter entrySetPointLimit 2400", "tap frmAlarmLimitType", "pick pickerAlarmLimitType High",
+                "enter entryChangedLimitValue 2600", "tap Add", "tap Submit to SAC",
+                "tap Actions", "tap Maintenance mode", "pick endDatePicker 2099-12-20", "tap Submit to SAC",
+                "tap Snooze", "enter entryDurationInHours 2", "tap OK",
+                "tap Actions", "tap SAC log", "?maintenance mode until 2099-12-20");
+            foreach (var collection in new[] { "AlarmAcknowledgements", "ChangeRequests", "MaintenanceRequests", "Snoozes" })
+                Assert.Single(stand.Server.Store.Find(collection));
+            var log = Stand.LastScreen(output);
+            Assert.Matches(@"\| Alarm acknowledged \| Sam Tech", log);
+            Assert.Matches(@"\| Limit/set point change requested: set point 2400, .*2600 \| Sam Tech", log);
+            Assert.Matches(@"\| Controller set to maintenance mode until 2099-12-20.* \| Sam Tech", log);
+            Assert.Contains("[toast] Snoozed for 2 Hours", output);
+        }
+
+        [Fact]
+        public void ChatMessageReachesTheServerAndTheAlarmsChat()
+        {
+            using var stand = new Stand();
+            List<JObject> Sent() => stand.Server.Store.Find("Chats", c => (string)c["RequestSubject"] == "Dosing pump checked" && (int)c["ContAlarmLogId"] == 601);
+            var output = Walk(stand, "tap Conductivity High (2650µS/cm)", "tap Chat", "?Blowdown valve looks stuck", "enter chat Dosing pump checked",
+                (Action)(() => SpinWait.SpinUntil(() => Sent().Count > 0, TimeSpan.FromSeconds(30))), "back", "tap Chat", "?label: Dosing pump checked");
+            Assert.Single(Sent());
+            Assert.Matches(@"label: On my way, will cycle it manually.\n.*\n\s*label: Dosing pump checked", Stand.LastScreen(output));
+        }
+
+        /// <summary>
+        /// From a controller's row (Customers tab, customer, technology, the row's swipe menu): a set point saved in the
+        /// configurator and submitted, then a new recommendation for the controller's asset.
+        /// </summary>
+        [Fact]
+        public void ConfigurationAndRecommendationReachTheServer()
+        {
+            using var stand = new Stand();
+            var rowMenu = new[] { "swipe \"Cooling Tower 1\" left", "tap imgEllipsis" };
+            var output = Walk(stand, new[] { "tap Customers", "tap Northwind Columbus Plant", "tap Closed Loop Cooling" }.Concat(rowMenu).Concat(new[] {
+                "tap Configurator", "?Scale inhibitor 3D", "tap Scale inhibitor 3D", "enter Setpoint 90", "tap Save",
+                "tap Submit all", @"?\[alert\] Request submit alert", "tap Scale inhibitor 3D", "screen", "back", "back" }).Concat(rowMenu).Concat(new[] {
+                "tap imgAddRecommendation", "enter editorProblem Drift in inhibitor residual", "enter editorRecommendedAction Recalibrate the pump",
+                "enter entryOwnerNameOrEmail Sam", "tap imgSearchOwners", "?- Sam Tech", "tap Sam Tech", "tap Save button", @"?\[toast\] Saved" }).ToArray());
+            var request = Assert.Single(stand.Server.Store.Find("ConfigRequests"));
+            Assert.Equal("SaveConfig Completed", request["RequestType"] + " " + request["RequestStatusType"]);
+            var configuration = stand.Server.Store.FindOne("ControllerConfigurations", c => (int)c["ControllerId"] == 401);
+            Assert.Contains("90", configuration.SelectTokens("$..[?(@.ParameterName == 'Setpoint')].ParameterValue").Select(v => (string)v));
+            // The loop opened again after the submit shows the new set point.
+            Assert.Matches(@"\[alert\] Request submit alert[\s\S]*== ControlSettingsPage[\s\S]*label: Setpoint\nentry: ""90""", output);
+            var saved = Assert.Single(stand.Server.Store.Find("Recommendations", r => (string)r["Problem"] == "Drift in inhibitor residual"));
+            Assert.Equal("Recalibrate the pump", (string)saved["Recommendation"]);
+            Assert.Equal(201, (int)saved["ResponsiblePersonId"]);
+            Assert.Contains("[toast] Saved", output);
+        }
+
+        [Fact]
+        public void RemovingAFavouriteReachesTheServer()
+        {
+            using var stand = new Stand();
+            // The seed's favourite customer; its row's swipe content offers "Remove from" (favourites), then "Add to".
+            var output = Walk(stand, "tap Customers", "swipe Northwind Columbus Plant right", "tap Remove from", @"?\[toast\] Remove favorites",
+                "swipe Northwind Columbus Plant right", "?label: Add to");
+            Assert.DoesNotContain(stand.Server.Store.Find("Favorites"), f => (int)f["FacilityOrControllerId"] == 301 && (bool)f["IsFavorite"]);
+            Assert.Contains("label: Add to", Stand.LastScreen(output));
+        }
+    }
+}

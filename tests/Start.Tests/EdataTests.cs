@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Start.Tests
+{
+    /// <summary>The Edata app (032 SplashScreenActivity) walked through the host, signed in against the stand-in server.</summary>
+    public class EdataTests
+    {
+        static readonly string[] SignIn = { "tap Sign in", "enter email ana.field@example.com", "enter password edata-pass", "tap Sign in" };
+
+        [Fact]
+        public void SignInOpensTheSitesList()
+        {
+            using var stand = new Stand();
+            var screen = Stand.LastScreen(stand.Run("edata", SignIn.Append("?== SitesPage").ToArray()));
+            Assert.StartsWith("== SitesPage: Sites Page\nlabel: Welcome, Ana", screen);
+            Assert.Contains("label: Northwind Columbus Plant - Columbus, 100 River Rd", screen);
+            Assert.Contains("label: Northwind Dayton Works - Dayton, 25 Mill St", screen);
+        }
+
+        [Fact]
+        public void SavedReadingIsQueuedThenSynced()
+        {
+            using var stand = new Stand();
+            // The new pH reading of Cooling Tower 1 on the server.
+            List<JObject> Saved() => stand.Server.Store.Find("Readings", r => (long)r.SelectToken("MeasurementInstanceLite.MeasurementInstanceId") == 70011
+                && (double)r.SelectToken("MeasurementValue.val") == 7.8);
+            // Once the site has synced, its row's arrow opens its configurations: it has no text or name, so the walk touches it (right
+            // end of the Columbus row, which the host's 1080 x 1920 screen shows at y 620-728).
+            var output = stand.Run("edata", SignIn.Concat(new object[] { @"?100 River Rd\nlabel: Last sync\d", "touch 1040 660", "?Daily utility rounds",
+                "tap Daily utility rounds", "?pH", "enter txtReadingValue#1 7.8", "tap Save",
+                (Action)(() => SpinWait.SpinUntil(() => Saved().Count > 0, TimeSpan.FromSeconds(30))),
+                "tap Back", "back", "tap Pending sync actions", "screen", "tap Completed", "screen" }).ToArray());
+            Assert.Contains("[snackbar] Readings success", output);
+            Assert.Single(Saved());
+            // The save went through the sync queue: its action is completed, none is left pending.
+            Assert.Contains("list: 0 items", output);
+            Assert.Contains("- Northwind Columbus Plant - Columbus, 100 River Rd | ActionSaveMeasurementReading | ModeManual", Stand.LastScreen(output));
+        }
+    }
+}
