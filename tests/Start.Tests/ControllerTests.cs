@@ -112,6 +112,28 @@ namespace Start.Tests
         }
 
         [Fact]
+        public void RelayControlReachesTheServerAndTheActionLog()
+        {
+            using var stand = new Stand();
+            var output = Walk(stand, "tap Conductivity High (2650µS/cm)", "tap Actions", "tap Manual relay control", "answer On", "tap imgDown",
+                "?Blowdown \\| On", "enter entryDurationInHours 2", "tap Submit to SAC", "tap Actions", "tap SAC log", "?Relay Blowdown");
+            var action = Assert.Single(stand.Server.Store.Find("RelayActions"));
+            Assert.Equal("Blowdown 2", action["RelayName"] + " " + action["DurationInHours"]);
+            Assert.Matches(@"\| Relay Blowdown set to .* for 2 h \| Sam Tech", Stand.LastScreen(output));
+        }
+
+        [Fact]
+        public void NotificationSettingsSaveReachesTheServer()
+        {
+            using var stand = new Stand();
+            var output = Walk(stand, "tap stkProfile", "tap Notification settings", "?switchNonCritical: off", "pick switchNonCritical on", "tap Save",
+                (Action)(() => SpinWait.SpinUntil(() => stand.Server.Store.Find("UserAlarmPreferences").Count > 0, TimeSpan.FromSeconds(30))));
+            var saved = Assert.Single(stand.Server.Store.Find("UserAlarmPreferences"));
+            Assert.True((bool)saved["ReceiveNonCriticalAlarms"]);
+            Assert.Contains("[toast] Save notifiction setting", output);
+        }
+
+        [Fact]
         public void ChatMessageReachesTheServerAndTheAlarmsChat()
         {
             using var stand = new Stand();
