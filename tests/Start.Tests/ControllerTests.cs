@@ -170,6 +170,31 @@ namespace Start.Tests
             Assert.Contains("[toast] Saved", output);
         }
 
+        /// <summary>An NGC timer loop: a weekly occurrence added on its day buttons, saved and submitted, reaches the controller's configuration.</summary>
+        [Fact]
+        public void AddedScheduleOccurrenceReachesTheServer()
+        {
+            using var stand = new Stand();
+            Walk(stand, "tap Customers", "tap Northwind Columbus Plant", "tap Closed Loop Cooling", "swipe \"Cooling Tower 1\" left", "tap imgEllipsis",
+                "tap Configurator", "?Biodispersant", "tap Biodispersant", "tap Add schedule occurence", "?== AddScheduleOccurencePage", "tap Monday",
+                "enter entryStartingHour 8", "enter entryEndingHour 9", "tap Add", "?== ControlSettingsPage", "tap Save", "tap Submit all", @"?\[alert\] Request submit alert");
+            var configuration = stand.Server.Store.FindOne("ControllerConfigurations", c => (int)c["ControllerId"] == 401);
+            Assert.Contains("Monday 8 9", configuration.SelectTokens("$..TimerSchedules[*]").Select(s => string.Join(",", s["DayValues"]) + " " + s["StartHour"] + " " + s["EndHour"]));
+        }
+
+        /// <summary>An action taken added to a stored recommendation (edit mode) is saved with it.</summary>
+        [Fact]
+        public void ActionTakenOnAStoredRecommendationReachesTheServer()
+        {
+            using var stand = new Stand();
+            var output = Walk(stand, "tap Customers", "tap Northwind Columbus Plant", "tap Recommendations", "?Cycles of concentration above target",
+                "tap Cycles of concentration above target", "?imgAddActionTaken", "tap imgAddActionTaken", "?== ActionTakenPage", "enter editorActionNotes Probe recalibrated",
+                "enter entryOwnerNameOrEmail Sam", "tap imgSearchOwners", "?- Sam Tech", "tap Sam Tech", "tap grdCompletionDate", "tap Done", "?== RecommendationPage",
+                "tap Save button", @"?\[toast\] Saved");
+            var saved = stand.Server.Store.FindOne("Recommendations", r => (int)r["RecommendationId"] == 1001);
+            Assert.Contains("Probe recalibrated", saved.SelectTokens("ActionsTaken[*].ActionDescription").Select(v => (string)v));
+        }
+
         [Fact]
         public void RemovingAFavouriteReachesTheServer()
         {

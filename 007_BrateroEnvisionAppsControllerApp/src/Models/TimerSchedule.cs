@@ -70,6 +70,18 @@ namespace Bratero.EnvisionApps.ControllerApp.Models
             }
         }
 
+        /// <summary>
+        /// Marked changed, or differing from the values it was loaded with (a schedule added on
+        /// the page has none), which is what saving the loop looks for.
+        /// </summary>
+        public new bool IsChanged
+        {
+            get => base.IsChanged || StartHour != StartHourOriginalValue || StartMinute != StartMinuteOriginalValue || EndHour != EndHourOriginalValue || EndMinute != EndMinuteOriginalValue
+                || EveryNth != EveryNthOriginalValue || Every != EveryOriginalValue || FeedInterval != FeedIntervalOriginalValue || FeedFrequency != FeedFrequencyOriginalValue
+                || DurationSeconds != DurationSecondsOriginalValue || !(DayValues ?? new List<string>()).SequenceEqual(DayValuesOriginalValues ?? new List<string>());
+            set => base.IsChanged = value;
+        }
+
         public new List<Schedule> ListSchedule { get; set; }
 
         public new StartWeekDaysMonthly StartWeekDaysMonthly { get; set; }
