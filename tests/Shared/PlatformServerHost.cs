@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Runtime.InteropServices;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
@@ -43,6 +44,9 @@ namespace Tests.Shared
             try
             {
                 var certificate = SignIn.LoadOrCreateCertificate(DataDirectory);
+                // This process trusts the certificate, as a signing-in app's process does; the trust store is read when the
+                // process first builds a certificate chain, which the server's start does.
+                setenv("SSL_CERT_FILE", CertificateFile, 1);
                 var builder = WebApplication.CreateBuilder();
                 builder.WebHost.UseUrls(ApiUrl, SignInUrl);
                 builder.WebHost.ConfigureKestrel(k => k.ConfigureHttpsDefaults(h => h.ServerCertificate = certificate));
@@ -65,6 +69,9 @@ namespace Tests.Shared
                 throw;
             }
         }
+
+        [DllImport("libc")]
+        private static extern int setenv(string name, string value, int overwrite);
 
         /// <summary>An access token of a seed account (the sign-in's password grant), e.g. policy path "tfp/edata/signin".</summary>
         public static string AccessToken(string policyPath, string clientId, string email, string password)
