@@ -71,21 +71,21 @@ namespace Bratero.Speciation
 
             ScalingIDsToSpeciesMap = new Dictionary<ScalingSpecies, Species>
             {
-                { ScalingSpecies.Calcite, Species.CaCO3_VI },
-                { ScalingSpecies.Anhydrite, Species.CaSO4_VIa },
-                { ScalingSpecies.Hemihydrate, Species.CaSO4_VIc },
-                { ScalingSpecies.Gypsum, Species.CaSO4_VI_Gypsum },
-                { ScalingSpecies.Aragonite, Species.CaCO3_VI_Aragonite },
-                { ScalingSpecies.Fluorite, Species.CaF2 },
-                { ScalingSpecies.Monetite, Species.CaHPO4_VI },
-                { ScalingSpecies.AmorphousCalciumPhosphate, Species.Ca3PO42_dj },
-                { ScalingSpecies.Tricalcium, Species.Ca3PO42_nanc },
-                { ScalingSpecies.Brucite, Species.MgOH2 },
-                { ScalingSpecies.Celestite, Species.SrSO4 },
-                { ScalingSpecies.Ferrihydrite, Species.FeOH3_VI },
-                { ScalingSpecies.Barite, Species.BaSO4 },
+                { ScalingSpecies.CaCO3_Calcite, Species.CaCO3_VI },
+                { ScalingSpecies.CaSO4_Anhydrite, Species.CaSO4_VIa },
+                { ScalingSpecies.CaSO4_Hemihydrate, Species.CaSO4_VIc },
+                { ScalingSpecies.CaSO4_Gypsum, Species.CaSO4_VI_Gypsum },
+                { ScalingSpecies.CaCO3_Aragonite, Species.CaCO3_VI_Aragonite },
+                { ScalingSpecies.CaF2, Species.CaF2 },
+                { ScalingSpecies.CaHPO4, Species.CaHPO4_VI },
+                { ScalingSpecies.Ca3PO42, Species.Ca3PO42_dj },
+                { ScalingSpecies.Ca3PO42_TCP, Species.Ca3PO42_nanc },
+                { ScalingSpecies.MgOH2, Species.MgOH2 },
+                { ScalingSpecies.SrSO4, Species.SrSO4 },
+                { ScalingSpecies.FeOH3, Species.FeOH3_VI },
+                { ScalingSpecies.BaSO4, Species.BaSO4 },
                 { ScalingSpecies.MgSiO3, Species.MgSiO3 },
-                { ScalingSpecies.Alumina, Species.AlOH3 },
+                { ScalingSpecies.AlOH3, Species.AlOH3 },
                 { ScalingSpecies.SiO2, Species.H2SiO2_VI },
                 { ScalingSpecies.Enstatite, Species.MgSiO3_Enstatite },
                 { ScalingSpecies.Kaolinite, Species.Al2OH2SiO22 },
@@ -95,12 +95,12 @@ namespace Bratero.Speciation
             };
             PreciptableSpeciesToSpeciesMap = new Dictionary<PrecipitableSpecies, Species>
             {
-                { PrecipitableSpecies.Ferrihydrite, Species.FeOH3_VI },
-                { PrecipitableSpecies.FerricPhosphate, Species.FePO4 },
-                { PrecipitableSpecies.Calcite, Species.CaCO3_VI },
-                { PrecipitableSpecies.Hydroxyapatite, Species.Ca3PO42 },
-                { PrecipitableSpecies.Berlinite, Species.AlPO4 },
-                { PrecipitableSpecies.Gibbsite, Species.AlOH3 },
+                { PrecipitableSpecies.FeOH3, Species.FeOH3_VI },
+                { PrecipitableSpecies.FePO4, Species.FePO4 },
+                { PrecipitableSpecies.CaCO3, Species.CaCO3_VI },
+                { PrecipitableSpecies.Ca3PO42, Species.Ca3PO42 },
+                { PrecipitableSpecies.AlPO4, Species.AlPO4 },
+                { PrecipitableSpecies.AlOH3, Species.AlOH3 },
             };
             // Components must be loaded before ReadSpecies runs, because molecular weights are
             // summed from MinEqlComponents.

@@ -28,7 +28,7 @@ namespace Speciation.Tests
             var byH = new MinEql(25);
             byH.AssignComponentsToMinEql(stream);
             Assert.Equal(7.5, byH.SolvedpH(), 6);
-            Assert.InRange(byH.ScalingIndexAtStreamTemperature()[ScalingSpecies.Calcite], 0.35, 0.5);
+            Assert.InRange(byH.ScalingIndexAtStreamTemperature()[ScalingSpecies.CaCO3_Calcite], 0.35, 0.5);
         }
 
         [Fact]

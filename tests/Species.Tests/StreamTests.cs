@@ -45,7 +45,7 @@ namespace Species.Tests
         public void DeepCloneIsEqualAndIndependent()
         {
             var s = Water(40, 70);
-            s.SaturationIndices[ScalingSpecies.Calcite] = 1.2;
+            s.SaturationIndices[ScalingSpecies.CaCO3_Calcite] = 1.2;
             s.Conventional.PrecipitatedSpecies[20310] = 3;
             var c = s.DeepClone();
             Assert.Equal(s.Conventional, c.Conventional);
@@ -53,10 +53,10 @@ namespace Species.Tests
             Assert.Equal(5, c.Calculated.TotalTSS[SpeciesSubunit.Ppm], 9);
 
             c.Conventional.Ca = new Calcium(1, SpeciesSubunit.Ppm);
-            c.SaturationIndices[ScalingSpecies.Calcite] = 0;
+            c.SaturationIndices[ScalingSpecies.CaCO3_Calcite] = 0;
             c.Conventional.PrecipitatedSpecies[20310] = 0;
             Assert.Equal(40, s.Conventional.Ca[SpeciesSubunit.Ppm], 9);
-            Assert.Equal(1.2, s.SaturationIndices[ScalingSpecies.Calcite]);
+            Assert.Equal(1.2, s.SaturationIndices[ScalingSpecies.CaCO3_Calcite]);
             Assert.Equal(3, s.Conventional.PrecipitatedSpecies[20310]);
             // The clone's calculated species follow the clone's own ions.
             Assert.Equal(1 * 50.0435 / 20.039, c.Calculated.Hardness[SpeciesSubunit.PpmAsCaCO3], 3);

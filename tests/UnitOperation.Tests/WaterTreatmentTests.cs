@@ -130,6 +130,20 @@ namespace UnitOperation.Tests
         }
 
         [Fact]
+        public void ManhattanChartLabelsCalcitePointsCalcite()
+        {
+            var water = Water("IN", 10, 50, 7.8, alkalinityAsCaCO3: 250, calciumAsCaCO3: 1500);
+            water.Conventional.SO4 = new Sulfate(2500, SpeciesSubunit.Ppm);
+            water.SpeciateBypH(new Temperature(50, Temperature.Subunit.Celsius));
+
+            var series = ManhattenChart.GetSeriesData(water, (int)Temperature.Subunit.Celsius);
+
+            // One calcite and one gypsum point per grid node.
+            Assert.NotEmpty(series);
+            Assert.Equal(series.Count / 2, series.Count(p => p.Category == "Calcite"));
+        }
+
+        [Fact]
         public void RoRecommendationFollowsSystemType()
         {
             var feed = Water("F", 10, 25, 7.5);

@@ -172,10 +172,10 @@ namespace Bratero.Modeling.UnitOperation.DAF
             PrecipitateFeOH3(feedStream);
 
             // Precipitation of Fe2(HPO4)3 with 100% efficency
-            feedStream.SpeciateByH(precipitationSpecies: UnitModel.GetSpeciesModification(Parameters.SpeciesToPrecipitate.Where(item => item.SpeciesToPrecipitate == PrecipitableSpecies.FerricPhosphate)), pH: Parameters.pHSetpoint);
+            feedStream.SpeciateByH(precipitationSpecies: UnitModel.GetSpeciesModification(Parameters.SpeciesToPrecipitate.Where(item => item.SpeciesToPrecipitate == PrecipitableSpecies.FePO4)), pH: Parameters.pHSetpoint);
 
             // Precipitation of Ca3(PO4)2 with 100% efficency
-            feedStream.SpeciateByH(precipitationSpecies: UnitModel.GetSpeciesModification(Parameters.SpeciesToPrecipitate.Where(item => item.SpeciesToPrecipitate == PrecipitableSpecies.CalciumPhosphate)), pH: Parameters.pHSetpoint);
+            feedStream.SpeciateByH(precipitationSpecies: UnitModel.GetSpeciesModification(Parameters.SpeciesToPrecipitate.Where(item => item.SpeciesToPrecipitate == PrecipitableSpecies.Ca3PO42)), pH: Parameters.pHSetpoint);
 
             // A final speciation with no setpoint brings the stream back to its own
             // charge-balanced pH after the forced-pH steps.

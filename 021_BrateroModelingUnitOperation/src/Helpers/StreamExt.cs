@@ -474,8 +474,8 @@ namespace Bratero.Modeling.UnitOperation.Helpers
             // 6.5.
             double langelier = st.pH - pHs;
             double ryznar = 2 * pHs - st.pH;
-            st.SaturationIndices[ScalingSpecies.LangelierIndex] = langelier;
-            st.SaturationIndices[ScalingSpecies.RyznarIndex] = ryznar;
+            st.SaturationIndices[ScalingSpecies.Langelier] = langelier;
+            st.SaturationIndices[ScalingSpecies.Ryznar] = ryznar;
         }
 
         public static VolumeRate VolumeRateSTP(this Stream st)
@@ -551,7 +551,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
                 + (st.Calculated.CO3[SpeciesSubunit.MilligramPerLiter] / Carbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole]);
 
             var ls = actualConc / normalizingConc;
-            st.SaturationIndices[ScalingSpecies.LarsonSkjold] = ls;
+            st.SaturationIndices[ScalingSpecies.Larson_Skjold_Index] = ls;
         }
     }
 }

@@ -94,7 +94,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
                                             XAxis = Math.Round(newTemp[(Velrirel.Numerics.SI.Temperature.Subunit)temperatureUnitIndex]),
                                             YAxis = newStream.VaporFraction <= 0.5 && stream.Temperature[Velrirel.Numerics.SI.Temperature.Subunit.Celsius] >= 0 ? saturationIndex : 0,
                                             ZAxis = Math.Round(pH, 1),
-                                            Category = category.Equals(ScalingSpecies.Calcite.ToString()) ? "Calcite" : "Gypsum",
+                                            Category = category.Equals(ScalingSpecies.CaCO3_Calcite.ToString()) ? "Calcite" : "Gypsum",
                                         });
 
                                     }

@@ -45,9 +45,9 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
             CalciumPhosphateSR = ReverseOsmosisModel.GetCalciumPhosphateCorrectedSR(concentrate);
             // A missing brucite or gypsum index is treated as 0, which drops those terms to their
             // floor values.
-            Brucite = Concentrate.SaturationIndices.ContainsKey(ScalingSpecies.Brucite) ? Concentrate.SaturationIndices[ScalingSpecies.Brucite] : 0;
+            Brucite = Concentrate.SaturationIndices.ContainsKey(ScalingSpecies.MgOH2) ? Concentrate.SaturationIndices[ScalingSpecies.MgOH2] : 0;
             SiO2SI = ReverseOsmosisModel.GetSiO2CorrectedSI(concentrate);
-            Gypsum = Concentrate.SaturationIndices.ContainsKey(ScalingSpecies.Gypsum) ? Concentrate.SaturationIndices[ScalingSpecies.Gypsum] : 0;
+            Gypsum = Concentrate.SaturationIndices.ContainsKey(ScalingSpecies.CaSO4_Gypsum) ? Concentrate.SaturationIndices[ScalingSpecies.CaSO4_Gypsum] : 0;
             // Unlike the saturation indices, total iron is read without a presence check.
             FeComponent = Concentrate.Calculated.TotalFe[SpeciesSubunit.Ppm];
         }
@@ -242,9 +242,9 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
         private Double GetCorrectedCalciteSaturationIndices(Stream concentrate)
         {
             Double correctedCalciteSI = 0;
-            if(concentrate.SaturationIndices.ContainsKey(ScalingSpecies.Calcite))
+            if(concentrate.SaturationIndices.ContainsKey(ScalingSpecies.CaCO3_Calcite))
             {
-                correctedCalciteSI = concentrate.SaturationIndices[ScalingSpecies.Calcite];
+                correctedCalciteSI = concentrate.SaturationIndices[ScalingSpecies.CaCO3_Calcite];
                 correctedCalciteSI = correctedCalciteSI * (1 + (0.038500 * Math.Pow(concentrate.Temperature[Temperature.Subunit.Celsius], 2) - 0.945 * concentrate.Temperature[Temperature.Subunit.Celsius] + 9.97280000000000) / 100 );
             }
             return correctedCalciteSI;

@@ -134,7 +134,7 @@ namespace Bratero.Modeling.UnitOperation.StirredTankReactor
 
         private void PrecipitateFePO4(Stream feedStream)
         {
-            IEnumerable<PrecipitationParameters> speciesToPrecipitate = mParameters.SpeciesToPrecipitate.Where(item => item.SpeciesToPrecipitate == Modeling.Streams.PrecipitableSpecies.IronPhosphate);
+            IEnumerable<PrecipitationParameters> speciesToPrecipitate = mParameters.SpeciesToPrecipitate.Where(item => item.SpeciesToPrecipitate == Modeling.Streams.PrecipitableSpecies.FePO4);
 
             if (speciesToPrecipitate != null && speciesToPrecipitate.Any())
             {

@@ -246,8 +246,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 }
 
                 double towerCaCO3SaturationIndex =
-                    towerWaterAtScaleTemp.SaturationIndices.ContainsKey(ScalingSpecies.CaCO3) ?
-                    towerWaterAtScaleTemp.SaturationIndices[ScalingSpecies.CaCO3] : 0.0;
+                    towerWaterAtScaleTemp.SaturationIndices.ContainsKey(ScalingSpecies.CaCO3_Calcite) ?
+                    towerWaterAtScaleTemp.SaturationIndices[ScalingSpecies.CaCO3_Calcite] : 0.0;
                 double towerlog10CaCO3SI = 0.0;
                 // The log is taken only for a positive index. A missing or zero CaCO3 saturation
                 // index leaves the log at 0 rather than minus infinity, which would otherwise

@@ -71,9 +71,9 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
 			PerformanceMetricResult result = new PerformanceMetricResult(MetricCategory.Scale, Names.CaCO3Scale, MetricModelID.CaCO3Scaling, double.NaN);
 			// A stream without a CaCO3 saturation index is treated as 0, which makes it green.
 			double saturation = 0;
-			if (towerWaterAtScaleTemp.SaturationIndices.ContainsKey(ScalingSpecies.CaCO3))
+			if (towerWaterAtScaleTemp.SaturationIndices.ContainsKey(ScalingSpecies.CaCO3_Calcite))
 			{
-				saturation = towerWaterAtScaleTemp.SaturationIndices[ScalingSpecies.CaCO3];
+				saturation = towerWaterAtScaleTemp.SaturationIndices[ScalingSpecies.CaCO3_Calcite];
 			}
 			// Below a saturation index of 6, no inhibitor check is done and the metric is green
 			// with a value of 1.

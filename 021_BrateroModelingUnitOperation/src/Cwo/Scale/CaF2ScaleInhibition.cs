@@ -153,8 +153,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale
             }
 
             double actualCaF2SI = 0;
-            if (towerWater.SaturationIndices.ContainsKey(ScalingSpecies.CalciumFluoride))
-                actualCaF2SI = towerWater.SaturationIndices[ScalingSpecies.CalciumFluoride];
+            if (towerWater.SaturationIndices.ContainsKey(ScalingSpecies.CaF2))
+                actualCaF2SI = towerWater.SaturationIndices[ScalingSpecies.CaF2];
             // The measured SI is divided by the conversion factor, so every later limit check and
             // dose formula works on this scaled value rather than on the measured SI. Example:
             // measured SI 6.39 gives 3.0. A missing CaF2 entry leaves the SI at 0, which falls

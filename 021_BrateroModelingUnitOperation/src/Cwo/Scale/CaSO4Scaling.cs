@@ -74,7 +74,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 			PerformanceMetricResult metric = new PerformanceMetricResult( MetricCategory.Scale, Names.CaSO4Scale , MetricModelID.CaSO4Scaling, Double.NaN);
 
 			// A missing CaSO4 entry is treated as an index of 0.
-			double calSO4SaturationIndex = towerWater.SaturationIndices.ContainsKey(ScalingSpecies.CaSO4) ? towerWater.SaturationIndices[ScalingSpecies.CaSO4] : 0.0;
+			double calSO4SaturationIndex = towerWater.SaturationIndices.ContainsKey(ScalingSpecies.CaSO4_Gypsum) ? towerWater.SaturationIndices[ScalingSpecies.CaSO4_Gypsum] : 0.0;
 			double caSO4SIScaled = calSO4SaturationIndex;
 
 			metric.ResultValue = caSO4SIScaled;

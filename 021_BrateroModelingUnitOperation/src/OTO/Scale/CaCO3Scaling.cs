@@ -54,7 +54,7 @@ namespace Bratero.Modeling.UnitOperation.OTO.Scale
             #region var
             // The raw calcite saturation index goes to the screen only when no inhibition is
             // needed. Every threshold test below uses the adjusted value.
-            var minEqlCalcite = treatedWaterAtTempSim.SaturationIndices[ScalingSpecies.Calcite];
+            var minEqlCalcite = treatedWaterAtTempSim.SaturationIndices[ScalingSpecies.CaCO3_Calcite];
             var adjustedMinEqCalcite = AdjustToFrenchCreek(minEqlCalcite, pHAt25C, otoData.TemperatureSim, treatedWaterAtTempSim);  // 504 611
             // For example, an adjusted index of 50 gives CalciteFC = 50 * 0.94 - 1 = 46 and
             // calciteFCH = 47. Inhibition is required only when calciteFCH exceeds 1.

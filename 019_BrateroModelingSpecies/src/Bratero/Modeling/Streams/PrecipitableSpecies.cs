@@ -16,15 +16,6 @@ namespace Bratero.Modeling.Streams
         [Description("S")] Sulfide,
         [Description("Mg(OH)2")] MagnesiumHydroxide,
         [Description("CaSO4")] CalciumSulfate,
-        [Description("Ca(OH)2")] CalciumHydroxide,
-        // Mineral names that callers use for the formulas above (same values).
-        [Description("Fe(OH)3")] Ferrihydrite = FeOH3,
-        [Description("FePO4")] FerricPhosphate = FePO4,
-        [Description("FePO4")] IronPhosphate = FePO4,
-        [Description("CaCO3")] Calcite = CaCO3,
-        [Description("Ca3PO42")] Hydroxyapatite = Ca3PO42,
-        [Description("Ca3PO42")] CalciumPhosphate = Ca3PO42,
-        [Description("AlPO4")] Berlinite = AlPO4,
-        [Description("Al(OH)3")] Gibbsite = AlOH3
+        [Description("Ca(OH)2")] CalciumHydroxide
     }
 }

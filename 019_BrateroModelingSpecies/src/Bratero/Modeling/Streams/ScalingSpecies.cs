@@ -128,28 +128,6 @@ namespace Bratero.Modeling.Streams
         /// <summary>
         /// Cobaliticollumbite - magnesium phosphate.
         /// </summary>
-        Cobaliticollumbite,
-
-        // Mineral names that callers use for the formula names above (same values).
-        Calcite = CaCO3_Calcite,
-        CaCO3 = CaCO3_Calcite,
-        Hemihydrate = CaSO4_Hemihydrate,
-        Anhydrite = CaSO4_Anhydrite,
-        Gypsum = CaSO4_Gypsum,
-        CaSO4 = CaSO4_Gypsum,
-        Aragonite = CaCO3_Aragonite,
-        Fluorite = CaF2,
-        CalciumFluoride = CaF2,
-        Monetite = CaHPO4,
-        AmorphousCalciumPhosphate = Ca3PO42,
-        Tricalcium = Ca3PO42_TCP,
-        Brucite = MgOH2,
-        Celestite = SrSO4,
-        Ferrihydrite = FeOH3,
-        Barite = BaSO4,
-        Alumina = AlOH3,
-        LangelierIndex = Langelier,
-        RyznarIndex = Ryznar,
-        LarsonSkjold = Larson_Skjold_Index
+        Cobaliticollumbite
     }
 }
