@@ -177,6 +177,25 @@ namespace UnitOperation.Tests
             Assert.InRange((newPressure - feedPressure)[Pressure.Subunit.pound_per_square_inch], 11, 13);
         }
 
+        [Fact]
+        public void SeawaterRoDosageReadsTheConcentratesStiffDavisIndexAtItsTemperature()
+        {
+            var sea = Water("SW", 10, 35, 8.0, alkalinityAsCaCO3: 250, calciumAsCaCO3: 1500);
+            sea.Conventional.Na = new Sodium(11000, SpeciesSubunit.Ppm);
+            sea.Conventional.Cl = new Chloride(20000, SpeciesSubunit.Ppm);
+            var model = new ConcentrateModel("RO", new ReverseOsmosisParameter { SystemType = SystemTypes.Seawater, Recovery = new Percentage(45, Percentage.Subunit.percent) });
+
+            Solver.Solve(model, new[] { "C" }, new[] { sea });
+
+            var concentrate = model.OutputStreams.Single();
+            double index = concentrate.SaturationIndices[ScalingSpecies.CalciteROsmoticPressure];
+            // The pH, solved at 25 C, falls 0.0093 per degree: 10 degrees take 0.093 off the index.
+            Assert.Equal(IndexHelpers.CalculateStiffDavisIndex(concentrate, Temperature.Zero) - 0.093, index, 9);
+            // The seawater PC-391T curve at that index: ((0.632)^2 + 1.5 × 0.632 + 0.7) / 1.4893 × 3 × 1.05.
+            Assert.Equal("PC-391T", model.Output.RecommendedProducts.DefaultProduct);
+            Assert.Equal(4.33, model.Output.DefaultProductDosage[SpeciesSubunit.Ppm], 2);
+        }
+
         private static ReverseOsmosisNormalizationParameter RoReading(double feedPsi) => new()
         {
             FeedFlow = new VolumeRate(100, VolumeRate.Subunit.cubic_meter_per_hour), PermeateFlow = new VolumeRate(75, VolumeRate.Subunit.cubic_meter_per_hour),

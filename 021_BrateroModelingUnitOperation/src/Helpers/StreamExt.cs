@@ -157,7 +157,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
             IEnumerable<SpeciesModification> overrides = null, IEnumerable<SpeciesModification> precipitationSpecies = null,
             Dictionary<SpeciateVariables, object> variables = null)
         {
-            Speciate(inStream, true, pHScaleTemp, usepAlk, Modifications(overrides, precipitationSpecies), 0d);
+            Speciate(inStream, true, pHScaleTemp, usepAlk, Modifications(overrides, precipitationSpecies), 0d, variables);
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
             double pH = 0d, IEnumerable<SpeciesModification> speciesModification = null, double solveForPH = 0d,
             Dictionary<SpeciateVariables, object> variables = null)
         {
-            Speciate(inStream, false, pHScaleTemp, false, Modifications(overrides, precipitationSpecies, speciesModification), pH > 0 ? pH : solveForPH);
+            Speciate(inStream, false, pHScaleTemp, false, Modifications(overrides, precipitationSpecies, speciesModification), pH > 0 ? pH : solveForPH, variables);
         }
 
         /// <summary>
@@ -350,7 +350,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
         /// stream is still marked speciated.
         /// </summary>
         private static void Speciate(this Stream inStream, bool usePh = true, Temperature pHScaleTemp = default(Temperature), bool usepAlk = false,
-            IEnumerable<SpeciesModification> modifications = null, double setpointpH = 0d)
+            IEnumerable<SpeciesModification> modifications = null, double setpointpH = 0d, Dictionary<SpeciateVariables, object> variables = null)
         {
             if (inStream == null)
                 throw new ArgumentNullException("inStream");
@@ -441,6 +441,10 @@ namespace Bratero.Modeling.UnitOperation.Helpers
                 CalculateCO2(inStream, me);
                 CalculateConductivity(inStream);
                 CalculateLarsonSkjoldSaturationIndex(inStream);
+                inStream.IonicStrength = me.IonicStrength();
+                // RO speciation stores the Stiff-Davis index, its 25 C pH corrected to the stream temperature.
+                if (variables != null && variables.TryGetValue(SpeciateVariables.StiffDavis_pH_Correction, out object pHCorrection))
+                    inStream.SaturationIndices[ScalingSpecies.CalciteROsmoticPressure] = IndexHelpers.CalculateStiffDavisIndex(inStream, temperature, (double)pHCorrection);
                 inStream.Calculated.FreeHPlus = Hydrogen.FromMolarConcentration(me.GetMolarConcentration(Species.H), inStream.Calculated.Density);
 
                 // Fills only a missing rate; if both or neither are set they are left unchanged.

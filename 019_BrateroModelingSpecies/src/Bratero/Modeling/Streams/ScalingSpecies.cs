@@ -106,7 +106,7 @@ namespace Bratero.Modeling.Streams
         Larson_Skjold_Index,
 
         /// <summary>
-        /// Calcite saturation index at the reverse osmosis concentrate's osmotic pressure.
+        /// Stiff-Davis calcite index of a stream speciated for reverse osmosis (seawater dosage curves).
         /// </summary>
         CalciteROsmoticPressure,
 
