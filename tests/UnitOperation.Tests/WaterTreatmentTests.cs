@@ -130,6 +130,20 @@ namespace UnitOperation.Tests
         }
 
         [Fact]
+        public void ManhattanChartLabelsCalcitePointsCalcite()
+        {
+            var water = Water("IN", 10, 50, 7.8, alkalinityAsCaCO3: 250, calciumAsCaCO3: 1500);
+            water.Conventional.SO4 = new Sulfate(2500, SpeciesSubunit.Ppm);
+            water.SpeciateBypH(new Temperature(50, Temperature.Subunit.Celsius));
+
+            var series = ManhattenChart.GetSeriesData(water, (int)Temperature.Subunit.Celsius);
+
+            // One calcite and one gypsum point per grid node.
+            Assert.NotEmpty(series);
+            Assert.Equal(series.Count / 2, series.Count(p => p.Category == "Calcite"));
+        }
+
+        [Fact]
         public void RoRecommendationFollowsSystemType()
         {
             var feed = Water("F", 10, 25, 7.5);
@@ -161,6 +175,25 @@ namespace UnitOperation.Tests
 
             // 1.19 psi·L/(mol·K) × 298 K × 0.034 mol/L of ions.
             Assert.InRange((newPressure - feedPressure)[Pressure.Subunit.pound_per_square_inch], 11, 13);
+        }
+
+        [Fact]
+        public void SeawaterRoDosageReadsTheConcentratesStiffDavisIndexAtItsTemperature()
+        {
+            var sea = Water("SW", 10, 35, 8.0, alkalinityAsCaCO3: 250, calciumAsCaCO3: 1500);
+            sea.Conventional.Na = new Sodium(11000, SpeciesSubunit.Ppm);
+            sea.Conventional.Cl = new Chloride(20000, SpeciesSubunit.Ppm);
+            var model = new ConcentrateModel("RO", new ReverseOsmosisParameter { SystemType = SystemTypes.Seawater, Recovery = new Percentage(45, Percentage.Subunit.percent) });
+
+            Solver.Solve(model, new[] { "C" }, new[] { sea });
+
+            var concentrate = model.OutputStreams.Single();
+            double index = concentrate.SaturationIndices[ScalingSpecies.CalciteROsmoticPressure];
+            // The pH, solved at 25 C, falls 0.0093 per degree: 10 degrees take 0.093 off the index.
+            Assert.Equal(IndexHelpers.CalculateStiffDavisIndex(concentrate, Temperature.Zero) - 0.093, index, 9);
+            // The seawater PC-391T curve at that index: ((0.632)^2 + 1.5 × 0.632 + 0.7) / 1.4893 × 3 × 1.05.
+            Assert.Equal("PC-391T", model.Output.RecommendedProducts.DefaultProduct);
+            Assert.Equal(4.33, model.Output.DefaultProductDosage[SpeciesSubunit.Ppm], 2);
         }
 
         private static ReverseOsmosisNormalizationParameter RoReading(double feedPsi) => new()
