@@ -31,15 +31,19 @@ namespace Start.Tests
                 && (double)r.SelectToken("MeasurementValue.val") == 7.8);
             // Once the site has synced, its row's arrow opens its configurations: it has no text or name, so the walk touches it (right
             // end of the Columbus row, which the host's 1080 x 1920 screen shows at y 620-728).
-            var output = stand.Run("edata", SignIn.Concat(new object[] { @"?100 River Rd\nlabel: Last sync\d", "touch 1040 660", "?Daily utility rounds",
+            var output = stand.Run("edata", SignIn.Concat(new object[] { @"?100 River Rd\nlabel: Last sync \d", "touch 1040 660", "?Daily utility rounds",
                 "tap Daily utility rounds", "?pH", "enter txtReadingValue#1 7.8", "tap Save",
                 (Action)(() => SpinWait.SpinUntil(() => Saved().Count > 0, TimeSpan.FromSeconds(30))),
                 "tap Back", "back", "tap Pending sync actions", "screen", "tap Completed", "screen" }).ToArray());
             Assert.Contains("[snackbar] Readings success", output);
+            // The caption and its date are apart; each reading shows its unit's symbol.
+            Assert.Matches(@"label: Last sync \d", output);
+            Assert.Contains("(µS/cm)", output);
             Assert.Single(Saved());
             // The save went through the sync queue: its action is completed, none is left pending.
             Assert.Contains("list: 0 items", output);
             Assert.Contains("- Northwind Columbus Plant - Columbus, 100 River Rd | ActionSaveMeasurementReading | ModeManual", Stand.LastScreen(output));
         }
+
     }
 }

@@ -112,7 +112,7 @@ namespace Bratero.IndustrialApps.Edata.Views
             name.SetBinding(Label.TextProperty, new MultiBinding
             {
                 StringFormat = "{0} ({1})",
-                Bindings = { new Binding("MeasurementName"), new Binding("UnitName") }
+                Bindings = { new Binding("MeasurementName"), new Binding("Symbol") }
             });
             row.Children.Add(name);
 
