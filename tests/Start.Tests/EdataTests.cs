@@ -45,5 +45,14 @@ namespace Start.Tests
             Assert.Contains("- Northwind Columbus Plant - Columbus, 100 River Rd | ActionSaveMeasurementReading | ModeManual", Stand.LastScreen(output));
         }
 
+        [Fact]
+        public void CameraPageTurnsTheScreenToLandscape()
+        {
+            using var stand = new Stand();
+            // The Dayton row (below Columbus) opens its configurations once it has synced; the RBI camera page is "MW".
+            var output = stand.Run("edata", SignIn.Concat(new object[] { @"?25 Mill St\nlabel: Last sync \d", "touch 1040 890", "?Weekly wastewater check",
+                "tap Weekly wastewater check", "?Total aerobic bacteria", "tap btnCamera", "?MWCameraPage" }).ToArray());
+            Assert.Contains("[orientation] landscape", output);
+        }
     }
 }

@@ -70,6 +70,13 @@ namespace Bratero.IndustrialApps.Edata.Views
             Content = grid;
         }
 
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            // Its "MW" title makes MainActivity turn the screen to landscape.
+            MessagingCenter.Send<ContentPage>(this, "OnPageAppearing");
+        }
+
         private static Color ResourceColor(string key)
         {
             return Application.Current != null && Application.Current.Resources.TryGetValue(key, out object value) && value is Color color ? color : Color.Default;

@@ -57,6 +57,13 @@ namespace Bratero.IndustrialApps.Edata.Views
             Content = grid;
         }
 
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            // Its "MW" title makes MainActivity turn the screen to landscape.
+            MessagingCenter.Send<ContentPage>(this, "OnPageAppearing");
+        }
+
         /// <summary>
         /// The cropped strip with Retake, Crop manually and Accept.
         /// </summary>
