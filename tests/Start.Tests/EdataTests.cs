@@ -16,7 +16,12 @@ namespace Start.Tests
         public void SignInOpensTheSitesList()
         {
             using var stand = new Stand();
-            var screen = Stand.LastScreen(stand.Run("edata", SignIn.Append("?== SitesPage").ToArray()));
+            var output = stand.Run("edata", new[] { "screen", "tap OK", "screen" }.Concat(SignIn).Append("?== SitesPage").ToArray());
+            // The first launch shows this version's release notes until they are dismissed.
+            var landing = output.Split("== LandingPage");
+            Assert.Contains("label: Edata 3.4.0", landing[1]);
+            Assert.DoesNotContain("Edata 3.4.0", landing[2]);
+            var screen = Stand.LastScreen(output);
             Assert.StartsWith("== SitesPage: Sites Page\nlabel: Welcome, Ana", screen);
             Assert.Contains("label: Northwind Columbus Plant - Columbus, 100 River Rd", screen);
             Assert.Contains("label: Northwind Dayton Works - Dayton, 25 Mill St", screen);
