@@ -147,5 +147,17 @@ namespace Steam.Tests
             Assert.Equal(Phase.Unknown, s.Phase);
             Assert.Throws<GalroRiaException>(() => s.Viscosity);
         }
+
+        // IAPWS R12-08 Table 4 (viscosity), R15-11 Table 4 (conductivity without the critical
+        // enhancement) and R1-76 (surface tension) at 298.15 K and 998 kg/m3, and 300 K.
+        [Fact]
+        public void Transport_GivesTheIapwsCheckValues()
+        {
+            var t = new Velrirel.Steam.Transport.Transport();
+            var d = new Density(998, Density.Subunit.kilogram_per_cubic_meter);
+            Assert.True(Rel(t.Viscosity(d, K(298.15))[Viscosity.Subunit.pascal_second], 889.735100e-6) < 1E-08);
+            Assert.True(Rel(t.ThermalConductivity(d, K(298.15))[ThermalConductivity.Subunit.watt_per_meter_kelvin], 0.607712868) < 1E-08);
+            Assert.True(Rel(t.SurfaceTension(K(300))[SurfaceTension.Subunit.millinewton_per_meter], 71.68596) < 1E-06);
+        }
     }
 }
