@@ -7,6 +7,7 @@ using Bratero.CybeDor.Azure.Core.Library.Base.Reference.Iot;
 using Bratero.CybeDor.Azure.Core.Library.Base.Telemetry;
 using Bratero.CybeDor.Azure.Core.Library.Model.DimensionalUnit;
 using Bratero.CybeDor.Azure.Core.Library.Model.Hierarchy;
+using Bratero.CybeDor.Azure.Core.Library.Model.Reference;
 using Bratero.CybeDor.Azure.Core.Library.Model.Reference.Iot;
 using Bratero.CybeDor.Azure.Core.Library.Model.Telemetry;
 using Bratero.CybeDor.Azure.Core.Library.Model.Telemetry.Cooked;
@@ -90,6 +91,24 @@ namespace CybeDor.Tests
         public void DimensionalUnitConverterRejectsAnUnknownSubunit()
         {
             Assert.Throws<ArgumentException>(() => DimensionalUnitConverter.Convert(1.0, "Length", "furlongs", "inch"));
+        }
+
+        [Fact]
+        public void DesignComparesMarkedValuesAndOverwriteJoinsTheDateRanges()
+        {
+            CpmtDesign Design(double duty, DateTime start, DateTime end) => new CpmtDesign
+            {
+                DesignDuty = new Velrirel.Numerics.SI.Power(duty, Velrirel.Numerics.SI.Power.Subunit.watt),
+                DesignWetBulb = new Velrirel.Numerics.SI.Temperature(start.Day, Velrirel.Numerics.SI.Temperature.Subunit.kelvin),
+                StartDate = start, EndDate = end
+            };
+            var saved = Design(5e6, new DateTime(2024, 3, 1), new DateTime(2024, 6, 30));
+            var changed = Design(5e6, new DateTime(2024, 1, 1), new DateTime(2024, 3, 31));
+            Assert.True(changed.Compare(saved));
+            Assert.False(Design(6e6, saved.StartDate, saved.EndDate).Compare(saved));
+
+            changed.OverwriteSameConfiguration(saved);
+            Assert.Equal((new DateTime(2024, 1, 1), new DateTime(2024, 6, 30), saved.Id), (changed.StartDate, changed.EndDate, changed.Id));
         }
     }
 }
