@@ -8,6 +8,7 @@ using Bratero.IndustrialPlatform.Library.Model.DeleteEngines;
 using Bratero.IndustrialPlatform.Library.Model.Kpi;
 using Bratero.IndustrialPlatform.Library.Model.SynapseAnalytics;
 using Bratero.IndustrialPlatform.Library.Model.VelrirelOffice.Excel;
+using Bratero.IndustrialPlatform.Library.Model.WaterServices.AdminPages.Safety;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Xunit;
@@ -91,6 +92,22 @@ namespace IndustrialModel.Tests
                 Assert.Equal("B1", cell.CellReference.Value);
                 Assert.Equal("12.5", cell.CellValue.Text);
             }
+        }
+
+        [Fact]
+        public void SafetyThresholdsGoToTheRedAndGreenRowsAndBack()
+        {
+            var stored = new WsOverviewSettings(null, new List<WsRygThreshold>
+            {
+                new WsRygThreshold { KpiType = "Performance", ThresholdRedAmber = "60", ThresholdAmberGreen = "80" },
+                new WsRygThreshold { KpiType = "compliance", ThresholdRedAmber = "70", ThresholdAmberGreen = "90" }
+            }, null);
+
+            var rows = new FEDWsOverviewSettings(stored).RagThresholds;
+            Assert.Equal(new[] { "Red 60 70", "Amber  ", "Green 80 90" }, rows.Select(r => $"{r.Status} {r.Performance} {r.Compliance}"));
+
+            var back = new WsOverviewSettings(new FEDWsOverviewSettings(stored)).RagThresholds;
+            Assert.Equal(new[] { "Performance 60 80", "Compliance 70 90" }, back.Select(t => $"{t.KpiType} {t.ThresholdRedAmber} {t.ThresholdAmberGreen}"));
         }
     }
 }
