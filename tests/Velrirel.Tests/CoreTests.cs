@@ -38,5 +38,31 @@ namespace Velrirel.Tests
             var sorted = new[] { "file10", "file2", "File1" }.OrderBy(s => s, NaturalStringComparer.OrdinalIgnoreCase).ToArray();
             Assert.Equal(new[] { "File1", "file2", "file10" }, sorted);
         }
+
+        [Fact]
+        public void RoundsFloorsAndCeilsToAnInterval()
+        {
+            Assert.Equal(1.235, MathExt.Round(1.2345, 0.005), 12);
+            Assert.Equal((7, 7, 8, -3), (MathExt.Round(10, 7), MathExt.Floor(8, 7), MathExt.Ceiling(5, 4), MathExt.Floor(-5, 3)));
+            Assert.Equal(2.0, MathExt.Floor(2.9, 1.0));
+        }
+
+        [Fact]
+        public void NumberFormatterAbbreviatesThousandsMillionsAndBillions()
+        {
+            var f = new NumberFormatter();
+            Assert.Equal("2.5M 999 -1.2k 3B", string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} {3}",
+                f.Format("{0:0.#}", 2500000, CultureInfo.InvariantCulture), f.Format("{0:0.#}", 999, CultureInfo.InvariantCulture),
+                f.Format("{0:0.#}", -1234.0, CultureInfo.InvariantCulture), f.Format("{0:0.#}", 3e9, CultureInfo.InvariantCulture)));
+        }
+
+        [Fact]
+        public void StringExtensionsElideTrimAndReadHex()
+        {
+            Assert.Equal("hello…", "hello world again".Elide(8));
+            Assert.Equal("world", "helloworld".RemovePrefix("hello"));
+            Assert.Equal(new byte[] { 0x0A, 0xFF }, "0x0aFF".HexToByteArray());
+            Assert.Throws<ArgumentException>(() => "abc".HexToByteArray());
+        }
     }
 }
