@@ -148,8 +148,9 @@ namespace Steam.Tests
             Assert.Throws<GalroRiaException>(() => s.Viscosity);
         }
 
-        // IAPWS R12-08 Table 4 (viscosity), R15-11 Table 4 (conductivity without the critical
-        // enhancement) and R1-76 (surface tension) at 298.15 K and 998 kg/m3, and 300 K.
+        // IAPWS R12-08 Table 4 (viscosity) and R15-11 Table 4 (conductivity without the critical
+        // enhancement) at 298.15 K and 998 kg/m3; R1-76 (surface tension) at 300 K; the R8-97
+        // dielectric constant of water at 25 C and 0.1 MPa (997.047 kg/m3), about 78.41.
         [Fact]
         public void Transport_GivesTheIapwsCheckValues()
         {
@@ -158,6 +159,7 @@ namespace Steam.Tests
             Assert.True(Rel(t.Viscosity(d, K(298.15))[Viscosity.Subunit.pascal_second], 889.735100e-6) < 1E-08);
             Assert.True(Rel(t.ThermalConductivity(d, K(298.15))[ThermalConductivity.Subunit.watt_per_meter_kelvin], 0.607712868) < 1E-08);
             Assert.True(Rel(t.SurfaceTension(K(300))[SurfaceTension.Subunit.millinewton_per_meter], 71.68596) < 1E-06);
+            Assert.True(Rel(t.Dielectric(new Density(997.047, Density.Subunit.kilogram_per_cubic_meter), K(298.15)), 78.408497) < 1E-06);
         }
     }
 }
