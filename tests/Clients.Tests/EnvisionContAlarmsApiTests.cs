@@ -1,3 +1,4 @@
+using Tests.Shared;
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -23,7 +24,7 @@ namespace Clients.Tests
 
         public EnvisionContAlarmsApiTests()
         {
-            api = new EnvisionContAlarmsApi(server.BaseUri);
+            api = new EnvisionContAlarmsApi(new Uri(server.BaseUrl));
             api.SetCredentials(new TokenCredentials("tok-1"));
         }
 
@@ -112,7 +113,7 @@ namespace Clients.Tests
         [Fact]
         public async Task LiteConfigurator_PostsConfigurationAndSendsRequest()
         {
-            using var lite = new EnvisionLiteConfiguratorApi(server.BaseUri);
+            using var lite = new EnvisionLiteConfiguratorApi(new Uri(server.BaseUrl));
             lite.SetCredentials(new TokenCredentials("tok-2"));
             server.ResponseBody = "\"queued\"";
             var saved = await lite.MultiConfig.SaveConfigurationWithHttpMessagesAsync(new ControllerConfiguration { ControllerId = 31 }, RequestGuid.ToString(), "10.0.0.7");

@@ -1,3 +1,4 @@
+using Tests.Shared;
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -17,7 +18,7 @@ namespace Clients.Tests
 
         public EnvisionPlatformApiTests()
         {
-            api = new EnvisionPlatformApi(server.BaseUri);
+            api = new EnvisionPlatformApi(new Uri(server.BaseUrl));
             api.SetCredentials(new TokenCredentials("tok-3"));
         }
 

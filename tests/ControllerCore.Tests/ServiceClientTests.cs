@@ -1,3 +1,4 @@
+using Tests.Shared;
 using System;
 using System.Threading.Tasks;
 using Bratero.EnvisionApps.Library.AppCore;
@@ -38,12 +39,13 @@ namespace ControllerCore.Tests
         {
             var client = NewClient();
             client.SetCredentials(new TokenCredentials("t-1"));
+            mServer.ResponseBody = "[]";
 
             var alarms = await client.GetActiveAlarmsAndFacilities();
 
             Assert.Empty(alarms);
             Assert.Equal(("GET", "/api/Alarms/GetActiveAlarmsAndFacilities?noOfDays=30"), (mServer.Method, mServer.PathAndQuery));
-            Assert.Equal(("Bearer t-1", EssentialsHost.VersionString, "deflate"), (mServer.Authorization, mServer.AppVersion, mServer.AcceptEncoding));
+            Assert.Equal(("Bearer t-1", EssentialsHost.VersionString, "deflate"), (mServer.Authorization, mServer.Header("AppVersion"), mServer.Header("Accept-Encoding")));
         }
 
         [Fact]

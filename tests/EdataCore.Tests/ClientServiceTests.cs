@@ -1,3 +1,4 @@
+using Tests.Shared;
 using System;
 using System.Threading.Tasks;
 using Bratero.IndustrialApps.Library.AppCore.Services;
@@ -33,7 +34,7 @@ namespace EdataCore.Tests
             mServer.ResponseBody = "{\"Id\":7,\"Name\":\"North\"}";
             var site = await NewClient().GetAsync<Site>(mServer.BaseUrl + "/api/v1/sites");
 
-            Assert.Equal(("GET", "/api/v1/sites", "Bearer token-1"), (mServer.Method, mServer.Path, mServer.Authorization));
+            Assert.Equal(("GET", "/api/v1/sites", "Bearer token-1"), (mServer.Method, mServer.PathAndQuery, mServer.Authorization));
             Assert.Equal(7, site.Id);
             Assert.Equal("North", site.Name);
         }
@@ -52,7 +53,7 @@ namespace EdataCore.Tests
             var saved = method == "POST" ? await client.PostAsync<Site>(uri, body) : await client.PutAsync<Site>(uri, body);
 
             Assert.Equal((method, "Bearer token-2"), (mServer.Method, mServer.Authorization));
-            Assert.Equal("South", (string)JObject.Parse(mServer.RequestBody)["Name"]);
+            Assert.Equal("South", (string)JObject.Parse(mServer.Body)["Name"]);
             Assert.Equal(3, saved.Id);
         }
 
@@ -80,7 +81,7 @@ namespace EdataCore.Tests
             // The request goes out against BaseAddress; the success path then builds new Uri(requestUri),
             // which needs an absolute URI (the app's EdataServices always passes absolute ones).
             await Assert.ThrowsAsync<UriFormatException>(() => NewClient().GetAsync<Site>("api/v1/relative"));
-            Assert.Equal("/api/v1/relative", mServer.Path);
+            Assert.Equal("/api/v1/relative", mServer.PathAndQuery);
         }
     }
 }

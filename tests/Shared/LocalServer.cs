@@ -1,29 +1,31 @@
 using System;
+using System.Collections.Specialized;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 
-namespace Clients.Tests
+namespace Tests.Shared
 {
     /// <summary>
     /// An HTTP listener on 127.0.0.1 (free port) that records the last request and answers with
     /// the status and JSON body the test sets.
     /// </summary>
-    internal sealed class LocalServer : IDisposable
+    public sealed class LocalServer : IDisposable
     {
-        private readonly HttpListener listener = new HttpListener();
+        private readonly HttpListener mListener = new HttpListener();
+        private NameValueCollection mHeaders;
 
-        public Uri BaseUri { get; }
+        /// <summary>"http://127.0.0.1:PORT", without a closing slash.</summary>
+        public string BaseUrl { get; }
         public int Status { get; set; } = 200;
         public string ResponseBody { get; set; } = "";
         public string Method { get; private set; }
         public string PathAndQuery { get; private set; }
         public string Body { get; private set; }
         public string Authorization { get; private set; }
-        public string Header(string name) => lastHeaders?[name];
-        private System.Collections.Specialized.NameValueCollection lastHeaders;
+        public string Header(string name) => mHeaders?[name];
 
         public LocalServer()
         {
@@ -31,27 +33,25 @@ namespace Clients.Tests
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            BaseUri = new Uri($"http://127.0.0.1:{port}/");
-            listener.Prefixes.Add(BaseUri.ToString());
-            listener.Start();
+            BaseUrl = "http://127.0.0.1:" + port;
+            mListener.Prefixes.Add(BaseUrl + "/");
+            mListener.Start();
             _ = Task.Run(ServeAsync);
         }
 
         private async Task ServeAsync()
         {
-            while (listener.IsListening)
+            while (mListener.IsListening)
             {
                 HttpListenerContext context;
-                try { context = await listener.GetContextAsync(); }
+                try { context = await mListener.GetContextAsync(); }
                 catch (Exception) { return; }
                 Method = context.Request.HttpMethod;
                 PathAndQuery = context.Request.Url.PathAndQuery;
                 Authorization = context.Request.Headers["Authorization"];
-                lastHeaders = context.Request.Headers;
+                mHeaders = context.Request.Headers;
                 using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-                {
                     Body = await reader.ReadToEndAsync();
-                }
                 var bytes = Encoding.UTF8.GetBytes(ResponseBody);
                 context.Response.StatusCode = Status;
                 context.Response.ContentType = "application/json; charset=utf-8";
@@ -61,9 +61,6 @@ namespace Clients.Tests
             }
         }
 
-        public void Dispose()
-        {
-            listener.Close();
-        }
+        public void Dispose() => mListener.Close();
     }
 }
