@@ -2,12 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Bratero.EnvisionApps.ControllerApp;
+using Bratero.EnvisionApps.ControllerApp.Dependencies;
+using Bratero.EnvisionApps.ControllerApp.Models;
 using Bratero.EnvisionApps.ControllerApp.ViewModels;
+using Bratero.EnvisionApps.ControllerApp.Views;
 using Prism.Ioc;
 using Prism.Mvvm;
+using Prism.Navigation;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xunit;
+using ControllerType = Bratero.EnvisionPlatform.Library.Model.LiteConfigurator.ControllerType;
 
 namespace ControllerApp.Tests
 {
@@ -41,6 +46,7 @@ namespace ControllerApp.Tests
                 registry.RegisterSingleton<ICustomNavigationHelper, CustomNavigationHelper>();
                 ViewModelLocationProvider.Register("Bratero.EnvisionApps.ControllerApp.Views.PasswordGeneratorPage",
                     typeof(Bratero.EnvisionApps.ControllerApp.ViewModels.PageViewModels.PasswordGeneratorPageViewModel));
+                DependencyService.Register<IKeyboardInteractions, NoKeyboard>();
                 sRegistered = true;
             }
         }
@@ -93,6 +99,91 @@ namespace ControllerApp.Tests
             finally
             {
                 Log.Listeners.Remove(log);
+            }
+        }
+
+        /// <summary>A stored recommendation (edit mode) keeps its asset; its problem and the rest stay editable, as its save sends them.</summary>
+        [Fact]
+        public void AStoredRecommendationLocksOnlyItsAsset()
+        {
+            App.IsEditRecommendationEnable = true;
+            try
+            {
+                var page = Device.InvokeOnMainThreadAsync(() => new RecommendationPage()).GetAwaiter().GetResult();
+                // A disabled layout takes its views' touches (Android's renderers), so a view is usable when its whole chain is enabled.
+                Assert.False(Chain(Find(page, "frmAsset"), v => v.IsEnabled));
+                Assert.True(Chain(Find(page, "editorProblem"), v => v.IsEnabled));
+            }
+            finally
+            {
+                App.IsEditRecommendationEnable = false;
+            }
+        }
+
+        /// <summary>An NXC (tech 44) timer loop's schedule occurrence shows the feed interval picker that its save reads.</summary>
+        [Fact]
+        public void AnNxcScheduleOccurrenceShowsTheFeedPickers()
+        {
+            var page = Device.InvokeOnMainThreadAsync(() => new AddScheduleOccurencePage()).GetAwaiter().GetResult();
+            OpenNxcTimerLoop((AddScheduleOccurencePageViewModel)page.BindingContext);
+            Assert.True(Chain(Find(page, "frmFeedInterval"), v => v.IsVisible));
+        }
+
+        /// <summary>A time slot added to an NXC timer schedule counts as changed, which saving the loop looks for; the loaded slot does not.</summary>
+        [Fact]
+        public void AnAddedNxcTimeSlotCountsAsChanged()
+        {
+            var viewModel = TestHost.App.Container.Resolve<AddScheduleOccurencePageViewModel>();
+            var loop = OpenNxcTimerLoop(viewModel);
+            viewModel.StartingHour = 8;
+            viewModel.EndingHour = 9;
+            Device.InvokeOnMainThreadAsync(() => viewModel.AddScheduleCommand.Execute()).GetAwaiter().GetResult();
+            Assert.Equal(new[] { false, true }, loop.TimerSchedules[0].ListSchedule.Select(s => s.IsChanged));
+        }
+
+        /// <summary>
+        /// Loads controller 7, an NXC of tech 44 with a timer loop of one 6:00-6:30 slot, into the configurator and opens
+        /// the add-schedule view model on it as the control settings page does; returns the loop.
+        /// </summary>
+        static ControlLoopSetting OpenNxcTimerLoop(AddScheduleOccurencePageViewModel viewModel)
+        {
+            var timer = new ControlLoopType { ControlLoopTypeId = "Timer", ControlLoopTypeName = "Timer", ControlMethodName = "DailyIntervalTimer" };
+            var configuration = (ConfigurationViewModel)TestHost.App.Container.Resolve<IConfigurationViewModel>();
+            configuration.PopulateJson(ControllerType.Nxc, 44);
+            configuration.AddControllerConfiguration(new ControllerConfiguration
+            {
+                ControllerId = 7,
+                ControlLoopSettings = new List<ControlLoopSetting>
+                {
+                    new ControlLoopSetting
+                    {
+                        ControlLoopType = timer,
+                        Parameters = new List<ControlParameter>(),
+                        TimerSchedules = new List<TimerSchedule> { new TimerSchedule { FeedInterval = "Daily", ListSchedule = new List<Schedule> { new Schedule(6, 0, 6, 30) } } }
+                    }
+                }
+            });
+            configuration.MappingJSON(true, ControllerType.Nxc);
+            var navigation = TestHost.App.Container.Resolve<ICustomNavigationHelper>();
+            navigation.SetNavigationParameter("ControllerId", 7);
+            navigation.SetNavigationParameter("ControllerTechId", 44);
+            navigation.SetNavigationParameter("IsNextGenController", false);
+            navigation.SetNavigationParameter("ControllerPlatform", null);
+            navigation.SetNavigationParameter("SelectedControlLoop", timer);
+            Device.InvokeOnMainThreadAsync(() => viewModel.OnNavigatedTo(new NavigationParameters())).GetAwaiter().GetResult();
+            return configuration.GetControlLoopSettingByControlLoopIdControllerId(7, timer, ControllerType.Nxc);
+        }
+
+        static IEnumerable<Element> Descendants(Element element) => new[] { element }.Concat(element.LogicalChildren.SelectMany(Descendants));
+
+        static VisualElement Find(Page page, string automationId) => Descendants(page).OfType<VisualElement>().Single(v => v.AutomationId == automationId);
+
+        static bool Chain(Element element, Func<VisualElement, bool> holds) => element == null || (!(element is VisualElement visual) || holds(visual)) && Chain(element.Parent, holds);
+
+        sealed class NoKeyboard : IKeyboardInteractions
+        {
+            public void HideKeyboard()
+            {
             }
         }
     }

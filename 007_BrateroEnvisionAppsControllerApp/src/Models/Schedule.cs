@@ -30,5 +30,12 @@ namespace Bratero.EnvisionApps.ControllerApp.Models
         public int EndingHrOriginalValue { get; set; }
 
         public int EndingMinuteOriginalValue { get; set; }
+
+        /// <summary>
+        /// Differing from the values it was loaded with (a slot added on the page has none), which
+        /// is what saving the loop looks for.
+        /// </summary>
+        public new bool IsChanged => StartingHour != StartingHrOriginalValue || StartingMinute != StartingMinuteOriginalValue
+            || EndingHour != EndingHrOriginalValue || EndingMinute != EndingMinuteOriginalValue;
     }
 }
