@@ -35,6 +35,17 @@ namespace Start.Tests
             Assert.Contains("label: Conductivity High\nlabel: Alarm value\nlabel: 2650.00 µS/cm", screen);
         }
 
+        /// <summary>A launch from a chat response's notification opens the alarm's chat with its history loaded.</summary>
+        [Fact]
+        public void NotificationLaunchOpensTheChatWithItsHistory()
+        {
+            using var stand = new Stand();
+            const string payload = "{\"NotificationId\":\"9001\",\"NotificationType\":\"1\",\"ContAlarmLogId\":\"601\",\"ControllerId\":\"401\",\"ResponseType\":\"\"}";
+            var screen = Stand.LastScreen(stand.Run("controller --extra NotificationId=" + payload, SignIn.Append("?Blowdown valve looks stuck").ToArray()));
+            Assert.StartsWith("== AlarmsChatPage", screen);
+            Assert.Contains("label: Blowdown valve looks stuck, can someone check?", screen);
+        }
+
         [Fact]
         public void SecondStartSignsInSilently()
         {

@@ -371,6 +371,11 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                 }
                                 else if (App.IsPushNotificationEnabled)
                                 {
+                                    // The flag is cleared before the notification's page opens (as
+                                    // the other pages do before navigating), so that page loads its
+                                    // data, and the next sign-in takes the default route unless a
+                                    // new notification arrives.
+                                    App.IsPushNotificationEnabled = false;
                                     // The notification target is opened only when the notification
                                     // actually carried parameters.
                                     if (App.mNavigationParameters.Count > 0)
@@ -384,10 +389,6 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                         }
                                         NavigateToPageOnNotification();
                                     }
-
-                                    // The flag is cleared so the next sign-in takes the default
-                                    // route unless a new notification arrives.
-                                    App.IsPushNotificationEnabled = false;
                                 }
                                 else
                                 {
