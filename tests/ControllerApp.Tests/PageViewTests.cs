@@ -125,7 +125,7 @@ namespace ControllerApp.Tests
         public void AnNxcScheduleOccurrenceShowsTheFeedPickers()
         {
             var page = Device.InvokeOnMainThreadAsync(() => new AddScheduleOccurencePage()).GetAwaiter().GetResult();
-            OpenNxcTimerLoop((AddScheduleOccurencePageViewModel)page.BindingContext);
+            OpenNxcTimerLoop((AddScheduleOccurencePageViewModel)page.BindingContext, OneSlot());
             Assert.True(Chain(Find(page, "frmFeedInterval"), v => v.IsVisible));
         }
 
@@ -134,18 +134,32 @@ namespace ControllerApp.Tests
         public void AnAddedNxcTimeSlotCountsAsChanged()
         {
             var viewModel = TestHost.App.Container.Resolve<AddScheduleOccurencePageViewModel>();
-            var loop = OpenNxcTimerLoop(viewModel);
+            var loop = OpenNxcTimerLoop(viewModel, OneSlot());
             viewModel.StartingHour = 8;
             viewModel.EndingHour = 9;
             Device.InvokeOnMainThreadAsync(() => viewModel.AddScheduleCommand.Execute()).GetAwaiter().GetResult();
             Assert.Equal(new[] { false, true }, loop.TimerSchedules[0].ListSchedule.Select(s => s.IsChanged));
         }
 
+        /// <summary>The first time slot of an NXC timer loop without schedules is kept in the schedule made for it.</summary>
+        [Fact]
+        public void TheFirstNxcTimeSlotIsKept()
+        {
+            var viewModel = TestHost.App.Container.Resolve<AddScheduleOccurencePageViewModel>();
+            var loop = OpenNxcTimerLoop(viewModel, null);
+            viewModel.StartingHour = 8;
+            viewModel.EndingHour = 9;
+            Device.InvokeOnMainThreadAsync(() => viewModel.AddScheduleCommand.Execute()).GetAwaiter().GetResult();
+            Assert.Equal((8, 9), loop.TimerSchedules.Single().ListSchedule?.Select(s => (s.StartingHour, s.EndingHour)).Single());
+        }
+
+        static List<TimerSchedule> OneSlot() => new List<TimerSchedule> { new TimerSchedule { FeedInterval = "Daily", ListSchedule = new List<Schedule> { new Schedule(6, 0, 6, 30) } } };
+
         /// <summary>
-        /// Loads controller 7, an NXC of tech 44 with a timer loop of one 6:00-6:30 slot, into the configurator and opens
+        /// Loads controller 7, an NXC of tech 44 with a timer loop of these schedules, into the configurator and opens
         /// the add-schedule view model on it as the control settings page does; returns the loop.
         /// </summary>
-        static ControlLoopSetting OpenNxcTimerLoop(AddScheduleOccurencePageViewModel viewModel)
+        static ControlLoopSetting OpenNxcTimerLoop(AddScheduleOccurencePageViewModel viewModel, List<TimerSchedule> schedules)
         {
             var timer = new ControlLoopType { ControlLoopTypeId = "Timer", ControlLoopTypeName = "Timer", ControlMethodName = "DailyIntervalTimer" };
             var configuration = (ConfigurationViewModel)TestHost.App.Container.Resolve<IConfigurationViewModel>();
@@ -159,7 +173,7 @@ namespace ControllerApp.Tests
                     {
                         ControlLoopType = timer,
                         Parameters = new List<ControlParameter>(),
-                        TimerSchedules = new List<TimerSchedule> { new TimerSchedule { FeedInterval = "Daily", ListSchedule = new List<Schedule> { new Schedule(6, 0, 6, 30) } } }
+                        TimerSchedules = schedules
                     }
                 }
             });

@@ -1463,6 +1463,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 
                             List<Models.Schedule> listSchedule = new List<Models.Schedule>();
                             listSchedule.Add(new Models.Schedule(StartingHour, StartingMinute, EndingHour, EndingMinute));
+                            timerSchedule.ListSchedule = listSchedule;
 
                             if (IsSlugSelected)
                             {
