@@ -6,9 +6,10 @@ using Bratero.IndustrialPlatform.Library.Model.Tco;
 
 // A small cooling-water TCO study: make-up water at the current and proposed cycles of
 // concentration (013's CoolingWaterCycle.CalculateMakeUp, found by reflection from the calculator
-// type), the water saved, and the yearly cost totals.
-static TcoParameter Parameter(string id, double? defaultValue = null) =>
-    new TcoParameter(id, id, null, null, null, null, InputDataType.Numeric, defaultValue, null, null, false, null, false, default);
+// type), the water saved, and the yearly cost totals. Flows carry the "VolumeRate" usage key: they are
+// held in m³/s and shown in the key's default sub-unit.
+static TcoParameter Parameter(string id, double? defaultValue = null, string usageKey = null) =>
+    new TcoParameter(id, id, null, usageKey, null, null, InputDataType.Numeric, defaultValue, null, null, false, null, false, default);
 
 static TcoCalculation Calculation(TcoCalculationType type, string[] inputs, string output, string function = null) =>
     new TcoCalculation { CalculationType = type, InputParameters = inputs.ToList(), OutputParameters = new List<string> { output }, FunctionaName = function };
@@ -18,10 +19,10 @@ static List<TcoParameterGroup> Group(params TcoParameter[] parameters) =>
 
 var setup = new Setup
 {
-    Generic = Group(Parameter("EvaporationRate", 10)),
+    Generic = Group(Parameter("EvaporationRate", 0.01, "VolumeRate")),
     Current = Group(Parameter("Cycles_Current", 3), Parameter("WaterCost_Current", 12000), Parameter("ChemicalCost_Current", 3000)),
     Proposed = Group(Parameter("Cycles_Proposed", 6), Parameter("WaterCost_Proposed", 9000), Parameter("ChemicalCost_Proposed", 3500)),
-    Savings = Group(Parameter("MakeUp_Current"), Parameter("MakeUp_Proposed"), Parameter("MakeUp_Saved"),
+    Savings = Group(Parameter("MakeUp_Current", null, "VolumeRate"), Parameter("MakeUp_Proposed", null, "VolumeRate"), Parameter("MakeUp_Saved", null, "VolumeRate"),
         Parameter("TotalCost_Current"), Parameter("TotalCost_Proposed"), Parameter("TotalSavings")),
     ParameterCalculations = new List<TcoCalculation>
     {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Bratero.CorePlatform.Library.Base.Users;
 using Bratero.IndustrialPlatform.Library.Base.Tco;
 using Bratero.IndustrialPlatform.Library.Model.Tco;
 using Xunit;
@@ -84,6 +85,30 @@ namespace IndustrialModel.Tests
             Assert.Equal(12.5, Value(version, "MakeUp"));
             version.GenericReadings.Single(r => r.ParameterId == "Cycles").NumericValue = 1;
             Assert.Null(Value(version, "MakeUp"));
+        }
+
+        [Fact]
+        public void DimensionalReadingsTakeTheUnitsOfTheirUsageKey()
+        {
+            // Values are held in the SI base unit (m³/s) and shown in the usage key's default sub-unit.
+            TcoParameter Flow(string id, double? value = null) =>
+                new TcoParameter(id, id, null, "VolumeRate", null, null, InputDataType.Numeric, value, null, null, false, null, false, default);
+            var setup = new Setup
+            {
+                Generic = new List<TcoParameterGroup> { new TcoParameterGroup { Parameters = new List<TcoParameter> { Flow("Evaporation", 0.01), Param("Cycles", 5) } } },
+                Savings = new List<TcoParameterGroup> { new TcoParameterGroup { Parameters = new List<TcoParameter> { Flow("MakeUp") } } },
+                ParameterCalculations = new List<TcoCalculation> { Calc(TcoCalculationType.Numeric, new[] { "Evaporation", "Cycles" }, new[] { "MakeUp" }, "CalculateMakeUp") }
+            };
+            var version = new TcoProjectVersionEntity { Id = Guid.NewGuid(), CalculatorTypeId = "CoolingWaterCycle", UnitOfMeasure = UnitsOfMeasureType.Metric };
+
+            version.SyncProjectVersionWithSetup(setup);
+            version.RecalculateReadings();
+
+            var makeUp = version.SavingsReadings.Single();
+            Assert.Equal("VolumeRate", makeUp.DimensionalUnit);
+            Assert.Equal("cubic_meter_per_hour", makeUp.SubUnitSelected.UnitName);
+            Assert.Equal(45, makeUp.NumericDisplayValue);
+            Assert.Equal("m³/h", makeUp.UnitSymbol);
         }
 
         [Theory]
