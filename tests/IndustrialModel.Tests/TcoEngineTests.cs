@@ -87,8 +87,10 @@ namespace IndustrialModel.Tests
             Assert.Null(Value(version, "MakeUp"));
         }
 
-        [Fact]
-        public void DimensionalReadingsTakeTheUnitsOfTheirUsageKey()
+        [Theory]
+        [InlineData(UnitsOfMeasureType.Metric, "cubic_meter_per_hour", 45, "m³/h")]
+        [InlineData(UnitsOfMeasureType.USStandard, "gallon_per_minute", 198.129, "gal/min")]
+        public void DimensionalReadingsTakeTheUnitsOfTheirUsageKey(UnitsOfMeasureType system, string subunit, double shown, string symbol)
         {
             // Values are held in the SI base unit (m³/s) and shown in the usage key's default sub-unit.
             TcoParameter Flow(string id, double? value = null) =>
@@ -99,16 +101,16 @@ namespace IndustrialModel.Tests
                 Savings = new List<TcoParameterGroup> { new TcoParameterGroup { Parameters = new List<TcoParameter> { Flow("MakeUp") } } },
                 ParameterCalculations = new List<TcoCalculation> { Calc(TcoCalculationType.Numeric, new[] { "Evaporation", "Cycles" }, new[] { "MakeUp" }, "CalculateMakeUp") }
             };
-            var version = new TcoProjectVersionEntity { Id = Guid.NewGuid(), CalculatorTypeId = "CoolingWaterCycle", UnitOfMeasure = UnitsOfMeasureType.Metric };
+            var version = new TcoProjectVersionEntity { Id = Guid.NewGuid(), CalculatorTypeId = "CoolingWaterCycle", UnitOfMeasure = system };
 
             version.SyncProjectVersionWithSetup(setup);
             version.RecalculateReadings();
 
             var makeUp = version.SavingsReadings.Single();
             Assert.Equal("VolumeRate", makeUp.DimensionalUnit);
-            Assert.Equal("cubic_meter_per_hour", makeUp.SubUnitSelected.UnitName);
-            Assert.Equal(45, makeUp.NumericDisplayValue);
-            Assert.Equal("m³/h", makeUp.UnitSymbol);
+            Assert.Equal(subunit, makeUp.SubUnitSelected.UnitName);
+            Assert.Equal(shown, makeUp.NumericDisplayValue);
+            Assert.Equal(symbol, makeUp.UnitSymbol);
         }
 
         [Theory]

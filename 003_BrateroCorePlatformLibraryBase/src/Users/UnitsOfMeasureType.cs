@@ -15,7 +15,5 @@ public enum UnitsOfMeasureType
     /// </summary>
     Metric,
 
-    English,
-
-    ImperialUs
+    English
 }

@@ -665,9 +665,9 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
 
         private DimensionalSubUnit SetUnit(UnitsOfMeasureType unitOfMeasure, Bratero.CorePlatform.Library.Model.AssetTree.DimensionalUsageKeys key)
         {
-            // ImperialUs picks the US default sub-unit, and every other system picks the metric
+            // USStandard picks the US default sub-unit, and every other system picks the metric
             // one. The result is null when the default name is not among the key's sub-units.
-            if(unitOfMeasure.Equals(UnitsOfMeasureType.ImperialUs))
+            if(unitOfMeasure.Equals(UnitsOfMeasureType.USStandard))
             {
               return key.SubUnits.FirstOrDefault(i => i.UnitName == key.DefaultSubUnitUS);
             }
