@@ -144,6 +144,20 @@ namespace UnitOperation.Tests
         }
 
         [Fact]
+        public void MiningChartSpeciatesEachGridTemperature()
+        {
+            var water = Speciated(Water("IN", 10, 25, 7.8, alkalinityAsCaCO3: 250, calciumAsCaCO3: 1500));
+            var model = new MiningOptimizerModel("MO", new MiningOptimizerParameter("S1", 60, 0, "None", 600, false) { OutputStreamId = "OUT" });
+
+            Solver.Solve(model, new[] { "OUT" }, new[] { water });
+
+            // Calcite grows less soluble as it warms: the index rises along the temperature axis.
+            var calcite = model.Output.MiningChartsData.ManhattanSeries.Where(p => p.Category == "Calcite").ToList();
+            Assert.NotEmpty(calcite);
+            Assert.True(calcite.Last().YAxis > calcite.First().YAxis);
+        }
+
+        [Fact]
         public void RoRecommendationFollowsSystemType()
         {
             var feed = Water("F", 10, 25, 7.5);
