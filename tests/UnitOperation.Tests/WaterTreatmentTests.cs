@@ -9,6 +9,8 @@ using Bratero.Modeling.UnitOperation.Helpers;
 using Bratero.Modeling.UnitOperation.Mining;
 using Bratero.Modeling.UnitOperation.OTO;
 using Bratero.Modeling.UnitOperation.ReverseOsmosis;
+using Bratero.Modeling.UnitOperation.Settlers;
+using Bratero.Modeling.UnitOperation.StirredTankReactor;
 using Velrirel.Numerics.SI;
 using Xunit;
 using static UnitOperation.Tests.Waters;
@@ -155,6 +157,45 @@ namespace UnitOperation.Tests
             var calcite = model.Output.MiningChartsData.ManhattanSeries.Where(p => p.Category == "Calcite").ToList();
             Assert.NotEmpty(calcite);
             Assert.True(calcite.Last().YAxis > calcite.First().YAxis);
+        }
+
+        [Fact]
+        public void ThickenerSplitsByTheSolidsBalance()
+        {
+            var feed = Water("F", 100, 25);
+            feed.Nonconventional.TSS = new TotalSuspendedSolids(1000, SpeciesSubunit.Ppm);
+            Speciated(feed);
+            var model = new ThickenerModel("TH", new SettlerParameters { EffluentTSS = new TotalSuspendedSolids(20, SpeciesSubunit.Ppm), SludgeTSS = new TotalSuspendedSolids(20000, SpeciesSubunit.Ppm) });
+
+            Solver.Solve(model, new[] { "E", "S" }, new[] { feed });
+
+            // Effluent share of the flow (s - f) / (s - e), each outlet at its target TSS.
+            var (effluent, sludge) = (model.OutputStreams.First(), model.OutputStreams.Last());
+            Assert.Equal((20000.0 - 1000) / (20000 - 20), effluent.MassRate / feed.MassRate, 3);
+            Assert.Equal(20, effluent.Nonconventional.TSS[SpeciesSubunit.Ppm], 1);
+            Assert.Equal(20000, sludge.Nonconventional.TSS[SpeciesSubunit.Ppm], 0);
+        }
+
+        [Fact]
+        public void StirredTankPrecipitatesIronAndAdsorbsHsp2()
+        {
+            var feed = Water("F", 10, 25, 7.5);
+            feed.Conventional.Fe3 = new FerricIron(5, SpeciesSubunit.Ppm);
+            feed.Nonconventional.HSP2 = new HSP2(10, SpeciesSubunit.Ppm);
+            Speciated(feed);
+            var parameters = new StirredTankReactorParameters { CO2Removal = new Percentage(50, Percentage.Subunit.percent), WaterLoss = new Percentage(2, Percentage.Subunit.percent), SpeciesToPrecipitate = new List<PrecipitationParameters>() };
+            var model = new StirredTankReactorModel("STR", parameters);
+
+            Solver.Solve(model, new[] { "OUT", "GAS" }, new[] { feed });
+
+            // 5 ppm iron adsorbs 14.4 % of the HSP2 onto the solids; 2 % of the iron stays dissolved.
+            Assert.Equal(14.433, model.Output.HSP2Adsortption[Percentage.Subunit.percent], 3);
+            var outlet = model.OutputStreams.First();
+            Assert.Equal("OUT", outlet.Id);
+            Assert.Equal(0.1, outlet.Conventional.Fe3[SpeciesSubunit.Ppm], 3);
+            Assert.Equal(10 * 0.98, outlet.MassRate[MassRate.Subunit.kilogram_per_second], 6);
+            // Stripping half the CO2 raises the pH.
+            Assert.True(outlet.pH > model.Output.FeedStream.pH);
         }
 
         [Fact]

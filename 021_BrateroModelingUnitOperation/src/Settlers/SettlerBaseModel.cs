@@ -253,7 +253,7 @@ namespace Bratero.Modeling.UnitOperation.Settlers
         {
             // The result is only meaningful with effluentTSS above zero, which the calling branch
             // already checks.
-            return effluentSolidMassRate / effluentTSS[SpeciesSubunit.MilligramPerLiter];
+            return effluentSolidMassRate / effluentTSS[SpeciesSubunit.MassFraction];
         }
 
         private MassRate GetSludgeMassRate(MassRate sludgeSolidsMassRate, TotalSuspendedSolids sludgeTSS)
