@@ -5,6 +5,7 @@ using Bratero.Modeling.Streams;
 using Bratero.Modeling.UnitOperation;
 using Bratero.Modeling.UnitOperation.CoolingTower;
 using Bratero.Modeling.UnitOperation.Cwo;
+using Bratero.Modeling.UnitOperation.DAF;
 using Bratero.Modeling.UnitOperation.Helpers;
 using Bratero.Modeling.UnitOperation.Mining;
 using Bratero.Modeling.UnitOperation.OTO;
@@ -196,6 +197,34 @@ namespace UnitOperation.Tests
             Assert.Equal(10 * 0.98, outlet.MassRate[MassRate.Subunit.kilogram_per_second], 6);
             // Stripping half the CO2 raises the pH.
             Assert.True(outlet.pH > model.Output.FeedStream.pH);
+        }
+
+        [Fact]
+        public void DafCapturesTheGivenShareOfSolids()
+        {
+            var feed = Water("F", 10, 25);
+            feed.Nonconventional.TSS = new TotalSuspendedSolids(500, SpeciesSubunit.Ppm);
+            Speciated(feed);
+            var parameters = new DAFParameters
+            {
+                CalculationMode = DAFCalculationMode.TSSCaptureEfficiency, TSSCaptureEfficiency = new Percentage(90, Percentage.Subunit.percent), Recovery = new Percentage(95, Percentage.Subunit.percent),
+                MaximumSaturatorPressure = new Pressure(500, Pressure.Subunit.kilopascal), SaturatorDiameter = new Length(1, Length.Subunit.meter), WaterDepth = new Length(2, Length.Subunit.meter),
+                TotalSaturatorHeight = new Length(2.5, Length.Subunit.meter), RetentionTimeInSaturator = new Time(60, Time.Subunit.second),
+                RiseRateForReactionZone = new Velocity(0.01, Velocity.Subunit.meter_per_second), ReactionZoneResidenceTime = new Time(120, Time.Subunit.second),
+                CrossFlowVelocityForFloatationZone = new Velocity(0.02, Velocity.Subunit.meter_per_second), SolidsLoadingForFloatationZone = new MassFlux(5, MassFlux.Subunit.kilogram_per_square_meter_hour),
+                BottomSludgeStorage = new Length(0.5, Length.Subunit.meter), FloatLayerThickness = new Length(0.2, Length.Subunit.meter), SpeciesToPrecipitate = new List<PrecipitationParameters>(),
+            };
+            var model = new DAFModelCircular("DAF", parameters);
+
+            Solver.Solve(model, new[] { "C", "S" }, new[] { feed });
+
+            // The saturator's 1.571 m3 of water turned over each minute, against 10 kg/s of feed.
+            Assert.Equal(Math.PI / 4 * 2 * model.Output.FeedStream.Calculated.Density[Density.Subunit.kilogram_per_cubic_meter] / 60 / 10, model.Output.RecycleRatio[Percentage.Subunit.ratio], 6);
+            Assert.Equal(50, model.Output.EffluentTSS[SpeciesSubunit.Ppm], 6);
+            // Degassing takes 0.1 % of the water: the clarified stream keeps a tenth of the TSS, the sludge the rest in 5 % of the flow.
+            double degassedTSS = 500 / 0.999;
+            Assert.Equal(degassedTSS * 0.1, model.OutputStreams.First().Nonconventional.TSS[SpeciesSubunit.Ppm], 3);
+            Assert.Equal(degassedTSS * (1 - 0.1 * 0.95) / 0.05, model.Output.SludgeTSS[SpeciesSubunit.Ppm], 1);
         }
 
         [Fact]
