@@ -147,17 +147,19 @@ namespace UnitOperation.Tests
         }
 
         [Fact]
-        public void MiningChartSpeciatesEachGridTemperature()
+        public void MiningChartSpeciatesEachGridPoint()
         {
             var water = Speciated(Water("IN", 10, 25, 7.8, alkalinityAsCaCO3: 250, calciumAsCaCO3: 1500));
             var model = new MiningOptimizerModel("MO", new MiningOptimizerParameter("S1", 60, 0, "None", 600, false) { OutputStreamId = "OUT" });
 
             Solver.Solve(model, new[] { "OUT" }, new[] { water });
 
-            // Calcite grows less soluble as it warms: the index rises along the temperature axis.
+            // Calcite grows less soluble as it warms and as the pH rises: the index climbs along both axes.
             var calcite = model.Output.MiningChartsData.ManhattanSeries.Where(p => p.Category == "Calcite").ToList();
             Assert.NotEmpty(calcite);
             Assert.True(calcite.Last().YAxis > calcite.First().YAxis);
+            var coolest = calcite.Where(p => p.XAxis == calcite[0].XAxis).ToList();
+            Assert.True(coolest.Last().YAxis > coolest.First().YAxis);
         }
 
         [Fact]

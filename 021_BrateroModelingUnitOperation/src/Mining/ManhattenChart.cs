@@ -75,7 +75,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
                             newStream.Temperature = newTemp;
                             newStream.pH = pH;
 
-                            newStream.SpeciateByH(newTemp);
+                            newStream.SpeciateBypH(newTemp);
 
                             var saturationIndices = newStream.SaturationIndices;
                             var scalingSpeciesCategories = Enum.GetNames(typeof(MiningProductCategoryTypes));
