@@ -5,10 +5,13 @@ using Bratero.Modeling.Streams;
 using Bratero.Modeling.UnitOperation;
 using Bratero.Modeling.UnitOperation.CoolingTower;
 using Bratero.Modeling.UnitOperation.Cwo;
+using Bratero.Modeling.UnitOperation.DAF;
 using Bratero.Modeling.UnitOperation.Helpers;
 using Bratero.Modeling.UnitOperation.Mining;
 using Bratero.Modeling.UnitOperation.OTO;
 using Bratero.Modeling.UnitOperation.ReverseOsmosis;
+using Bratero.Modeling.UnitOperation.Settlers;
+using Bratero.Modeling.UnitOperation.StirredTankReactor;
 using Velrirel.Numerics.SI;
 using Xunit;
 using static UnitOperation.Tests.Waters;
@@ -141,6 +144,89 @@ namespace UnitOperation.Tests
             // One calcite and one gypsum point per grid node.
             Assert.NotEmpty(series);
             Assert.Equal(series.Count / 2, series.Count(p => p.Category == "Calcite"));
+        }
+
+        [Fact]
+        public void MiningChartSpeciatesEachGridPoint()
+        {
+            var water = Speciated(Water("IN", 10, 25, 7.8, alkalinityAsCaCO3: 250, calciumAsCaCO3: 1500));
+            var model = new MiningOptimizerModel("MO", new MiningOptimizerParameter("S1", 60, 0, "None", 600, false) { OutputStreamId = "OUT" });
+
+            Solver.Solve(model, new[] { "OUT" }, new[] { water });
+
+            // Calcite grows less soluble as it warms and as the pH rises: the index climbs along both axes.
+            var calcite = model.Output.MiningChartsData.ManhattanSeries.Where(p => p.Category == "Calcite").ToList();
+            Assert.NotEmpty(calcite);
+            Assert.True(calcite.Last().YAxis > calcite.First().YAxis);
+            var coolest = calcite.Where(p => p.XAxis == calcite[0].XAxis).ToList();
+            Assert.True(coolest.Last().YAxis > coolest.First().YAxis);
+        }
+
+        [Fact]
+        public void ThickenerSplitsByTheSolidsBalance()
+        {
+            var feed = Water("F", 100, 25);
+            feed.Nonconventional.TSS = new TotalSuspendedSolids(1000, SpeciesSubunit.Ppm);
+            Speciated(feed);
+            var model = new ThickenerModel("TH", new SettlerParameters { EffluentTSS = new TotalSuspendedSolids(20, SpeciesSubunit.Ppm), SludgeTSS = new TotalSuspendedSolids(20000, SpeciesSubunit.Ppm) });
+
+            Solver.Solve(model, new[] { "E", "S" }, new[] { feed });
+
+            // Effluent share of the flow (s - f) / (s - e), each outlet at its target TSS.
+            var (effluent, sludge) = (model.OutputStreams.First(), model.OutputStreams.Last());
+            Assert.Equal((20000.0 - 1000) / (20000 - 20), effluent.MassRate / feed.MassRate, 3);
+            Assert.Equal(20, effluent.Nonconventional.TSS[SpeciesSubunit.Ppm], 1);
+            Assert.Equal(20000, sludge.Nonconventional.TSS[SpeciesSubunit.Ppm], 0);
+        }
+
+        [Fact]
+        public void StirredTankPrecipitatesIronAndAdsorbsHsp2()
+        {
+            var feed = Water("F", 10, 25, 7.5);
+            feed.Conventional.Fe3 = new FerricIron(5, SpeciesSubunit.Ppm);
+            feed.Nonconventional.HSP2 = new HSP2(10, SpeciesSubunit.Ppm);
+            Speciated(feed);
+            var parameters = new StirredTankReactorParameters { CO2Removal = new Percentage(50, Percentage.Subunit.percent), WaterLoss = new Percentage(2, Percentage.Subunit.percent), SpeciesToPrecipitate = new List<PrecipitationParameters>() };
+            var model = new StirredTankReactorModel("STR", parameters);
+
+            Solver.Solve(model, new[] { "OUT", "GAS" }, new[] { feed });
+
+            // 5 ppm iron adsorbs 14.4 % of the HSP2 onto the solids; 2 % of the iron stays dissolved.
+            Assert.Equal(14.433, model.Output.HSP2Adsortption[Percentage.Subunit.percent], 3);
+            var outlet = model.OutputStreams.First();
+            Assert.Equal("OUT", outlet.Id);
+            Assert.Equal(0.1, outlet.Conventional.Fe3[SpeciesSubunit.Ppm], 3);
+            Assert.Equal(10 * 0.98, outlet.MassRate[MassRate.Subunit.kilogram_per_second], 6);
+            // Stripping half the CO2 raises the pH.
+            Assert.True(outlet.pH > model.Output.FeedStream.pH);
+        }
+
+        [Fact]
+        public void DafCapturesTheGivenShareOfSolids()
+        {
+            var feed = Water("F", 10, 25);
+            feed.Nonconventional.TSS = new TotalSuspendedSolids(500, SpeciesSubunit.Ppm);
+            Speciated(feed);
+            var parameters = new DAFParameters
+            {
+                CalculationMode = DAFCalculationMode.TSSCaptureEfficiency, TSSCaptureEfficiency = new Percentage(90, Percentage.Subunit.percent), Recovery = new Percentage(95, Percentage.Subunit.percent),
+                MaximumSaturatorPressure = new Pressure(500, Pressure.Subunit.kilopascal), SaturatorDiameter = new Length(1, Length.Subunit.meter), WaterDepth = new Length(2, Length.Subunit.meter),
+                TotalSaturatorHeight = new Length(2.5, Length.Subunit.meter), RetentionTimeInSaturator = new Time(60, Time.Subunit.second),
+                RiseRateForReactionZone = new Velocity(0.01, Velocity.Subunit.meter_per_second), ReactionZoneResidenceTime = new Time(120, Time.Subunit.second),
+                CrossFlowVelocityForFloatationZone = new Velocity(0.02, Velocity.Subunit.meter_per_second), SolidsLoadingForFloatationZone = new MassFlux(5, MassFlux.Subunit.kilogram_per_square_meter_hour),
+                BottomSludgeStorage = new Length(0.5, Length.Subunit.meter), FloatLayerThickness = new Length(0.2, Length.Subunit.meter), SpeciesToPrecipitate = new List<PrecipitationParameters>(),
+            };
+            var model = new DAFModelCircular("DAF", parameters);
+
+            Solver.Solve(model, new[] { "C", "S" }, new[] { feed });
+
+            // The saturator's 1.571 m3 of water turned over each minute, against 10 kg/s of feed.
+            Assert.Equal(Math.PI / 4 * 2 * model.Output.FeedStream.Calculated.Density[Density.Subunit.kilogram_per_cubic_meter] / 60 / 10, model.Output.RecycleRatio[Percentage.Subunit.ratio], 6);
+            Assert.Equal(50, model.Output.EffluentTSS[SpeciesSubunit.Ppm], 6);
+            // Degassing takes 0.1 % of the water: the clarified stream keeps a tenth of the TSS, the sludge the rest in 5 % of the flow.
+            double degassedTSS = 500 / 0.999;
+            Assert.Equal(degassedTSS * 0.1, model.OutputStreams.First().Nonconventional.TSS[SpeciesSubunit.Ppm], 3);
+            Assert.Equal(degassedTSS * (1 - 0.1 * 0.95) / 0.05, model.Output.SludgeTSS[SpeciesSubunit.Ppm], 1);
         }
 
         [Fact]
