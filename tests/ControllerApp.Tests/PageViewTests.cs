@@ -81,6 +81,7 @@ namespace ControllerApp.Tests
         [InlineData("ActionTakenPage", "ActionTakenPageViewModel")]
         [InlineData("LegendPage", "LegendPageViewModel")]
         [InlineData("PasswordGeneratorPage", "PageViewModels.PasswordGeneratorPageViewModel")]
+        [InlineData("SearchAlarmsCustomersPage", "SearchAlarmsCustomersPageViewModel")] // its title was bound to a colour key
         public void PageLoadsWithItsViewModelAndNoBindingErrors(string page, string viewModel)
         {
             var assembly = typeof(App).Assembly;

@@ -216,5 +216,35 @@ namespace Start.Tests
             Assert.DoesNotContain(stand.Server.Store.Find("Favorites"), f => (int)f["FacilityOrControllerId"] == 301 && (bool)f["IsFavorite"]);
             Assert.Contains("label: Add to", Stand.LastScreen(output));
         }
+
+        /// <summary>A server whose forced-update version is above the installed 5.2.0 stops the sign-in with the update dialog.</summary>
+        [Fact]
+        public void ForcedUpdateVersionStopsTheSignIn()
+        {
+            using var stand = new Stand();
+            stand.Server.Intercept = c =>
+            {
+                if (!c.Request.Path.Value.EndsWith("Version")) return false;
+                c.Response.ContentType = "application/json";
+                Microsoft.AspNetCore.Http.HttpResponseWritingExtensions.WriteAsync(c.Response, c.Request.Path.Value.EndsWith("/GetAlarmManagerAppForceUpdateVersion") ? "\"6.0.0\"" : "\"6.1.0\"").Wait();
+                return true;
+            };
+            // Its only button opens the store and ends the process, so the commands carry no waits that would ask it for a screen.
+            var output = Walk(stand, "wait 15000", "screen");
+            Assert.Contains("[alert] Update Available: A new version of this application is available.", output);
+            Assert.Contains("[process] killed", output);
+            Assert.DoesNotContain("AlarmsCustomersListPage", output);
+        }
+
+        /// <summary>A tapped notification opens its alarm's chat and is read: the bell's count goes.</summary>
+        [Fact]
+        public void TappedNotificationOpensItsChatAndIsRead()
+        {
+            using var stand = new Stand();
+            var output = Walk(stand, "tap grdNotifications", "tap Conductivity High 2650 µS/cm", "?On my way, will cycle it manually.", "back", "back", @"?Alarms Customers List\nlabel: Alarms\n");
+            Assert.Contains("== AlarmsChatPage", output);
+            Assert.All(stand.Server.Store.Find("Notifications"), n => Assert.True((bool)n["IsRead"]));
+            Assert.StartsWith("== AlarmsCustomersListPage: Alarms Customers List\nlabel: Alarms\n", Stand.LastScreen(output));
+        }
     }
 }

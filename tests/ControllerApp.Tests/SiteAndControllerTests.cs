@@ -1,0 +1,67 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using Bratero.EnvisionApps.ControllerApp;
+using Bratero.EnvisionApps.ControllerApp.ViewModels;
+using Prism.Events;
+using Prism.Navigation;
+using Xamarin.Forms;
+using Xunit;
+
+namespace ControllerApp.Tests
+{
+    /// <summary>
+    /// A customer site searched on the alarms/customers page, and a controller's alarm history,
+    /// through the stand-in server's seed.
+    /// </summary>
+    [Collection("App")]
+    public class SiteAndControllerTests
+    {
+        public SiteAndControllerTests()
+        {
+            TestHost.SignIn();
+            App.WebUser = App.WebApi.GetUser().Result;
+        }
+
+        static void WaitFor(Func<bool> condition)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!condition() && clock.Elapsed < TimeSpan.FromSeconds(20))
+                Thread.Sleep(20);
+        }
+
+        [Fact]
+        public void CustomerSearchShowsTheMatchingSites()
+        {
+            var page = new AlarmsCustomersListPageViewModel(new PageNavigationService(TestHost.App.Container), new EventAggregator(), new FacilitiesViewModel(),
+                new AlarmsViewModel(), new UserProfileViewModel(), new ControllersViewModel(), new CustomNavigationHelper())
+            {
+                SearchCustomerText = "toledo"
+            };
+
+            page.SearchCustomerCommand.Execute();
+            WaitFor(() => page.Facilities?.Count > 0);
+
+            Assert.Equal("Contoso Toledo Refinery", Assert.Single(page.Facilities).DisplayText);
+        }
+
+        [Fact]
+        public void AlarmHistoryOfAControllerShowsItsClearedAlarm()
+        {
+            var navigation = new CustomNavigationHelper();
+            navigation.SetNavigationParameter("ControllerId", 401);
+            navigation.SetNavigationParameter("ControllerTechId", 1);
+            navigation.SetNavigationParameter("IsNextGenController", true);
+            var page = new AlarmsByControllerListPageViewModel(new PageNavigationService(TestHost.App.Container), new EventAggregator(), new UserProfileViewModel(),
+                new ControllersViewModel(), new RecommendationsViewModel(), new AlarmsViewModel(), new FacilitiesViewModel(), navigation);
+
+            Device.InvokeOnMainThreadAsync(() => page.OnNavigatedTo(new NavigationParameters())).GetAwaiter().GetResult();
+            WaitFor(() => page.AlarmHistory != null);
+
+            var cleared = Assert.Single(page.AlarmHistory, a => a.AlarmName == "pH Low");
+            Assert.False(string.IsNullOrEmpty(cleared.OffTime));
+            Assert.True(page.HasAlarmsHistory);
+        }
+    }
+}
