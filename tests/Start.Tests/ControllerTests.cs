@@ -186,11 +186,13 @@ namespace Start.Tests
         public void AddedScheduleOccurrenceReachesTheServer()
         {
             using var stand = new Stand();
-            Walk(stand, "tap Customers", "tap Northwind Columbus Plant", "tap Closed Loop Cooling", "swipe \"Cooling Tower 1\" left", "tap imgEllipsis",
+            var output = Walk(stand, "tap Customers", "tap Northwind Columbus Plant", "tap Closed Loop Cooling", "swipe \"Cooling Tower 1\" left", "tap imgEllipsis",
                 "tap Configurator", "?Biodispersant", "tap Biodispersant", "tap Add schedule occurence", "?== AddScheduleOccurencePage", "tap Monday",
-                "enter entryStartingHour 8", "enter entryEndingHour 9", "tap Add", "?== ControlSettingsPage", "tap Save", "tap Submit all", @"?\[alert\] Request submit alert");
+                "enter entryStartingHour 8", "enter entryEndingHour 9", "tap Add", @"?== ControlSettingsPage[\s\S]*Monday 8 : 0", "tap Save", "tap Submit all", @"?\[alert\] Request submit alert");
             var configuration = stand.Server.Store.FindOne("ControllerConfigurations", c => (int)c["ControllerId"] == 401);
             Assert.Contains("Monday 8 9", configuration.SelectTokens("$..TimerSchedules[*]").Select(s => string.Join(",", s["DayValues"]) + " " + s["StartHour"] + " " + s["EndHour"]));
+            // The loop's schedule rows show their times: the seed's daily slot and the added occurrence.
+            Assert.Matches(@"label: Day 6 : 0 - 6 : 30\nlabel: \w*Monday 8 : 0 - 9 : 0\n", output);
         }
 
         /// <summary>An action taken added to a stored recommendation (edit mode) is saved with it.</summary>

@@ -18,10 +18,10 @@ namespace Bratero.EnvisionApps.ControllerApp.Models
         public Schedule(int startingHour, int startingMinute, int endingHour, int endingMinute, string scheduleText)
             : this(startingHour, startingMinute, endingHour, endingMinute)
         {
-            ScheduleText = scheduleText;
+            TimerScheduleName = scheduleText;
         }
 
-        public string ScheduleText { get; set; }
+        public string TimerScheduleName { get; set; }
 
         public int StartingHrOriginalValue { get; set; }
 
