@@ -248,5 +248,27 @@ namespace Start.Tests
             Assert.All(stand.Server.Store.Find("Notifications"), n => Assert.True((bool)n["IsRead"]));
             Assert.StartsWith("== AlarmsCustomersListPage: Alarms Customers List\nlabel: Alarms\n", Stand.LastScreen(output));
         }
+
+        /// <summary>An alarm snoozed from its row's swipe menu on the alarms list is stored for its controller.</summary>
+        [Fact]
+        public void AlarmSnoozedFromTheListReachesTheServer()
+        {
+            using var stand = new Stand();
+            var output = Walk(stand, "swipe \"Conductivity High (2650µS/cm)\" right", "tap Snooze 2 hr", @"?\[toast\] Alarm snoozed");
+            var snooze = Assert.Single(stand.Server.Store.Find("Snoozes"));
+            Assert.Equal(401, (int)snooze["ControllerId"]);
+            Assert.Contains("[toast] Alarm snoozed for 2 hours", output);
+        }
+
+        /// <summary>A controller made a favourite from its row's swipe content is stored at the controller level.</summary>
+        [Fact]
+        public void ControllerFavouriteReachesTheServer()
+        {
+            using var stand = new Stand();
+            var output = Walk(stand, "tap Customers", "tap Northwind Columbus Plant", "tap Closed Loop Cooling", "swipe \"Cooling Tower 1\" left",
+                "tap imgFavoriteController", @"?\[toast\] Added favorites");
+            Assert.Single(stand.Server.Store.Find("Favorites"), f => (int)f["FacilityOrControllerId"] == 401 && (int)f["LevelType"] == 2 && (bool)f["IsFavorite"]);
+            Assert.Contains("[toast] Added favorites", output);
+        }
     }
 }
