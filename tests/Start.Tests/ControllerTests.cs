@@ -186,11 +186,13 @@ namespace Start.Tests
         public void AddedScheduleOccurrenceReachesTheServer()
         {
             using var stand = new Stand();
-            Walk(stand, "tap Customers", "tap Northwind Columbus Plant", "tap Closed Loop Cooling", "swipe \"Cooling Tower 1\" left", "tap imgEllipsis",
+            var output = Walk(stand, "tap Customers", "tap Northwind Columbus Plant", "tap Closed Loop Cooling", "swipe \"Cooling Tower 1\" left", "tap imgEllipsis",
                 "tap Configurator", "?Biodispersant", "tap Biodispersant", "tap Add schedule occurence", "?== AddScheduleOccurencePage", "tap Monday",
-                "enter entryStartingHour 8", "enter entryEndingHour 9", "tap Add", "?== ControlSettingsPage", "tap Save", "tap Submit all", @"?\[alert\] Request submit alert");
+                "enter entryStartingHour 8", "enter entryEndingHour 9", "tap Add", @"?== ControlSettingsPage[\s\S]*Monday 8 : 0", "tap Save", "tap Submit all", @"?\[alert\] Request submit alert");
             var configuration = stand.Server.Store.FindOne("ControllerConfigurations", c => (int)c["ControllerId"] == 401);
             Assert.Contains("Monday 8 9", configuration.SelectTokens("$..TimerSchedules[*]").Select(s => string.Join(",", s["DayValues"]) + " " + s["StartHour"] + " " + s["EndHour"]));
+            // The loop's schedule rows show their times: the seed's daily slot and the added occurrence.
+            Assert.Matches(@"label: Day 6 : 0 - 6 : 30\nlabel: \w*Monday 8 : 0 - 9 : 0\n", output);
         }
 
         /// <summary>An action taken added to a stored recommendation (edit mode) is saved with it.</summary>
@@ -215,6 +217,58 @@ namespace Start.Tests
                 "swipe Northwind Columbus Plant right", "?label: Add to");
             Assert.DoesNotContain(stand.Server.Store.Find("Favorites"), f => (int)f["FacilityOrControllerId"] == 301 && (bool)f["IsFavorite"]);
             Assert.Contains("label: Add to", Stand.LastScreen(output));
+        }
+
+        /// <summary>A server whose forced-update version is above the installed 5.2.0 stops the sign-in with the update dialog.</summary>
+        [Fact]
+        public void ForcedUpdateVersionStopsTheSignIn()
+        {
+            using var stand = new Stand();
+            stand.Server.Intercept = c =>
+            {
+                if (!c.Request.Path.Value.EndsWith("Version")) return false;
+                c.Response.ContentType = "application/json";
+                Microsoft.AspNetCore.Http.HttpResponseWritingExtensions.WriteAsync(c.Response, c.Request.Path.Value.EndsWith("/GetAlarmManagerAppForceUpdateVersion") ? "\"6.0.0\"" : "\"6.1.0\"").Wait();
+                return true;
+            };
+            // Its only button opens the store and ends the process, so the commands carry no waits that would ask it for a screen.
+            var output = Walk(stand, "wait 15000", "screen");
+            Assert.Contains("[alert] Update Available: A new version of this application is available.", output);
+            Assert.Contains("[process] killed", output);
+            Assert.DoesNotContain("AlarmsCustomersListPage", output);
+        }
+
+        /// <summary>A tapped notification opens its alarm's chat and is read: the bell's count goes.</summary>
+        [Fact]
+        public void TappedNotificationOpensItsChatAndIsRead()
+        {
+            using var stand = new Stand();
+            var output = Walk(stand, "tap grdNotifications", "tap Conductivity High 2650 µS/cm", "?On my way, will cycle it manually.", "back", "back", @"?Alarms Customers List\nlabel: Alarms\n");
+            Assert.Contains("== AlarmsChatPage", output);
+            Assert.All(stand.Server.Store.Find("Notifications"), n => Assert.True((bool)n["IsRead"]));
+            Assert.StartsWith("== AlarmsCustomersListPage: Alarms Customers List\nlabel: Alarms\n", Stand.LastScreen(output));
+        }
+
+        /// <summary>An alarm snoozed from its row's swipe menu on the alarms list is stored for its controller.</summary>
+        [Fact]
+        public void AlarmSnoozedFromTheListReachesTheServer()
+        {
+            using var stand = new Stand();
+            var output = Walk(stand, "swipe \"Conductivity High (2650µS/cm)\" right", "tap Snooze 2 hr", @"?\[toast\] Alarm snoozed");
+            var snooze = Assert.Single(stand.Server.Store.Find("Snoozes"));
+            Assert.Equal(401, (int)snooze["ControllerId"]);
+            Assert.Contains("[toast] Alarm snoozed for 2 hours", output);
+        }
+
+        /// <summary>A controller made a favourite from its row's swipe content is stored at the controller level.</summary>
+        [Fact]
+        public void ControllerFavouriteReachesTheServer()
+        {
+            using var stand = new Stand();
+            var output = Walk(stand, "tap Customers", "tap Northwind Columbus Plant", "tap Closed Loop Cooling", "swipe \"Cooling Tower 1\" left",
+                "tap imgFavoriteController", @"?\[toast\] Added favorites");
+            Assert.Single(stand.Server.Store.Find("Favorites"), f => (int)f["FacilityOrControllerId"] == 401 && (int)f["LevelType"] == 2 && (bool)f["IsFavorite"]);
+            Assert.Contains("[toast] Added favorites", output);
         }
     }
 }
