@@ -47,7 +47,7 @@ namespace Start.Tests
             Assert.Single(Saved());
             // The save went through the sync queue: its action is completed, none is left pending.
             Assert.Contains("list: 0 items", output);
-            Assert.Contains("- Northwind Columbus Plant - Columbus, 100 River Rd | ActionSaveMeasurementReading | ModeManual", Stand.LastScreen(output));
+            Assert.Contains("- Northwind Columbus Plant - Columbus, 100 River Rd | Action SaveMeasurementReading | Mode Manual", Stand.LastScreen(output));
         }
 
         [Fact]
