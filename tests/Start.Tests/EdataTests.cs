@@ -89,11 +89,11 @@ namespace Start.Tests
         public void UnsavedReadingBlocksLogoutUntilDiscarded()
         {
             using var stand = new Stand();
-            // A value typed and left unsaved is a pending submission of its configuration and site (the "(i)" marks); the pages'
-            // own back buttons bring the lists up to date.
+            // A value typed and left unsaved is a pending submission of its configuration and site (the "(i)" marks); going back
+            // (the page's Back, the device's back) brings the lists up to date.
             var output = stand.Run("edata", SignIn.Concat(new object[] { @"?100 River Rd\nlabel: Last sync \d", "touch 1040 660", "?Daily utility rounds",
                 "tap Daily utility rounds", "?pH", "enter txtReadingValue#1 9.2", "enter txtSearchMeasurements", "tap Back", "?Pending submissions",
-                "touch imgBack", @"?label: \(i\)", "tap Logout", "touch 1040 660", "?Pending submissions", "tap (i)",
+                "back", @"?label: \(i\)", "tap Logout", "touch 1040 660", "?Pending submissions", "tap (i)",
                 @"?Sub configurations\nlabel: Daily", "touch imgBack", "?Welcome", "wait 2000", "tap Logout", "?== LandingPage", "tap Sign in", "?EmbeddedWebView", "screen" }).ToArray());
             Assert.Contains("[alert] Only pending submissions", output);
             Assert.Contains("[alert] Discard changes: Discard the pending changes?", output);

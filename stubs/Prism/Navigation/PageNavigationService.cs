@@ -1,6 +1,7 @@
 // Stand-in for Prism.Navigation.PageNavigationService, PageNavigationRegistry, UriParsingHelper and
 // PageUtilities (Prism.Forms): builds registered pages from a path, pushes them (wrapping NavigationPage
-// segments), replaces MainPage for absolute paths, and tells pages and their view models about it.
+// segments), replaces MainPage for absolute paths, and tells pages and their view models about it; a page
+// popped by the system back (not by GoBackAsync) is told as GoBackAsync tells it (NavigationPageSystemGoBackBehavior).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -99,6 +100,9 @@ namespace Prism.Navigation
     {
         private readonly IContainerProvider mContainer;
 
+        /// <summary>Set while GoBackAsync pops, so that the NavigationPage's Popped is not taken for the system back.</summary>
+        private static int sGoingBack;
+
         public PageNavigationService(IContainerProvider container)
         {
             mContainer = container;
@@ -138,7 +142,16 @@ namespace Prism.Navigation
                 if (previousPage == null && !modal) return new NavigationResult { Success = false };
 
                 PageUtilities.OnNavigatingTo(previousPage, parameters);
-                Page poppedPage = modal ? await page.Navigation.PopModalAsync() : await page.Navigation.PopAsync();
+                Page poppedPage;
+                System.Threading.Interlocked.Increment(ref sGoingBack);
+                try
+                {
+                    poppedPage = modal ? await page.Navigation.PopModalAsync() : await page.Navigation.PopAsync();
+                }
+                finally
+                {
+                    System.Threading.Interlocked.Decrement(ref sGoingBack);
+                }
                 if (poppedPage == null) return new NavigationResult { Success = false };
                 PageUtilities.OnNavigatedFrom(poppedPage, parameters);
                 PageUtilities.OnNavigatedTo(previousPage, parameters);
@@ -278,6 +291,15 @@ namespace Prism.Navigation
             PageUtilities.OnNavigatedTo(toPage, segmentParameters);
         }
 
+        private static void OnSystemGoBack(object sender, NavigationEventArgs e)
+        {
+            if (sGoingBack > 0) return;
+            var parameters = new NavigationParameters();
+            PageUtilities.OnNavigatedFrom(e.Page, parameters);
+            PageUtilities.OnNavigatedTo(((NavigationPage)sender).CurrentPage, parameters);
+            PageUtilities.DestroyPage(e.Page);
+        }
+
         /// <summary>Builds the registered page; a page that did not set AutowireViewModel gets its view model wired.</summary>
         private Page CreatePageFromSegment(string segment)
         {
@@ -286,6 +308,7 @@ namespace Prism.Navigation
                 ?? throw new InvalidOperationException($"No page is registered for navigation under the name '{name}'.");
             var page = (Page)mContainer.Resolve(typeof(object), name);
             if (ViewModelLocator.GetAutowireViewModel(page) == null) ViewModelLocator.SetAutowireViewModel(page, true);
+            if (page is NavigationPage navigationPage) navigationPage.Popped += OnSystemGoBack;
             return page;
         }
     }
