@@ -12,8 +12,8 @@ using Xunit;
 namespace ControllerApp.Tests
 {
     /// <summary>
-    /// A customer site searched on the alarms/customers page, and a controller's alarm history,
-    /// through the stand-in server's seed.
+    /// A customer site searched and marked as a favourite on the alarms/customers page, and a
+    /// controller's alarm history, through the stand-in server's seed.
     /// </summary>
     [Collection("App")]
     public class SiteAndControllerTests
@@ -62,6 +62,29 @@ namespace ControllerApp.Tests
             var cleared = Assert.Single(page.AlarmHistory, a => a.AlarmName == "pH Low");
             Assert.False(string.IsNullOrEmpty(cleared.OffTime));
             Assert.True(page.HasAlarmsHistory);
+        }
+
+        [Fact]
+        public void FavouriteToggleIsSavedAndShownThenRemoved()
+        {
+            var facilities = new FacilitiesViewModel();
+            facilities.ResetAndAddNewFacilities(App.WebApi.GetFacilities(null).Result);
+            var site = facilities.GetFacilities().First(f => !f.IsAFavoriteFacility);
+            var page = new AlarmsCustomersListPageViewModel(new PageNavigationService(TestHost.App.Container), new EventAggregator(), facilities,
+                new AlarmsViewModel(), new UserProfileViewModel(), new ControllersViewModel(), new CustomNavigationHelper());
+
+            page.UpdateFavoriteStatusCommand.Execute(site);
+            WaitFor(() => site.IsAFavoriteFacility);
+
+            Assert.True(facilities.IsFacilityAFavorite(site.Id));
+            Assert.Equal(Application.Current.Resources["imgFavoriteGray"], site.FavoriteImageSource);
+            Assert.Contains(App.WebApi.GetFavoriteFacilitiesAsync().Result, f => f.DisplayFacility.Id == site.Id);
+
+            page.UpdateFavoriteStatusCommand.Execute(site);
+            WaitFor(() => !site.IsAFavoriteFacility);
+
+            Assert.Equal(Application.Current.Resources["imgFavoriteWhite"], site.FavoriteImageSource);
+            Assert.DoesNotContain(App.WebApi.GetFavoriteFacilitiesAsync().Result, f => f.DisplayFacility.Id == site.Id);
         }
     }
 }
