@@ -8,7 +8,6 @@ namespace Bratero.CorePlatform.Library.Base.Graph
         None = 0,
         USStandard = 1,
         Metric = 2,
-        Global = 3,
-        English = 4
+        Global = 3
     }
 }

@@ -13,7 +13,5 @@ public enum UnitsOfMeasureType
     /// <summary>
     /// Metric: °C, 1.0 kg, 1.0 m³
     /// </summary>
-    Metric,
-
-    English
+    Metric
 }

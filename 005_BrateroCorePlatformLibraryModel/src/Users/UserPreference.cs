@@ -15,7 +15,7 @@ namespace Bratero.CorePlatform.Library.Model.Users
             // currencyCode is not used.
             if (culture == US_CULTURE || string.IsNullOrWhiteSpace(culture))
             {
-                this.UnitsOfMeasure = UnitsOfMeasureType.English;
+                this.UnitsOfMeasure = UnitsOfMeasureType.USStandard;
                 return;
             }
 
@@ -26,7 +26,7 @@ namespace Bratero.CorePlatform.Library.Model.Users
         public DefaultSubUnitType DefaultSubUnitType
         {
             // Both Metric and a null UnitsOfMeasure map to the Metric sub-unit.
-            get { return UnitsOfMeasure ==  UnitsOfMeasureType.English ?  DefaultSubUnitType.English: DefaultSubUnitType.Metric; }
+            get { return UnitsOfMeasure ==  UnitsOfMeasureType.USStandard ?  DefaultSubUnitType.USStandard: DefaultSubUnitType.Metric; }
         }
 
         public string UserRegion { get; set; }
