@@ -1,4 +1,3 @@
-using Tests.Shared;
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -12,6 +11,7 @@ using Bratero.EnvisionPlatform.Library.Model.LiteConfigurator;
 using Bratero.EnvisionPlatform.Library.Model.OipModels;
 using Microsoft.Rest;
 using Newtonsoft.Json.Linq;
+using Tests.Shared;
 using Xunit;
 
 namespace Clients.Tests

@@ -1,4 +1,3 @@
-using Tests.Shared;
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -7,6 +6,7 @@ using Bratero.EnvisionPlatform.EnvisionPlatformClient;
 using Bratero.EnvisionPlatform.Library.Model.Mde;
 using Microsoft.Rest;
 using Newtonsoft.Json.Linq;
+using Tests.Shared;
 using Xunit;
 
 namespace Clients.Tests

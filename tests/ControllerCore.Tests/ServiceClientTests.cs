@@ -1,9 +1,9 @@
-using Tests.Shared;
 using System;
 using System.Threading.Tasks;
 using Bratero.EnvisionApps.Library.AppCore;
 using Microsoft.Rest;
 using Xamarin.Essentials;
+using Tests.Shared;
 using Xunit;
 
 namespace ControllerCore.Tests

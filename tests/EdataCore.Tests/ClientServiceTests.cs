@@ -1,8 +1,8 @@
-using Tests.Shared;
 using System;
 using System.Threading.Tasks;
 using Bratero.IndustrialApps.Library.AppCore.Services;
 using Newtonsoft.Json.Linq;
+using Tests.Shared;
 using Xunit;
 
 namespace EdataCore.Tests

@@ -16,7 +16,8 @@ namespace Tests.Shared
     /// <summary>
     /// The stand-in server (stubs/PlatformServer) in the test process on the ports the apps' embedded settings
     /// name: the APIs on http://127.0.0.1:5080, the sign-in on https://127.0.0.1:5081 (self-signed certificate,
-    /// <see cref="CertificateFile"/>). It holds the ports' lock (<see cref="FixedPorts"/>) while it runs.
+    /// <see cref="CertificateFile"/>, which the test process trusts: only the first host of a process, since the process
+    /// reads its trust store once). It holds the ports' lock (<see cref="FixedPorts"/>) while it runs.
     /// </summary>
     public sealed class PlatformServerHost : IDisposable
     {

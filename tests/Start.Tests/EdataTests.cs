@@ -54,16 +54,6 @@ namespace Start.Tests
         }
 
         [Fact]
-        public void CameraPageTurnsTheScreenToLandscape()
-        {
-            using var stand = new Stand();
-            // The Dayton row (below Columbus) opens its configurations once it has synced; the RBI camera page is "MW".
-            var output = stand.Run("edata", SignIn.Concat(new object[] { @"?25 Mill St\nlabel: Last sync \d", "touch 1040 890", "?Weekly wastewater check",
-                "tap Weekly wastewater check", "?Total aerobic bacteria", "tap btnCamera", "?MWCameraPage" }).ToArray());
-            Assert.Contains("[orientation] landscape", output);
-        }
-
-        [Fact]
         public void CommentsAndACalculatedValueAreSavedThenSynced()
         {
             using var stand = new Stand();
@@ -150,12 +140,14 @@ namespace Start.Tests
             using var stand = new Stand();
             var photo = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../examples/StripCount/sample-strip.png"));
             JObject Reading() => stand.Server.Store.FindOne("Readings", r => (long)r.SelectToken("MeasurementInstanceLite.MeasurementInstanceId") == 71012);
+            // The Dayton row (below Columbus) opens its configurations once it has synced; the RBI camera page ("MW") turns the screen.
             // The photo holds only the strip's test area: the strip is not found, so it is cropped by hand; the count comes back to the
             // reading, and the save sends it with the strip's images.
             var output = stand.Run("edata --camera " + photo, SignIn.Concat(new object[] { @"?25 Mill St\nlabel: Last sync \d", "touch 1040 890", "?Weekly wastewater check",
                 "tap Weekly wastewater check", "?Total aerobic bacteria", "tap btnCamera", "?MWCameraPage", "touch cameraViewFinder", "?Strip ID failure",
                 "tap Crop manually", "?Next", "tap Next", "?Apply", "tap Apply", "?Accept", "tap Accept", @"?\(RBI\)[^\n]*\d", "tap Save",
                 (Action)(() => SpinWait.SpinUntil(() => Reading() != null && stand.Server.Store.Find("RapidBioImages").Any(), TimeSpan.FromSeconds(30))) }).ToArray());
+            Assert.Contains("[orientation] landscape", output);
             Assert.Contains("- Total aerobic bacteria (RBI) | Manual (CFU/mL) | 2E+4 |", output);
             Assert.Equal("2E+4", (string)Reading().SelectToken("MeasurementValue.ValueText"));
             Assert.Equal(20000, (double)Reading().SelectToken("MeasurementValue.val"));

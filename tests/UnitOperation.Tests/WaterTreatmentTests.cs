@@ -133,30 +133,21 @@ namespace UnitOperation.Tests
         }
 
         [Fact]
-        public void ManhattanChartLabelsCalcitePointsCalcite()
-        {
-            var water = Water("IN", 10, 50, 7.8, alkalinityAsCaCO3: 250, calciumAsCaCO3: 1500);
-            water.Conventional.SO4 = new Sulfate(2500, SpeciesSubunit.Ppm);
-            water.SpeciateBypH(new Temperature(50, Temperature.Subunit.Celsius));
-
-            var series = ManhattenChart.GetSeriesData(water, (int)Temperature.Subunit.Celsius);
-
-            // One calcite and one gypsum point per grid node.
-            Assert.NotEmpty(series);
-            Assert.Equal(series.Count / 2, series.Count(p => p.Category == "Calcite"));
-        }
-
-        [Fact]
         public void MiningChartSpeciatesEachGridPoint()
         {
-            var water = Speciated(Water("IN", 10, 25, 7.8, alkalinityAsCaCO3: 250, calciumAsCaCO3: 1500));
+            var water = Water("IN", 10, 25, 7.8, alkalinityAsCaCO3: 250, calciumAsCaCO3: 1500);
+            water.Conventional.SO4 = new Sulfate(2500, SpeciesSubunit.Ppm);
+            Speciated(water);
             var model = new MiningOptimizerModel("MO", new MiningOptimizerParameter("S1", 60, 0, "None", 600, false) { OutputStreamId = "OUT" });
 
             Solver.Solve(model, new[] { "OUT" }, new[] { water });
 
             // Calcite grows less soluble as it warms and as the pH rises: the index climbs along both axes.
-            var calcite = model.Output.MiningChartsData.ManhattanSeries.Where(p => p.Category == "Calcite").ToList();
+            var series = model.Output.MiningChartsData.ManhattanSeries;
+            var calcite = series.Where(p => p.Category == "Calcite").ToList();
             Assert.NotEmpty(calcite);
+            // One calcite and one gypsum point per grid node.
+            Assert.Equal(series.Count / 2, calcite.Count);
             Assert.True(calcite.Last().YAxis > calcite.First().YAxis);
             var coolest = calcite.Where(p => p.XAxis == calcite[0].XAxis).ToList();
             Assert.True(coolest.Last().YAxis > coolest.First().YAxis);

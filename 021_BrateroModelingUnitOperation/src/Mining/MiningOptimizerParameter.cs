@@ -21,8 +21,9 @@ namespace Bratero.Modeling.UnitOperation.Mining
         public MiningOptimizerParameter(string scenarioID, double? scalingTemperature, int? scalingTemperatureUnit, string currentProduct, double? residenceTime, bool isEmitter)
         {
             this.ScenarioID = scenarioID;
-            // The temperature is in Celsius, whatever ScalingTemperatureUnit says (code 0 is kelvin). A null
-            // temperature becomes 0, so callers cannot tell a missing value from a real zero.
+            // The temperature is in Celsius, whatever ScalingTemperatureUnit says (code 0 is
+            // kelvin). A null temperature becomes 0, so callers cannot tell a missing value from a
+            // real zero.
             this.ScalingTemperature = new Temperature(scalingTemperature ?? 0, Temperature.Subunit.Celsius);
             // A null unit code becomes 0; the unit code is kept apart from the Temperature value
             // and is not applied to it here.

@@ -318,7 +318,7 @@ namespace Velrirel.Steam.Transport
 			}
 
 			double exponent = Math.Exp(var_D * lambdaI);
-			// lambda0 and lambda1 are reduced by 1 mW/(m K).
+			// lambda0 and lambda1 are in mW/(m K).
 			double result = lambda0 * exponent / 1000;
 			return new ThermalConductivity(result, SI.ThermalConductivity.Subunit.watt_per_meter_kelvin);
 		}

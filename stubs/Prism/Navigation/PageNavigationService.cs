@@ -1,7 +1,8 @@
 // Stand-in for Prism.Navigation.PageNavigationService, PageNavigationRegistry, UriParsingHelper and
 // PageUtilities (Prism.Forms): builds registered pages from a path, pushes them (wrapping NavigationPage
-// segments), replaces MainPage for absolute paths, and tells pages and their view models about it; a page
-// popped by the system back (not by GoBackAsync) is told as GoBackAsync tells it (NavigationPageSystemGoBackBehavior).
+// segments), replaces MainPage for absolute paths, and tells pages and their view models about it; when the system
+// back pops a page (not GoBackAsync), that page is told it was navigated from and destroyed, and the page shown again
+// is told it was navigated to (NavigationPageSystemGoBackBehavior).
 using System;
 using System.Collections.Generic;
 using System.Linq;
