@@ -372,6 +372,14 @@ namespace AndroidHost
                 foreach (var descendant in Flatten(child)) yield return descendant;
         }
 
+        /// <summary>The view or a layout that holds it is disabled: on Android a disabled layout takes its children's touches.</summary>
+        private static bool Disabled(Element element)
+        {
+            for (; element != null; element = element.Parent)
+                if (element is VisualElement visual && !visual.IsEnabled) return true;
+            return false;
+        }
+
         private static bool Same(string a, string b) => a != null && string.Equals(a.Trim(), b.Trim(), StringComparison.OrdinalIgnoreCase);
 
         private static string Tap(string text)
@@ -390,7 +398,7 @@ namespace AndroidHost
                 switch (element)
                 {
                     case Button button when Same(button.Text, text) || Same(NameOf(button), text):
-                        if (!button.IsEnabled) return "button " + text + " is disabled";
+                        if (Disabled(button)) return "button " + text + " is disabled";
                         ((IButtonController)button).SendClicked();
                         return null;
                     case ImageButton imageButton when Same(imageButton.AutomationId, text) || imageButton.Source is FileImageSource f && Same(f.File, text):
@@ -418,6 +426,7 @@ namespace AndroidHost
                 if (Same(TextOf(element), text) || element is Image image && image.Source is FileImageSource file && Same(file.File, text)
                     || Same(element.AutomationId, text))
                 {
+                    if (Disabled(element)) return text + " is disabled";
                     // The nearest view (itself or a parent) with a tap recognizer takes the tap; a list row (or an item
                     // of a collection view that selects) that nothing in it takes is tapped as a row.
                     Element previous = null;

@@ -337,7 +337,7 @@ namespace Xamarin.Forms.Platform.Android
                     e.OffsetLocation(view.Left, view.Top);
                     if (handled) return true;
                 }
-                if (Handle(element, e)) return true;
+                if (Handle(element, e) || !element.IsEnabled) return true;
                 if (element is ListView list && i + 1 < path.Count && path[i + 1].Parent is Cell cell)
                 {
                     if (e.ActionMasked == MotionEventActions.Up) TapRow(list, cell);
@@ -405,7 +405,8 @@ namespace Xamarin.Forms.Platform.Android
                     continue;
                 }
                 path.Add(child);
-                AddHits(child, point, path);
+                // A disabled view takes the touch itself (Forms' renderers intercept it), so its children do not see it.
+                if (child.IsEnabled) AddHits(child, point, path);
                 return;
             }
         }

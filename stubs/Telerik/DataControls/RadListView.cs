@@ -63,7 +63,7 @@ namespace Telerik.XamarinForms.DataControls
             BindableProperty.Create(nameof(SwipeThreshold), typeof(double), typeof(RadListView), 0d);
 
         public static readonly BindableProperty IsPullToRefreshEnabledProperty =
-            BindableProperty.Create(nameof(IsPullToRefreshEnabled), typeof(bool), typeof(RadListView), false, propertyChanged: OnRefreshSettingChanged);
+            BindableProperty.Create(nameof(IsPullToRefreshEnabled), typeof(bool), typeof(RadListView), false);
 
         public static readonly BindableProperty IsScrollingEnabledProperty =
             BindableProperty.Create(nameof(IsScrollingEnabled), typeof(bool), typeof(RadListView), true, propertyChanged: OnScrollingChanged);
@@ -96,8 +96,12 @@ namespace Telerik.XamarinForms.DataControls
             Commands = new ObservableCollection<ListViewCommand>();
             Commands.CollectionChanged += OnCommandsChanged;
             refreshView.Content = scrollView;
-            refreshView.IsEnabled = false;
-            refreshView.Refreshing += (s, e) => RefreshRequested?.Invoke(this, new PullToRefreshRequestedEventArgs());
+            // A disabled RefreshView would disable the list's rows too, so a pull is refused here instead.
+            refreshView.Refreshing += (s, e) =>
+            {
+                if (IsPullToRefreshEnabled) RefreshRequested?.Invoke(this, new PullToRefreshRequestedEventArgs());
+                else refreshView.IsRefreshing = false;
+            };
             Content = refreshView;
             ObserveDescriptors();
             Rebuild();
@@ -300,11 +304,6 @@ namespace Telerik.XamarinForms.DataControls
             {
                 list.SelectedItem = null;
             }
-        }
-
-        private static void OnRefreshSettingChanged(BindableObject bindable, object oldValue, object newValue)
-        {
-            ((RadListView)bindable).refreshView.IsEnabled = (bool)newValue;
         }
 
         private static void OnScrollingChanged(BindableObject bindable, object oldValue, object newValue)
