@@ -168,6 +168,7 @@ namespace Start.Tests
                 "tap Configurator", "?Scale inhibitor 3D", "tap Scale inhibitor 3D", "enter Setpoint 90", "tap Save",
                 "tap Submit all", @"?\[alert\] Request submit alert", "tap Scale inhibitor 3D", "screen", "back", "back" }).Concat(rowMenu).Concat(new[] {
                 "tap imgAddRecommendation", "enter editorProblem Drift in inhibitor residual", "enter editorRecommendedAction Recalibrate the pump",
+                "tap frmImpact", "pick pickerImpact High", "tap grdRecommendationDate",
                 "enter entryOwnerNameOrEmail Sam", "tap imgSearchOwners", "?- Sam Tech", "tap Sam Tech", "tap Save button", @"?\[toast\] Saved" }).ToArray());
             var request = Assert.Single(stand.Server.Store.Find("ConfigRequests"));
             Assert.Equal("SaveConfig Completed", request["RequestType"] + " " + request["RequestStatusType"]);
