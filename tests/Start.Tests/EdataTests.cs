@@ -15,6 +15,8 @@ namespace Start.Tests
     {
         static readonly string[] SignIn = { "tap Sign in", "enter email ana.field@example.com", "enter password edata-pass", "tap Sign in" };
 
+        static string Walk(Stand stand, params object[] commands) => stand.Run("edata", SignIn.Concat(commands).ToArray());
+
         [Fact]
         public void SignInOpensTheSitesList()
         {
@@ -39,10 +41,10 @@ namespace Start.Tests
                 && (double)r.SelectToken("MeasurementValue.val") == 7.8);
             // Once the site has synced, its row's arrow opens its configurations: it has no text or name, so the walk touches it (right
             // end of the Columbus row, which the host's 1080 x 1920 screen shows at y 620-728).
-            var output = stand.Run("edata", SignIn.Concat(new object[] { @"?100 River Rd\nlabel: Last sync \d", "touch 1040 660", "?Daily utility rounds",
+            var output = Walk(stand, @"?100 River Rd\nlabel: Last sync \d", "touch 1040 660", "?Daily utility rounds",
                 "tap Daily utility rounds", "?pH", "enter txtReadingValue#1 7.8", "tap Save",
                 (Action)(() => SpinWait.SpinUntil(() => Saved().Count > 0, TimeSpan.FromSeconds(30))),
-                "tap Back", "back", "tap Pending sync actions", "screen", "tap Completed", "screen" }).ToArray());
+                "tap Back", "back", "tap Pending sync actions", "screen", "tap Completed", "screen");
             Assert.Contains("[snackbar] Readings success", output);
             // The caption and its date are apart; each reading shows its unit's symbol.
             Assert.Matches(@"label: Last sync \d", output);
@@ -64,10 +66,10 @@ namespace Start.Tests
                 && r.SelectToken("MeasurementValue.AdditionalData") is JObject);
             // Conductivity 1500 gives Cycles of concentration 5 (COND/300) as it is typed; the comments are the general one (on the
             // site), the Cooling Tower 1 one and the pH reading's. The search box takes the focus last, so the comment is kept.
-            var output = stand.Run("edata", SignIn.Concat(new object[] { @"?100 River Rd\nlabel: Last sync \d", "touch 1040 660", "?Daily utility rounds",
+            var output = Walk(stand, @"?100 River Rd\nlabel: Last sync \d", "touch 1040 660", "?Daily utility rounds",
                 "tap Daily utility rounds", "?pH", "enter txtReadingValue#2 1500", "tap General comment", "enter txtGeneralComment Pump 2 offline",
                 "enter txtSLComment#1 Tower basin cleaned", "tap Annotation", "enter txtMeasurementComment After blowdown", "enter txtSearchMeasurements", "screen",
-                "tap Save", (Action)(() => SpinWait.SpinUntil(() => Annotated(5001, "Pump 2 offline") && Reading(70013) != null, TimeSpan.FromSeconds(30))) }).ToArray());
+                "tap Save", (Action)(() => SpinWait.SpinUntil(() => Annotated(5001, "Pump 2 offline") && Reading(70013) != null, TimeSpan.FromSeconds(30))));
             Assert.Contains("- Cycles of concentration | Calculated (x) | 5 |", output);
             Assert.True(Annotated(5001, "Pump 2 offline"));
             Assert.True(Annotated(6001, "Tower basin cleaned"));
@@ -81,10 +83,10 @@ namespace Start.Tests
             using var stand = new Stand();
             // A value typed and left unsaved is a pending submission of its configuration and site (the "(i)" marks); going back
             // (the page's Back, the device's back) brings the lists up to date.
-            var output = stand.Run("edata", SignIn.Concat(new object[] { @"?100 River Rd\nlabel: Last sync \d", "touch 1040 660", "?Daily utility rounds",
+            var output = Walk(stand, @"?100 River Rd\nlabel: Last sync \d", "touch 1040 660", "?Daily utility rounds",
                 "tap Daily utility rounds", "?pH", "enter txtReadingValue#1 9.2", "enter txtSearchMeasurements", "tap Back", "?Pending submissions",
                 "back", @"?label: \(i\)", "tap Logout", "touch 1040 660", "?Pending submissions", "tap (i)",
-                @"?Sub configurations\nlabel: Daily", "touch imgBack", "?Welcome", "wait 2000", "tap Logout", "?== LandingPage", "tap Sign in", "?EmbeddedWebView", "screen" }).ToArray());
+                @"?Sub configurations\nlabel: Daily", "touch imgBack", "?Welcome", "wait 2000", "tap Logout", "?== LandingPage", "tap Sign in", "?EmbeddedWebView", "screen");
             Assert.Contains("[alert] Only pending submissions", output);
             Assert.Contains("[alert] Discard changes: Discard the pending changes?", output);
             Assert.Contains("[alert] Logout consent", output);
@@ -106,10 +108,10 @@ namespace Start.Tests
                 return true;
             };
             // The search finds Toledo; a swipe on its row shows its Sync button. A cancelled action is listed from the next visit on.
-            var output = stand.Run("edata", SignIn.Concat(new object[] { @"?9 Lake Ave\nlabel: Last sync \d", fail, "enter txtSearchSite Toledo", "screen",
+            var output = Walk(stand, @"?9 Lake Ave\nlabel: Last sync \d", fail, "enter txtSearchSite Toledo", "screen",
                 "swipe Contoso Toledo Refinery - Toledo, 9 Lake Ave", "tap Sync", (Action)(() => SpinWait.SpinUntil(() => failed, TimeSpan.FromSeconds(30))), "wait 2000",
                 "tap Pending sync actions", "?Status Failed", "touch imgCancelSyncAction", "?list: 0 items", "touch imgBack", "?Welcome",
-                "tap Pending sync actions", "?== PendingActionsPage", "tap Cancelled", "?Cancelled on" }).ToArray());
+                "tap Pending sync actions", "?== PendingActionsPage", "tap Cancelled", "?Cancelled on");
             Assert.Matches(@"\[Search sites\]: ""Toledo""\nlabel: Contoso Toledo Refinery - Toledo, 9 Lake Ave\nlabel: Last sync [^\n]*\nlabel: Ver\.", output);
             Assert.Contains("[snackbar] Sites", output);
             Assert.Contains("- Contoso Toledo Refinery - Toledo, 9 Lake Ave | Action SyncSite | Mode Manual | Created ", output);
@@ -122,8 +124,8 @@ namespace Start.Tests
         {
             using var stand = new Stand();
             // Three taps on the version line show the logs tab; Export mails the log and the offline database, zipped, to support.
-            var output = stand.Run("edata", SignIn.Concat(new object[] { @"?25 Mill St\nlabel: Last sync \d", "tap lblVersion", "tap lblVersion", "tap lblVersion",
-                "tap Pending sync actions", "?Logs", "tap Logs", @"?label: \d\d-[A-Z][a-z]{2} \(tap\)", "tap Export", "wait 2000" }).ToArray());
+            var output = Walk(stand, @"?25 Mill St\nlabel: Last sync \d", "tap lblVersion", "tap lblVersion", "tap lblVersion",
+                "tap Pending sync actions", "?Logs", "tap Logs", @"?label: \d\d-[A-Z][a-z]{2} \(tap\)", "tap Export", "wait 2000");
             Assert.Contains("[snackbar] Logs tab is now visible", output);
             Assert.Contains("[snackbar] Export success", output);
             var outbox = Path.Combine(stand.Server.DataDirectory, "edata", "outbox");
@@ -160,8 +162,8 @@ namespace Start.Tests
             using var stand = new Stand();
             // The seed's pH readings of the last weeks (their dates move to today); the one of nine days ago has a comment.
             string Row(int daysAgo, string value) => DateTime.Today.AddDays(-daysAgo).AddHours(8).ToString("g", CultureInfo.InvariantCulture) + "   " + value;
-            var output = stand.Run("edata", SignIn.Concat(new object[] { @"?100 River Rd\nlabel: Last sync \d", "touch 1040 660", "?Daily utility rounds",
-                "tap Daily utility rounds", "?pH", "tap History", "screen", "tap " + Row(9, "8.7") }).ToArray());
+            var output = Walk(stand, @"?100 River Rd\nlabel: Last sync \d", "touch 1040 660", "?Daily utility rounds",
+                "tap Daily utility rounds", "?pH", "tap History", "screen", "tap " + Row(9, "8.7"));
             Assert.Contains("- pH | Manual (pH) | Annotation | History | " + Row(2, "8.1") + " | " + Row(9, "8.7") + " | " + Row(16, "7.9") + "\n", output);
             Assert.Contains("[alert] Annotation: Above limit after acid feed pump trip", output);
         }
@@ -174,9 +176,9 @@ namespace Start.Tests
             List<JObject> Sent() => stand.Server.Store.Find("Readings", r => (long)r.SelectToken("MeasurementInstanceLite.MeasurementInstanceId") == 70011
                 && r.SelectToken("MeasurementValue.AdditionalData") is JObject);
             Action synced(double value) => () => SpinWait.SpinUntil(() => Sent().Any(r => (double)r.SelectToken("MeasurementValue.val") == value), TimeSpan.FromSeconds(30));
-            var output = stand.Run("edata", SignIn.Concat(new object[] { @"?100 River Rd\nlabel: Last sync \d", "touch 1040 660", "?Daily utility rounds",
+            var output = Walk(stand, @"?100 River Rd\nlabel: Last sync \d", "touch 1040 660", "?Daily utility rounds",
                 "tap Daily utility rounds", "?pH", "enter txtReadingValue#1 7.8", "enter txtSearchMeasurements", "tap Save", synced(7.8), "wait 1000",
-                "tap Reload alert", @"?pH \| Manual \(pH\) \| 7\.8", "enter txtReadingValue#1 7.6", "enter txtSearchMeasurements", "tap Save", synced(7.6) }).ToArray());
+                "tap Reload alert", @"?pH \| Manual \(pH\) \| 7\.8", "enter txtReadingValue#1 7.6", "enter txtSearchMeasurements", "tap Save", synced(7.6));
             Assert.Contains("[alert] Reload alert: Load latest readings", output);
             // The correction replaces the saved reading (same collection time).
             Assert.Equal(7.6, (double)Assert.Single(Sent()).SelectToken("MeasurementValue.val"));
