@@ -13,8 +13,7 @@ namespace Bratero.Speciation
     {
         /// <summary>
         /// Assigns the molar concentration of each mapped conventional species of the stream
-        /// (its "H" is the proton total, its "TotalCO3" the carbonate total) and remembers the
-        /// stream temperature for ScalingIndexAtStreamTemperature.
+        /// (its "H" is the proton total, its "TotalCO3" the carbonate total).
         /// </summary>
         public void AssignComponentsToMinEql(Stream stream)
         {
@@ -27,7 +26,6 @@ namespace Bratero.Speciation
                 if (molar != 0 || entry.Value == Components.H)
                     AssignInput(entry.Value, molar);
             }
-            mStreamTemperature = stream.Temperature;
         }
 
         /// <summary>
@@ -47,12 +45,12 @@ namespace Bratero.Speciation
         }
 
         /// <summary>
-        /// Saturation indices of the scaling minerals at the temperature of the stream last
-        /// assigned (the solver temperature if none was).
+        /// Saturation ratios IAP/Ksp of the scaling minerals at the solver temperature, which the
+        /// caller sets to the stream's (or its scale) temperature.
         /// </summary>
         public Dictionary<ScalingSpecies, double> ScalingIndexAtStreamTemperature()
         {
-            Dictionary<int, double> byId = ScalingIndexAtT(mStreamTemperature ?? mTemp);
+            Dictionary<int, double> byId = ScalingIndexAtT(mTemp);
             var result = new Dictionary<ScalingSpecies, double>();
             foreach (KeyValuePair<ScalingSpecies, Species> entry in StaticData.ScalingIDsToSpeciesMap)
             {

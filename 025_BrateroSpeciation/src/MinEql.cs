@@ -16,7 +16,7 @@ namespace Bratero.Speciation
     /// [H+] - [OH-] + [HCO3-] + 2[H2CO3] + ..., so a mixture of two speciated waters can be
     /// re-speciated from totals alone.
     /// Data: Properties/ThermoData2.json (complexes) and ThermoData6.json (solids, for saturation
-    /// indices and precipitation) hold formation constants from MINTEQA2 as published with PHREEQC
+    /// ratios and precipitation) hold formation constants from MINTEQA2 as published with PHREEQC
     /// (minteq.dat, minteq.v4.dat); a DH of 0 means no temperature dependence is known.
     /// </summary>
     public partial class MinEql
@@ -45,12 +45,6 @@ namespace Bratero.Speciation
         readonly List<InputComponent> mInputs;
         readonly Dictionary<Species, SpeciesModification> mMods = new Dictionary<Species, SpeciesModification>();
         State mState;
-
-        /// <summary>
-        /// Temperature of the stream handed to AssignComponentsToMinEql, used by
-        /// ScalingIndexAtStreamTemperature.
-        /// </summary>
-        Temperature? mStreamTemperature;
 
         /// <summary>
         /// maxIterations bounds the Newton iterations per activity-coefficient update and the
@@ -272,7 +266,7 @@ namespace Bratero.Speciation
         }
 
         /// <summary>
-        /// Saturation index log(IAP/Ksp) of every solid whose components are present, keyed by
+        /// Saturation ratio IAP/Ksp of every solid whose components are present, keyed by
         /// species ID, after re-speciating the same totals at temperature T.
         /// </summary>
         public Dictionary<int, double> ScalingIndexAtT(Temperature temperature)
@@ -282,7 +276,7 @@ namespace Bratero.Speciation
         }
 
         /// <summary>
-        /// Saturation indices after bringing the water to targetpH (acid or base added, other
+        /// Saturation ratios after bringing the water to targetpH (acid or base added, other
         /// totals kept) at the solver temperature.
         /// </summary>
         public Dictionary<int, double> ScalingIndexAtpH(double targetpH)
@@ -533,7 +527,7 @@ namespace Bratero.Speciation
             state.TotalH = state.Species.Sum(s => Coefficient(s, h) * s.Conc);
             state.pH = -(x[h] + g[h]) / LN10;
             foreach (Sp s in solids.Concat(precipitable))
-                state.Saturation[s.Id] = LnSaturation(s, x, g) / LN10;
+                state.Saturation[s.Id] = Math.Exp(LnSaturation(s, x, g));
             return state;
         }
 

@@ -8,7 +8,7 @@ namespace SpeciationExample
 {
     /// <summary>
     /// Speciates a cooling-tower make-up water from its analysis (mg/L, pH, alkalinity) and prints
-    /// pH, ionic strength, the main carbonate species and the saturation indices of the scaling
+    /// pH, ionic strength, the main carbonate species and the saturation ratios of the scaling
     /// minerals at 25 C and at a 50 C heat-exchanger skin.
     /// </summary>
     static class Program
@@ -39,11 +39,11 @@ namespace SpeciationExample
 
             Dictionary<int, double> at25 = me.ScalingIndexAtT(me.Temp);
             Dictionary<int, double> at50 = me.ScalingIndexAtT(new Temperature(50, Temperature.Subunit.Celsius));
-            Console.WriteLine("Saturation indices log(IAP/Ksp)      25 C     50 C");
+            Console.WriteLine($"{"Saturation ratios IAP/Ksp",-50}{"25 C",9}  {"50 C",9}");
             foreach (var entry in StaticData.ScalingIDsToSpeciesMap)
             {
-                if (at25.TryGetValue((int)entry.Value, out double si))
-                    Console.WriteLine($"  {entry.Key,-26} {entry.Value,-20} {si,7:F2}  {at50[(int)entry.Value],7:F2}");
+                if (at25.TryGetValue((int)entry.Value, out double sr))
+                    Console.WriteLine($"  {entry.Key,-26} {entry.Value,-20} {sr,9:G3}  {at50[(int)entry.Value],9:G3}");
             }
         }
     }

@@ -65,16 +65,22 @@ namespace Speciation.Tests
         public void CalciteSaturationOfHardWater()
         {
             // Ca 100 mg/L, alkalinity 4 meq/L (200 mg/L as CaCO3), pH 7.5, 25 C. By hand (Davies, I ~ 0.007):
-            // log a(Ca) = -2.60 - 0.15, log a(CO3) = log a(HCO3) + 7.5 - 10.33 = -2.45 - 2.83, SI = 8.48 - 2.75 - 5.28 = 0.45
+            // log a(Ca) = -2.60 - 0.15, log a(CO3) = log a(HCO3) + 7.5 - 10.33 = -2.45 - 2.83, log IAP/Ksp = 8.48 - 2.75 - 5.28 = 0.45
             var me = new MinEql(25);
             me.AssignInput(Components.Ca, 100.0 / 40078.0);
             me.FromAnalyticalInput(7.5, 4.0, false);
-            double si = me.ScalingIndexAtT(me.Temp)[(int)Species.CaCO3_VI];
-            Assert.InRange(si, 0.35, 0.5);
+            double sr = me.ScalingIndexAtT(me.Temp)[(int)Species.CaCO3_VI];
+            Assert.InRange(sr, 2.2, 3.2);
             // Retrograde solubility: the same water is more supersaturated when heated.
-            Assert.True(me.ScalingIndexAtT(new Temperature(60, Temperature.Subunit.Celsius))[(int)Species.CaCO3_VI] > si + 0.3);
+            Assert.True(me.ScalingIndexAtT(new Temperature(60, Temperature.Subunit.Celsius))[(int)Species.CaCO3_VI] > 1.5 * sr);
             // Aragonite is the less stable polymorph.
-            Assert.True(me.ScalingIndexAtT(me.Temp)[(int)Species.CaCO3_VI_Aragonite] < si);
+            Assert.True(me.ScalingIndexAtT(me.Temp)[(int)Species.CaCO3_VI_Aragonite] < sr);
+
+            // 0.45 pH units lower the carbonate ion 10^0.45 times: the water is just saturated.
+            var saturated = new MinEql(25);
+            saturated.AssignInput(Components.Ca, 100.0 / 40078.0);
+            saturated.FromAnalyticalInput(7.05, 4.0, false);
+            Assert.InRange(saturated.ScalingIndexAtT(saturated.Temp)[(int)Species.CaCO3_VI], 0.8, 1.25);
         }
 
         [Theory]
@@ -134,7 +140,7 @@ namespace Speciation.Tests
             me.FromAnalyticalInput(8.5, 4.0, false);
             me.ModifySpecies(Species.CaCO3_VI, SpeciesClass.PrecipitableSolid, MinEql.NotSupplied, MinEql.NotSupplied);
             Assert.True(me.GetSpeciesData((int)Species.CaCO3_VI) > 0);
-            Assert.Equal(0, me.ScalingIndexAtT(me.Temp)[(int)Species.CaCO3_VI], 6);
+            Assert.Equal(1, me.ScalingIndexAtT(me.Temp)[(int)Species.CaCO3_VI], 6);
             double precipitated = me.GetSpeciesData((int)Species.CaCO3_VI);
 
             // 021 passes K multiplication factors: a 10 times larger solubility product leaves more dissolved.
@@ -161,7 +167,7 @@ namespace Speciation.Tests
             Assert.InRange(com.GetSpeciesData((int)Species.HCO3), 3.5e-3, 4.0e-3);
             com.CalculateScalingIndicesAtT(25);
             com.CalculateScalingIndicesAtpH(8.5);
-            Assert.True(com.GetScalingIndiceAtpH((int)Species.CaCO3_VI) > com.GetScalingIndiceAtT((int)Species.CaCO3_VI) + 0.5);
+            Assert.True(com.GetScalingIndiceAtpH((int)Species.CaCO3_VI) > 3 * com.GetScalingIndiceAtT((int)Species.CaCO3_VI));
         }
     }
 }

@@ -28,7 +28,7 @@ namespace Speciation.Tests
             var byH = new MinEql(25);
             byH.AssignComponentsToMinEql(stream);
             Assert.Equal(7.5, byH.SolvedpH(), 6);
-            Assert.InRange(byH.ScalingIndexAtStreamTemperature()[ScalingSpecies.CaCO3_Calcite], 0.35, 0.5);
+            Assert.InRange(byH.ScalingIndexAtStreamTemperature()[ScalingSpecies.CaCO3_Calcite], 2.2, 3.2);
         }
 
         [Fact]
@@ -43,8 +43,8 @@ namespace Speciation.Tests
             me.AssignComponentsToMinEql(stream);
             me.FromAnalyticalInput(7.0, 2.0, false);
 
-            // 2 mmol/L of silica against amorphous silica's log K of -2.71: SI ≈ 0.
-            Assert.InRange(me.ScalingIndexAtStreamTemperature()[ScalingSpecies.SiO2], -0.1, 0.1);
+            // 2 mmol/L of silica against amorphous silica's log K of -2.71: saturated, ratio ≈ 1.
+            Assert.InRange(me.ScalingIndexAtStreamTemperature()[ScalingSpecies.SiO2], 0.8, 1.25);
         }
     }
 }

@@ -22,8 +22,8 @@ namespace UnitOperation.Tests
 {
     public class WaterTreatmentTests
     {
-        private static CWOData Tower(double corrosionCelsius) => new CWOData(1,
-            new Temperature(35, Temperature.Subunit.Celsius), new Temperature(50, Temperature.Subunit.Celsius), new Temperature(corrosionCelsius, Temperature.Subunit.Celsius),
+        private static CWOData Tower(double corrosionCelsius, double scaleCelsius = 50) => new CWOData(1,
+            new Temperature(35, Temperature.Subunit.Celsius), new Temperature(scaleCelsius, Temperature.Subunit.Celsius), new Temperature(corrosionCelsius, Temperature.Subunit.Celsius),
             new Velocity(3, Velocity.Subunit.mil_per_year), new Volume(1000, Volume.Subunit.cubic_meter), new VolumeRate(1000, VolumeRate.Subunit.cubic_meter_per_hour),
             new Chlorine(0.3, SpeciesSubunit.Ppm), 5, false, false, new Time(48, Time.Subunit.hour),
             true, false, true, false, true, false, false, false, true, false, false, false, true, false, false, false,
@@ -52,6 +52,23 @@ namespace UnitOperation.Tests
             // 45 C is above the SS304 rule's temperature limit: no rating, a gray gauge.
             Assert.Equal(MetricColor.Gray, results.Single(r => r.ModelID == MetricModelID.SS304CorrosionChlorideLimit).ResultColor);
             Assert.Contains("ppm", results.Single(r => r.ModelID == MetricModelID.AlFouling).Recommendation);
+        }
+
+        [Fact]
+        public void HardTowerWaterScalesAtItsScaleTemperature()
+        {
+            // A hard, alkaline 32 C basin water rated at a 55 C scale temperature, with no inhibitor in it.
+            var tower = Speciated(Water("T", 100, 32, 8.8, alkalinityAsCaCO3: 400, calciumAsCaCO3: 800));
+            var products = new List<ProductInfo> { new ProductInfo("Inhibitor", "M1", false, ProductRoles.Multifunctional, 1, 1, false) };
+
+            var results = new PerformanceMetricManager().Solve(CultureInfo.InvariantCulture, tower, products, Tower(45, 55), UnitSystem.US, new CancellationTokenSource(), out var atScaleTemp).ToList();
+
+            // The copy rated for scale carries the calcite saturation ratio at 55 C, not at the 32 C basin,
+            // and that ratio is far above the untreated limit of 6.
+            var at55 = tower.DeepClone();
+            at55.Temperature = new Temperature(55, Temperature.Subunit.Celsius);
+            Assert.Equal(1, atScaleTemp.SaturationIndices[ScalingSpecies.CaCO3_Calcite] / at55.GetCorrectedCalciteSR(), 3);
+            Assert.NotEqual(MetricColor.Green, results.Single(r => r.ModelID == MetricModelID.CaCO3Scaling).ResultColor);
         }
 
         [Fact]
@@ -95,6 +112,7 @@ namespace UnitOperation.Tests
         public void OtoDosesAcidToTheSetpointAndRatesCalcite()
         {
             var makeup = Speciated(Water("MU", 10, 25, 8.3));
+            makeup.Nonconventional.HEDP = new HEDP(3, SpeciesSubunit.Ppm);
             var parameters = new OTOParameters("MU", "T",
                 new pHAlkalinityCurve(new[] { new pHAlkalinityPoint(7.5, new MAlkalinity(50, SpeciesSubunit.PpmAsCaCO3)), new pHAlkalinityPoint(8.5, new MAlkalinity(300, SpeciesSubunit.PpmAsCaCO3)) }),
                 new phSetpoint("Acid", 7.8), new Temperature(40, Temperature.Subunit.Celsius));
@@ -110,8 +128,10 @@ namespace UnitOperation.Tests
             var data = new OTOData(1, new Temperature(30, Temperature.Subunit.Celsius), new Temperature(40, Temperature.Subunit.Celsius), new Temperature(45, Temperature.Subunit.Celsius),
                 new Temperature(50, Temperature.Subunit.Celsius), 1.0, new Time(2, Time.Subunit.hour), new VolumeRate(100, VolumeRate.Subunit.cubic_meter_per_hour), 0);
             var metric = new OTOPerformanceMetricManager().Solve(CultureInfo.InvariantCulture, treated, new List<ProductInfo>(), data, UnitSystem.SI, new CancellationTokenSource()).Single();
-            Assert.Equal(Bratero.Modeling.UnitOperation.MetricColor.Green, metric.ResultColor);
-            Assert.False(string.IsNullOrEmpty(metric.Recommendation));
+            // The calcite saturation ratio gives a number: the inhibitor dose against the dose required.
+            Assert.Contains("Inhibitor Dose Is Result Percent", metric.Recommendation);
+            Assert.DoesNotContain("NaN", metric.Recommendation);
+            Assert.False(double.IsNaN((double)metric.ResultValue));
         }
 
         [Fact]
@@ -271,6 +291,21 @@ namespace UnitOperation.Tests
             // The seawater PC-391T curve at that index: ((0.632)^2 + 1.5 × 0.632 + 0.7) / 1.4893 × 3 × 1.05.
             Assert.Equal("PC-391T", model.Output.RecommendedProducts.DefaultProduct);
             Assert.Equal(4.33, model.Output.DefaultProductDosage[SpeciesSubunit.Ppm], 2);
+        }
+
+        [Fact]
+        public void BrackishRoDosageFollowsTheConcentratesCalciteRatio()
+        {
+            ConcentrateModel Dose(Stream concentrate)
+            {
+                var model = new ConcentrateModel("RO", new ReverseOsmosisParameter { SystemType = SystemTypes.Brackish, Recovery = new Percentage(75, Percentage.Subunit.percent) });
+                Solver.Solve(model, new[] { "C" }, new[] { concentrate });
+                return model;
+            }
+            var soft = Dose(Water("S", 10, 25, 7.2, alkalinityAsCaCO3: 100, calciumAsCaCO3: 100));
+            var hard = Dose(Water("H", 10, 25, 8.3, alkalinityAsCaCO3: 600, calciumAsCaCO3: 1000));
+            // Calcite saturation ratios of about 0.3 and 120: the calcite curve gives the hard concentrate several times the dose.
+            Assert.True(hard.Output.DefaultProductDosage > 2 * soft.Output.DefaultProductDosage);
         }
 
         private static ReverseOsmosisNormalizationParameter RoReading(double feedPsi) => new()

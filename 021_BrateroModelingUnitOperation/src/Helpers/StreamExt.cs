@@ -282,10 +282,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
             me.AssignComponentsToMinEql(st);
             var temperature = st.Temperature > MAX_TEMPERATURE ? MAX_TEMPERATURE : st.Temperature;
             me.Temp = temperature;
-            var ratios = new Dictionary<ScalingSpecies, double>();
-            foreach (var index in me.ScalingIndexAtStreamTemperature())
-                ratios[index.Key] = Math.Pow(10, index.Value);
-            return ratios;
+            return me.ScalingIndexAtStreamTemperature();
         }
 
         private static List<SpeciesModification> Modifications(params IEnumerable<SpeciesModification>[] lists)
@@ -442,9 +439,15 @@ namespace Bratero.Modeling.UnitOperation.Helpers
                 CalculateConductivity(inStream);
                 CalculateLarsonSkjoldSaturationIndex(inStream);
                 inStream.IonicStrength = me.IonicStrength();
-                // RO speciation stores the Stiff-Davis index, its 25 C pH corrected to the stream temperature.
+                // RO speciation stores the minerals' saturation ratios at the stream temperature, which the
+                // dosage curves read from the concentrate, and the Stiff-Davis index, its 25 C pH corrected
+                // to the stream temperature.
                 if (variables != null && variables.TryGetValue(SpeciateVariables.StiffDavis_pH_Correction, out object pHCorrection))
+                {
+                    foreach (var ratio in me.ScalingIndexAtStreamTemperature())
+                        inStream.SaturationIndices[ratio.Key] = ratio.Value;
                     inStream.SaturationIndices[ScalingSpecies.CalciteROsmoticPressure] = IndexHelpers.CalculateStiffDavisIndex(inStream, temperature, (double)pHCorrection);
+                }
                 inStream.Calculated.FreeHPlus = Hydrogen.FromMolarConcentration(me.GetMolarConcentration(Species.H), inStream.Calculated.Density);
 
                 // Fills only a missing rate; if both or neither are set they are left unchanged.
