@@ -17,7 +17,9 @@ namespace Bratero.Speciation
     /// re-speciated from totals alone.
     /// Data: Properties/ThermoData2.json (complexes) and ThermoData6.json (solids, for saturation
     /// indices and precipitation) hold formation constants from MINTEQA2 as published with PHREEQC
-    /// (minteq.dat, minteq.v4.dat); a DH of 0 means no temperature dependence is known.
+    /// (minteq.dat, minteq.v4.dat); a DH of 0 means no temperature dependence is known. Water, the
+    /// carbonate system and calcite/aragonite carry PHREEQC's analytic log K (phreeqc.dat;
+    /// Plummer and Busenberg 1982), which is used in place of DH.
     /// </summary>
     public partial class MinEql
     {
@@ -424,11 +426,19 @@ namespace Bratero.Speciation
             return x;
         }
 
-        /// <summary>log K at temperature T from log K at 25 C and the enthalpy (van 't Hoff).</summary>
-        static double LogKAtT(double logK25, double dH, double kelvin)
+        /// <summary>
+        /// log K at temperature T from log K at 25 C: moved by the change since 25 C of the analytic
+        /// expression A + B T + C/T + D log10 T + E/T^2 when the data give one, else by the enthalpy
+        /// (van 't Hoff).
+        /// </summary>
+        static double LogKAtT(double logK25, double dH, double kelvin, double[] analytic)
         {
+            if (analytic != null)
+                return logK25 + Analytic(analytic, kelvin) - Analytic(analytic, ReferenceTemperatureK);
             return logK25 - dH / (LN10 * GasConstant) * (1.0 / kelvin - 1.0 / ReferenceTemperatureK);
         }
+
+        static double Analytic(double[] a, double kelvin) => a[0] + a[1] * kelvin + a[2] / kelvin + a[3] * Math.Log10(kelvin) + a[4] / (kelvin * kelvin);
 
         /// <summary>
         /// Davies constant A from the dielectric constant and density of water (A = 1.82483e6
@@ -490,7 +500,7 @@ namespace Bratero.Speciation
                     var sp = new Sp
                     {
                         Id = c.ID,
-                        LnK = LN10 * LogKAtT(logK, dH, kelvin),
+                        LnK = LN10 * LogKAtT(logK, dH, kelvin, dH == c.DH ? c.Analytic : null),   // an enthalpy given by ModifySpecies replaces it
                         Idx = idx,
                         Coef = c.Components.Select(x => (double)x.Coeff).ToArray(),
                         Z = idx.Select((i, k) => c.Components[k].Coeff * mInputs[i].Charge).Sum(),

@@ -7,7 +7,8 @@ namespace Speciation.Tests
 {
     public class MinEqlTests
     {
-        // 25 C log K of the data: H2O = OH- + H+ -13.998 (dH 13.345 kcal), HCO3- 10.33, H2CO3 16.681.
+        // 25 C log K of the data: H2O = OH- + H+ -13.998, HCO3- 10.33, H2CO3 16.681; with temperature
+        // they follow PHREEQC's analytic expressions (phreeqc.dat, Plummer and Busenberg 1982).
         const double PK1 = 16.681 - 10.33;
         const double PK2 = 10.33;
 
@@ -15,7 +16,7 @@ namespace Speciation.Tests
 
         [Theory]
         [InlineData(25.0, 6.999)]   // pKw / 2
-        [InlineData(60.0, 6.485)]   // van 't Hoff: 13.998 - 13.345/(R ln10) (1/298.15 - 1/333.15) = 12.970, / 2
+        [InlineData(60.0, 6.515)]   // published pKw at 60 C 13.03 (phreeqc.dat analytic), / 2
         public void PureWaterIsNeutral(double tempC, double expectedpH)
         {
             var me = new MinEql(tempC);
@@ -31,6 +32,30 @@ namespace Speciation.Tests
             Assert.Equal(8.3, me.SolvedpH(), 6);
             Assert.Equal(Math.Pow(10, 8.3 - PK1), Ratio(me, Species.HCO3, Species.H2CO3_II), Math.Pow(10, 8.3 - PK1) * 0.03);
             Assert.Equal(Math.Pow(10, 8.3 - PK2), Ratio(me, Species.CO3, Species.HCO3), Math.Pow(10, 8.3 - PK2) * 0.05);
+        }
+
+        [Theory]
+        [InlineData(25.0, 6.35, 10.33)]
+        [InlineData(60.0, 6.29, 10.14)]     // pK1 has its minimum near 60 C (Plummer and Busenberg 1982)
+        [InlineData(80.0, 6.34, 10.13)]
+        public void CarbonateConstantsFollowTemperature(double tempC, double pK1, double pK2)
+        {
+            // I ~ 1e-4: log gamma of HCO3- and CO3-- stays under 0.02.
+            var me = new MinEql(tempC);
+            me.FromAnalyticalInput(8.3, 0.1, false);
+            Assert.Equal(pK1, 8.3 - Math.Log10(Ratio(me, Species.HCO3, Species.H2CO3_II)), 0.02);
+            Assert.Equal(pK2, 8.3 - Math.Log10(Ratio(me, Species.CO3, Species.HCO3)), 0.02);
+        }
+
+        [Fact]
+        public void pHReadHotConvertsTo25C()
+        {
+            // 021 reads the pH and alkalinity at the stream temperature, then re-solves the totals at 25 C.
+            // By hand with the published constants (closed system, Davies): 0.8 meq/L read at pH 7.8 and 80 C is pH 8.13 at 25 C.
+            var me = new MinEql(80);
+            me.FromAnalyticalInput(7.8, 0.8, false);
+            me.Temp = new Temperature(25, Temperature.Subunit.Celsius);
+            Assert.Equal(8.13, me.SolvedpH(), 0.02);
         }
 
         [Fact]
@@ -75,6 +100,20 @@ namespace Speciation.Tests
             Assert.True(me.ScalingIndexAtT(new Temperature(60, Temperature.Subunit.Celsius))[(int)Species.CaCO3_VI] > si + 0.3);
             // Aragonite is the less stable polymorph.
             Assert.True(me.ScalingIndexAtT(me.Temp)[(int)Species.CaCO3_VI_Aragonite] < si);
+        }
+
+        [Theory]
+        [InlineData(25.0, 0.51, 8.48)]
+        [InlineData(80.0, 0.57, 8.99)]    // published calcite pKsp (phreeqc.dat analytic, Plummer and Busenberg 1982)
+        public void PrecipitatedCalciteLeavesItsSolubilityProduct(double tempC, double daviesA, double pKsp)
+        {
+            var me = new MinEql(tempC);
+            me.AssignInput(Components.Ca, 2e-3);
+            me.FromAnalyticalInput(8.3, 4.0, false);
+            me.ModifySpecies(Species.CaCO3_VI, SpeciesClass.PrecipitableSolid, MinEql.NotSupplied, MinEql.NotSupplied);
+            double s = Math.Sqrt(me.IonicStrength());
+            double logGamma2 = -4 * daviesA * (s / (1 + s) - 0.3 * me.IonicStrength());   // Davies, divalent ions
+            Assert.Equal(-pKsp, Math.Log10(me.GetSpeciesData((int)Species.Ca) * me.GetSpeciesData((int)Species.CO3)) + 2 * logGamma2, 0.02);
         }
 
         [Theory]

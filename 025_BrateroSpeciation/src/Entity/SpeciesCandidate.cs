@@ -18,6 +18,8 @@ namespace Bratero.Speciation.Entity
         public double LogK { get; set; }
         public double DH { get; set; }
         public double CP { get; set; }
+        /// <summary>A to E of log K = A + B T + C/T + D log10 T + E/T^2 (T in K), or null.</summary>
+        public double[] Analytic { get; set; }
         public List<Entity.SpeciesComponents> Components { get; set; }
         /// <summary>
         /// Derived from Components, so it is always the number of entries listed, duplicates
