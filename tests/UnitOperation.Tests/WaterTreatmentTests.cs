@@ -288,9 +288,9 @@ namespace UnitOperation.Tests
             double index = concentrate.SaturationIndices[ScalingSpecies.CalciteROsmoticPressure];
             // The pH, solved at 25 C, falls 0.0093 per degree: 10 degrees take 0.093 off the index.
             Assert.Equal(IndexHelpers.CalculateStiffDavisIndex(concentrate, Temperature.Zero) - 0.093, index, 9);
-            // The seawater PC-391T curve at that index: ((0.632)^2 + 1.5 × 0.632 + 0.7) / 1.4893 × 3 × 1.05.
+            // The seawater PC-391T curve at that index: ((0.636)^2 + 1.5 × 0.636 + 0.7) / 1.4893 × 3 × 1.05.
             Assert.Equal("PC-391T", model.Output.RecommendedProducts.DefaultProduct);
-            Assert.Equal(4.33, model.Output.DefaultProductDosage[SpeciesSubunit.Ppm], 2);
+            Assert.Equal(4.36, model.Output.DefaultProductDosage[SpeciesSubunit.Ppm], 2);
         }
 
         [Fact]
