@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -150,8 +151,11 @@ namespace Start.Tests
             using var stand = new Stand();
             List<JObject> Sent() => stand.Server.Store.Find("Chats", c => (string)c["RequestSubject"] == "Dosing pump checked" && (int)c["ContAlarmLogId"] == 601);
             var output = Walk(stand, "tap Conductivity High (2650µS/cm)", "tap Chat", "?Blowdown valve looks stuck", "enter chat Dosing pump checked",
-                (Action)(() => SpinWait.SpinUntil(() => Sent().Count > 0, TimeSpan.FromSeconds(30))), "back", "tap Chat", "?label: Dosing pump checked");
+                (Action)(() => SpinWait.SpinUntil(() => Sent().Count > 0, TimeSpan.FromSeconds(30))), "screen", "back", "tap Chat", "?label: Dosing pump checked");
             Assert.Single(Sent());
+            // The open chat shows the sent line at once, and the reopened one (reloaded from the server) shows it once.
+            Assert.Matches(@"== AlarmsChatPage[^=]*label: Dosing pump checked[^=]*\n== AlarmsChatPage", output);
+            Assert.Single(Regex.Matches(Stand.LastScreen(output), "label: Dosing pump checked"));
             Assert.Matches(@"label: On my way, will cycle it manually.\n.*\n\s*label: Dosing pump checked", Stand.LastScreen(output));
         }
 
@@ -187,13 +191,23 @@ namespace Start.Tests
         public void AddedScheduleOccurrenceReachesTheServer()
         {
             using var stand = new Stand();
-            var output = Walk(stand, "tap Customers", "tap Northwind Columbus Plant", "tap Closed Loop Cooling", "swipe \"Cooling Tower 1\" left", "tap imgEllipsis",
-                "tap Configurator", "?Biodispersant", "tap Biodispersant", "tap Add schedule occurence", "?== AddScheduleOccurencePage", "tap Monday",
-                "enter entryStartingHour 8", "enter entryEndingHour 9", "tap Add", @"?== ControlSettingsPage[\s\S]*Monday 8 : 0", "tap Save", "tap Submit all", @"?\[alert\] Request submit alert");
+            var configurator = new[] { "tap Customers", "tap Northwind Columbus Plant", "tap Closed Loop Cooling", "swipe \"Cooling Tower 1\" left", "tap imgEllipsis",
+                "tap Configurator", "?Biodispersant" };
+            var output = Walk(stand, configurator.Concat(new[] { "tap Manual control", "?Inhibitor Pump - ", "tap \"Inhibitor Pump - Default OFF, 0 Hrs 0 Min 0 Second\"", "?label: relay", "tap frmManualOverrideType",
+                "pick pickerManualOverrideType Timed", "tap frmManualValue", "pick pickerManualValue ON", "enter entryHour 1", "tap Update", "screen", "back",
+                "tap Biodispersant", "tap Add schedule occurence", "?== AddScheduleOccurencePage", "tap Monday",
+                "enter entryStartingHour 8", "enter entryEndingHour 9", "tap Add", @"?== ControlSettingsPage[\s\S]*Monday 8 : 0", "tap Save", "tap Submit all", @"?\[alert\] Request submit alert" }).ToArray());
             var configuration = stand.Server.Store.FindOne("ControllerConfigurations", c => (int)c["ControllerId"] == 401);
             Assert.Contains("Monday 8 9", configuration.SelectTokens("$..TimerSchedules[*]").Select(s => string.Join(",", s["DayValues"]) + " " + s["StartHour"] + " " + s["EndHour"]));
             // The loop's schedule rows show their times: the seed's daily slot and the added occurrence.
             Assert.Matches(@"label: Day 6 : 0 - 6 : 30\nlabel: \w*Monday 8 : 0 - 9 : 0\n", output);
+            // The manual control's row shows its text when loaded (the edit header shows the tapped row's) and after Update.
+            Assert.Contains("label: Inhibitor Pump - Default OFF, 0 Hrs 0 Min 0 Second\nlabel: Inhibitor Pump - Default OFF, 0 Hrs 0 Min 0 Second\nlabel: relay", output);
+            Assert.Contains("label: Inhibitor Pump - Timed ON, 1 Hrs 0 Min 0 Second", output);
+            Assert.Equal("Timed ON", string.Join(",", configuration.SelectTokens("$..ManualControlDetails[*]").Select(m => m["ManualOverrideTypeName"] + " " + m["ManualValueName"])));
+            // ON is read back after a restart.
+            var again = Stand.LastScreen(stand.Run("controller", new[] { "tap Sign In" }.Concat(configurator).Concat(new[] { "tap Manual control", "?Inhibitor Pump - ", "tap \"Inhibitor Pump - Timed ON, 1 Hrs 0 Min 0 Second\"", "?Update" }).ToArray()));
+            Assert.Matches(@"label: Timed\n.*\nlabel: ON\n", again);
         }
 
         /// <summary>An action taken added to a stored recommendation (edit mode) is saved with it.</summary>

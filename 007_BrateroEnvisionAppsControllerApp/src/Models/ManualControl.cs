@@ -1,3 +1,5 @@
+using Bratero.EnvisionApps.ControllerApp.Resources;
+
 namespace Bratero.EnvisionApps.ControllerApp.Models
 {
     /// <summary>
@@ -40,9 +42,25 @@ namespace Bratero.EnvisionApps.ControllerApp.Models
                 OriginalSetpoint = appManualControl.OriginalSetpoint;
                 OriginalRatio = appManualControl.OriginalRatio;
             }
+            else
+            {
+                // A loaded control shows the text that ManualControlPageViewModel's Update builds.
+                SelectedManualControlName = RelayName + " - " + ManualOverrideTypeName + " " + ManualValueName + ", " + Hour.ToString() + " " + AppResources.txtHrs + " " + Minutes.ToString() + " " + AppResources.txtMin + " " + Seconds.ToString() + " " + AppResources.txtSecond;
+            }
         }
 
-        public string SelectedManualControlName { get; set; }
+        private string selectedManualControlName;
+
+        /// <summary>The row's text; set again by the page's Update, so the row follows it.</summary>
+        public string SelectedManualControlName
+        {
+            get => selectedManualControlName;
+            set
+            {
+                selectedManualControlName = value;
+                OnPropertyChanged(nameof(SelectedManualControlName));
+            }
+        }
 
         // The values the manual control had on the controller, to find a change before saving.
         public int OriginalManualOverrideTypeId { get; set; }

@@ -461,6 +461,16 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 
         #region Private methods
         /// <summary>
+        /// The controller type as this page names it: its NextGen branches (ON 100, OFF 0, a relay's set point) are the
+        /// next-generation NGC controllers, which the base names Ngc.
+        /// </summary>
+        private new ControllerType GetControllerType(int conTechId, bool isNextGenController, int? controllerPlatform)
+        {
+            ControllerType controllerType = base.GetControllerType(conTechId, isNextGenController, controllerPlatform);
+            return controllerType == ControllerType.Ngc ? ControllerType.NextGen : controllerType;
+        }
+
+        /// <summary>
         /// Prepare Navigation Parameters
         /// </summary>
         private void PrepareNavigationParameters()

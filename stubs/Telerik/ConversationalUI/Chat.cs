@@ -2,9 +2,8 @@
 // Telerik.XamarinForms.ConversationalUI): RadChat, Author, ChatItem, TextMessage, IChatItemConverter,
 // ChatItemConverterContext and ChatItemTemplateSelector. The chat lists its items (the ItemsSource data
 // items turned into chat items by ItemConverter) each from ItemTemplateSelector, and has an entry for
-// Message: sending it runs SendMessageCommand with the text. The default command adds a TextMessage by Author,
-// or, with an ItemsSource list and a converter, the data item that the converter makes of the text; a bound
-// SendMessageCommand replaces it.
+// Message: sending it runs SendMessageCommand with the text, then adds a TextMessage by Author, or, with an
+// ItemsSource list and a converter, the data item that the converter makes of the text (as RadChat does).
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
@@ -126,8 +125,7 @@ namespace Telerik.XamarinForms.ConversationalUI
             BindableProperty.Create(nameof(Message), typeof(string), typeof(RadChat), null, BindingMode.TwoWay);
 
         public static readonly BindableProperty SendMessageCommandProperty =
-            BindableProperty.Create(nameof(SendMessageCommand), typeof(ICommand), typeof(RadChat), null,
-                defaultValueCreator: bindable => new Command<object>(message => ((RadChat)bindable).AddMessage(message as string)));
+            BindableProperty.Create(nameof(SendMessageCommand), typeof(ICommand), typeof(RadChat), null);
 
         private readonly StackLayout itemsPanel = new StackLayout();
         private INotifyCollectionChanged observedSource;
@@ -186,25 +184,26 @@ namespace Telerik.XamarinForms.ConversationalUI
         /// <summary>The chat items shown, in order.</summary>
         public ObservableCollection<ChatItem> Items { get; }
 
-        /// <summary>Run with the typed text when a message is sent.</summary>
+        /// <summary>Run with the typed text when a message is sent, before the chat adds the message.</summary>
         public ICommand SendMessageCommand
         {
             get => (ICommand)GetValue(SendMessageCommandProperty);
             set => SetValue(SendMessageCommandProperty, value);
         }
 
-        /// <summary>What the entry's completion and the send button run: SendMessageCommand with the typed text.</summary>
+        /// <summary>What the entry's completion and the send button run: SendMessageCommand with the typed text, then adding it.</summary>
         public ICommand ActualSendMessageCommand { get; }
 
         private void SendMessage()
         {
             string text = Message;
-            if (string.IsNullOrEmpty(text) || SendMessageCommand?.CanExecute(text) != true)
+            if (string.IsNullOrEmpty(text) || SendMessageCommand?.CanExecute(text) == false)
             {
                 return;
             }
             Message = null;
-            SendMessageCommand.Execute(text);
+            SendMessageCommand?.Execute(text);
+            AddMessage(text);
         }
 
         private void AddMessage(string text)
