@@ -461,16 +461,6 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 
         #region Private methods
         /// <summary>
-        /// The controller type as this page names it: its NextGen branches (ON 100, OFF 0, a relay's set point) are the
-        /// next-generation NGC controllers, which the base names Ngc.
-        /// </summary>
-        private new ControllerType GetControllerType(int conTechId, bool isNextGenController, int? controllerPlatform)
-        {
-            ControllerType controllerType = base.GetControllerType(conTechId, isNextGenController, controllerPlatform);
-            return controllerType == ControllerType.Ngc ? ControllerType.NextGen : controllerType;
-        }
-
-        /// <summary>
         /// Prepare Navigation Parameters
         /// </summary>
         private void PrepareNavigationParameters()
@@ -538,7 +528,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 ManualOverrideTypes.Add(new ManualOverrideType(1, "Timed"));
                 ManualOverrideTypes.Add(new ManualOverrideType(2, "Continuous"));
             }
-            else if (SelectedManualControl != null && SelectedManualControl.InputName != null && controllerType == ControllerType.NextGen && SelectedManualControl.OutputType == "relay")
+            else if (SelectedManualControl != null && SelectedManualControl.InputName != null && controllerType == ControllerType.Ngc && SelectedManualControl.OutputType == "relay")
             {
                 ManualOverrideTypes.Add(new ManualOverrideType(0, "Default"));
                 ManualOverrideTypes.Add(new ManualOverrideType(6, "Timed"));
@@ -579,7 +569,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             ManualValues = new ObservableCollection<ManualValue>();
             ControllerType controllerType = GetControllerType(mConTechId, mIsNextGenController, mControllerPlatform);
 
-            if (controllerType == ControllerType.NextGen)
+            if (controllerType == ControllerType.Ngc)
             {
                 ManualValues.Add(new ManualValue(100, "ON"));
                 ManualValues.Add(new ManualValue(0, "OFF"));
@@ -647,7 +637,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     ManualValues.Remove(new ManualValue(2, "AUTO"));
                 }
 
-                if ((controllerType == ControllerType.NextGen && SelectedManualOverrideType.OverrideTypeName == "Continuous"))
+                if ((controllerType == ControllerType.Ngc && SelectedManualOverrideType.OverrideTypeName == "Continuous"))
                 {
                     IsDurationVisible = false;
                 }
@@ -670,7 +660,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 IsManualValueTextboxVisible = false;
                 IsManualValueLabelVisible = false;
             }
-            else if ((GetControllerType(mConTechId, mIsNextGenController, mControllerPlatform) == ControllerType.NextGen)
+            else if ((GetControllerType(mConTechId, mIsNextGenController, mControllerPlatform) == ControllerType.Ngc)
              && !String.IsNullOrEmpty(SelectedOutputType) && SelectedOutputType == "analog")
             {
                 if (SelectedManualControl != null)
@@ -701,7 +691,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             }
 
             // Current sensor value visibility
-            if (SelectedManualOverrideType != null && controllerType == ControllerType.NextGen && SelectedManualControl != null && SelectedManualControl.OutputType == "relay" && SelectedManualControl.InputName != null && SelectedManualOverrideType.OverrideTypeName == "ManualSetPoint")
+            if (SelectedManualOverrideType != null && controllerType == ControllerType.Ngc && SelectedManualControl != null && SelectedManualControl.OutputType == "relay" && SelectedManualControl.InputName != null && SelectedManualOverrideType.OverrideTypeName == "ManualSetPoint")
             {
                 SelectedManualControl.CurrentSensorValue = (SelectedManualControl.CurrentSensorValue == null) ? 0 : SelectedManualControl.CurrentSensorValue;
                 IsCurrentSensorValueVisible = true;
@@ -983,7 +973,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                         // with the units taken from resources.
                         selectedManualControl[0].SelectedManualControlName = SelectedManualControl.RelayName + " - " + SelectedManualOverrideType.OverrideTypeName + " " + SelectedManualValue.ManualValueName + ", " + Hour.ToString() + " " + AppResources.txtHrs + " " + Minute.ToString() + " " + AppResources.txtMin + " " + Second.ToString() + " " + AppResources.txtSecond;
                     }
-                    else if (mControllerType == ControllerType.NextGen && !String.IsNullOrEmpty(SelectedOutputType) &&
+                    else if (mControllerType == ControllerType.Ngc && !String.IsNullOrEmpty(SelectedOutputType) &&
                         (SelectedOutputType == "relay") && (SelectedManualOverrideType.OverrideTypeId != 8))
                     {
                         SelectedManualControl.ManualValueId = SelectedManualValue.ManualValueId;
@@ -1075,7 +1065,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             {
                 mSelectedFacilityId = (int)GetNavigationParameter("FacilityId");
             }
-            if (mControllerType.Equals(ControllerType.NextGen))
+            if (mControllerType.Equals(ControllerType.Ngc))
             {
                 IsSetpointVisible = true;
             }

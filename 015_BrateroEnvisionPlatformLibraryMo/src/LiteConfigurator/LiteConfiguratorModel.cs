@@ -315,8 +315,6 @@ namespace Bratero.EnvisionPlatform.Library.Model.LiteConfigurator
 
         HERO_2NXC,
 
-        NextGen,
-
         NextGenPt,
 
         Esmall,
