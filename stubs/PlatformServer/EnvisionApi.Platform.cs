@@ -218,16 +218,18 @@ namespace PlatformServer
             DateTime? start = c.Date("startDate"), end = c.Date("endDate");
             string status = c.Q("actionStatus") ?? c.Q("actionStatusType");
             bool all = status == null || status.Equals("All", StringComparison.OrdinalIgnoreCase) || status == "7";
-            // 010 Models.ActionStatusType is sent by name; 003's numbers are Deferred 1, Open 2, Closed 4.
-            string statusName = status switch { "1" => "Deferred", "2" => "Open", "4" => "Closed", _ => status };
+            // Statuses come by name (010 Models.ActionStatusType, 014 ActionStatusType) or by number, in the query and in saved
+            // items (014 Recommend 0, Deferred 1, Open 2, Completed 3, Closed 4; 003's Deferred 1, Open 2, Closed 4 agree).
+            string[] statuses = { "Recommend", "Deferred", "Open", "Completed", "Closed" };
+            string StatusName(string s) => int.TryParse(s, out int n) ? statuses.ElementAtOrDefault(n) : s;
+            string statusName = StatusName(status);
             var recommendations = SiteItems("Recommendations", c).Where(r =>
                 (start == null || Json.Date(r, "RecommendedOn") >= start) && (end == null || Json.Date(r, "RecommendedOn") <= end)
-                && (all || Json.Same(Json.Get(r, "ActionStatusTypeName"), statusName) || Json.Same(Json.Get(r, "ActionStatusTypeId"), statusName)
-                    || Json.Same(Json.Get(r, "ActionStatusTypeId"), statusName switch { "Deferred" => "1", "Open" => "2", "Closed" => "4", _ => statusName }))).ToList();
-            // Saved items may carry the enums as numbers (003 ActionImpactType Low 0..Safety 3; ActionStatusType flags).
+                && (all || string.Equals(StatusName(Json.Str(r, "ActionStatusTypeId") ?? Json.Str(r, "ActionStatusTypeName")), statusName, StringComparison.OrdinalIgnoreCase))).ToList();
+            // Saved items may carry the enums as numbers (003 ActionImpactType Low 0..Safety 3).
             string[] impacts = { "Low", "Medium", "High", "Safety" };
             string Name(JToken t, string field) => t?.Type == JTokenType.Integer
-                ? (field == "ActionImpactTypeId" ? impacts.ElementAtOrDefault(t.Value<int>()) : t.Value<int>() switch { 1 => "Deferred", 2 => "Open", 4 => "Closed", _ => null })
+                ? (field == "ActionImpactTypeId" ? impacts.ElementAtOrDefault(t.Value<int>()) : StatusName(t.ToString()))
                 : t?.ToString();
             int Count(string field, string value) => recommendations.Count(r => string.Equals(Name(Json.Get(r, field), field), value, StringComparison.OrdinalIgnoreCase));
             var facility = mStore.FindOne("Facilities", f => Json.Same(Json.Get(f, "SoldTo"), c.Q("soldTo")) && Json.Same(Json.Get(f, "ShipTo"), c.Q("shipTo")));

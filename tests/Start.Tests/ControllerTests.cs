@@ -196,7 +196,7 @@ namespace Start.Tests
             Assert.Matches(@"label: Day 6 : 0 - 6 : 30\nlabel: \w*Monday 8 : 0 - 9 : 0\n", output);
         }
 
-        /// <summary>An action taken added to a stored recommendation (edit mode) is saved with it.</summary>
+        /// <summary>An action taken added to a stored recommendation (edit mode) is saved with it, and the recommendation stays listed.</summary>
         [Fact]
         public void ActionTakenOnAStoredRecommendationReachesTheServer()
         {
@@ -207,6 +207,9 @@ namespace Start.Tests
                 "tap Save button", @"?\[toast\] Saved");
             var saved = stand.Server.Store.FindOne("Recommendations", r => (int)r["RecommendationId"] == 1001);
             Assert.Contains("Probe recalibrated", saved.SelectTokens("ActionsTaken[*].ActionDescription").Select(v => (string)v));
+            // The edited recommendation (status Recommend) stays in the summary a new start loads.
+            output = stand.Run("controller", "tap Sign In", "?== AlarmsCustomersListPage", "tap Customers", "tap Northwind Columbus Plant", "tap Recommendations", "?Cycles of concentration above target");
+            Assert.Contains("label: Cycles of concentration above target", Stand.LastScreen(output));
         }
 
         [Fact]
