@@ -194,6 +194,8 @@ namespace AndroidHost
                     return new Element[] { contentView.Content };
                 case ItemsView itemsView when FormsPlatform.Current?.ItemViews(itemsView) is IReadOnlyList<(View view, bool isItem)> shown:
                     return shown.Select(v => (Element)v.view).ToList();
+                case WebView webView:
+                    return FormsPlatform.WebPage(webView);
                 default:
                     return ((IElementController)element).LogicalChildren;
             }

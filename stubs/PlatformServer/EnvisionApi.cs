@@ -61,7 +61,18 @@ namespace PlatformServer
                     return Results.Json(new Dictionary<string, string> { { "Message", ex.Message } }, statusCode: ex.Status);
                 }
             });
+            // The user-voice page (008 AppSettings USERVOICE_*_SOURCE_URL): a feedback form; what is sent is kept in Feedback.
+            app.MapGet("/uservoice/{product}", () => FeedbackPage(false));
+            app.MapPost("/uservoice/{product}", async (HttpContext c, string product) =>
+            {
+                mStore.Add("Feedback", new JObject { ["App"] = product, ["Text"] = (await c.Request.ReadFormAsync())["feedback"].ToString() });
+                return FeedbackPage(true);
+            });
         }
+
+        static IResult FeedbackPage(bool sent) => Results.Content("<!DOCTYPE html><html><head><title>Feedback</title></head><body><h1>Feedback</h1>"
+            + (sent ? "<p>Thank you for your feedback.</p>" : "") + "<form method=\"post\"><label>Your feedback <input name=\"feedback\" type=\"text\"></label>"
+            + "<button type=\"submit\">Send</button></form></body></html>", "text/html", System.Text.Encoding.UTF8);
 
         class CallException : Exception
         {

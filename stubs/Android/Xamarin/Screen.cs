@@ -8,9 +8,11 @@
 // it. A CollectionView's items are views made from its templates (each group's header and footer too), kept
 // while their item stays, laid out in its items layout; a tap on an item selects it. One view at a time has
 // the focus (Focus/Unfocus as the renderers answer them); a focused picker opens its list. A web view loads
-// its source (Navigating for an address, then Navigated: Success, or Failure for any address but 127.0.0.1).
+// its source (Navigating for an address, then Navigated: Success, or Failure for any address but 127.0.0.1) and shows
+// the page's paragraphs, inputs and buttons (which post its form) as views under it.
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Android.OS;
 using Android.Views;
 using AView = Android.Views.View;
@@ -273,8 +275,37 @@ namespace Xamarin.Forms.Platform.Android
                 Navigated(WebNavigationResult.Failure);
                 return;
             }
-            sWebClient.GetAsync(uri).ContinueWith(t => Navigated(t.Status == System.Threading.Tasks.TaskStatus.RanToCompletion ? WebNavigationResult.Success : WebNavigationResult.Failure));
+            Fetch(webView, () => sWebClient.GetAsync(uri), Navigated);
         }
+
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<WebView, List<View>> sWebPages = new System.Runtime.CompilerServices.ConditionalWeakTable<WebView, List<View>>();
+
+        /// <summary>What the web view's page shows: a label per paragraph, an entry per input (named by it), a button per button.</summary>
+        public static IReadOnlyList<View> WebPage(WebView webView) => sWebPages.TryGetValue(webView, out var views) ? views : new List<View>();
+
+        /// <summary>Requests a page for the web view; once it has come, shows it (its buttons post its form) and reports Navigated.</summary>
+        private static void Fetch(WebView webView, System.Func<System.Threading.Tasks.Task<System.Net.Http.HttpResponseMessage>> request, System.Action<WebNavigationResult> navigated)
+            => request().ContinueWith(t =>
+            {
+                if (t.Status != System.Threading.Tasks.TaskStatus.RanToCompletion) { navigated(WebNavigationResult.Failure); return; }
+                var (uri, html) = (t.Result.RequestMessage.RequestUri, t.Result.Content.ReadAsStringAsync().Result);
+                Looper.MainLooper.Post(() =>
+                {
+                    var views = new List<View>();
+                    string Text(string markup) => System.Net.WebUtility.HtmlDecode(Regex.Replace(markup, "<[^>]+>", string.Empty)).Trim();
+                    foreach (Match p in Regex.Matches(html, "<p[^>]*>(.*?)</p>", RegexOptions.Singleline)) views.Add(new Label { Text = Text(p.Groups[1].Value) });
+                    var inputs = Regex.Matches(html, "<input[^>]*\\bname=\"([^\"]*)\"[^>]*>").Select(i => new Entry { AutomationId = i.Groups[1].Value, Placeholder = i.Groups[1].Value }).ToList();
+                    views.AddRange(inputs);
+                    var action = Regex.Match(html, "<form[^>]*\\baction=\"([^\"]*)\"");
+                    var target = action.Success ? new System.Uri(uri, System.Net.WebUtility.HtmlDecode(action.Groups[1].Value)) : uri;
+                    foreach (Match b in Regex.Matches(html, "<button[^>]*>(.*?)</button>", RegexOptions.Singleline))
+                        views.Add(new Button { Text = Text(b.Groups[1].Value), Command = new Command(() => Fetch(webView, () => sWebClient.PostAsync(target,
+                            new System.Net.Http.FormUrlEncodedContent(inputs.Select(e => new KeyValuePair<string, string>(e.AutomationId, e.Text ?? string.Empty)))), navigated)) });
+                    foreach (var view in views) view.Parent = webView;
+                    sWebPages.AddOrUpdate(webView, views);
+                });
+                navigated(WebNavigationResult.Success);
+            });
 
         /// <summary>A page's view fills the screen; a view's renderer sits at the element's bounds on its page.</summary>
         private static void LayOut(VisualElement element, AView view)
