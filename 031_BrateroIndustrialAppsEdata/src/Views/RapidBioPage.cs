@@ -73,7 +73,7 @@ namespace Bratero.IndustrialApps.Edata.Views
             layout.Children.Add(new Label { Text = AppResources.txtConfirmationScreen_Title_ImageConfirmation, FontAttributes = FontAttributes.Bold, FontSize = 18 });
             layout.Children.Add(new Label { Text = AppResources.txtConfirmationScreen_Text_AcceptableCropping });
             var image = new Image { AutomationId = "imgCropped", HeightRequest = 300, Aspect = Aspect.AspectFit };
-            image.SetBinding(Image.SourceProperty, "CroppedImage");
+            image.SetBinding(Image.SourceProperty, "FinalImage4ToProcess");
             layout.Children.Add(image);
 
             var buttons = new Grid();
