@@ -14,6 +14,7 @@
 //   swipe NAME [left|right|up|down]  a swipe (left without a direction) on the view with that name or text, taken
 //                       by it or the nearest parent with a swipe recognizer for it (a list row's swipe content)
 //   sync                the device runs the app's periodic syncs now (as when their period comes round)
+//   network none|internet  the device loses or regains its network; the app hears it as Android's connectivity broadcast
 //   back                the hardware back button; pause / resume: the app leaves and comes back; quit
 // Dialogs and snack bars print as they appear (Plugins.DialogConsole); `answer TEXT` queues the next answer.
 using System;
@@ -97,6 +98,11 @@ namespace AndroidHost
                         case "sync":
                             Report(Android.Content.ContentResolver.RunPeriodicSyncs() == 0 ? "no periodic sync is registered" : null);
                             break;
+                        case "network":
+                            // Android delivers the connectivity broadcast on the main thread; the setter raises Connectivity.ConnectivityChanged.
+                            var access = (Xamarin.Essentials.NetworkAccess)Enum.Parse(typeof(Xamarin.Essentials.NetworkAccess), rest, true);
+                            OnMain(() => Xamarin.Essentials.EssentialsHost.NetworkAccess = access);
+                            break;
                         case "answer":
                             Plugins.DialogConsole.Answer(Unquote(rest));
                             break;
@@ -113,7 +119,7 @@ namespace AndroidHost
                             System.Threading.Thread.Sleep(int.TryParse(rest, out var ms) ? ms : 1000);
                             break;
                         default:
-                            mOutput.WriteLine("? unknown command: " + verb + " (screen, tap, enter, pick, touch, swipe, bounds, sync, answer, back, pause, resume, wait, quit)");
+                            mOutput.WriteLine("? unknown command: " + verb + " (screen, tap, enter, pick, touch, swipe, bounds, sync, network, answer, back, pause, resume, wait, quit)");
                             break;
                     }
                 }

@@ -33,6 +33,40 @@ namespace Start.Tests
         }
 
         [Fact]
+        public void RestartWithTheSameDataRestoresTheSession()
+        {
+            using var stand = new Stand();
+            Walk(stand, @"?100 River Rd\nlabel: Last sync \d");
+            // The stored user (with the seed's permissions) and token: the second start opens the sites list without a sign-in.
+            var output = stand.Run("edata", "?== SitesPage");
+            Assert.DoesNotContain("Welcome message unauthorized", output);
+            Assert.StartsWith("== SitesPage: Sites Page\nlabel: Welcome, Ana", Stand.LastScreen(output));
+        }
+
+        [Fact]
+        public void OfflineWorkIsQueuedCancelledAndSyncedOnceOnline()
+        {
+            using var stand = new Stand();
+            List<JObject> Sent() => stand.Server.Store.Find("Readings", r => r.SelectToken("MeasurementValue.AdditionalData") is JObject);
+            int setups = 0;
+            Action count = () => stand.Server.Intercept = c => { if (c.Request.Path.Value.EndsWith("/GetConfigurationSetup")) setups++; return false; };
+            // Offline, a pH reading is saved and Toledo's manual sync is queued, then cancelled (a reading's action offers no cancel);
+            // a conductivity reading is saved, and back online the sync sends both readings but not the cancelled site sync.
+            var output = Walk(stand, @"?(Last sync \d[\s\S]*){3}", "network none", "touch 1040 660", "?Daily utility rounds",
+                "tap Daily utility rounds", "?pH", "enter txtReadingValue#1 7.4", "enter txtSearchMeasurements", "tap Save", "tap Back", "back",
+                "swipe Contoso Toledo Refinery - Toledo, 9 Lake Ave", "tap Sync", "tap Pending sync actions", "?Action SyncSite", "touch imgCancelSyncAction",
+                "?list: 1 items", count, "touch imgBack", "?Welcome", "touch 1040 660", "?Daily utility rounds", "tap Daily utility rounds", "?pH",
+                "enter txtReadingValue#2 1500", "enter txtSearchMeasurements", "tap Save", "tap Back", "back", "network internet", "sync",
+                (Action)(() => SpinWait.SpinUntil(() => Sent().Count == 3, TimeSpan.FromSeconds(30))), "tap Pending sync actions", "?list: 0 items", "tap Cancelled", "?Cancelled on");
+            Assert.Matches(@"Action SaveMeasurementReading \| Mode Manual \| Created [^|]+\| Status Pending", output);
+            Assert.Contains("[snackbar] Site cancel", output);
+            Assert.Contains("- Contoso Toledo Refinery - Toledo, 9 Lake Ave | Action SyncSite | Mode Manual | Created ", Stand.LastScreen(output));
+            // Conductivity 1500 gives Cycles of concentration 5.
+            Assert.Equal(new[] { 5, 7.4, 1500 }, Sent().Select(r => (double)r.SelectToken("MeasurementValue.val")).OrderBy(v => v));
+            Assert.Equal(0, setups);
+        }
+
+        [Fact]
         public void SavedReadingIsQueuedThenSynced()
         {
             using var stand = new Stand();
