@@ -220,7 +220,8 @@ namespace PlatformServer
             bool all = status == null || status.Equals("All", StringComparison.OrdinalIgnoreCase) || status == "7";
             // Statuses come by name (010 Models.ActionStatusType, 014 ActionStatusType) or by number, in the query and in saved
             // items (014 Recommend 0, Deferred 1, Open 2, Completed 3, Closed 4; 003's Deferred 1, Open 2, Closed 4 agree).
-            string[] statuses = { "Recommend", "Deferred", "Open", "Completed", "Closed" };
+            // The app saves its "Closed" choice as Completed, so Completed counts and filters as Closed.
+            string[] statuses = { "Recommend", "Deferred", "Open", "Closed", "Closed" };
             string StatusName(string s) => int.TryParse(s, out int n) ? statuses.ElementAtOrDefault(n) : s;
             string statusName = StatusName(status);
             var recommendations = SiteItems("Recommendations", c).Where(r =>
