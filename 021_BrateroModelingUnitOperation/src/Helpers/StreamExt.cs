@@ -372,6 +372,10 @@ namespace Bratero.Modeling.UnitOperation.Helpers
             if (inStream.CanSpeciate(usePh))
             {
                 bool isPHScaleTempSpecified = pHScaleTemp != default(Temperature);
+                // RO speciation (a Stiff-Davis pH correction given) also stores the minerals' saturation ratios at the
+                // stream temperature, which the dosage curves read from the concentrate.
+                object pHCorrection = null;
+                bool isRO = variables != null && variables.TryGetValue(SpeciateVariables.StiffDavis_pH_Correction, out pHCorrection);
 
                 // Temperatures in the vapour path are clamped to 300 C before being passed to the
                 // solver.
@@ -425,7 +429,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
                 inStream.Calculated.MAlkalinity = MAlkalinity.Max(MAlkalinity.Zero, MAlkalinity.FromMolarConcentration(me.GetMolarAlkalinity(4), inStream.Calculated.Density));
                 inStream.Calculated.PAlkalinity = PAlkalinity.Max(PAlkalinity.Zero, PAlkalinity.FromMolarConcentration(me.GetMolarAlkalinity(8.3), inStream.Calculated.Density));
 
-                if (isPHScaleTempSpecified)
+                if (isPHScaleTempSpecified || isRO)
                 {
                     inStream.SaturationIndices = me.ScalingIndexAtStreamTemperature();
                 }
@@ -439,15 +443,9 @@ namespace Bratero.Modeling.UnitOperation.Helpers
                 CalculateConductivity(inStream);
                 CalculateLarsonSkjoldSaturationIndex(inStream);
                 inStream.IonicStrength = me.IonicStrength();
-                // RO speciation stores the minerals' saturation ratios at the stream temperature, which the
-                // dosage curves read from the concentrate, and the Stiff-Davis index, its 25 C pH corrected
-                // to the stream temperature.
-                if (variables != null && variables.TryGetValue(SpeciateVariables.StiffDavis_pH_Correction, out object pHCorrection))
-                {
-                    foreach (var ratio in me.ScalingIndexAtStreamTemperature())
-                        inStream.SaturationIndices[ratio.Key] = ratio.Value;
+                // RO speciation stores the Stiff-Davis index, its 25 C pH corrected to the stream temperature.
+                if (isRO)
                     inStream.SaturationIndices[ScalingSpecies.CalciteROsmoticPressure] = IndexHelpers.CalculateStiffDavisIndex(inStream, temperature, (double)pHCorrection);
-                }
                 inStream.Calculated.FreeHPlus = Hydrogen.FromMolarConcentration(me.GetMolarConcentration(Species.H), inStream.Calculated.Density);
 
                 // Fills only a missing rate; if both or neither are set they are left unchanged.
