@@ -482,11 +482,12 @@ namespace Bratero.Speciation
                 {
                     SpeciesClass cls = list.Key;
                     double logK = c.LogK, dH = c.DH;
+                    double[] analytic = c.Analytic;
                     if (mMods.TryGetValue((Species)c.ID, out SpeciesModification mod))
                     {
                         if (mod.Class != SpeciesClass.None) cls = mod.Class;
                         if (mod.gKt != NotSupplied) logK = mod.gKt;
-                        if (mod.dHt != NotSupplied) dH = mod.dHt;
+                        if (mod.dHt != NotSupplied) { dH = mod.dHt; analytic = null; }   // a given enthalpy replaces the analytic expression
                     }
                     int[] idx = c.Components.Select(x => ComponentIndex(x.CompID)).ToArray();
                     if (idx.Any(i => i < 0 || !present[i])) continue;
@@ -494,7 +495,7 @@ namespace Bratero.Speciation
                     var sp = new Sp
                     {
                         Id = c.ID,
-                        LnK = LN10 * LogKAtT(logK, dH, kelvin, dH == c.DH ? c.Analytic : null),   // an enthalpy given by ModifySpecies replaces it
+                        LnK = LN10 * LogKAtT(logK, dH, kelvin, analytic),
                         Idx = idx,
                         Coef = c.Components.Select(x => (double)x.Coeff).ToArray(),
                         Z = idx.Select((i, k) => c.Components[k].Coeff * mInputs[i].Charge).Sum(),
