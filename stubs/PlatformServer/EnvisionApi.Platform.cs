@@ -224,15 +224,14 @@ namespace PlatformServer
             string[] statuses = { "Recommend", "Deferred", "Open", "Closed", "Closed" };
             string StatusName(string s) => int.TryParse(s, out int n) ? statuses.ElementAtOrDefault(n) : s;
             string statusName = StatusName(status);
+            string Status(JToken r) => StatusName(Json.Str(r, "ActionStatusTypeId") ?? Json.Str(r, "ActionStatusTypeName"));
             var recommendations = SiteItems("Recommendations", c).Where(r =>
                 (start == null || Json.Date(r, "RecommendedOn") >= start) && (end == null || Json.Date(r, "RecommendedOn") <= end)
-                && (all || string.Equals(StatusName(Json.Str(r, "ActionStatusTypeId") ?? Json.Str(r, "ActionStatusTypeName")), statusName, StringComparison.OrdinalIgnoreCase))).ToList();
-            // Saved items may carry the enums as numbers (003 ActionImpactType Low 0..Safety 3).
+                && (all || string.Equals(Status(r), statusName, StringComparison.OrdinalIgnoreCase))).ToList();
+            // Saved items may carry the impact as a number (003 ActionImpactType Low 0..Safety 3).
             string[] impacts = { "Low", "Medium", "High", "Safety" };
-            string Name(JToken t, string field) => t?.Type == JTokenType.Integer
-                ? (field == "ActionImpactTypeId" ? impacts.ElementAtOrDefault(t.Value<int>()) : StatusName(t.ToString()))
-                : t?.ToString();
-            int Count(string field, string value) => recommendations.Count(r => string.Equals(Name(Json.Get(r, field), field), value, StringComparison.OrdinalIgnoreCase));
+            string Impact(JToken r) => Json.Get(r, "ActionImpactTypeId") is JToken t && t.Type == JTokenType.Integer ? impacts.ElementAtOrDefault(t.Value<int>()) : Json.Str(r, "ActionImpactTypeId");
+            int Count(Func<JToken, string> name, string value) => recommendations.Count(r => string.Equals(name(r), value, StringComparison.OrdinalIgnoreCase));
             var facility = mStore.FindOne("Facilities", f => Json.Same(Json.Get(f, "SoldTo"), c.Q("soldTo")) && Json.Same(Json.Get(f, "ShipTo"), c.Q("shipTo")));
             return new JObject
             {
@@ -240,13 +239,13 @@ namespace PlatformServer
                 ["ContextPointId"] = Json.Get(facility, "Id"),
                 ["TotalSitesWithActions"] = recommendations.Select(r => Json.Str(r, "SiteId")).Distinct().Count(),
                 ["TotalActions"] = recommendations.Count,
-                ["TotalSafetyImpactActions"] = Count("ActionImpactTypeId", "Safety"),
-                ["TotalHighImpactActions"] = Count("ActionImpactTypeId", "High"),
-                ["TotalMediumImpactActions"] = Count("ActionImpactTypeId", "Medium"),
-                ["TotalLowImpactActions"] = Count("ActionImpactTypeId", "Low"),
-                ["TotalOpenActions"] = Count("ActionStatusTypeId", "Open"),
-                ["TotalClosedActions"] = Count("ActionStatusTypeId", "Closed"),
-                ["TotalDeferredActions"] = Count("ActionStatusTypeId", "Deferred"),
+                ["TotalSafetyImpactActions"] = Count(Impact, "Safety"),
+                ["TotalHighImpactActions"] = Count(Impact, "High"),
+                ["TotalMediumImpactActions"] = Count(Impact, "Medium"),
+                ["TotalLowImpactActions"] = Count(Impact, "Low"),
+                ["TotalOpenActions"] = Count(Status, "Open"),
+                ["TotalClosedActions"] = Count(Status, "Closed"),
+                ["TotalDeferredActions"] = Count(Status, "Deferred"),
                 ["Recommendations"] = Array(recommendations.Select(WithResponsiblePerson)),
             };
         }
