@@ -109,7 +109,14 @@ namespace Bratero.Industrial.Mobile.Edata.AppCoreLibrary.Services
                 {
                     Properties = { { "token", authResult.AccessToken } }
                 };
-                await SecureStorageAccountStore.SaveAsync(savedAccount, packageName);
+                try
+                {
+                    await SecureStorageAccountStore.SaveAsync(savedAccount, packageName);
+                }
+                catch (Exception)
+                {
+                    // The save is best effort; a failure leaves nothing stored.
+                }
             }
         }
 
