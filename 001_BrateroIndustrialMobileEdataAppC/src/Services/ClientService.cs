@@ -82,15 +82,15 @@ namespace Bratero.Industrial.Mobile.Edata.AppCoreLibrary.Services
             // null for reference types.
             if (response != null && response.IsSuccessStatusCode && response.Content != null)
             {
-                // new Uri(requestUri) needs an absolute URI; a relative path that works with
-                // BaseAddress throws here.
-                RecordAppDNetworkRequests(new Uri(requestUri), (int)response.StatusCode, response.ReasonPhrase, mHttpClient.DefaultRequestHeaders, response.Headers);
+                // The URI actually requested is reported, so a relative path resolved against
+                // BaseAddress is recorded as the absolute URI.
+                RecordAppDNetworkRequests(response.RequestMessage.RequestUri, (int)response.StatusCode, response.ReasonPhrase, mHttpClient.DefaultRequestHeaders, response.Headers);
                 return JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync().ConfigureAwait(false), JsonSettings);
             }
             else
             {
                 var ex = new Exception("Exception while getting details - " + requestUri);
-                RecordHttpExceptionToAppD(new Uri(requestUri), ex);
+                RecordHttpExceptionToAppD(response.RequestMessage.RequestUri, ex);
                 return default(T);
             }
         }
@@ -105,13 +105,13 @@ namespace Bratero.Industrial.Mobile.Edata.AppCoreLibrary.Services
 
             if (response != null && response.IsSuccessStatusCode && response.Content != null)
             {
-                RecordAppDNetworkRequests(new Uri(requestUri), (int)response.StatusCode, response.ReasonPhrase, mHttpClient.DefaultRequestHeaders, response.Headers);
+                RecordAppDNetworkRequests(response.RequestMessage.RequestUri, (int)response.StatusCode, response.ReasonPhrase, mHttpClient.DefaultRequestHeaders, response.Headers);
                 return JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync().ConfigureAwait(false), JsonSettings);
             }
             else
             {
                 var ex = new System.Exception("Exception while posting details - " + requestUri);
-                RecordHttpExceptionToAppD(new Uri(requestUri), ex);
+                RecordHttpExceptionToAppD(response.RequestMessage.RequestUri, ex);
                 return default(T);
             }
         }
@@ -125,13 +125,13 @@ namespace Bratero.Industrial.Mobile.Edata.AppCoreLibrary.Services
 
             if (response != null && response.IsSuccessStatusCode && response.Content != null)
             {
-                RecordAppDNetworkRequests(new Uri(requestUri), (int)response.StatusCode, response.ReasonPhrase, mHttpClient.DefaultRequestHeaders, response.Headers);
+                RecordAppDNetworkRequests(response.RequestMessage.RequestUri, (int)response.StatusCode, response.ReasonPhrase, mHttpClient.DefaultRequestHeaders, response.Headers);
                 return JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync().ConfigureAwait(false), JsonSettings);
             }
             else
             {
                 var ex = new System.Exception("Exception while put - " + requestUri);
-                RecordHttpExceptionToAppD(new Uri(requestUri), ex);
+                RecordHttpExceptionToAppD(response.RequestMessage.RequestUri, ex);
                 return default(T);
             }
         }
