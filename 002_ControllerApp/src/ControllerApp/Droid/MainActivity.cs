@@ -115,7 +115,12 @@ namespace ControllerApp.Droid
                     List<string> urlScheme = new List<string>() { "ControllerId", "ControllerTechId", "FacilityId" };
                     foreach (var s in keyset)
                     {
-                        var decodedContent = extras.Get(s).ToString().Substring(extras.Get(s).ToString().IndexOf("?") + 1).Replace("://","");
+                        var rawContent = extras.Get(s)?.ToString();
+                        if (rawContent == null)
+                        {
+                            continue;
+                        }
+                        var decodedContent = rawContent.Substring(rawContent.IndexOf("?") + 1).Replace("://","");
                         foreach (var item in urlScheme)
                         {
                             if (decodedContent.Contains(item))
@@ -123,13 +128,16 @@ namespace ControllerApp.Droid
                                 var value = decodedContent
                                         .Split('&')
                                         .Select(pair => pair.Split('='))
-                                        .ToDictionary(keyValue => keyValue[0].Trim(), keyValue => keyValue[1].Trim())[item];
+                                        .Where(keyValue => keyValue.Length > 1)
+                                        .GroupBy(keyValue => keyValue[0].Trim())
+                                        .ToDictionary(group => group.Key, group => group.First()[1].Trim())
+                                        .TryGetValue(item, out var found) ? found : null;
 
                                 // Empty values are dropped, so a key appears in
                                 // UrlSchemaParameters only with a non-empty value.
                                 if (!string.IsNullOrEmpty(value))
                                 {
-                                    App.UrlSchemaParameters.Add(item, value);
+                                    App.UrlSchemaParameters[item] = value;
                                 }
                             }
                         }
@@ -225,18 +233,24 @@ namespace ControllerApp.Droid
                     App.IsEnabledUrlScheme = true;
                     List<string> urlScheme = new List<string>() { "ControllerId", "ControllerTechId", "FacilityId" };
                     App.UrlSchemaParameters = new Dictionary<string, string>();
-                    var data = extras.Get("UrlSchemeData").ToString();
-                    // Unlike OnCreate, only UrlSchemeData is read and "://" is not stripped; an
-                    // existing key on a repeated add throws.
+                    var data = extras.Get("UrlSchemeData")?.ToString() ?? string.Empty;
+                    // Unlike OnCreate, only UrlSchemeData is read and "://" is not stripped; a
+                    // repeated key keeps its first value and a pair without "=" is skipped.
                     var decodedContent = data.Substring(data.ToString().IndexOf("?") + 1);
                     foreach (var item in urlScheme)
                     {
                         if (decodedContent.Contains(item))
                         {
-                            App.UrlSchemaParameters.Add(item, decodedContent
+                            if (decodedContent
                                         .Split('&')
                                         .Select(pair => pair.Split('='))
-                                        .ToDictionary(keyValue => keyValue[0].Trim(), keyValue => keyValue[1].Trim())[item]);
+                                        .Where(keyValue => keyValue.Length > 1)
+                                        .GroupBy(keyValue => keyValue[0].Trim())
+                                        .ToDictionary(group => group.Key, group => group.First()[1].Trim())
+                                        .TryGetValue(item, out var value))
+                            {
+                                App.UrlSchemaParameters.Add(item, value);
+                            }
                         }
                     }
                 }
