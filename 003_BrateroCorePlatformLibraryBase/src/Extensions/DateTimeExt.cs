@@ -15,9 +15,9 @@ namespace Bratero.CorePlatform.Library.Base.Extensions
 		/// <returns></returns>
 		public static long ToEpochTime(this DateTime dateTime)
 		{
-			// The epoch is UTC, but the subtraction ignores Kind, so a local or unspecified value
+			// The epoch is UTC, so a local value is converted first; an unspecified value
 			// is treated as if it were UTC.
-			var timeSpan = dateTime - UnixEpoch;
+			var timeSpan = (dateTime.Kind == DateTimeKind.Local ? dateTime.ToUniversalTime() : dateTime) - UnixEpoch;
 			// Integer division truncates toward zero, so sub-second parts are dropped and a time
 			// before 1970 rounds up toward zero.
 			return timeSpan.Ticks / TimeSpan.TicksPerSecond;
