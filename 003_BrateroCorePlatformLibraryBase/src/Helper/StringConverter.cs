@@ -45,9 +45,8 @@ namespace Bratero.CorePlatform.Library.Base.Helper
 
 				if (nullable)
 				{
-					// Enum.Parse of an empty string throws, so an empty string for a nullable enum
-					// raises an exception.
-					return Enum.Parse(t, reader.Value?.ToString());
+					// An empty string for a nullable enum returns null.
+					return null;
 				}
 
 				// Handle the empty string case by returning the first value defined in the enum (treated as a default)
