@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Runtime.Serialization;
 using Bratero.CorePlatform.Library.Model.Telemetry.Cooked;
 using Newtonsoft.Json;
@@ -46,9 +47,9 @@ public class CalcAggregateMeasureValue : CookedMeasurement
         this.Source = measureValue.Source;
         this.Value = measureValue.Value;
         this.UnkUnit = measureValue.UnkUnit;
-        // The date string is parsed with the current culture. A null string gives
-        // DateTime.MinValue instead of null.
-        this.MeasureDate = Convert.ToDateTime(measureValue.MeasureDate);
+        // The date string is parsed with the invariant culture. A null string gives
+        // null.
+        this.MeasureDate = measureValue.MeasureDate == null ? null : Convert.ToDateTime(measureValue.MeasureDate, CultureInfo.InvariantCulture);
         this.Comment = measureValue.Comment;
         this.ValueLow = measureValue.ValueLow;
         this.ValueHigh = measureValue.ValueHigh;
