@@ -299,11 +299,13 @@ namespace Bratero.CorePlatform.Library.Model.Common.Excel
                     // The custom formula set below replaces this list setting as the
                     // allowed-values rule.
                     dataValidation.AllowedValues = XLAllowedValues.List;
-                    // The formula always checks column A, whatever startColumn is. Rows are
+                    // The formula checks the range's start column, and Excel shifts it for each
+                    // further column. Rows are
                     // anchored with $ in the COUNTIF range and left relative for the cell, so each
-                    // row checks itself against the whole block. For a block of rows 5 to 20, A7
+                    // row checks itself against the whole block. For a block in column A of rows 5 to 20, A7
                     // passes only if it appears once in A5:A20 and is not later than NOW().
-                    dataValidation.Custom($"AND(COUNTIF(A${startRow}:A${endRow}, A{startRow})=1, A{startRow} <= NOW())");
+                    var startColumnName = GetExcelColumnName(startColumn);
+                    dataValidation.Custom($"AND(COUNTIF({startColumnName}${startRow}:{startColumnName}${endRow}, {startColumnName}{startRow})=1, {startColumnName}{startRow} <= NOW())");
                     break;
             }
         }
