@@ -50,9 +50,11 @@ namespace Bratero.CorePlatform.Library.Model.EDataConfiguration
             {
                 switch (this.AttributeType)
                 {
+                    // "true"/"false" text or an integer flag; a null string gives false.
+                    case AttributeType.IntegerBoolean:
+                        return bool.TryParse(this.AttributeValue, out var flag) ? flag : Convert.ToDouble(this.AttributeValue) != 0;
                     // Convert.ToBoolean returns false for a null string and throws FormatException
                     // for text it cannot parse.
-                    case AttributeType.IntegerBoolean:
                     case AttributeType.Boolean:
                         return Convert.ToBoolean(this.AttributeValue);
                     case AttributeType.Integer:
