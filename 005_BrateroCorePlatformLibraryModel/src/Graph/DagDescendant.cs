@@ -16,7 +16,7 @@ namespace Bratero.CorePlatform.Library.Model.Graph
 
         /// <summary>
         /// Overload without sub-type name or measurement point. It takes the asset sub-type before
-        /// the asset status and forwards them to the base in that order.
+        /// the asset status and forwards them to the base as status then sub-type, the base's order.
         /// </summary>
         public DagDescendant(
             long dagId,
@@ -42,7 +42,7 @@ namespace Bratero.CorePlatform.Library.Model.Graph
             int? portSubTypeId)
             : base(dagId, dagDescendantCpId, dagDescendantName, dagDescendantTypeId, dagDescendantSubTypeId,
                   siteCpId, siteName, corpAcctCpId, corpAcctName, activeMapCount, groupCpId, groupName,
-                  systemCpId, systemName, assetCpId, assetName, assetSubTypeId, assetStatusTypeId, portCpId, portName,
+                  systemCpId, systemName, assetCpId, assetName, assetStatusTypeId, assetSubTypeId, portCpId, portName,
                   portSubTypeId)
         { }
 
@@ -102,7 +102,7 @@ namespace Bratero.CorePlatform.Library.Model.Graph
         }
         /// <summary>
         /// Adds measurement point fields to the first overload. It keeps the sub-type-before-status
-        /// order and sets no sub-type name.
+        /// order, forwards status then sub-type like it, and sets no sub-type name.
         /// </summary>
         public DagDescendant(
                        long dagId,
@@ -132,8 +132,8 @@ namespace Bratero.CorePlatform.Library.Model.Graph
                        : base(dagId, dagDescendantCpId, dagDescendantName, dagDescendantTypeId,
                              dagDescendantSubTypeId, siteCpId, siteName, corpAcctCpId, corpAcctName,
                              activeMapCount, groupCpId, groupName,
-                             systemCpId, systemName, assetCpId, assetName, assetSubTypeId,
-                             assetStatusTypeId, portCpId, portName, portSubTypeId,
+                             systemCpId, systemName, assetCpId, assetName, assetStatusTypeId,
+                             assetSubTypeId, portCpId, portName, portSubTypeId,
                              measurementPointCpId, measurementPointName, measurementPointSubTypeId)
         { }
 
