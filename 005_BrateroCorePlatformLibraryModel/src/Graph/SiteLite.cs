@@ -15,12 +15,12 @@ namespace Bratero.CorePlatform.Library.Model.Graph
         {
             get
             {
-                // The rule depends on CountryCodeIso3, compared without case. For "usa" or "cad",
+                // The rule depends on CountryCodeIso3, compared without case. For "usa" or "can",
                 // a 2-character StateProvince is used, otherwise PostalCode, falling back to
                 // StateProvince. For other codes it uses PostalCode, then a 3-character Country,
                 // then CountryCodeIso3, then Country. City "Austin", "USA", "TX" gives "Austin,
                 // TX". A null City still yields a leading ", ".
-                return ($"{this.City}, {(this.CountryCodeIso3?.ToLower() == "usa" || this.CountryCodeIso3?.ToLower() == "cad" ? (this.StateProvince?.Length == 2 ? this.StateProvince : this.PostalCode ?? this.StateProvince) : this.PostalCode ?? (this.Country?.Length == 3 ? this.Country : this.CountryCodeIso3 ?? this.Country))}");
+                return ($"{this.City}, {(this.CountryCodeIso3?.ToLower() == "usa" || this.CountryCodeIso3?.ToLower() == "can" ? (this.StateProvince?.Length == 2 ? this.StateProvince : this.PostalCode ?? this.StateProvince) : this.PostalCode ?? (this.Country?.Length == 3 ? this.Country : this.CountryCodeIso3 ?? this.Country))}");
             }
             set { }
         }
