@@ -99,9 +99,8 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                 Array.Copy(pixelValues, sortedPixelValues, TestStripData.ImageHeigth);
                 Array.Sort(sortedPixelValues);
                 int numBelowZero = 0;
-                // Counts leading excluded rows in the unsorted column. Excluded rows in the middle
-                // are not counted here, although the sorted copy puts all of them first.
-                while (pixelValues[numBelowZero] < 0)
+                // Counts excluded rows, which the sorted copy puts first.
+                while (sortedPixelValues[numBelowZero] < 0)
                 {
                     numBelowZero++;
                 }
@@ -160,9 +159,9 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                 {
                     rho = autocorr1 / autocorr2 / q;
                 }
-                // rho is raised to at least 0.5, so the inflation factor (1+rho)/(1-rho) is at
-                // least 3. A rho at or above 1 makes it infinite or negative.
-                rho = System.Math.Max(rho, 0.5);
+                // rho is capped at 0.5, so the inflation factor (1+rho)/(1-rho) is at
+                // most 3.
+                rho = System.Math.Min(rho, 0.5);
                 // Example: rho = 0.5 multiplies the variance by 1.5/0.5 = 3.
                 q *= (1.0 + rho) / (1 - rho);
                 sig[i] = System.Math.Sqrt(q / numInRange);
