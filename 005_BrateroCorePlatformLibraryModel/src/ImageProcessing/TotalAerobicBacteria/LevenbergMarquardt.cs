@@ -51,7 +51,7 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
             processData.InitialLambda = lambda;
 
             Vector<double> valueCurrent = new DenseVector(guessValues.ToArray());
-            Vector<double> newGuess = new DenseVector(numOfParameters);
+            Vector<double> newGuess = new DenseVector(guessValues.ToArray());
             while (true)
             {
                 Matrix<double> jacobian = new DenseMatrix(dimension, numOfFitList);
@@ -120,7 +120,8 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                 else
                 {
                     // When no iteration list is passed, the caller's vector is overwritten with
-                    // every trial step, including rejected ones.
+                    // every trial step; on termination a rejected one is replaced by the last
+                    // accepted values.
                     newGuess.CopyTo(guessValues);
                 }
 
@@ -129,6 +130,12 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                 //default condition should be prioritised, if not terminate because of chi2
                 if (this.ShouldTerminate(chi2Current, chi2New, iterationCount, valueCurrent, newGuess))
                 {
+                    if (iterations == null && !(chi2New < chi2Current))
+                    {
+                        valueCurrent.CopyTo(guessValues);
+                        // The per-point residues the caller reads are those of the values returned.
+                        GetResidualVector(valueCurrent, ref squaredResidual, ref processData);
+                    }
                     processData.FinalIterationCount = iterationCount;
                     break;
                 }
