@@ -121,10 +121,11 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
             amp1 = Math.Max(amp1, 0);
             amp2 = Math.Max(amp2, 0);
 
-            // When amp2 is 0 the ratio is Infinity, or NaN if amp1 is also 0. Otherwise aab =
-            // amp1/(amp1+amp2). For example, amp1 = 1 and amp2 = 3 give ratio 0.333 and aab 0.25.
+            // When amp2 is 0 the ratio is Infinity, or NaN if amp1 is also 0, and aab =
+            // amp1/(amp1+amp2) is 1, or NaN. For example, amp1 = 1 and amp2 = 3 give ratio 0.333
+            // and aab 0.25.
             double ratio = amp1 / amp2;
-            double aab = ratio / (1 + ratio);
+            double aab = amp1 / (amp1 + amp2);
 
             processData.FinalIterationAB.TotalFunc1A = amp1;
             processData.FinalIterationAB.TotalFunc2B = amp2;
