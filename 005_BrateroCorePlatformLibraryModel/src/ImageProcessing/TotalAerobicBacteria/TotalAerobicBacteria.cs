@@ -171,6 +171,7 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                         mImageProcessingData.FinalIterationAB.CFUPer100ML = TotalAerobicBacteriaCount.Value * 100;
                         ErrorCode = CalculationErrorValue.NoError;
                         RBIErrorMessage = string.Empty;
+                        UserErrorMessage = string.Empty;
                         // Rounding happens last, to one significant digit. For example, 23456
                         // becomes 20000.
                         TotalAerobicBacteriaCount = Bratero.CorePlatform.Library.Model.UnitConversion.SignificantDigit.RoundToSignificantDigit(TotalAerobicBacteriaCount, 1);
