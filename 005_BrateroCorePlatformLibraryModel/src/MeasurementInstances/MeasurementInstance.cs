@@ -869,8 +869,9 @@ namespace Bratero.CorePlatform.Library.Model.MeasurementInstances
         public MeasurementInstance(long measurementInstanceId, long contextPointId, string incomingInstance, string measurementSource, long measurementId, string measurementName, short stuiTypeId, int stuiId, short instanceId, string displayName, string velrirelNumericsUnitOrSpecies, string stuiName, int? optionGroupId, string measureResourceName, string stuiResourceName, string unitLabel, int unitLabelPositionTypeId, string unitLabelResourceName, short originType, int sourceApplication, DateTime? createdOn, long fromMeasurementInstanceId, long? dataSourceCpId, string dataSourceType)
             : base(measurementInstanceId, contextPointId, incomingInstance, measurementSource, measurementId, measurementName, stuiTypeId, stuiId, instanceId, displayName, stuiName, originType, sourceApplication)
         {
-            // StuiName is passed to the base constructor in this overload, so it is not assigned
-            // again here.
+            // StuiName is passed to the base constructor in this overload and is also assigned
+            // here, because this class declares its own StuiName.
+            this.StuiName = stuiName;
             this.VelrirelNumericsUnitOrSpecies = velrirelNumericsUnitOrSpecies;
             // Null means no option group.
             this.OptionGroupId = optionGroupId;
