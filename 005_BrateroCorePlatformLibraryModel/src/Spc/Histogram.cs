@@ -53,7 +53,7 @@ namespace Bratero.CorePlatform.Library.Model.Spc
 
             foreach (var d in data)
             {
-                if (0 == Width)
+                if (!(Width > 0))
                 {
                     Counts[0]++;
                 }
