@@ -16,6 +16,7 @@ namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked
         {
             this.TelemetryForm = TelemetryForm;
             this.Data = Data;
+            this.SourceMappingKey = SourceMappingKey;
             this.DataSourceContextIngestion = DataSourceContextIngestion;
 
         }
@@ -33,6 +34,7 @@ namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked
             this.Data = Data;
             this.DataSourceContextIngestion = DataSourceContextIngestion;
             this.FileMessage = filemessage;
+            this.SourceMappingKey = SourceMappingKey;
         }
 
         public TelemetryForm TelemetryForm { get; set; }
