@@ -583,10 +583,9 @@ namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked
 
         protected DateTime GetDateTime(string name)
         {
-            // Kind is forced to Unspecified, dropping any UTC or offset information the round-trip
-            // "o" text carried. For example, "2020-01-02T03:04:05.0000000Z" is parsed with the
-            // invariant culture and then marked Unspecified.
-            return DateTime.SpecifyKind(DateTime.Parse(GetValue(name)!, global::System.Globalization.CultureInfo.InvariantCulture), DateTimeKind.Unspecified);
+            // The Kind carried by the round-trip "o" text is kept. For example,
+            // "2020-01-02T03:04:05.0000000Z" is parsed with the invariant culture and comes back as UTC.
+            return DateTime.Parse(GetValue(name)!, global::System.Globalization.CultureInfo.InvariantCulture, global::System.Globalization.DateTimeStyles.RoundtripKind);
         }
 
         protected DateTime? GetNullableDateTime(string name)
@@ -597,7 +596,7 @@ namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked
                 return null;
             }
 
-            return DateTime.SpecifyKind(DateTime.Parse(stringValue, global::System.Globalization.CultureInfo.InvariantCulture), DateTimeKind.Unspecified);
+            return DateTime.Parse(stringValue, global::System.Globalization.CultureInfo.InvariantCulture, global::System.Globalization.DateTimeStyles.RoundtripKind);
         }
 
         protected Guid GetGuid(string name)
@@ -610,19 +609,35 @@ namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked
         }
 
         /// <summary>
-        /// Writes use the exact casing of the key passed in, although reads ignore case. Setting
-        /// "deviceid" when "DeviceId" already exists adds a second entry.
+        /// Writes reuse the casing of an existing key that matches ignoring case, as reads ignore
+        /// case. Setting "deviceid" when "DeviceId" already exists updates "DeviceId".
         /// </summary>
         protected void SetValue(string name, string? value)
         {
             if (mObjectProperties != null)
             {
-                mObjectProperties[name] = value;
+                mObjectProperties[FindExistingKey(mObjectProperties.Keys, name)] = value;
             }
             else
             {
-                mStringProperties[name] = value;
+                mStringProperties[FindExistingKey(mStringProperties.Keys, name)] = value;
             }
+        }
+
+        private static string FindExistingKey(ICollection<string> keys, string name)
+        {
+            if (keys.Contains(name))
+            {
+                return name;
+            }
+            foreach (var key in keys)
+            {
+                if (string.Equals(key, name, StringComparison.OrdinalIgnoreCase))
+                {
+                    return key;
+                }
+            }
+            return name;
         }
 
         protected void SetDateTime(string name, DateTime value)
