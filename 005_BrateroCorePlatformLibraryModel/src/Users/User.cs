@@ -70,7 +70,7 @@ namespace Bratero.CorePlatform.Library.Model.Users
 
             // For the MoveNext of an async state machine, the attributes are on the async method
             // that owns the machine, so look them up there.
-            if (authAttribute.Length == 0)
+            if (authAttribute.Length == 0 && typeof(IAsyncStateMachine).IsAssignableFrom(method.DeclaringType))
             {
                 method = ExtractMethodFromAsyncMethod(method);
                 authAttribute = method.GetCustomAttributes(typeof(AuthAttribute), true) as AuthAttribute[];
