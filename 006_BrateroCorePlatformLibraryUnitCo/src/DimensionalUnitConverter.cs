@@ -294,6 +294,10 @@ namespace Bratero.CorePlatform.Library.UnitConversion
                         // two-argument constructor, so enumInstance must match what that
                         // constructor expects.
                         object siUnit = Activator.CreateInstance(unitType, new object[] { value, enumInstance });
+                        if (string.IsNullOrEmpty(toUnit))
+                        {
+                            toUnit = Activator.CreateInstance(enumType).ToString();
+                        }
                         enumInstance = Enum.Parse(enumType, toUnit, true);
                         var options = new ParallelOptions { MaxDegreeOfParallelism = 100 };
                         Parallel.ForEach(unitType.GetRuntimeProperties(), options, pi =>
