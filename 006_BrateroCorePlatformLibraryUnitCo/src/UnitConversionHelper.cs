@@ -21,9 +21,9 @@ namespace Bratero.CorePlatform.Library.UnitConversion
 
         private static VelrirelSIUnitConverter EnsureUnitConverter(string Unit, string SubUnit, ConversionSource ConversionSource)
         {
-            // The key omits ConversionSource, so the first source used for a unit and subunit pair
-            // is the one reused for that pair afterwards.
-            var mKey = Unit + "." + SubUnit;
+            // The key includes ConversionSource, so each source gets its own converter
+            // for a unit and subunit pair.
+            var mKey = Unit + "." + SubUnit + "." + ConversionSource;
             VelrirelSIUnitConverter mUnitConverter = null;
             // Two threads may both build a converter for a new key; TryAdd keeps the first, and
             // the other's instance is still returned for that call.
