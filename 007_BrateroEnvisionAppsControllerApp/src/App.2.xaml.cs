@@ -110,6 +110,7 @@ namespace Bratero.EnvisionApps.ControllerApp
             }
             catch (Exception ex)
             {
+                UserDialogs.Instance.HideLoading();
                 AlarmsServiceClientHelper.LogExceptions(ex, AppResources.txtFailureMessage);
             }
         }
