@@ -52,7 +52,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Behaviors
                     }
                     
                     ///Validate the Entry value for Max and Min value
-                    if (value > this.MaxValue || value < this.MinValue)
+                    if (value > this.MaxValue || (value < this.MinValue && (long)value * 10 > this.MaxValue))
                     {
                         // Setting Text raises TextChanged again, so the restored old value is
                         // checked once more.
