@@ -45,10 +45,10 @@ namespace Bratero.EnvisionApps.ControllerApp.Behaviors
                         // to "2".
                         if(this.DurationUnit == Constants.Constants.Hours)
                         {
-                            // Convert.ToUInt32 throws on a negative value such as "-5", which
-                            // int.TryParse accepted above.
+                            // A negative value such as "-5", which int.TryParse accepted above, is
+                            // trimmed before Convert.ToUInt32 sees it.
                             if(sender != null && ((Entry)sender) != null && !string.IsNullOrEmpty(((Entry)sender).Text)
-                                && System.Convert.ToUInt32(((Entry)sender).Text) > Constants.Constants.Hours_Validation_Max_Limit)
+                                && (number < 0 || System.Convert.ToUInt32(((Entry)sender).Text) > Constants.Constants.Hours_Validation_Max_Limit))
                             {
                                 ((Entry)sender).Text = e.NewTextValue.Remove(e.NewTextValue.Length - 1);
                             }
@@ -57,7 +57,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Behaviors
                         {
                             // this block handles only minutes
                             if (sender != null && ((Entry)sender) != null && !string.IsNullOrEmpty(((Entry)sender).Text)
-                                && System.Convert.ToUInt32(((Entry)sender).Text) > Constants.Constants.Minutes_Validation_Max_Limit)
+                                && (number < 0 || System.Convert.ToUInt32(((Entry)sender).Text) > Constants.Constants.Minutes_Validation_Max_Limit))
                             {
                                 ((Entry)sender).Text = e.NewTextValue.Remove(e.NewTextValue.Length - 1);
                             }
