@@ -27,9 +27,8 @@ namespace Bratero.EnvisionApps.ControllerApp.Templates
                 }
 
 
-                // This runs after the slug-dose block and sets radTargetORP again, so its value
-                // wins: with shockMode false, Target ORP ends up checked whatever slugDoseActive
-                // was.
+                // This runs after the slug-dose block and sets radTargetORP again: with shockMode
+                // false, Target ORP follows slugDoseActive as set above.
                 if (ControllerViewModel.shockMode == true)
                 {
                     radTargetORP.Check = false;
@@ -37,7 +36,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Templates
                 }
                 else
                 {
-                    radTargetORP.Check = true;
+                    radTargetORP.Check = ControllerViewModel.slugDoseActive == true;
                     radMaintainORP.Check = false;
                 }
 
