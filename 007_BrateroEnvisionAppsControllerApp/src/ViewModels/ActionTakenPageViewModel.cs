@@ -146,9 +146,9 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 {
                     PopulateEditActionTakenByActionId();
                 }
-                // This tests the list, not the match. If the list has items but none matches the
-                // id, actionTakenResult is null and the lines below throw.
-                if (actionTakensList != null && actionTakensList.Any())
+                // The fields are loaded only when the list has items and one of them matches the
+                // id.
+                if (actionTakensList != null && actionTakensList.Any() && actionTakenResult != null)
                 {
                     // These values become the baseline that ValidateEditActionTaken and the cancel
                     // and back checks compare against to detect changes. OwnerName is set together
