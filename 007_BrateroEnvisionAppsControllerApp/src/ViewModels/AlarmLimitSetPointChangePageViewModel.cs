@@ -453,16 +453,20 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 {
                     return string.Empty;
                 }
+                double val;
+                if (!double.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out val))
+                {
+                    return string.Empty;
+                }
                 if (value.Contains("-"))
                 {
                     return value;
                 }
-                var val = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                 if (val >= 0)
                 {
                     if (value.Contains(".") && !val.ToString(CultureInfo.InvariantCulture).Contains("."))
                     {
-                        return string.Empty;
+                        return val.ToString(CultureInfo.InvariantCulture);
                     }
                     else
                     {
@@ -480,7 +484,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 App.Instance.DisplayAlert(AppResources.txtLimitChangeValue, AppResources.txtOk);
                 return false;
             }
-            if (SelectedAlarmLimitType == null)
+            if (string.IsNullOrEmpty(SelectedAlarmLimitType))
             {
                 App.Instance.DisplayAlert(AppResources.txtChangeAlarmLimitType, AppResources.txtOk);
                 return false;
