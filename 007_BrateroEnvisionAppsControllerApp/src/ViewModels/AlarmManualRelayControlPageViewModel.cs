@@ -152,7 +152,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                             // This drops any pending action already queued for this relay before
                             // adding the new choice, so each relay keeps one entry. If nothing
                             // matches, FirstOrDefault gives null and Remove simply returns false.
-                            ControllerRelayControlActionList.Remove(ControllerRelayControlActionList.FirstOrDefault(s => s.RelayName.Contains(selectedRelay.RelayName)));
+                            ControllerRelayControlActionList.Remove(ControllerRelayControlActionList.FirstOrDefault(s => s.RelayName == selectedRelay.RelayName));
                         }
 
                         // A real On or Off choice enables the duration fields and queues an
@@ -209,6 +209,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     // A fresh collection replaces the old one on every refresh, which resets every
                     // relay to blank with disabled duration fields.
                     AlarmManualRelays = new ObservableCollection<AlarmManualRelay>();
+                    ControllerRelayControlActionList = new List<ControllerRelayControlActions>();
 
                     if (manualRelaysList != null && manualRelaysList.Count > 0)
                     {
@@ -289,7 +290,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                             if (!string.IsNullOrEmpty(alarmManualRelay.DurationInHours) && !string.IsNullOrEmpty(alarmManualRelay.DurationInMinutes))
                             {
                                 //convert duration in hours
-                                TimeSpan durationTimeSpan = System.TimeSpan.Parse(string.Format("{0}:{1}", alarmManualRelay.DurationInHours, alarmManualRelay.DurationInMinutes));
+                                TimeSpan durationTimeSpan = new TimeSpan(int.Parse(alarmManualRelay.DurationInHours), int.Parse(alarmManualRelay.DurationInMinutes), 0);
                                 relay.DurationInHours = Math.Round(Convert.ToDouble(durationTimeSpan.TotalHours), 2);
                             }
 
