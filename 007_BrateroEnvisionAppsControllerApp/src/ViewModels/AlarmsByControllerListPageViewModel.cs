@@ -907,11 +907,11 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 // InvalidCastException.
                 mControllerPlatform = (int?)(GetNavigationParameter("ControllerPlatform"));
             }
-            // mNotificationType is set to 3 here after every parameter has been read, so the value
-            // read from "NotificationType" above, or in NotificationAndUrlSchemeParameter, never
-            // reaches NotificationAcknowledge. As a result, the acknowledge call runs whenever
-            // mContAlarmLogId is non-zero.
-            mNotificationType = 3;
+            // mNotificationType falls back to 3 here only when no type was read from
+            // "NotificationType" above or in NotificationAndUrlSchemeParameter. As a result, the
+            // acknowledge call runs whenever mContAlarmLogId is non-zero.
+            if (mNotificationType == 0)
+                mNotificationType = 3;
             // The favourite icon is chosen after all sources of the controller id have been
             // applied, so it matches the controller that is actually loaded.
             FavoriteImage = mControllersViewModel.IsControllerAFavorite(mSelectedControllerId) == true ? (string)(Application.Current.Resources["imgFavoriteWhite"]) : (string)(Application.Current.Resources["imgAddFavorite"]);
