@@ -196,7 +196,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                     // The value and unit are joined with no space. For example,
                                     // alarm "Flow", value 12.5 and unit "L" give "Flow (12.5L)".
                                     // Without units or a value, the plain alarm name is kept.
-                                    if (contAlarmLog.Value.HasValue && !string.IsNullOrEmpty(controllerAlarmMessagesLite.Units))
+                                    if (contAlarmLog.Value.HasValue && !string.IsNullOrEmpty(controllerAlarmMessagesLite?.Units))
                                     {
                                         var sb = new StringBuilder();
                                         sb.Append(newAlarm.AlarmNameValueUnit);
@@ -207,8 +207,8 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                         newAlarm.AlarmNameValueUnit = sb.ToString();
                                     }
 
-                                    newAlarm.ParameterID = Convert.ToInt32(controllerAlarmMessagesLite.ParameterId);
-                                    newAlarm.AlarmUnit = controllerAlarmMessagesLite.Units;
+                                    newAlarm.ParameterID = Convert.ToInt32(controllerAlarmMessagesLite?.ParameterId);
+                                    newAlarm.AlarmUnit = controllerAlarmMessagesLite?.Units;
                                 }
 
                                 if (alarm.ControllerLiteList != null)
