@@ -361,6 +361,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                             controlLoopSettings = (from control in ControllerJsonConfiguration.ControlLoopSettings
                                                    where control.ControlLoopType != null && control.ControlLoopType.ControlLoopTypeId == settings.ControlLoopType.ControlLoopTypeId
                                                    && control.ControlLoopType.ControlMethodName == settings.ControlLoopType.ControlMethodName
+                                                   && settings.ControlLoopType.ProductDetail != null
                                                    && control.ControlLoopType.ProductDetail.ProductId == settings.ControlLoopType.ProductDetail.ProductId
                                                    select control).ToList();
                         }
@@ -533,10 +534,10 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                             manControl.OriginalSeconds = manControl.Seconds;
                             manControl.OriginalSetpoint = manControl.Setpoint;
                             manControl.OriginalRatio = manControl.Ratio;
-                            // The add sits inside the per-control loop, so a setting with N manual
-                            // controls is appended N times to the template list.
-                            ControllerJsonConfiguration.ControlLoopSettings.Add(settings);
                         }
+                        // The setting is appended once to the template list, after all of its
+                        // manual controls have their baselines set.
+                        ControllerJsonConfiguration.ControlLoopSettings.Add(settings);
                     }
                 }
             }
