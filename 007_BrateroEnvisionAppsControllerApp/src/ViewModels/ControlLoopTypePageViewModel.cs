@@ -536,12 +536,12 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 					}
 					else
 					{
-						HasPendingChanges = false;
+						HasPendingChanges = ControlLoopList != null && ControlLoopList.Any(c => c.RequestStatusId != null && c.RequestStatusId.Equals(RequestStatus.Pending.ToString()));
 					}
 				}
 				else
 				{
-					HasPendingChanges = false;
+					HasPendingChanges = ControlLoopList != null && ControlLoopList.Any(c => c.RequestStatusId != null && c.RequestStatusId.Equals(RequestStatus.Pending.ToString()));
 				}
 			}
 		}
@@ -1179,11 +1179,10 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 						// automatic reload while App.IsPushNotificationEnabled is true.
 						App.IsPushNotificationEnabled = false;
 						NavigateTo(nameof(Views.ControlSettingsPage), null);
+						// The counter goes up only when the loop is opened. Further taps are then
+						// ignored until the page is navigated to again.
+						mControlLoopTapCount++;
 					}
-					// The counter goes up on every accepted tap, even when the loop is not opened
-					// because its status is null or "Failure". Further taps are then ignored until
-					// the page is navigated to again.
-					mControlLoopTapCount++;
 				}
 			}
 		}
