@@ -863,10 +863,13 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                     }
 
                                     // This drops the trailing comma. It runs only after the loop,
-                                    // and an empty WeekDays list makes Remove throw at index -1.
-                                    dayValues.Remove(
-                                        dayValues.Length - 1,
-                                        1);
+                                    // and only when at least one day was appended.
+                                    if (dayValues.Length > 0)
+                                    {
+                                        dayValues.Remove(
+                                            dayValues.Length - 1,
+                                            1);
+                                    }
                                 }
                             }
 
@@ -1188,10 +1191,12 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                 }
 
                                 // When the setpoint fields are visible but the failsafe fields are
-                                // not, control falls past this return to the final false, so
-                                // validation fails.
+                                // not, the alert checks above decide alone, and validation passes
+                                // after this block.
                                 return true;
                             }
+
+                            return true;
                         }
                         else
                         {
@@ -1553,9 +1558,9 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                     {
                                         // A parameter with no match in the stored loop is added
                                         // only when it has a value and is visible. It goes to the
-                                        // first filtered entry, not the one at
-                                        // ControlLoopSequence.
-                                        configControlLoopSettings[0].Parameters.Add(parameter);
+                                        // filtered entry at ControlLoopSequence, the same entry
+                                        // used for matching.
+                                        configControlLoopSettings[this.mSelectedControlLoop.ControlLoopSequence].Parameters.Add(parameter);
                                     }
                                 }
 
