@@ -120,7 +120,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                         SerialNumber = "# " + controllerCollection.SerialNo,
                                         ControllerTimeZoneName = controllerCollection.ControllerTimeZoneName,
                                         IsAFavorite = controllerCollection.IsFavorite,
-                                        IsNextGenSupported = controllerCollection.ConTech.IsNextGenSupported,
+                                        IsNextGenSupported = controllerCollection.ConTech?.IsNextGenSupported ?? false,
                                         IsSACController = controllerCollection.IsSACController,
                                         IsNextGenController = controllerCollection.IsNextGenController,
                                         ActiveAlarmsCount = controllerCollection.AlarmCount,
@@ -168,7 +168,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             {
                 // Groups by ControllerLite.ConTechId, but the counts, alarm sums and controller
                 // lists below filter on ConTech.ConTechId. A controller whose ConTech is null
-                // makes those filters throw.
+                // is left out by those filters.
                 var conTechGroups = newControllers.GroupBy(t => t.ConTechId).ToList();
 
                 foreach (var conTechGroup in conTechGroups)
@@ -197,9 +197,9 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                             controllers.Add(
                             new ControllerTechnology(firstController.ConTechId,
                                 controllerTechName,
-                                newControllers.Count(a => a.ConTech.ConTechId == firstController.ConTechId),
-                                newControllers.Where(a => a.ConTech.ConTechId == firstController.ConTechId).Sum(a => a.AlarmCount),
-                                newControllers.Where(a => a.ConTech.ConTechId == firstController.ConTechId)?.ToList()));
+                                newControllers.Count(a => a.ConTech?.ConTechId == firstController.ConTechId),
+                                newControllers.Where(a => a.ConTech?.ConTechId == firstController.ConTechId).Sum(a => a.AlarmCount),
+                                newControllers.Where(a => a.ConTech?.ConTechId == firstController.ConTechId)?.ToList()));
                         }
                     }
                 }
