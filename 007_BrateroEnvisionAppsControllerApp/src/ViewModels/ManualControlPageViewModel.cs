@@ -493,12 +493,13 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             if (ManualControlLoopSettings != null && ManualControlLoopSettings.ManualControlDetails != null)
             {
                 IsManualControlVisible = true;
+                ManualControlList.Clear();
                 foreach (ManualControl currentManualControlItem in ManualControlLoopSettings.ManualControlDetails)
                 {
                     ManualControlList.Add(currentManualControlItem);
                 }
                 // ListviewHeight tracks the count at this point only; later adds do not resize it.
-                // Items are appended without clearing, so calling this twice duplicates rows.
+                // The list is cleared before items are added, so calling this again does not duplicate rows.
                 ListviewHeight = ManualControlList.Count * 57;
                 if (ControlLoopList != null && ControlLoopList.Any())
                 {
