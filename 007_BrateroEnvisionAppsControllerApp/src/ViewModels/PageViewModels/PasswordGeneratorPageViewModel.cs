@@ -291,6 +291,12 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels.PageViewModels
             IsGUIDValidationVisisble = false;
             IsPasswordStatusVisible = false;
 
+            if (!ReasonsKeyValue.Values.Contains(SelectedReason))
+            {
+                ShowToastMessage("Please select a reason.");
+                return;
+            }
+
             //get enum value based on selected reason
             var PasswordReasonIndex = ReasonsKeyValue.FirstOrDefault(a => a.Value == SelectedReason).Key;
 
