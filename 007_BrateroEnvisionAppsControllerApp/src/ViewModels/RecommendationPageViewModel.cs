@@ -831,9 +831,12 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 IsDialogPopUpOpenVisiblity = false;
                 await NavigateBackAsync();
             }
-            // Runs in every branch, including a failed save, so the shared add/edit flags and
-            // action lists are cleared even when the page stays open.
-            DisableEditRecommendation();
+            // Runs only when the page is left, so a failed save keeps the shared add/edit flags
+            // and action lists while the page stays open.
+            if (!IsSaveButtonEnable || RecommendationResult != null)
+            {
+                DisableEditRecommendation();
+            }
         }
 
         private void GoBackArrow()
@@ -955,19 +958,19 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
         {
             var recommendationViewModel = new RecommendationInstance();
             // The asset with the lowest ContextPointId is the fallback when no asset was picked.
-            // With an empty AssetParameters list this is null and the else branch below throws.
-            var assetName = AssetParameters.OrderBy(c => c.ContextPointId).FirstOrDefault();
+            // With a null or empty AssetParameters list this is null and no asset is sent.
+            var assetName = AssetParameters?.OrderBy(c => c.ContextPointId).FirstOrDefault();
 
             // With several assets, the user's pick wins. With one asset, or no pick, the lowest-id
             // asset is sent.
-            if (AssetParameters.Count > ASSET_ONE_COUNT && SelectedAssetParameters != null)
+            if (AssetParameters != null && AssetParameters.Count > ASSET_ONE_COUNT && SelectedAssetParameters != null)
             {
                 recommendationViewModel.ContextPointId = SelectedAssetParameters.ContextPointId;
                 recommendationViewModel.ContextPointName = SelectedAssetParameters.ContextPointName;
                 recommendationViewModel.ContextPointTypeId = SelectedAssetParameters.ContextPointTypeId;
                 recommendationViewModel.ContextPointStatus = SelectedAssetParameters.AssetPerformanceColor;
             }
-            else
+            else if (assetName != null)
             {
                 recommendationViewModel.ContextPointId = assetName.ContextPointId;
                 recommendationViewModel.ContextPointName = assetName.ContextPointName;
