@@ -294,8 +294,8 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                      ServiceName = Apis.GetRecommendations,
                      ServiceDetails = new Dictionary<string, string>()
                      {
-                         { "soldTo", mSelectedFacility.SoldTo},
-                         { "shipTo", mSelectedFacility.ShipTo },
+                         { "soldTo", mSelectedFacility?.SoldTo},
+                         { "shipTo", mSelectedFacility?.ShipTo },
                          { "startDate", recommendationsStartDateTime.ToString() },
                          { "endDate", recommendationsEndDateTime.ToString() },
                          { "actionStatusType", ActionStatusType.Recommend.ToString() }
