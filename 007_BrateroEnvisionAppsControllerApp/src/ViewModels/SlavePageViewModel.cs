@@ -429,7 +429,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     // A new collection is bound on each refresh, so the list redraws even when
                     // items were changed in place.
                     SelectedProductOutputDevices = new ObservableCollection<ProductOutputDevice>();
-                    foreach (var productDevice in SlaveDetails.SelectedProductOutputDevices)
+                    foreach (var productDevice in SlaveDetails.SelectedProductOutputDevices ?? Enumerable.Empty<ProductOutputDevice>())
                     {
                         SelectedProductOutputDevices.Add(productDevice);
                     }
