@@ -65,6 +65,8 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
                 //// For chart axis issue
                 Device.BeginInvokeOnMainThread(() =>
                 {
+                    try
+                    {
                     if (alarmDetailsBindingContext != null)
                     {
                         // The old axis is cleared before a new one is assigned, so each run
@@ -119,6 +121,12 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
                         {
                             myChart.VerticalAxis = new NumericalAxis();
                         }
+                    }
+                    }
+                    catch (System.Exception ex)
+                    {
+                        App.ReportExceptionToAppCenter(ex, null, "An error/issue in showing the graph and values.");
+                        alarmDetailsBindingContext.ShowToastMessage("An error/issue in showing the graph and values.");
                     }
                 });
             }
