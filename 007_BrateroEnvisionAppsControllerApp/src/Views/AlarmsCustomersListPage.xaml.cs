@@ -163,6 +163,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
             // start.
             App.EnableNotificationTimer = false;
             MessagingCenter.Unsubscribe<object>(this, "RefreshAlarmsCustomersList");
+            (PrismApplicationBase.Current as App).OnResumeHandler -= Handle_OnResumeHandler;
 
         }
 
