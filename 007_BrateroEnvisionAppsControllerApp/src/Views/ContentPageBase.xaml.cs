@@ -90,11 +90,11 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
 
                     case NotificationType.ConfigFetchResponse:
 
-                        if (string.IsNullOrEmpty(responseType))
+                        if (string.IsNullOrEmpty(responseType) || !Enum.TryParse(responseType, out LiteConfigResponseType configResponseType))
                             break;
 
                         // ResponseType text is parsed as a LiteConfigResponseType name or number.
-                        switch ((LiteConfigResponseType)Enum.Parse(typeof(LiteConfigResponseType), responseType))
+                        switch (configResponseType)
                         {
                             case LiteConfigResponseType.SaveConfigurationSucceeded:
                                 if (!string.IsNullOrEmpty(App.Instance.CurrentPage) && App.Instance.CurrentPage != "Control Loop List")
@@ -129,10 +129,10 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
                     // Unlike a Configuration result, a successful save only shows a toast. Busy
                     // and retryable outcomes open the retry popup.
                     case NotificationType.ConfigSaveResponse:
-                        if (string.IsNullOrEmpty(responseType))
+                        if (string.IsNullOrEmpty(responseType) || !Enum.TryParse(responseType, out LiteConfigResponseType saveResponseType))
                             break;
 
-                        switch ((LiteConfigResponseType)Enum.Parse(typeof(LiteConfigResponseType), responseType))
+                        switch (saveResponseType)
                         {
                             case LiteConfigResponseType.SaveConfigurationSucceeded:
                                 Device.BeginInvokeOnMainThread(() => DependencyService.Get<IToast>().ShowToastMessage(ControllerApp.Resources.AppResources.txtSaveConfiguration));
