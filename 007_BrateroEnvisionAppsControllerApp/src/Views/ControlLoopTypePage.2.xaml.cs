@@ -66,9 +66,9 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
                 };
                 Grid.SetColumn(lblTrainName, 1);
                 Grid.SetRow(lblTrainName, 0);
-                // The group key is bound as a whole, so the header shows the key's string form,
-                // which is the train name.
-                lblTrainName.SetBinding(Label.TextProperty, new Binding("."));
+                // The group key is bound from the header context, so the header shows the key's
+                // string form, which is the train name.
+                lblTrainName.SetBinding(Label.TextProperty, new Binding("Key"));
                 grid.Children.Add(lblTrainName);
 
                 var boxDivider = new BoxView
