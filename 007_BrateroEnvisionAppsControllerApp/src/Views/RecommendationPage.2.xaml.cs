@@ -50,7 +50,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Views {
 				}
 				// The indexer throws if the key is absent here too, and callers cast the result
 				// directly.
-				return Application.Current.Resources [key];
+				return global::Xamarin.Forms.Application.Current.Resources [key];
 			}
 		}
 
