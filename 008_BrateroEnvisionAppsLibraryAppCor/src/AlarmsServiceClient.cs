@@ -66,7 +66,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         /// </summary>
         public bool IsAuthenticated => Credentials != null;
 
-        public bool IsTokenAvailable => mLoginProvider.RetrieveTokenFromSecureStore() != null;
+        public bool IsTokenAvailable => Task.Run(() => mLoginProvider.RetrieveTokenFromSecureStore()).Result != null;
 
         public string CurrentUserName { get; private set; }
         public ServiceDiagnostics AlarmServiceDiagnostics { get; set; }
@@ -418,9 +418,9 @@ namespace Bratero.EnvisionApps.Library.AppCore
             // seconds with expiry createdOn + 2h. The multiplication is done in int, so inputs
             // above 596523 hours wrap around in an unchecked context.
             int totalTime = snoozeExpireTime * 60 * 60;
+            ValidateAndRefreshToken();
             // This request passes no customHeaders, so AppVersion, Accept-Encoding and the
-            // correlation headers are not attached here. The token is also not checked for expiry
-            // first.
+            // correlation headers are not attached here.
             var webResponse =
                 await this.Alarms.UpdateAlarmSnoozeDetailsWithHttpMessagesAsync(new AlarmSnooze(alarmId, userId, controllerId, true, totalTime, createdOn.AddHours(snoozeExpireTime), createdOn, null));
 
