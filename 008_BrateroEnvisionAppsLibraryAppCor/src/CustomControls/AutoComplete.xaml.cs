@@ -151,8 +151,9 @@ namespace Bratero.EnvisionApps.Library.AppCore.CustomControls
 
 		/// <summary>
 		/// Filtering starts only once the trimmed text is longer than two characters. Every Title
-		/// in the list must be non-null. Growing text narrows the previous matches, while shorter
-		/// text, or the first filter after reaching three characters, starts again from SourceList.
+		/// in the list must be non-null. Text that contains the previous text narrows the previous
+		/// matches, while other text, or the first filter after reaching three characters, starts
+		/// again from SourceList.
 		/// For example, "pum" filters SourceList, "pump" filters the "pum" matches, and "pu" hides
 		/// the list except for Chemical lists.
 		/// </summary>
@@ -164,7 +165,8 @@ namespace Bratero.EnvisionApps.Library.AppCore.CustomControls
 				{
 					ObservableCollection<ListItem> filterList;
 
-					if (e.NewTextValue.Trim().Length < mSearchStringLength || mSearchStringLength == 2 || FilteredItems == null)
+					if (e.NewTextValue.Trim().Length < mSearchStringLength || mSearchStringLength == 2 || FilteredItems == null
+						|| e.OldTextValue == null || e.NewTextValue.IndexOf(e.OldTextValue, StringComparison.CurrentCultureIgnoreCase) < 0)
 					{
 						 filterList =
 							new ObservableCollection<ListItem>(
