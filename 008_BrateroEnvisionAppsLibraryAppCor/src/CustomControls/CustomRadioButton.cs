@@ -41,6 +41,8 @@ namespace Bratero.EnvisionApps.Library.AppCore.CustomControls
 			SetImageSource();
 
 			mText = new Label();
+			mText.SetBinding(Label.TextProperty, new Binding("Text", source: this));
+			mText.SetBinding(Label.TextColorProperty, new Binding("TextColor", source: this));
 
 			Children.Add(mImage);
 			Children.Add(mText);
