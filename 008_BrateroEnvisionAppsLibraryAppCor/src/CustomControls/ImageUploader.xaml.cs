@@ -14,7 +14,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.CustomControls
 {
     public partial class ImageUploader : ContentView, IControl
     {
-        public static readonly BindableProperty ImagesProperty = BindableProperty.Create("Images", typeof(List<ImageDetails>), typeof(ImageUploader), new List<ImageDetails>(), BindingMode.TwoWay);
+        public static readonly BindableProperty ImagesProperty = BindableProperty.Create("Images", typeof(List<ImageDetails>), typeof(ImageUploader), null, BindingMode.TwoWay, defaultValueCreator: bindable => new List<ImageDetails>());
         public static readonly BindableProperty RequiredProperty = BindableProperty.Create(propertyName: "Required", returnType: typeof(bool), declaringType: typeof(ImageUploader), defaultValue: true, defaultBindingMode: BindingMode.TwoWay);
         public static readonly BindableProperty IsValidProperty = BindableProperty.Create(propertyName: "IsValid", returnType: typeof(bool), declaringType: typeof(ImageUploader), defaultValue: true, defaultBindingMode: BindingMode.TwoWay);
         public static readonly BindableProperty ErrorMessageProperty = BindableProperty.Create(propertyName: "ErrorMessage", returnType: typeof(string), declaringType: typeof(ImageUploader), defaultValue: "", defaultBindingMode: BindingMode.TwoWay);
