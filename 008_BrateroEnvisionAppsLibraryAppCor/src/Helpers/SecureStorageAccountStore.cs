@@ -52,10 +52,14 @@ namespace Bratero.EnvisionApps.Library.AppCore.Helpers
         public static async Task DeleteAsync(Account account, string serviceId)
         {
             var existingAccounts = await FindAccountsForServiceAsync(serviceId);
-            // Removing the key drops every account stored under serviceId, not only this one.
-            if (existingAccounts.Any(a => a.Username == account.Username))
+            // Only this account is dropped; any remaining accounts are stored again under serviceId.
+            if (existingAccounts.RemoveAll(a => a.Username == account.Username) > 0)
             {
                 SecureStorage.Remove(serviceId);
+                if (existingAccounts.Count > 0)
+                {
+                    await SecureStorage.SetAsync(serviceId, JsonConvert.SerializeObject(existingAccounts));
+                }
             }
         }
     }
