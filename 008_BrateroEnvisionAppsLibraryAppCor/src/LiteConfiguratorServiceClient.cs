@@ -125,13 +125,13 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<string> SaveControllerConfiguration(ControllerConfiguration controllerConfiguration, int userid, string requestGUID = null, string ipAddress = null)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshTokenAsync();
             return (await MultiConfig.SaveConfigurationWithHttpMessagesAsync(controllerConfiguration, requestGUID, ipAddress)).Body;
         }
 
         public async Task<string> SendRequestToSAC(string requestGUID)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshTokenAsync();
             return (await MultiConfig.SendRequestToSACWithHttpMessagesAsync(requestGUID)).Body;
         }
 
@@ -148,6 +148,14 @@ namespace Bratero.EnvisionApps.Library.AppCore
             if (LoginResult != null && LoginResult.ExpiresOn < DateTimeOffset.UtcNow)
             {
                 LoginResult = Authenticate(true).Result;
+            }
+        }
+
+        private async Task ValidateAndRefreshTokenAsync()
+        {
+            if (LoginResult != null && LoginResult.ExpiresOn < DateTimeOffset.UtcNow)
+            {
+                LoginResult = await Authenticate(true);
             }
         }
         private Dictionary<string, List<string>> CreateEncodingRequestHeader()
