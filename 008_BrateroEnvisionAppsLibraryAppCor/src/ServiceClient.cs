@@ -769,7 +769,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
                     { nameof(recalculate), recalculate.ToString() }
                 }
             };
-            var response = await Mde.SaveMultipleReadingsWithHttpMessagesAsync(readingCollections, recalculate, null, null, ServiceHeaders);
+            var response = await Mde.SaveMultipleReadingsWithHttpMessagesAsync(readingCollections, recalculate, unitOfMeasureType, configurationId, ServiceHeaders);
             if (response != null && response.Request != null && response.Response != null)
             {
                 RecordAppDNetworkRequests(response.Request.RequestUri, (int)response.Response.StatusCode, response.Response.ReasonPhrase, response.Request.Headers, response.Response.Headers);
