@@ -122,8 +122,8 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
         }
 
         /// <summary>
-        /// Returns true for any non-empty host whose probe has not yet finished, because the result
-        /// is read before the worker thread completes.
+        /// Returns true for a non-empty host when the probe on the worker thread completes without
+        /// marking it unreachable.
         /// </summary>
         public static bool IsHostReachable(string host)
         {
@@ -155,8 +155,9 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
                     isReachable = false;
                 }
             });
-            // The method returns straight after starting the thread, without waiting for it.
+            // The method starts the thread and waits for it before reading the result.
             t.Start();
+            t.Join();
             return isReachable;
         }
 
