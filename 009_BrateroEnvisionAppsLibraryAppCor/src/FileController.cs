@@ -26,6 +26,8 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
         /// </summary>
         private async void LaunchFile(Stream file, string name)
         {
+            try
+            {
             // The file is written to the root of shared external storage under the given name,
             // overwriting any file already there.
             string storagePath = Android.OS.Environment.ExternalStorageDirectory.Path;
@@ -52,6 +54,11 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
             intent.SetDataAndType(uri, "application/pdf");
             intent.SetFlags(ActivityFlags.ClearTop);            
             Forms.Context.StartActivity(intent);
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Debug.WriteLine(ex);
+            }
         }
     }
 }
