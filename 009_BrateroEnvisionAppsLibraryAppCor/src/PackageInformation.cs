@@ -24,7 +24,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
         public string GetAppName()
         {
             Context context = Forms.Context;
-            return context.PackageManager.GetPackageInfo(context.PackageName, 0).ApplicationInfo.Name;
+            return context.PackageManager.GetPackageInfo(context.PackageName, 0).ApplicationInfo.LoadLabel(context.PackageManager);
         }
 
         public string GetPackageName()
@@ -127,9 +127,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
         }
 
         /// <summary>
-        /// Scrapes the store page and returns null when offline. A missing start tag makes IndexOf
-        /// return -1, so the scan starts near the top of the page and the Substring calls may
-        /// throw.
+        /// Scrapes the store page and returns null when offline or when the start tag is missing.
         /// </summary>
         public string GetStoreVersion()
         {
@@ -144,7 +142,10 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
                     const string END_TAG = "</span></div>";
 
                     var webContentString = web.DownloadString(url);
-                    var startIndex = webContentString.IndexOf(START_TAG, StringComparison.InvariantCultureIgnoreCase) + START_TAG.Length;
+                    var tagIndex = webContentString.IndexOf(START_TAG, StringComparison.InvariantCultureIgnoreCase);
+                    if (tagIndex < 0)
+                        return null;
+                    var startIndex = tagIndex + START_TAG.Length;
                     var endIndex = webContentString.IndexOf(END_TAG, startIndex, StringComparison.Ordinal);
                     var requiredData = webContentString.Substring(startIndex, endIndex-startIndex);
                     // Keeps only the last 5 characters of the span text. For example, "...>1.2.3"
