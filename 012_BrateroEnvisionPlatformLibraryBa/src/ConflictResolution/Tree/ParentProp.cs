@@ -25,7 +25,7 @@ namespace Bratero.EnvisionPlatform.Library.Base.ConflictResolution.Tree
         /// </summary>
         public override bool Resolve(object originalParent, object modifiedParent)
         {
-            if (!HasChildren)
+            if (!HasChildren || originalParent == null || modifiedParent == null)
             {
                 return false;
             }
@@ -33,8 +33,6 @@ namespace Bratero.EnvisionPlatform.Library.Base.ConflictResolution.Tree
             var retVal = false;
             foreach (var child in mChildren)
             {
-                // If either parent object is null, GetValue throws, because these are instance
-                // properties.
                 var oOriginalValue = child.PropertyInfo.GetValue(originalParent);
                 var oModifiedValue = child.PropertyInfo.GetValue(modifiedParent);
 
