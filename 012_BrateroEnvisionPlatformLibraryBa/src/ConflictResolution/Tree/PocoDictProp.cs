@@ -39,9 +39,12 @@ namespace Bratero.EnvisionPlatform.Library.Base.ConflictResolution.Tree
                 // One argument array is reused for every key, which saves an allocation per entry.
                 // TryGetValue writes its out value into tryArgs[1].
                 tryArgs[0] = keyArgs[0] = keysEnumerator.Current;
-                // The indexer throws KeyNotFoundException when the original lacks a key that the
-                // modified copy has.
-                var oOriginalValue = ItemPropertyInfo.GetValue(originalDict, keyArgs);
+                // Keys that the original lacks but the modified copy has are skipped.
+                if (!(bool)TryGetValueMethodInfo.Invoke(originalDict, tryArgs))
+                {
+                    continue;
+                }
+                var oOriginalValue = tryArgs[1];
                 var rVal = (bool)TryGetValueMethodInfo.Invoke(modifiedDict, tryArgs);
                 if (rVal && child.Resolve(oOriginalValue, tryArgs[1]))
                 {
