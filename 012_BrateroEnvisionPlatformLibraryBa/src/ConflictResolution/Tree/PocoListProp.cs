@@ -29,8 +29,8 @@ namespace Bratero.EnvisionPlatform.Library.Base.ConflictResolution.Tree
         {
             var child = (ItemProp)Children[0];
             var index = new object[] { null };
-            var originalCount = (int)CountPropertyInfo.GetValue(originalList);
-            var modifiedCount = (int)CountPropertyInfo.GetValue(modifiedList);
+            var originalCount = originalList == null ? 0 : (int)CountPropertyInfo.GetValue(originalList);
+            var modifiedCount = modifiedList == null ? 0 : (int)CountPropertyInfo.GetValue(modifiedList);
             var retVal = false;
             for (var i = 0; i < modifiedCount && i < originalCount; i++)
             {
