@@ -55,7 +55,7 @@ namespace Bratero.EnvisionPlatform.Library.Base.ConflictResolution.Tree
                     prop.GetCustomAttribute(typeof (JsonIgnoreAttribute)) == null)
                 {
                     var propType = prop.PropertyType.GetTypeInfo();
-                    var constructedTypes = propType.ImplementedInterfaces.Where(x => x.IsConstructedGenericType).ToArray();
+                    var constructedTypes = (propType.IsInterface ? propType.ImplementedInterfaces.Concat(new[] { prop.PropertyType }) : propType.ImplementedInterfaces).Where(x => x.IsConstructedGenericType).ToArray();
                     var scvType = constructedTypes.FirstOrDefault(x => x.GetGenericTypeDefinition() == typeof(ISimpleConflictValue<>));
                     if (null != scvType)
                     {
