@@ -309,7 +309,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
         public static List<double?> EnergySavingsByHeatRecoveryWithcondensateReturnPercent(double? boilerEfficiency, double? operatingDays, double? proposedBdHeatRecovery, double? proposedHeatRecorveryPercentageEfficiency, double? currentPercentCondensateReturn,  double? currentBoilerCycles, double? steamRate, double? steamPressure, double? steamTemperatureSaturated, double? steamTemperatureSuperheated, double? makeupWaterTemperature, double? returnCondensateTemperature, double? fuelType, double? fuelCost, double? currentEnergyCost)
         {
             var proposed = SolveWithcondensateReturnPercent(boilerEfficiency, operatingDays, proposedBdHeatRecovery, proposedHeatRecorveryPercentageEfficiency, currentPercentCondensateReturn, currentBoilerCycles, steamRate, steamPressure, steamTemperatureSaturated, steamTemperatureSuperheated, makeupWaterTemperature, returnCondensateTemperature, fuelType);
-            if (fuelCost != null && proposed[10] != null)
+            if (fuelCost != null && currentEnergyCost != null && proposed[10] != null)
             {
                 var proposedEnergyCost = Common.Calculations.CalculateEnergyCost(proposed[9].Value, fuelCost).FirstOrDefault();
                 var currentEnergyCostA = Common.Calculations.CalculateEnergyCost(currentEnergyCost.Value, fuelCost).FirstOrDefault();
@@ -327,7 +327,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
         public static List<double?> EnergySavingsByHeatRecoveryWithcondensateReturnMassFlow(double? boilerEfficiency, double? operatingDays, double? proposedBdHeatRecovery, double? proposedHeatRecorveryPercentageEfficiency, double? condensateReturnMassFlow, double? currentBoilerCycles, double? steamRate, double? steamPressure, double? steamTemperatureSaturated, double? steamTemperatureSuperheated, double? makeupWaterTemperature, double? returnCondensateTemperature, double? fuelType, double? fuelCost, double? currentEnergyCost)
         {
             var proposed = SolveWithcondensateReturnMassFlow(boilerEfficiency, operatingDays, proposedBdHeatRecovery, proposedHeatRecorveryPercentageEfficiency, condensateReturnMassFlow, currentBoilerCycles, steamRate, steamPressure, steamTemperatureSaturated, steamTemperatureSuperheated, makeupWaterTemperature, returnCondensateTemperature, fuelType);
-            if (fuelCost != null && proposed[10] != null)
+            if (fuelCost != null && currentEnergyCost != null && proposed[10] != null)
             {
                 var proposedEnergyCost = Common.Calculations.CalculateEnergyCost(proposed[9].Value, fuelCost).FirstOrDefault();
                 var currentEnergyCostA = Common.Calculations.CalculateEnergyCost(currentEnergyCost.Value, fuelCost).FirstOrDefault();
@@ -561,7 +561,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
         {
             var ret = new List<double?>();
 
-            if (orificeSize == null || pressure == null || quantity == null || operatingDays == null || makeupWaterCost == null || makeupWaterTemperature == null || fuelCost == null)
+            if (orificeSize == null || pressure == null || quantity == null || operatingDays == null || makeupWaterCost == null || makeupWaterTemperature == null || fuelCost == null || boilerEfficiency == null)
             {
                 return ret;
             }
