@@ -28,6 +28,11 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
         /// <returns>List<double?></returns>
         public static List<double?> CalculateYearlyProduction(double? dailyProductionRate, double? averageYearOperation)
         {
+            if (averageYearOperation == null)
+            {
+                return new List<double?> { null };
+            }
+
             return new List<double?>
             {
                 Common.Calculations.AnnualizeByDays(
