@@ -233,8 +233,7 @@ namespace Bratero.EnvisionPlatform.Library.Entity.Mde
         /// <param name="isConstant">True if the circuit is constant (yes or no)</param>
         public ParameterEntryEntity(int parameterEntryId, int mdeParameterMasterId, int levelType, int levelId, int processId, int? uomId, int createdBy, DateTime createdOn, bool isEnabled, DateTime? modifiedOn, int? stuiId, short? sourceId, string customSource, int? sampleLocationId, bool? isConstant)
         {
-            // This overload fills the level fields but leaves HasReading false and does not take
-            // ModifiedOn, so it stays null.
+            // This overload fills the level fields but leaves HasReading false.
             ParameterEntryId = parameterEntryId;
             // The parameter order is levelType before levelId, while the assignments run the other
             // way; callers must pass them in the signature's order.
@@ -252,6 +251,7 @@ namespace Bratero.EnvisionPlatform.Library.Entity.Mde
             // the other overloads.
             ParameterId = mdeParameterMasterId;
             IsEnabled = isEnabled;
+            ModifiedOn = modifiedOn;
             IsConstant = isConstant;
         }
 
