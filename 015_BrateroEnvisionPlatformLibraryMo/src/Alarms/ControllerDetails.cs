@@ -244,7 +244,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Alarms
         {
             this.InterlockEnabled = interlockEnabled;
             this.MaintenanceEnabled = maintenanceEnabled;
-            this.NoFlowMode = this.NoFlowMode;
+            this.NoFlowMode = noFlowMode != 0;
         }
     }
 
