@@ -115,9 +115,9 @@ namespace Bratero.EnvisionPlatform.Library.Model.Iot
                     }
 
                     // get attribute name
-                    if (objPropInfo.CustomAttributes.SingleOrDefault() != null)
+                    foreach (var customAttribute in objPropInfo.CustomAttributes)
                     {
-                        var arguments = objPropInfo.CustomAttributes.SingleOrDefault().NamedArguments;
+                        var arguments = customAttribute.NamedArguments;
                         if (arguments != null)
                         {
                             foreach (var argument in arguments)
