@@ -41,6 +41,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.LiteConfigurator
         {
             this.ControlLoopTypeId = controlLoopTypeId;
             this.ProductDetail = productDetail;
+            this.ControlLoopTypeName = controlLoopTypeName;
         }
 
 
