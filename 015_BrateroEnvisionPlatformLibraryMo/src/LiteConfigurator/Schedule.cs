@@ -7,7 +7,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.LiteConfigurator
     /// values such as 25 or -1 are stored as given. Nothing requires the end to come after the
     /// start.
     /// </summary>
-    public class Schedule
+    public class Schedule : INotifyPropertyChanged
     {
         private int startingHour;
         private int startingMinute;
