@@ -7,7 +7,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.LiteConfigurator
     /// A monthly start rule made of an nth count and weekday names. The names are free strings
     /// stored unchecked. WeekDays stays null until assigned, and EveryNth defaults to 0.
     /// </summary>
-    public class StartWeekDaysMonthly
+    public class StartWeekDaysMonthly : INotifyPropertyChanged
     {
         private int everyNth;
         private string weekday;
