@@ -9,7 +9,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.LiteConfigurator
     /// start, end and duration fields. Anything a constructor skips keeps its default of 0, null or
     /// false.
     /// </summary>
-    public class TimerSchedule
+    public class TimerSchedule : INotifyPropertyChanged
     {
         private string feedInterval;
         private string feedFrequency;
