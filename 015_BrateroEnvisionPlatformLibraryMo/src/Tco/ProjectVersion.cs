@@ -304,8 +304,12 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tco
                 // never read again.
                 this.TableParameterReadings[position].NumericValue = reading.NumericValue;
                 this.TableParameterReadings[position].StringValue = reading.StringValue;
-                reading.NumericValue = null;
-                reading.StringValue = null;
+                if (!ReferenceEquals(this.TableParameterReadings[position], reading))
+                {
+                    reading.NumericValue = null;
+                    reading.StringValue = null;
+                }
+
                 position++;
             }
         }
@@ -1096,8 +1100,8 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tco
 
         /// <summary>
         /// The lists passed in are stored as given, so the caller's lists are shared.
-        /// OnTheFlyReadings is not assigned here and stays null. Optional lists are null when
-        /// omitted, and AllReadings needs all of them non-null.
+        /// OnTheFlyReadings and EroiAirQualityReadings start empty. Optional lists start empty
+        /// when omitted, since AllReadings needs all of them non-null.
         /// </summary>
         public ProjectVersion(Guid id, Guid projectId, CalculatorType calculatorType, Currency currency, DateTime? dateCreatedUtc, DateTime? publishedToCrmUtc, DisplayFacility facility, int createdById, int facilityId, int state, List<TcoParameterReading> genericReadings, List<TcoParameterReading> currentReadings, List<TcoParameterReading> proposedReadings, List<TcoParameterReading> savingsReadings, List<TcoParameterReading> eroiWaterReadings, List<TcoParameterReading> eroiWasteReadings, List<ContextPoint> contextPoints, List<int> contextPointIds, string calculatorTypeId, CmvProject cmvProject, Guid cmvProjectGuid, Dictionary<CmvProjectFinancialType, Guid> cmvProjectFinancialsGuids, string projectName, string partitionBy, User createdBy, DateTime lastViewed, List<ImageDetails> uploadImages, DateTime? projectDate, string reportNotes, List<TcoParameterReading> eroiAssetReadings, List<TcoParameterReading> eroiEnergyReadings, StatusType statusType, UnitsofMeasureSystem unitOfMeasure, List<TcoParameterReading> tableParameterReadings, List<TcoParameterReading> valueSourceReadings = null, List<TcoParameterReading> summaryReadings = null, List<TcoParameterReading> eroiReliabilityReadings = null, List<TcoParameterReading> eroiProductivityReadings = null, List<TcoParameterReading> eroiProfitabilityReadings = null,  List<TcoParameterReading> eroiReducedCostReadings = null)
         {
@@ -1117,7 +1121,8 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tco
             this.SavingsReadings = savingsReadings;
             this.EroiWaterReadings = eroiWaterReadings;
             this.EroiWasteReadings = eroiWasteReadings;
-            
+            this.OnTheFlyReadings = new List<TcoParameterReading>();
+            this.EroiAirQualityReadings = new List<TcoParameterReading>();
             this.ContextPoints = contextPoints;
             this.ContextPointIds = contextPointIds;
             this.CalculatorTypeId = calculatorTypeId;
@@ -1136,12 +1141,12 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tco
             this.StatusType = statusType;
             this.UnitOfMeasure = unitOfMeasure;
             this.TableParameterReadings = tableParameterReadings;
-            this.ValueSourceReadings = valueSourceReadings;
-            this.ExecutiveSummaryReadings = summaryReadings;
-            this.EroiProductivityReadings = eroiProductivityReadings;
-            this.EroiReliabilityReadings = eroiReliabilityReadings;
-            this.EroiProfitabilityReadings = eroiProfitabilityReadings;
-            this.EroiReducedCostReadings = eroiReducedCostReadings;
+            this.ValueSourceReadings = valueSourceReadings ?? new List<TcoParameterReading>();
+            this.ExecutiveSummaryReadings = summaryReadings ?? new List<TcoParameterReading>();
+            this.EroiProductivityReadings = eroiProductivityReadings ?? new List<TcoParameterReading>();
+            this.EroiReliabilityReadings = eroiReliabilityReadings ?? new List<TcoParameterReading>();
+            this.EroiProfitabilityReadings = eroiProfitabilityReadings ?? new List<TcoParameterReading>();
+            this.EroiReducedCostReadings = eroiReducedCostReadings ?? new List<TcoParameterReading>();
         }
 
         public void Validate()
