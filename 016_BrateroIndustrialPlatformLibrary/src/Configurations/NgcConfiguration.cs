@@ -1281,9 +1281,9 @@ public static class NgcConfiguration
         }
 
         /// <summary>
-        /// This overload decodes from startIndex up to the first zero byte found from that point
-        /// on. If no zero byte follows, exactly length bytes are decoded. startIndex must lie
-        /// within the array, or the first check throws.
+        /// This overload decodes from startIndex up to the first zero byte within the next length
+        /// bytes. If there is no zero byte in that range, exactly length bytes are decoded.
+        /// startIndex must lie within the array, or the first check throws.
         /// </summary>
         public static string FromUtf8Bytes(byte[] utf8, int startIndex, int length)
         {
@@ -1291,9 +1291,9 @@ public static class NgcConfiguration
             {
                 return string.Empty;
             }
-            // The search for the zero byte is not limited to length. It runs to the end of the
-            // array, and the position it finds is turned back into a count relative to startIndex.
-            int i = Array.IndexOf(utf8, (byte)0, startIndex);
+            // The search for the zero byte is limited to length bytes from startIndex, and the
+            // position it finds is turned back into a count relative to startIndex.
+            int i = Array.IndexOf(utf8, (byte)0, startIndex, length);
             if (-1 == i)
                 i = length;
             else
