@@ -87,6 +87,7 @@ namespace Bratero.IndustrialPlatform.Library.Entity.Edata
         /// <summary>
         /// To context point ID
         /// </summary>
+        [JsonProperty]
         public long ToContextPointId { get; private set; }
 
         /// <summary>
