@@ -107,20 +107,19 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
             DateTime committmentTypeDate 
             )
         {
-            // The end is inclusive, so a span of N years yields 12N+1 months when the start day
-            // exists in every month.
+            // The end is exclusive, so a span of N years yields 12N months.
             var endDate = committmentTypeDate.AddYears(assignmentLength);
 
-            // Steps one month at a time from the commitment date and stops at the first month past
-            // endDate. int.MaxValue is only an upper bound, since TakeWhile ends the sequence
+            // Steps one month at a time from the commitment date and stops at the first month on or
+            // after endDate. int.MaxValue is only an upper bound, since TakeWhile ends the sequence
             // first. AddMonths clamps the day, so a start on the 31st falls on the last day of
             // shorter months.
             var yearMonthList = Enumerable.Range(0, int.MaxValue)
                                           .Select(e => committmentTypeDate.AddMonths(e))
-                                          .TakeWhile(e => e <= endDate)
+                                          .TakeWhile(e => e < endDate)
                                           .Select(e => e.ToString("yyyy-MM")).ToList();
             // Every month gets an equal twelfth of the annual figures, with no proration for
-            // partial months. Example: 1200 a year gives 100 a month, so 25 rows give 2500.
+            // partial months. Example: 1200 a year gives 100 a month, so 24 rows give 2400.
             var monthlyAmount = annualAmount / 12;
             var monthlyValue = annualValue / 12;
             List<FinancialBreakOut> financialBreakOuts = new();
