@@ -90,7 +90,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Connectivity
         {
             Customer = account.AccountNameEnglish;
             // Parts are joined with no separator, and a null part adds nothing.
-            Location = account.AddressLine2 + account.AddressLine3 + account.AddressLine3 + account.Street;
+            Location = account.AddressLine2 + account.AddressLine3 + account.Street;
             // Placeholder value until real data is available.
             System = "Pending";
             SoldTo = account.ContextPointName!.Split('/')[0];
