@@ -207,7 +207,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.DigiReceiver
         {
             // The result is always Unspecified, even though the property name says UTC and the
             // round-trip text may carry an offset.
-            return DateTime.SpecifyKind(DateTime.Parse(GetValue(name), CultureInfo.InvariantCulture), DateTimeKind.Unspecified);
+            return DateTime.SpecifyKind(DateTime.Parse(GetValue(name), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind), DateTimeKind.Unspecified);
         }
 
         /// <summary>
