@@ -118,7 +118,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Edata
         public int DefaultSubUnit { get; set; }
 
         /// <summary>
-        /// Private setter; only the last constructor can assign it, so other paths leave it zero.
+        /// Private setter; only the constructors can assign it, so other paths leave it zero.
         /// </summary>
         [JsonIgnore]
         /// <summary>
@@ -222,11 +222,26 @@ namespace Bratero.IndustrialPlatform.Library.Model.Edata
         }
 
         /// <summary>
-        /// Only names and display fields are assigned; ids, units and limits keep defaults, and
-        /// ToContextPointId stays zero.
+        /// Names, display fields, ids, units and ToContextPointId are assigned; limits keep
+        /// defaults.
         /// </summary>
         public MappingLocationAndParameter(long mappingLocationCpId, string? mappingLocationNameCpId, string? assetName, string? childName, string? childResourceName, string? mappingLocationName, string? mappingLocationType, string? measurementIdStuiTypeIdStuiIdSource, string? displayName, int useDisplayName, string? measurementName, string? measurementResourceName, string? parameterName, long toMeasurementInstanceId, int unitUsageId, string? units, string? unitLabel, int unitLabelPositionTypeId, string? subUnit, int defaultSubUnit, string? measurementSource, long toContextPointId, string? stuiName, string? stuiResourceName)
         {
+            MappingLocationCpId = mappingLocationCpId;
+            MappingLocationNameCpId = mappingLocationNameCpId;
+            MappingLocationName = mappingLocationName;
+            MappingLocationType = mappingLocationType;
+            MeasurementIdStuiTypeIdStuiIdSource = measurementIdStuiTypeIdStuiIdSource;
+            ToMeasurementInstanceId = toMeasurementInstanceId;
+            UnitUsageId = unitUsageId;
+            Units = units;
+            UnitLabel = unitLabel;
+            UnitLabelPositionTypeId = unitLabelPositionTypeId;
+            SubUnit = subUnit;
+            DefaultSubUnit = defaultSubUnit;
+            MeasurementSource = measurementSource;
+            ToContextPointId = toContextPointId;
+            StuiName = stuiName;
             AssetName = assetName;
             ChildName = childName;
             ChildResourceName = childResourceName;
@@ -238,11 +253,25 @@ namespace Bratero.IndustrialPlatform.Library.Model.Edata
         }
 
         /// <summary>
-        /// Like the previous overload but also sets system name and subtype; ids and units are
-        /// still not assigned.
+        /// Like the previous overload but also sets system name and subtype.
         /// </summary>
         public MappingLocationAndParameter(long mappingLocationCpId, string? mappingLocationNameCpId, string? systemName, string? assetName, string? childName, string? childResourceName, int contextPointSubTypeId, string? mappingLocationName, string? mappingLocationType, string? measurementIdStuiTypeIdStuiIdSource, string? displayName, int useDisplayName, string? measurementName, string? measurementResourceName, string? parameterName, long toMeasurementInstanceId, int unitUsageId, string? units, string? unitLabel, int unitLabelPositionTypeId, string? subUnit, int defaultSubUnit, string? measurementSource, long toContextPointId, string? stuiName, string? stuiResourceName)
         {
+            MappingLocationCpId = mappingLocationCpId;
+            MappingLocationNameCpId = mappingLocationNameCpId;
+            MappingLocationName = mappingLocationName;
+            MappingLocationType = mappingLocationType;
+            MeasurementIdStuiTypeIdStuiIdSource = measurementIdStuiTypeIdStuiIdSource;
+            ToMeasurementInstanceId = toMeasurementInstanceId;
+            UnitUsageId = unitUsageId;
+            Units = units;
+            UnitLabel = unitLabel;
+            UnitLabelPositionTypeId = unitLabelPositionTypeId;
+            SubUnit = subUnit;
+            DefaultSubUnit = defaultSubUnit;
+            MeasurementSource = measurementSource;
+            ToContextPointId = toContextPointId;
+            StuiName = stuiName;
             SystemName = systemName;
             AssetName = assetName;
             ChildName = childName;
@@ -256,7 +285,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Edata
         }
 
         /// <summary>
-        /// The only overload that sets every id, unit field, ToContextPointId and OriginType. Note
+        /// The only overload that sets FromMeasurementInstanceId and OriginType. Note
         /// measurementResourceName precedes measurementName in this signature.
         /// </summary>
         public MappingLocationAndParameter(long mappingLocationCpId, string? mappingLocationNameCpId, string? systemName, string? assetName, string? childName, string? childResourceName, int contextPointSubTypeId, string? mappingLocationName, string? mappingLocationType, string? measurementIdStuiTypeIdStuiIdSource, string? displayName, int useDisplayName, string? measurementResourceName, string? measurementName, long fromMeasurementInstanceId, long toMeasurementInstanceId, int unitUsageId, string? units, string? unitLabel, int unitLabelPositionTypeId, string? subUnit, int defaultSubUnit, string? measurementSource, long toContextPointId, string? stuiName, string? stuiResourceName, short originType)
