@@ -11,8 +11,7 @@ public class FinancialBreakOut
     public long FinancialImpactProjectId { get; set; }
     public EroiValueType EroiValueType { get; set; }
     /// <summary>
-    /// "yyyy-MM" for phased rows, for example "2025-03". For immediate rows it is Year-Month
-    /// without padding, for example "2025-3", so these strings can differ for the same month.
+    /// "yyyy-MM" for phased and immediate rows, for example "2025-03".
     /// </summary>
     public string BreakOutYearMonth { get; set; }
     public int FiscalYear { get; set; }

@@ -242,13 +242,13 @@ public class ProjectOverview : ProjectEntity
     private static List<string> GetContractYearMonths(DateTime committmentTypeDate, DateTime endDate)
     {
         var startDate = committmentTypeDate;
-        // Steps forward by whole months from the start date and stops at the first date after
-        // endDate. The sequence is lazy, so int.MaxValue is only an upper bound. An end before the
+        // Steps forward by whole months from the start date and stops at the first month after
+        // endDate's month. The sequence is lazy, so int.MaxValue is only an upper bound. An end before the
         // start gives an empty list. AddMonths clamps the day, so a start on the 31st lands on
         // shorter month-ends, for example Feb 28.
         var monthsFrom = Enumerable.Range(0, int.MaxValue)
                               .Select(e => startDate.AddMonths(e))
-                              .TakeWhile(e => e <= endDate);
+                              .TakeWhile(e => new DateTime(e.Year, e.Month, 1) <= new DateTime(endDate.Year, endDate.Month, 1));
 
         var listString =
             monthsFrom.Select(
@@ -269,7 +269,7 @@ public class ProjectOverview : ProjectEntity
             Bratero.Industrial.Library.Model.FinancialImpact.ProjectBase.GetFiscalYearQuarter(fiscalPeriodType, comitmentTypeDate.Year, comitmentTypeDate.Month);
 
         var financialBreakout = new FinancialBreakOut(financialImpactProjectId, eroiValueType,
-            comitmentTypeDate.Year.ToString() + "-" + comitmentTypeDate.Month.ToString(),
+            comitmentTypeDate.ToString("yyyy-MM"),
             fiscalYearQuarter.Key, fiscalYearQuarter.Value,
             comitmentTypeDate.Month, annualAmount, annualValue);
         fiscalBreakOuts.Add(financialBreakout);
