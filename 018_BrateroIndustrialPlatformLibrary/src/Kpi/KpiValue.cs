@@ -56,7 +56,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Kpi
             Status = GetStatus(percentage);
             // An asset subtype of 0 means "not set", so the system subtype is used instead. For
             // example, asset 0 and system 5 gives 5, and asset 7 gives 7.
-            ContextPointSubType = (ContextPointCommonSubType)(assetSubTypeId.Value == 0 ? systemSubTypeId.Value : assetSubTypeId.Value);
+            ContextPointSubType = (assetSubTypeId ?? 0) == 0 ? (ContextPointCommonSubType?)systemSubTypeId : (ContextPointCommonSubType?)assetSubTypeId;
         }
 
         /// <summary>
