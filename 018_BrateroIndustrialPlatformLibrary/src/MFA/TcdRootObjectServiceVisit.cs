@@ -26,7 +26,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.MFA
         /// Non-nullable, so a missing sign-off date deserializes to DateTime.MinValue rather than
         /// null.
         /// </summary>
-        [JsonProperty("fnb_signoffdate")]
+        [JsonProperty("fnb_signoffdate", NullValueHandling = NullValueHandling.Ignore)]
         public DateTime Endtime { get; set; }
     }
 }
