@@ -282,7 +282,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                     // Symbols are loaded only once a dimension is known.
                     if (!string.IsNullOrEmpty(DimensionalUnit))
                     {
-                        DimensionalUnitConverter.LoadUnitsSymbol(DimensionalUnit, ConversionSource, new List<DimensionalSubUnit>() { SubUnitSelected });
+                        DimensionalUnitConverter.LoadUnitsSymbol(DimensionalUnit, ConversionSource, new List<DimensionalSubUnit>() { value });
                     }
 
                     mSubUnitSelected = value;
@@ -492,7 +492,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                     // code in front. Example: sub-unit symbol "$/kWh", currency symbol "$" and
                     // code "USD" give "USD/kWh". The Symbol null check comes first because
                     // Contains(null) throws. A currency with no sub-unit throws here.
-                    var symbol = (Currency.Symbol != null && SubUnitSelected.Symbol.Contains(Currency.Symbol))
+                    var symbol = (Currency.Symbol != null && SubUnitSelected.Symbol != null && SubUnitSelected.Symbol.Contains(Currency.Symbol))
                         ? SubUnitSelected.Symbol.Replace(Currency.Symbol, string.Empty) : SubUnitSelected.Symbol;
 
                     // A sub-unit with a null symbol leaves just the currency code.
