@@ -75,7 +75,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
 
         private List<TcoParameterReading> mEroiProductivityReadings;
 
-        private List<TcoParameterReading> mOnTheFlyReadings;
+        private List<TcoParameterReading> mOnTheFlyReadings = new List<TcoParameterReading>();
 
         private List<long> mContextPointIds;
 
@@ -1797,8 +1797,8 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
         /// <param name="projectId"></param>
         public TcoProjectVersionEntity(Guid projectId , long accountContextPointId)
         {
-            // Only ProjectId and AccountContextPointId are set, and every list, including the
-            // reading lists, stays null. An instance from here cannot be used with AllReadings,
+            // Only ProjectId and AccountContextPointId are set, and every list except
+            // OnTheFlyReadings stays null. An instance from here cannot be used with AllReadings,
             // sync or recalculation until its lists are assigned.
             ProjectId = projectId;
             AccountContextPointId = accountContextPointId;
