@@ -29,14 +29,12 @@ namespace Bratero.IndustrialPlatform.Library.Model.VelrirelOffice.Excel
 
             // Sheets is created here so that CreateWorksheet can append to it without a null
             // check.
-            mSpreadsheet.WorkbookPart.Workbook.Sheets = new Sheets
-            (
-                new FileVersion
-                {
-                    ApplicationName = application,
-                    BuildVersion = appVersion
-                }
-            );
+            mSpreadsheet.WorkbookPart.Workbook.FileVersion = new FileVersion
+            {
+                ApplicationName = application,
+                BuildVersion = appVersion
+            };
+            mSpreadsheet.WorkbookPart.Workbook.Sheets = new Sheets();
 
             //Setting the styles for the document
             var stylesheet = mSpreadsheet.WorkbookPart.AddNewPart<WorkbookStylesPart>();
