@@ -96,12 +96,14 @@ namespace Bratero.IndustrialPlatform.Library.Model.WaterServices.Calculations.Qu
         /// <param name="condition">Condition.</param>
         public WqcTrendMeasurement(long measurementId, string measurementName, long? stuidId, string stuiName, long? stuiTypeId, string stuiTypeName, string condition)
         {
-            // The stuiTypeId and stuiTypeName arguments are not stored, so StuiTypeId and
-            // StuiTypeName stay null and DisplayId ends with "_".
+            // The stuiTypeId and stuiTypeName arguments are stored in StuiTypeId and
+            // StuiTypeName.
             MeasurementId = measurementId;
             MeasurementName = measurementName;
             StuiId = stuidId;
             StuiName = stuiName;
+            StuiTypeId = stuiTypeId;
+            StuiTypeName = stuiTypeName;
             Condition = condition;
         }
 
@@ -129,11 +131,13 @@ namespace Bratero.IndustrialPlatform.Library.Model.WaterServices.Calculations.Qu
         /// <param name="stuiTypeName">STUI type name.</param>
         public WqcTrendMeasurement(long measurementId, string measurementName, long? stuidId, string stuiName, long? stuiTypeId, string stuiTypeName)
         {
-            // StuiTypeId and StuiTypeName stay null here as well. Condition is also not set.
+            // Condition is not set here.
             MeasurementId = measurementId;
             MeasurementName = measurementName;
             StuiId = stuidId;
             StuiName = stuiName;
+            StuiTypeId = stuiTypeId;
+            StuiTypeName = stuiTypeName;
         }
     }
 }
