@@ -203,8 +203,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.WaterServices.Calculations.Qu
             SystemId = systemId;
             SystemName = systemName;
             SystemSubTypeId = systemSubTypeId;
+            SystemSubTypeName = systemSubTypeName;
             OverallPerformancePct = overallPerformancePct;
             OverallPerformanceColor = overallPerformanceColor;
+            AssetId = assetId;
             AssetName = assetName;
             AssetSubTypeId = assetSubTypeId;
             AssetSubTypeName = assetSubTypeName;
