@@ -101,7 +101,7 @@ namespace Bratero.Modeling.Species {
         /// A value of type <see cref="SpeciesSubunit"/> containing the subunits available.
         /// </value>
         public SpeciesSubunit AvailableSubunits {
-            get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter |SpeciesSubunit.MilligramPerLiter_SeaWater ; }
+            get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter; }
         }
         #endregion
 
