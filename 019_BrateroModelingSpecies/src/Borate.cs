@@ -7,7 +7,7 @@ using System.Runtime.Serialization;
 
 namespace Bratero.Modeling.Species
 {
-    /// <summary>A <see cref="SpeciesType.Cation">cation</see> species, <b>B<sub>4</sub> O<sub>5</sub> (OH)<sub>4</sub><sup>2-</sup></b>.</summary>
+    /// <summary>A <see cref="SpeciesType.Anion">anion</see> species, <b>B<sub>4</sub> O<sub>5</sub> (OH)<sub>4</sub><sup>2-</sup></b>.</summary>
     [GeneratedCode("Bratero.Modeling.Species", "1.0")]
     [DebuggerDisplay("{this[SpeciesSubunit.Ppm]} ppm")]
     [DataContract]
@@ -55,7 +55,7 @@ namespace Bratero.Modeling.Species
         public string ShortName { get { return SHORT_NAME; } }
 
         /// <summary>The type of this species.</summary>
-        public SpeciesType Type { get { return SpeciesType.Cation; } }
+        public SpeciesType Type { get { return SpeciesType.Anion; } }
 
         /// <summary>The subunit of this species that can be used to initialize it.</summary>
         public SpeciesSubunit AvailableSubunits 
