@@ -76,7 +76,7 @@ namespace Bratero.Modeling.Species {
         
         public SpeciesSubunit AvailableSubunits {
             get {
-                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.PpbAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3 | SpeciesSubunit.MilligramPerLiter_SeaWater;
+                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.PpbAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3;
             }
         }
         
@@ -348,7 +348,7 @@ namespace Bratero.Modeling.Species {
         
         public SpeciesSubunit AvailableSubunits {
             get {
-                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater;
+                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter;
             }
         }
         
@@ -364,11 +364,17 @@ namespace Bratero.Modeling.Species {
             Ppm = 2,
             
             Ppb = 3,
+            
+            MilligramPerLiter = 4,
+            
+            MicrogramPerLiter = 5,
         }
         
         public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, 
                 1, 
                 0.01, 
+                0.000001, 
+                0.000000001, 
                 0.000001, 
                 0.000000001);
         
@@ -602,7 +608,7 @@ namespace Bratero.Modeling.Species {
         
         public SpeciesSubunit AvailableSubunits {
             get {
-                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater;
+                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter;
             }
         }
         
