@@ -49,7 +49,7 @@ namespace Bratero.Modeling.Graph
         }
 
         /// <summary>
-        /// Gets a collection of node ids associated to source node assignments of the internal <see cref="Connector"/> collection that are not target node assignments for any <see cref="Connector"/> entities
+        /// Gets a collection of node ids associated to source node assignments of the internal <see cref="Connector"/> collection that are not target node assignments for any <see cref="Connector"/> entities other than self-loops
         /// </summary>
         public IEnumerable<string> InputNodes
         {
@@ -204,15 +204,12 @@ namespace Bratero.Modeling.Graph
         /// <returns>A new <see cref="Connectors"/> instance with cloned internal list entities.</returns>
         internal Connectors DeepClone()
         {
-            // The lazies are shared with the clone, but they capture the original collection, so
-            // the clone's node lists describe the source collection. Calling this method before a
+            // The constructor gives the clone its own lazies over its own list, so the clone's
+            // node lists describe the clone. Calling this method before a
             // calculation has run throws, because ConnectionTears and Precedence are then null.
             var result = new Connectors(this)
             {
                 Id = this.Id,
-                mNodes = this.mNodes,
-                mInputNodes = this.mInputNodes,
-                mOutputNodes = this.mOutputNodes,
                 ConnectionTears = this.ConnectionTears.ToList(),
                 Precedence = this.Precedence.ToList()
             };
@@ -401,11 +398,12 @@ namespace Bratero.Modeling.Graph
         {
             Connector possibilitydConnection;
 
-            // The candidates for tearing start at an unsolved node, are not self-loops, and do not
-            // feed an output node. If this filter leaves nothing, the First call in the ranking
-            // below throws.
+            // The candidates for tearing start at an unsolved node, end at an unsolved node, are
+            // not self-loops, and do not feed an output node. If this filter leaves nothing, the
+            // First call in the ranking below throws.
             Connectors unsolvedConnections = connectors.FindAll(
             c => !solvedNodes.Contains(c.SourceNode) &&
+                 !solvedNodes.Contains(c.TargetNode) &&
                  !c.SourceNode.Equals(c.TargetNode) &&
                  !connectors.OutputNodes.Contains(c.TargetNode));
 
@@ -484,12 +482,12 @@ namespace Bratero.Modeling.Graph
         /// Gets the input nodes of a system
         /// </summary>
         /// <param name="connectors">Connectors in this instance calculating input nodes</param>
-        /// <returns>Input nodes as source node assignments that are not target node assignments of any <see cref="Connector"/> in the collection</returns>
+        /// <returns>Input nodes as source node assignments that are not target node assignments of any <see cref="Connector"/> in the collection other than a self-loop</returns>
         private static IEnumerable<string> GetInputs(Connectors connectors)
         {
-            // Every node fed by no connector is an input. Because nodes come only from connectors,
-            // each input is the source of at least one connector.
-            return connectors.Nodes.Where(n => !connectors.Exists(c => c.TargetNode.Equals(n)));
+            // Every node fed by no connector other than a self-loop is an input. Because nodes come
+            // only from connectors, each input is the source of at least one connector.
+            return connectors.Nodes.Where(n => !connectors.Exists(c => c.TargetNode.Equals(n) && !c.SourceNode.Equals(n)));
         }
 
         /// <summary>
