@@ -147,7 +147,7 @@ namespace Bratero.Modeling.Species
             [global::System.Diagnostics.DebuggerStepThrough]
             get
             {
-                return 1;
+                return 0;
             }
         }
 
