@@ -62,7 +62,7 @@ public struct DihydrogenPhosphate : ISpecies, IFormattable, IComparable, ICompar
     ///     Gets the <see cref="SpeciesSubunit" />s available for DihydrogenPhosphate.
     /// </summary>
     /// <value>The available subunits.</value>
-    public SpeciesSubunit AvailableSubunits => SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MilligramPerLiter_SeaWater;
+    public SpeciesSubunit AvailableSubunits => SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter;
     /// <summary>
     ///     Gets the DihydrogenPhosphate's contribution to infinite dilution conductivity.
     /// </summary>
