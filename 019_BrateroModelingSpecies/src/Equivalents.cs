@@ -856,6 +856,8 @@ namespace Bratero.Modeling.Species
                 1e-06,
                 FORMULA_WEIGHT / 2d / Phosphorus.FORMULA_WEIGHT * 1e-06,
                 FORMULA_WEIGHT / 2d / Orthophosphate.FORMULA_WEIGHT * 1e-06,
+                EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06,
+                9.765625e-07,
                 EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06
             });
 
@@ -881,6 +883,8 @@ namespace Bratero.Modeling.Species
             MilligramPerLiterAsP = 6,
             MilligramPerLiterAsPO4 = 7,
             PpmAsCaCO3 = 8,
+            MilligramPerLiter_SeaWater = 9,
+            MilligramPerLiterAsCaCO3 = 10,
         }
     }
 
@@ -1332,7 +1336,8 @@ namespace Bratero.Modeling.Species
                 9.765625e-07,
                 EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06 * 0.9765625,
                 FORMULA_WEIGHT / 3d / Orthophosphate.FORMULA_WEIGHT * 1e-06 * 0.9765625,
-                FORMULA_WEIGHT / 3d / Phosphorus.FORMULA_WEIGHT * 1e-06 * 0.9765625
+                FORMULA_WEIGHT / 3d / Phosphorus.FORMULA_WEIGHT * 1e-06 * 0.9765625,
+                EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06
             });
 
         private static readonly MolarMass mWeight = new MolarMass(252.91528, MolarMass.Subunit.gram_per_mole);
@@ -1361,6 +1366,7 @@ namespace Bratero.Modeling.Species
             MilligramPerLiterAsCaCO3_SeaWater = 10,
             MilligramPerLiterAsPO4_SeaWater = 11,
             MilligramPerLiterAsP_SeaWater = 12,
+            MilligramPerLiterAsCaCO3 = 13,
         }
     }
 }
