@@ -32,7 +32,7 @@ namespace Bratero.Modeling.Species
             , IComparable<FourMethylpentanoicAcid>
             , Velrirel.Numerics.IScalar<SpeciesSubunit>
     {
-        public const string SHORT_NAME = "C5H12O2";
+        public const string SHORT_NAME = "C6H12O2";
         public static readonly Velrirel.Numerics.Conversion<Subunit> Conversions;
         private static readonly MolarMass mWeight;
 
@@ -76,7 +76,7 @@ namespace Bratero.Modeling.Species
         public string Name { get { return Species.Names.FourMethylpentanoicAcid; } }
 
         /// <summary>
-        /// C5H12O2
+        /// C6H12O2
         /// </summary>
         public string ShortName { get { return SHORT_NAME; } }
 
