@@ -73,10 +73,7 @@ namespace Bratero.Modeling.Species
         public SpeciesType Type => SpeciesType.Other;
         public SpeciesSubunit AvailableSubunits => SpeciesSubunit.Percent
                 | SpeciesSubunit.Ppm
-                | SpeciesSubunit.Ppb
-                | SpeciesSubunit.MilligramPerLiter
-                | SpeciesSubunit.MicrogramPerLiter
-                | SpeciesSubunit.MilligramPerLiter_SeaWater;
+                | SpeciesSubunit.Ppb;
 
         public double InfiniteDilutionConductivityContribution => 0;
         public double ConductivityContributionSlope => 0;
