@@ -186,11 +186,9 @@ namespace Bratero.Modeling.Species
             {
                 return SpeciesSubunit.Percent | 
                        SpeciesSubunit.Ppm | 
-                       SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsN | 
+                       SpeciesSubunit.Ppb | 
                        SpeciesSubunit.MilligramPerLiter | 
                        SpeciesSubunit.MicrogramPerLiter | 
-                       SpeciesSubunit.MilligramPerLiterAsN | 
-                       SpeciesSubunit.MilligramPerLiter_SeaWater |
                        SpeciesSubunit.MilliEquivalentPerLiter;
             }
         }
