@@ -117,14 +117,12 @@ namespace Bratero.Modeling.Species
 		{
 			get
 			{
-				return SpeciesSubunit.Percent
-					 | SpeciesSubunit.Ppm
-					 | SpeciesSubunit.Ppb
+				return SpeciesSubunit.Ppm
+					 | SpeciesSubunit.PpmAsP
+					 | SpeciesSubunit.PpmAsPO4
 					 | SpeciesSubunit.PpmAsCaCO3
 					 | SpeciesSubunit.MilligramPerLiter
-					 | SpeciesSubunit.MicrogramPerLiter
-					 | SpeciesSubunit.MilligramPerLiterAsCaCO3
-					 | SpeciesSubunit.MilligramPerLiter_SeaWater
+					 | SpeciesSubunit.MilligramPerLiterAsP
 				;
 			}
 		}
