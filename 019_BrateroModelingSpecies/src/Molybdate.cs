@@ -75,7 +75,7 @@ namespace Bratero.Modeling.Species
     public Int32 Charge { get { return -2; } }
     public String Name { get { return Names.Molybdate; } }
     public String ShortName { get { return SHORT_NAME; } }
-    public SpeciesType Type { get { return SpeciesType.Cation; } }
+    public SpeciesType Type { get { return SpeciesType.Anion; } }
     /// <summary>
     /// Describes allowable sub-units for species
     /// </summary>
