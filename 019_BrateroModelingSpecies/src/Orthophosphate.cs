@@ -53,7 +53,8 @@ namespace Bratero.Modeling.Species
             MilligramPerLiter_SeaWater = 12,
             MilligramPerLiterAsCaCO3_SeaWater = 13,
             MilligramPerLiterAsPO4_SeaWater = 14,
-            MilligramPerLiterAsP_SeaWater = 15
+            MilligramPerLiterAsP_SeaWater = 15,
+            MilligramPerLiterAsCaCO3 = 16
         }
         public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(
             Abbreviations.ResourceManager,
@@ -73,7 +74,8 @@ namespace Bratero.Modeling.Species
             1.0E-6 * 0.9765625,                                             // mg/L at Sea Water Sample Specification
             EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0E-6 * 0.9765625, // mg/L as CaCO3 at Sea Water Sample Specification
             1.0E-6 * 0.9765625,                                             // mg/L as PO4 at Sea Water Sample Specification
-            FORMULA_WEIGHT / Phosphorus.FORMULA_WEIGHT * 1.0E-6 * 0.9765625//mg/L as P at Sea Water Sample Specification
+            FORMULA_WEIGHT / Phosphorus.FORMULA_WEIGHT * 1.0E-6 * 0.9765625,//mg/L as P at Sea Water Sample Specification
+            EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1.0E-6 // mg/L as CaCO3
             );
         internal static MolarMass EQUIVALENT_WEIGHT
         {
