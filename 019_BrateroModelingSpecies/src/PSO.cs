@@ -253,12 +253,13 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return SpeciesSubunit.Percent |
+                return SpeciesSubunit.MassFraction |
+                       SpeciesSubunit.Percent |
                        SpeciesSubunit.Ppm |
                        SpeciesSubunit.Ppb |
+                       SpeciesSubunit.PpmAsPO4 |
                        SpeciesSubunit.MilligramPerLiter |
-                       SpeciesSubunit.MicrogramPerLiter |
-                       SpeciesSubunit.MilligramPerLiter_SeaWater;
+                       SpeciesSubunit.MicrogramPerLiter;
             }
         }
         #endregion Chemistry
