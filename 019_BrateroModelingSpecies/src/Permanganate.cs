@@ -70,7 +70,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MilligramPerLiter_SeaWater;
+                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3;
             }
         }
 
@@ -261,7 +261,7 @@ namespace Bratero.Modeling.Species
         public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(
             Abbreviations.ResourceManager,
             Descriptions.ResourceManager,
-            new double[] { 1d, 0.01, 1e-06, 1e-09, 1e-06, 1e-09, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06 });
+            new double[] { 1d, 0.01, 1e-06, 1e-09, 1e-06, 1e-09, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06, EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT * 1e-06 });
 
         private static readonly MolarMass mWeight = new MolarMass(118.934, MolarMass.Subunit.gram_per_mole);
 
@@ -275,7 +275,8 @@ namespace Bratero.Modeling.Species
             Ppb,
             MilligramPerLiter,
             MicrogramPerLiter,
-            PpmAsCaCO3
+            PpmAsCaCO3,
+            MilligramPerLiterAsCaCO3
         }
     }
 }
