@@ -214,11 +214,11 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
             // Area ratio of the two peaks, e.g. A=3, B=1 gives a ratio of 3 and AAB = 3/4 = 0.75,
             // the share of F1 in the total.
             processData.FirstIterationAB.ABRatio = f1TempA / f2TempB;
-            processData.FirstIterationAB.AAB = processData.FirstIterationAB.ABRatio / (1 + processData.FirstIterationAB.ABRatio);
+            processData.FirstIterationAB.AAB = f1TempA / (f1TempA + f2TempB);
             // The name says log10 but Math.Exp takes a natural exponent; e.g. AAB 0.75 gives
             // 19.64, and Exp of that is about 3.4e8.
             var log10CFU = 18.55288 * processData.FirstIterationAB.AAB + 5.727;
-            // Truncate drops the fractional part; a ratio with B = 0 gives infinity or NaN here.
+            // Truncate drops the fractional part; A + B = 0 gives infinity, 0 or NaN here.
             processData.FirstIterationAB.CFUPerML = Math.Truncate(Math.Exp(log10CFU));
         }
 
