@@ -360,11 +360,9 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.Telemetry.Cooked
 
         protected DateTime GetDateTime(string name)
         {
-            // Throws ArgumentNullException on a missing key. Kind is forced to Unspecified, so UTC
-            // or offset information in the stored text is lost.
-            return DateTime.SpecifyKind(
-                DateTime.Parse(GetValue(name), CultureInfo.InvariantCulture),
-                DateTimeKind.Unspecified);
+            // Throws ArgumentNullException on a missing key. The Kind carried by the round-trip
+            // "o" text is kept, so a UTC value comes back as UTC.
+            return DateTime.Parse(GetValue(name), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
         }
 
         protected DateTime? GetNullableDateTime(string name)
@@ -373,9 +371,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.Telemetry.Cooked
             // Unlike GetDateTime, a missing or empty value gives null instead of throwing.
             if (string.IsNullOrEmpty(value))
                 return null;
-            return DateTime.SpecifyKind(
-                DateTime.Parse(value, CultureInfo.InvariantCulture),
-                DateTimeKind.Unspecified);
+            return DateTime.Parse(value, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
         }
 
         protected Guid GetGuid(string name)
