@@ -128,7 +128,14 @@ namespace Bratero.IndustrialApps.Library.AppCore.Services
                 {
                     Properties = { {"token", authResult.AccessToken } }
                 };
-                await SecureStorageAccountStore.SaveAsync(account, packageName);
+                try
+                {
+                    await SecureStorageAccountStore.SaveAsync(account, packageName);
+                }
+                catch (Exception)
+                {
+                    // The save is best effort; a failure leaves nothing stored.
+                }
             }
         }
 
