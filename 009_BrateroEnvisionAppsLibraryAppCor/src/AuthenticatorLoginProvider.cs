@@ -159,7 +159,14 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
             {
                 Account account = new Account(ar.UniqueId);
                 account.Properties.Add("token", ar.AccessToken);
-                await AppCore.Helpers.SecureStorageAccountStore.SaveAsync(account, AppCore.ClientGlobalConstants.BRATERO_ENVISION_SECURE_STORAGE_KEY);
+                try
+                {
+                    await AppCore.Helpers.SecureStorageAccountStore.SaveAsync(account, AppCore.ClientGlobalConstants.BRATERO_ENVISION_SECURE_STORAGE_KEY);
+                }
+                catch (Exception)
+                {
+                    // The save is best effort; a failure leaves nothing stored.
+                }
             }
         }
 
