@@ -76,12 +76,16 @@ namespace EdataCore.Tests
         }
 
         [Fact]
-        public async Task RelativeUriReachesServerThroughBaseAddressThenFailsOnRecording()
+        public async Task RelativeUriReachesServerThroughBaseAddressAndReadsJson()
         {
-            // The request goes out against BaseAddress; the success path then builds new Uri(requestUri),
-            // which needs an absolute URI (the app's EdataServices always passes absolute ones).
-            await Assert.ThrowsAsync<UriFormatException>(() => NewClient().GetAsync<Site>("api/v1/relative"));
+            // The request goes out against BaseAddress and is recorded under the URI actually requested.
+            mServer.ResponseBody = "{\"Id\":5}";
+            var site = await NewClient().GetAsync<Site>("api/v1/relative");
             Assert.Equal("/api/v1/relative", mServer.PathAndQuery);
+            Assert.Equal(5, site.Id);
+
+            mServer.Status = 401;
+            await Assert.ThrowsAsync<UnauthorizedAccessException>(() => NewClient().GetAsync<Site>("api/v1/relative"));
         }
     }
 }

@@ -94,9 +94,9 @@ namespace Bratero.IndustrialApps.Library.AppCore.Services
             // shared settings.
             if (httpResponse != null && httpResponse.IsSuccessStatusCode && httpResponse.Content != null)
             {
-                // new Uri(requestUri) needs an absolute URI; a relative one makes the Uri
-                // constructor throw here.
-                RecordAppDNetworkRequests(new Uri(requestUri), (int)httpResponse.StatusCode, httpResponse.ReasonPhrase, mHttpClient.DefaultRequestHeaders, httpResponse.Headers);
+                // The URI actually requested is reported, so a relative path resolved against
+                // BaseAddress is recorded as the absolute URI.
+                RecordAppDNetworkRequests(httpResponse.RequestMessage.RequestUri, (int)httpResponse.StatusCode, httpResponse.ReasonPhrase, mHttpClient.DefaultRequestHeaders, httpResponse.Headers);
                 var result = await httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
                 var converted = JsonConvert.DeserializeObject<T>(result, JsonSettings);
                 return converted;
@@ -105,7 +105,7 @@ namespace Bratero.IndustrialApps.Library.AppCore.Services
             else if (httpResponse.StatusCode == HttpStatusCode.Unauthorized)
             {
                 UnauthorizedAccessException ex = new UnauthorizedAccessException("Exception while getting details - " + requestUri + ". StatusCode: " + httpResponse.StatusCode.ToString());
-                RecordHttpExceptionToAppD(new Uri(requestUri), ex);
+                RecordHttpExceptionToAppD(httpResponse.RequestMessage.RequestUri, ex);
 
                 throw ex;
 
@@ -126,7 +126,7 @@ namespace Bratero.IndustrialApps.Library.AppCore.Services
 
             if (httpResponse != null && httpResponse.IsSuccessStatusCode && httpResponse.Content != null)
             {
-                RecordAppDNetworkRequests(new Uri(requestUri), (int)httpResponse.StatusCode, httpResponse.ReasonPhrase, mHttpClient.DefaultRequestHeaders, httpResponse.Headers);
+                RecordAppDNetworkRequests(httpResponse.RequestMessage.RequestUri, (int)httpResponse.StatusCode, httpResponse.ReasonPhrase, mHttpClient.DefaultRequestHeaders, httpResponse.Headers);
                 var result = await httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
                 var converted = JsonConvert.DeserializeObject<T>(result, JsonSettings);
                 return converted;
@@ -134,7 +134,7 @@ namespace Bratero.IndustrialApps.Library.AppCore.Services
             else if (httpResponse.StatusCode == HttpStatusCode.Unauthorized)
             {
                 UnauthorizedAccessException ex = new UnauthorizedAccessException("Exception while posting details - " + requestUri + ". StatusCode: " + httpResponse.StatusCode.ToString());
-                RecordHttpExceptionToAppD(new Uri(requestUri), ex);
+                RecordHttpExceptionToAppD(httpResponse.RequestMessage.RequestUri, ex);
                 throw ex;
             }
 
@@ -153,7 +153,7 @@ namespace Bratero.IndustrialApps.Library.AppCore.Services
 
             if (httpResponse != null && httpResponse.IsSuccessStatusCode && httpResponse.Content != null)
             {
-                RecordAppDNetworkRequests(new Uri(requestUri), (int)httpResponse.StatusCode, httpResponse.ReasonPhrase, mHttpClient.DefaultRequestHeaders, httpResponse.Headers);
+                RecordAppDNetworkRequests(httpResponse.RequestMessage.RequestUri, (int)httpResponse.StatusCode, httpResponse.ReasonPhrase, mHttpClient.DefaultRequestHeaders, httpResponse.Headers);
                 var result = await httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
                 var converted = JsonConvert.DeserializeObject<T>(result, JsonSettings);
                 return converted;
@@ -162,7 +162,7 @@ namespace Bratero.IndustrialApps.Library.AppCore.Services
             else if (httpResponse.StatusCode == HttpStatusCode.Unauthorized)
             {
                 UnauthorizedAccessException ex = new UnauthorizedAccessException("Exception while put - " + requestUri + ". StatusCode: " + httpResponse.StatusCode.ToString());
-                RecordHttpExceptionToAppD(new Uri(requestUri), ex);
+                RecordHttpExceptionToAppD(httpResponse.RequestMessage.RequestUri, ex);
 
                 throw ex;
             }
