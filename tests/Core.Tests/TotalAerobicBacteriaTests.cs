@@ -56,6 +56,22 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void DarkRowsBelowTheStrip_AreLeftOutOfTheColumnMeans()
+        {
+            // The crop takes in six rows of dark background under the strip.
+            var pixels = Strip(200, 3, (0.40, 0.012, 30), (0.55, 0.012, 100));
+            for (int i = (Height - 6) * Width; i < pixels.Length; i++)
+            {
+                pixels[i] = unchecked((int)0xFF1E1E1E);
+            }
+
+            var tab = Analyse(pixels);
+
+            Assert.Equal(CalculationErrorStatus.Success, tab.ErrorStatus);
+            Assert.Equal(20000, tab.TotalAerobicBacteriaCount);
+        }
+
+        [Fact]
         public void FlatImage_IsRejectedWithSentinelResults()
         {
             var tab = Analyse(Strip(180, 0));
