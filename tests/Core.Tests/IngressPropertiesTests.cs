@@ -53,6 +53,17 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void Set_UpdatesAKeyStoredInOtherCase()
+        {
+            var message = new Dictionary<string, string> { ["deviceid"] = "dev-1" };
+
+            var props = new IngressProperties(message) { DeviceId = "dev-2" };
+
+            Assert.Equal("dev-2", props.DeviceId);
+            Assert.Single(message);
+        }
+
+        [Fact]
         public void CopyFrom_SkipEmptyLeavesExistingValues()
         {
             var target = new Dictionary<string, string> { ["DeviceId"] = "keep" };
