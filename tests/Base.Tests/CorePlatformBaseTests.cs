@@ -125,6 +125,7 @@ namespace Base.Tests
         public void StringConverterKeepsNullForANullableEnum()
         {
             Assert.Null(JsonConvert.DeserializeObject<Holder>("{\"Optional\":null}").Optional);
+            Assert.Null(JsonConvert.DeserializeObject<Holder>("{\"Optional\":\"\"}").Optional);
         }
     }
 
