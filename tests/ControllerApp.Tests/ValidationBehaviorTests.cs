@@ -1,4 +1,8 @@
+using Bratero.EnvisionApps.ControllerApp;
 using Bratero.EnvisionApps.ControllerApp.Behaviors;
+using Bratero.EnvisionApps.ControllerApp.ViewModels;
+using Prism.Ioc;
+using Prism.Navigation;
 using Xamarin.Forms;
 using Xunit;
 
@@ -90,9 +94,30 @@ namespace ControllerApp.Tests
         [InlineData("Minutes", "5", "59", "59")]
         [InlineData("Minutes", "6", "60", "6")]
         [InlineData("Minutes", "5", "5x", "5")]
+        [InlineData("Hours", "", "-5", "")]     // a minus sign is taken off, not a crash
+        [InlineData("Minutes", "", "-5", "")]
         public void TimeDurationCapsHoursAndMinutes(string unit, string before, string typed, string kept)
         {
             Assert.Equal(kept, Typed(new TimeDurationValidationBehavior { DurationUnit = unit }, before, typed).Text);
+        }
+
+        [Fact]
+        public void LimitValueIsAddedNormalisedAndOnlyWithAType()
+        {
+            var container = TestHost.App.Container;
+            var vm = new AlarmLimitSetPointChangePageViewModel(new PageNavigationService(container), container.Resolve<IAlarmsViewModel>(),
+                container.Resolve<IControllersViewModel>(), new CustomNavigationHelper());
+
+            vm.SelectedAlarmLimitType = "High";
+            vm.ChangedLimitValue = ".";             // not a number: refused, no crash
+            vm.AddUpdateLimitCommand.Execute();
+            vm.ChangedLimitValue = "5.0";           // kept as 5
+            vm.AddUpdateLimitCommand.Execute();
+            vm.ChangedLimitValue = "6";             // the type was cleared by the add: refused
+            vm.AddUpdateLimitCommand.Execute();
+
+            var limit = Assert.Single(vm.AlarmLimitSetPoint.AlarmLimits);
+            Assert.Equal(("High", "5"), (limit.ChangedLimitType, limit.ChangedLimitValue));
         }
     }
 }
