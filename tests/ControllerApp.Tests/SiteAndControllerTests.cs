@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using Bratero.EnvisionApps.ControllerApp;
 using Bratero.EnvisionApps.ControllerApp.ViewModels;
+using Bratero.EnvisionPlatform.Library.Model.Alarms;
 using Prism.Events;
 using Prism.Navigation;
 using Xamarin.Forms;
@@ -62,6 +64,18 @@ namespace ControllerApp.Tests
             var cleared = Assert.Single(page.AlarmHistory, a => a.AlarmName == "pH Low");
             Assert.False(string.IsNullOrEmpty(cleared.OffTime));
             Assert.True(page.HasAlarmsHistory);
+        }
+
+        [Fact]
+        public void AnAlarmWithoutItsMessageIsStillListed()
+        {
+            var alarms = new AlarmsViewModel();
+            var collection = new AlarmCollection();
+            collection.Alarms.Add(new AlarmLogDetails(7001, 1, 401, 99, "pH Low", DateTime.Now, 6.1, 1, 2, null, false));
+
+            alarms.AddAlarms(new List<AlarmCollection> { collection });
+
+            Assert.Equal("pH Low", Assert.Single(alarms.GetAlarms()).AlarmNameValueUnit);
         }
 
         [Fact]
