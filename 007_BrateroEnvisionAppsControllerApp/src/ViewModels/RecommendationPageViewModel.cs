@@ -1278,7 +1278,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     Device.BeginInvokeOnMainThread(() => ShowToastMessage(AppResources.txtFailureMessage));
 
                 }, new ServiceDiagnostics { ServiceName = "GetUserDetails", ServiceDetails = new Dictionary<string, string>
-                { {"soldTo", mSelectedFacility.SoldTo},{"shipTo",  mSelectedFacility.ShipTo },{"searchKeyWord" ,ResponsiblePersontNameOrEmail} } });
+                { {"soldTo", mSelectedFacility?.SoldTo},{"shipTo",  mSelectedFacility?.ShipTo },{"searchKeyWord" ,ResponsiblePersontNameOrEmail} } });
             }
             else
                 App.Instance.DisplayAlert(AppResources.txtNoInternet, AppResources.txtOk);
@@ -1948,7 +1948,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             {
                 ServiceName = "SaveRecommendations",
                 ServiceDetails = new Dictionary<string, string>
-                        { {"soldTo", mSelectedFacility.SoldTo},{"shipTo", mSelectedFacility.ShipTo },{"recommendationInstance" ,
+                        { {"soldTo", mSelectedFacility?.SoldTo},{"shipTo", mSelectedFacility?.ShipTo },{"recommendationInstance" ,
                         JsonConvert.SerializeObject(recommendation) } }
             });
         }
