@@ -472,11 +472,10 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     // For a get-configuration response, only UploadQueued opens the loop page. A
                     // successful fetch opens the response popup, and failures only show a toast.
                     case NotificationType.ConfigFetchResponse:
-                        if (!string.IsNullOrEmpty(responseType))
+                        // Enum.TryParse accepts either a member name or a numeric string; any
+                        // other text is skipped.
+                        if (!string.IsNullOrEmpty(responseType) && Enum.TryParse(responseType, out LiteConfigResponseType configResponseType))
                         {
-                            // Enum.Parse accepts either a member name or a numeric string, and
-                            // throws for anything else.
-                            LiteConfigResponseType configResponseType = (LiteConfigResponseType)Enum.Parse(typeof(LiteConfigResponseType), responseType);
                             switch (configResponseType)
                             {
                                 case LiteConfigResponseType.UploadQueued:
@@ -508,10 +507,9 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     // For a set-configuration response, queued and failed saves show a toast,
                     // while pick and fetch states open the response popup.
                     case NotificationType.ConfigSaveResponse:
-                        if (!string.IsNullOrEmpty(responseType))
+                        if (!string.IsNullOrEmpty(responseType) && Enum.TryParse(responseType, out LiteConfigResponseType saveConfigResponseType))
                         {
-                            LiteConfigResponseType configResponseType = (LiteConfigResponseType)Enum.Parse(typeof(LiteConfigResponseType), responseType);
-                            switch (configResponseType)
+                            switch (saveConfigResponseType)
                             {
                                 case LiteConfigResponseType.UploadQueued:
                                 ShowToastMessage(AppResources.txtSaveConfiguration);
@@ -598,7 +596,8 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                             switch ((int)type)
                             {
                                 case (int)NotificationType.ConfigFetchResponse:
-                                    LiteConfigResponseType latestConfigResponseType = (LiteConfigResponseType)Enum.Parse(typeof(LiteConfigResponseType), responseType);
+                                    if (!Enum.TryParse(responseType, out LiteConfigResponseType latestConfigResponseType))
+                                        break;
                                     switch (latestConfigResponseType)
                                     {
                                         case LiteConfigResponseType.UploadQueued:
@@ -630,7 +629,8 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                     break;
 
                                 case (int)NotificationType.ConfigSaveResponse:
-                                    LiteConfigResponseType saveConfigResponseType = (LiteConfigResponseType)Enum.Parse(typeof(LiteConfigResponseType), responseType);
+                                    if (!Enum.TryParse(responseType, out LiteConfigResponseType saveConfigResponseType))
+                                        break;
                                     switch (saveConfigResponseType)
                                     {
                                         case LiteConfigResponseType.UploadQueued:
