@@ -68,6 +68,22 @@ namespace ControllerApp.Tests
             Assert.Equal("NoControllerFound", mPage.PasswordStatus);
         }
 
+        /// <summary>With no reason picked yet, no password is asked for (the service would give reason 0's).</summary>
+        [Fact]
+        public void WithoutAReasonNoPasswordIsAsked()
+        {
+            mPage.SelectedReason = "Select Reason";
+            mPage.SerialNo = "NGC-0401";
+
+            mPage.GeneratePasswordCommand.Execute();
+            var clock = Stopwatch.StartNew();
+            while (!Plugins.DialogConsole.Lines.Contains("[toast] Please select a reason.") && !mPage.IsPasswordVisible && !mPage.IsPasswordStatusVisible && clock.Elapsed < TimeSpan.FromSeconds(20))
+                Thread.Sleep(20);
+
+            Assert.False(mPage.IsPasswordVisible);
+            Assert.Null(mPage.PasswordDetails);
+        }
+
         [Fact]
         public void StandAloneNeedsTheFullControllerIdBeforeAsking()
         {
