@@ -66,6 +66,22 @@ namespace ControllerApp.Tests
             Assert.True(page.HasAlarmsHistory);
         }
 
+        /// <summary>A controller that comes without its technology is listed; the site's other technologies are still counted.</summary>
+        [Fact]
+        public void AControllerWithoutItsTechnologyDoesNotStopTheLists()
+        {
+            var controllers = App.WebApi.GetControllersByFacilityId(301).Result;
+            controllers.Single(c => c.ControllerId == 402).ConTech = null;
+            var store = new ControllersViewModel();
+
+            store.AddControllers(controllers);
+            store.AddControllerTechnologiesByFacilityId(301, controllers);
+
+            Assert.Equal(2, store.GetControllers().Count);
+            var technology = Assert.Single(store.GetControllerTechnologiesByFacilityId(301));
+            Assert.Single(technology.ControllerList);
+        }
+
         [Fact]
         public void AnAlarmWithoutItsMessageIsStillListed()
         {
