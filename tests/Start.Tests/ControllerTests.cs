@@ -36,6 +36,18 @@ namespace Start.Tests
             Assert.Contains("label: Conductivity High\nlabel: Alarm value\nlabel: 2650.00 µS/cm", screen);
         }
 
+        /// <summary>A link with a trailing "&" or a repeated parameter opens the controller's alarms as well.</summary>
+        [Theory]
+        [InlineData("controllerapp://open?ControllerId=401&ControllerTechId=1&FacilityId=301&")]
+        [InlineData("controllerapp://open?ControllerId=401&ControllerTechId=1&FacilityId=301&ControllerId=401")]
+        public void UrlSchemeLaunchTakesAnUntidyLink(string link)
+        {
+            using var stand = new Stand();
+            var screen = Stand.LastScreen(stand.Run("controller --extra UrlSchemeData=" + link, SignIn.Append("?== AlarmsByControllerListPage").ToArray()));
+            Assert.StartsWith("== AlarmsByControllerListPage", screen);
+            Assert.Contains("label: Conductivity High", screen);
+        }
+
         /// <summary>A launch from a chat response's notification opens the alarm's chat with its history loaded.</summary>
         [Fact]
         public void NotificationLaunchOpensTheChatWithItsHistory()
