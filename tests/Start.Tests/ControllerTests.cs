@@ -48,6 +48,17 @@ namespace Start.Tests
             Assert.Contains("label: Conductivity High", screen);
         }
 
+        /// <summary>A configuration notification whose response type the app does not know leaves the app on the alarms list.</summary>
+        [Fact]
+        public void NotificationWithAnUnknownResponseTypeOpensTheAlarmsList()
+        {
+            using var stand = new Stand();
+            const string payload = "{\"NotificationId\":\"9002\",\"NotificationType\":\"4\",\"ControllerId\":\"401\",\"ResponseType\":\"ConfigurationFetchQueued\"}";
+            var output = stand.Run("controller --extra NotificationId=" + payload, SignIn.Concat(new[] { "?== AlarmsCustomersListPage", "wait 2000", "screen" }).ToArray());
+            Assert.DoesNotContain("[error]", output);
+            Assert.StartsWith("== AlarmsCustomersListPage", Stand.LastScreen(output));
+        }
+
         /// <summary>A launch from a chat response's notification opens the alarm's chat with its history loaded.</summary>
         [Fact]
         public void NotificationLaunchOpensTheChatWithItsHistory()
