@@ -89,7 +89,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         /// Reads the secure store on each access. Requires Init or SetLoginProvider to have run
         /// first; otherwise the provider field is null and this throws.
         /// </summary>
-        public bool IsTokenAvailable => mLoginProvider.RetrieveTokenFromSecureStore() != null;
+        public bool IsTokenAvailable => Task.Run(() => mLoginProvider.RetrieveTokenFromSecureStore()).Result != null;
 
         /// <summary>
         /// Set only by a successful sign-in that carries a claims principal, and kept across later
