@@ -43,7 +43,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         {
             get
             {
-                return mLoginProvider.RetrieveTokenFromSecureStore() != null;
+                return Task.Run(() => mLoginProvider.RetrieveTokenFromSecureStore()).Result != null;
             }
         }
         public string CurrentUserName { get; private set; }
