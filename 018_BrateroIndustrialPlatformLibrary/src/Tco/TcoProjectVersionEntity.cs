@@ -422,8 +422,11 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                 // copy of its values.
                 TableParameterReadings[position].NumericValue = tcoParameterReading.NumericValue;
                 TableParameterReadings[position].StringValue = tcoParameterReading.StringValue;
-                tcoParameterReading.NumericValue = null;
-                tcoParameterReading.StringValue = null;
+                if (!ReferenceEquals(TableParameterReadings[position], tcoParameterReading))
+                {
+                    tcoParameterReading.NumericValue = null;
+                    tcoParameterReading.StringValue = null;
+                }
                 position += 1;
             }
         }
