@@ -68,6 +68,11 @@ namespace Bratero.EnvisionPlatform.Library.Base.ConflictResolution.Tree
         /// </summary>
         public override bool Resolve(object originalList, object modifiedList)
         {
+            if (null == originalList || null == modifiedList)
+            {
+                return false;
+            }
+
             var child = (ItemProp)Children[0];
             var index = new object[] { null };
             // originalCount is read before any Add or Remove, so the searches only look at items
