@@ -29,6 +29,11 @@ namespace Bratero.EnvisionPlatform.Library.Base.ConflictResolution.Tree
         /// </summary>
         public override bool Resolve(object originalDict, object modifiedDict)
         {
+            if (originalDict == null || modifiedDict == null)
+            {
+                return false;
+            }
+
             var child = (ItemProp)Children[0];
             var keysEnumerator = ((System.Collections.IEnumerable)KeysPropertyInfo.GetValue(modifiedDict)).GetEnumerator();
             var keyArgs = new object[] { null };
