@@ -106,6 +106,25 @@ namespace Envision.Tests
         }
 
         [Fact]
+        public void Table_rows_after_a_row_without_readings_keep_their_values()
+        {
+            // Row 2 has no readings at all, so row 3's readings already sit in the first free slots.
+            var version = new ProjectVersion
+            {
+                TableParameterReadings = new List<TcoParameterReading>
+                {
+                    new TcoParameterReading { ParameterId = "Flow_1", NumericValue = 10 },
+                    new TcoParameterReading { ParameterId = "Flow_3", NumericValue = 30, StringValue = "Tower B" },
+                }
+            };
+
+            version.SwapTableParameterReadingRow();
+
+            Assert.Equal(new double?[] { 10, 30 }, version.TableParameterReadings.Select(r => r.NumericValue));
+            Assert.Equal("Tower B", version.TableParameterReadings[1].StringValue);
+        }
+
+        [Fact]
         public void Crm_project_takes_eroi_savings_per_category()
         {
             var version = new ProjectVersion { CalculatorType = new CalculatorType("CoolingWaterCycle"), ProjectName = "Plant A" };
