@@ -145,6 +145,25 @@ namespace IndustrialModel.Tests
         }
 
         [Fact]
+        public void TableRowsAfterARowWithoutReadingsKeepTheirValues()
+        {
+            // Row 2 has no readings at all, so row 3's readings already sit in the first free slots.
+            var version = new TcoProjectVersionEntity
+            {
+                TableParameterReadings = new List<TcoParameterReading>
+                {
+                    new TcoParameterReading { ParameterId = "Flow_1", NumericValue = 10 },
+                    new TcoParameterReading { ParameterId = "Flow_3", NumericValue = 30, StringValue = "Tower B" },
+                }
+            };
+
+            version.SwapTableParameterReadingRow();
+
+            Assert.Equal(new double?[] { 10, 30 }, version.TableParameterReadings.Select(r => r.NumericValue));
+            Assert.Equal("Tower B", version.TableParameterReadings[1].StringValue);
+        }
+
+        [Fact]
         public void LabelsComeFromTheEmbeddedTcoResources()
         {
             Assert.Equal("Blue Nozzle", Param("X", resourceKey: "#BlueNozzle").Label);
