@@ -56,6 +56,14 @@ namespace Tco.Tests
         }
 
         [Fact]
+        public void MissingCurrentCostOrEfficiency_GivesNoSavingsOrLoss()
+        {
+            Assert.Null(Calculations.EnergySavingsByHeatRecoveryWithcondensateReturnPercent(80, 365, 1, 70, 20, 5, 10000, 150, 366, null, 60, 180, 1, 5, null)[0]);
+            Assert.Null(Calculations.EnergySavingsByHeatRecoveryWithcondensateReturnMassFlow(80, 365, 1, 70, 2500, 5, 10000, 150, 366, null, 60, 180, 1, 5, null)[0]);
+            Assert.Empty(Calculations.SolveSteamLeaks(0.1, 150, 1, 365, 0.005, 60, 5, null));
+        }
+
+        [Fact]
         public void WaterSavings_FromMoreCondensateReturn()
         {
             Assert.Equal(10, Calculations.WaterSavingsByIncreasingCondensateReturn(2000, 1000, 0.01)[0].Value, 9);

@@ -117,6 +117,7 @@ namespace Tco.Tests
         public void YearlyProduction_IsDailyRateTimesDays()
         {
             Assert.Equal(30000, HeatExchanger.CalculateYearlyProduction(100, 300)[0]);
+            Assert.Null(HeatExchanger.CalculateYearlyProduction(100, null)[0]);
         }
 
         [Fact]
@@ -149,6 +150,7 @@ namespace Tco.Tests
         [Theory]
         [InlineData(140, 0.830)]
         [InlineData(150.5, null)]
+        [InlineData(172, 1.076)]
         [InlineData(1000, 1.23)]
         public void AmmoniaEnergy_ExactKeyOrAboveTable(double pressure, double? expected)
         {
