@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Bratero.EnvisionPlatform.Library.Base.ConflictResolution;
 using Xunit;
@@ -16,8 +17,26 @@ namespace CybeDor.Tests
         public SimpleConflictList<Row> Rows { get; set; } = new SimpleConflictList<Row>();
     }
 
+    public class Plant
+    {
+        public Row Main { get; set; } = new Row();
+        public IList<Row> Lines { get; set; } = new List<Row>();
+        public Dictionary<string, Row> ByName { get; set; } = new Dictionary<string, Row>();
+        public List<Row> Spares { get; set; } = new List<Row>();
+        public SimpleConflictList<Row> Rows { get; set; } = new SimpleConflictList<Row>();
+    }
+
     public class ConflictResolverTests
     {
+        private static Row Amount(double amount) => new Row { Amount = new SimpleConflictValue<double?>(amount) };
+
+        private static Row Changed(double amount)
+        {
+            var row = Amount(0);
+            row.Amount.Value = amount;
+            return row;
+        }
+
         private static SimpleConflictListItem<Row> Stored(Guid id, double amount) =>
             new SimpleConflictListItem<Row>(new Row { Amount = new SimpleConflictValue<double?>(amount) }) { ItemId = id, Conflict = ConflictType.None };
 
@@ -69,6 +88,32 @@ namespace CybeDor.Tests
 
             var ex = Assert.Throws<InvalidOperationException>(() => new SimpleConflictResolver<Sheet>().Resolve(original, modified));
             Assert.Contains(id.ToString(), ex.Message);
+        }
+
+        [Fact]
+        public void EditsInInterfaceListsAndDictionariesAreMerged()
+        {
+            var original = new Plant { Lines = new List<Row> { Amount(1) }, ByName = { ["pump"] = Amount(1) } };
+            var modified = new Plant { Lines = new List<Row> { Changed(5) }, ByName = { ["pump"] = Changed(7), ["fan"] = Changed(9) } };
+
+            Assert.True(new SimpleConflictResolver<Plant>().Resolve(original, modified));
+
+            Assert.Equal(5, original.Lines[0].Amount.Value);
+            Assert.Equal(7, original.ByName["pump"].Amount.Value);
+            Assert.False(original.ByName.ContainsKey("fan"));
+        }
+
+        [Fact]
+        public void MissingObjectsListsAndDictionariesOnOneSideChangeNothing()
+        {
+            var original = new Plant { Main = Amount(1), Lines = null, Spares = null, ByName = null };
+            original.Rows.Add(Stored(Guid.NewGuid(), 2));
+            var modified = new Plant { Main = null, Lines = new List<Row> { Changed(4) }, Spares = new List<Row> { Changed(3) }, ByName = { ["pump"] = Changed(2) }, Rows = null };
+
+            Assert.False(new SimpleConflictResolver<Plant>().Resolve(original, modified));
+
+            Assert.Equal(1, original.Main.Amount.Value);
+            Assert.Equal(2, original.Rows.Single().Value.Amount.Value);
         }
     }
 }
