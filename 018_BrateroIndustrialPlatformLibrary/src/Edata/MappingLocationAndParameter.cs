@@ -214,11 +214,23 @@ namespace Bratero.IndustrialPlatform.Library.Model.Edata
         }
 
         /// <summary>
-        /// This constructor assigns nothing; all members keep their defaults.
+        /// Ids, names, measurement key and units are assigned; the other members keep their
+        /// defaults.
         /// </summary>
         public MappingLocationAndParameter(long mappingLocationCpId, string? mappingLocationNameCpId, string? mappingLocationName, string? mappingLocationType, string? measurementIdStuiTypeIdStuiIdSource, string? parameterName, long toMeasurementInstanceId, int unitUsageId, string? units, string? unitLabel, int unitLabelPositionTypeId, string? subUnit, int defaultSubUnit)
         {
-
+            MappingLocationCpId = mappingLocationCpId;
+            MappingLocationNameCpId = mappingLocationNameCpId;
+            MappingLocationName = mappingLocationName;
+            MappingLocationType = mappingLocationType;
+            MeasurementIdStuiTypeIdStuiIdSource = measurementIdStuiTypeIdStuiIdSource;
+            ToMeasurementInstanceId = toMeasurementInstanceId;
+            UnitUsageId = unitUsageId;
+            Units = units;
+            UnitLabel = unitLabel;
+            UnitLabelPositionTypeId = unitLabelPositionTypeId;
+            SubUnit = subUnit;
+            DefaultSubUnit = defaultSubUnit;
         }
 
         /// <summary>
