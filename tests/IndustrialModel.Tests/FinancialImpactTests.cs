@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Bratero.CorePlatform.Library.Base.WaterServices.FinancialImpact;
 using Bratero.Industrial.Library.Model.FinancialImpact;
+using Bratero.IndustrialPlatform.Library.Model.FinancialImpact;
 using Xunit;
 
 namespace IndustrialModel.Tests
@@ -15,7 +16,7 @@ namespace IndustrialModel.Tests
 
             project.LoadProjectFiscalBreakOutSet(7, EroiValueType.Assets, AssignmentTimeType.Phased, FiscalPeriodType.OctSep, 1, 1200, 2400, new DateTime(2024, 9, 15));
 
-            Assert.Equal(13, project.FinancialBreakOuts.Count);
+            Assert.Equal(12, project.FinancialBreakOuts.Count);
             Assert.All(project.FinancialBreakOuts, b => Assert.Equal(100, b.Amount));
             Assert.All(project.FinancialBreakOuts, b => Assert.Equal(200, b.Value));
             var first = project.FinancialBreakOuts.First();
@@ -23,6 +24,23 @@ namespace IndustrialModel.Tests
             Assert.Equal((2024, 4), (first.FiscalYear, first.FiscalQuarter));
             var october = project.FinancialBreakOuts[1];
             Assert.Equal((2025, 1), (october.FiscalYear, october.FiscalQuarter));
+        }
+
+        [Fact]
+        public void OverviewBreakoutsRunThroughTheContractEndMonthWithPaddedKeys()
+        {
+            var overview = new ProjectOverview();
+
+            overview.LoadProjectFiscalBreakOutSet(7, EroiValueType.Assets, AssignmentTimeType.Phased, FiscalPeriodType.JanDec, 0, 1200, 2400, new DateTime(2025, 3, 15), new DateTime(2025, 12, 1));
+            overview.LoadProjectFiscalBreakOutSet(8, EroiValueType.Assets, AssignmentTimeType.Phased, FiscalPeriodType.JanDec, 1, 1200, 2400, new DateTime(2025, 3, 15), null);
+            overview.LoadProjectFiscalBreakOutSet(9, EroiValueType.Assets, AssignmentTimeType.Immediate, FiscalPeriodType.JanDec, 0, 1200, 2400, new DateTime(2025, 3, 15), null);
+
+            var contract = overview.FinancialBreakOuts.Where(b => b.FinancialImpactProjectId == 7).OrderBy(b => b.BreakOutYearMonth).ToList();
+            Assert.Equal(10, contract.Count);
+            Assert.Equal(("2025-03", "2025-12"), (contract.First().BreakOutYearMonth, contract.Last().BreakOutYearMonth));
+            Assert.Equal(1000, contract.Sum(b => b.Amount), 9);
+            Assert.Equal(1200, overview.FinancialBreakOuts.Where(b => b.FinancialImpactProjectId == 8).Sum(b => b.Amount), 9);
+            Assert.Equal("2025-03", overview.FinancialBreakOuts.Single(b => b.FinancialImpactProjectId == 9).BreakOutYearMonth);
         }
 
         [Fact]
