@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Bratero.CorePlatform.Library.Base.Users;
+using Bratero.CorePlatform.Library.Model.UnitConversion;
 using Bratero.IndustrialPlatform.Library.Base.Tco;
 using Bratero.IndustrialPlatform.Library.Model.Tco;
 using Xunit;
@@ -111,6 +112,22 @@ namespace IndustrialModel.Tests
             Assert.Equal(subunit, makeUp.SubUnitSelected.UnitName);
             Assert.Equal(shown, makeUp.NumericDisplayValue);
             Assert.Equal(symbol, makeUp.UnitSymbol);
+        }
+
+        [Fact]
+        public void ChangingTheSubUnitShowsTheNewUnitsSymbol()
+        {
+            TcoParameter Flow(string id, double? value = null) =>
+                new TcoParameter(id, id, null, "VolumeRate", null, null, InputDataType.Numeric, value, null, null, false, null, false, default);
+            var setup = new Setup { Generic = new List<TcoParameterGroup> { new TcoParameterGroup { Parameters = new List<TcoParameter> { Flow("Evaporation", 0.01) } } } };
+            var version = new TcoProjectVersionEntity { Id = Guid.NewGuid(), CalculatorTypeId = "CoolingWaterCycle", UnitOfMeasure = UnitsOfMeasureType.USStandard };
+            version.SyncProjectVersionWithSetup(setup);
+            var evaporation = version.GenericReadings.Single();
+
+            evaporation.SubUnitSelected = new DimensionalSubUnit("cubic_meter_per_hour");
+
+            Assert.Equal(36, evaporation.NumericDisplayValue);
+            Assert.Equal("m³/h", evaporation.UnitSymbol);
         }
 
         [Theory]
