@@ -6,11 +6,13 @@ using Bratero.IndustrialPlatform.Library.Model;
 using Bratero.IndustrialPlatform.Library.Model.Calculations;
 using Bratero.IndustrialPlatform.Library.Model.DeleteEngines;
 using Bratero.IndustrialPlatform.Library.Model.Kpi;
+using Bratero.IndustrialPlatform.Library.Model.MFA;
 using Bratero.IndustrialPlatform.Library.Model.SynapseAnalytics;
 using Bratero.IndustrialPlatform.Library.Model.VelrirelOffice.Excel;
 using Bratero.IndustrialPlatform.Library.Model.WaterServices.AdminPages.Safety;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace IndustrialModel.Tests
@@ -60,6 +62,15 @@ namespace IndustrialModel.Tests
         public void EnumConverterParsesIgnoringCaseOrGivesDefault(string text, StatusColor expected)
         {
             Assert.Equal(expected, EnumConverterUtility.ToEnum<StatusColor>(text));
+        }
+
+        [Fact]
+        public void ServiceVisitWithoutSignOffDateReadsAsMinValue()
+        {
+            var visit = JsonConvert.DeserializeObject<TcdRootObjectServiceVisit<object>>("{\"msdyn_workorderid\":\"WO-1\",\"fnb_signoffdate\":null}");
+
+            Assert.Equal("WO-1", visit.ServiceVisitId);
+            Assert.Equal(System.DateTime.MinValue, visit.Endtime);
         }
 
         [Fact]
