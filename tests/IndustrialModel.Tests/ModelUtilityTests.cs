@@ -11,6 +11,7 @@ using Bratero.IndustrialPlatform.Library.Model.SynapseAnalytics;
 using Bratero.IndustrialPlatform.Library.Model.VelrirelOffice.Excel;
 using Bratero.IndustrialPlatform.Library.Model.WaterServices.AdminPages.Safety;
 using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Validation;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Newtonsoft.Json;
 using Xunit;
@@ -88,6 +89,8 @@ namespace IndustrialModel.Tests
             {
                 var workbook = document.WorkbookPart.Workbook;
                 Assert.Equal(new[] { "Readings", "Summary" }, workbook.Sheets.Elements<Sheet>().Select(s => s.Name.Value));
+                Assert.Equal(new uint[] { 1, 2 }, workbook.Sheets.Elements<Sheet>().Select(s => s.SheetId.Value));
+                Assert.Empty(new OpenXmlValidator().Validate(document));
                 var worksheet = workbook.GetWorksheet("Summary");
                 var row = new Row(new Cell { CellReference = "B1" }) { RowIndex = 1 };
                 worksheet.GetFirstChild<SheetData>().Append(row);
