@@ -84,7 +84,7 @@ namespace Bratero.Modeling.Species
         public SpeciesSubunit AvailableSubunits
         {
             get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter |
-                SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater; }
+                SpeciesSubunit.MicrogramPerLiter; }
         }
 
         /// <summary> Conversions table of AA_Amps_Mining</summary>

@@ -125,7 +125,7 @@ namespace Bratero.Modeling.Species
 
 	public Bratero.Modeling.Species.SpeciesSubunit AvailableSubunits
 	{
-	    get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater; }
+	    get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter; }
 	}
 
 		#endregion

@@ -124,7 +124,7 @@ namespace Bratero.Modeling.Species
          get
          {
             return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter |
-                   SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater;
+                   SpeciesSubunit.MicrogramPerLiter;
          }
       }
       #endregion

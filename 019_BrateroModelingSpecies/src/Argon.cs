@@ -117,7 +117,7 @@ namespace Bratero.Modeling.Species
 		///     The available subunits for this species.
 		/// </summary>
 		public SpeciesSubunit AvailableSubunits {
-			get { return SpeciesSubunit.Percent|SpeciesSubunit.Ppm|SpeciesSubunit.Ppb|SpeciesSubunit.MilligramPerLiter|SpeciesSubunit.MicrogramPerLiter|SpeciesSubunit.MilligramPerLiter_SeaWater|SpeciesSubunit.MilliEquivalentPerLiter|SpeciesSubunit.MilliMolePerKGH2O|SpeciesSubunit.MilliMolePerMoleH2O|SpeciesSubunit.MilliMolePerHundredMoleH2O; }
+			get { return SpeciesSubunit.Percent|SpeciesSubunit.Ppm|SpeciesSubunit.Ppb|SpeciesSubunit.MilligramPerLiter|SpeciesSubunit.MicrogramPerLiter|SpeciesSubunit.MilliEquivalentPerLiter|SpeciesSubunit.MilliMolePerKGH2O|SpeciesSubunit.MilliMolePerMoleH2O|SpeciesSubunit.MilliMolePerHundredMoleH2O; }
 		}
 
 		/// <summary>

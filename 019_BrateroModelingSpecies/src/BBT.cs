@@ -34,7 +34,7 @@ namespace Bratero.Modeling.Species
         public String ShortName { get { return BBT.SHORT_NAME; } }
         public SpeciesType Type { get { return SpeciesType.Anion; } }
 
-        public SpeciesSubunit AvailableSubunits { get { return (SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater); } }
+        public SpeciesSubunit AvailableSubunits { get { return (SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter); } }
 
         public BBT(double value, SpeciesSubunit subunit) : this(Conversions.ToBase(value, BBT.ToTypeSubunit(subunit))) { }
 

@@ -92,8 +92,7 @@ namespace Bratero.Modeling.Species
                        (SpeciesSubunit.Ppm) |
                        (SpeciesSubunit.Ppb) |
                        (SpeciesSubunit.MilligramPerLiter) |
-                       (SpeciesSubunit.MicrogramPerLiter) |
-                       (SpeciesSubunit.MilligramPerLiter_SeaWater);
+                       (SpeciesSubunit.MicrogramPerLiter);
             }
         }
 

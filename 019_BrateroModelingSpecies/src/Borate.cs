@@ -76,7 +76,6 @@ namespace Bratero.Modeling.Species
                     | SpeciesSubunit.MilligramPerLiterAsCaCO3
                     | SpeciesSubunit.MicrogramPerLiterAsCaCO3
 
-                    | SpeciesSubunit.MilligramPerLiter_SeaWater
 
                     ; 
             } 

@@ -104,7 +104,6 @@ public struct Butadiene : ISpecies, IFormattable, IComparable, IComparable<Butad
         SpeciesSubunit.MicrogramPerLiter |
         SpeciesSubunit.MilligramPerLiterAsCaCO3 |
         SpeciesSubunit.MicrogramPerLiterAsCaCO3 |
-        SpeciesSubunit.MilligramPerLiter_SeaWater |
         SpeciesSubunit.MilliEquivalentPerLiter;
     public double InfiniteDilutionConductivityContribution => 0; 
     public double ConductivityContributionSlope => 0; 

@@ -104,7 +104,6 @@ public struct ButanoicAcid : ISpecies, IFormattable, IComparable, IComparable<Bu
         SpeciesSubunit.MicrogramPerLiter |
         SpeciesSubunit.MilligramPerLiterAsCaCO3 |
         SpeciesSubunit.MicrogramPerLiterAsCaCO3 |
-        SpeciesSubunit.MilligramPerLiter_SeaWater |
         SpeciesSubunit.MilliEquivalentPerLiter;
     public double InfiniteDilutionConductivityContribution => 0; 
     public double ConductivityContributionSlope => 0; 

@@ -79,7 +79,6 @@ namespace Bratero.Modeling.Species
                     SpeciesSubunit.MicrogramPerLiter |
                     SpeciesSubunit.MilligramPerLiterAsCaCO3 |
                     SpeciesSubunit.MicrogramPerLiterAsCaCO3 |
-                    SpeciesSubunit.MilligramPerLiter_SeaWater |
                     SpeciesSubunit.MilliEquivalentPerLiter;
             }
         }

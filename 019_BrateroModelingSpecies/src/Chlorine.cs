@@ -61,7 +61,7 @@ namespace Bratero.Modeling.Species
 
 		public SpeciesSubunit AvailableSubunits
 		{
-			get { return (SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCl2 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater ); }
+			get { return (SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCl2 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter ); }
 		}
 
 		public Chlorine( double value, SpeciesSubunit subunit )

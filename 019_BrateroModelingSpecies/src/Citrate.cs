@@ -51,7 +51,7 @@ namespace Bratero.Modeling.Species {
         public string Name { get { return Names.Citrate; } }
         public string ShortName { get { return SHORT_NAME; } }
         public SpeciesType Type { get { return SpeciesType.Anion; } }
-        public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater; }
+        public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter; }
         }
 
         /// <summary>

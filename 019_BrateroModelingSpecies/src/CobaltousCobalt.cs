@@ -62,8 +62,7 @@ namespace Bratero.Modeling.Species
 				SpeciesSubunit.Ppm | SpeciesSubunit.Ppb |
 				SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.PpbAsCaCO3 |
 				SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter |
-				SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3 |
-				SpeciesSubunit.MilligramPerLiter_SeaWater;
+				SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3;
 
 		/// <summary>
 		///   Constructor.

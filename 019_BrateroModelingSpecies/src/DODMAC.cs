@@ -29,7 +29,7 @@ namespace Bratero.Modeling.Species {
         public string Name { get { return Names.DODMAC; } }
         public string ShortName { get { return DODMAC.SHORT_NAME; } }
         public SpeciesType Type { get { return SpeciesType.Cation; } }
-        public SpeciesSubunit AvailableSubunits { get { return (SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.Percent | SpeciesSubunit.Ppb | SpeciesSubunit.Ppm | SpeciesSubunit.MilligramPerLiter_SeaWater);} }
+        public SpeciesSubunit AvailableSubunits { get { return (SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.Percent | SpeciesSubunit.Ppb | SpeciesSubunit.Ppm);} }
         public DODMAC(double value, SpeciesSubunit subunit)
             : this((Tensor)Conversions.ToBase(value, ToTypeSubunit(subunit))) { }
         public double this[SpeciesSubunit subunit] {

@@ -44,7 +44,7 @@ namespace Bratero.Modeling.Species
 
         public SpeciesType Type { get { return SpeciesType.Other; } }
 
-        public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent|SpeciesSubunit.Ppm|SpeciesSubunit.Ppb|SpeciesSubunit.MilligramPerLiter|SpeciesSubunit.MicrogramPerLiter|SpeciesSubunit.MilligramPerLiter_SeaWater|SpeciesSubunit.MilliEquivalentPerLiter; } }
+        public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent|SpeciesSubunit.Ppm|SpeciesSubunit.Ppb|SpeciesSubunit.MilligramPerLiter|SpeciesSubunit.MicrogramPerLiter|SpeciesSubunit.MilliEquivalentPerLiter; } }
 
         public double InfiniteDilutionConductivityContribution { get { return 0.0; } }
         public double ConductivityContributionSlope { get { return 0.0; } }

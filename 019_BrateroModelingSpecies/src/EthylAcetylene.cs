@@ -44,7 +44,7 @@ namespace Bratero.Modeling.Species
 
         public SpeciesType Type { get { return SpeciesType.Volatile; } }
 
-        public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent|SpeciesSubunit.Ppm|SpeciesSubunit.Ppb|SpeciesSubunit.PpmAsCaCO3|SpeciesSubunit.PpbAsCaCO3|SpeciesSubunit.MilligramPerLiter|SpeciesSubunit.MicrogramPerLiter|SpeciesSubunit.MilligramPerLiterAsCaCO3|SpeciesSubunit.MicrogramPerLiterAsCaCO3|SpeciesSubunit.MilligramPerLiter_SeaWater|SpeciesSubunit.MilliEquivalentPerLiter; } }
+        public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent|SpeciesSubunit.Ppm|SpeciesSubunit.Ppb|SpeciesSubunit.PpmAsCaCO3|SpeciesSubunit.PpbAsCaCO3|SpeciesSubunit.MilligramPerLiter|SpeciesSubunit.MicrogramPerLiter|SpeciesSubunit.MilligramPerLiterAsCaCO3|SpeciesSubunit.MicrogramPerLiterAsCaCO3|SpeciesSubunit.MilliEquivalentPerLiter; } }
 
         public double InfiniteDilutionConductivityContribution { get { return 0.0; } }
         public double ConductivityContributionSlope { get { return 0.0; } }

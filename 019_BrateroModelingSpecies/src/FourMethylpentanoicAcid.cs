@@ -17,7 +17,6 @@ namespace Bratero.Modeling.Species
     ///			<item><b>MicrogramPerLiter</b></item>
     ///			<item><b>MilligramPerLiterAsCaCo3</b></item>
     ///			<item><b>MicrogramPerLiterAsCaCo3</b></item>
-    ///			<item><b>MilligramPerLiter_SeaWater</b></item>
     ///			<item><b>MilliEquivalentPerLiter</b></item> 
     ///   </list>
     /// </para>
@@ -86,13 +85,13 @@ namespace Bratero.Modeling.Species
         public SpeciesType Type { get { return SpeciesType.Other; } }
 
         /// <summary>
-        /// Percent, Ppm, Ppb, PpmAsCaCO3, PpbAsCaCO3, MilligramPerLiter, MicrogramPerLiter, MilligramPerLiterAsCaCO3, MicrogramPerLiterAsCaCO3, MilligramPerLiter_SeaWater, MilliEquivalentPerLiter
+        /// Percent, Ppm, Ppb, PpmAsCaCO3, PpbAsCaCO3, MilligramPerLiter, MicrogramPerLiter, MilligramPerLiterAsCaCO3, MicrogramPerLiterAsCaCO3, MilliEquivalentPerLiter
         /// </summary>
         public SpeciesSubunit AvailableSubunits
         {
             get
             {
-                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.PpbAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3 | SpeciesSubunit.MilligramPerLiter_SeaWater | SpeciesSubunit.MilliEquivalentPerLiter;
+                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.PpbAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3 | SpeciesSubunit.MilliEquivalentPerLiter;
             }
         }
 
@@ -114,7 +113,6 @@ namespace Bratero.Modeling.Species
         ///	        <item><b>MicrogramPerLiter</b></item>
         ///	        <item><b>MilligramPerLiterAsCaCo3</b></item>
         ///	        <item><b>MicrogramPerLiterAsCaCo3</b></item>
-        ///	        <item><b>MilligramPerLiter_SeaWater</b></item>
         ///	        <item><b>MilliEquivalentPerLiter</b></item> 
         ///       </list>
         /// </param>
@@ -137,7 +135,6 @@ namespace Bratero.Modeling.Species
         ///	        <item><b>MicrogramPerLiter</b></item>
         ///	        <item><b>MilligramPerLiterAsCaCo3</b></item>
         ///	        <item><b>MicrogramPerLiterAsCaCo3</b></item>
-        ///	        <item><b>MilligramPerLiter_SeaWater</b></item>
         ///	        <item><b>MilliEquivalentPerLiter</b></item> 
         ///       </list>
         /// </param>
@@ -158,7 +155,6 @@ namespace Bratero.Modeling.Species
         ///	        <item><b>MicrogramPerLiter</b></item>
         ///	        <item><b>MilligramPerLiterAsCaCo3</b></item>
         ///	        <item><b>MicrogramPerLiterAsCaCo3</b></item>
-        ///	        <item><b>MilligramPerLiter_SeaWater</b></item>
         ///	        <item><b>MilliEquivalentPerLiter</b></item> 
         ///       </list>
         /// </param>

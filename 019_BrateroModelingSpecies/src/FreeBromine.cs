@@ -69,7 +69,7 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCl2 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater;
+                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCl2 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter;
             }
         }
 

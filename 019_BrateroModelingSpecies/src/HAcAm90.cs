@@ -88,7 +88,7 @@ namespace Bratero.Modeling.Species
 		public SpeciesType Type { get { return SpeciesType.Other; } }
 	
 		/// Gets the subunits available for the species.
-		public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater; } }
+		public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter; } }
 	
 	
 		/// Returns the description of the subunit.

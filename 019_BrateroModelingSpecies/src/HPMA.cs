@@ -54,8 +54,7 @@ namespace Bratero.Modeling.Species
       {
         return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb
              | SpeciesSubunit.MilligramPerLiter
-             | SpeciesSubunit.MicrogramPerLiter
-             | SpeciesSubunit.MilligramPerLiter_SeaWater;
+             | SpeciesSubunit.MicrogramPerLiter;
       }
     }
 

@@ -29,7 +29,7 @@ namespace Bratero.Modeling.Species {
 		public string Name { get { return Names.HSP1; } }
 		public string ShortName { get { return HSP1.SHORT_NAME; } }
         public SpeciesType Type { get { return SpeciesType.Other; } }
-        public SpeciesSubunit AvailableSubunits { get { return (SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.Percent | SpeciesSubunit.Ppb | SpeciesSubunit.Ppm | SpeciesSubunit.MilligramPerLiter_SeaWater);} }
+        public SpeciesSubunit AvailableSubunits { get { return (SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.Percent | SpeciesSubunit.Ppb | SpeciesSubunit.Ppm);} }
         public HSP1(double value, SpeciesSubunit subunit)
             : this((Tensor)Conversions.ToBase(value, ToTypeSubunit(subunit))) { }
         public double this[SpeciesSubunit subunit] {

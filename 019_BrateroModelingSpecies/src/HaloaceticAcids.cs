@@ -106,7 +106,6 @@ static HaloaceticAcids()
                 | SpeciesSubunit.MicrogramPerLiter
                 | SpeciesSubunit.MilligramPerLiterAsCaCO3
                 | SpeciesSubunit.MicrogramPerLiterAsCaCO3
-                | SpeciesSubunit.MilligramPerLiter_SeaWater
                 | SpeciesSubunit.MilliEquivalentPerLiter;
 
         public double InfiniteDilutionConductivityContribution => 0;

@@ -99,7 +99,6 @@ internal static MolarMass FORMULA_WEIGHT
                 SpeciesSubunit.Ppb |
                 SpeciesSubunit.MilligramPerLiter |
                 SpeciesSubunit.MicrogramPerLiter |
-                SpeciesSubunit.MilligramPerLiter_SeaWater |
                 SpeciesSubunit.MilliEquivalentPerLiter |
                 SpeciesSubunit.MilliMolePerKGH2O |
                 SpeciesSubunit.MilliMolePerMoleH2O |

@@ -103,7 +103,6 @@ internal static MolarMass FORMULA_WEIGHT
                 SpeciesSubunit.MicrogramPerLiter |
                 SpeciesSubunit.MilligramPerLiterAsCaCO3 |
                 SpeciesSubunit.MicrogramPerLiterAsCaCO3 |
-                SpeciesSubunit.MilligramPerLiter_SeaWater |
                 SpeciesSubunit.MilliEquivalentPerLiter;
             }
         }

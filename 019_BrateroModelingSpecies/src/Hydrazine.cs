@@ -87,7 +87,7 @@ namespace Bratero.Modeling.Species
 		/// Represents the available subunits where this Species can be used.
 		/// </summary>
 		/// <remarks>This property is read-only.</remarks>
-		public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater; } }
+		public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter; } }
 
 		/// <summary>
 		/// A static field to handle conversion in Hydrazine.

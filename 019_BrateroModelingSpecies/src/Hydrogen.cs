@@ -90,7 +90,6 @@ namespace Bratero.Modeling.Species
 					 | SpeciesSubunit.Ppb
 					 | SpeciesSubunit.MilligramPerLiter
 					 | SpeciesSubunit.MicrogramPerLiter
-					 | SpeciesSubunit.MilligramPerLiter_SeaWater
 				;
 			}
 		}

@@ -73,7 +73,7 @@ namespace Bratero.Modeling.Species
 		/// <summary>
 		/// Gets the bit flags indicating the subunits the species can support.
 		/// </summary>
-		public SpeciesSubunit AvailableSubunits => SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater;
+		public SpeciesSubunit AvailableSubunits => SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter;
 
 		/// <summary>
 		/// Initializes an instance of the Hydroquinone class.

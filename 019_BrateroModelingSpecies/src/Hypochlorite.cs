@@ -122,8 +122,7 @@ namespace Bratero.Modeling.Species
 				     | SpeciesSubunit.MilligramPerLiter
 				     | SpeciesSubunit.MicrogramPerLiter
 				     | SpeciesSubunit.MilligramPerLiterAsCaCO3
-				     | SpeciesSubunit.MicrogramPerLiterAsCaCO3
-				     | SpeciesSubunit.MilligramPerLiter_SeaWater;
+				     | SpeciesSubunit.MicrogramPerLiterAsCaCO3;
 			}
 		}
 	}

@@ -90,7 +90,6 @@ public struct Isothiazolone : ISpecies, IFormattable, IComparable, IComparable<I
                 | SpeciesSubunit.Ppb
                 | SpeciesSubunit.MilligramPerLiter
                 | SpeciesSubunit.MicrogramPerLiter
-                | SpeciesSubunit.MilligramPerLiter_SeaWater
             ;
         }
     }

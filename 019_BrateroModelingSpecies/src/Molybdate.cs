@@ -93,8 +93,7 @@ namespace Bratero.Modeling.Species
           SpeciesSubunit.MilligramPerLiterAsCaCO3 |
           SpeciesSubunit.MicrogramPerLiterAsCaCO3 |
           SpeciesSubunit.PpmAsMoO4 |
-          SpeciesSubunit.PpbAsMoO4 |
-          SpeciesSubunit.MilligramPerLiter_SeaWater;
+          SpeciesSubunit.PpbAsMoO4;
       }
     }
 

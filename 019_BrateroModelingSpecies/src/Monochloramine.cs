@@ -269,7 +269,7 @@ namespace Bratero.Modeling.Species
     /// <summary>
     /// Gets bit flags of the available subunits of this species
     /// </summary>
-    public SpeciesSubunit AvailableSubunits => SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater;
+    public SpeciesSubunit AvailableSubunits => SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter;
 
     /// <summary>
     /// For an electrolyte in aqueous solution, gets the conductivity contribution at infinite dilution

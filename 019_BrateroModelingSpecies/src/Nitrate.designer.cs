@@ -101,8 +101,7 @@ namespace Bratero.Modeling.Species
                      SpeciesSubunit.MicrogramPerLiter |
                      SpeciesSubunit.MilligramPerLiterAsCaCO3 |
                      SpeciesSubunit.MicrogramPerLiterAsCaCO3 |
-                     SpeciesSubunit.MilligramPerLiterAsN |
-                     SpeciesSubunit.MilligramPerLiter_SeaWater;}
+                     SpeciesSubunit.MilligramPerLiterAsN;}
         }
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace Bratero.Modeling.Species
 
         public SpeciesSubunit AvailableSubunits
         {
-            get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater; }
+            get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter; }
         }
 
 		public static readonly Conversion<Subunit> Conversions = new Velrirel.Numerics.ProportionalConversion<Subunit>(

@@ -52,7 +52,7 @@ namespace Bratero.Modeling.Species
         public string Name { get { return Names.PentanoicAcid; } }
         public string ShortName { get { return SHORT_NAME; } }
         public SpeciesType Type { get { return SpeciesType.Other; } }
-        public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.PpbAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3 | SpeciesSubunit.MilligramPerLiter_SeaWater | SpeciesSubunit.MilliEquivalentPerLiter; } }
+        public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.PpbAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3 | SpeciesSubunit.MilliEquivalentPerLiter; } }
         public Double InfiniteDilutionConductivityContribution { get { return 0.0; } }
         public Double ConductivityContributionSlope { get { return 0.0; } }
 

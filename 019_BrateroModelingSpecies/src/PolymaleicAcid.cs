@@ -90,7 +90,6 @@ public struct PolymaleicAcid : ISpecies, IFormattable, IComparable, IComparable<
                 | SpeciesSubunit.Ppb
                 | SpeciesSubunit.MilligramPerLiter
                 | SpeciesSubunit.MicrogramPerLiter
-                | SpeciesSubunit.MilligramPerLiter_SeaWater
             ;
         }
     }

@@ -55,7 +55,7 @@ namespace Bratero.Modeling.Species
         /// <summary>
         /// Read-only list of subunits to which this species can be converted.
         /// </summary>
-        public SpeciesSubunit AvailableSubunits => SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater;
+        public SpeciesSubunit AvailableSubunits => SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter;
         /// <summary>
         /// Gets the infinite dilution conductivity contribution for the species
         /// </summary>

@@ -66,8 +66,7 @@ namespace Bratero.Modeling.Species
             SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb |
             SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.PpbAsCaCO3 |
             SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter |
-            SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3 |
-            SpeciesSubunit.MilligramPerLiter_SeaWater;
+            SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3;
 
         public double this[SpeciesSubunit subunit] => Conversions.FromBase(mValue, ToTypeSubunit(subunit));
 

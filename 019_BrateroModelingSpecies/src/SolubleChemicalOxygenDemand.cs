@@ -63,7 +63,7 @@ namespace Bratero.Modeling.Species
         public string Name{ get { return Names.SolubleChemicalOxygenDemand; } }
         public string ShortName { get { return SHORT_NAME; } }
         public SpeciesType Type { get { return SpeciesType.Other; } }
-        public SpeciesSubunit AvailableSubunits{get {return (SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter  | SpeciesSubunit.MilligramPerLiter_SeaWater | SpeciesSubunit.MilliEquivalentPerLiter | SpeciesSubunit.PartsPerThousand);}}            
+        public SpeciesSubunit AvailableSubunits{get {return (SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilliEquivalentPerLiter | SpeciesSubunit.PartsPerThousand);}}            
             
         public double InfiniteDilutionConductivityContribution { get { return 0;  }  }        
         public double ConductivityContributionSlope { get { return 0;  }  }

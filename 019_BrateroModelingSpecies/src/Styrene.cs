@@ -63,7 +63,7 @@ namespace Bratero.Modeling.Species
         public string Name{ get { return Names.Styrene; } }
         public string ShortName { get { return SHORT_NAME; } }
         public SpeciesType Type { get { return SpeciesType.Other; } }
-        public SpeciesSubunit AvailableSubunits{get {return (SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.PpbAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3 | SpeciesSubunit.MilligramPerLiter_SeaWater | SpeciesSubunit.MilliEquivalentPerLiter);}}            
+        public SpeciesSubunit AvailableSubunits{get {return (SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.PpmAsCaCO3 | SpeciesSubunit.PpbAsCaCO3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiterAsCaCO3 | SpeciesSubunit.MicrogramPerLiterAsCaCO3 | SpeciesSubunit.MilliEquivalentPerLiter);}}            
             
         public double InfiniteDilutionConductivityContribution { get { return 0;  }  }        
         public double ConductivityContributionSlope { get { return 0;  }  }

@@ -78,7 +78,7 @@ namespace Bratero.Modeling.Species
         /// Gets indication of what subunits this compound supports.
         /// </summary>
         /// <value>The available subunits.</value>
-        public SpeciesSubunit AvailableSubunits => SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater | SpeciesSubunit.MilliEquivalentPerLiter | SpeciesSubunit.PartsPerThousand;
+        public SpeciesSubunit AvailableSubunits => SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilliEquivalentPerLiter | SpeciesSubunit.PartsPerThousand;
 
         /// <summary>
         /// Gets the ionic mobility of the substance in water at infinite dilution.

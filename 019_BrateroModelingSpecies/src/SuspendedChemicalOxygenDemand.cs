@@ -111,7 +111,7 @@ namespace Bratero.Modeling.Species
 
         public SpeciesSubunit AvailableSubunits
         {
-            get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater | SpeciesSubunit.MilliEquivalentPerLiter | SpeciesSubunit.PartsPerThousand; }
+            get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilliEquivalentPerLiter | SpeciesSubunit.PartsPerThousand; }
         }
 
         public double InfiniteDilutionConductivityContribution

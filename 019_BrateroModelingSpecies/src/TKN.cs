@@ -80,7 +80,7 @@ namespace Bratero.Modeling.Species
 		/// <summary>	Gets a mask of the available subunits.	</summary>
 		public SpeciesSubunit AvailableSubunits
 		{
-			get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.PpmAsN | SpeciesSubunit.PpmAsNH3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MilligramPerLiterAsN | SpeciesSubunit.MilligramPerLiter_SeaWater; }
+			get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.PpmAsN | SpeciesSubunit.PpmAsNH3 | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MilligramPerLiterAsN; }
 		}
 
 		/// <summary>	Initializes a new instance of the TKN species.  </summary>

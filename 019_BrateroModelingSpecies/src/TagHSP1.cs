@@ -90,7 +90,7 @@ namespace Bratero.Modeling.Species
         /// </summary>
         public SpeciesSubunit AvailableSubunits
         {
-            get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater; }
+            get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter; }
         }
 
         public TagHSP1(double value, SpeciesSubunit subunit)

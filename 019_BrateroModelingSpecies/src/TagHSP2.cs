@@ -84,8 +84,7 @@ namespace Bratero.Modeling.Species
 			get
 			{
 				return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb 
-					| SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter
-					| SpeciesSubunit.MilligramPerLiter_SeaWater;
+					| SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter;
 			}
 		}
 

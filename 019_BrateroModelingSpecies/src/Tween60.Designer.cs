@@ -118,7 +118,7 @@ namespace Bratero.Modeling.Species {
         /// </summary>
         public SpeciesSubunit AvailableSubunits {
             get {
-                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater;
+                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter;
             }
         }
         

@@ -60,7 +60,7 @@ namespace Bratero.Modeling.Species
         /// </summary>
         public SpeciesType Type { get { return SpeciesType.Solid; } }
         
-        public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater; } }
+        public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.MilligramPerLiter; } }
         /// <summary>
         /// Infinite Dilution Conductance values as a function of charge
         /// </summary>                

@@ -34,7 +34,7 @@ namespace Bratero.Modeling.Species {
 
         public SpeciesType Type { get { return SpeciesType.Other; } }
 
-        public Bratero.Modeling.Species.SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater; } }
+        public Bratero.Modeling.Species.SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter; } }
 
         #endregion
 
