@@ -155,9 +155,7 @@ namespace Bratero.Modeling.Species
 					SpeciesSubunit.Ppb | 
 					SpeciesSubunit.PpmAsCaCO3 | 
 					SpeciesSubunit.MilligramPerLiter | 
-					SpeciesSubunit.MicrogramPerLiter | 
-					SpeciesSubunit.MilligramPerLiterAsCaCO3 | 
-					SpeciesSubunit.MilligramPerLiter_SeaWater;
+					SpeciesSubunit.MicrogramPerLiter;
 			}
 		}
 
