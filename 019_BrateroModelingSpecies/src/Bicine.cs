@@ -191,9 +191,6 @@ namespace Bratero.Modeling.Species
             {
                 return SpeciesSubunit.Ppm
                     | SpeciesSubunit.Ppb
-                    | SpeciesSubunit.MilligramPerLiter
-                    | SpeciesSubunit.MicrogramPerLiter
-                    | SpeciesSubunit.MilligramPerLiter_SeaWater
                 ;
             }
         }

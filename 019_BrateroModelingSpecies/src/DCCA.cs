@@ -93,7 +93,7 @@ namespace Bratero.Modeling.Species
         /// </summary>
         public SpeciesSubunit AvailableSubunits
         {
-            get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MicrogramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater; }
+            get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.Ppb; }
         }
 
         /// <summary>

@@ -49,10 +49,7 @@ namespace Bratero.Modeling.Species
     {
       get
       {
-        return SpeciesSubunit.Ppm | SpeciesSubunit.Ppb
-             | SpeciesSubunit.MilligramPerLiter
-             | SpeciesSubunit.MicrogramPerLiter
-             | SpeciesSubunit.MilligramPerLiter_SeaWater;
+        return SpeciesSubunit.Ppm | SpeciesSubunit.Ppb;
       }
     }
 

@@ -101,10 +101,7 @@ namespace Bratero.Modeling.Species
 			get
 			{
 				return SpeciesSubunit.Ppm |
-					   SpeciesSubunit.Ppb |
-					   SpeciesSubunit.MilligramPerLiter |
-					   SpeciesSubunit.MicrogramPerLiter |
-					   SpeciesSubunit.MilligramPerLiter_SeaWater;
+					   SpeciesSubunit.Ppb;
 			}
         }
 

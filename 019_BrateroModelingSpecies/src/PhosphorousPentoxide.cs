@@ -44,7 +44,7 @@ namespace Bratero.Modeling.Species
         public string Name { get { return Names.PhosphorousPentoxide; } }
         public string ShortName { get { return SHORT_NAME; } }
         public SpeciesType Type { get { return SpeciesType.Other; } }
-        public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater; } }
+        public SpeciesSubunit AvailableSubunits { get { return SpeciesSubunit.Percent | SpeciesSubunit.Ppm; } }
         public Double InfiniteDilutionConductivityContribution { get { return 0.0; } }
         public Double ConductivityContributionSlope { get { return 0.0; } }
 

@@ -93,7 +93,7 @@ namespace Bratero.Modeling.Species {
         /// </summary>
         public SpeciesSubunit AvailableSubunits {
             get { 
-                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm | SpeciesSubunit.MilligramPerLiter | SpeciesSubunit.MilligramPerLiter_SeaWater;
+                return SpeciesSubunit.Percent | SpeciesSubunit.Ppm;
             }
         }        
 
