@@ -80,14 +80,9 @@ namespace Bratero.Modeling.Species
         {
             get
             {
-                return    SpeciesSubunit.Percent
-                        | SpeciesSubunit.Ppm
-                        | SpeciesSubunit.Ppb
+                return    SpeciesSubunit.Ppm
                         | SpeciesSubunit.PpmAsCaCO3
-                        | SpeciesSubunit.MilligramPerLiter
-                        | SpeciesSubunit.MicrogramPerLiter
-                        | SpeciesSubunit.MilligramPerLiterAsCaCO3
-                        | SpeciesSubunit.MilligramPerLiter_SeaWater;
+                        | SpeciesSubunit.MilligramPerLiter;
             }
         }
 
