@@ -40,5 +40,32 @@ namespace Species.Tests
                 Assert.False(double.IsNaN(s[SpeciesSubunit.MassFraction]), $"{name} {u}: mass fraction");
             }
         }
+
+        // Builds each species at 1.25 in every subunit its AvailableSubunits lists and reads it
+        // back in that subunit and its abbreviation (an advertised subunit missing from the
+        // species' own Subunit table throws ArgumentException).
+        [Theory]
+        [MemberData(nameof(AllSpecies))]
+        public void EveryAvailableSubunitConverts(string name)
+        {
+            var type = typeof(ISpecies).Assembly.GetType("Bratero.Modeling.Species." + name);
+            var ctor = type.GetConstructor(new[] { typeof(double), typeof(SpeciesSubunit) });
+            var available = ((ISpecies)Activator.CreateInstance(type)).AvailableSubunits;
+            var failed = new List<string>();
+            foreach (SpeciesSubunit u in Enum.GetValues(typeof(SpeciesSubunit)))
+            {
+                if (u == SpeciesSubunit.All || !available.HasFlag(u))
+                    continue;
+                try
+                {
+                    var s = (ISpecies)ctor.Invoke(new object[] { 1.25, u });
+                    if (Math.Abs(s[u] - 1.25) > 1e-9 || string.IsNullOrEmpty(s.Abbreviation(u)))
+                        failed.Add(u.ToString());
+                }
+                catch (TargetInvocationException) { failed.Add(u.ToString()); }
+                catch (ArgumentException) { failed.Add(u.ToString()); }
+            }
+            Assert.True(failed.Count == 0, name + ": " + string.Join(", ", failed));
+        }
     }
 }
