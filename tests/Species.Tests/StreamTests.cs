@@ -42,6 +42,15 @@ namespace Species.Tests
         }
 
         [Fact]
+        public void HmdtmpCountsItsFourPhosphorusAsPO4()
+        {
+            // 484.17 ppm of HMDTMP is 1 mmol/kg; each molecule carries four phosphonate groups.
+            var s = new Stream();
+            s.Nonconventional.HMDTMP = new HMDTMP(484.17004, SpeciesSubunit.Ppm);
+            Assert.Equal(4 * Orthophosphate.Zero.Weight[MolarMass.Subunit.gram_per_mole], s.Calculated.TotalOrganicPO4[SpeciesSubunit.PpmAsPO4], 6);
+        }
+
+        [Fact]
         public void DeepCloneIsEqualAndIndependent()
         {
             var s = Water(40, 70);
