@@ -78,6 +78,21 @@ namespace UnitOperation.Tests
         }
 
         [Fact]
+        public void ArsenateBorateAndMolybdateCountAsAnions()
+        {
+            var plain = Water("W", 10, 25);
+            var water = Water("W", 10, 25);
+            // 1 meq/L of each oxyanion.
+            water.Conventional.AsO4 = new Arsenate(138.92 / 3, SpeciesSubunit.Ppm);
+            water.Conventional.BOH4 = new Borate(78.84, SpeciesSubunit.Ppm);
+            water.Conventional.MoO4 = new Molybdate(159.94 / 2, SpeciesSubunit.Ppm);
+
+            Assert.Equal(plain.TotalCationsCaCO3(), water.TotalCationsCaCO3(), 9);
+            // The water is near balance, so 3 meq/L more anions take a cation to close it.
+            Assert.IsType<Sodium>(water.ChargeBalance(ConductivityBalanceSalts.NaCl));
+        }
+
+        [Fact]
         public void PhDosageReachesTheSetpoint()
         {
             var water = Speciated(Water("W", 10, 25, 8.5, alkalinityAsCaCO3: 200));
