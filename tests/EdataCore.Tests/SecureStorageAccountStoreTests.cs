@@ -17,7 +17,7 @@ namespace EdataCore.Tests
         }
 
         [Fact]
-        public async Task StoreReplacesSameUserAndDeleteRemovesTheServiceEntry()
+        public async Task StoreReplacesSameUserAndDeleteRemovesOnlyThatUser()
         {
             const string service = "com.example.edata";
             await SecureStorageAccountStore.SaveAsync(new Account("u1") { Properties = { { "token", "old" } } }, service);
@@ -30,9 +30,9 @@ namespace EdataCore.Tests
             await SecureStorageAccountStore.DeleteAsync(new Account("nobody"), service);
             Assert.Equal(2, (await SecureStorageAccountStore.FindAccountsForServiceAsync(service)).Count);
 
-            // Deleting a stored user removes the whole entry of the service.
+            // Deleting a stored user keeps the other users of the service.
             await SecureStorageAccountStore.DeleteAsync(new Account("u2"), service);
-            Assert.Empty(await SecureStorageAccountStore.FindAccountsForServiceAsync(service));
+            Assert.Equal(new[] { "u1:new" }, (await SecureStorageAccountStore.FindAccountsForServiceAsync(service)).Select(a => a.Username + ":" + a.Properties["token"]));
         }
     }
 }

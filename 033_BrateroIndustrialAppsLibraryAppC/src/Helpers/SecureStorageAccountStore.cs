@@ -58,11 +58,15 @@ namespace Bratero.IndustrialApps.Library.AppCore.Helpers
 
         public static async Task DeleteAsync(Account account, string serviceId)
         {
-            // If the account is found, the whole entry for the service is removed, including other
-            // accounts.
-            if ((await FindAccountsForServiceAsync(serviceId)).Any(a => a.Username == account.Username))
+            var existingAccounts = await FindAccountsForServiceAsync(serviceId);
+            // Only this account is dropped; any remaining accounts are stored again under serviceId.
+            if (existingAccounts.RemoveAll(a => a.Username == account.Username) > 0)
             {
                 SecureStorage.Remove(serviceId);
+                if (existingAccounts.Count > 0)
+                {
+                    await SecureStorage.SetAsync(serviceId, JsonConvert.SerializeObject(existingAccounts));
+                }
             }
         }
     }
