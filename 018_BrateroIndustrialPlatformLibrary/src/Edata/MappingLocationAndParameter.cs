@@ -238,19 +238,8 @@ namespace Bratero.IndustrialPlatform.Library.Model.Edata
         /// defaults.
         /// </summary>
         public MappingLocationAndParameter(long mappingLocationCpId, string? mappingLocationNameCpId, string? assetName, string? childName, string? childResourceName, string? mappingLocationName, string? mappingLocationType, string? measurementIdStuiTypeIdStuiIdSource, string? displayName, int useDisplayName, string? measurementName, string? measurementResourceName, string? parameterName, long toMeasurementInstanceId, int unitUsageId, string? units, string? unitLabel, int unitLabelPositionTypeId, string? subUnit, int defaultSubUnit, string? measurementSource, long toContextPointId, string? stuiName, string? stuiResourceName)
+            : this(mappingLocationCpId, mappingLocationNameCpId, mappingLocationName, mappingLocationType, measurementIdStuiTypeIdStuiIdSource, parameterName, toMeasurementInstanceId, unitUsageId, units, unitLabel, unitLabelPositionTypeId, subUnit, defaultSubUnit)
         {
-            MappingLocationCpId = mappingLocationCpId;
-            MappingLocationNameCpId = mappingLocationNameCpId;
-            MappingLocationName = mappingLocationName;
-            MappingLocationType = mappingLocationType;
-            MeasurementIdStuiTypeIdStuiIdSource = measurementIdStuiTypeIdStuiIdSource;
-            ToMeasurementInstanceId = toMeasurementInstanceId;
-            UnitUsageId = unitUsageId;
-            Units = units;
-            UnitLabel = unitLabel;
-            UnitLabelPositionTypeId = unitLabelPositionTypeId;
-            SubUnit = subUnit;
-            DefaultSubUnit = defaultSubUnit;
             MeasurementSource = measurementSource;
             ToContextPointId = toContextPointId;
             StuiName = stuiName;
@@ -268,32 +257,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Edata
         /// Like the previous overload but also sets system name and subtype.
         /// </summary>
         public MappingLocationAndParameter(long mappingLocationCpId, string? mappingLocationNameCpId, string? systemName, string? assetName, string? childName, string? childResourceName, int contextPointSubTypeId, string? mappingLocationName, string? mappingLocationType, string? measurementIdStuiTypeIdStuiIdSource, string? displayName, int useDisplayName, string? measurementName, string? measurementResourceName, string? parameterName, long toMeasurementInstanceId, int unitUsageId, string? units, string? unitLabel, int unitLabelPositionTypeId, string? subUnit, int defaultSubUnit, string? measurementSource, long toContextPointId, string? stuiName, string? stuiResourceName)
+            : this(mappingLocationCpId, mappingLocationNameCpId, assetName, childName, childResourceName, mappingLocationName, mappingLocationType, measurementIdStuiTypeIdStuiIdSource, displayName, useDisplayName, measurementName, measurementResourceName, parameterName, toMeasurementInstanceId, unitUsageId, units, unitLabel, unitLabelPositionTypeId, subUnit, defaultSubUnit, measurementSource, toContextPointId, stuiName, stuiResourceName)
         {
-            MappingLocationCpId = mappingLocationCpId;
-            MappingLocationNameCpId = mappingLocationNameCpId;
-            MappingLocationName = mappingLocationName;
-            MappingLocationType = mappingLocationType;
-            MeasurementIdStuiTypeIdStuiIdSource = measurementIdStuiTypeIdStuiIdSource;
-            ToMeasurementInstanceId = toMeasurementInstanceId;
-            UnitUsageId = unitUsageId;
-            Units = units;
-            UnitLabel = unitLabel;
-            UnitLabelPositionTypeId = unitLabelPositionTypeId;
-            SubUnit = subUnit;
-            DefaultSubUnit = defaultSubUnit;
-            MeasurementSource = measurementSource;
-            ToContextPointId = toContextPointId;
-            StuiName = stuiName;
             SystemName = systemName;
-            AssetName = assetName;
-            ChildName = childName;
-            ChildResourceName = childResourceName;
             ContextPointSubTypeId = contextPointSubTypeId;
-            DisplayName = displayName;
-            UseDisplayName = useDisplayName;
-            MeasurementName = measurementName;
-            MeasurementResourceName = measurementResourceName;
-            StuiResourceName = stuiResourceName;
         }
 
         /// <summary>
