@@ -528,16 +528,9 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 
 				// Here a pending manual control request sets HasPendingChanges, not
 				// HasManualControlPendingChanges.
-				if (ManualControlLoopSetting.RequestStatusId != null)
+				if (ManualControlLoopSetting.RequestStatusId != null && ManualControlLoopSetting.RequestStatusId.Equals(RequestStatus.Pending.ToString()))
 				{
-					if (ManualControlLoopSetting.RequestStatusId.Equals(RequestStatus.Pending.ToString()))
-					{
-						HasPendingChanges = true;
-					}
-					else
-					{
-						HasPendingChanges = ControlLoopList != null && ControlLoopList.Any(c => c.RequestStatusId != null && c.RequestStatusId.Equals(RequestStatus.Pending.ToString()));
-					}
+					HasPendingChanges = true;
 				}
 				else
 				{
