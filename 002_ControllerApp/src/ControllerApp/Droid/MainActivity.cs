@@ -121,17 +121,12 @@ namespace ControllerApp.Droid
                             continue;
                         }
                         var decodedContent = rawContent.Substring(rawContent.IndexOf("?") + 1).Replace("://","");
+                        var queryPairs = ParseUrlSchemeQuery(decodedContent);
                         foreach (var item in urlScheme)
                         {
                             if (decodedContent.Contains(item))
                             {
-                                var value = decodedContent
-                                        .Split('&')
-                                        .Select(pair => pair.Split('='))
-                                        .Where(keyValue => keyValue.Length > 1)
-                                        .GroupBy(keyValue => keyValue[0].Trim())
-                                        .ToDictionary(group => group.Key, group => group.First()[1].Trim())
-                                        .TryGetValue(item, out var found) ? found : null;
+                                var value = queryPairs.TryGetValue(item, out var found) ? found : null;
 
                                 // Empty values are dropped, so a key appears in
                                 // UrlSchemaParameters only with a non-empty value.
@@ -237,17 +232,12 @@ namespace ControllerApp.Droid
                     // Unlike OnCreate, only UrlSchemeData is read and "://" is not stripped; a
                     // repeated key keeps its first value and a pair without "=" is skipped.
                     var decodedContent = data.Substring(data.ToString().IndexOf("?") + 1);
+                    var queryPairs = ParseUrlSchemeQuery(decodedContent);
                     foreach (var item in urlScheme)
                     {
                         if (decodedContent.Contains(item))
                         {
-                            if (decodedContent
-                                        .Split('&')
-                                        .Select(pair => pair.Split('='))
-                                        .Where(keyValue => keyValue.Length > 1)
-                                        .GroupBy(keyValue => keyValue[0].Trim())
-                                        .ToDictionary(group => group.Key, group => group.First()[1].Trim())
-                                        .TryGetValue(item, out var value))
+                            if (queryPairs.TryGetValue(item, out var value))
                             {
                                 App.UrlSchemaParameters.Add(item, value);
                             }
@@ -256,6 +246,20 @@ namespace ControllerApp.Droid
                 }
             }
         }
+        /// <summary>
+        /// The key=value pairs of a URL-scheme query: a pair without "=" is skipped and a repeated
+        /// key keeps its first value.
+        /// </summary>
+        private static Dictionary<string, string> ParseUrlSchemeQuery(string decodedContent)
+        {
+            return decodedContent
+                    .Split('&')
+                    .Select(pair => pair.Split('='))
+                    .Where(keyValue => keyValue.Length > 1)
+                    .GroupBy(keyValue => keyValue[0].Trim())
+                    .ToDictionary(group => group.Key, group => group.First()[1].Trim());
+        }
+
         private Task<bool> AlertAsync(Android.Content.Context context, string title, string message, string positiveButton,
             string negativeButton, bool showOKOnly)
         {
