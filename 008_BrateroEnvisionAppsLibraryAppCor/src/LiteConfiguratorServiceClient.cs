@@ -125,13 +125,13 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<string> SaveControllerConfiguration(ControllerConfiguration controllerConfiguration, int userid, string requestGUID = null, string ipAddress = null)
         {
-            await ValidateAndRefreshTokenAsync();
+            await ValidateAndRefreshToken();
             return (await MultiConfig.SaveConfigurationWithHttpMessagesAsync(controllerConfiguration, requestGUID, ipAddress)).Body;
         }
 
         public async Task<string> SendRequestToSAC(string requestGUID)
         {
-            await ValidateAndRefreshTokenAsync();
+            await ValidateAndRefreshToken();
             return (await MultiConfig.SendRequestToSACWithHttpMessagesAsync(requestGUID)).Body;
         }
 
@@ -140,19 +140,10 @@ namespace Bratero.EnvisionApps.Library.AppCore
         /// If token expires, then it refreshes new token otherwise it continues
         /// with existing token.
         /// </summary>
-        private void ValidateAndRefreshToken()
+        private async Task ValidateAndRefreshToken()
         {
             // A null LoginResult, whether never signed in or offline at the last call, skips the
-            // refresh. An expired token triggers Authenticate as if connected and waits for it
-            // synchronously.
-            if (LoginResult != null && LoginResult.ExpiresOn < DateTimeOffset.UtcNow)
-            {
-                LoginResult = Authenticate(true).Result;
-            }
-        }
-
-        private async Task ValidateAndRefreshTokenAsync()
-        {
+            // refresh. An expired token triggers Authenticate as if connected and awaits it.
             if (LoginResult != null && LoginResult.ExpiresOn < DateTimeOffset.UtcNow)
             {
                 LoginResult = await Authenticate(true);
