@@ -19,7 +19,7 @@ namespace Bratero.Modeling.Species
         /// <summary>
         /// Constant representing the number of phosphorus atoms per ion.
         /// </summary>
-        private const Int32 NUM_P_IONS = 1;
+        private const Int32 NUM_P_IONS = 4;
 
         /// <summary>
         /// The short name for HMDTMP.
@@ -392,7 +392,7 @@ namespace Bratero.Modeling.Species
             0.01, // Percent
             1E-06, // Ppm
             1E-09, // Ppb
-            Bratero.Modeling.Species.HMDTMP.FORMULA_WEIGHT / 4 / Orthophosphate.FORMULA_WEIGHT * 1E-06, // PpmAsPO4
+            Bratero.Modeling.Species.HMDTMP.FORMULA_WEIGHT / NUM_P_IONS / Orthophosphate.FORMULA_WEIGHT * 1E-06, // PpmAsPO4
             1E-06, // MilligramPerLiter
             1E-09, // MicrogramPerLiter
         }; // HMDTMP.factors
