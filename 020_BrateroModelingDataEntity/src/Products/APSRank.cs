@@ -23,8 +23,8 @@ namespace Bratero.Modeling.Data.Entity.Products
 
         public override int GetHashCode()
         {
-            // Calls GetHashCode on SBU, so this throws while SBU is null.
-            return unchecked((19 * 7) + this.SBU.GetHashCode());
+            // Uses the hash of SBU, or zero while SBU is null.
+            return unchecked((19 * 7) + (this.SBU == null ? 0 : this.SBU.GetHashCode()));
         }
 
         public override bool Equals(object obj)
