@@ -39,8 +39,8 @@ namespace Bratero.Modeling.Data.Entity.Products
 
         public override int GetHashCode()
         {
-            // Hash comes from Species alone and throws while Species is null.
-            return unchecked((19 * 7) + this.Species.GetHashCode());
+            // Hash comes from Species alone; a null Species hashes as zero.
+            return unchecked((19 * 7) + (this.Species == null ? 0 : this.Species.GetHashCode()));
         }
 
         public override bool Equals(object obj)
