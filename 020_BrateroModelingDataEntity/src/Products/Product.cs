@@ -288,8 +288,10 @@ namespace Bratero.Modeling.Data.Entity.Products
             }
 
             // A species' total is the sum over compounds of MassFraction × WeightFraction. For
-            // example, 0.5 in a compound at 0.2 plus 0.1 in a compound at 0.3 gives 0.13. This
-            // line assumes Material and its compounds are non-null.
+            // example, 0.5 in a compound at 0.2 plus 0.1 in a compound at 0.3 gives 0.13. Without
+            // Material or its compounds only the PAC-specific default text follows the labels.
+            if (product.Material?.MaterialCompound == null)
+                return description.Concat(GetPACDefaultDescription(product)).Distinct();
             var totalsPerSpecies = product.Material.MaterialCompound
                         .SelectMany(mc => mc.Compound.CompoundSpecies.Select(cs => new { ShortName = cs.Species.ShortName, Percent = cs.MassFraction * mc.WeightFraction }))
                         .GroupBy(s => s.ShortName)
