@@ -2,6 +2,7 @@ using System;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Bratero.Modeling.Data.Entity.Products
 {
@@ -33,8 +34,8 @@ namespace Bratero.Modeling.Data.Entity.Products
 			
             DisableDate = disableDate;
 			
-            // Each constructor call allocates its own list. Under the reference check in Equals,
-            // two new instances therefore never match until they share one list.
+            // Each constructor call allocates its own list. Equals compares the lists by their
+            // elements, so two new instances with the same contents can match.
             ProductCountryMapping = new List<ProductCountryMapping>();
         }
 
@@ -86,9 +87,11 @@ namespace Bratero.Modeling.Data.Entity.Products
             var other = obj as ProductCountry;
             if (other != null)
             {
-                // List<T> does not overload ==, so this is reference equality on the list object
-                // itself. Lists with the same elements but different instances are unequal.
-                if (this.ProductCountryMapping == other.ProductCountryMapping)
+                // The lists match when they are the same instance, or both are non-null and hold
+                // equal elements in the same order.
+                if (this.ProductCountryMapping == other.ProductCountryMapping
+                    || (this.ProductCountryMapping != null && other.ProductCountryMapping != null
+                        && this.ProductCountryMapping.SequenceEqual(other.ProductCountryMapping)))
                 {
                     // This is reference comparison on CountryMaster. Two nulls match.
                     if (this.CountryMaster == other.CountryMaster)
