@@ -236,12 +236,20 @@ namespace Bratero.Modeling.Data.Entity.Products
         /// <returns>The result of the deep clone</returns>
         public ProductMaster DeepClone()
         {
-            var serialized = new ProductMaster(this.ProductName, this.MIN, this.PAC, Convert.ToDouble(PolymerFactor), Convert.ToDouble(TrasarFactor), Convert.ToDouble(MetricDensity), MinDose.Value,
-                MaxDose.Value, DefaultDose.Value, Convert.ToDouble(Cl2EquivalenceFactor), Convert.ToDouble(BrEquivalenceFactor),
-                IsAllOrganic, IsBromineCompatible, FRCDose.Value, IsSolid, Description, HasPhosphonate, HasAzole, HasPSO, HasPolymer,
-                HasPolyPO4, HasPO4, HasZn, (byte[]) Composition.Clone(), this.ProductRole.ProductRoleId,
-                ProductRole.Name, this.ModifiedOn, this.IsEnabled, this.SlugDose.Value, this.HasIzothiazolone,
+            var serialized = new ProductMaster(this.ProductName, this.MIN, this.PAC, Convert.ToDouble(PolymerFactor), Convert.ToDouble(TrasarFactor), Convert.ToDouble(MetricDensity), MinDose.GetValueOrDefault(),
+                MaxDose.GetValueOrDefault(), DefaultDose.GetValueOrDefault(), Convert.ToDouble(Cl2EquivalenceFactor), Convert.ToDouble(BrEquivalenceFactor),
+                IsAllOrganic, IsBromineCompatible, FRCDose.GetValueOrDefault(), IsSolid, Description, HasPhosphonate, HasAzole, HasPSO, HasPolymer,
+                HasPolyPO4, HasPO4, HasZn, (byte[]) Composition?.Clone(), this.ProductRole?.ProductRoleId ?? 0,
+                ProductRole?.Name, this.ModifiedOn, this.IsEnabled, this.SlugDose.GetValueOrDefault(), this.HasIzothiazolone,
                 Convert.ToDouble(this.ClO2EquivalenceFactor), this.ProductId);
+            serialized.MinDose = MinDose;
+            serialized.MaxDose = MaxDose;
+            serialized.DefaultDose = DefaultDose;
+            serialized.FRCDose = FRCDose;
+            serialized.SlugDose = SlugDose;
+            if (this.ProductRole == null) serialized.ProductRole = null;
+            serialized.SubPac = this.SubPac;
+            serialized.IsTest = this.IsTest;
 
             // The clone keeps no ProductRegion, PackageCodes, DecryptedComponents, APSGroup or
             // ModifiedBy. Callers needing those must copy them separately.
