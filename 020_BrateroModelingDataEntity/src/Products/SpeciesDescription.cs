@@ -45,9 +45,8 @@ namespace Bratero.Modeling.Data.Entity.Products
 
         public override int GetHashCode()
         {
-            // Throws NullReferenceException while PAC is null, which is the state both
-            // constructors leave.
-            return unchecked((19 * 7) + this.PAC.GetHashCode());
+            // A null PAC, which is the state both constructors leave, contributes 0.
+            return unchecked((19 * 7) + (this.PAC?.GetHashCode() ?? 0));
         }
 
         /// <summary>
