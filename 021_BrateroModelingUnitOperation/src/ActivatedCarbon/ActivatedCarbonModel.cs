@@ -94,7 +94,7 @@ namespace Bratero.Modeling.UnitOperation.ActivatedCarbon
             }
 
             // The bed volume already includes NumberOfUnits, and CalculateActivatedCarbonFilter
-            // multiplies by NumberOfUnits again for the top layer.
+            // uses it as the top layer volume as it is.
             var bedVolume = mParameters.NumberOfUnits * mParameters.BedDepth * Math.PI * Length.Square(mParameters.Diameter) / 4;
             Output.CarbonVolume = bedVolume;
 
@@ -121,7 +121,7 @@ namespace Bratero.Modeling.UnitOperation.ActivatedCarbon
         private List<Streams.Stream> CalculateActivatedCarbonFilter(Stream inletStream, Volume carbonVolume)
         {
             //Step-1
-            var toplayerMediaVolume = mParameters.NumberOfUnits * carbonVolume;
+            var toplayerMediaVolume = carbonVolume;
             // Only the top layer holds media. The middle and bottom volumes are zero, so their
             // porosities do not affect the weighted average.
             var middleLayerMediaVolume = Volume.Zero;
