@@ -344,10 +344,9 @@ namespace Bratero.Modeling.UnitOperation.AirCompressor
 
                 if (stage.IntercoolerAirTemperatureOut == Temperature.Zero)
                 {
-                    // The same per-stage ratio is applied again from compressor-outlet conditions.
-                    // Only an explicitly given intercooler temperature avoids this.
-                    stage.IntercoolerAirTemperatureOut = AirCompressorHelper.CalcOutTemperature(stage.IntercoolerPressureOut, stage.CompressorTemperatureOut, totalCompressionRatio,
-                                                                                                .001, Parameters.ThermoProcess, Parameters.PolytropicEfficiency);
+                    // Assumes ideal intercooling: the air is cooled back to the stage inlet temperature.
+                    // Only an explicitly given intercooler temperature overrides this.
+                    stage.IntercoolerAirTemperatureOut = stage.CompressorTemperatureIn;
                 }
 
                 //Give next stage in paramters matching in conditions
