@@ -140,11 +140,11 @@ namespace Bratero.Modeling.UnitOperation.AirCompressor
 
 		public Power CompressorElectricalConsumption()
 		{
-            // Both pressures are scaled by 0.001 before the state solve, so consumption is
-            // evaluated from the stored compressor-out and intercooler-out conditions.
+            // Both pressures are scaled by 0.001 before the state solve. The compressor outlet
+            // state is passed first so the enthalpy rise across the compressor is positive.
             Pressure calculatedPressureOut = AirCompressorHelper.CalcOutPressure(CompressorPressureIn, CompressorTemperatureIn, CompressorTemperatureOut, 0.001);
 
-            return HeatDutyBase(CompressorPressureIn, calculatedPressureOut, CompressorTemperatureIn, CompressorTemperatureOut, 0.001, 0.001);
+            return HeatDutyBase(calculatedPressureOut, CompressorPressureIn, CompressorTemperatureOut, CompressorTemperatureIn, 0.001, 0.001);
 		}
 
         public Energy CompressorElectricalConsumption(Time timePeriod)
@@ -162,7 +162,7 @@ namespace Bratero.Modeling.UnitOperation.AirCompressor
 
         public TemperatureInterval ApproachTemperature()
         {
-            // Counter-current pairs cold air with cold water; co-current pairs hot air with cold
+            // Counter-current pairs cold air with cold water; co-current pairs cold air with warm
             // water.
             if (HXCoolingDirection == CoolingDirection.CounterCurrent)
             {
@@ -170,7 +170,7 @@ namespace Bratero.Modeling.UnitOperation.AirCompressor
             }
             else
             {
-                return CompressorTemperatureOut - WaterTemperatureIn;
+                return IntercoolerAirTemperatureOut - WaterTemperatureOut;
             }
         }
 
@@ -187,14 +187,14 @@ namespace Bratero.Modeling.UnitOperation.AirCompressor
 		#region Private Calculation Methods
 
 		/// <summary>
-		/// The parameters other than the two scales are not read. The enthalpy difference always
-		/// uses this stage's compressor-outlet and intercooler-outlet state.
+		/// The enthalpy difference is the inlet state minus the outlet state given by the
+		/// parameters, with each pressure multiplied by its scale.
 		/// </summary>
 		private Power HeatDutyBase(Pressure inPressure, Pressure outPressure, Temperature inTemp, Temperature outTemp, double airPressureInScale = 1D, double airPressureOutScale = 1D)
 		{
             //Calculate the enthalpy from pressure and temperature
-            DryAirState compressorOutState = DryAirEquationOfState.SolveState(CompressorPressureOut * airPressureInScale, CompressorTemperatureOut);
-            DryAirState intercoolerOutState = DryAirEquationOfState.SolveState(IntercoolerPressureOut * airPressureOutScale, IntercoolerAirTemperatureOut);
+            DryAirState compressorOutState = DryAirEquationOfState.SolveState(inPressure * airPressureInScale, inTemp);
+            DryAirState intercoolerOutState = DryAirEquationOfState.SolveState(outPressure * airPressureOutScale, outTemp);
 
             // Mass flow divided by molar mass gives molar flow, times molar enthalpy difference
             // gives power.
