@@ -270,8 +270,8 @@ namespace Bratero.Modeling.UnitOperation.BeltPress
         {
             Dictionary<string, double[]> splits = new Dictionary<string, double[]>();
             // Suspended fractions go to the water outlet only in proportion to solids not kept in
-            // the cake, scaled by the water recovery.
-            double recoveryValue = (1 - solidsRemovalPercentage[0]) * recovery[0]; //Total Dry Ash
+            // the cake.
+            double recoveryValue = 1 - solidsRemovalPercentage[0]; //Total Dry Ash
             double notRecoveryValue = 1 - recoveryValue;
             double zero = 0d;
             double one = 1d;
