@@ -50,6 +50,7 @@ namespace Bratero.Modeling.UnitOperation.Boiler
 			return new BoilerModel(this)
 			{
 				Parameters = Parameters,
+				FeedWaterMassRate = FeedWaterMassRate,
 				CO2Emission = CO2Emission,
 				EnergyLoss = EnergyLoss,
 				FeedWaterEnthalpy = FeedWaterEnthalpy,
