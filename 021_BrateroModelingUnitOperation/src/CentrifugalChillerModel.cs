@@ -267,7 +267,7 @@ namespace Bratero.Modeling.UnitOperation
 
 				// SpecificVolume is converted to Density by a cast here, so the product stays
 				// volume times density, which is mass.
-				actual_HeatDuty = actualFlow * (Density)Thermo.SpecificVolume * (Thermo.HeatCapacity * _Actual_DT);
+				actual_HeatDuty = actualFlow * (Density)Thermo.SpecificVolume * (Thermo.HeatCapacity * (actualProcessIn - actualProcessOut));
 			}
 			else
 			{
@@ -284,7 +284,7 @@ namespace Bratero.Modeling.UnitOperation
 			var heatFlux = actual_HeatDuty / heatTransferArea;
 
 			//UValue
-			var actual_UValue = heatFlux / actual_LMTD * lmtdCorrectionFactor;
+			var actual_UValue = heatFlux / (actual_LMTD * lmtdCorrectionFactor);
 
 			return new HXPerformance(actual_UValue, heatFlux, actual_HeatDuty);
 		}
