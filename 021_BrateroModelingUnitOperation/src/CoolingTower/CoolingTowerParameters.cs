@@ -307,10 +307,12 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 					Sumζ += Math.Pow(lnCa, 2);
 				}
 
-				// The point count is written as the literal 3 in both formulas, so these equal a
-				// least-squares fit only when exactly three points are given.
-				pHCurveSlope = (3 * SumCatimesMjTimesLnCa - SumCaTimesMj * SumMj) / (3 * Sumζ - SumCaTimesMj * SumCaTimesMj);
-				phCurveIntercept = (SumMj * Sumζ - SumCaTimesMj * SumCatimesMjTimesLnCa) / (3 * Sumζ - SumCaTimesMj * SumCaTimesMj);
+				// The point count is taken from the supplied points in both formulas, so these are
+				// a least-squares fit for however many points are given. A single point has no such
+				// fit and keeps the line through the origin and that point.
+				int pointCount = Math.Max(2, Points.Count());
+				pHCurveSlope = (pointCount * SumCatimesMjTimesLnCa - SumCaTimesMj * SumMj) / (pointCount * Sumζ - SumCaTimesMj * SumCaTimesMj);
+				phCurveIntercept = (SumMj * Sumζ - SumCaTimesMj * SumCatimesMjTimesLnCa) / (pointCount * Sumζ - SumCaTimesMj * SumCaTimesMj);
 			}
 		}
 	}
