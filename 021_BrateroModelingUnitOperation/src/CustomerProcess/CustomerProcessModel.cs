@@ -35,6 +35,7 @@ namespace Bratero.Modeling.UnitOperation.CustomerProcess
         /// </summary>
         private CustomerProcessModel(CustomerProcessModel model) : base(model)
         {
+            Parameters = model.Parameters;
         }
 
         /// <summary>
