@@ -189,6 +189,8 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
                 metricResult.ResultValue = RESULT_RED;
                 metricResult.ResultColor = MetricColor.Red;
                 metricResult.Recommendation = Resources.PM_BiocideAntagonism_NoBiocide;
+                metricResult.ScaledResultValue = (double)metricResult.ResultValue / THRESH_HIGH;
+                return metricResult;
             }
 
             // The problem-count text is the default recommendation and is replaced or extended
