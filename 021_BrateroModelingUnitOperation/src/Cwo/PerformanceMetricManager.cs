@@ -117,9 +117,10 @@ namespace Bratero.Modeling.UnitOperation.Cwo
                 }
                 finally
                 {
-                    // Reading Result on a cancelled or faulted task throws again, so this runs
-                    // cleanly only when every task completed.
+                    // Reading Result on a cancelled or faulted task throws again, so only tasks
+                    // that completed are read.
                     results = (from p in taskList
+                               where p.Status == TaskStatus.RanToCompletion
                                select p.Result).ToList();
                 }
             }
