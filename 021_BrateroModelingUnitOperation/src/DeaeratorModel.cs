@@ -164,9 +164,9 @@ namespace Bratero.Modeling.UnitOperation
             CarbonDioxideRemoved = new Percentage(99.9, Percentage.Subunit.percent);
 
             // Calculate OxygenRemoved
-            if (liquidOut.Calculated.DO != DissolvedOxygen.Zero && stateStrm.Calculated.DO != DissolvedOxygen.Zero)
+            if (stateStrm.Calculated.DO != DissolvedOxygen.Zero)
             {
-                // Removal is computed only when both dissolved-oxygen values are nonzero;
+                // Removal is computed only when the feed dissolved oxygen is nonzero;
                 // otherwise it stays at the cleared default. For example, 7 to 0.07 gives 99%.
                 OxygenRemoved = new Percentage((stateStrm.Calculated.DO - liquidOut.Calculated.DO) / stateStrm.Calculated.DO);
             }
