@@ -114,13 +114,13 @@ namespace Bratero.Modeling.UnitOperation.ElectricArcFurnace
             //steam for electrodeCableArmCopy stream.
             Steam97 electrodeCableArmSteam = new Steam97(electrodeCableArmInStream.Pressure, mParameters.ElectrodeCableArmCoolingWaterOutletTemperature);
             //steam for offGasCopy stream.
-            Steam97 offGasSteam = new Steam97(offGasInStream.Pressure, mParameters.ElectrodeCableArmCoolingWaterOutletTemperature);
+            Steam97 offGasSteam = new Steam97(offGasInStream.Pressure, mParameters.OffGasCoolingWaterOutletTemperature);
             //steam for roofCopy stream.
-            Steam97 roofSteam = new Steam97(roofInStream.Pressure, mParameters.ElectrodeCableArmCoolingWaterOutletTemperature);
+            Steam97 roofSteam = new Steam97(roofInStream.Pressure, mParameters.RoofCoolingWaterOutletTemperature);
             //steam for sideWallCopy stream.
-            Steam97 sideWallSteam = new Steam97(sideWallInStream.Pressure, mParameters.ElectrodeCableArmCoolingWaterOutletTemperature);
+            Steam97 sideWallSteam = new Steam97(sideWallInStream.Pressure, mParameters.SideWallCoolingWaterOutletTemperature);
             //steam for transformerCopy stream.
-            Steam97 transformerSteam = new Steam97(transformerInStream.Pressure, mParameters.ElectrodeCableArmCoolingWaterOutletTemperature);
+            Steam97 transformerSteam = new Steam97(transformerInStream.Pressure, mParameters.TransformerCoolingWaterOutletTemperature);
             //assign electrodeCableArmCopy steam to electrodeCableArmCopy stream
             electrodeCableArmCopy.Initialize(electrodeCableArmSteam);
             //assign offGasCopy steam to offGasCopy stream
