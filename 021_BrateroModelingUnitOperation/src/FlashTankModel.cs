@@ -189,8 +189,8 @@ namespace Bratero.Modeling.UnitOperation
             EnergyLoss = stream.HeatRate() - flashedStream.HeatRate();
             // Saturation temperature is taken from the unadjusted inlet state, so it excludes the
             // energy loss as the property remarks say.
-            var steam97 = new Steam97(stream.Pressure, stream.Temperature);
-            SaturationTemperature = steam97.Temperature;
+            var saturationResult = Flash(stream, Pressure, SteamQuality[Percentage.Subunit.percent]);
+            SaturationTemperature = saturationResult.Vapor.Temperature;
             FlashTemperature = vaporStream.Temperature;
 
             // Messages and outputs are assigned last so a failure earlier in the solve leaves no
