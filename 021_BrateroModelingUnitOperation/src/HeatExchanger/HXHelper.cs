@@ -66,11 +66,11 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
             {
                 throw new OverflowException(string.Format(Resources.ErrorStrings.HeatExchangerGreaterThanMessage, nameof(outDeltaT), TemperatureInterval.Zero));
             }
-            // Equal end differences make the log-mean formula 0/0, so that case throws instead of
-            // returning NaN.
+            // Equal end differences make the log-mean formula 0/0, so that case returns the common
+            // difference, which is its limit, instead of NaN.
             if (inDeltaT == outDeltaT)
             {
-                throw new OverflowException(string.Format(Resources.ErrorStrings.HeatExchangerNoHeatDifference, nameof(inDeltaT), nameof(outDeltaT)));
+                return outDeltaT;
             }
             if (inDeltaT <= TemperatureInterval.Zero)
             {
