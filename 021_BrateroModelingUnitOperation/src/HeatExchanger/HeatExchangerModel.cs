@@ -285,9 +285,9 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
             {
                 throw new OverflowException(string.Format(Modeling.UnitOperation.Resources.ErrorStrings.HeatExchangerGreaterThanMessage, nameof(outDeltaT), TemperatureInterval.Zero));
             }
-            // inDeltaT must be strictly greater than outDeltaT; equal ends would make Log(1) zero
+            // inDeltaT must differ from outDeltaT; equal ends would make Log(1) zero
             // and divide by it. Example: in 20 K and out 10 K gives 10 / ln 2, about 14.4 K.
-            if (inDeltaT <= outDeltaT)
+            if (inDeltaT == outDeltaT)
             {
                 throw new OverflowException(string.Format(Modeling.UnitOperation.Resources.ErrorStrings.HeatExchangerGreaterThanMessage, nameof(inDeltaT), nameof(outDeltaT)));
             }
