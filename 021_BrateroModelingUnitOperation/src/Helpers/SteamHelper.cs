@@ -61,7 +61,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
                     // A saturated state is tried first; if the temperature is 0.5 C or more from
                     // saturation, it is redone from pressure and temperature as superheated.
                     steam = p == default(Pressure) ? new Steam97(t, vaporFraction) : new Steam97(p, vaporFraction);
-                    if (TemperatureInterval.Abs(steam.SaturationTemperature - t) >= TEMP_DIFF_FROM_SAT)
+                    if (t != default(Temperature) && TemperatureInterval.Abs(steam.SaturationTemperature - t) >= TEMP_DIFF_FROM_SAT)
                         steam = p == default(Pressure) ? new Steam97(steam.Pressure, t) : new Steam97(p, t);
                 }
                 catch
