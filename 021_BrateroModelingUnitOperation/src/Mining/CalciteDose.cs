@@ -242,7 +242,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
           a = num3;
         if (this.mSR < num2 && this.mSR >= num5)
           a = num11 + num9;
-        if (this.mSR > num2 && this.mSR < num4)
+        if (this.mSR >= num2 && this.mSR < num4)
           a = num11 + num9;
         if (this.mSR >= num4)
           a = num11 + num10;
