@@ -34,10 +34,9 @@ namespace Bratero.Modeling.UnitOperation.Mining
           double num2 = new InhibitorModelGypsum(this.mSR, productInfo).JFactorNew();
           double num3 = num1 * num2 * 100.0 / productInfo.GetTotActPercent;
           dictionary1[key] = GypsumDose.SafetyFactor * num3;
-          // This checks ReqDosage, but the dictionary holds num3. The returned values are
-          // therefore not floored, and ReqDosage is left from an earlier call.
-          if (productInfo.ReqDosage < this.minimumDose)
-            productInfo.ReqDosage = this.minimumDose;
+          // The returned value is floored at the minimum dose; ReqDosage is not changed here.
+          if (dictionary1[key] < this.minimumDose)
+            dictionary1[key] = this.minimumDose;
         }
       }
       return dictionary1;
