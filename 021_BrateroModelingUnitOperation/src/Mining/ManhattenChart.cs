@@ -63,10 +63,10 @@ namespace Bratero.Modeling.UnitOperation.Mining
                     double tempMax = currentTemperature + (range * temperatureincrement);
 
                     // Floating-point accumulation can leave the last step just above tempMax or
-                    // pHMax, so the final temperature or pH point can be dropped.
-                    for (double temperature = tempMin; temperature <= tempMax; temperature += temperatureincrement)
+                    // pHMax, so each bound allows half a step of slack to keep the final point.
+                    for (double temperature = tempMin; temperature <= tempMax + temperatureincrement / 2; temperature += temperatureincrement)
                     {
-                        for (double pH = pHMin; pH <= pHMax; pH += pHIncrement)
+                        for (double pH = pHMin; pH <= pHMax + pHIncrement / 2; pH += pHIncrement)
                         {
                             // Each grid point speciates its own clone, so the input stream keeps
                             // its temperature and pH.
