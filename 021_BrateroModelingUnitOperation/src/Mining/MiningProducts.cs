@@ -266,11 +266,12 @@ namespace Bratero.Modeling.UnitOperation.Mining
 
             // Products typed exactly "Polymer & OrgPO4" or "Org PO4" get no TSS term; the match is
             // exact and case-sensitive.
-            if (mProduct.GetpType != "Polymer & OrgPO4" && mProduct.GetpType != "Org PO4")
+            if (mProduct.GetpType != "Polymer & OrgPO4" && mProduct.GetpType != "Org PO4"
+                && (this.sumDispersantActives + this.sumPolymerActives) != 0.0)
             {
                 // The TSS term is each demand weighted by its actives share, times 100, over the
                 // square of total dispersant plus polymer actives. With no such actives the
-                // divisor is 0 and the result is NaN or infinity.
+                // term is skipped.
                 Double Numerator = (this.DispersantTSSDemand() * this.sumDispersantActives) + (this.PolymerTSSDemand() * this.sumPolymerActives);
                 Numerator *= 100;
                 Numerator /= Math.Pow(this.sumDispersantActives + this.sumPolymerActives, 2);
