@@ -134,7 +134,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
                 // adds 60 * 0.0018 = 0.108.
                 dose += (myTau - 3600)/60 * AvgDosePerMin60_120;
 
-                dose = dose * (mSR - zeroSR) /
+                dose = dose * Math.Max(0, mSR - zeroSR) /
                     (150 - zeroSR);
 
             }else
