@@ -53,7 +53,13 @@ namespace Bratero.Modeling.UnitOperation.Mixer
 
         protected internal override UnitModel DeepClone()
         {
-            return new MixerModel(this) { Parameters = Parameters };
+            return new MixerModel(this)
+            {
+                Parameters = new MixerParameters(Parameters.ScenarioID, 0, Parameters.OutputStreamId)
+                {
+                    OutletPressure = Parameters.OutletPressure
+                }
+            };
         }
 
         protected internal override void Solve(IEnumerable<string> targetStreamIds, IEnumerable<Stream> inStreams)
