@@ -16,6 +16,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
 
         public ConcentrateModel(UnitModel original) : base(original)
         {
+            parameter = (original as ConcentrateModel)?.parameter;
         }
 
         public ConcentrateModel(string unitOpId, ReverseOsmosisParameter parameter, 
@@ -30,9 +31,8 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
 
         protected internal override UnitModel DeepClone()
         {
-            // Clones are built as ReverseOsmosisModel rather than ConcentrateModel, so a clone
-            // does not keep this type or its parameter field.
-            return new ReverseOsmosisModel(this);
+            // Clones are built as ConcentrateModel and keep this type and its parameter field.
+            return new ConcentrateModel(this);
         }
 
         protected internal override void Solve(IEnumerable<string> targetStreamIds, IEnumerable<Stream> inStreams)
