@@ -220,9 +220,12 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis
                 carbonateAssociatedWithPermeate + bicarbonateAssociatedWithPermeate + carbonDioxideAssociatedWithPermeate +
                 residualCarbon;
 
-            // TotalCO3 is overwritten with the combined permeate fraction; a zero total carbonate
-            // would divide by zero.
-            Splits["TotalCO3"] = new[] { totalCarbonLostToWater / totalCO3, 1.0 - totalCarbonLostToWater / totalCO3 };
+            // TotalCO3 is overwritten with the combined permeate fraction when total carbonate
+            // is present; otherwise the existing split is kept.
+            if (totalCO3 > MolarConcentration.Zero)
+            {
+                Splits["TotalCO3"] = new[] { totalCarbonLostToWater / totalCO3, 1.0 - totalCarbonLostToWater / totalCO3 };
+            }
 
             //mole balance belows are equivalent to charge balances
             MolarConcentration totalResidualH = totalH - freeH - bicarbonate - 2 * carbonDioxide;
