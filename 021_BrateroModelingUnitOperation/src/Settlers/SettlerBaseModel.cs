@@ -107,8 +107,10 @@ namespace Bratero.Modeling.UnitOperation.Settlers
             Messages = messages;
 
             // Uses the feed clone, which precipitation has modified in place; a feed with zero
-            // BOD5 divides by zero here.
-            Output.BODCaptureEfficiency = new Percentage(1 - stream0.Calculated.BOD5 / feedStream.Calculated.BOD5);
+            // BOD5 leaves the efficiency unset.
+            double bodRatio = stream0.Calculated.BOD5 / feedStream.Calculated.BOD5;
+            if (double.IsFinite(bodRatio))
+                Output.BODCaptureEfficiency = new Percentage(1 - bodRatio);
         }
 
         protected internal override double? GetControlParameterValue(string parameterName)
@@ -320,10 +322,9 @@ namespace Bratero.Modeling.UnitOperation.Settlers
                 // negative, so it is clamped to zero.
                 if (effluentSolidsMassRate < MassRate.Zero)
                     effluentSolidsMassRate = MassRate.Zero;
-                // This writes the derived effluent TSS back into the shared Parameters, so later
-                // solves see it as an input and can take a different branch.
-                Parameters.EffluentTSS = new TotalSuspendedSolids(effluentSolidsMassRate / (feedStream.MassRate - sludgeWaterRate));
-                Output.TSSCaptureEfficiency = new Percentage((1 - Parameters.EffluentTSS / (feedStream.Calculated.TotalTSS)));
+                // The derived effluent TSS is kept local so the shared Parameters are left as set.
+                var effluentTSS = new TotalSuspendedSolids(effluentSolidsMassRate / (feedStream.MassRate - sludgeWaterRate));
+                Output.TSSCaptureEfficiency = new Percentage((1 - effluentTSS / (feedStream.Calculated.TotalTSS)));
                 recovery = Parameters.Recovery;
             }
 
