@@ -199,9 +199,9 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
                 Output.OutletHardness = mParameters.OutletHardness;
 
-                // The target hardness is scaled by TDSCF/NaByTCCF before the regenerant level is
+                // The target hardness is divided by NaByTCCF*TDSCF before the regenerant level is
                 // solved from it.
-                Hardness outletHardness = mParameters.OutletHardness / (NaByTCCF / TDSCF);
+                Hardness outletHardness = mParameters.OutletHardness / (NaByTCCF * TDSCF);
 
                 double regenerantUsagePerKg = outletHardness[SpeciesSubunit.MilligramPerLiterAsCaCO3] / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole];
 
