@@ -104,6 +104,7 @@ namespace Bratero.Modeling.UnitOperation.Solvers
                 // The Jacobian is built only once per start or restart. Each convergence parameter
                 // gets its own clone of the base diagram, solved in parallel with that one
                 // parameter perturbed.
+                Exception taskError = null;
                 if (jacobian == Matrix.Empty)
                 {
                     var tasks = new List<Task<Diagram>>();
@@ -135,10 +136,17 @@ namespace Bratero.Modeling.UnitOperation.Solvers
                     finally
                     {
                         // All started tasks are awaited even after an early cancellation return,
-                        // so their diagrams are collected before leaving.
+                        // so the diagrams of those that completed are collected before leaving.
                         var taskArray = tasks.ToArray();
-                        Task.WaitAll(taskArray);
-                        Diagrams.AddRange(tasks.Select(d => d.Result));
+                        try
+                        {
+                            Task.WaitAll(taskArray);
+                        }
+                        catch (AggregateException ex)
+                        {
+                            taskError = ex.InnerException ?? ex;
+                        }
+                        Diagrams.AddRange(tasks.Where(t => t.Status == TaskStatus.RanToCompletion).Select(d => d.Result));
                         tasks.Clear();
                     }
                 }
@@ -149,6 +157,10 @@ namespace Bratero.Modeling.UnitOperation.Solvers
                     {
                         diagram.IsCanceled = true;
                         return;
+                    }
+                    if (taskError != null)
+                    {
+                        throw taskError;
                     }
                     base.Solve(diagram, cancelToken);
                 }
