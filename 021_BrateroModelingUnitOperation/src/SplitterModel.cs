@@ -296,7 +296,7 @@ namespace Bratero.Modeling.UnitOperation
 				{
 					model.StreamMassValues[streamId] = new MassRate(parameterValue, MassRate.Subunit.kilogram_per_second);
 				}
-				else if(model.HasFractions && model.StreamFractions.ContainsKey(streamId))
+				else if(model.HasFractions && model.StreamFractions.ContainsKey(streamId) && inputStream.MassRate != MassRate.Zero)
 				{
 					var streamFraction = model.StreamFractions[streamId];
 					// The controlled mass rate becomes a fraction of the inlet, for example 2 kg/s
