@@ -141,11 +141,14 @@ namespace Bratero.Modeling.UnitOperation.SteamTrap
             //latent heat is calculated as sum of vent heat rate, discharge rate and HeatLossToSurroundings subtracted to the inlet steams heat rate.
             //enthalpy (exhaust) = latentHeat/ventStream stream           
             var latentHeat = feedStream.HeatRate() - dischargeCondensate.HeatRate() - this.Output.HeatLossToSurroundings;
-            // A vent stream with zero mass rate, for example a capture fraction of 1, makes this
-            // division undefined.
-            var exhaustEnthalpy = latentHeat / ventSteam.MassRate;
-            var ventProperties = new Steam97(feedStream.Pressure, exhaustEnthalpy);
-            ventSteam.InitializeStream(ventProperties);
+            // A vent stream with zero mass rate, for example a capture fraction of 1, has no
+            // exhaust enthalpy, so its state is left as split.
+            if (ventSteam.MassRate[0] > 0)
+            {
+                var exhaustEnthalpy = latentHeat / ventSteam.MassRate;
+                var ventProperties = new Steam97(feedStream.Pressure, exhaustEnthalpy);
+                ventSteam.InitializeStream(ventProperties);
+            }
             // Target ids are ordered as vent first, then condensate.
             var targetStreams = targetStreamIds.ToList();
             ventSteam.Id = targetStreams[0];
