@@ -61,11 +61,11 @@ namespace Bratero.Modeling.UnitOperation.SurfaceCondenser
 
             if (this.mParameters.TubeOD < MIN_TUBE_OD)
             {
-                new ArgumentException(ErrorStrings.TubeODUnderRange);
+                throw new ArgumentException(ErrorStrings.TubeODUnderRange);
             }
             if (this.mParameters.TubeOD >= MAX_TUBE_OD)
             {
-                new ArgumentException(ErrorStrings.TubeODOverRange);
+                throw new ArgumentException(ErrorStrings.TubeODOverRange);
             }
         }
 
