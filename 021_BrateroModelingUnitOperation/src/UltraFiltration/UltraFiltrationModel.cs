@@ -55,7 +55,7 @@ namespace Bratero.Modeling.UnitOperation.UltraFiltration
         public UltraFiltrationModel(UnitModel original)
             : base(original)
         {
-            this.mParameters = (original as UltraFiltrationModel).mParameters;
+            this.mParameters = (original as UltraFiltrationModel).mParameters?.Clone();
         }
 
         public UltraFiltrationModel(string unitOpId, UltraFiltrationParameters parameters, IEnumerable<BaseControlLoop> controlLoops = null, params Product[] products)

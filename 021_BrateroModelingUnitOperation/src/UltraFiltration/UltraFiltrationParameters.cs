@@ -74,5 +74,10 @@ namespace Bratero.Modeling.UnitOperation.UltraFiltration
         /// Gets or sets TSS Removal Efficiency for given dosing level.
         /// </summary>
         public Percentage TSSRemovalEfficiency { get; set; }
+
+        /// <summary>
+        /// Returns a member-wise copy, so a cloned model can change its own values.
+        /// </summary>
+        internal UltraFiltrationParameters Clone() => (UltraFiltrationParameters)MemberwiseClone();
     }
 }
