@@ -72,8 +72,8 @@ namespace Bratero.Modeling.UnitOperation
 			this.OutputStreams = original.OutputStreams == null ? null : original.OutputStreams.Select(s => s.DeepClone()).ToList();
 			this.Messages = original.Messages == null ? null : original.Messages.ToList();
 			this.Products = original.Products == null ? null : original.Products.Select(p => p.DeepClone()).ToList();
-			// An empty source dictionary leaves the clone's dictionary null, not empty.
-			if (original.ProductStreams != null && original.ProductStreams.Any())
+			// An empty source dictionary gives the clone an empty dictionary.
+			if (original.ProductStreams != null)
 			{
 				this.ProductStreams = new Dictionary<string, Stream>();
 				foreach (var key in original.ProductStreams.Keys)
@@ -81,7 +81,7 @@ namespace Bratero.Modeling.UnitOperation
 					this.ProductStreams.Add(key, original.ProductStreams[key].DeepClone());
 				}
 			}
-			if (original.ProductAdjustmentCount != null && original.ProductAdjustmentCount.Any())
+			if (original.ProductAdjustmentCount != null)
 			{
 				this.ProductAdjustmentCount = new Dictionary<string, int>();
 				foreach (var key in original.ProductAdjustmentCount.Keys)
