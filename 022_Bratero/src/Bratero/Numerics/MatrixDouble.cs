@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 
 namespace Bratero.Numerics
@@ -171,7 +172,7 @@ namespace Bratero.Numerics
 				{
 					sb.Append(" ");
 					// The format goes to AppendFormat, so it must be a composite string like
-					// "{0:F2}". ToString() passes an empty format, which yields blank cells.
+					// "{0:F2}". ToString() passes "{0}", which prints each value unformatted.
 					sb.AppendFormat(formatProvider, format, this[i, j]);
 				}
 				sb.Append(" ]");
@@ -187,12 +188,12 @@ namespace Bratero.Numerics
 
 		public string ToString(IFormatProvider formatProvider)
 		{
-			return ToString(string.Empty, formatProvider);
+			return ToString("{0}", formatProvider);
 		}
 
 		public override string ToString()
 		{
-			return ToString(string.Empty, System.Globalization.CultureInfo.InvariantCulture);
+			return ToString("{0}", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public bool Equals(MatrixDouble other)
@@ -200,7 +201,7 @@ namespace Bratero.Numerics
 			return other != null &&
 				   mRows == other.Rows &&
 				   mCols == other.Cols &&
-				   mMatrixArray.Equals(other.mMatrixArray);
+				   mMatrixArray.SequenceEqual(other.mMatrixArray);
 		}
 
 		public override bool Equals(object obj)
@@ -214,8 +215,11 @@ namespace Bratero.Numerics
 			int hashcode = 19;
 			hashcode = hashcode * 7 + this.mRows.GetHashCode();
 			hashcode = hashcode * 7 + this.mCols.GetHashCode();
-			// Hashes the array reference, which matches the reference-based Equals above.
-			hashcode = hashcode * 7 + this.mMatrixArray.GetHashCode();
+			// Hashes the elements, which matches the element-wise Equals above.
+			foreach (var element in this.mMatrixArray)
+			{
+				hashcode = hashcode * 7 + element.GetHashCode();
+			}
 			return hashcode;
 		}
 
