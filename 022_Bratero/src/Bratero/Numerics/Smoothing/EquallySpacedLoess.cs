@@ -169,16 +169,13 @@ namespace Bratero.Numerics.Smoothing
 		private double[] TryGetCachedWeights()
 		{
 			double[] weights;
-			// The first lookup is made without the lock. The lookup is repeated under the lock so
-			// that two threads missing at the same time store only one array.
-			if (!mWeightCache.TryGetValue(mNeighborCount, out weights))
+			// The lookup is made under the lock so that two threads missing at the same time
+			// store only one array.
+			lock (mWeightCache)
 			{
-				lock (mWeightCache)
+				if (!mWeightCache.TryGetValue(mNeighborCount, out weights))
 				{
-					if (!mWeightCache.TryGetValue(mNeighborCount, out weights))
-					{
-						mWeightCache[mNeighborCount] = weights = CalculateWeights(mNeighborCount);
-					}
+					mWeightCache[mNeighborCount] = weights = CalculateWeights(mNeighborCount);
 				}
 			}
 
@@ -359,16 +356,40 @@ namespace Bratero.Numerics.Smoothing
 		/// </param>
 		private void DoRobustFit(double[] residuals, double[] yFit)
 		{
-			// yFit is refit in place. A window for a later index therefore includes values already
-			// refit earlier in the same pass.
+			// yFit is refit in place from the original data, with the neighborhood weights scaled
+			// by bisquare robustness weights derived from the residuals.
+			var sorted = (double[])residuals.Clone();
+			Array.Sort(sorted);
+			var n = sorted.Length;
+			var median = n % 2 == 1 ? sorted[n / 2] : (sorted[(n / 2) - 1] + sorted[n / 2]) / 2.0;
+			var robust = new double[n];
+			for (var k = 0; k < n; ++k)
+			{
+				var u = median > 0 ? residuals[k] / (6.0 * median) : 0.0;
+				robust[k] = u < 1.0 ? (1.0 - (u * u)) * (1.0 - (u * u)) : 0.0;
+			}
+
 			for (var i = 0; i < yFit.Length; ++i)
 			{
 				int left, right;
 				GetWindow(i, out left, out right);
 
 				var cutDim = right - left + 1;
-				var weights = GetWeights(i, left, right, cutDim);
-				var yCut = new SubArrayDouble(yFit, left, cutDim);
+				var combined = new double[cutDim];
+				var sum = 0.0;
+				for (var k = left; k <= right; ++k)
+				{
+					combined[k - left] = mWeights[k - i + mMaxOffset] * robust[k];
+					sum += combined[k - left];
+				}
+
+				if (sum <= 0)
+				{
+					continue;
+				}
+
+				var weights = new SubArrayDouble(combined);
+				var yCut = new SubArrayDouble(mDataY, left, cutDim);
 
 				var lineCoefficients = mPolyFit(left, yCut, weights);
 				yFit[i] = mPolyPoint(lineCoefficients, i);
