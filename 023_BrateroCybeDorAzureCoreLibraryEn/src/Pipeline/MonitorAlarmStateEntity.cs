@@ -15,7 +15,6 @@ namespace Bratero.CybeDor.Azure.Core.Library.Entity.Pipeline
         [StringLength(32)]
         public string CheckName { get; set; }
 
-        [StringLength(4000)]
         public bool Active { get; set; }
         
         public DateTime Timestamp { get; set; }
