@@ -17,10 +17,9 @@ namespace Bratero.CybeDor.Azure.Core.Library.Entity.Telemetry
 		public string PhoneNumber { get; set; }
 		public DateTime? LastCall { get; set; }
 		/// <summary>
-		/// A length of -1 corresponds to an unbounded column; a validator enforcing StringLength on
-		/// a negative maximum may reject it.
+		/// A length of int.MaxValue corresponds to an unbounded column.
 		/// </summary>
-		[StringLength(-1)]
+		[StringLength(int.MaxValue)]
 		public string Comments { get; set; }
 		[StringLength(50)]
 		public string NodeType { get; set; }
