@@ -69,9 +69,9 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.Telemetry.Cooked
         /// </summary>
         public RawProperties(IDictionary<string, object> attachTo) : base(attachTo) { }
         /// <summary>
-        /// Unlike the other overloads, this one does not pass attachTo to the base constructor.
+        /// Like the other overloads, this one passes attachTo to the base constructor.
         /// </summary>
-        public RawProperties(IDictionary<string, string> attachTo)
+        public RawProperties(IDictionary<string, string> attachTo) : base(attachTo)
         {
         }
         /// <summary>
