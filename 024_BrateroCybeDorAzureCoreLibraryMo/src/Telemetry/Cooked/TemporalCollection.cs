@@ -30,7 +30,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.Telemetry.Cooked
                 TCollection dataPoints;
                 if (!ByTime.TryGetValue(when, out dataPoints) || (dataPoints == null))
                 {
-                    ByTime.Add(when, dataPoints = new TCollection());
+                    ByTime[when] = dataPoints = new TCollection();
                 }
                 return dataPoints;
             }
