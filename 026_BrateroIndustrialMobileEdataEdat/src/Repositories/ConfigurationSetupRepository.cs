@@ -17,6 +17,7 @@ using Bratero.IndustrialPlatform.Library.Model.Graph;
 using Bratero.IndustrialPlatform.Library.Model.EDataConfiguration;
 using Bratero.IndustrialPlatforms.Library.Model.Measurements;
 using System.Linq.Expressions;
+using System.Globalization;
 
 namespace Bratero.Industrial.Mobile.Edata.Edata.Repositories
 {
@@ -264,16 +265,16 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.Repositories
                 // Attributes are read by position, and only when exactly four are present; any
                 // other count leaves the RBI fields at their defaults. The fourth attribute is
                 // never read. bool.Parse accepts only "True"/"False" (case-insensitive), and
-                // double.Parse uses the current culture. A malformed value throws and aborts the
+                // double.Parse uses the invariant culture. A malformed value throws and aborts the
                 // rest of the configuration import.
                 if (measurementConfig.Attributes != null && measurementConfig.Attributes.Count == 4)
                 {
                     measurement.IsRBI = bool.Parse(measurementConfig.Attributes[0].AttributeValue);
-                    measurement.RBIHigherLimit = double.Parse(measurementConfig.Attributes[1].AttributeValue); 
-                    measurement.RBILowerLimit = double.Parse(measurementConfig.Attributes[2].AttributeValue); 
+                    measurement.RBIHigherLimit = double.Parse(measurementConfig.Attributes[1].AttributeValue, CultureInfo.InvariantCulture); 
+                    measurement.RBILowerLimit = double.Parse(measurementConfig.Attributes[2].AttributeValue, CultureInfo.InvariantCulture); 
                 }
 
-                var measurementEntity = await GetMeasurementIdAsync(measurementConfig.MeasurementInstanceLite.MeasurementInstanceId, contextPointId);
+                var measurementEntity = await GetMeasurementByInstanceIdAsync(measurementConfig.MeasurementInstanceLite.MeasurementInstanceId, contextPointId, Guid.Parse(subConfigId));
                 if (measurementEntity == null)
                 {
                     measurement.CreatedOn = DateTime.Now;
@@ -315,6 +316,15 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.Repositories
             var response = await SQLiteHelper.DB.Table<EdataMeasurementEntity>()
                 .Where(i => i.ContextPointId == contextPointId
                 && i.MeasurementId == measurementId).FirstOrDefaultAsync();
+            return response;
+        }
+
+        private async Task<EdataMeasurementEntity> GetMeasurementByInstanceIdAsync(long measurementInstanceId, long contextPointId, Guid subConfigId)
+        {
+            var response = await SQLiteHelper.DB.Table<EdataMeasurementEntity>()
+                .Where(i => i.ContextPointId == contextPointId
+                && i.MeasurementInstanceId == measurementInstanceId
+                && i.SubConfigurationId == subConfigId).FirstOrDefaultAsync();
             return response;
         }
 
