@@ -293,7 +293,14 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.Repositories
                 else
                 {
                     contextPointAnnotation.ModifiedOn = DateTime.Now;
-                    updateEntities.Add(contextPointAnnotationEntity);
+                    cpAnnotation.PreviousAnnotation = contextPointAnnotationEntity.PreviousAnnotation;
+                    cpAnnotation.CurrentAnnotation = contextPointAnnotationEntity.CurrentAnnotation;
+                    cpAnnotation.SubConfigurationId = contextPointAnnotationEntity.SubConfigurationId;
+                    cpAnnotation.AnnotationType = contextPointAnnotationEntity.AnnotationType;
+                    cpAnnotation.CreatedBy = contextPointAnnotationEntity.CreatedBy;
+                    cpAnnotation.ModifiedBy = contextPointAnnotationEntity.ModifiedBy;
+                    cpAnnotation.Status = contextPointAnnotationEntity.Status;
+                    updateEntities.Add(cpAnnotation);
                 }
             }
             if (insertEntities.Any())
@@ -305,13 +312,18 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.Repositories
             if (updateEntities.Any())
             {
                 // Updates are also batched in one transaction. They locate rows by the entity's
-                // primary key, and that key is not taken from the matched row.
+                // primary key, which the matched row carries.
                 await SQLiteHelper.DB.UpdateAllAsync(updateEntities, true).ConfigureAwait(false);
             }
             return contextPointAnnotations;
         }
 
         public async void InsertUpdateGeneralAndContextPointAnnotations(EdataContextPointAnnotationEntity cpAnnotation, EdataContextPointAnnotationEntity contextPointAnnotation, DataStatus dataStatus)
+        {
+            await InsertUpdateGeneralAndContextPointAnnotationsAsync(cpAnnotation, contextPointAnnotation, dataStatus);
+        }
+
+        private async Task InsertUpdateGeneralAndContextPointAnnotationsAsync(EdataContextPointAnnotationEntity cpAnnotation, EdataContextPointAnnotationEntity contextPointAnnotation, DataStatus dataStatus)
         {
 
             //Both Cotnext Point and General Annotation, Update the existing record. 
@@ -349,7 +361,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.Repositories
             if (contextPointAnnotation.AnnotationType == AnnotationType.General)
             {
                 cpAnnotation = await SQLiteHelper.DB.Table<EdataContextPointAnnotationEntity>().Where(i => i.ContextPointId == contextPointAnnotation.ContextPointId && i.MeasurementDateTime == contextPointAnnotation.MeasurementDateTime && i.AnnotationType == contextPointAnnotation.AnnotationType).FirstOrDefaultAsync();
-                InsertUpdateGeneralAndContextPointAnnotations(cpAnnotation, contextPointAnnotation, dataStatus);
+                await InsertUpdateGeneralAndContextPointAnnotationsAsync(cpAnnotation, contextPointAnnotation, dataStatus);
             }
             else
             {
@@ -399,7 +411,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.Repositories
                 {
                     // Not shared, so the match is limited to the annotation's own configuration.
                     cpAnnotation = await SQLiteHelper.DB.Table<EdataContextPointAnnotationEntity>().Where(i => i.ContextPointId == contextPointAnnotation.ContextPointId && i.MeasurementDateTime == contextPointAnnotation.MeasurementDateTime && i.AnnotationType == contextPointAnnotation.AnnotationType && i.SubConfigurationId == contextPointAnnotation.SubConfigurationId).FirstOrDefaultAsync();
-                    InsertUpdateGeneralAndContextPointAnnotations(cpAnnotation, contextPointAnnotation, dataStatus);
+                    await InsertUpdateGeneralAndContextPointAnnotationsAsync(cpAnnotation, contextPointAnnotation, dataStatus);
                 }
             }
         }
@@ -591,9 +603,9 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.Repositories
 
         public async Task<List<EdataContextPointAnnotationEntity>> GetAllCommonCPAndGeneralAnnotationByConfigId(long siteId)
         {
-            // The first clause has no site filter, so non-pending, non-empty annotations from
-            // every site are returned. The second clause adds nothing beyond it.
-            var contextPointAnnotation = await SQLiteHelper.DB.Table<EdataContextPointAnnotationEntity>().Where(i => (i.Status != DataStatus.Pending && !string.IsNullOrEmpty(i.CurrentAnnotation)) || (i.SiteId == siteId && i.Status != DataStatus.Pending && !string.IsNullOrEmpty(i.CurrentAnnotation) && i.AnnotationType == AnnotationType.General)).OrderByDescending(i => i.MeasurementDateTime).ToListAsync().ConfigureAwait(false);
+            // The first clause is limited to this site, so non-pending, non-empty annotations of
+            // the site are returned. The second clause adds nothing beyond it.
+            var contextPointAnnotation = await SQLiteHelper.DB.Table<EdataContextPointAnnotationEntity>().Where(i => (i.SiteId == siteId && i.Status != DataStatus.Pending && !string.IsNullOrEmpty(i.CurrentAnnotation)) || (i.SiteId == siteId && i.Status != DataStatus.Pending && !string.IsNullOrEmpty(i.CurrentAnnotation) && i.AnnotationType == AnnotationType.General)).OrderByDescending(i => i.MeasurementDateTime).ToListAsync().ConfigureAwait(false);
             return contextPointAnnotation;
         }
     }
