@@ -116,7 +116,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.Repositories
                 entity.ModifiedOn = DateTime.Now;
                 entity.EndDate = DateTime.Now;
 
-                await this.AddOrUpdateSyncAction(entity);
+                await SQLiteHelper.DB.UpdateAsync(entity);
             }            
         }
 
