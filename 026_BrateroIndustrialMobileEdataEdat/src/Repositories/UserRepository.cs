@@ -18,6 +18,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.Repositories
         /// </summary>
         public async Task AddOrUpdateUser(User loggedInUser, DateTimeOffset expiresOn)
         {
+            var existingUser = await GetUserByIdAsync(loggedInUser.UserId).ConfigureAwait(false);
             var user = new EdataUserEntity()
             {
                 FederationIdentifier = loggedInUser.FederationIdentifier,
@@ -33,6 +34,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.Repositories
                 UserToken = App.UserAccessToken,
                 TokenExpiration = expiresOn,
                 UserTypeName = loggedInUser.UserTypeName,
+                RBIImageUploadPreference = existingUser?.RBIImageUploadPreference,
             };
             await SaveOrUpdateUserAsync(user).ConfigureAwait(false);
 
