@@ -66,9 +66,12 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.Services
                         navParam.Add(item.Key, item.Value);
                     }
 
-                    // This call's INavigationResult is ignored, so a failed Prism navigation is
-                    // still reported as success.
-                    await _pns.NavigateAsync(route, navParam);
+                    // A failed Prism navigation is reported back to the caller as a failure.
+                    var navResult = await _pns.NavigateAsync(route, navParam);
+                    if (!navResult.Success)
+                    {
+                        return new NavigationResult(false, navResult.Exception);
+                    }
                 }
                 else
                 {
