@@ -206,9 +206,8 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.SyncJob
                                         if (syncAction == null)
                                         {
                                             // When no action qualifies, the list is rebuilt from
-                                            // the database. The loop then continues only while
-                                            // Pending rows remain, which stops it from spinning on
-                                            // entries that have already been handled.
+                                            // the database and the loop ends, since the remaining
+                                            // Pending rows cannot be selected on this pass.
                                             List<EdataSyncActionEntity> pendingSyncActionList = await SQLiteHelper.DB.Table<EdataSyncActionEntity>()
                                           .Where(psa => psa.SyncStatus == SyncActionStatusType.Pending || psa.SyncStatus == SyncActionStatusType.InProgress || psa.SyncStatus == SyncActionStatusType.Failed)
                                           .OrderBy(o => o.ModifiedOn)
@@ -217,6 +216,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.SyncJob
                                             pendingSyncActions = pendingSyncActionList.Where(psa => psa.SyncStatus == SyncActionStatusType.Pending).ToList();
 
                                             EdataLogEventDBHelper.Instance.WriteEdataLogEvent("Sync", "syncAction null at: " + DateTime.Now.ToString());
+                                            break;
                                         }
 
                                         if (syncAction != null)
@@ -247,9 +247,8 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.SyncJob
                                             }
                                         }
 
-                                        // Removing null leaves the list unchanged. In that case
-                                        // the list rebuilt above is what decides whether the loop
-                                        // continues.
+                                        // A null action never reaches this point, because the
+                                        // loop ends above in that case.
                                         pendingSyncActions.Remove(syncAction);
                                     }
                                 }
@@ -431,6 +430,11 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.SyncJob
                 EdataLogEventDBHelper.Instance.WriteEdataLogEvent("Sync", "Exception while syncing site: " + siteId.ToString()
                     + ". Mode: " + esa.SyncMode + ". Message: " + exc.Message, exc.StackTrace);
 
+                esa.SyncStatus = SyncActionStatusType.Failed;
+                esa.ModifiedOn = DateTime.Now;
+                esa.ShowRetry = true;
+                await SQLiteHelper.DB.UpdateAsync(esa).ConfigureAwait(false);
+
                 App.EdataAppDiagnosticsService.ReportException(exc);
             }
 
@@ -595,8 +599,8 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.SyncJob
 
         /// <summary>
         /// Uploads submitted readings for the action's site and collection. On success, rows are
-        /// marked Success, or deleted when empty. On a false result the action goes back to
-        /// Pending, and on an exception it is marked Failed.
+        /// marked Success, or deleted when empty. On a false result or an exception the action
+        /// is marked Failed.
         /// </summary>
         private async Task SaveMeasurementReadingsAndAnnotationsAsync(long uId, EdataSyncActionEntity pendingSyncAction)
         {
@@ -713,7 +717,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.SyncJob
                     else
                     {
                         // Failed.
-                        pendingSyncAction.SyncStatus = SyncActionStatusType.Pending;
+                        pendingSyncAction.SyncStatus = SyncActionStatusType.Failed;
                         pendingSyncAction.ModifiedOn = DateTime.Now;
                         await SQLiteHelper.DB.UpdateAsync(pendingSyncAction);
                     }
@@ -766,8 +770,8 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.SyncJob
                     CreatedBy = EdataCPannotaion.CreatedBy ?? 0
                 }).ToList();
 
-                // When offline or when nothing is submitted, the action is deleted rather than
-                // kept Pending. Offline annotation actions are therefore dropped and not retried.
+                // When nothing is submitted, the action is deleted rather than kept Pending. When
+                // offline, the action stays InProgress until the stuck check resets it.
                 if (App.IsConnected && contextPointAnnotations.Count > 0)
                 {
                     if (await App.EdataService.SaveContextPointAnnotationAsync(uId, contextPointAnnotations, SaveGeneralAndContextPointAnnotationsOnRetry))
@@ -800,12 +804,12 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.SyncJob
                     else
                     {
                         // Failed.
-                        pendingSyncAction.SyncStatus = SyncActionStatusType.Pending;
+                        pendingSyncAction.SyncStatus = SyncActionStatusType.Failed;
                         pendingSyncAction.ModifiedOn = DateTime.Now;
                         await SQLiteHelper.DB.UpdateAsync(pendingSyncAction).ConfigureAwait(false);
                     }
                 }
-                else
+                else if (contextPointAnnotations.Count == 0)
                 {
                     await SQLiteHelper.DB.DeleteAsync(pendingSyncAction).ConfigureAwait(false);
                 }
@@ -870,7 +874,6 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.SyncJob
                                 var resultSaveImages = await App.EdataService.SaveRapidBioImageAsync(rapidBioImage, SaveImagesToBlobOnRetry);
                                 result = resultSaveImages;
                                 EdataLogEventDBHelper.Instance.WriteEdataLogEvent("Sync", "RBIImagesSync ended for SiteId - " + siteId.ToString() + " at : " + DateTime.Now.ToString());
-                                result = true;
                             }
                             catch (Exception ex)
                             {
@@ -916,8 +919,8 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.SyncJob
                         }
                         else
                         {
-                            // Offline or unsuccessful uploads return to Pending for a later pass.
-                            esa.SyncStatus = SyncActionStatusType.Pending;
+                            // Offline or unsuccessful uploads are marked Failed for a later run.
+                            esa.SyncStatus = SyncActionStatusType.Failed;
                             esa.ModifiedOn = DateTime.Now;
                             await SQLiteHelper.DB.UpdateAsync(esa).ConfigureAwait(false);
                         }
