@@ -20,7 +20,7 @@ public static class TelerikPickerUtils
 
     public static void SetIsLooping(BindableObject bindable, double value)
     {
-        bindable.SetValue(IsLoopingProperty, value);
+        bindable.SetValue(IsLoopingProperty, value != 0);
     }
 
     private static void OnIsLoopingChanged(BindableObject bindable, bool newValue)
