@@ -169,11 +169,18 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
             {
                 SelectedSiteTitle = App.Instance.SelectedSite.SiteDisplayText;
                 IsLoading = true;
-                // Loading runs on a separate raised-priority thread so the page appears at once;
-                // the async void loader then resumes off the UI thread.
+                // Loading is started from a separate raised-priority thread so the page appears at once;
+                // the async void loader itself is posted back to the UI thread.
+                var uiContext = SynchronizationContext.Current;
                 Task.Factory.StartNew(() =>
                 {
-                    Thread thread = new(LoadConfigurations);
+                    Thread thread = new(() =>
+                    {
+                        if (uiContext is not null)
+                            uiContext.Post(_ => LoadConfigurations(), null);
+                        else
+                            LoadConfigurations();
+                    });
                     thread.Priority = ThreadPriority.AboveNormal;
                     thread.Start();
                 });
