@@ -252,6 +252,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
 
         public void OnNavigatedFrom(INavigationParameters parameters)
         {
+            Connectivity.ConnectivityChanged -= Connectivity_ConnectivityChanged;
             base.OnNavigatedFrom(parameters);
         }
 
@@ -259,8 +260,8 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
         {
             mAppDiagnostics.ReportScreenName(EdataConstants.APPD_METRIC_LANDINGPAGE_SCREEN, 1);
             base.OnNavigatedTo(parameters);
-            // The handler is attached on every navigation to this page and is not removed in
-            // OnNavigatedFrom, so repeat visits add further subscriptions.
+            // The handler is attached on every navigation to this page and removed in
+            // OnNavigatedFrom.
             Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
         }
         /// <summary>
@@ -321,7 +322,15 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
         {
             Authenticated = true;
             StatusMessage = "Loading...";
-            await ConfigureLandingPage();
+            try
+            {
+                await ConfigureLandingPage();
+            }
+            catch (Exception ex)
+            {
+                ResetStatuses();
+                mAppDiagnostics.ReportException(ex);
+            }
         }
 
         #endregion Public Method
@@ -372,9 +381,8 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
                             ResetStatuses();
                         }
                         // App.WebUser may still hold a user from an earlier session even when the
-                        // lookup above returned null, so this check alone does not prove the fresh
-                        // lookup succeeded.
-                        if (App.WebUser is not null)
+                        // lookup above returned null, so the fresh lookup result is checked here.
+                        if (loggedInUser is not null)
                         {
                             var isneedForceUpdate = await CheckForUpdatedVersion();
                             // When an update is forced, the spinner state is left as is and the
