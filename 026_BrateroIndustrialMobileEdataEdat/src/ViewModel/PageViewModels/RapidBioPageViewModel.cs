@@ -512,9 +512,8 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
 
                     var currentFilePath = App.CameraCaptureResponse.Image4;
                     // The reading is put into the file name. For ".../img4.jpg" and a result of
-                    // 120, the target is ".../img4_120.jpg". Everything after the first '.' in the
-                    // path is dropped.
-                    string targetPath = $"{currentFilePath.Split('.')[0]}_{result}.jpg";
+                    // 120, the target is ".../img4_120.jpg". Only the file's extension is dropped.
+                    string targetPath = $"{currentFilePath.Substring(0, currentFilePath.Length - Path.GetExtension(currentFilePath).Length)}_{result}.jpg";
 
                     DependencyService.Get<IFileStore>().MoveFile(currentFilePath, targetPath);
                     App.CameraCaptureResponse.Image4 = targetPath;
