@@ -917,7 +917,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
                                     {
                                         if (mReading.CurrentValueText != null)
                                         {
-                                            cpAndMeasurement.SelectedOption = cpAndMeasurement.Options.FirstOrDefault(i => i.OptionName == mReading.CurrentValueText);
+                                            cpAndMeasurement.SelectedOption = cpAndMeasurement.Options.FirstOrDefault(i => i.OptionName == mReading.CurrentValueText) ?? cpAndMeasurement.Options[0];
                                             cpAndMeasurement.ReadingValueText = cpAndMeasurement.SelectedOption.OptionName;
                                         }
                                         else if (mReading.CurrentValue != null)
@@ -1120,15 +1120,15 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
                 // && binds tighter than ||, so "text is non-empty and is not Select" is a single
                 // condition. An item qualifies if it has a value, real text, an annotation, or a
                 // chosen option with an id other than 0.
-                var readingList = MeasurementReadings.Where(i => i.ReadingValue != null || !string.IsNullOrEmpty(i.ReadingValueText) && i.ReadingValueText != "Select" || !string.IsNullOrEmpty(i.Annotation) || (i.SelectedOption != null && i.SelectedOption.OptionId != 0))?.ToList();
+                var readingList = MeasurementReadings.Where(i => !string.IsNullOrEmpty(i.ReadingValue) || !string.IsNullOrEmpty(i.ReadingValueText) && i.ReadingValueText != "Select" || !string.IsNullOrEmpty(i.Annotation) || (i.SelectedOption != null && i.SelectedOption.OptionId != 0))?.ToList();
                 var CPAnnotation = MeasurementContextPoints.Where(i => !string.IsNullOrEmpty(i.Annotation))?.ToList();
                 if (mIsReload)
                 {
                     // After a reload, items and context points that had data when loaded are
                     // submitted even if they are now empty. This way a cleared value or annotation
                     // replaces the one stored before.
-                    CPAnnotation = MeasurementContextPoints.Where(i => mPendingOrReloadAnnotations.Select(j => j.ContextPointId).Contains(i.ContextPointId) || !string.IsNullOrEmpty(i.Annotation))?.ToList();
-                    readingList = MeasurementReadings.Where(i => !string.IsNullOrEmpty(i.ReadingValue) || !string.IsNullOrEmpty(i.ReadingValueText) && i.ReadingValueText != "Select" || !string.IsNullOrEmpty(i.Annotation) || (i.SelectedOption != null && i.SelectedOption.OptionId != 0) || mPendingOrReloadReading.Select(j => j.MeasurementInstanceId).Contains(i.MeasurementInstanceId))?.ToList();
+                    CPAnnotation = MeasurementContextPoints.Where(i => (mPendingOrReloadAnnotations?.Select(j => j.ContextPointId).Contains(i.ContextPointId) ?? false) || !string.IsNullOrEmpty(i.Annotation))?.ToList();
+                    readingList = MeasurementReadings.Where(i => !string.IsNullOrEmpty(i.ReadingValue) || !string.IsNullOrEmpty(i.ReadingValueText) && i.ReadingValueText != "Select" || !string.IsNullOrEmpty(i.Annotation) || (i.SelectedOption != null && i.SelectedOption.OptionId != 0) || (mPendingOrReloadReading?.Select(j => j.MeasurementInstanceId).Contains(i.MeasurementInstanceId) ?? false))?.ToList();
                 }
                 
                 // One sync entity is queued up to twice: first with SyncAction
@@ -1216,7 +1216,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
                 }
                 else if (mIsReload) //IF click on save button after relaod then submit blank general annotaion if pending or reload has general annotation.
                 {
-                    if (mPendingOrReloadAnnotations.FirstOrDefault(i => i.AnnotationType == AnnotationType.CONFIGURATION) != null)
+                    if (mPendingOrReloadAnnotations?.FirstOrDefault(i => i.AnnotationType == AnnotationType.CONFIGURATION) != null)
                     {
                         await SubmitGeneralAndCPAnnotation(null, GeneralCommentText, AnnotationType.CONFIGURATION, mIsReload);
                     }
@@ -1224,7 +1224,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
                 // The annotation sync action is queued when CP annotations were submitted, when a
                 // general comment exists, or when a reload carried a general comment that may now
                 // be blank.
-                if ((CPAnnotation != null && CPAnnotation.Any()) || !string.IsNullOrEmpty(GeneralCommentText) || (mIsReload && mPendingOrReloadAnnotations.FirstOrDefault(i => i.AnnotationType == AnnotationType.CONFIGURATION) != null))
+                if ((CPAnnotation != null && CPAnnotation.Any()) || !string.IsNullOrEmpty(GeneralCommentText) || (mIsReload && mPendingOrReloadAnnotations?.FirstOrDefault(i => i.AnnotationType == AnnotationType.CONFIGURATION) != null))
                 {
                     edataSyncActionEntity.SyncAction = "SaveGeneralAnnotation";
                     await mSyncActionRepository.AddOrUpdateSyncAction(edataSyncActionEntity);
@@ -1293,7 +1293,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
                 {
                     // A comma is turned into a dot before parsing. A value that fails to parse is
                     // stored as 0, not null.
-                    double.TryParse(cpMeasurement.ReadingValue.Replace(',', '.'), out var doubleReadingValue);
+                    double.TryParse(cpMeasurement.ReadingValue.Replace(',', '.'), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var doubleReadingValue);
                     reading.CurrentValue = doubleReadingValue;
                 }
                 else
@@ -1622,7 +1622,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
                         }
                         else
                         {
-                            if (double.TryParse(cp.ReadingValue.Replace(',', '.'), out var doubleReadingValue))
+                            if (double.TryParse(cp.ReadingValue.Replace(',', '.'), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var doubleReadingValue))
                             {
                                 value = doubleReadingValue;
                             }
@@ -1874,7 +1874,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
                             }
                             else if (!string.IsNullOrEmpty(measurementDetails.ReadingValue) && !measurementDetails.ReadingValue.Contains("Error"))
                             {
-                                double.TryParse(measurementDetails.ReadingValue.Replace(',', '.'), out var doubleReadingValue);
+                                double.TryParse(measurementDetails.ReadingValue.Replace(',', '.'), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var doubleReadingValue);
                                 mMeasurementReading.CurrentValue = doubleReadingValue;
                             }
                             else
