@@ -158,8 +158,8 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel
                 ReadingValue = 0,
                 IsAutoCaptured = false,
             };
-            // SiteID is set only when a site is selected, but the sync entities below read
-            // SelectedSite without a check and throw when it is null.
+            // SiteID is set only when a site is selected; the sync entities below leave
+            // their site fields at defaults when it is null.
             if (App.Instance.SelectedSite != null)
             {
                 rapidBioImage.SiteID = App.Instance.SelectedSite.SiteId;
@@ -191,8 +191,8 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel
                         {
                             CreatedOn = DateTime.Now,
                             SyncStatus = SyncActionStatusType.Pending,
-                            SiteId = App.Instance.SelectedSite.SiteId,
-                            SiteDisplayText = App.Instance.SelectedSite.SiteDisplayText,
+                            SiteId = App.Instance.SelectedSite?.SiteId ?? default,
+                            SiteDisplayText = App.Instance.SelectedSite?.SiteDisplayText,
                             SyncMode = "Manual",
                             SyncAction = "SaveRBIImages",
                             SyncParameter = JsonConvert.SerializeObject(rapidBioImage)
@@ -217,8 +217,8 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel
                         {
                             CreatedOn = DateTime.Now,
                             SyncStatus = SyncActionStatusType.Pending,
-                            SiteId = App.Instance.SelectedSite.SiteId,
-                            SiteDisplayText = App.Instance.SelectedSite.SiteDisplayText,
+                            SiteId = App.Instance.SelectedSite?.SiteId ?? default,
+                            SiteDisplayText = App.Instance.SelectedSite?.SiteDisplayText,
                             SyncMode = "Manual",
                             SyncAction = "SaveRBIImages",
                             SyncParameter = JsonConvert.SerializeObject(rapidBioImage)
@@ -243,8 +243,8 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel
                         {
                             CreatedOn = DateTime.Now,
                             SyncStatus = SyncActionStatusType.Pending,
-                            SiteId = App.Instance.SelectedSite.SiteId,
-                            SiteDisplayText = App.Instance.SelectedSite.SiteDisplayText,
+                            SiteId = App.Instance.SelectedSite?.SiteId ?? default,
+                            SiteDisplayText = App.Instance.SelectedSite?.SiteDisplayText,
                             SyncMode = "Manual",
                             SyncAction = "SaveRBIImages",
                             SyncParameter = JsonConvert.SerializeObject(rapidBioImage)
@@ -300,8 +300,8 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel
                             {
                                 CreatedOn = DateTime.Now,
                                 SyncStatus = SyncActionStatusType.Pending,
-                                SiteId = App.Instance.SelectedSite.SiteId,
-                                SiteDisplayText = App.Instance.SelectedSite.SiteDisplayText,
+                                SiteId = App.Instance.SelectedSite?.SiteId ?? default,
+                                SiteDisplayText = App.Instance.SelectedSite?.SiteDisplayText,
                                 SyncMode = "Manual",
                                 SyncAction = "SaveRBIImages",
                                 SyncParameter = JsonConvert.SerializeObject(rapidBioImage)
@@ -343,8 +343,8 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel
                     {
                         CreatedOn = DateTime.Now,
                         SyncStatus = SyncActionStatusType.Pending,
-                        SiteId = App.Instance.SelectedSite.SiteId,
-                        SiteDisplayText = App.Instance.SelectedSite.SiteDisplayText,
+                        SiteId = App.Instance.SelectedSite?.SiteId ?? default,
+                        SiteDisplayText = App.Instance.SelectedSite?.SiteDisplayText,
                         SyncMode = "Manual",
                         SyncAction = "SaveRBIImages",
                         SyncParameter = JsonConvert.SerializeObject(rapidBioImage)
