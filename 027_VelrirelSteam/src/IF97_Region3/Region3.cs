@@ -10,7 +10,7 @@ namespace Velrirel.Steam.IF97_Region3
     // IF97 Region 3 equation
     internal sealed class Region3
     {
-        public static Temperature Region13IsoTherm = Region13IsoTherm;
+        public static Temperature Region13IsoTherm = Constants.Constants.R3MinTemperature;
         public static Temperature MinTemperature = Constants.Constants.R3MinTemperature;
         public static Temperature MaxTemperature = Constants.Constants.R3MaxTemperature;
         public static Pressure MinPressure = Constants.Constants.R3MinPressure;
@@ -212,8 +212,7 @@ namespace Velrirel.Steam.IF97_Region3
             double num = Math.Pow(mfRho * (hpr - mfTau * hpt), 2);
             double den = (2 * mfRho * hpr) + (mfRho2 * hpp);
             double c = -(mfTau2 * htt);
-            // This yields the square of the speed of sound, which is cast to Velocity without
-            // taking a root.
+            // This yields the square of the speed of sound; the cast to Velocity takes the root.
             return (Velocity)(((num / c) + den) * mfH);
         }
 
