@@ -331,9 +331,9 @@ namespace Velrirel.Numerics
                 // format in any suffix
                 if (3 == split.Length)
                 {
-                    // The direct cast throws InvalidCastException when the provider is not a
-                    // CultureInfo, such as a NumberFormatInfo.
-                    sb.Append(GetFormatString(split[2], subunit, (CultureInfo)provider));
+                    // A provider that is not a CultureInfo, such as a NumberFormatInfo, falls back
+                    // to the current culture for the suffix.
+                    sb.Append(GetFormatString(split[2], subunit, provider as CultureInfo ?? CultureInfo.CurrentCulture));
                 }
 
 
@@ -417,7 +417,7 @@ namespace Velrirel.Numerics
                     // The suffix is rebuilt exactly as ToString would emit it and stripped
                     // case-insensitively; a CurrencySymbol-based suffix depends on the same
                     // culture for both directions.
-                    s = s.RemoveSuffix(GetFormatString(split[2], subunit, (CultureInfo)provider), StringComparison.OrdinalIgnoreCase);
+                    s = s.RemoveSuffix(GetFormatString(split[2], subunit, provider as CultureInfo ?? CultureInfo.CurrentCulture), StringComparison.OrdinalIgnoreCase);
                 }
             }
             else if (subunit < 0)
@@ -475,8 +475,7 @@ namespace Velrirel.Numerics
             result = 0.0d;   // default return value
 
             // Only null, format and overflow failures map to false. An unknown abbreviation
-            // (ArgumentOutOfRangeException), a non-CultureInfo provider (InvalidCastException) or
-            // a non-int enum still throw.
+            // (ArgumentOutOfRangeException) or a non-int enum still throw.
             try
             {
                 // try to parse the value
