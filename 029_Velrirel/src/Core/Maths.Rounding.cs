@@ -54,9 +54,10 @@ namespace Velrirel.Core
             // The midpoint is rounded up, so halfway values go to the higher multiple. Interval 4
             // gives 2, 3 gives 2 and 7 gives 4. Round(10, 7): mod 3 < 4, so the result is 7.
             Int32 halfInterval = (interval + 1) >> 1;
-            // For negative values % keeps the dividend's sign, so mod ≤ 0 is always below
-            // halfInterval. The result then moves toward zero, e.g. Round(-5, 3) = -3.
+            // For negative values % keeps the dividend's sign, so mod is first moved into
+            // [0, interval) before comparing with halfInterval, e.g. Round(-5, 3) = -6.
             Int32 mod = value % interval;
+            if (mod < 0 && interval > 0) { mod += interval; }
 
             if (mod < halfInterval)
             {
@@ -85,6 +86,7 @@ namespace Velrirel.Core
             // Same midpoint rule as the Int32 overload: interval 4 gives 2, 7 gives 4.
             Int64 halfInterval = (interval + 1) >> 1;
             Int64 mod = value % interval;
+            if (mod < 0 && interval > 0) { mod += interval; }
 
             if (mod < halfInterval)
             {
@@ -113,9 +115,11 @@ namespace Velrirel.Core
                 return value;
             }
 
-            // Removing the remainder moves toward zero, so negative values go up, e.g. Floor(-5,
-            // 3) = -3.
-            return value - (value % interval);
+            // A negative remainder is moved into [0, interval) so negative values go down, e.g.
+            // Floor(-5, 3) = -6.
+            Int32 mod = value % interval;
+            if (mod < 0 && interval > 0) { mod += interval; }
+            return value - mod;
         }
 
         public static Int64 Floor(Int64 value, Int64 interval)
@@ -125,7 +129,9 @@ namespace Velrirel.Core
                 return value;
             }
 
-            return value - (value % interval);
+            Int64 mod = value % interval;
+            if (mod < 0 && interval > 0) { mod += interval; }
+            return value - mod;
         }
 
         public static Double Ceiling(Double value, Double interval)
@@ -148,6 +154,7 @@ namespace Velrirel.Core
                 return value;
             }
             
+            if (mod < 0 && interval > 0) { mod += interval; }
             // Example: Ceiling(5, 4) has mod 1, giving 5 + 4 - 1 = 8.
             return value + interval - mod;
         }
@@ -159,6 +166,7 @@ namespace Velrirel.Core
             {
                 return value;
             }
+            if (mod < 0 && interval > 0) { mod += interval; }
 
             return value + interval - mod;
         }
