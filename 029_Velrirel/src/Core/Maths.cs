@@ -32,7 +32,7 @@ namespace Velrirel.Core
         {
             QuadraticResults results = new QuadraticResults();
             
-            if ((Math.Pow(b, 2) - 4 * a * c) <= 0)
+            if ((Math.Pow(b, 2) - 4 * a * c) < 0 || (0 == a && 0 == b))
             {
                 results.Answer1 = 0;
                 results.Answer2 = 0;
@@ -46,8 +46,7 @@ namespace Velrirel.Core
                 //do a linear solution to avoid Divide by zero error
                 if (0 == a)
                 {
-                    // Reaching here with a = 0 means the discriminant b² is above zero, so b is
-                    // nonzero and the division is defined.
+                    // Reaching here with a = 0 means b is nonzero, so the division is defined.
                     results.Answer1 = (-1 * c) / b;
                     results.Answer2 = 0;
                     return results;
