@@ -21,7 +21,13 @@ namespace Velrirel.Core
 
         public string Format(string format, object arg, IFormatProvider formatProvider)
         {
-            return FormatRound(format, arg, formatProvider);
+            var provider = formatProvider == this ? System.Globalization.CultureInfo.CurrentCulture : formatProvider;
+            if (formatProvider == this && arg != null && IsNumericType(arg.GetType()))
+            {
+                format = string.IsNullOrEmpty(format) ? "{0}" : "{0:" + format + "}";
+            }
+
+            return FormatRound(format, arg, provider);
         }
 
         public static string FormatRound(string format, object arg, IFormatProvider formatProvider)
