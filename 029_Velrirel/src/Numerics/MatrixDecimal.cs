@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Text;
 using Velrirel.Properties;
 
@@ -301,7 +302,7 @@ namespace Velrirel.Numerics
         /// <returns>Formatted string</returns>
         public string ToString(IFormatProvider formatProvider)
         {
-            return ToString(string.Empty, formatProvider);
+            return ToString("{0}", formatProvider);
         }
 
         #endregion
@@ -313,7 +314,7 @@ namespace Velrirel.Numerics
         /// <returns>String of values in matrix with tabs and cariage returns</returns>
         public override string ToString()
         {
-            return ToString(string.Empty, CultureInfo.InvariantCulture);
+            return ToString("{0}", CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -327,10 +328,9 @@ namespace Velrirel.Numerics
         /// <returns>True if matrices are equal, false otherwise.</returns>
         public bool Equals(MatrixDecimal other)
         {
-            // Array.Equals is reference equality, so this is true only when both matrices hold the
-            // very same array.
+            // Elements are compared by value, in order.
             return other != null && mRows == other.Rows && mCols == other.Cols &&
-                   mMatrixArray.Equals(other.mMatrixArray);
+                   mMatrixArray.SequenceEqual(other.mMatrixArray);
         }
 
         #endregion
@@ -354,12 +354,13 @@ namespace Velrirel.Numerics
         {
             unchecked
             {
-                // Hashes the dimensions and the array reference, matching Equals; unchecked lets
+                // Hashes the dimensions and the element values, matching Equals; unchecked lets
                 // the multiplications wrap.
                 int hash = 19;
                 hash = (hash * 7) + mRows.GetHashCode();
                 hash = (hash * 7) + mCols.GetHashCode();
-                hash = (hash * 7) + mMatrixArray.GetHashCode();
+                foreach (decimal value in mMatrixArray)
+                    hash = (hash * 7) + value.GetHashCode();
                 return hash;
             }
         }
