@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Text;
 using Velrirel.Properties;
 
@@ -273,10 +274,9 @@ namespace Velrirel.Numerics
                 for (int j = 0; j < mCols; j++)
                 {
                     sb.Append(" ");
-                    // The format string is passed as a composite format (such as "{0:F2}"), not a
-                    // numeric format, so a plain "F2" would print literally. With string.Empty
-                    // nothing is appended for the value.
-                    sb.AppendFormat(formatProvider, format, this[i, j]);
+                    // The format string is a numeric format (such as "F2") applied to each value;
+                    // a null or empty format uses the general format.
+                    sb.Append(this[i, j].ToString(format, formatProvider));
                 }
                 sb.Append(" ]");
                 sb.AppendLine();
@@ -330,11 +330,10 @@ namespace Velrirel.Numerics
         /// <returns>True if matrices are equal, false otherwise.</returns>
         public bool Equals(MatrixDouble other)
         {
-            // The arrays are compared with Array.Equals, which is reference equality; two matrices
-            // with equal elements are equal only if they share one array, and each constructor
-            // makes its own array.
+            // The arrays are compared element by element, so matrices with equal dimensions and
+            // equal elements are equal even when they hold separate arrays.
             return other != null && mRows == other.Rows && mCols == other.Cols &&
-                   mMatrixArray.Equals(other.mMatrixArray);
+                   mMatrixArray.SequenceEqual(other.mMatrixArray);
         }
 
         #endregion
@@ -358,12 +357,13 @@ namespace Velrirel.Numerics
         {
             unchecked
             {
-                // Combines dimensions and the array's identity hash, staying consistent with
+                // Combines dimensions and the element hashes, staying consistent with
                 // Equals; unchecked lets the multiplication wrap instead of throwing.
                 int hash = 19;
                 hash = (hash * 7) + mRows.GetHashCode();
                 hash = (hash * 7) + mCols.GetHashCode();
-                hash = (hash * 7) + mMatrixArray.GetHashCode();
+                foreach (double value in mMatrixArray)
+                    hash = (hash * 7) + value.GetHashCode();
                 return hash;
             }
         }
