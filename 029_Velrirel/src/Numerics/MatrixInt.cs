@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Text;
 using Velrirel.Properties;
 
@@ -312,7 +313,7 @@ namespace Velrirel.Numerics
         /// <returns>String of values in matrix with tabs and cariage returns</returns>
         public override string ToString()
         {
-            return ToString(string.Empty, CultureInfo.InvariantCulture);
+            return ToString("{0}", CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -326,10 +327,10 @@ namespace Velrirel.Numerics
         /// <returns>True if matrices are equal, false otherwise.</returns>
         public bool Equals(MatrixInt other)
         {
-            // Array.Equals compares references, so separately built matrices with identical
-            // elements compare unequal.
+            // Elements are compared in order, so separately built matrices with identical
+            // elements compare equal.
             return other != null && mRows == other.Rows && mCols == other.Cols &&
-                   mMatrixArray.Equals(other.mMatrixArray);
+                   mMatrixArray.SequenceEqual(other.mMatrixArray);
         }
 
         #endregion
@@ -353,12 +354,13 @@ namespace Velrirel.Numerics
         {
             unchecked
             {
-                // Built from dimensions and the array's reference hash, matching Equals; unchecked
+                // Built from dimensions and the elements, matching Equals; unchecked
                 // lets the multiplications wrap.
                 int hash = 19;
                 hash = (hash * 7) + mRows.GetHashCode();
                 hash = (hash * 7) + mCols.GetHashCode();
-                hash = (hash * 7) + mMatrixArray.GetHashCode();
+                foreach (int value in mMatrixArray)
+                    hash = (hash * 7) + value.GetHashCode();
                 return hash;
             }
         }
