@@ -55,11 +55,11 @@ namespace Velrirel.Numerics
                     return false;
                 // this case is much simplified
                 m = (y[1] - y[0]) / dx;
-                // For (1,3) and (3,7): m = 4 / 2 = 2 and b = 3 - 2*1 = 1. r is set to 1 even for a
-                // falling line, where the sign would be -1.
+                // For (1,3) and (3,7): m = 4 / 2 = 2 and b = 3 - 2*1 = 1. r is set to -1 for a
+                // falling line and 1 otherwise.
                 b = y[0] - (m * x[0]);
                 // distribution is true, there is perfect correlation
-                r = 1;
+                r = m < 0 ? -1 : 1;
                 return true;
             }
 
