@@ -385,7 +385,7 @@ namespace Velrirel.Numerics.SI
         #endregion
 
         public static readonly Dimensions Dimensions = new Dimensions(-3, -1, 3, 0, 2, 0, 0);
-        public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, new Double[] { 1.0, 9.999999999999999E-05, 1E-1, 1E-6, 1E-3, 100.0, 100.0, 1.0, 1E+8 });
+        public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager, new Double[] { 1.0, 9.999999999999999E-05, 1E-1, 1E-6, 1E-3, 100.0, 100.0, 1.0, 1E-4 });
         public static readonly ConductivityElectrolytic Zero = new ConductivityElectrolytic(0.0);
 
         [DataMember]
