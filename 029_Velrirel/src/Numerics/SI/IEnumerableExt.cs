@@ -1465,7 +1465,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Pressure t in source)
             {
@@ -1473,14 +1473,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Pressure(System.Math.Pow(acc, 1.0 / n));
+            return new Pressure(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、ReciprocalEnergyのTotalを取得します。
