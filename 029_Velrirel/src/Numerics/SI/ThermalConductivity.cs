@@ -44,7 +44,7 @@ namespace Velrirel.Numerics.SI {
 			// Btu_IT_inch_per_second_square_foot_Fahrenheit
 			519.2204,
 			// Btu_th_inch_per_second_square_foot_Fahrenheit
-			517.88732,
+			518.8732,
 			// calorie_th_per_centimeter_second_Celsius
 			418.4,
 			// kilocalorie_per_hour_meter_Celsius
