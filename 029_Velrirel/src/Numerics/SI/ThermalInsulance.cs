@@ -36,7 +36,7 @@ namespace Velrirel.Numerics.SI {
 			// square_meter_Celsius_hour_per_kilocalorie
 			0.8598452,
 			// Fahrenheit_hour_square_foot_per_Btu_th
-			0.1759924 });
+			0.1762280 });
 
 		private const ThermalInsulance.Subunit INVALID_SUBUNIT = (ThermalInsulance.Subunit) (-1);
 
