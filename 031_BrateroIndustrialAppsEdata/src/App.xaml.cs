@@ -711,7 +711,7 @@ namespace Bratero.IndustrialApps.Edata
                 // returns.
                 Application.Current.SavePropertiesAsync();
                 // Pages listening for "CultureChange" receive the culture name as the argument.
-                MessagingCenter.Send<object, string>("CultureChange", string.Empty, culture);
+                MessagingCenter.Send<object, string>(Application.Current, "CultureChange", culture);
             }
         }
 
