@@ -152,10 +152,9 @@ namespace Bratero.IndustrialApps.Edata
                                             break;
                                         }
 
-                                        // An action that goes back to Pending gets a new
-                                        // ModifiedOn, but readings and annotations are picked by
-                                        // CreatedOn, so the same one can be chosen again straight
-                                        // away while the network stays up.
+                                        // An action whose upload fails is marked Failed, so it is
+                                        // not chosen again in this run; the stuck-reset returns it
+                                        // to Pending on a later run.
                                         var pendingSyncAction = await GetNextSyncActionAsync();
                                         if (pendingSyncAction == null)
                                         {
@@ -592,9 +591,10 @@ namespace Bratero.IndustrialApps.Edata
                     }
                     else
                     {
-                        // A portal call that returns false sends the action back to Pending
-                        // without ShowRetry; an exception marks it Failed with ShowRetry.
-                        pendingSyncAction.SyncStatus = SyncActionStatusType.Pending;
+                        // A portal call that returns false marks the action Failed without
+                        // ShowRetry, so the stuck-reset retries it on a later run; an exception
+                        // marks it Failed with ShowRetry.
+                        pendingSyncAction.SyncStatus = SyncActionStatusType.Failed;
                         pendingSyncAction.ModifiedOn = DateTime.Now;
                         await SQLiteHelper.DB.UpdateAsync(pendingSyncAction);
                     }
@@ -735,10 +735,9 @@ namespace Bratero.IndustrialApps.Edata
                             var apiSuccessStatus = await App.EdataService.SaveRapidBioImageAsync(rapidBioImage, SaveImagesToBlobOnRetry);
                             result = apiSuccessStatus; //set the sync action result status.
                             EdataLogEventDBHelper.Instance.WriteEdataLogEvent(ApplicationFunctionalAreaType.Sync.ToString(), "RBIImagesSync ended for SiteId - " + siteId.ToString() + " at : " + DateTime.Now.ToString(), null);
-                            // Result ends up true whenever the first upload returns without
-                            // throwing, whatever apiSuccessStatus held, so the local file is
-                            // deleted and the action is marked Completed.
-                            result = true;
+                            // Result holds what the first upload returned, so the local file is
+                            // deleted and the action is marked Completed only when it succeeded.
+                            result = apiSuccessStatus;
                         }
                         catch (Exception ex)
                         {
@@ -768,8 +767,9 @@ namespace Bratero.IndustrialApps.Edata
                         }
                     }
                     // When offline, result stays false and the action goes back to Pending with
-                    // the file untouched; when the file is gone, the action keeps its InProgress
-                    // status until the stuck-reset moves it back to Pending.
+                    // the file untouched; a failed upload marks it Failed, so the stuck-reset
+                    // retries it on a later run; when the file is gone, the action keeps its
+                    // InProgress status until the stuck-reset moves it back to Pending.
                     if (result != null && result == true)
                     {
                         esa.SyncStatus = SyncActionStatusType.Completed;
@@ -780,7 +780,7 @@ namespace Bratero.IndustrialApps.Edata
                     }
                     else
                     {
-                        esa.SyncStatus = SyncActionStatusType.Pending;
+                        esa.SyncStatus = App.IsConnected ? SyncActionStatusType.Failed : SyncActionStatusType.Pending;
                         esa.ModifiedOn = DateTime.Now;
                         await SQLiteHelper.DB.UpdateAsync(esa);
                     }
