@@ -236,7 +236,7 @@ namespace Bratero.IndustrialApps.Edata.Repositories
                     measurement.RBILowerLimit = double.Parse(measurementConfig.Attributes[2].AttributeValue);
                 }
 
-                if (await GetMeasurementIdAsync(measurementConfig.MeasurementInstanceLite.MeasurementInstanceId, contextPointId) == null)
+                if (await GetMeasurementByInstanceIdAsync(measurement.MeasurementInstanceId, contextPointId, measurement.SubConfigurationId) == null)
                 {
                     measurement.CreatedOn = DateTime.Now;
                     await SQLiteHelper.DB.InsertAsync(measurement);
@@ -272,6 +272,11 @@ namespace Bratero.IndustrialApps.Edata.Repositories
         private async Task<EdataMeasurementEntity> GetMeasurementIdAsync(long? measurementId, long contextPointId)
         {
             return await SQLiteHelper.DB.Table<EdataMeasurementEntity>().Where(i => i.ContextPointId == contextPointId && i.MeasurementId == measurementId).FirstOrDefaultAsync();
+        }
+
+        private async Task<EdataMeasurementEntity> GetMeasurementByInstanceIdAsync(long measurementInstanceId, long contextPointId, Guid subConfigId)
+        {
+            return await SQLiteHelper.DB.Table<EdataMeasurementEntity>().Where(i => i.ContextPointId == contextPointId && i.MeasurementInstanceId == measurementInstanceId && i.SubConfigurationId == subConfigId).FirstOrDefaultAsync();
         }
 
         private async Task DeleteAllMeasurementAsync(long contextPointId, string subConfigId)
