@@ -44,7 +44,7 @@ namespace Bratero.IndustrialApps.Edata.Repositories
                     CurrentValueText = measurementInstanceReading.MeasurementValue?.ValueText,
                     PreviousValue = measurementInstanceReading.MeasurementValue?.Value,
                     PreviousValueText = measurementInstanceReading.MeasurementValue?.ValueText,
-                    MeasurementInstanceDateTime = measurementInstanceReading.MeasurementValue != null ? measurementInstanceReading.MeasurementValue.Identity : measurementInstanceReading.MeasurementInstanceAnnotation.MeasurementInstanceDateTime,
+                    MeasurementInstanceDateTime = measurementInstanceReading.MeasurementValue != null ? measurementInstanceReading.MeasurementValue.Identity : (measurementInstanceReading.MeasurementInstanceAnnotation?.MeasurementInstanceDateTime ?? default),
                     PreviousAnnotation = measurementInstanceReading.MeasurementInstanceAnnotation?.Annotation,
                     CurrentAnnotation = measurementInstanceReading.MeasurementInstanceAnnotation?.Annotation,
                     Status = status,
@@ -225,7 +225,14 @@ namespace Bratero.IndustrialApps.Edata.Repositories
                 else
                 {
                     contextPointAnnotation.ModifiedOn = DateTime.Now;
-                    await SQLiteHelper.DB.UpdateAsync(contextPointAnnotationEntity);
+                    contextPointAnnotationData.PreviousAnnotation = contextPointAnnotationEntity.PreviousAnnotation;
+                    contextPointAnnotationData.CurrentAnnotation = contextPointAnnotationEntity.CurrentAnnotation;
+                    contextPointAnnotationData.SubConfigurationId = contextPointAnnotationEntity.SubConfigurationId;
+                    contextPointAnnotationData.AnnotationType = contextPointAnnotationEntity.AnnotationType;
+                    contextPointAnnotationData.CreatedBy = contextPointAnnotationEntity.CreatedBy;
+                    contextPointAnnotationData.ModifiedBy = contextPointAnnotationEntity.ModifiedBy;
+                    contextPointAnnotationData.Status = contextPointAnnotationEntity.Status;
+                    await SQLiteHelper.DB.UpdateAsync(contextPointAnnotationData);
                 }
             }
             return contextPointAnnotations;
