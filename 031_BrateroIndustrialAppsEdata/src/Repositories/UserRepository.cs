@@ -31,8 +31,10 @@ namespace Bratero.IndustrialApps.Edata.Repositories
         public async Task AddOrUpdateUser(User loggedInUser, DateTimeOffset expiresOn)
         {
             // The token comes from App.UserAccessToken at call time, not from loggedInUser.
+            EdataUserEntity storedUser = await GetUserByIdAsync(loggedInUser.UserId);
             EdataUserEntity user = new EdataUserEntity
             {
+                RBIImageUploadPreference = storedUser?.RBIImageUploadPreference,
                 FederationIdentifier = loggedInUser.FederationIdentifier,
                 FirstName = loggedInUser.FirstName,
                 LastName = loggedInUser.LastName,
