@@ -39,9 +39,9 @@ namespace Bratero.IndustrialApps.Edata.Resources
             ResourceManager = new ResourceManager(resource);
 
             // Any sender publishing a language name on "CultureChange" reaches every instance; the
-            // subscription is never removed, so each instance stays subscribed for the life of the
-            // app.
-            MessagingCenter.Subscribe<object, string>("CultureChange", string.Empty, OnCultureChanged);
+            // subscription is never removed, so each instance stays subscribed for as long as it
+            // lives.
+            MessagingCenter.Subscribe<object, string>(this, "CultureChange", OnCultureChanged);
         }
 
         private void OnCultureChanged(object s, string languageName)
