@@ -194,6 +194,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
         {
             mAppDiagnostics.ReportAppDynamicScreenName(EdataConstants.APPD_METRIC_LANDINGPAGE_SCREEN);
             base.OnNavigatedTo(parameters);
+            Connectivity.ConnectivityChanged -= Connectivity_ConnectivityChanged;
             Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
         }
 
@@ -247,7 +248,15 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
             // clears it through ResetStatuses.
             Authenticated = true;
             StatusMessage = "Loading...";
-            await ConfigureLandingPage();
+            try
+            {
+                await ConfigureLandingPage();
+            }
+            catch (Exception ex)
+            {
+                ResetStatuses();
+                mAppDiagnostics.ReportException(ex);
+            }
         }
 
         /// <summary>
