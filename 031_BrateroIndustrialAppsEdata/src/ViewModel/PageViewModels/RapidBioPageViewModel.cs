@@ -484,10 +484,9 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
                         App.CameraCaptureResponse.ImageReadingValue = aerobicCount;
                         //Rename the image by appending CFU count
                         string path = App.CameraCaptureResponse.Image4;
-                        // Everything from the first dot onward is dropped. For example,
-                        // "/a/img.jpg" becomes "/a/img_250.jpg" for a count of 250. A dot earlier
-                        // in the path would cut it short.
-                        string part1 = path.Split('.')[0];
+                        // The file extension is dropped. For example,
+                        // "/a/img.jpg" becomes "/a/img_250.jpg" for a count of 250.
+                        string part1 = path.Substring(0, path.Length - Path.GetExtension(path).Length);
                         string part2 = "_";
                         string extension = ".jpg";
                         string newImageName = part1 + part2 + aerobicCount + extension;
