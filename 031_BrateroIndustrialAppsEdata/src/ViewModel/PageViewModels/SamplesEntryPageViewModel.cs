@@ -1141,14 +1141,14 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
                                         if (mReading.CurrentValueText != null)
                                         {
                                             // A stored option is matched by its name first, then
-                                            // by its id; if no option matches, SelectedOption is
-                                            // null and the next line throws.
-                                            cpAndMeasurement.SelectedOption = cpAndMeasurement.Options.FirstOrDefault(i => i.OptionName == mReading.CurrentValueText);
+                                            // by its id; if no option matches, the "Select" entry
+                                            // is used.
+                                            cpAndMeasurement.SelectedOption = cpAndMeasurement.Options.FirstOrDefault(i => i.OptionName == mReading.CurrentValueText) ?? cpAndMeasurement.Options[0];
                                             cpAndMeasurement.ReadingValueText = cpAndMeasurement.SelectedOption.OptionName;
                                         }
                                         else if (mReading.CurrentValue.HasValue)
                                         {
-                                            cpAndMeasurement.SelectedOption = cpAndMeasurement.Options.FirstOrDefault(i => i.OptionId == mReading.CurrentValue);
+                                            cpAndMeasurement.SelectedOption = cpAndMeasurement.Options.FirstOrDefault(i => i.OptionId == mReading.CurrentValue) ?? cpAndMeasurement.Options[0];
                                             cpAndMeasurement.ReadingValueText = cpAndMeasurement.SelectedOption.OptionName;
                                         }
                                         else
@@ -1540,7 +1540,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
                 if (!string.IsNullOrEmpty(cpMeasurement.ReadingValue) && !cpMeasurement.ReadingValue.Contains("Error"))
                 {
                     double measurementvalue = 0.0;
-                    double.TryParse(cpMeasurement.ReadingValue.Replace(',', '.'), out measurementvalue);
+                    double.TryParse(cpMeasurement.ReadingValue.Replace(',', '.'), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out measurementvalue);
                     measurementReading.CurrentValue = measurementvalue;
                 }
                 else
