@@ -23,7 +23,7 @@ namespace Bratero.IndustrialApps.Edata.Views
         /// <summary>
         /// Builds the list item that shows the site and the details of a pending sync action
         /// </summary>
-        private sealed class PendingActionTemplate
+        private sealed partial class PendingActionTemplate
         {
             /// <summary>
             /// Returns a fresh grid on every call, so each list item gets its own views; the return
