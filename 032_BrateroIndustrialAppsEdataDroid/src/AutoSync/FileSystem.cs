@@ -161,6 +161,7 @@ namespace Bratero.IndustrialApps.Edata.Droid.AutoSync
             }
             catch (Exception ex)
             {
+                currentPath = null;
             }
 
             return currentPath;
