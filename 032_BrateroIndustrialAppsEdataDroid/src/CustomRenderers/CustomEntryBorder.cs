@@ -20,6 +20,8 @@ namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
             base.OnElementChanged(e);
 
             var nativeEditText = Control;
+            if (nativeEditText == null)
+                return;
 
             // The stroke replaces the platform underline with a thin grey rectangular outline.
             ShapeDrawable shape = new ShapeDrawable(new Android.Graphics.Drawables.Shapes.RectShape());
