@@ -20,9 +20,9 @@ namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers.Listeners
                 // The open/close lock is released first so a waiting open or close is not blocked
                 // even if closing the device throws.
                 Parent.mCameraOpenCloseLock.Release();
-                // Close on the stored device, not the callback argument; if it is already null the
-                // exception is swallowed.
-                Parent.CurrentCameraDevice.Close();
+                // Close on the callback argument, which is valid even when the device is not yet
+                // stored.
+                camera.Close();
                 Parent.CurrentCameraDevice = null;
             }
             catch (Exception ex)
