@@ -106,8 +106,8 @@ namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
         private IFileSystem mFileSystem = new FileSystem();
         /// <summary>
         /// Single permit. OpenCamera takes it before opening the device, the preview session's
-        /// configured callback gives it back, and CloseCamera waits on it so a close cannot run in
-        /// the middle of an open.
+        /// configured callback (or a failed open) gives it back, and CloseCamera waits on it so a
+        /// close cannot run in the middle of an open.
         /// </summary>
         public Semaphore mCameraOpenCloseLock = new Semaphore(1);
         public bool ImageProcessing;
@@ -183,6 +183,7 @@ namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
         /// </summary>
         internal void OpenCamera(int width, int height)
         {
+            bool lockTaken = false;
             try
             {
                 if (ContextCompat.CheckSelfPermission(Activity, Android.Manifest.Permission.Camera) != (int)Permission.Granted)
@@ -198,11 +199,16 @@ namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
                 {
                     throw new Java.Lang.RuntimeException("Time out waiting to lock camera opening.");
                 }
+                lockTaken = true;
 
                 manager.OpenCamera(mCameraId, mStateCallback, BackgroundHandler);
             }
             catch (Exception ex)
             {
+                if (lockTaken)
+                {
+                    mCameraOpenCloseLock.Release();
+                }
                 Log("Exception while opening camera. Exception StackTrace: " + ex.StackTrace);
             }
         }
@@ -298,11 +304,13 @@ namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
                     else
                     {
                         Log("Error while creating the preview session as mImageReaderPreviewImage or mImageReaderPreviewImage.Surface is NULL");
+                        mCameraOpenCloseLock.Release();
                     }
                 }
                 else
                 {
                     // No surface texture yet: the user is shown the camera error and sent back.
+                    mCameraOpenCloseLock.Release();
                     currentBindingContext.ShowCameraExceptionAlertAndNavigateBack();
                 }
 
@@ -311,6 +319,7 @@ namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
             {
                 // Any failure marks the device closed before the alert.
                 CameraDeviceState = CameraDeviceState.Closed;
+                mCameraOpenCloseLock.Release();
                 currentBindingContext.ShowCameraExceptionAlertAndNavigateBack();
             }
         }
@@ -927,9 +936,13 @@ namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
                         mFullCameraView = bm;
                         currentBindingContext.ImageProcessing = true;
                         
-                        // Can be null; the tasks below then fail to save the crop or run edge
-                        // detection on it.
+                        // Can be null; the failure screen is then shown.
                         Bitmap croppedImage = GetViewFinderImage();
+                        if (croppedImage == null)
+                        {
+                            PushToSuccessOrFailscreen(false, null);
+                            return;
+                        }
                         Log($"Saving Images for {uniqueFileName} started at {DateTime.Now.ToString()}");
                         Bitmap cannyBitmap = null;
                         Bitmap blurImage = null;
