@@ -158,6 +158,7 @@ namespace Bratero.IndustrialApps.Edata.Droid
                     boxList.Add(CvInvoke.MinAreaRect(contours[i]));
                 }
             }
+            cannyResult.Dispose();
             return boxList;
         }
 
