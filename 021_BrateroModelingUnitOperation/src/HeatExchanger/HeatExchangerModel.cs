@@ -285,11 +285,12 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
             {
                 throw new OverflowException(string.Format(Modeling.UnitOperation.Resources.ErrorStrings.HeatExchangerGreaterThanMessage, nameof(outDeltaT), TemperatureInterval.Zero));
             }
-            // inDeltaT must differ from outDeltaT; equal ends would make Log(1) zero
-            // and divide by it. Example: in 20 K and out 10 K gives 10 / ln 2, about 14.4 K.
+            // Equal ends would make Log(1) zero and divide by it, so they give the common
+            // difference, which is its limit. Example: in 20 K and out 10 K gives 10 / ln 2, about 14.4 K.
             if (inDeltaT == outDeltaT)
             {
-                throw new OverflowException(string.Format(Modeling.UnitOperation.Resources.ErrorStrings.HeatExchangerGreaterThanMessage, nameof(inDeltaT), nameof(outDeltaT)));
+                lmtd = outDeltaT;
+                return;
             }
             if (inDeltaT <= TemperatureInterval.Zero)
             {
