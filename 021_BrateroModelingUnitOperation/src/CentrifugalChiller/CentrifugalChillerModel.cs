@@ -164,20 +164,20 @@ namespace Bratero.Modeling.UnitOperation.CentrifugalChiller
             Velrirel.Numerics.SI.Power heatDuty;
 
 
-            // The process delta is returned but not used below. Duty is always taken from the
-            // cooling-side delta.
+            // The process delta is returned but not used below. Duty is taken from the
+            // cooling-side delta, or from the process side when its properties are used.
             HeatExchangerModel.TemperatureCalculations(actualProcessIn, actualProcessOut, actualCoolingIn, actualCoolingOut, out deltaProcess, out uncorrectedLMTD, direction);
             deltaCooling = actualCoolingOut - actualCoolingIn;
 
             // When true, water properties from the steam tables are used at the mean process
-            // temperature, but still with the cooling-side delta.
+            // temperature, with the process-side drop.
             if (useProcessForHeatCapacity)
             {
                 var avgProcessTemperature = Velrirel.Numerics.SI.Temperature.Average(actualProcessIn, actualProcessOut);
                 // Stream.STANDARD_PRESSURE is used here, where CentrifugalChiller uses
                 // ISAPressure.
                 var processSteam = new Steam97(Stream.STANDARD_PRESSURE, avgProcessTemperature);
-                heatDuty = actualFlow * (Density)processSteam.SpecificVolume * (processSteam.HeatCapacity * deltaCooling);
+                heatDuty = actualFlow * (Density)processSteam.SpecificVolume * (processSteam.HeatCapacity * (actualProcessIn - actualProcessOut));
             }
             else
             {
@@ -191,7 +191,7 @@ namespace Bratero.Modeling.UnitOperation.CentrifugalChiller
             var heatFlux = heatDuty / heatTransferArea;
 
             return new HXPerformance(
-                heatFlux / uncorrectedLMTD * lmtdCorrectionFactor,
+                heatFlux / (uncorrectedLMTD * lmtdCorrectionFactor),
                 heatFlux,
                 heatDuty);
         }
