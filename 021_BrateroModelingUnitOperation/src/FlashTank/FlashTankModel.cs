@@ -102,7 +102,7 @@ namespace Bratero.Modeling.UnitOperation.FlashTank
             // Heat lost to the surroundings, positive when the adjusted feed carries less heat.
             Output.EnergyLoss = inStream.HeatRate() - heatedFeed.HeatRate();
 
-            var steamClass = new Steam97(inStream.Pressure, inStream.Temperature);
+            var steamClass = Flash(inStream, mParameters.Pressure, mParameters.SteamQuality[Percentage.Subunit.ratio]).Vapor;
 
             Output.SaturationTemperature = steamClass!.Temperature;
             Output.FlashTemperature = steam.Temperature;
