@@ -1,9 +1,11 @@
+using Bratero.Modeling.Data.Entity;
 using Bratero.Modeling.Graph;
 using Bratero.Modeling.Species;
 using Bratero.Modeling.Streams;
 using Bratero.Modeling.UnitOperation;
 using Bratero.Modeling.UnitOperation.Boiler;
 using Bratero.Modeling.UnitOperation.Helpers;
+using Bratero.Modeling.UnitOperation.ReverseOsmosis;
 using Bratero.Modeling.UnitOperation.Solvers;
 using Velrirel.Numerics.SI;
 using Xunit;
@@ -43,6 +45,57 @@ namespace UnitOperation.Tests
             Assert.Equal(10 / 0.7, Kgs(mixed), 2);
             Assert.Equal(10, Kgs(split["P"]), 2);
             Assert.Equal(80, split["P"].Conventional.Ca[SpeciesSubunit.PpmAsCaCO3], 0);
+        }
+
+        // feed -> mixer -> splitter, 30 % back to the mixer; each test routes the 70 % "P".
+        private static (List<UnitModel>, List<Connector>) Recycle()
+        {
+            var feed = Water("F", 10, 25);
+            var units = new List<UnitModel> { new InletModel("F", feed), new MixerModel("M", feed.Pressure, "2"), new SplitterModel("S", new Dictionary<string, double> { { "P", 0.7 }, { "R", 0.3 } }), new OutletModel("O") };
+            return (units, new List<Connector> { new Connector("F", "F", "M"), new Connector("R", "S", "M"), new Connector("2", "M", "S") });
+        }
+
+        [Fact]
+        public void ConcentrateInARecycleSolvesWithBroyden()
+        {
+            // Broyden copies the diagram, the RO concentrate unit with it.
+            var ro = new ConcentrateModel("RO", new ReverseOsmosisParameter { SystemType = SystemTypes.Brackish, Recovery = new Percentage(75, Percentage.Subunit.percent) });
+            var (units, connectors) = Recycle();
+            units.Add(ro);
+            connectors.AddRange(new[] { new Connector("P", "S", "RO"), new Connector("C", "RO", "O") });
+
+            var diagram = Solver.Solve(units, new Connectors(connectors), new Option(SolverMethodType.Broyden), new CancellationTokenSource()).Result;
+
+            Assert.Null(diagram.Exception);
+            Assert.True(diagram.IsSolved);
+            Assert.Equal(10, Kgs(ro.OutputStreams.Single()), 2);
+        }
+
+        [Fact]
+        public void CopyOfASolvedDiagramSolvesAgain()
+        {
+            var (units, connectors) = Recycle();
+            connectors.Add(new Connector("P", "S", "O"));
+            var diagram = Solver.Solve(units, new Connectors(connectors), new Option(SolverMethodType.DirectSubstitution), new CancellationTokenSource()).Result;
+
+            var copy = diagram.DeepClone();
+            Solver.Solve(copy, new CancellationTokenSource()).Wait();
+
+            Assert.Null(copy.Exception);
+            Assert.True(copy.IsSolved);
+            Assert.Equal(10, Kgs(copy.UnitOperations.Single(u => u.Id == "S").OutputStreams.Single(s => s.Id == "P")), 2);
+        }
+
+        [Fact]
+        public void SaturatedSteamTakesItsTemperatureFromThePressure()
+        {
+            // 10 bar steam given by its pressure and quality only.
+            var steam = new Stream { Id = "ST", Pressure = new Pressure(1000, Pressure.Subunit.kilopascal), VaporFraction = 1, MassRate = new MassRate(5, MassRate.Subunit.kilogram_per_second) };
+
+            steam.InitializeStream();
+
+            Assert.Equal(179.9, steam.Temperature[Temperature.Subunit.Celsius], 1);
+            Assert.Equal(1, steam.VaporFraction);
         }
 
         [Fact]
