@@ -189,6 +189,23 @@ namespace UnitOperation.Tests
         }
 
         [Fact]
+        public void MiningChartKeepsItsHighestPhColumn()
+        {
+            // At pH 7.0 the 0.2 steps up from 6.4 add up to just over 7.6.
+            var water = Water("IN", 10, 25, 7.0, alkalinityAsCaCO3: 250, calciumAsCaCO3: 1500);
+            water.Conventional.SO4 = new Sulfate(2500, SpeciesSubunit.Ppm);
+            Speciated(water);
+            var model = new MiningOptimizerModel("MO", new MiningOptimizerParameter("S1", 60, 0, "None", 600, false) { OutputStreamId = "OUT" });
+
+            Solver.Solve(model, new[] { "OUT" }, new[] { water });
+
+            // Seven temperatures by seven pH values, 0.6 either side of the water's pH.
+            var calcite = model.Output.MiningChartsData.ManhattanSeries.Where(p => p.Category == "Calcite").ToList();
+            Assert.Equal(49, calcite.Count);
+            Assert.Equal(7.6, calcite.Max(p => p.ZAxis), 6);
+        }
+
+        [Fact]
         public void ThickenerSplitsByTheSolidsBalance()
         {
             var feed = Water("F", 100, 25);
@@ -203,6 +220,26 @@ namespace UnitOperation.Tests
             Assert.Equal((20000.0 - 1000) / (20000 - 20), effluent.MassRate / feed.MassRate, 3);
             Assert.Equal(20, effluent.Nonconventional.TSS[SpeciesSubunit.Ppm], 1);
             Assert.Equal(20000, sludge.Nonconventional.TSS[SpeciesSubunit.Ppm], 0);
+        }
+
+        [Fact]
+        public void ThickenerKeepsItsSettingsAcrossSolves()
+        {
+            // Only the sludge TSS and the recovery are set; the feeds carry no BOD.
+            Stream Feed(double tss)
+            {
+                var feed = Water("F", 100, 25);
+                feed.Nonconventional.TSS = new TotalSuspendedSolids(tss, SpeciesSubunit.Ppm);
+                return Speciated(feed);
+            }
+            var model = new ThickenerModel("TH", new SettlerParameters { SludgeTSS = new TotalSuspendedSolids(20000, SpeciesSubunit.Ppm), Recovery = new Percentage(96, Percentage.Subunit.percent) });
+
+            Solver.Solve(model, new[] { "E", "S" }, new[] { Feed(1000) });
+            Solver.Solve(model, new[] { "E", "S" }, new[] { Feed(2000) });
+
+            // The second feed is split by the set recovery too, not by the first feed's effluent TSS.
+            Assert.Equal(96, model.OutputStreams.First().MassRate[MassRate.Subunit.kilogram_per_second], 3);
+            Assert.False(double.IsNaN(model.Output.BODCaptureEfficiency[Percentage.Subunit.percent]));
         }
 
         [Fact]
