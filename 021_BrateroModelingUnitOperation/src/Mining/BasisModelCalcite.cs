@@ -58,7 +58,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
           // Clamping the threshold at zero keeps the scaling defined for tau above about 3897 s.
           if (num6 < 0.0)
             num6 = 0.0;
-          num1 = (num1 * (this.mSR - num6)) / (150.0 - num6);
+          num1 = (num1 * Math.Max(0.0, this.mSR - num6)) / (150.0 - num6);
         }
         else
         {
