@@ -36,9 +36,12 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 			// Two H are removed for each mole of carbonate released as CO2.
 			var HMolarProps = molarDensityH - totalCarbonateReleased * 2;
 
-			// Fractions are ratios of molar concentrations, so a zero TotalCO3 or H concentration
-			// gives NaN splits.
-			splits["TotalCO3"] = new[] { totalCarbonateMolarDesnisty / molarDensityTotalCO3, 1 - totalCarbonateMolarDesnisty / molarDensityTotalCO3 };
+			// Fractions are ratios of molar concentrations; without total carbonate its water split
+			// is kept, and a zero H concentration gives NaN splits.
+			if (molarDensityTotalCO3 > MolarConcentration.Zero)
+			{
+				splits["TotalCO3"] = new[] { totalCarbonateMolarDesnisty / molarDensityTotalCO3, 1 - totalCarbonateMolarDesnisty / molarDensityTotalCO3 };
+			}
 			splits["H"] = new[] { HMolarProps / molarDensityH, 1 - HMolarProps / molarDensityH };
 			// Suspended species all stay in the first stream, since none leave with the gas.
 			splits["TSS"] = new[] { 1d, 0d };
