@@ -272,9 +272,9 @@ namespace Velrirel.Numerics
                 for (int j = 0; j < mCols; j++)
                 {
                     sb.Append(" ");
-                    // A composite format such as "{0:N2}" is expected; string.Empty prints no
-                    // value text.
-                    sb.AppendFormat(formatProvider, format, this[i, j]);
+                    // The format string is a numeric format (such as "F2") applied to each value;
+                    // a null or empty format uses the general format.
+                    sb.Append(this[i, j].ToString(format, formatProvider));
                 }
                 sb.Append(" ]");
                 sb.AppendLine();
@@ -302,7 +302,7 @@ namespace Velrirel.Numerics
         /// <returns>Formatted string</returns>
         public string ToString(IFormatProvider formatProvider)
         {
-            return ToString("{0}", formatProvider);
+            return ToString(string.Empty, formatProvider);
         }
 
         #endregion
@@ -314,7 +314,7 @@ namespace Velrirel.Numerics
         /// <returns>String of values in matrix with tabs and cariage returns</returns>
         public override string ToString()
         {
-            return ToString("{0}", CultureInfo.InvariantCulture);
+            return ToString(string.Empty, CultureInfo.InvariantCulture);
         }
         #endregion
 

@@ -271,9 +271,9 @@ namespace Velrirel.Numerics
                 for (int j = 0; j < mCols; j++)
                 {
                     sb.Append(" ");
-                    // format is a composite format such as "{0,4}", not a numeric one;
-                    // string.Empty outputs no digits.
-                    sb.AppendFormat(formatProvider, format, this[i, j]);
+                    // The format string is a numeric format (such as "F2") applied to each value;
+                    // a null or empty format uses the general format.
+                    sb.Append(this[i, j].ToString(format, formatProvider));
                 }
                 sb.Append(" ]");
                 sb.AppendLine();
@@ -313,7 +313,7 @@ namespace Velrirel.Numerics
         /// <returns>String of values in matrix with tabs and cariage returns</returns>
         public override string ToString()
         {
-            return ToString("{0}", CultureInfo.InvariantCulture);
+            return ToString(string.Empty, CultureInfo.InvariantCulture);
         }
         #endregion
 

@@ -171,9 +171,9 @@ namespace Bratero.Numerics
 				for (int j = 0; j < mCols; j++)
 				{
 					sb.Append(" ");
-					// The format goes to AppendFormat, so it must be a composite string like
-					// "{0:F2}". ToString() passes "{0}", which prints each value unformatted.
-					sb.AppendFormat(formatProvider, format, this[i, j]);
+					// The format string is a numeric format (such as "F2") applied to each value;
+					// a null or empty format uses the general format.
+					sb.Append(this[i, j].ToString(format, formatProvider));
 				}
 				sb.Append(" ]");
 				sb.AppendLine();
@@ -188,12 +188,12 @@ namespace Bratero.Numerics
 
 		public string ToString(IFormatProvider formatProvider)
 		{
-			return ToString("{0}", formatProvider);
+			return ToString(string.Empty, formatProvider);
 		}
 
 		public override string ToString()
 		{
-			return ToString("{0}", System.Globalization.CultureInfo.InvariantCulture);
+			return ToString(string.Empty, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public bool Equals(MatrixDouble other)
