@@ -39,7 +39,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Acceleration t in source)
             {
@@ -47,14 +47,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Acceleration(System.Math.Pow(acc, 1.0 / n));
+            return new Acceleration(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、AreaのTotalを取得します。
@@ -85,7 +85,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Area t in source)
             {
@@ -93,14 +93,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Area(System.Math.Pow(acc, 1.0 / n));
+            return new Area(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、AvailableEnergyのTotalを取得します。
@@ -131,7 +131,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (AvailableEnergy t in source)
             {
@@ -139,14 +139,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new AvailableEnergy(System.Math.Pow(acc, 1.0 / n));
+            return new AvailableEnergy(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、ChemicalAmountのTotalを取得します。
@@ -177,7 +177,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (ChemicalAmount t in source)
             {
@@ -185,14 +185,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new ChemicalAmount(System.Math.Pow(acc, 1.0 / n));
+            return new ChemicalAmount(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、ConductivityElectrolyticのTotalを取得します。
@@ -223,7 +223,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (ConductivityElectrolytic t in source)
             {
@@ -231,14 +231,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new ConductivityElectrolytic(System.Math.Pow(acc, 1.0 / n));
+            return new ConductivityElectrolytic(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、DensityのTotalを取得します。
@@ -269,7 +269,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Density t in source)
             {
@@ -277,14 +277,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Density(System.Math.Pow(acc, 1.0 / n));
+            return new Density(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、EfficiencyのTotalを取得します。
@@ -315,7 +315,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Efficiency t in source)
             {
@@ -323,14 +323,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Efficiency(System.Math.Pow(acc, 1.0 / n));
+            return new Efficiency(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、ElectricCurrentのTotalを取得します。
@@ -361,7 +361,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (ElectricCurrent t in source)
             {
@@ -369,14 +369,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new ElectricCurrent(System.Math.Pow(acc, 1.0 / n));
+            return new ElectricCurrent(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、ElectricPotentialDifferenceのTotalを取得します。
@@ -407,7 +407,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (ElectricPotentialDifference t in source)
             {
@@ -415,14 +415,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new ElectricPotentialDifference(System.Math.Pow(acc, 1.0 / n));
+            return new ElectricPotentialDifference(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、EmissionFactorのTotalを取得します。
@@ -453,7 +453,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (EmissionFactor t in source)
             {
@@ -461,14 +461,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new EmissionFactor(System.Math.Pow(acc, 1.0 / n));
+            return new EmissionFactor(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、EnergyのTotalを取得します。
@@ -499,7 +499,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Energy t in source)
             {
@@ -507,14 +507,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Energy(System.Math.Pow(acc, 1.0 / n));
+            return new Energy(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、EnergyDensityのTotalを取得します。
@@ -545,7 +545,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (EnergyDensity t in source)
             {
@@ -553,14 +553,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new EnergyDensity(System.Math.Pow(acc, 1.0 / n));
+            return new EnergyDensity(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、FrequencyのTotalを取得します。
@@ -591,7 +591,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Frequency t in source)
             {
@@ -599,14 +599,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Frequency(System.Math.Pow(acc, 1.0 / n));
+            return new Frequency(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、EntropyのTotalを取得します。
@@ -637,7 +637,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Entropy t in source)
             {
@@ -645,14 +645,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Entropy(System.Math.Pow(acc, 1.0 / n));
+            return new Entropy(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、ForceのTotalを取得します。
@@ -683,7 +683,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Force t in source)
             {
@@ -691,14 +691,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Force(System.Math.Pow(acc, 1.0 / n));
+            return new Force(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、FoulingRateのTotalを取得します。
@@ -729,7 +729,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (FoulingRate t in source)
             {
@@ -737,14 +737,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new FoulingRate(System.Math.Pow(acc, 1.0 / n));
+            return new FoulingRate(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、HeatDensityのTotalを取得します。
@@ -775,7 +775,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (HeatDensity t in source)
             {
@@ -783,14 +783,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new HeatDensity(System.Math.Pow(acc, 1.0 / n));
+            return new HeatDensity(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、HeatFluxのTotalを取得します。
@@ -821,7 +821,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (HeatFlux t in source)
             {
@@ -829,14 +829,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new HeatFlux(System.Math.Pow(acc, 1.0 / n));
+            return new HeatFlux(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、HeatTransferCoefficientのTotalを取得します。
@@ -867,7 +867,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (HeatTransferCoefficient t in source)
             {
@@ -875,14 +875,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new HeatTransferCoefficient(System.Math.Pow(acc, 1.0 / n));
+            return new HeatTransferCoefficient(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、LengthのTotalを取得します。
@@ -913,7 +913,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Length t in source)
             {
@@ -921,14 +921,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Length(System.Math.Pow(acc, 1.0 / n));
+            return new Length(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、MassのTotalを取得します。
@@ -959,7 +959,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Mass t in source)
             {
@@ -967,14 +967,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Mass(System.Math.Pow(acc, 1.0 / n));
+            return new Mass(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、MassRateのTotalを取得します。
@@ -1005,7 +1005,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (MassRate t in source)
             {
@@ -1013,14 +1013,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new MassRate(System.Math.Pow(acc, 1.0 / n));
+            return new MassRate(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、MolalConcentrationのTotalを取得します。
@@ -1051,7 +1051,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (MolalConcentration t in source)
             {
@@ -1059,14 +1059,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new MolalConcentration(System.Math.Pow(acc, 1.0 / n));
+            return new MolalConcentration(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、MolarConcentrationのTotalを取得します。
@@ -1097,7 +1097,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (MolarConcentration t in source)
             {
@@ -1105,14 +1105,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new MolarConcentration(System.Math.Pow(acc, 1.0 / n));
+            return new MolarConcentration(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、MolarEntropyのTotalを取得します。
@@ -1143,7 +1143,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (MolarEntropy t in source)
             {
@@ -1151,14 +1151,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new MolarEntropy(System.Math.Pow(acc, 1.0 / n));
+            return new MolarEntropy(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、MolarHeatCapacityのTotalを取得します。
@@ -1189,7 +1189,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (MolarHeatCapacity t in source)
             {
@@ -1197,14 +1197,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new MolarHeatCapacity(System.Math.Pow(acc, 1.0 / n));
+            return new MolarHeatCapacity(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、MolarMassのTotalを取得します。
@@ -1235,7 +1235,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (MolarMass t in source)
             {
@@ -1243,14 +1243,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new MolarMass(System.Math.Pow(acc, 1.0 / n));
+            return new MolarMass(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、NormalizedVolumeRateのTotalを取得します。
@@ -1281,7 +1281,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (NormalizedVolumeRate t in source)
             {
@@ -1289,14 +1289,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new NormalizedVolumeRate(System.Math.Pow(acc, 1.0 / n));
+            return new NormalizedVolumeRate(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、PercentageのTotalを取得します。
@@ -1327,7 +1327,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Percentage t in source)
             {
@@ -1335,14 +1335,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Percentage(System.Math.Pow(acc, 1.0 / n));
+            return new Percentage(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、PowerのTotalを取得します。
@@ -1373,7 +1373,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Power t in source)
             {
@@ -1381,14 +1381,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Power(System.Math.Pow(acc, 1.0 / n));
+            return new Power(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、PowerEfficiencyのTotalを取得します。
@@ -1419,7 +1419,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (PowerEfficiency t in source)
             {
@@ -1427,14 +1427,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new PowerEfficiency(System.Math.Pow(acc, 1.0 / n));
+            return new PowerEfficiency(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、PressureのTotalを取得します。
@@ -1511,7 +1511,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (ReciprocalEnergy t in source)
             {
@@ -1519,14 +1519,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new ReciprocalEnergy(System.Math.Pow(acc, 1.0 / n));
+            return new ReciprocalEnergy(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、ReciprocalLengthのTotalを取得します。
@@ -1557,7 +1557,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (ReciprocalLength t in source)
             {
@@ -1565,14 +1565,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new ReciprocalLength(System.Math.Pow(acc, 1.0 / n));
+            return new ReciprocalLength(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、ReciprocalMassのTotalを取得します。
@@ -1603,7 +1603,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (ReciprocalMass t in source)
             {
@@ -1611,14 +1611,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new ReciprocalMass(System.Math.Pow(acc, 1.0 / n));
+            return new ReciprocalMass(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、ReciprocalVolumeのTotalを取得します。
@@ -1649,7 +1649,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (ReciprocalVolume t in source)
             {
@@ -1657,14 +1657,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new ReciprocalVolume(System.Math.Pow(acc, 1.0 / n));
+            return new ReciprocalVolume(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、RelativeHumidityのTotalを取得します。
@@ -1695,7 +1695,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (RelativeHumidity t in source)
             {
@@ -1703,14 +1703,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new RelativeHumidity(System.Math.Pow(acc, 1.0 / n));
+            return new RelativeHumidity(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、SpecificEnthalpyのTotalを取得します。
@@ -1741,7 +1741,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (SpecificEnthalpy t in source)
             {
@@ -1749,14 +1749,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new SpecificEnthalpy(System.Math.Pow(acc, 1.0 / n));
+            return new SpecificEnthalpy(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、SpecificEntropyのTotalを取得します。
@@ -1787,7 +1787,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (SpecificEntropy t in source)
             {
@@ -1795,14 +1795,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new SpecificEntropy(System.Math.Pow(acc, 1.0 / n));
+            return new SpecificEntropy(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、SpecificHeatCapacityのTotalを取得します。
@@ -1833,7 +1833,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (SpecificHeatCapacity t in source)
             {
@@ -1841,14 +1841,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new SpecificHeatCapacity(System.Math.Pow(acc, 1.0 / n));
+            return new SpecificHeatCapacity(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、SpecificHumidityのTotalを取得します。
@@ -1879,7 +1879,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (SpecificHumidity t in source)
             {
@@ -1887,14 +1887,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new SpecificHumidity(System.Math.Pow(acc, 1.0 / n));
+            return new SpecificHumidity(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、SpecificVolumeのTotalを取得します。
@@ -1925,7 +1925,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (SpecificVolume t in source)
             {
@@ -1933,14 +1933,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new SpecificVolume(System.Math.Pow(acc, 1.0 / n));
+            return new SpecificVolume(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、TemperatureIntervalのTotalを取得します。
@@ -1971,7 +1971,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (TemperatureInterval t in source)
             {
@@ -1979,14 +1979,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new TemperatureInterval(System.Math.Pow(acc, 1.0 / n));
+            return new TemperatureInterval(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、TemperatureLapseRateのTotalを取得します。
@@ -2017,7 +2017,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (TemperatureLapseRate t in source)
             {
@@ -2025,14 +2025,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new TemperatureLapseRate(System.Math.Pow(acc, 1.0 / n));
+            return new TemperatureLapseRate(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、ThermalInsulanceのTotalを取得します。
@@ -2063,7 +2063,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (ThermalInsulance t in source)
             {
@@ -2071,14 +2071,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new ThermalInsulance(System.Math.Pow(acc, 1.0 / n));
+            return new ThermalInsulance(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、TimeのTotalを取得します。
@@ -2109,7 +2109,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Time t in source)
             {
@@ -2117,14 +2117,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Time(System.Math.Pow(acc, 1.0 / n));
+            return new Time(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、TimePerMassのTotalを取得します。
@@ -2155,7 +2155,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (TimePerMass t in source)
             {
@@ -2163,14 +2163,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new TimePerMass(System.Math.Pow(acc, 1.0 / n));
+            return new TimePerMass(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、TorqueのTotalを取得します。
@@ -2201,7 +2201,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Torque t in source)
             {
@@ -2209,14 +2209,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Torque(System.Math.Pow(acc, 1.0 / n));
+            return new Torque(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、UAのTotalを取得します。
@@ -2247,7 +2247,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (UA t in source)
             {
@@ -2255,14 +2255,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new UA(System.Math.Pow(acc, 1.0 / n));
+            return new UA(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、VelocityのTotalを取得します。
@@ -2293,7 +2293,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Velocity t in source)
             {
@@ -2301,14 +2301,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Velocity(System.Math.Pow(acc, 1.0 / n));
+            return new Velocity(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、ViscosityのTotalを取得します。
@@ -2339,7 +2339,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Viscosity t in source)
             {
@@ -2347,14 +2347,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Viscosity(System.Math.Pow(acc, 1.0 / n));
+            return new Viscosity(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、VolumeのTotalを取得します。
@@ -2385,7 +2385,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Volume t in source)
             {
@@ -2393,14 +2393,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Volume(System.Math.Pow(acc, 1.0 / n));
+            return new Volume(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、VolumeFluxのTotalを取得します。
@@ -2431,7 +2431,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (VolumeFlux t in source)
             {
@@ -2439,14 +2439,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new VolumeFlux(System.Math.Pow(acc, 1.0 / n));
+            return new VolumeFlux(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、VolumeRateのTotalを取得します。
@@ -2477,7 +2477,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (VolumeRate t in source)
             {
@@ -2485,14 +2485,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new VolumeRate(System.Math.Pow(acc, 1.0 / n));
+            return new VolumeRate(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、VolumeRatioRateのTotalを取得します。
@@ -2523,7 +2523,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (VolumeRatioRate t in source)
             {
@@ -2531,14 +2531,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new VolumeRatioRate(System.Math.Pow(acc, 1.0 / n));
+            return new VolumeRatioRate(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、ResistivityのTotalを取得します。
@@ -2569,7 +2569,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Resistivity t in source)
             {
@@ -2577,14 +2577,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Resistivity(System.Math.Pow(acc, 1.0 / n));
+            return new Resistivity(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、KinematicViscosityのTotalを取得します。
@@ -2615,7 +2615,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (KinematicViscosity t in source)
             {
@@ -2623,14 +2623,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new KinematicViscosity(System.Math.Pow(acc, 1.0 / n));
+            return new KinematicViscosity(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、LinearDensityのTotalを取得します。
@@ -2661,7 +2661,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (LinearDensity t in source)
             {
@@ -2669,14 +2669,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new LinearDensity(System.Math.Pow(acc, 1.0 / n));
+            return new LinearDensity(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、DigitalInformationのTotalを取得します。
@@ -2707,7 +2707,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (DigitalInformation t in source)
             {
@@ -2715,14 +2715,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new DigitalInformation(System.Math.Pow(acc, 1.0 / n));
+            return new DigitalInformation(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、ReciprocalNormalizedVolumeのTotalを取得します。
@@ -2753,7 +2753,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (ReciprocalNormalizedVolume t in source)
             {
@@ -2761,14 +2761,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new ReciprocalNormalizedVolume(System.Math.Pow(acc, 1.0 / n));
+            return new ReciprocalNormalizedVolume(System.Math.Exp(acc / n));
         }
         /// <summary>
         /// IEnumerableの中に格納されている、AbsorbanceのTotalを取得します。
@@ -2799,7 +2799,7 @@ namespace Velrirel.Numerics.SI
             {
                 throw new ArgumentNullException("source");
             }
-            double acc = 1;
+            double acc = 0;
             long n = 0;
             foreach (Absorbance t in source)
             {
@@ -2807,14 +2807,14 @@ namespace Velrirel.Numerics.SI
                 {
                     throw new ArgumentOutOfRangeException("source", t.mValue, ExceptionResourceManager.NegativeValueInMean);
                 }
-                acc *= t.mValue;
+                acc += System.Math.Log(t.mValue);
                 ++n;
             }
             if (n == 0)
             {
                 throw new InvalidOperationException();
             }
-            return new Absorbance(System.Math.Pow(acc, 1.0 / n));
+            return new Absorbance(System.Math.Exp(acc / n));
         }
     }
 }
