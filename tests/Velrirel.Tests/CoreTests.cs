@@ -43,7 +43,7 @@ namespace Velrirel.Tests
         public void RoundsFloorsAndCeilsToAnInterval()
         {
             Assert.Equal(1.235, MathExt.Round(1.2345, 0.005), 12);
-            Assert.Equal((7, 7, 8, -3), (MathExt.Round(10, 7), MathExt.Floor(8, 7), MathExt.Ceiling(5, 4), MathExt.Floor(-5, 3)));
+            Assert.Equal((7, 7, 8, -6), (MathExt.Round(10, 7), MathExt.Floor(8, 7), MathExt.Ceiling(5, 4), MathExt.Floor(-5, 3)));
             Assert.Equal(2.0, MathExt.Floor(2.9, 1.0));
         }
 
