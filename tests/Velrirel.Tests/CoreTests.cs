@@ -22,6 +22,20 @@ namespace Velrirel.Tests
             Assert.Throws<ArgumentException>(() => b * a);
         }
 
+        [Fact]
+        public void MatricesWithEqualElementsAreEqualAndPrintTheirValues()
+        {
+            var a = new MatrixDouble(1, 2, new[] { 1.5, -2.0 });
+            Assert.True(a.Equals(a.Copy()));
+            Assert.Equal(a.GetHashCode(), a.Copy().GetHashCode());
+            Assert.True(new MatrixInt(1, 2, new[] { 1, 2 }).Equals(new MatrixInt(1, 2, new[] { 1, 2 })));
+            Assert.True(new MatrixDecimal(1, 1, new[] { 2.5m }).Equals(new MatrixDecimal(1, 1, new[] { 2.5m })));
+            Assert.Equal("[ 1.5 -2 ]" + Environment.NewLine, a.ToString());
+            Assert.Equal("[ 1.50 -2.00 ]" + Environment.NewLine, a.ToString("F2"));
+            Assert.Equal("[ 1 2 ]" + Environment.NewLine, new MatrixInt(1, 2, new[] { 1, 2 }).ToString(CultureInfo.InvariantCulture));
+            Assert.Equal("[ 2.5 ]" + Environment.NewLine, new MatrixDecimal(1, 1, new[] { 2.5m }).ToString());
+        }
+
         [Theory]
         [InlineData(1234.5, 3, "1,230")]
         [InlineData(0.012345, 3, "0.0123")]
@@ -48,12 +62,32 @@ namespace Velrirel.Tests
         }
 
         [Fact]
+        public void NegativeValuesGoToTheNearestLowerOrUpperMultiple()
+        {
+            Assert.Equal((-6, -3), (MathExt.Round(-5, 3), MathExt.Ceiling(-5, 3)));
+            Assert.Equal((-6L, -6L, -3L), (MathExt.Round(-5L, 3L), MathExt.Floor(-5L, 3L), MathExt.Ceiling(-5L, 3L)));
+        }
+
+        [Fact]
+        public void QuadraticFormulaFindsTheDoubleRootOfAPerfectSquare()
+        {
+            var r = MathExt.QuadraticFormula(1, -2, 1);
+            Assert.Equal((MathExceptions.None, 1.0, 1.0), (r.Exceptions, r.Answer1, r.Answer2));
+        }
+
+        [Fact]
         public void NumberFormatterAbbreviatesThousandsMillionsAndBillions()
         {
             var f = new NumberFormatter();
             Assert.Equal("2.5M 999 -1.2k 3B", string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} {3}",
                 f.Format("{0:0.#}", 2500000, CultureInfo.InvariantCulture), f.Format("{0:0.#}", 999, CultureInfo.InvariantCulture),
                 f.Format("{0:0.#}", -1234.0, CultureInfo.InvariantCulture), f.Format("{0:0.#}", 3e9, CultureInfo.InvariantCulture)));
+        }
+
+        [Fact]
+        public void NumberFormatterWorksAsTheProviderOfAFormatString()
+        {
+            Assert.Equal("3M 999", string.Format(new NumberFormatter(), "{0:0} {1}", 3000000, 999));
         }
 
         [Fact]

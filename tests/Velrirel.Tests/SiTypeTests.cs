@@ -76,6 +76,24 @@ namespace Velrirel.Tests
         }
 
         [Fact]
+        public void SubunitFactorsMatchTheNistTables()
+        {
+            Close(1E-4, new ConductivityElectrolytic(1, ConductivityElectrolytic.Subunit.micromho_per_centimeter)[ConductivityElectrolytic.Subunit.Siemens_per_meter], "µmho/cm");
+            Close(518.8732, new ThermalConductivity(1, ThermalConductivity.Subunit.Btu_th_inch_per_second_square_foot_Fahrenheit)[ThermalConductivity.Subunit.watt_per_meter_kelvin], "Btu_th·in/(s·ft²·°F)");
+            Close(0.1762280, new ThermalInsulance(1, ThermalInsulance.Subunit.Fahrenheit_hour_square_foot_per_Btu_th)[ThermalInsulance.Subunit.square_meter_kelvin_per_watt], "°F·h·ft²/Btu_th");
+        }
+
+        [Fact]
+        public void ASuffixFormatTakesANumberFormatProvider()
+        {
+            var nfi = NumberFormatInfo.InvariantInfo;
+            var text = new Length(2.5, Length.Subunit.meter).ToString("G12:meter: a", nfi);
+            Assert.Equal("2.5 " + Length.Conversions.Abbreviation(Length.Subunit.meter), text);
+            Assert.True(Length.TryParse(text, "G12:meter: a", nfi, out var back));
+            Close(2.5, back[Length.Subunit.meter], "parse");
+        }
+
+        [Fact]
         public void GaugePressureAddsOneAtmosphere()
         {
             Close(101325.0, new Pressure(0, Pressure.Subunit.pound_per_square_inch_g)[Pressure.Subunit.pascal], "0 psig");
@@ -134,6 +152,13 @@ namespace Velrirel.Tests
             Close(5.0, rates.Sum()[MassRate.Subunit.kilogram_per_second], "sum");
             Close(2.0, rates.Mean()[MassRate.Subunit.kilogram_per_second], "geometric mean");
             Assert.Throws<ArgumentOutOfRangeException>(() => new[] { new MassRate(-1, MassRate.Subunit.kilogram_per_second) }.Mean());
+        }
+
+        [Fact]
+        public void MeanOfManyAtmosphericPressuresIsFinite()
+        {
+            var p = Enumerable.Repeat(new Pressure(101325, Pressure.Subunit.pascal), 100).ToArray();
+            Close(101325.0, p.Mean()[Pressure.Subunit.pascal], "mean of 100 atmospheres");
         }
     }
 }
