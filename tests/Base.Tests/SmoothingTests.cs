@@ -50,6 +50,16 @@ namespace Base.Tests
         }
 
         [Fact]
+        public void RobustIterationsIgnoreOutliers()
+        {
+            var y = Noisy(200);
+            y[50] = y[120] = 20;
+            var smoothed = Smooth(y, 21, 2, 2);
+            Assert.True(Math.Abs(smoothed[50] - Math.Sin(50 / 8.0)) < 0.5, $"{smoothed[50]}");
+            Assert.True(Math.Abs(smoothed[120] - Math.Sin(120 / 8.0)) < 0.5, $"{smoothed[120]}");
+        }
+
+        [Fact]
         public void AnEvenWindowIsWidenedToTheNextOddOne()
         {
             var noisy = Noisy(50);
@@ -130,6 +140,16 @@ namespace Base.Tests
             var scaled = (m * 2) + 1;
             Assert.Equal(4, scaled[0, 0]);
             Assert.Equal(1.5, m[0, 0]);
+        }
+
+        [Fact]
+        public void MatricesWithEqualElementsAreEqualAndPrintTheirValues()
+        {
+            var m = new MatrixDouble(1, 2, new[] { 1.5, -2.0 });
+            Assert.True(m.Equals(m.Copy()));
+            Assert.Equal(m.GetHashCode(), m.Copy().GetHashCode());
+            Assert.Equal("[ 1.5 -2 ]" + Environment.NewLine, m.ToString());
+            Assert.Equal("[ 1.50 -2.00 ]" + Environment.NewLine, m.ToString("F2"));
         }
 
         [Fact]
