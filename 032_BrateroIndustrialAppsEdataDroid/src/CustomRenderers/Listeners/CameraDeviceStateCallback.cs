@@ -39,13 +39,10 @@ namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers.Listeners
                     return;
                 }
                 Parent.mCameraOpenCloseLock.Release();
-                // The stored device may already be cleared by a disconnect, so it is checked
-                // before closing.
-                if (Parent.CurrentCameraDevice != null)
-                {
-                    Parent.CurrentCameraDevice.Close();
-                    Parent.CurrentCameraDevice = null;
-                }
+                // Close on the callback argument, which is valid even when the device is not yet
+                // stored.
+                camera.Close();
+                Parent.CurrentCameraDevice = null;
                 var activity = Parent.Activity;
                 if (activity != null)
                 {
