@@ -17,11 +17,6 @@ namespace Bratero.CybeDor.Azure.Core.Library.Entity.Telemetry
 		public string ServiceButtonNo { get; set; }
 		public short? AlarmCode { get; set; }
 		public DateTime? CreatedOn { get; set; }
-		/// <summary>
-		/// This length attribute sits on an int? property, where a string-length rule does not fit
-		/// the value type.
-		/// </summary>
-		[StringLength(50)]
 		public int? EventId { get; set; }
 		public int? OutputTagParameterId { get; set; }
 		public int? ApplicationId { get; set; }
