@@ -131,7 +131,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.Platforms.Android.Dependencies
             }
             catch (Exception)
             {
-
+                folderPath = null;
             }
             return folderPath;
         }
