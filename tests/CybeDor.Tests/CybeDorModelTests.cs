@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using Bratero.CybeDor.Azure.Core.Library.Base.Identity;
 using Bratero.CorePlatform.Library.Base.Identity;
@@ -7,6 +8,7 @@ using Bratero.CybeDor.Azure.Core.Library.Base.Reference.Iot;
 using Bratero.CybeDor.Azure.Core.Library.Base.Telemetry;
 using Bratero.CybeDor.Azure.Core.Library.Model.DimensionalUnit;
 using Bratero.CybeDor.Azure.Core.Library.Model.Hierarchy;
+using Bratero.CybeDor.Azure.Core.Library.Model.Pipeline;
 using Bratero.CybeDor.Azure.Core.Library.Model.Reference;
 using Bratero.CybeDor.Azure.Core.Library.Model.Reference.Iot;
 using Bratero.CybeDor.Azure.Core.Library.Model.Telemetry;
@@ -109,6 +111,26 @@ namespace CybeDor.Tests
 
             changed.OverwriteSameConfiguration(saved);
             Assert.Equal((new DateTime(2024, 1, 1), new DateTime(2024, 6, 30), saved.Id), (changed.StartDate, changed.EndDate, changed.Id));
+        }
+
+        [Fact]
+        public void StoredMeasuresWithANullEntryTakeNewReadings()
+        {
+            var stored = JsonConvert.DeserializeObject<TemporalCollection<Dictionary<long, CookedMeasurement>>>("{\"byTime\":{\"2024-05-01T12:00:00Z\":null}}");
+
+            stored[stored.ByTime.Keys.Single()][5] = new CookedMeasurement(5, "pH", 7.25);
+
+            Assert.Equal(7.25, stored.ByTime.Values.Single()[5].NumericValue);
+        }
+
+        [Fact]
+        public void AlarmStatesDataCollectorsAndAlarmMessagesPassValidation()
+        {
+            bool Valid(object entity) => Validator.TryValidateObject(entity, new ValidationContext(entity), new List<ValidationResult>(), true);
+
+            Assert.True(Valid(new MonitorAlarmState("plant-1/tower", "ph-high", true, new DateTime(2024, 5, 1))));
+            Assert.True(Valid(new DataCollector { NodeName = "node-7", Comments = "Moved to the north tower." }));
+            Assert.True(Valid(new Bratero.CybeDor.Azure.Core.Library.Entity.Telemetry.ControllerAlarmMessageEntity { AlarmTip = "Check the probe.", EventId = 12 }));
         }
     }
 }
