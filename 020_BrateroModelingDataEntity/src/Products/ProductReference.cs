@@ -34,9 +34,8 @@ namespace Bratero.Modeling.Data.Entity.Products
 
         public override int GetHashCode()
         {
-            // Throws NullReferenceException when Name is null, for example after the parameterless
-            // constructor.
-            return unchecked((19 * 7) + this.Name.GetHashCode());
+            // A null Name, for example after the parameterless constructor, contributes 0.
+            return unchecked((19 * 7) + (this.Name?.GetHashCode() ?? 0));
         }
 
         /// <summary>

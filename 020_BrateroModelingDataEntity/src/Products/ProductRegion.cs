@@ -54,9 +54,8 @@ namespace Bratero.Modeling.Data.Entity.Products
 
         public override int GetHashCode()
         {
-            // Throws when Region is null, which is the case after either constructor until Region
-            // is assigned.
-            return unchecked((19 * 7) + this.Region.GetHashCode());
+            // A null Region, which is the state both constructors leave, contributes 0.
+            return unchecked((19 * 7) + (this.Region?.GetHashCode() ?? 0));
         }
 
         /// <summary>

@@ -25,8 +25,8 @@ namespace Bratero.Modeling.Data.Entity.Products
 
         public override int GetHashCode()
         {
-            // Throws when SalesOrg is null, as after the parameterless constructor.
-            return unchecked((19 * 7) + this.SalesOrg.GetHashCode());
+            // A null SalesOrg, as after the parameterless constructor, contributes 0.
+            return unchecked((19 * 7) + (this.SalesOrg?.GetHashCode() ?? 0));
         }
 
         /// <summary>
