@@ -2,6 +2,7 @@ namespace Bratero.Modeling.Data.Entity.Products
 {
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
+    using System.Linq;
 
     using Newtonsoft.Json;
 
@@ -50,10 +51,10 @@ namespace Bratero.Modeling.Data.Entity.Products
         public override bool Equals(object obj)
         {
             Compound compound = obj as Compound;
-            // CompoundSpecies is compared by reference, so two compounds with separately built but
-            // identical lists are not equal.
+            // CompoundSpecies matches when it is the same list, or both lists hold equal elements
+            // in the same order.
             return compound != null &&
-                this.CompoundSpecies == compound.CompoundSpecies &&
+                (this.CompoundSpecies == compound.CompoundSpecies || (this.CompoundSpecies != null && compound.CompoundSpecies != null && this.CompoundSpecies.SequenceEqual(compound.CompoundSpecies))) &&
                 this.CompoundId == compound.CompoundId && 
                 this.Code == compound.Code && 
                 this.Description == compound.Description && 

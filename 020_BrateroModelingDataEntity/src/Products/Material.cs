@@ -2,6 +2,7 @@ namespace Bratero.Modeling.Data.Entity.Products
 {
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
+    using System.Linq;
 
     using Newtonsoft.Json;
 
@@ -83,10 +84,10 @@ namespace Bratero.Modeling.Data.Entity.Products
         {
             Material material = obj as Material;
 
-            // MaterialCompound and APSGroup use ==, which is reference equality here; materials
-            // holding distinct but identical lists or groups compare unequal.
+            // MaterialCompound matches when it is the same list, or both lists hold equal elements
+            // in the same order. APSGroup uses ==, which is reference equality here.
             return material != null && 
-                this.MaterialCompound == material.MaterialCompound && 
+                (this.MaterialCompound == material.MaterialCompound || (this.MaterialCompound != null && material.MaterialCompound != null && this.MaterialCompound.SequenceEqual(material.MaterialCompound))) && 
                 this.APSGroup == material.APSGroup &&
                 this.MaterialId == material.MaterialId && 
                 this.MIN == material.MIN && 

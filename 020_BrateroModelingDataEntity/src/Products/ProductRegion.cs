@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.Linq;
 
 
 namespace Bratero.Modeling.Data.Entity.Products
@@ -59,12 +60,12 @@ namespace Bratero.Modeling.Data.Entity.Products
         }
 
         /// <summary>
-        /// The lists are compared with ==, that is, by reference. Two regions holding separate
-        /// lists with identical contents are unequal.
+        /// Each list matches when it is the same list, or both lists hold equal elements in the
+        /// same order.
         /// </summary>
         public override bool Equals(object obj) => 
             (obj is ProductRegion c) ? 
-            (this.Region == c.Region && this.ProductMapping == c.ProductMapping && this.APSRank == c.APSRank && this.DisableDate == c.DisableDate) : 
+            (this.Region == c.Region && (this.ProductMapping == c.ProductMapping || (this.ProductMapping != null && c.ProductMapping != null && this.ProductMapping.SequenceEqual(c.ProductMapping))) && (this.APSRank == c.APSRank || (this.APSRank != null && c.APSRank != null && this.APSRank.SequenceEqual(c.APSRank))) && this.DisableDate == c.DisableDate) : 
             false;
     }
 }

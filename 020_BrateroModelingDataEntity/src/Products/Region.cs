@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.Linq;
 
 namespace Bratero.Modeling.Data.Entity.Products
 {
@@ -59,12 +60,12 @@ namespace Bratero.Modeling.Data.Entity.Products
         }
 
         /// <summary>
-        /// RegionSalesOrg is compared by reference, so equality needs the same list instance, not
-        /// just equal contents. UserRegion builds on this comparison.
+        /// RegionSalesOrg matches when it is the same list, or both lists hold equal elements in
+        /// the same order. UserRegion builds on this comparison.
         /// </summary>
         public override bool Equals(object obj) 
             => (obj is Region c) 
-            ? this.RegionSalesOrg == c.RegionSalesOrg && this.RegionId == c.RegionId && this.Code == c.Code && this.Name == c.Name 
+            ? (this.RegionSalesOrg == c.RegionSalesOrg || (this.RegionSalesOrg != null && c.RegionSalesOrg != null && this.RegionSalesOrg.SequenceEqual(c.RegionSalesOrg))) && this.RegionId == c.RegionId && this.Code == c.Code && this.Name == c.Name 
             : false;
     }
 }

@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.Linq;
 
 namespace Bratero.Modeling.Data.Entity.Products
 {
@@ -76,13 +77,14 @@ namespace Bratero.Modeling.Data.Entity.Products
         }
 
         /// <summary>
-        /// SpeciesDescription is compared as a list reference. StreamComponentId is compared as
-        /// nullable double, so two nulls are equal and a null never equals a value. A NaN never
-        /// equals itself, so a species holding NaN is unequal even to itself.
+        /// SpeciesDescription matches when it is the same list, or both lists hold equal elements in
+        /// the same order. StreamComponentId is compared as nullable double, so two nulls are
+        /// equal and a null never equals a value. A NaN never equals itself, so a species holding
+        /// NaN is unequal even to itself.
         /// </summary>
         public override bool Equals(object obj) => 
                 (obj is Species c) ? 
-                (this.SpeciesDescription == c.SpeciesDescription && 
+                ((this.SpeciesDescription == c.SpeciesDescription || (this.SpeciesDescription != null && c.SpeciesDescription != null && this.SpeciesDescription.SequenceEqual(c.SpeciesDescription))) && 
                 this.SpeciesId == c.SpeciesId && 
                 this.ShortName == c.ShortName && 
                 this.Name == c.Name && 

@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.Linq;
 
 namespace Bratero.Modeling.Data.Entity.Products
 {
@@ -60,12 +61,12 @@ namespace Bratero.Modeling.Data.Entity.Products
         }
 
         /// <summary>
-        /// UserRole and UserRegion are compared with ==. The region list matches only if it is the
-        /// same instance.
+        /// UserRole is compared with ==. The region list matches when it is the same list, or both
+        /// lists hold equal elements in the same order.
         /// </summary>
         public override bool Equals(object obj) => 
             (obj is User c) ? 
-            (this.UserRole == c.UserRole && this.UserRegion == c.UserRegion && this.UserId == c.UserId && this.Email == c.Email) : 
+            (this.UserRole == c.UserRole && (this.UserRegion == c.UserRegion || (this.UserRegion != null && c.UserRegion != null && this.UserRegion.SequenceEqual(c.UserRegion))) && this.UserId == c.UserId && this.Email == c.Email) : 
             false;
     }
 }
