@@ -62,5 +62,44 @@ namespace Species.Tests
             Assert.Equal(0.3, plain.DecryptedComponents.Single().WeightFraction);
             Assert.Null(plain.PackageCodes);
         }
+
+        [Fact]
+        public void EntitiesWithUnsetReferenceCanBeHashed()
+        {
+            var set = new HashSet<object> { new APSRank(), new CompoundSpecies(), new SpeciesDescription() };
+            Assert.Equal(3, set.Count);
+        }
+
+        [Fact]
+        public void Pac2ProductWithoutMaterialHasDescriptionAndFlags()
+        {
+            var product = new Product { Name = "Scav 1", SubPAC = new SubPAC { Code = "G", PAC = new PAC { Code = "2" } } };
+            Assert.Equal("Oxygen scavenger", product.Description);
+            Assert.False(product.HasPO4);
+        }
+
+        [Fact]
+        public void ProductMasterDeepCloneKeepsMissingValuesAndTestFlag()
+        {
+            var bare = new ProductMaster(new Product { Name = "Bare" }, ProductApplication.PRO).DeepClone();
+            Assert.Null(bare.MinDose);
+            Assert.Null(bare.SlugDose);
+            Assert.Null(bare.Composition);
+            Assert.Null(bare.ProductRole);
+
+            var product = Catalogue(null, null);
+            product.MinDose = 2;
+            product.MaxDose = 8;
+            product.DefaultDose = 5;
+            product.SlugDose = 20;
+            product.Material.IsTest = true;
+            product.Material.FRCDose = 1;
+            product.ProductRole = new ProductRole(4, "Scale inhibitor");
+            product.SubPAC = new SubPAC { Code = "A", PAC = new PAC { Code = "1" } };
+            var clone = new ProductMaster(product, ProductApplication.PRO).DeepClone();
+            Assert.Equal(5, clone.DefaultDose);
+            Assert.Equal("A", clone.SubPac);
+            Assert.True(clone.IsTest);
+        }
     }
 }
