@@ -677,7 +677,7 @@ namespace Bratero.IndustrialApps.Edata
                     }
                     else
                     {
-                        pendingSyncAction.SyncStatus = SyncActionStatusType.Pending;
+                        pendingSyncAction.SyncStatus = SyncActionStatusType.Failed;
                         pendingSyncAction.ModifiedOn = DateTime.Now;
                         await SQLiteHelper.DB.UpdateAsync(pendingSyncAction);
                     }
