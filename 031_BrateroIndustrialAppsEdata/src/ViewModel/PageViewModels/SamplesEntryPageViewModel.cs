@@ -1833,7 +1833,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
                     else
                     {
                         double mValue;
-                        if (double.TryParse(fromMeasurement.ReadingValue.Replace(',', '.'), out mValue))
+                        if (double.TryParse(fromMeasurement.ReadingValue.Replace(',', '.'), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out mValue))
                         {
                             mReadingValue = mValue;
                         }
@@ -2045,7 +2045,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
                             else if (!string.IsNullOrEmpty(measurementDetails.ReadingValue) && !measurementDetails.ReadingValue.Contains("Error"))
                             {
                                 double measurementvalue = 0.0;
-                                double.TryParse(measurementDetails.ReadingValue.Replace(',', '.'), out measurementvalue);
+                                double.TryParse(measurementDetails.ReadingValue.Replace(',', '.'), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out measurementvalue);
                                 measurementReading.CurrentValue = measurementvalue;
                             }
                             else
