@@ -1349,7 +1349,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
                 await mMeasurementInstanceRepository.DeleteAllPendingRecordsByConfigId(App.Instance.SelectedSite.SiteId, mSubConfigId);
                 // A measurement is saved when it has a value, text other than "Select", an
                 // annotation or a chosen option.
-                var measurementsList = MeasurementReadings.Where(i => i.ReadingValue != null || (!string.IsNullOrEmpty(i.ReadingValueText) && i.ReadingValueText != "Select") || !string.IsNullOrEmpty(i.Annotation) || (i.SelectedOption != null && i.SelectedOption.OptionId != 0)).ToList();
+                var measurementsList = MeasurementReadings.Where(i => !string.IsNullOrEmpty(i.ReadingValue) || (!string.IsNullOrEmpty(i.ReadingValueText) && i.ReadingValueText != "Select") || !string.IsNullOrEmpty(i.Annotation) || (i.SelectedOption != null && i.SelectedOption.OptionId != 0)).ToList();
                 var CPAnnotation = MeasurementContextPoints.Where(i => !string.IsNullOrEmpty(i.Annotation)).ToList();
                 if (mIsReload)
                 {
