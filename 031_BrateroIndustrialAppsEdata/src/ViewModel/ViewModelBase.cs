@@ -152,8 +152,8 @@ namespace Bratero.IndustrialApps.Edata.ViewModel
                 IsAutoCaptured = false
             };
 
-            // SiteID is left unset when no site is selected, yet each sync entity below reads
-            // SelectedSite directly.
+            // SiteID is left unset when no site is selected; each sync entity below then keeps
+            // its site fields at their defaults.
             if (App.Instance.SelectedSite != null)
             {
                 objRapidBioImage.SiteID = App.Instance.SelectedSite.SiteId;
@@ -183,8 +183,8 @@ namespace Bratero.IndustrialApps.Edata.ViewModel
                         {
                             CreatedOn = DateTime.Now,
                             SyncStatus = SyncActionStatusType.Pending,
-                            SiteId = App.Instance.SelectedSite.SiteId,
-                            SiteDisplayText = App.Instance.SelectedSite.SiteDisplayText,
+                            SiteId = App.Instance.SelectedSite?.SiteId ?? default,
+                            SiteDisplayText = App.Instance.SelectedSite?.SiteDisplayText,
                             SyncMode = "Manual",
                             SyncAction = "SaveRBIImages",
                             SyncParameter = JsonConvert.SerializeObject(objRapidBioImage)
@@ -209,8 +209,8 @@ namespace Bratero.IndustrialApps.Edata.ViewModel
                         {
                             CreatedOn = DateTime.Now,
                             SyncStatus = SyncActionStatusType.Pending,
-                            SiteId = App.Instance.SelectedSite.SiteId,
-                            SiteDisplayText = App.Instance.SelectedSite.SiteDisplayText,
+                            SiteId = App.Instance.SelectedSite?.SiteId ?? default,
+                            SiteDisplayText = App.Instance.SelectedSite?.SiteDisplayText,
                             SyncMode = "Manual",
                             SyncAction = "SaveRBIImages",
                             SyncParameter = JsonConvert.SerializeObject(objRapidBioImage)
@@ -235,8 +235,8 @@ namespace Bratero.IndustrialApps.Edata.ViewModel
                         {
                             CreatedOn = DateTime.Now,
                             SyncStatus = SyncActionStatusType.Pending,
-                            SiteId = App.Instance.SelectedSite.SiteId,
-                            SiteDisplayText = App.Instance.SelectedSite.SiteDisplayText,
+                            SiteId = App.Instance.SelectedSite?.SiteId ?? default,
+                            SiteDisplayText = App.Instance.SelectedSite?.SiteDisplayText,
                             SyncMode = "Manual",
                             SyncAction = "SaveRBIImages",
                             SyncParameter = JsonConvert.SerializeObject(objRapidBioImage)
@@ -288,8 +288,8 @@ namespace Bratero.IndustrialApps.Edata.ViewModel
                             {
                                 CreatedOn = DateTime.Now,
                                 SyncStatus = SyncActionStatusType.Pending,
-                                SiteId = App.Instance.SelectedSite.SiteId,
-                                SiteDisplayText = App.Instance.SelectedSite.SiteDisplayText,
+                                SiteId = App.Instance.SelectedSite?.SiteId ?? default,
+                                SiteDisplayText = App.Instance.SelectedSite?.SiteDisplayText,
                                 SyncMode = "Manual",
                                 SyncAction = "SaveRBIImages",
                                 SyncParameter = JsonConvert.SerializeObject(objRapidBioImage)
@@ -330,8 +330,8 @@ namespace Bratero.IndustrialApps.Edata.ViewModel
                     {
                         CreatedOn = DateTime.Now,
                         SyncStatus = SyncActionStatusType.Pending,
-                        SiteId = App.Instance.SelectedSite.SiteId,
-                        SiteDisplayText = App.Instance.SelectedSite.SiteDisplayText,
+                        SiteId = App.Instance.SelectedSite?.SiteId ?? default,
+                        SiteDisplayText = App.Instance.SelectedSite?.SiteDisplayText,
                         SyncMode = "Manual",
                         SyncAction = "SaveRBIImages",
                         SyncParameter = JsonConvert.SerializeObject(objRapidBioImage)
