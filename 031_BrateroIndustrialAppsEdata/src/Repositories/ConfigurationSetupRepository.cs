@@ -8,6 +8,7 @@ using Bratero.IndustrialPlatform.Library.Model.EDataConfiguration;
 using Bratero.IndustrialPlatform.Library.Model.Graph;
 using Bratero.IndustrialPlatform.Library.Model.MeasurementInstances;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 
 namespace Bratero.IndustrialApps.Edata.Repositories
@@ -232,8 +233,8 @@ namespace Bratero.IndustrialApps.Edata.Repositories
                 if (measurementConfig.Attributes != null && measurementConfig.Attributes.Count == 4)
                 {
                     measurement.IsRBI = Boolean.Parse(measurementConfig.Attributes[0].AttributeValue);
-                    measurement.RBIHigherLimit = double.Parse(measurementConfig.Attributes[1].AttributeValue);
-                    measurement.RBILowerLimit = double.Parse(measurementConfig.Attributes[2].AttributeValue);
+                    measurement.RBIHigherLimit = double.Parse(measurementConfig.Attributes[1].AttributeValue, CultureInfo.InvariantCulture);
+                    measurement.RBILowerLimit = double.Parse(measurementConfig.Attributes[2].AttributeValue, CultureInfo.InvariantCulture);
                 }
 
                 if (await GetMeasurementByInstanceIdAsync(measurement.MeasurementInstanceId, contextPointId, measurement.SubConfigurationId) == null)
