@@ -308,8 +308,8 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
                         }
 
                         // WebUser may still be set from an earlier stored session even when this
-                        // fetch returned null.
-                        if (App.WebUser != null)
+                        // fetch returned null, so the fetched user is checked.
+                        if (loggedInUser != null)
                         {
                             var isForceUpdateNeeded = await CheckForUpdatedVersion();
                             // A forced update leaves the user on this page with the update popup.
