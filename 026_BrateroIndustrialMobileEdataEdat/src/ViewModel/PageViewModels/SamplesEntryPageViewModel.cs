@@ -922,7 +922,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
                                         }
                                         else if (mReading.CurrentValue != null)
                                         {
-                                            cpAndMeasurement.SelectedOption = cpAndMeasurement.Options.FirstOrDefault(i => i.OptionId == mReading.CurrentValue);
+                                            cpAndMeasurement.SelectedOption = cpAndMeasurement.Options.FirstOrDefault(i => i.OptionId == mReading.CurrentValue) ?? cpAndMeasurement.Options[0];
                                             cpAndMeasurement.ReadingValueText = cpAndMeasurement.SelectedOption.OptionName;
                                         }
                                         else
