@@ -46,7 +46,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.Repositories
                     CurrentValueText = measurementInstanceReading.MeasurementValue?.ValueText,
                     PreviousValue = measurementInstanceReading.MeasurementValue?.Value,
                     PreviousValueText = measurementInstanceReading.MeasurementValue?.ValueText,
-                    MeasurementInstanceDateTime = measurementInstanceReading.MeasurementValue != null ? measurementInstanceReading.MeasurementValue.Identity : measurementInstanceReading.MeasurementInstanceAnnotation.MeasurementInstanceDateTime,
+                    MeasurementInstanceDateTime = measurementInstanceReading.MeasurementValue != null ? measurementInstanceReading.MeasurementValue.Identity : (measurementInstanceReading.MeasurementInstanceAnnotation?.MeasurementInstanceDateTime ?? default),
                     PreviousAnnotation = measurementInstanceReading.MeasurementInstanceAnnotation?.Annotation,
                     CurrentAnnotation = measurementInstanceReading.MeasurementInstanceAnnotation?.Annotation,
                     Status = status,
