@@ -12,6 +12,7 @@ using Bratero.IndustrialApps.Edata.Helpers;
 using Bratero.IndustrialApps.Edata.Models;
 using Bratero.IndustrialApps.Edata.Repositories;
 using Bratero.IndustrialPlatform.Library.Model.AssetHarvesters;
+using Bratero.IndustrialPlatform.Library.Model.DataVisualization;
 using Bratero.IndustrialPlatform.Library.Model.EDataConfiguration;
 using Bratero.IndustrialPlatform.Library.Model.Graph;
 using Bratero.IndustrialPlatform.Library.Model.Limits;
@@ -69,6 +70,18 @@ namespace Edata.Tests
         }
 
         [Fact]
+        public async Task User_KeepsTheImageUploadPreferenceOnTheNextSignIn()
+        {
+            var repo = new UserRepository();
+            var user = new User { UserId = 8, FirstName = "Ben", EmailAddress = "ben@tenant.example" };
+            await repo.AddOrUpdateUser(user, DateTimeOffset.UtcNow.AddHours(1));
+            await repo.UpdateRBIImageUploadPreference(8, "TopandSide");
+            await repo.AddOrUpdateUser(user, DateTimeOffset.UtcNow.AddHours(2));
+
+            Assert.Equal("TopandSide", (await repo.GetUserByIdAsync(8)).RBIImageUploadPreference);
+        }
+
+        [Fact]
         public async Task ConfigurationSetup_StoresTheTreeWithLimitsTypesAndMaps()
         {
             var repo = new ConfigurationSetupRepository();
@@ -111,6 +124,35 @@ namespace Edata.Tests
             Assert.Equal(MeasurementDataType.MeasurementAsString, rows.Single(m => m.MeasurementInstanceId == 1002).EdataMeasurementDataType);
             var map = Assert.Single(await measurements.GetMeasurementCalculationMapsByIdAsync(1003, 31));
             Assert.Equal("A", map.VariableName);
+        }
+
+        [Fact]
+        public async Task ConfigurationSetup_SameMeasurementOnAPointOfTwoSubConfigurationsIsStoredInBoth()
+        {
+            var repo = new ConfigurationSetupRepository();
+            var ids = new[] { Guid.NewGuid(), Guid.NewGuid() };
+            foreach (var id in ids)
+            {
+                await repo.AddOrUpdateSubConfiguration(new ConfigurationSetup
+                {
+                    id = id.ToString(),
+                    Name = "Boiler",
+                    SiteCpId = 202,
+                    ContextPointConfigurations = new List<ContextPointConfiguration>
+                    {
+                        new ContextPointConfiguration
+                        {
+                            ContextPointLite = new ContextPointSupplement { ContextPointId = 32, ContextPointName = "Drum", ParentName = "Boiler 1" },
+                            MeasurementInstanceConfigurations = new List<MeasurementInstanceConfiguration> { Measurement(1101, "pH", null, null) }
+                        }
+                    }
+                });
+            }
+
+            foreach (var id in ids)
+            {
+                Assert.Equal(1101, Assert.Single(await new MeasurementInstanceRepository().GetMeasurementByCPIdAsync(32, id)).MeasurementInstanceId);
+            }
         }
 
         private static MeasurementInstanceConfiguration Measurement(long id, string name, string unit, AssetLimitLite limit, string formula = null, params MeasurementInstanceCalculationMap[] maps)
@@ -170,6 +212,23 @@ namespace Edata.Tests
 
             await repo.DeleteAllPendingRecordsByConfigId(302, config);
             Assert.Null(await repo.HasPendingSubmissionsAsync(302));
+        }
+
+        [Fact]
+        public async Task Annotations_DownloadedAgainReplaceTheStoredText()
+        {
+            var repo = new MeasurementInstanceRepository();
+            Guid config = Guid.NewGuid();
+            ContextPointAnnotations Downloaded(string text) => new ContextPointAnnotations
+            {
+                ContextPointId = 43, MeasurementDateTime = new DateTime(2026, 3, 2, 9, 0, 0), Annotation = text,
+                AnnotationType = Bratero.IndustrialPlatform.Library.Base.Annotations.AnnotationType.ContextPoint
+            };
+
+            await repo.AddOrUpdateGeneralAndContextPointAnnotations(303, config, new List<ContextPointAnnotations> { Downloaded("Scale on drum") });
+            await repo.AddOrUpdateGeneralAndContextPointAnnotations(303, config, new List<ContextPointAnnotations> { Downloaded("Drum cleaned") });
+
+            Assert.Equal("Drum cleaned", Assert.Single(await repo.GetAllCPAndGeneralAnnotationByConfigId(config, 303)).CurrentAnnotation);
         }
 
         [Fact]
