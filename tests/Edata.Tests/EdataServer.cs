@@ -16,6 +16,11 @@ namespace Edata.Tests
         {
             mHost.Intercept = c =>
             {
+                if (Refuses)
+                {
+                    c.Response.StatusCode = 500;
+                    return true;
+                }
                 if (!Unreachable) return false;
                 c.Abort();
                 return true;
@@ -26,6 +31,9 @@ namespace Edata.Tests
 
         /// <summary>While set, every request's connection is dropped (the send fails).</summary>
         public bool Unreachable { get; set; }
+
+        /// <summary>While set, every request is answered with status 500 (the app's send returns false).</summary>
+        public bool Refuses { get; set; }
 
         /// <summary>An access token of the seed's account (the sign-in's password grant).</summary>
         public string SignInToken() => PlatformServerHost.AccessToken("tfp/edata/signin", "edata-client", "ana.field@example.com", "edata-pass");

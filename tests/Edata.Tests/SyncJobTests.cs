@@ -28,6 +28,7 @@ namespace Edata.Tests
         {
             mServer = server;
             mServer.Unreachable = false;
+            mServer.Refuses = false;
             mServer.Store.Remove("Readings", r => true);
             EdataDatabase.Open();
             App.EdataUserRepo.DeleteAllTablesData().Wait();
@@ -93,6 +94,18 @@ namespace Edata.Tests
 
             Assert.Equal(SyncActionStatusType.Completed, (await Action(action.EdataSyncActionId)).SyncStatus);
             Assert.True(ServerHolds(8.1));
+        }
+
+        [Fact]
+        public async Task RefusedSend_IsMarkedFailedAndTheRunEnds()
+        {
+            var action = await SubmitReading(8.3);
+            mServer.Refuses = true;
+            var run = App.SyncModel.DoSynchronize(false);
+
+            Assert.Same(run, await Task.WhenAny(run, Task.Delay(TimeSpan.FromSeconds(30))));
+            Assert.Equal(SyncActionStatusType.Failed, (await Action(action.EdataSyncActionId)).SyncStatus);
+            Assert.False(ServerHolds(8.3));
         }
 
         [Fact]
