@@ -2,6 +2,7 @@ namespace Bratero.Numerics.Smoothing
 {
 	using System;
 	using System.Collections.Generic;
+	using System.Linq;
 	using System.Threading.Tasks;
 
 	/// <summary>
@@ -358,12 +359,9 @@ namespace Bratero.Numerics.Smoothing
 		{
 			// yFit is refit in place from the original data, with the neighborhood weights scaled
 			// by bisquare robustness weights derived from the residuals.
-			var sorted = (double[])residuals.Clone();
-			Array.Sort(sorted);
-			var n = sorted.Length;
-			var median = n % 2 == 1 ? sorted[n / 2] : (sorted[(n / 2) - 1] + sorted[n / 2]) / 2.0;
-			var robust = new double[n];
-			for (var k = 0; k < n; ++k)
+			var median = new SubArrayDouble(residuals).Median();
+			var robust = new double[residuals.Length];
+			for (var k = 0; k < robust.Length; ++k)
 			{
 				var u = median > 0 ? residuals[k] / (6.0 * median) : 0.0;
 				robust[k] = u < 1.0 ? (1.0 - (u * u)) * (1.0 - (u * u)) : 0.0;
@@ -375,15 +373,8 @@ namespace Bratero.Numerics.Smoothing
 				GetWindow(i, out left, out right);
 
 				var cutDim = right - left + 1;
-				var combined = new double[cutDim];
-				var sum = 0.0;
-				for (var k = left; k <= right; ++k)
-				{
-					combined[k - left] = mWeights[k - i + mMaxOffset] * robust[k];
-					sum += combined[k - left];
-				}
-
-				if (sum <= 0)
+				var combined = GetWeights(i, left, right, cutDim) * new SubArrayDouble(robust, left, cutDim);
+				if (combined.Sum() <= 0)
 				{
 					continue;
 				}
