@@ -6,7 +6,7 @@ using Xamarin.Forms;
 namespace Bratero.EnvisionApps.ControllerApp.Views
 {
     /// <summary>
-    /// The elements that the code-built view (InitializeComponent in RecommendationsSummaryPage.2)
+    /// The elements that the code-built view (InitializeComponent in RecommendationsSummaryPage.Layout)
     /// names, and the card of one recommendation that its list shows.
     /// </summary>
     public partial class RecommendationsSummaryPage : ContentPageBase
