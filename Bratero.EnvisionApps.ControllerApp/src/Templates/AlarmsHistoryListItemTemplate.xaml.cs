@@ -42,7 +42,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Templates
                 {
                     if (newValue != null)
                     {
-                        changetitemStyle.ParentContextAlarmHistory = (object)newValue;
+                        changetitemStyle.ParentContextAlarmHistory = newValue;
                     }
                 }
             }

@@ -1118,7 +1118,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     // changes only after the server confirms.
                     bool? isFavarataUpdated = App.WebApi.UpdateFavoriteStatusByFacilityIdUserId((int)App.WebUser.UserId
                          , Convert.ToInt32(AppResources.CustomerFavoriteLevelTypeValue), favoriteItem.Id
-                         , (byte)(favoriteItem.IsAFavoriteFacility ? (byte)Favorite.NO : (byte)Favorite.YES)
+                         , favoriteItem.IsAFavoriteFacility ? (byte)Favorite.NO : (byte)Favorite.YES
                          , DateTime.Now).Result;
                     if (isFavarataUpdated != null && isFavarataUpdated.Value)
                     {

@@ -593,7 +593,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                             // handler relies on it being present alongside ResponseType.
                             int type = int.Parse(App.mNavigationParameters["NotificationType"].ToString());
 
-                            switch ((int)type)
+                            switch (type)
                             {
                                 case (int)NotificationType.ConfigFetchResponse:
                                     if (!Enum.TryParse(responseType, out LiteConfigResponseType latestConfigResponseType))
