@@ -143,7 +143,7 @@ namespace Bratero.EnvisionApps.ControllerApp
                     // Stored on the instance before the call so the action and the diagnostics
                     // dictionary read the same device record.
                     CurrentUserMobileDevice = userMobileDeviceDetails;
-                    bool result = await AlarmsServiceClientHelper.PerformActionAsync(() =>
+                    return await AlarmsServiceClientHelper.PerformActionAsync(() =>
                         {
                             // Blocks on the save task's Result inside the wrapped action, so the
                             // flag below is set only after the service call returns without
@@ -163,7 +163,6 @@ namespace Bratero.EnvisionApps.ControllerApp
                              {"oldDeviceUUID",CurrentUserMobileDevice.DeviceUUID.ToString()},
                              {"oldUserId",CurrentUserMobileDevice.UserId.ToString()}
                          }});
-                    return result;
                 }
             }
             catch (Exception ex)

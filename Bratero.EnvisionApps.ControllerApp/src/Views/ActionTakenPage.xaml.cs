@@ -59,8 +59,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
 
         protected override bool OnBackButtonPressed()
         {
-            var bindingContext = BindingContext;
-            var vm = bindingContext as ActionTakenPageViewModel;
+            var vm = BindingContext as ActionTakenPageViewModel;
             if (vm != null)
                 Device.BeginInvokeOnMainThread(() =>
                 {
