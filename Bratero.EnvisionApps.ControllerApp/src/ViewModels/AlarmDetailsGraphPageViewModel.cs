@@ -482,7 +482,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             // chart can still show the older series.
             if (mAlarmPlotData != null)
             {
-                var interval = new TimeSpan(0, 15, 0);
+                var interval = new TimeSpan(0, App.GRAPH_DETAIL_SAMPLE_INTERVAL_IN_MINUTES, 0);
                 // Readings are bucketed into 15-minute slots by integer division of ticks, and
                 // only the first reading in each slot is plotted. For example, readings at 10:02
                 // and 10:14 share one slot and only the 10:02 value appears, while one at 10:15

@@ -1232,7 +1232,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             // returns no details, so the series can show the earlier alarm or parameter.
             if (this.mAlarmPlotData != null)
             {
-                var interval = new TimeSpan(0, 15, 0);
+                var interval = new TimeSpan(0, App.GRAPH_DETAIL_SAMPLE_INTERVAL_IN_MINUTES, 0);
                 // Buckets readings into 15-minute slots by integer division of ticks and keeps the
                 // first reading of each slot, so at most one point is plotted per slot. A reading
                 // at 10:14 and one at 10:16 fall into different slots, while one at 10:00 and one

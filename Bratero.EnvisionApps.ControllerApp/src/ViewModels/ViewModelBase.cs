@@ -432,7 +432,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels {
             // refresh at 09:00 allows the next one from 11:00 on, measured in local time.
             if (App.RefreshPageByTime.ContainsKey(facilityId.ToString() + "_" + apiMethodName)) {
                 return (DateTime.Now - App.RefreshPageByTime[facilityId.ToString() + "_" + apiMethodName])
-                    .TotalHours >= 2d;
+                    .TotalHours >= App.REFRESH_HOURS;
             }
 
             return false;
