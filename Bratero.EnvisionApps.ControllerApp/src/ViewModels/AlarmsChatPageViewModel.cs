@@ -224,13 +224,13 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 
                              foreach (var chat in chatCollection)
                              {
-                                 ChatList.Add(GetSetChat(chat, true));
+                                 ChatList.Add(CreateChat(chat, true));
                                  // A history record holds both a request and an optional response,
                                  // so one record gives one bubble, or two when RespondedBy is
                                  // greater than zero.
                                  if (chat.RespondedBy > 0)
                                  {
-                                     ChatList.Add(GetSetChat(chat, false));
+                                     ChatList.Add(CreateChat(chat, false));
                                  }
                              }
                          }
@@ -261,7 +261,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
         /// </summary>
         /// <param name="chat"></param>
         /// <returns></returns>
-        private Models.Chat GetSetChat(SACAlarmMessageHistory chat, bool isRequested)
+        private Models.Chat CreateChat(SACAlarmMessageHistory chat, bool isRequested)
         {
             // Conditionally assign values to Receiver and Sender
             Models.Chat assignedChat = new Models.Chat();
