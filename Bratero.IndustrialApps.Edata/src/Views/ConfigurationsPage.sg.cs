@@ -8,7 +8,7 @@ namespace Bratero.IndustrialApps.Edata.Views
 {
     /// <summary>
     /// The code-built tree of the configurations page, joined from the page's other version (026),
-    /// with the row loaders it names. Rows are CreateConfigurationItem (ConfigurationsPage.3).
+    /// with the row loaders it names. Rows are CreateConfigurationItem (ConfigurationsPage.ConfigurationRow).
     /// </summary>
     public partial class ConfigurationsPage : ContentPage
     {

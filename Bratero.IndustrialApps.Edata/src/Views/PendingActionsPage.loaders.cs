@@ -8,8 +8,8 @@ namespace Bratero.IndustrialApps.Edata.Views
     /// <summary>
     /// The template loaders and event handlers that the code-built PendingActionsPage
     /// (PendingActionsPage.xaml.cs) names, in the shape XamlC gives them. A pending row is "bu"
-    /// (PendingActionsPage.3, with its cancel tap), a completed row PendingActionTemplate
-    /// (PendingActionsPage.7), a cancelled row LoadPendingActionTemplate (PendingActionsPage.11);
+    /// (PendingActionsPage.PendingRow, with its cancel tap), a completed row PendingActionTemplate
+    /// (PendingActionsPage.CompletedRow), a cancelled row LoadPendingActionTemplate (PendingActionsPage.CancelledRow);
     /// even rows take the plain page colour.
     /// </summary>
     public partial class PendingActionsPage : ContentPage

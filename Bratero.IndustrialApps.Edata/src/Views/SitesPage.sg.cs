@@ -8,7 +8,7 @@ namespace Bratero.IndustrialApps.Edata.Views
     /// <summary>
     /// The code-built tree of the sites page (no XAML of it exists in either version): a header
     /// with the welcome text and the page commands, the site search and favourites filter, the site
-    /// list (rows from the loader "co", SitesPage.2; a swipe shows the manual sync button), the
+    /// list (rows from the loader "co", SitesPage.SiteRow; a swipe shows the manual sync button), the
     /// version line and the loading overlay.
     /// </summary>
     public partial class SitesPage : ContentPage
