@@ -18,7 +18,7 @@ namespace Bratero.IndustrialApps.Edata.Views
         private Label Configurationexpander;
         private Label lblNoConfigurations;
 
-        private sealed class cl
+        private sealed class EvenConfigItemTemplateLoader
         {
             internal object[] parentValues;
             internal ConfigurationsPage root;
@@ -26,7 +26,7 @@ namespace Bratero.IndustrialApps.Edata.Views
             internal object LoadDataTemplate() => root.CreateConfigurationItem();
         }
 
-        private sealed class cm
+        private sealed class UnevenConfigItemTemplateLoader
         {
             internal object[] parentValues;
             internal ConfigurationsPage root;
@@ -75,12 +75,12 @@ namespace Bratero.IndustrialApps.Edata.Views
             var pageResources = new ResourceDictionary();
             Resources = pageResources;
 
-            var evenConfigItemTemplateLoader = new cl { root = this };
+            var evenConfigItemTemplateLoader = new EvenConfigItemTemplateLoader { root = this };
             var evenConfigItemTemplate = new DataTemplate(evenConfigItemTemplateLoader.LoadDataTemplate);
             evenConfigItemTemplateLoader.parentValues = new object[] { evenConfigItemTemplate, pageResources, this };
             pageResources.Add("EvenConfigItemTemplate", evenConfigItemTemplate);
 
-            var unevenConfigItemTemplateLoader = new cm { root = this };
+            var unevenConfigItemTemplateLoader = new UnevenConfigItemTemplateLoader { root = this };
             var unevenConfigItemTemplate = new DataTemplate(unevenConfigItemTemplateLoader.LoadDataTemplate);
             unevenConfigItemTemplateLoader.parentValues = new object[] { unevenConfigItemTemplate, pageResources, this };
             pageResources.Add("UnevenConfigItemTemplate", unevenConfigItemTemplate);

@@ -7,10 +7,10 @@ namespace Bratero.IndustrialApps.Edata.Views
     public partial class LandingPage : ContentPage
     {
         /// <summary>
-        /// Builds one release-note page: bold white header over formatted body text, wrapped in a
+        /// Builds one carousel page: bold white header over formatted body text, wrapped in a
         /// ScrollView so long notes scroll inside the fixed page height.
         /// </summary>
-        private object LoadReleaseNoteTemplate()
+        private object LoadCarouselItemTemplate()
         {
             var content = new StackLayout
             {

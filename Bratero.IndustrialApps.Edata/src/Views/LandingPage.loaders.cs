@@ -16,19 +16,19 @@ namespace Bratero.IndustrialApps.Edata.Views
         private Grid overlayReleaseNote;
 
         /// <summary> Carousel item: one landing-page text (Header, Value). </summary>
-        private sealed class br
+        private sealed class CarouselItemTemplateLoader
         {
             internal object[] parentValues;
             internal LandingPage root;
 
             internal object LoadDataTemplate()
             {
-                return root.LoadReleaseNoteTemplate();
+                return root.LoadCarouselItemTemplate();
             }
         }
 
         /// <summary> One line of the release notes' Content list. </summary>
-        private sealed class bs
+        private sealed class ReleaseNoteLineTemplateLoader
         {
             internal object[] parentValues;
             internal LandingPage root;

@@ -158,7 +158,7 @@ namespace Bratero.IndustrialApps.Edata.Views
             };
             carousel.SetBinding(ItemsView.ItemsSourceProperty, "LandingPageData");
 
-            var carouselTemplateLoader = new br { root = this };
+            var carouselTemplateLoader = new CarouselItemTemplateLoader { root = this };
             var carouselItemTemplate = new DataTemplate(carouselTemplateLoader.LoadDataTemplate);
             carouselTemplateLoader.parentValues = new object[]
             {
@@ -310,7 +310,7 @@ namespace Bratero.IndustrialApps.Edata.Views
             Grid.SetRow(releaseNotesContent, 2);
             releaseNotesContent.SetBinding(BindableLayout.ItemsSourceProperty, "Notes.Content");
 
-            var releaseNoteTemplateLoader = new bs { root = this };
+            var releaseNoteTemplateLoader = new ReleaseNoteLineTemplateLoader { root = this };
             var releaseNoteItemTemplate = new DataTemplate(releaseNoteTemplateLoader.LoadDataTemplate);
             releaseNoteTemplateLoader.parentValues = new object[]
             {

@@ -77,7 +77,7 @@ namespace Bratero.IndustrialApps.Edata.Views
         /// Builds one list row in code: the site name on the first row, action and mode on the
         /// second, and the created and cancelled or completed dates on the third.
         /// </summary>
-        private static View LoadPendingActionTemplate()
+        private static View LoadCancelledRowTemplate()
         {
             var root = new Grid
             {

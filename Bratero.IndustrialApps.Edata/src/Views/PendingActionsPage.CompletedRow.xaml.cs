@@ -6,7 +6,7 @@ namespace Bratero.IndustrialApps.Edata.Views
 {
     public partial class PendingActionsPage : ContentPage
     { 
-        private sealed partial class PendingActionTemplate
+        private sealed partial class CompletedRowTemplate
         {
             /// <summary>
             /// Builds one cell with three rows, all sized Auto: the site name, then action and mode

@@ -7,7 +7,7 @@ namespace Bratero.IndustrialApps.Edata.Views
 {
     public partial class PendingActionsPage : ContentPage
     {
-        private sealed partial class bu
+        private sealed partial class PendingRowTemplate
         {
             /// <summary>
             /// Builds the visual tree for one pending sync action. It is rebuilt for every row, so

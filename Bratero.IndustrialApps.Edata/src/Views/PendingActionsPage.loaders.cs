@@ -7,14 +7,14 @@ namespace Bratero.IndustrialApps.Edata.Views
 {
     /// <summary>
     /// The template loaders and event handlers that the code-built PendingActionsPage
-    /// (PendingActionsPage.xaml.cs) names, in the shape XamlC gives them. A pending row is "bu"
-    /// (PendingActionsPage.PendingRow, with its cancel tap), a completed row PendingActionTemplate
-    /// (PendingActionsPage.CompletedRow), a cancelled row LoadPendingActionTemplate (PendingActionsPage.CancelledRow);
+    /// (PendingActionsPage.xaml.cs) names, in the shape XamlC gives them. A pending row is PendingRowTemplate
+    /// (PendingActionsPage.PendingRow, with its cancel tap), a completed row CompletedRowTemplate
+    /// (PendingActionsPage.CompletedRow), a cancelled row LoadCancelledRowTemplate (PendingActionsPage.CancelledRow);
     /// even rows take the plain page colour.
     /// </summary>
     public partial class PendingActionsPage : ContentPage
     {
-        private sealed partial class bu
+        private sealed partial class PendingRowTemplate
         {
             internal object[] parentValues;
             internal PendingActionsPage root;
@@ -25,7 +25,7 @@ namespace Bratero.IndustrialApps.Edata.Views
             internal object[] parentValues;
             internal PendingActionsPage root;
             protected virtual bool IsEven => false;
-            protected virtual View LoadRow() => LoadPendingActionTemplate();
+            protected virtual View LoadRow() => LoadCancelledRowTemplate();
 
             internal object LoadDataTemplate()
             {
@@ -49,13 +49,13 @@ namespace Bratero.IndustrialApps.Edata.Views
                     NameScope.SetNameScope(root, scope);
                     ((INameScope)scope).RegisterName("SyncActionsListPage", root);
                 }
-                return (View)new bu { parentValues = parentValues, root = root }.LoadDataTemplate();
+                return (View)new PendingRowTemplate { parentValues = parentValues, root = root }.LoadDataTemplate();
             }
         }
 
         private abstract class CompletedSyncLoader : SyncTemplateLoader
         {
-            protected override View LoadRow() => (View)new PendingActionTemplate().LoadDataTemplate();
+            protected override View LoadRow() => (View)new CompletedRowTemplate().LoadDataTemplate();
         }
 
         private sealed class UnevenPendingSyncTemplateLoader : PendingSyncLoader { }

@@ -11,7 +11,7 @@ namespace Bratero.IndustrialApps.Edata.Views
     /// </summary>
     public partial class SitesPage : ContentPage
     {
-        private sealed partial class co
+        private sealed partial class SiteRowTemplate
         {
             /// <summary>
             /// Builds a fresh cell each time it is called. Every row gets its own controls,

@@ -8,7 +8,7 @@ namespace Bratero.IndustrialApps.Edata.Views
     /// <summary>
     /// The code-built tree of the sites page (no XAML of it exists in either version): a header
     /// with the welcome text and the page commands, the site search and favourites filter, the site
-    /// list (rows from the loader "co", SitesPage.SiteRow; a swipe shows the manual sync button), the
+    /// list (rows from the loader SiteRowTemplate, SitesPage.SiteRow; a swipe shows the manual sync button), the
     /// version line and the loading overlay.
     /// </summary>
     public partial class SitesPage : ContentPage
@@ -16,7 +16,7 @@ namespace Bratero.IndustrialApps.Edata.Views
         private SitesPage SitesListPage;
         private RadListView lstSites;
 
-        private sealed partial class co
+        private sealed partial class SiteRowTemplate
         {
             internal object[] parentValues;
             internal SitesPage root;
@@ -67,7 +67,7 @@ namespace Bratero.IndustrialApps.Edata.Views
 
             // The site list.
             lstSites = new RadListView { StyleId = "lstSites", IsItemSwipeEnabled = true, SwipeOffset = new Thickness(0, 0, 100, 0) };
-            var siteLoader = new co { root = this };
+            var siteLoader = new SiteRowTemplate { root = this };
             var siteTemplate = new DataTemplate(siteLoader.LoadDataTemplate);
             siteLoader.parentValues = new object[] { siteTemplate, lstSites, mainGrid, this };
             lstSites.ItemTemplate = siteTemplate;
