@@ -166,15 +166,15 @@ namespace Bratero.IndustrialApps.Edata
                                             switch (pendingSyncAction.SyncAction)
                                             {
                                                 case nameof(SyncActionType.SaveMeasurementReading):
-                                                    await SaveMeasurementReadingsAndAnnotationsAsync((long)user.FirstOrDefault().UserId, pendingSyncAction);
+                                                    await SaveMeasurementReadingsAndAnnotationsAsync(user.FirstOrDefault().UserId, pendingSyncAction);
                                                     break;
 
                                                 case nameof(SyncActionType.SaveGeneralAnnotation):
-                                                    await SaveCPAndGeneralAnnotationsAsync((long)user.FirstOrDefault().UserId, pendingSyncAction);
+                                                    await SaveCPAndGeneralAnnotationsAsync(user.FirstOrDefault().UserId, pendingSyncAction);
                                                     break;
 
                                                 case nameof(SyncActionType.SyncSite):
-                                                    await PerformSiteSyncActionAsync((long)user.FirstOrDefault().UserId, pendingSyncAction);
+                                                    await PerformSiteSyncActionAsync(user.FirstOrDefault().UserId, pendingSyncAction);
                                                     break;
 
                                                 case nameof(SyncActionType.SaveRBIImages):
