@@ -308,8 +308,7 @@ namespace Bratero.IndustrialApps.Edata.Droid.AutoSync
             {
                 // folderName is an absolute directory here; Path.Combine in SaveImage keeps it as
                 // rooted, so the copy goes beside the source.
-                string filename = await SaveImage(folderName, imageName + "_Compressed", compressedImage.BitmapToBytes().Result);
-                return filename;
+                return await SaveImage(folderName, imageName + "_Compressed", compressedImage.BitmapToBytes().Result);
             })).Result.Result;
             return path;
 
@@ -335,8 +334,7 @@ namespace Bratero.IndustrialApps.Edata.Droid.AutoSync
         /// <returns>Absolute filepath of used folder</returns>
         public string GetAbsoluteFolderPath()
         {
-            string documentsPath = Environment.GetExternalStoragePublicDirectory(Environment.DirectoryDocuments).AbsolutePath;
-            return documentsPath;
+            return Environment.GetExternalStoragePublicDirectory(Environment.DirectoryDocuments).AbsolutePath;
         }
 
         private void WriteToFile(string folderName, string fileName, string contents)

@@ -760,8 +760,7 @@ namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
         {
             float R = 0.0F, G = 0.0F, B = 0.0F;
             TemperatureToRGBConverter.ConvertTemperatureToRGB(whiteBalance, ref R, ref G, ref B);
-            var vector = new RggbChannelVector(R, G, G, B);
-            return vector;
+            return new RggbChannelVector(R, G, G, B);
         }
 
         /// <summary>
@@ -882,8 +881,7 @@ namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
 
         private async Task<string> SaveImage(string filename, byte[] bytes)
         {
-            var path = await mFileSystem.SaveImage(App.MAGICWAND_IMAGES_FOLDER_NAME, filename, bytes);
-            return path;
+            return await mFileSystem.SaveImage(App.MAGICWAND_IMAGES_FOLDER_NAME, filename, bytes);
         }
         private void GetPoints(Bitmap bm)
         {

@@ -119,20 +119,17 @@ namespace Bratero.IndustrialApps.Edata.Repositories
 
         public async Task<EdataUserEntity> GetUserByIdAsync(long userId)
         {
-            EdataUserEntity getEntity = await SQLiteHelper.DB.Table<EdataUserEntity>().Where(i => i.UserId == userId).FirstOrDefaultAsync();
-            return getEntity;
+            return await SQLiteHelper.DB.Table<EdataUserEntity>().Where(i => i.UserId == userId).FirstOrDefaultAsync();
         }
 
         public async Task<List<EdataPermissionEntity>> GetUserPermissionsAsync()
         {
-            var permissions = await SQLiteHelper.DB.Table<EdataPermissionEntity>().ToListAsync();
-            return permissions;
+            return await SQLiteHelper.DB.Table<EdataPermissionEntity>().ToListAsync();
         }
 
         public async Task<List<EdataUserEntity>> GetUserAsync()
         {
-            var users = await SQLiteHelper.DB.Table<EdataUserEntity>().ToListAsync();
-            return users;
+            return await SQLiteHelper.DB.Table<EdataUserEntity>().ToListAsync();
         }
         #endregion
     }

@@ -98,8 +98,7 @@ namespace Bratero.IndustrialApps.Library.AppCore.Services
                 // BaseAddress is recorded as the absolute URI.
                 RecordAppDNetworkRequests(httpResponse.RequestMessage.RequestUri, (int)httpResponse.StatusCode, httpResponse.ReasonPhrase, mHttpClient.DefaultRequestHeaders, httpResponse.Headers);
                 var result = await httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
-                var converted = JsonConvert.DeserializeObject<T>(result, JsonSettings);
-                return converted;
+                return JsonConvert.DeserializeObject<T>(result, JsonSettings);
 
             }
             else if (httpResponse.StatusCode == HttpStatusCode.Unauthorized)
@@ -128,8 +127,7 @@ namespace Bratero.IndustrialApps.Library.AppCore.Services
             {
                 RecordAppDNetworkRequests(httpResponse.RequestMessage.RequestUri, (int)httpResponse.StatusCode, httpResponse.ReasonPhrase, mHttpClient.DefaultRequestHeaders, httpResponse.Headers);
                 var result = await httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
-                var converted = JsonConvert.DeserializeObject<T>(result, JsonSettings);
-                return converted;
+                return JsonConvert.DeserializeObject<T>(result, JsonSettings);
             }
             else if (httpResponse.StatusCode == HttpStatusCode.Unauthorized)
             {
@@ -155,8 +153,7 @@ namespace Bratero.IndustrialApps.Library.AppCore.Services
             {
                 RecordAppDNetworkRequests(httpResponse.RequestMessage.RequestUri, (int)httpResponse.StatusCode, httpResponse.ReasonPhrase, mHttpClient.DefaultRequestHeaders, httpResponse.Headers);
                 var result = await httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
-                var converted = JsonConvert.DeserializeObject<T>(result, JsonSettings);
-                return converted;
+                return JsonConvert.DeserializeObject<T>(result, JsonSettings);
 
             }
             else if (httpResponse.StatusCode == HttpStatusCode.Unauthorized)
