@@ -400,7 +400,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
 
         private void SetupLogingPageData()
         {
-            ObservableCollection<LandingPageDetails> temp = new ObservableCollection<LandingPageDetails>()
+            LandingPageData = new ObservableCollection<LandingPageDetails>()
             {
                 new LandingPageDetails()
                 {
@@ -418,7 +418,6 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
                     Value=AppResources.txtLandingPageData3
                 },
             };
-            LandingPageData = temp;
         }
 
         private void ResetStatuses()
