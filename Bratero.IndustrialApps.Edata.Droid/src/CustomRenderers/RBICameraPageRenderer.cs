@@ -865,12 +865,12 @@ namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
                 int displayHeight = Resources.DisplayMetrics.HeightPixels;
                 // Division by zero in doubles gives infinity; with a viewfinder top of 0 the start
                 // row is 0.
-                double v1 = displayHeight / mTappableMinYPosition;
-                double v2 = displayHeight / (mTappableMaxYPosition - mTappableMinYPosition);
+                double yDivisor = displayHeight / mTappableMinYPosition;
+                double heightDivisor = displayHeight / (mTappableMaxYPosition - mTappableMinYPosition);
                 // Throws, and so returns null, if the band reaches past the bitmap.
                 return Bitmap.CreateBitmap(mFullCameraView, 0,
-                    (int)((double)mFullCameraView.Height / v1),
-                    mFullCameraView.Width, (int)((double)mFullCameraView.Height / v2 + adjustedHeightForCrop));
+                    (int)((double)mFullCameraView.Height / yDivisor),
+                    mFullCameraView.Width, (int)((double)mFullCameraView.Height / heightDivisor + adjustedHeightForCrop));
             }
             catch (Exception ex)
             {

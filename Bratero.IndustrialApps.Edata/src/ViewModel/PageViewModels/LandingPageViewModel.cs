@@ -152,7 +152,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
             mUserRepository = userRepository;
             mSitesRepository = sitesRepository;
 
-            SetupLogingPageData();
+            SetupLandingPageData();
 
             // Tables must exist before Load reads the user and site repositories.
             SQLiteHelper.CreateTables(EdataConstants.EDATA_OFFLINE_DB_PATH);
@@ -398,7 +398,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
             }
         }
 
-        private void SetupLogingPageData()
+        private void SetupLandingPageData()
         {
             LandingPageData = new ObservableCollection<LandingPageDetails>()
             {
