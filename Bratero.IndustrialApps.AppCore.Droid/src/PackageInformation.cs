@@ -25,9 +25,7 @@ public class PackageInformation : IPackageInformation
 
     public string GetAppVersion()
     {
-        var standardVersion = context.PackageManager.GetPackageInfo(context.PackageName, 0);
-        
-        return standardVersion.VersionName;
+        return context.PackageManager.GetPackageInfo(context.PackageName, 0).VersionName;
     }
 
     /// <summary>
