@@ -81,9 +81,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.BatchCalculation
             StartOn = startOn;
             EndBefore = endBefore;
             PlatformModifiedOn = platformModifiedOn;
-            // The cast has no effect here because operation is already a
-            // BatchCalculationOperation.
-            Operation = (BatchCalculationOperation)operation;
+            Operation = operation;
         }
 
 

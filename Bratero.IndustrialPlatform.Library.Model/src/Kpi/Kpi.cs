@@ -41,7 +41,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Kpi
             MeasurementResourceName = measurementResourceName;
             PortResourceName = portResourceName;
             // Any nonzero value counts as true, for example 2 gives true and 0 gives false.
-            UsePortNameinKpiDisplayName = (bool)Convert.ToBoolean(usePortNameinKpiDisplayName);
+            UsePortNameinKpiDisplayName = Convert.ToBoolean(usePortNameinKpiDisplayName);
             PortName = portName;
         }
 

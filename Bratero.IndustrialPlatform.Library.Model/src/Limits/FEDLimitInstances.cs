@@ -20,12 +20,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Limits
         public FEDLimitInstances(Base.LimitInstances limitInstances)
         {
             Id = limitInstances.Id;
-            // ContextPointId and DocumentSubTypeId are read through a LimitInstancesLite cast, so
-            // the source must derive from that type or the cast throws InvalidCastException.
-            ContextPointId = ((Base.LimitInstancesLite)limitInstances).ContextPointId;
+            ContextPointId = limitInstances.ContextPointId;
             ContextPointSubTypeId = limitInstances.ContextPointSubTypeId;
             ContextPointTypeId = limitInstances.ContextPointTypeId;
-            DocumentSubTypeId = ((Base.LimitInstancesLite)limitInstances).DocumentSubTypeId;
+            DocumentSubTypeId = limitInstances.DocumentSubTypeId;
             DocumentSubTypeName = limitInstances.DocumentSubTypeName;
             DocumentTypeId = limitInstances.DocumentTypeId;
             IsEnabled = limitInstances.IsEnabled;

@@ -27,7 +27,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.WaterServices.AdminPages.Qual
         {
             Condition = condition;
             NumberTypeId = numberTypeId;
-            NumberType? numberType = numberTypeId != null ? (NumberType?)(int?)numberTypeId : null;
+            NumberType? numberType = numberTypeId != null ? (NumberType?)numberTypeId : null;
             // Any int casts to the enum, so an id with no named member still reaches
             // GetDescription.
             this.NumberTypeName = numberTypeId != null && numberType != null ? ((NumberType)numberType).GetDescription() : null;
@@ -39,7 +39,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.WaterServices.AdminPages.Qual
             IsSelected = isSelected;
             IsUsedForCalculation = isUsedForCalculation;
             AssetClassificationId = assetClassificationId;
-            BoilerClassificationType? boilerClassificationType = assetClassificationId != null ? (BoilerClassificationType?)(int?)assetClassificationId : null;
+            BoilerClassificationType? boilerClassificationType = assetClassificationId != null ? (BoilerClassificationType?)assetClassificationId : null;
             // Classification names always come from BoilerClassificationType.
             this.AssetClassificationName = assetClassificationId != null && boilerClassificationType != null ? ((BoilerClassificationType)boilerClassificationType).GetDescription() : null;
             Frequency = frequency;

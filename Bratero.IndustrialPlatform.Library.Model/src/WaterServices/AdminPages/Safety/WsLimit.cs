@@ -33,8 +33,8 @@ namespace Bratero.IndustrialPlatform.Library.Model.WaterServices.AdminPages.Safe
         {
             Condition = condition;
             NumberTypeId = numberTypeId;
-            // Casting through int? keeps a null id as a null enum instead of failing the cast.
-            NumberType? numberType = numberTypeId != null ? (NumberType?)(int?)numberTypeId : null;
+            // Casting to NumberType? keeps a null id as a null enum instead of failing the cast.
+            NumberType? numberType = numberTypeId != null ? (NumberType?)numberTypeId : null;
             // The description is looked up only when an id is given; any int casts to the enum, so
             // an id with no named member still reaches GetDescription.
             this.NumberTypeName = numberTypeId != null && numberType != null ? ((NumberType)numberType).GetDescription() : null;
@@ -46,7 +46,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.WaterServices.AdminPages.Safe
             IsSelected = isSelected;
             IsUsedForCalculation = isUsedForCalculation;
             AssetClassificationId = assetClassificationId;
-            BoilerClassificationType? boilerClassificationType = assetClassificationId != null ? (BoilerClassificationType?)(int?)assetClassificationId : null;
+            BoilerClassificationType? boilerClassificationType = assetClassificationId != null ? (BoilerClassificationType?)assetClassificationId : null;
             // Classification names always come from BoilerClassificationType, whatever the asset
             // type.
             this.AssetClassificationName = assetClassificationId != null && boilerClassificationType != null ? ((BoilerClassificationType)boilerClassificationType).GetDescription() : null;
