@@ -13,8 +13,7 @@ namespace Bratero.IndustrialPlatform.Library.Model
         {
             // Input with no '=' is returned whole. A null input throws, because Split is called on
             // it.
-            var deviceTypeValue= deviceType.Split('=').LastOrDefault();
-            return deviceTypeValue;
+            return deviceType.Split('=').LastOrDefault();
         }
         public int SignalType { get; set; }
         public int SetSignalType(string signalType)
@@ -27,14 +26,12 @@ namespace Bratero.IndustrialPlatform.Library.Model
         public string Location { get; set; }
         public string SetLocation(string location)
         {
-            var locationValue = location.Split('=').LastOrDefault();
-            return locationValue;
+            return location.Split('=').LastOrDefault();
         }
         public string SamplePoint { get; set; }
         public string SetSamplePoint(string samplePoint)
         {
-            var samplePointValue = samplePoint.Split('=').LastOrDefault();
-            return samplePointValue;
+            return samplePoint.Split('=').LastOrDefault();
         }
         public int UOM { get; set; }
         public int SetUOM(string unit)

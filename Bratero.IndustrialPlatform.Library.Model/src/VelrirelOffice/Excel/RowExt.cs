@@ -7,8 +7,7 @@ public static class RowExt
     public static Dictionary<String, Cell> GetCells(this Row row)
     {
         // Throws on duplicate references and fails if any cell has no CellReference.
-        var result = row.Elements<Cell>().ToDictionary(g => g.CellReference.Value, g => g);
-        return result;
+        return row.Elements<Cell>().ToDictionary(g => g.CellReference.Value, g => g);
     }
 
     /// <summary>
