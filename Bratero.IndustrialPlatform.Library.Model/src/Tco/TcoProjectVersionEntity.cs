@@ -360,7 +360,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
             // text. This puts row suffixes in numeric order: "10", "2", "1" become "1", "2", "10",
             // where a plain text sort would give "1", "10", "2". An id without an underscore is
             // sorted by its whole text. OrderBy is stable, so the readings of one row keep their
-            // relative order, and SwapReading relies on that. The result is always a new list, so
+            // relative order, and MoveReadingValues relies on that. The result is always a new list, so
             // the setter raises PropertyChanged every time. Only rows whose suffix text is exactly
             // "1" to "16" are visited below. A row counts as filled when any of its readings has a
             // non-null NumericValue or StringValue.
@@ -387,7 +387,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         // readings per row: row 1 filled, row 2 empty, row 3 filled. After row 1,
                         // index is 2. Row 2 sets the marker. Row 3's values then go into slots 2
                         // and 3, which are row 2's readings, and row 3 is cleared.
-                        SwapReading(tableRowReadings, index);
+                        MoveReadingValues(tableRowReadings, index);
                     }
                     // Grows only for filled rows, so it counts the slots already taken by packed
                     // values. It counts from the start of the sorted list, which assumes the rows
@@ -410,7 +410,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
         /// </summary>
         /// <param name="tableRowReadings">List of current readings for current row</param>
         /// <param name="position">the count of current index without including readings that were previously moved</param>
-        private void SwapReading(List<TcoParameterReading> tableRowReadings, int position)
+        private void MoveReadingValues(List<TcoParameterReading> tableRowReadings, int position)
         {
             //Move readings to the first open index and empty the readings of the current reading
             foreach (TcoParameterReading tcoParameterReading in tableRowReadings)
