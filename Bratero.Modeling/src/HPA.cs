@@ -244,7 +244,7 @@ namespace Bratero.Modeling.Species {
         public override bool Equals(object obj)
         {
             return ((obj is HPA) ? (
-             ((HPA)this == (HPA)obj)
+             (this == (HPA)obj)
              ) : (
              false
              ));

@@ -129,7 +129,7 @@ namespace Bratero.Modeling.Species
 
         ISpecies ISpecies.ApplyFactor(double factor)
         {
-            return (PotassiumHydroxide)(this * factor);
+            return this * factor;
         }
 
         public string Description(SpeciesSubunit subunit)

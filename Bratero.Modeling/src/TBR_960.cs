@@ -33,7 +33,7 @@ namespace Bratero.Modeling.Species {
         public TBR_960(double value, SpeciesSubunit subunit)
             : this((Tensor)Conversions.ToBase(value, ToTypeSubunit(subunit))) { }
         public double this[SpeciesSubunit subunit] {
-            get { return (double)Conversions.FromBase(mValue, ToTypeSubunit(subunit)); }
+            get { return Conversions.FromBase(mValue, ToTypeSubunit(subunit)); }
         }
         
         public static readonly Velrirel.Numerics.Conversion<Subunit> Conversions =
@@ -81,7 +81,7 @@ namespace Bratero.Modeling.Species {
         /// <param name="solvent">Density of solvent.</param>
         /// <returns>Chemical amount concentration.</returns>
         public Velrirel.Numerics.SI.MolarConcentration ToMolarConcentration(Velrirel.Numerics.SI.Density solvent) {
-             return (Velrirel.Numerics.SI.MolarConcentration)(this.mValue * solvent / Weight);
+             return this.mValue * solvent / Weight;
         }
 
         /// <summary>Amount concentration of the molar mass in a mixture of given density.</summary>

@@ -228,7 +228,7 @@ namespace Bratero.Modeling.Species {
         public override bool Equals(object obj)
         {
             return ((obj is WhiteRustInhibitor) ? (
-             ((WhiteRustInhibitor)this == (WhiteRustInhibitor)obj)
+             (this == (WhiteRustInhibitor)obj)
              ) : (
              false
              ));

@@ -231,7 +231,7 @@ namespace Bratero.Modeling.Streams
             {
                 return true;
             }
-            if ((object)obj == null)
+            if (obj == null)
             {
                 return false;
             }
