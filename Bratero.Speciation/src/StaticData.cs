@@ -225,9 +225,7 @@ namespace Bratero.Speciation
             var str = System.Text.Encoding.Default.GetString(resource);
             // Entries with IsIncluded false are dropped here, so they are never weighed or found
             // by log K lookups.
-            var speciesCandidate = JsonConvert.DeserializeObject<List<Entity.SpeciesCandidate>>(str).Where(sc => sc.IsIncluded).ToList();
-
-            return speciesCandidate;
+            return JsonConvert.DeserializeObject<List<Entity.SpeciesCandidate>>(str).Where(sc => sc.IsIncluded).ToList();
         }
     }
 }

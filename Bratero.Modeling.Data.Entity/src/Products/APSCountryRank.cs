@@ -60,8 +60,7 @@ namespace Bratero.Modeling.Data.Entity.Products
         {
             // The hash uses CountryMaster, and a null CountryMaster counts as 0. With no
             // CountryMaster set, the hash is 133 for every instance.
-            int hash = unchecked(19 * 7) + (this.CountryMaster?.GetHashCode() ?? 0);
-            return hash;
+            return unchecked(19 * 7) + (this.CountryMaster?.GetHashCode() ?? 0);
         }
 
         /// <summary>

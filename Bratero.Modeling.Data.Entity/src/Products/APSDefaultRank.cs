@@ -55,8 +55,7 @@ namespace Bratero.Modeling.Data.Entity.Products
         {
             // Every instance hashes to 19, which stays consistent with Equals whatever the field
             // values are. In a hashed collection, all instances share one bucket.
-            int hash = 19;
-            return hash;
+            return 19;
         }
 
         /// <summary>

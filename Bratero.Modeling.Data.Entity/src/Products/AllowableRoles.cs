@@ -41,8 +41,7 @@ namespace Bratero.Modeling.Data.Entity.Products
             // The hash is 133 plus the hash of the ID, so the ID alone decides the hash. For
             // example, ID 5 gives 138. Any field added to Equals should leave this hash unchanged
             // for objects that are equal.
-            int hash = unchecked(19 * 7) + this.AllowableRoleID.GetHashCode();
-            return hash;
+            return unchecked(19 * 7) + this.AllowableRoleID.GetHashCode();
         }
 
         /// <summary>
@@ -59,8 +58,7 @@ namespace Bratero.Modeling.Data.Entity.Products
             {
                 // Only the ID is compared, so two instances with the same ID are equal whatever
                 // else differs.
-                bool result = this.AllowableRoleID == other.AllowableRoleID;
-                return result;
+                return this.AllowableRoleID == other.AllowableRoleID;
             }
             return false;
         }

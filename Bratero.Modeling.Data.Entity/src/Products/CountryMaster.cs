@@ -122,8 +122,7 @@ namespace Bratero.Modeling.Data.Entity.Products
             // The hash depends on CountryId only, giving 133 plus the ID. For example, ID 10 gives
             // 143. Equals compares every field, so objects that are equal always share this hash.
             // Objects that share a hash may still differ.
-            int hash = unchecked(19 * 7) + this.CountryId.GetHashCode();
-            return hash;
+            return unchecked(19 * 7) + this.CountryId.GetHashCode();
         }
 
         /// <summary>

@@ -65,8 +65,7 @@ namespace Bratero.Modeling.Data.Entity.Products
         {
             // The hash uses the mapping ID only, giving 133 plus the ID, so it ignores the related
             // entities that Equals checks.
-            int hash = unchecked(19 * 7) + this.CountryRegionMappingId.GetHashCode();
-            return hash;
+            return unchecked(19 * 7) + this.CountryRegionMappingId.GetHashCode();
         }
 
         /// <summary>

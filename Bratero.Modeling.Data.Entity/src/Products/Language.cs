@@ -82,8 +82,7 @@ namespace Bratero.Modeling.Data.Entity.Products
         {
             // The hash uses LanguageId only, giving 133 plus the ID. For example, ID 1 gives 134.
             // Equal objects always share it because Equals also requires the same ID.
-            int hash = unchecked(19 * 7) + this.LanguageId.GetHashCode();
-            return hash;
+            return unchecked(19 * 7) + this.LanguageId.GetHashCode();
         }
 
         /// <summary>

@@ -56,8 +56,7 @@ namespace Bratero.Modeling.Data.Entity.Products
         {
             // The hash is 133 plus DocumentTypeID, and the name is left out. Equals also requires
             // the same ID, so equal objects still hash alike.
-            int hash = unchecked(19 * 7) + this.DocumentTypeID.GetHashCode();
-            return hash;
+            return unchecked(19 * 7) + this.DocumentTypeID.GetHashCode();
         }
 
         /// <summary>

@@ -87,8 +87,7 @@ namespace Bratero.Modeling.Data.Entity.Products
             // The hash is 133 plus PIMRegCodeId. For example, ID 7 gives 140. The other fields are
             // left out, which stays consistent with Equals because Equals also requires the same
             // ID.
-            int hash = unchecked(19 * 7) + this.PIMRegCodeId.GetHashCode();
-            return hash;
+            return unchecked(19 * 7) + this.PIMRegCodeId.GetHashCode();
         }
 
         /// <summary>

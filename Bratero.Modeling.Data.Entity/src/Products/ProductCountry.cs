@@ -72,8 +72,7 @@ namespace Bratero.Modeling.Data.Entity.Products
         {
             // The hash is 133 plus ProductCountryId, and neither the list nor CountryMaster is
             // included.
-            int hash = unchecked(19 * 7) + this.ProductCountryId.GetHashCode();
-            return hash;
+            return unchecked(19 * 7) + this.ProductCountryId.GetHashCode();
         }
 
         /// <summary>

@@ -40,8 +40,7 @@ namespace Bratero.Modeling.Data.Entity.Products
         public override int GetHashCode()
         {
             // The hash is 133 plus MappedProductId. For example, ID 42 gives 175.
-            int hash = unchecked(19 * 7) + this.MappedProductId.GetHashCode();
-            return hash;
+            return unchecked(19 * 7) + this.MappedProductId.GetHashCode();
         }
 
         /// <summary>

@@ -140,8 +140,7 @@ namespace Bratero.Modeling.Data.Entity.Products
         {
             // The hash is 133 plus DocumentId. It ignores MasterDocumentType and every text field,
             // all of which Equals checks.
-            int hash = unchecked(19 * 7) + this.DocumentId.GetHashCode();
-            return hash;
+            return unchecked(19 * 7) + this.DocumentId.GetHashCode();
         }
 
         /// <summary>

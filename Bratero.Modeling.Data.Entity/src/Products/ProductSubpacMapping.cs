@@ -48,8 +48,7 @@ namespace Bratero.Modeling.Data.Entity.Products
         {
             // The hash is taken from SubPAC, and a null SubPAC counts as 0. Any instance with no
             // SubPAC therefore hashes to 133.
-            int hash = unchecked(19 * 7) + (this.SubPAC?.GetHashCode() ?? 0);
-            return hash;
+            return unchecked(19 * 7) + (this.SubPAC?.GetHashCode() ?? 0);
         }
 
         /// <summary>

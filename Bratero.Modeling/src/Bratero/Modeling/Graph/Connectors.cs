@@ -207,14 +207,12 @@ namespace Bratero.Modeling.Graph
             // The constructor gives the clone its own lazies over its own list, so the clone's
             // node lists describe the clone. Calling this method before a
             // calculation has run throws, because ConnectionTears and Precedence are then null.
-            var result = new Connectors(this)
+            return new Connectors(this)
             {
                 Id = this.Id,
                 ConnectionTears = this.ConnectionTears.ToList(),
                 Precedence = this.Precedence.ToList()
             };
-
-            return result;
         }
 
         #region calculation
@@ -364,9 +362,7 @@ namespace Bratero.Modeling.Graph
                     }));
                 }
 
-                var calcAncestorTasksArray = getAncestorsTasks.ToArray();
-
-                Task.WaitAll(calcAncestorTasksArray);
+                Task.WaitAll(getAncestorsTasks.ToArray());
 
                 // Results are written back by index because Connector is a struct. Changing the
                 // copy returned by the indexer would not change the stored element, so the copy is
@@ -421,8 +417,7 @@ namespace Bratero.Modeling.Graph
                               connector.Id)));
                 }
 
-                var calcPathsTasksArray = calcPathsTasks.Values.ToArray();
-                Task.WaitAll(calcPathsTasksArray);
+                Task.WaitAll(calcPathsTasks.Values.ToArray());
 
                 var rankConnectors = new Dictionary<string, Ranking>();
 
@@ -734,9 +729,7 @@ namespace Bratero.Modeling.Graph
                     tasks.Add(node, Task.Factory.StartNew(()=> Connectors.GetPaths(connectors, node, new List<string>(), Connectors.OutputNodeFilter)));
                 }
 
-                var tasksArray = tasks.Values.ToArray();
-
-                Task.WaitAll(tasksArray);
+                Task.WaitAll(tasks.Values.ToArray());
 
                 var inputs = new Dictionary<string, Ranking>();
 
