@@ -60,7 +60,7 @@ namespace Bratero.Modeling.Species
       1E-9,
       EQUIVALENT_WEIGHT/CalciumCarbonate.EQUIVALENT_WEIGHT*1E-6,
       EQUIVALENT_WEIGHT/CalciumCarbonate.EQUIVALENT_WEIGHT*1E-9,
-      EQUIVALENT_WEIGHT[(MolarMass.Subunit)1]*1E-6);
+      EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole]*1E-6);
     #endregion
 
     [DataMember]

@@ -33,7 +33,7 @@ namespace Bratero.Speciation
         /// -999 marks an optional value that was not supplied, since COM callers cannot pass null
         /// for a double.
         /// </summary>
-        void ModifySpecies(int speciesId, int speciesClassId = 0, double gkt = -999, double dht = -999);
+        void ModifySpecies(int speciesId, int speciesClassId = 0, double gkt = MinEql.NotSupplied, double dht = MinEql.NotSupplied);
         void RemoveSpeciesMod(int speciesId);
         int[] SpeciesIDs(int speciesClassId);
         double SolvedpH();

@@ -97,7 +97,7 @@ namespace Bratero.Speciation
         /// <summary>
         /// The defaults of -999 for gkt and dht are passed through unchanged to ModifySpecies.
         /// </summary>
-        public void ModifySpecies(int speciesId, int speciesClassId=0, double gkt=-999, double dht=-999)
+        public void ModifySpecies(int speciesId, int speciesClassId=0, double gkt=MinEql.NotSupplied, double dht=MinEql.NotSupplied)
         {
             mMinEql.ModifySpecies((Species)speciesId, (SpeciesClass)speciesClassId, gkt, dht);
         }

@@ -172,7 +172,7 @@ namespace Bratero.Speciation
                 else if (Components.H == component.CompID)
                 {
                     // add the equivalent weight of a hydroxyl for each removed hydrogen
-                    sc.MolecularWeight -= component.Coeff * Bratero.Modeling.Species.Hydroxide.EQUIVALENT_WEIGHT[(MolarMass.Subunit)1];
+                    sc.MolecularWeight -= component.Coeff * Bratero.Modeling.Species.Hydroxide.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole];
                     // Stored as a positive count. Example: an H coefficient of -2 gives
                     // HydroxideCoeff 2 and adds two hydroxyl equivalents.
                     sc.HydroxideCoeff = -component.Coeff;
