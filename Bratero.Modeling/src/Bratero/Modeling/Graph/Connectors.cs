@@ -392,7 +392,7 @@ namespace Bratero.Modeling.Graph
         /// <returns>Ranked <see cref="Connector"/> for connection tear</returns>
         private static Connector EvaluateTearing(Connectors connectors, IEnumerable<string> solvedNodes)
         {
-            Connector possibilitydConnection;
+            Connector connectionTear;
 
             // The candidates for tearing start at an unsolved node, end at an unsolved node, are
             // not self-loops, and do not feed an output node. If this filter leaves nothing, the
@@ -454,7 +454,7 @@ namespace Bratero.Modeling.Graph
                             n.Key descending
                     select n;
 
-                possibilitydConnection = connectors.Find(
+                connectionTear = connectors.Find(
                     c => c.Id.Equals(rankedConnectors.First().Key));
 
                 Log.Write(
@@ -470,7 +470,7 @@ namespace Bratero.Modeling.Graph
                 calcPathsTasks.Clear();
             }
 
-            return possibilitydConnection;
+            return connectionTear;
         }
 
         /// <summary>
@@ -491,18 +491,18 @@ namespace Bratero.Modeling.Graph
         /// </summary>
         /// <param name="connectors">Connectors in this instance calculating ancestor (precedent) nodes</param>
         /// <param name="node">Node being calculated</param>
-        /// <param name="inputNodes">Input nodes of given node</param>
-        private static void GetAncestorNodes(IEnumerable<Connector> connectors, string node, List<string> inputNodes)
+        /// <param name="ancestorNodes">Ancestor nodes of given node</param>
+        private static void GetAncestorNodes(IEnumerable<Connector> connectors, string node, List<string> ancestorNodes)
         {
             // The node is added before recursing, and already visited sources are skipped, so a
             // loop upstream ends instead of repeating. The list starts with the torn connector's
             // source node.
-            inputNodes.Add(node);
+            ancestorNodes.Add(node);
 
             foreach (var connector in
-                connectors.Where(c => c.TargetNode.Equals(node) && !inputNodes.Contains((c.SourceNode))))
+                connectors.Where(c => c.TargetNode.Equals(node) && !ancestorNodes.Contains((c.SourceNode))))
             {
-                GetAncestorNodes(connectors, connector.SourceNode, inputNodes);
+                GetAncestorNodes(connectors, connector.SourceNode, ancestorNodes);
             }
         }
 

@@ -196,18 +196,18 @@ namespace Bratero.Modeling.Streams
                             // A species' share of the product equals its fraction in the compound
                             // times the compound's weight fraction. For example, 0.6 × 0.3 gives
                             // 0.18.
-                            var species = s.MassFraction * c.WeightFraction;
+                            var massFraction = s.MassFraction * c.WeightFraction;
                             var shortName = s.Species.ShortName;
                             // Contributions add onto what is already there, so several compounds
                             // that supply the same species sum. Names found in neither list are
                             // dropped.
                             if (ConventionalSpecies.SPECIES.Contains(shortName))
                             {
-                                item.Conventional.SetValueByName(shortName, species + item.Conventional[shortName][SpeciesSubunit.MassFraction]);
+                                item.Conventional.SetValueByName(shortName, massFraction + item.Conventional[shortName][SpeciesSubunit.MassFraction]);
                             }
                             else if (NonconventionalSpecies.SPECIES.Contains(shortName))
                             {
-                                item.Nonconventional.SetValueByName(shortName, species + item.Nonconventional[shortName][SpeciesSubunit.MassFraction]);
+                                item.Nonconventional.SetValueByName(shortName, massFraction + item.Nonconventional[shortName][SpeciesSubunit.MassFraction]);
                             }
                         }
                     });
@@ -384,13 +384,13 @@ namespace Bratero.Modeling.Streams
             MassRate MassRate_H2SO4 = purateAcid.MassRate * FF_H2SO4_acid - acidStoichiometry * puratePrecursor.MassRate * FF_NaCLO3_purate * generatorEfficiency * (H2SO4_FORMULA_WEIGHT / NaClO3_FORMULA_WEIGHT);
             // Sulfate salt produced is scaled from the same consumed chlorate by the Na2SO4/NaClO3
             // weight ratio.
-            MassRate MassRate_NaNaSO3 = acidStoichiometry * puratePrecursor.MassRate * FF_NaCLO3_purate * generatorEfficiency * (Na2SO4_FORMULA_WEIGHT / NaClO3_FORMULA_WEIGHT);
+            MassRate MassRate_Na2SO4 = acidStoichiometry * puratePrecursor.MassRate * FF_NaCLO3_purate * generatorEfficiency * (Na2SO4_FORMULA_WEIGHT / NaClO3_FORMULA_WEIGHT);
             // HCl is derived from the ClO2 rate by weight ratio, using the chlorite formula weight
             // as ClO2.
             MassRate MassRate_HCL = massRateClO2Generated * clO2ReactionEfficiency * (HCl_FORMULA_WEIGHT / ClO2_FORMULA_WEIGHT);
             // All fractions below divide by this total, so together they sum to 1. A zero total
             // would make every fraction undefined.
-            MassRate massRateTotal = MassRate_H2O + MassRate_H2SO4 + MassRate_NaNaSO3 + MassRate_HCL;
+            MassRate massRateTotal = MassRate_H2O + MassRate_H2SO4 + MassRate_Na2SO4 + MassRate_HCL;
             var compounds = new List<MaterialCompound>();
             // One water entry is added, using whichever feed supplied a water compound, precursor
             // first.
@@ -404,7 +404,7 @@ namespace Bratero.Modeling.Streams
             }
             // The sulfate salt and HCl entries are always added, built here with per-species mass
             // fractions derived from formula weights.
-            compounds.Add(new MaterialCompound(MassRate_NaNaSO3 / massRateTotal)
+            compounds.Add(new MaterialCompound(MassRate_Na2SO4 / massRateTotal)
             {
                 Compound = new Compound(0, Na2SO4_COMPID, string.Empty, 0, false)
                 {
