@@ -79,8 +79,8 @@ namespace Velrirel.Steam.Transport
 		public Viscosity Viscosity(Density d, Temperature t)
 		{
 			double s0 = default(double);
-			Temperature tstar = new Temperature(647.096, Temperature.Subunit.kelvin);
-			Density pstar = new Density(322, Density.Subunit.kilogram_per_cubic_meter);
+			Temperature tstar = Constants.Constants.CriticalTemperature;
+			Density pstar = Constants.Constants.CriticalDensity;
 			Viscosity eta0 = new Viscosity(1E-6, SI.Viscosity.Subunit.pascal_second);
 			// Hi alone is tested, so Hij must be assigned in the same initializer before any
 			// caller reads it.
@@ -262,7 +262,7 @@ namespace Velrirel.Steam.Transport
 		 */
 		public SurfaceTension SurfaceTension(Temperature t)
 		{
-			Temperature TCritical = new Temperature(647.096, Temperature.Subunit.kelvin);
+			Temperature TCritical = Constants.Constants.CriticalTemperature;
 			const double SigmaBase = 235.8;
 			double Ratio = t / TCritical;
 			// At the critical temperature VarS is 0 and tension is 0; above it VarS is negative
@@ -282,8 +282,8 @@ namespace Velrirel.Steam.Transport
 		 */
 		public ThermalConductivity ThermalConductivity(Density d, Temperature t)
 		{
-			Temperature tstar = new Temperature(647.096, Temperature.Subunit.kelvin);
-			Density pstar = new Density(322, Density.Subunit.kilogram_per_cubic_meter);
+			Temperature tstar = Constants.Constants.CriticalTemperature;
+			Density pstar = Constants.Constants.CriticalDensity;
 
 			double var_T = t / tstar;
 			double var_D = d / pstar;
@@ -423,7 +423,7 @@ namespace Velrirel.Steam.Transport
 			}
 
 			Temperature tmin = new Temperature(251.165, Temperature.Subunit.kelvin); // -22 degC
-			Temperature tmax = new Temperature(273.16, Temperature.Subunit.kelvin); // 0 degC
+			Temperature tmax = Constants.Constants.TriplePointTemperature;
 			Temperature mySolution =  default(Temperature);
 
 			int i = 0;
