@@ -456,13 +456,13 @@ namespace Velrirel.Steam.Transport
 
 		internal Pressure SublimationPressure(Temperature T)
 		{
-			Temperature TCrit = Constants.Constants.TriplePointTemperature;
+			Temperature TTriple = Constants.Constants.TriplePointTemperature;
 			Pressure result;
 			// Range is 50 K up to the triple point; at the upper limit the exponent sums to zero
 			// and the result is the triple point pressure.
-			if(T >= new Temperature(50, Temperature.Subunit.kelvin) && T <= TCrit)
+			if(T >= new Temperature(50, Temperature.Subunit.kelvin) && T <= TTriple)
 			{
-				double temp = T / TCrit;
+				double temp = T / TTriple;
 				double temp2 = -21.2144006 * Math.Pow(temp, 0.00333333333);
 				temp2 += 27.3203819 * Math.Pow(temp, 1.20666667);
 				temp2 += -6.1059813 * Math.Pow(temp, 1.70333333);
