@@ -15,25 +15,25 @@ namespace Velrirel.Steam.IF97_Region4
         /// Coefficients of the Region 4 saturation equation. Temperature and Pressure share them,
         /// so changing one breaks the round trip between the two.
         /// </summary>
-        private const double N1 = (double)1167.05214527670;
-        private const double N2 = (double)-724213.167032060;
-        private const double N3 = (double)-17.0738469400920;
-        private const double N4 = (double)12020.8247024700;
-        private const double N5 = (double)-3232555.03223330;
-        private const double N6 = (double)14.9151086135300;
-        private const double N7 = (double)-4823.26573615910;
-        private const double N8 = (double)405113.405420570;
-        private const double N9 = (double)-.238555575678490;
-        private const double N10 = (double)650.175348447980;
+        private const double N1 = 1167.05214527670;
+        private const double N2 = -724213.167032060;
+        private const double N3 = -17.0738469400920;
+        private const double N4 = 12020.8247024700;
+        private const double N5 = -3232555.03223330;
+        private const double N6 = 14.9151086135300;
+        private const double N7 = -4823.26573615910;
+        private const double N8 = 405113.405420570;
+        private const double N9 = -.238555575678490;
+        private const double N10 = 650.175348447980;
 
 
-        private const double D1 = (double)-5.65134998000000E-08;
-        private const double D2 = (double)2690.66631;
-        private const double D3 = (double)127.287297;
-        private const double D4 = (double)-135.003439;
-        private const double D5 = (double).981825814;
-        private const double Da = (double)-1135.90562771500;
-        private const double Dp = (double)2319.52460000000;
+        private const double D1 = -5.65134998000000E-08;
+        private const double D2 = 2690.66631;
+        private const double D3 = 127.287297;
+        private const double D4 = -135.003439;
+        private const double D5 = .981825814;
+        private const double Da = -1135.90562771500;
+        private const double Dp = 2319.52460000000;
 
         /// <summary>
         /// The equations work on plain numbers in K and MPa, so values are read out in these units

@@ -65,7 +65,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
                 lastpressure_r1_0 = pressure;
                 // Reset before summing, because the loop accumulates into the cached field itself.
                 lastresult_r1_0 = 0.0;
-                double lnP = Math.Log(((Pressure)pressure)[Pressure.Subunit.megapascal]);
+                double lnP = Math.Log(pressure[Pressure.Subunit.megapascal]);
                 for (int i = 0, loopTo = (powers_r1_0.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_0 += coefficients_r1_0[i] * Math.Pow(lnP, powers_r1_0[i]);
             }
@@ -88,7 +88,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
                 lastresult_r1_3 = 0.0;
                 // Despite its name, this variable holds the pressure in MPa itself, not its
                 // logarithm, so the sum is a plain polynomial in p.
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
+                double lnP = pressure[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_3.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_3 += coefficients_r1_3[i] * Math.Pow(lnP, powers_r1_3[i]);
             }
@@ -112,7 +112,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
                 lastpressure_r1_7 = pressure;
                 lastresult_r1_7 = 0.0;
                 // Plain pressure in MPa, not a logarithm.
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
+                double lnP = pressure[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_7.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_7 += coefficients_r1_7[i] * Math.Pow(lnP, powers_r1_7[i]);
             }
@@ -129,7 +129,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_9 = pressure;
                 lastresult_r1_9 = 0.0;
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
+                double lnP = pressure[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_9.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_9 += coefficients_r1_9[i] * Math.Pow(lnP, powers_r1_9[i]);
             }
@@ -150,7 +150,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_10 = pressure;
                 lastresult_r1_10 = 0.0;
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
+                double lnP = pressure[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_10.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_10 += coefficients_r1_10[i] * Math.Pow(lnP, powers_r1_10[i]);
             }
@@ -172,7 +172,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_14 = pressure;
                 lastresult_r1_14 = 0.0;
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
+                double lnP = pressure[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_14.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_14 += coefficients_r1_14[i] * Math.Pow(lnP, powers_r1_14[i]);
             }
@@ -193,7 +193,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_15 = pressure;
                 lastresult_r1_15 = 0.0;
-                double lnP = Math.Log(((Pressure)pressure)[Pressure.Subunit.megapascal]);
+                double lnP = Math.Log(pressure[Pressure.Subunit.megapascal]);
                 for (int i = 0, loopTo = (powers_r1_15.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_15 += coefficients_r1_15[i] * Math.Pow(lnP, powers_r1_15[i]);
             }
@@ -214,7 +214,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_16 = pressure;
                 lastresult_r1_16 = 0.0;
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
+                double lnP = pressure[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_16.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_16 += coefficients_r1_16[i] * Math.Pow(lnP, powers_r1_16[i]);
             }
@@ -235,7 +235,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_18 = pressure;
                 lastresult_r1_18 = 0.0;
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
+                double lnP = pressure[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_18.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_18 += coefficients_r1_18[i] * Math.Pow(lnP, powers_r1_18[i]);
             }
@@ -253,7 +253,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
         private Temperature TfP3ef(Pressure pressure)
         {
             if (pressure != lastpressure_r1_23)
-                lastresult_r1_23 = 3.727888004 * (((Pressure)pressure)[Pressure.Subunit.megapascal] - 22.064) + 647.096;
+                lastresult_r1_23 = 3.727888004 * (pressure[Pressure.Subunit.megapascal] - 22.064) + 647.096;
 
             return new Temperature(lastresult_r1_23, Temperature.Subunit.kelvin);
         }
@@ -271,7 +271,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_26 = pressure;
                 lastresult_r1_26 = 0.0;
-                double lnP = ((Pressure)pressure)[Pressure.Subunit.megapascal];
+                double lnP = pressure[Pressure.Subunit.megapascal];
                 for (int i = 0, loopTo = (powers_r1_26.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_26 += coefficients_r1_26[i] * Math.Pow(lnP, powers_r1_26[i]);
             }
@@ -293,7 +293,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
             {
                 lastpressure_r1_28 = pressure;
                 lastresult_r1_28 = 0.0;
-                double lnP = Math.Log(((Pressure)pressure)[Pressure.Subunit.megapascal]);
+                double lnP = Math.Log(pressure[Pressure.Subunit.megapascal]);
                 for (int i = 0, loopTo = (powers_r1_28.GetUpperBound(0)); i <= loopTo; i++)
                     lastresult_r1_28 += coefficients_r1_28[i] * Math.Pow(lnP, powers_r1_28[i]);
             }
