@@ -778,7 +778,7 @@ namespace Velrirel.Steam.IF97_Region3.BackwardPT
                         else if (T <= Twx) returnValue = idxW;
                         else returnValue = idxX;
                     }
-                    else if (P > new Velrirel.Numerics.SI.Pressure(22.064, Velrirel.Numerics.SI.Pressure.Subunit.megapascal))
+                    else if (P > Velrirel.Steam.Constants.Constants.CriticalPressure)
                     {
                         if (T <= Tuv) returnValue = idxU;
                         else if (T <= Tef) returnValue = idxY;
