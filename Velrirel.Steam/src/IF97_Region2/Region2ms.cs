@@ -32,7 +32,7 @@ namespace Velrirel.Steam.IF97_Region2
         private double mfPi2;
 
         // IF97 region min/max values
-        public static Pressure MaxPressure = new Pressure(10, Pressure.Subunit.megapascal);
+        public static Pressure MaxPressure = Constants.Constants.R2msMaxPressure;
         public static Temperature MinTemperature = Constants.Constants.TriplePointTemperature;
 
         // Reducing values
