@@ -173,8 +173,7 @@ namespace Velrirel.Steam.IF97_Region2
             Temperature = temperature;
             DataCache r = RData;
             // This is u = h - p*v, with h and v written out in place.
-            var v = (mfH * mfTau * (IData.SumTau() + r.SumTau())) - (mfH * (IData.SumPi() + r.SumPi()) / ReducingPressure * mfPressure);
-            return v;
+            return (mfH * mfTau * (IData.SumTau() + r.SumTau())) - (mfH * (IData.SumPi() + r.SumPi()) / ReducingPressure * mfPressure);
         }
         internal Velocity SpeedOfSound(Pressure pressure, Temperature temperature)
         {
