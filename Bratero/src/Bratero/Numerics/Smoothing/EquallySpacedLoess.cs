@@ -439,8 +439,7 @@ namespace Bratero.Numerics.Smoothing
 				end = mMaxOffset + (right - i);
 			}
 
-			var len = end - start + 1;
-			return new SubArrayDouble(mWeights, start, len);
+			return new SubArrayDouble(mWeights, start, end - start + 1);
 		}
 
 		/// <summary>

@@ -90,9 +90,7 @@ namespace Bratero.Numerics.Smoothing
 			// This is the right-hand side. Row r is the sum of w * x^r * y. The solved
 			// coefficients are ordered c0..c3, matching CalculateCubicPoint.
 			var yVec = new[] { sumWY, sumWXY, sumWXXY, sumWXXXY };
-			var eqn = new LinearEqnSolver(m, yVec);
-
-			return eqn.Solve();
+			return new LinearEqnSolver(m, yVec).Solve();
 		}
 	}
 }

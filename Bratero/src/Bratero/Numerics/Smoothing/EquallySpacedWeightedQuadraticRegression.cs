@@ -66,9 +66,7 @@ namespace Bratero.Numerics.Smoothing
 
 			// The solution is ordered b0, b1, b2, matching CalculateQuadraticPoint.
 			var yVec = new[] { sumWY, sumWXY, sumWXXY };
-			var eqn = new LinearEqnSolver(m, yVec);
-
-			return eqn.Solve();
+			return new LinearEqnSolver(m, yVec).Solve();
 		}
 	}
 }

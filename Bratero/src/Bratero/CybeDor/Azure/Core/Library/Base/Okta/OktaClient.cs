@@ -45,8 +45,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Base.Okta
 			}
 
 			// The body is read after the client is disposed.
-			var models = JsonConvert.DeserializeObject<OpenIdConnectConfiguration>(await response.Content.ReadAsStringAsync());
-			return models;
+			return JsonConvert.DeserializeObject<OpenIdConnectConfiguration>(await response.Content.ReadAsStringAsync());
 		}
 
 		public static async Task<Tout> GetOrPostAsync<Tout>(string requestUrl, Dictionary<string, string> body, string accessToken = null)
