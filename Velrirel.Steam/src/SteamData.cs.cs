@@ -26,7 +26,7 @@ namespace Velrirel.Steam
         /// </summary>
         public SteamData Copy()
         {
-            var copy = new SteamData
+            return new SteamData
             {
                 Pressure = this.Pressure,
                 Temperature = this.Temperature,
@@ -38,7 +38,6 @@ namespace Velrirel.Steam
                 HeatCapacity = this.HeatCapacity,
                 LatentHeat = this.LatentHeat
             };
-            return copy;
         }
 
         /// <summary>
