@@ -47,7 +47,7 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
             int numOfParameters = guessValues.Count;
             int numOfFitList = fitList.Count();
             int dimension = TestStripData.ImageWidth;
-            double lambda = 0.001;
+            double lambda = Constants.LambdaInitial;
             processData.InitialLambda = lambda;
 
             Vector<double> valueCurrent = new DenseVector(guessValues.ToArray());
@@ -108,7 +108,7 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                     newGuess[index] = valueCurrent[index] - L[i];
                 }
                 // Ties sigma F1 to sigma F2 so both peaks keep one shared width.
-                newGuess[1] = newGuess[4];
+                newGuess[Constants.SigmaF1] = newGuess[Constants.SigmaF2];
 
                 double chi2New = GetResidualVector(newGuess, ref squaredResidual, ref processData);
                 // Per-step capture is done only in two-peak mode.
@@ -141,7 +141,7 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                 }
                 if (chi2New < chi2Current)
                 {
-                    lambda /= 10;
+                    lambda /= Constants.LambdaFactor;
                     // Clamped at double.Epsilon and, on the other side, at 1E100 so repeated
                     // scaling never reaches zero or infinity.
                     lambda = Math.Max(lambda, double.Epsilon);
@@ -150,8 +150,8 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                 }
                 else
                 {
-                    lambda *= 10;
-                    lambda = Math.Min(lambda, 1E100);
+                    lambda *= Constants.LambdaFactor;
+                    lambda = Math.Min(lambda, Constants.LambdaMax);
                 }
                 
             }
@@ -161,10 +161,10 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
         {
             // Compares with zero exactly, so these criteria hold only when chi2 or the parameters
             // are unchanged; in practice the 100-step limit usually ends the loop.
-            bool chi2TerminationCriteria = Math.Abs(chi2New - chi2Current) <= 0.0;
-            bool iterationCountTerminationCriteria = iterationCount >= 100;
+            bool chi2TerminationCriteria = Math.Abs(chi2New - chi2Current) <= Constants.minimumDeltaValue;
+            bool iterationCountTerminationCriteria = iterationCount >= Constants.maximumIterations;
             Vector<double> parameterDifference = parametersNew.Subtract(parametersCurrent);
-            bool parameterStepTerminationCriteria = parameterDifference.Norm(2) <= 0.0;
+            bool parameterStepTerminationCriteria = parameterDifference.Norm(2) <= Constants.minimumDeltaParameters;
             return (parameterStepTerminationCriteria || iterationCountTerminationCriteria || chi2TerminationCriteria);
         }
 
@@ -238,9 +238,9 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
             // Capturing Stopping criterias for each iteration
             Vector<double> parameterDifference = parametersNew.Subtract(parametersCurrent);
             IterStepValues.PNorm = parameterDifference.Norm(2);
-            IterStepValues.StopCriteria1 = IterStepValues.PNorm <= 0.0;
-            IterStepValues.StopCriteria2 = iterationCount >= 100;
-            IterStepValues.StopCriteria3 = Math.Abs(chi2New - chi2Current) <= 0.0;
+            IterStepValues.StopCriteria1 = IterStepValues.PNorm <= Constants.minimumDeltaParameters;
+            IterStepValues.StopCriteria2 = iterationCount >= Constants.maximumIterations;
+            IterStepValues.StopCriteria3 = Math.Abs(chi2New - chi2Current) <= Constants.minimumDeltaValue;
             IterStepValues.Chi2Current = chi2Current;
             IterStepValues.Chi2New = chi2New;
             IterStepValues.StepAcceptanceCriteria = chi2New < chi2Current;

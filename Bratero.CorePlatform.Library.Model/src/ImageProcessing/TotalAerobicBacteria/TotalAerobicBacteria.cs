@@ -264,93 +264,93 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                 RBIErrorMessage = string.Format(CalculationErrorMessage.PARAMETERS_NAN);
             }
             // Check for width
-            else if (TestStripData.ImageWidth < 120d)
+            else if (TestStripData.ImageWidth < Constants.MIN_WIDTH_OF_CROPPED_STRIP)
             {
                 ret = true;
                 ErrorCode = CalculationErrorValue.ImageUnacceptableLowWidth;
-                RBIErrorMessage = String.Format(CalculationErrorMessage.IMAGE_TOO_SMALL, TestStripData.ImageWidth, 120d);
+                RBIErrorMessage = String.Format(CalculationErrorMessage.IMAGE_TOO_SMALL, TestStripData.ImageWidth, Constants.MIN_WIDTH_OF_CROPPED_STRIP);
             }
             // Chi2Final=(fit_residuals/width)^2
-            else if (chi2Final / TestStripData.ImageWidth > 230)
+            else if (chi2Final / TestStripData.ImageWidth > Constants.MAX_ACCEPTABLE_CHI2)
             {
                 ret = true;
                 ErrorCode = CalculationErrorValue.ImageUnacceptableChi2FinalTooHigh;
-                RBIErrorMessage = String.Format(CalculationErrorMessage.CHI2_TOO_HIGH, chi2Final / TestStripData.ImageWidth, 230d);
+                RBIErrorMessage = String.Format(CalculationErrorMessage.CHI2_TOO_HIGH, chi2Final / TestStripData.ImageWidth, Constants.MAX_ACCEPTABLE_CHI2);
             }
             // chi2_unweighted = (fit_residuals/width)^2
-            else if (chi2UnWeighted / TestStripData.ImageWidth > 0.0144)
+            else if (chi2UnWeighted / TestStripData.ImageWidth > Constants.MAX_ACCEPTABLE_CHI2UW)
             {
                 ret = true;
                 ErrorCode = CalculationErrorValue.ImageUnacceptableChi2UnWeightedTooHigh;
-                RBIErrorMessage = String.Format(CalculationErrorMessage.CHI2UW_TOO_HIGH, chi2UnWeighted / TestStripData.ImageWidth, 0.0144);
+                RBIErrorMessage = String.Format(CalculationErrorMessage.CHI2UW_TOO_HIGH, chi2UnWeighted / TestStripData.ImageWidth, Constants.MAX_ACCEPTABLE_CHI2UW);
             }
             // MeanF2 outside 0.05 to 0.95
-            else if ((fitParams.MeanF2 < 0.05) || (fitParams.MeanF2 > 0.95))
+            else if ((fitParams.MeanF2 < Constants.MIN_PEAK_DISTANCE_FROM_EDGE) || (fitParams.MeanF2 > Constants.MAX_PEAK_DISTANCE_FROM_EDGE))
             {
                 ret = true;
                 ErrorCode = CalculationErrorValue.ImageUnacceptableMean2OutOfRange;
-                RBIErrorMessage = string.Format(CalculationErrorMessage.MEANF2_OUT_OF_RANGE, fitParams.MeanF2, 0.05, 0.95);
+                RBIErrorMessage = string.Format(CalculationErrorMessage.MEANF2_OUT_OF_RANGE, fitParams.MeanF2, Constants.MIN_PEAK_DISTANCE_FROM_EDGE, Constants.MAX_PEAK_DISTANCE_FROM_EDGE);
             }
             // SigmaF1 greater than or equal to 0.034
-            else if (fitParams.SigmaF1 >= 0.034)
+            else if (fitParams.SigmaF1 >= Constants.MAX_ACCEPTABLE_SIGMA_F1)
             {
                 ret = true;
                 ErrorCode = CalculationErrorValue.ImageUnacceptableSigma1High;
-                RBIErrorMessage = string.Format(CalculationErrorMessage.SIGMAF1_TOO_HIGH, fitParams.SigmaF1, 0.034);
+                RBIErrorMessage = string.Format(CalculationErrorMessage.SIGMAF1_TOO_HIGH, fitParams.SigmaF1, Constants.MAX_ACCEPTABLE_SIGMA_F1);
             }
             // Baseline B0 higher than 0.45
-            else if (fitParams.B0 > 0.45)
+            else if (fitParams.B0 > Constants.MAX_ACCEPTABLE_BASELINE_FRACTION)
             {
                 ret = true;
                 ErrorCode = CalculationErrorValue.ImageUnacceptableB0High;
-                RBIErrorMessage = string.Format(CalculationErrorMessage.BASELINE_B0_TOO_HIGH, fitParams.B0, 0.45);
+                RBIErrorMessage = string.Format(CalculationErrorMessage.BASELINE_B0_TOO_HIGH, fitParams.B0, Constants.MAX_ACCEPTABLE_BASELINE_FRACTION);
             }
             // Baseline sum B0+B1+B2 higher than 0.45
-            else if ((fitParams.B0 + fitParams.B1 + fitParams.B2) > 0.45)
+            else if ((fitParams.B0 + fitParams.B1 + fitParams.B2) > Constants.MAX_ACCEPTABLE_BASELINE_FRACTION)
             {
                 ret = true;
                 ErrorCode = CalculationErrorValue.ImageUnacceptableSumB0B1B2High;
-                RBIErrorMessage = string.Format(CalculationErrorMessage.BASELINE_SUM_TOO_HIGH, (fitParams.B0 + fitParams.B1 + fitParams.B2), 0.45);
+                RBIErrorMessage = string.Format(CalculationErrorMessage.BASELINE_SUM_TOO_HIGH, (fitParams.B0 + fitParams.B1 + fitParams.B2), Constants.MAX_ACCEPTABLE_BASELINE_FRACTION);
             }
             // Compute Baseline B0+B1*0.5+B2*0.25 of test line
-            else if ((fitParams.B0 + (fitParams.B1 * 0.5) + (fitParams.B2 * 0.25)) > 0.45)
+            else if ((fitParams.B0 + (fitParams.B1 * Constants.MULTIPLIER_B1_FRACTION) + (fitParams.B2 * Constants.MULTIPLER_B2_FRACTION)) > Constants.MAX_ACCEPTABLE_BASELINE_FRACTION)
             {
                 ret = true;
                 ErrorCode = CalculationErrorValue.ImageUnacceptableBaselineAtMiddle;
-                RBIErrorMessage = string.Format(CalculationErrorMessage.BASELINE_AT_MIDDLE, 0.50, 0.25, (fitParams.B0 + (fitParams.B1 * 0.5) + (fitParams.B2 * 0.25)), 0.45);
+                RBIErrorMessage = string.Format(CalculationErrorMessage.BASELINE_AT_MIDDLE, Constants.MULTIPLIER_B1_FRACTION, Constants.MULTIPLER_B2_FRACTION, (fitParams.B0 + (fitParams.B1 * Constants.MULTIPLIER_B1_FRACTION) + (fitParams.B2 * Constants.MULTIPLER_B2_FRACTION)), Constants.MAX_ACCEPTABLE_BASELINE_FRACTION);
             }
             // Merged peak below 1.2: report the minimum bacteria count
-            else if ((singlePeakChi2Final - chi2Final) / TestStripData.ImageWidth < 1.2)
+            else if ((singlePeakChi2Final - chi2Final) / TestStripData.ImageWidth < Constants.MAX_CHI2_DIFFERENCE_1)
             {
                 isImageUnderLOD = true;
                 TotalAerobicBacteriaCount = MIN_CFU_ML;
             }
             // Between 1.2 and 4.5 the peak ratio decides whether the minimum bacteria count is reported
-            else if ((singlePeakChi2Final - chi2Final) / TestStripData.ImageWidth < 4.5)
+            else if ((singlePeakChi2Final - chi2Final) / TestStripData.ImageWidth < Constants.MAX_CHI2_DIFFERENCE_2)
             {
                 // Peak separation is measured in peak-1 widths. For example, means 0.4 and 0.5
                 // with sigma 0.01 give 10, which falls inside 8–14 and so is converted normally.
                 double peakRatio = (fitParams.MeanF2 - fitParams.MeanF1) / fitParams.SigmaF1;
-                if ((peakRatio < 8) || (peakRatio > 14))
+                if ((peakRatio < Constants.MIN_ACCEPTABLE_LOD_IMAGE_RATIO) || (peakRatio > Constants.MAX_ACCEPTABLE_LOD_IMAGE_RATIO))
                 {
                     isImageUnderLOD = true;
                     TotalAerobicBacteriaCount = MIN_CFU_ML;
                 }
             }
             // At 4.5 or above the peak ratio must lie between 6.5 and 18
-            else if ((singlePeakChi2Final - chi2Final) / TestStripData.ImageWidth >= 4.5)
+            else if ((singlePeakChi2Final - chi2Final) / TestStripData.ImageWidth >= Constants.MAX_CHI2_DIFFERENCE_2)
             {
                 // At 4.5 and above, an out-of-range separation rejects the image instead of
                 // reporting the minimum.
                 double peakRatio = (fitParams.MeanF2 - fitParams.MeanF1) / fitParams.SigmaF1;
-                if (peakRatio > 18 || peakRatio < 6.5)
+                if (peakRatio > Constants.MAX_ACCEPTABLE_IMAGE_RATIO || peakRatio < Constants.MIN_ACCEPTABLE_IMAGE_RATIO)
                 {
                     // Image Ratio = (MeanF2 - MeanF1)/SigmaF1
                     double imageRatio = ((fitParams.MeanF2 - fitParams.MeanF1) / fitParams.SigmaF1);
                     {
                         ret = true;
                         ErrorCode = CalculationErrorValue.ImageUnacceptableImageRatio;
-                        RBIErrorMessage = String.Format(CalculationErrorMessage.IMAGE_RATIO_OUT_OF_RANGE, imageRatio, 18d, imageRatio, 6.5);
+                        RBIErrorMessage = String.Format(CalculationErrorMessage.IMAGE_RATIO_OUT_OF_RANGE, imageRatio, Constants.MAX_ACCEPTABLE_IMAGE_RATIO, imageRatio, Constants.MIN_ACCEPTABLE_IMAGE_RATIO);
                     }
                 }
             }
@@ -440,9 +440,9 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
             CFUperCC = Math.Pow(10, logCFU_CC);
             // Only the upper cap of 10^6 is applied here. The lower bound of 1000 comes from the
             // limit-of-detection path in IsImageRejected.
-            if (CFUperCC > 1000000)
+            if (CFUperCC > MAX_CFU_ML)
             {
-                CFUperCC = 1000000.0;
+                CFUperCC = MAX_CFU_ML;
             }
             return CFUperCC;
         }
