@@ -61,7 +61,7 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                 Matrix<double> jacobianTranspose = jacobian.Transpose();
                 // Compute L-M equation but don't solve yet
                 var hessian = jacobianTranspose.Multiply(jacobian);
-                Matrix<double> lambdaDampedHessian = (Matrix<double>)hessian.Clone();
+                Matrix<double> lambdaDampedHessian = hessian.Clone();
                 for (int i = 0; i < numOfFitList; i++)
                 {
                     // Marquardt scaling: each diagonal entry is multiplied by (1 + lambda), e.g.
