@@ -155,9 +155,7 @@ namespace Bratero.CorePlatform.Library.Base.Extensions
 			if (lastIndexOfFindString == -1)
 				return source;
 
-			var updatedString = source.Remove(lastIndexOfFindString, find.Length).Insert(lastIndexOfFindString, replace);
-
-			return updatedString;
+			return source.Remove(lastIndexOfFindString, find.Length).Insert(lastIndexOfFindString, replace);
 		}
 
 		/// <summary>

@@ -106,8 +106,7 @@ namespace Bratero.CorePlatform.Library.Model.Spc
         /// </summary>
         public static double GetC4(int n)
         {
-            var res = Math.Sqrt(2.0 / (n - 1.0)) * NOverTwoFactorial(n - 2) / NOverTwoFactorial(n - 3);
-            return res;
+            return Math.Sqrt(2.0 / (n - 1.0)) * NOverTwoFactorial(n - 2) / NOverTwoFactorial(n - 3);
         }
 
         private static Dictionary<int, Double> MCachedFactorials;

@@ -103,8 +103,7 @@ namespace Bratero.CorePlatform.Library.Base.Numerics.Smoothing
 			var i = mLu.Rows - 1;
 			// A zero diagonal left by a singular matrix gives Infinity or NaN here rather than an
 			// exception.
-			var t = mX[i] / mLu[i, i];
-			mX[i] = t;
+			mX[i] = mX[i] / mLu[i, i];
 			for (--i; i >= 0; --i)
 			{
 				double sum = mX[i];
