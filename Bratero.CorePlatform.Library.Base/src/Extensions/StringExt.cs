@@ -38,8 +38,8 @@ namespace Bratero.CorePlatform.Library.Base.Extensions
 				var value = GetArgValue(match.Groups[1].Value, args);
 				// Rebuilds a positional placeholder, so "{Count:N2}" becomes "{0:N2}" and is
 				// formatted against the resolved value.
-				var i = "{0" + match.Groups[2].Value + "}";
-				return string.Format(CultureInfo.InvariantCulture, i, value);
+				var positionalFormat = "{0" + match.Groups[2].Value + "}";
+				return string.Format(CultureInfo.InvariantCulture, positionalFormat, value);
 			});
 		}
 

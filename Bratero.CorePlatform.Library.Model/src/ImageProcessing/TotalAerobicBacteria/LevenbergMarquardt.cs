@@ -55,8 +55,8 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
             while (true)
             {
                 Matrix<double> jacobian = new DenseMatrix(dimension, numOfFitList);
-                Vector<double> squaredResidual = new DenseVector(dimension);
-                double chi2Current = GetResidualVector(valueCurrent, ref squaredResidual, ref processData);
+                Vector<double> weightedResidual = new DenseVector(dimension);
+                double chi2Current = GetResidualVector(valueCurrent, ref weightedResidual, ref processData);
                 GetJacobian(valueCurrent, ref jacobian, ref processData);
                 Matrix<double> jacobianTranspose = jacobian.Transpose();
                 // Compute L-M equation but don't solve yet
@@ -94,10 +94,10 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                 }
                 // The residual vector already has the errors divided in, so R is J^T times
                 // weighted residuals, and subtracting the solved step moves downhill.
-                var R = jacobianTranspose.Multiply(squaredResidual);
+                var R = jacobianTranspose.Multiply(weightedResidual);
                 if ((0 == iterationCount && true == twoPeak))
                 {
-                    CaptureFirstIterationData(jacobian, jacobianTranspose, squaredResidual, hessian, R, lambdaDampedHessian, ref processData);
+                    CaptureFirstIterationData(jacobian, jacobianTranspose, weightedResidual, hessian, R, lambdaDampedHessian, ref processData);
                 }
 
                 var L = lambdaDampedHessian.Evd().Solve(R);
@@ -110,7 +110,7 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                 // Ties sigma F1 to sigma F2 so both peaks keep one shared width.
                 newGuess[Constants.SigmaF1] = newGuess[Constants.SigmaF2];
 
-                double chi2New = GetResidualVector(newGuess, ref squaredResidual, ref processData);
+                double chi2New = GetResidualVector(newGuess, ref weightedResidual, ref processData);
                 // Per-step capture is done only in two-peak mode.
                 if (iterationCount >= 0 && iterationCount <= 100 && LevenbergMarquardt.twoPeak) CaptureParameterData(valueCurrent, newGuess, L, chi2Current, chi2New, iterationCount, ref processData);
                 if (iterations != null)
@@ -134,7 +134,7 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                     {
                         valueCurrent.CopyTo(guessValues);
                         // The per-point residues the caller reads are those of the values returned.
-                        GetResidualVector(valueCurrent, ref squaredResidual, ref processData);
+                        GetResidualVector(valueCurrent, ref weightedResidual, ref processData);
                     }
                     processData.FinalIterationCount = iterationCount;
                     break;
@@ -170,7 +170,7 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
 
         private void CaptureFirstIterationData(Matrix<double> jacobian,
                                                Matrix<double> jacobianTranspose,
-                                               Vector<double> squaredResidual,
+                                               Vector<double> weightedResidual,
                                                Matrix<double> hessian,
                                                Vector<double> R,
                                                Matrix<double> H,
@@ -178,7 +178,7 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
         {
             processData.JMatrix = jacobian.ToArray();
             processData.JTMatrix = jacobianTranspose.ToArray();
-            processData.Residue = squaredResidual.ToArray();
+            processData.Residue = weightedResidual.ToArray();
             processData.Hessian = hessian.ToArray();
             processData.RMatrix = R.ToArray();
             processData.LMMatrix = H.ToArray();
