@@ -60,7 +60,7 @@ namespace Bratero.CorePlatform.Library.Model.MeasurementInstances
         public ProcessCapabilityData<DateTime> ProcChartData { get; set; }
 
         /// <summary>
-        /// Indicates the possible options when measurement instances mapped to two properties (Numeric and Text) at Instance Level Only (WS-29718)
+        /// Indicates the possible options when measurement instances mapped to two properties (Numeric and Text) at Instance Level Only
         /// </summary>
         public List<string> MeasurementOptions { get; set; }
 

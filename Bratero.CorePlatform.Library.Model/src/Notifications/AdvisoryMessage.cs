@@ -17,6 +17,6 @@ namespace Bratero.CorePlatform.Library.Model.Notifications
         /// Declared as a plain Dictionary rather than PropertyBag, so serializers write it as an
         /// ordinary JSON object.
         /// </summary>
-        public Dictionary<string, object>? PropertyBag { get; set; } // ST-1957: Converted PropertyBag to serializable format i.e; Dictionary<string, object>.
+        public Dictionary<string, object>? PropertyBag { get; set; }
     }
 }

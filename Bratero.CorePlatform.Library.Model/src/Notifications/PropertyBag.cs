@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Text.Json.Serialization;
 
-
-// ST-1957: PropertyBag in the code must not be used. For serialization, we have updated the PropertyBag with Dictionary.
 namespace Bratero.CorePlatform.Library.Model.Notifications
 {
     /// <summary>

@@ -148,7 +148,6 @@ namespace Bratero.EnvisionPlatform.Library.Model.Hierarchy
         /// </summary>
         public Model.LiteConfigurator.ControllerType ControllerType { get; set; }
         /// <summary>
-        /// [EV-5419:N1.UC13_ONL]
         /// Value of Facility ID, where facility has controller
         /// </summary>
         public int FacilityId { get; set; }

@@ -15,12 +15,12 @@ namespace Bratero.EnvisionPlatform.Library.Model.Hierarchy
         /// </summary>
         public string DisplayText { get; set; }
         /// <summary>
-        /// [CC-9425:N1.UC28_ONL] adding sold To Ship To
+        /// Sold-to of the facility; ShipTo holds its ship-to.
         /// </summary>
         public string SoldTo { get; set; }
         public string ShipTo { get; set; }
         /// <summary>
-        /// [TECH-5624] Added Account Guid to has the facility Header link in the UI for cross-acount access.
+        /// Account Guid, for the facility header link in the UI (cross-account access).
         /// </summary>
         public Guid AccountGuid { get; set; }
         /// <summary>
