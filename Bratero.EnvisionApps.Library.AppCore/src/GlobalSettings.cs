@@ -20,7 +20,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         /// 900000 ms.
         /// </summary>
         public const uint AUTO_SYNC_INTERVAL_IN_MINUTES = 15;
-        public const uint AUTO_SYNC_INTERVAL_IN_MILLISECONDS = (1000 * 60 * 15);
+        public const uint AUTO_SYNC_INTERVAL_IN_MILLISECONDS = (1000 * 60 * AUTO_SYNC_INTERVAL_IN_MINUTES);
         public const string STATEMANAGEMENTSTORAGE = "appstate.txt";
         /// <summary>
         /// 12-hour clock with an AM/PM marker, month first; parsing stored text needs this same

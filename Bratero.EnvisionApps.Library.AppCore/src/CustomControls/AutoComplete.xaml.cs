@@ -136,7 +136,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.CustomControls
 					case "SelectedItem":
 						AccountSearchBar.Text = SelectedItemOfControl?.Title;
 						ShowHideSearchList(false);
-						if (string.IsNullOrEmpty(AccountSearchBar.Text) && ListType == 1)
+						if (string.IsNullOrEmpty(AccountSearchBar.Text) && ListType == (int)ListItemType.Channel)
 						{
 							ShowHideSearchList(true);
 						}
@@ -330,7 +330,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.CustomControls
 		/// </summary>
 		private void AccountSearchBarOnFocused(object sender, FocusEventArgs focusEventArgs)
 		{
-			if (ListType == 1)
+			if (ListType == (int)ListItemType.Channel)
 			{
 				SearchListView.IsVisible = true;
 				SearchListView.ItemsSource = SourceList;

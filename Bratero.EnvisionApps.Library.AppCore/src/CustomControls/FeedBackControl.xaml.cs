@@ -144,7 +144,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.CustomControls
                 DeviceType.Text = package.GetDevice();
                 DeviceVersion.Text = package.GetPlatformVersion();
                 // Only a status of 1 shows as Online; every other value shows as Offline.
-                ConnectionStatus.Text = package.GetNetworkStatus().Equals((short)1)
+                ConnectionStatus.Text = package.GetNetworkStatus().Equals((short)NetworkState.NetworkUp)
                     ? "Online"
                     : "Offline";
             }
