@@ -189,7 +189,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.Inventory
             // with D = 48, H = 24 (half full), L = 100 and A = 0, the cylinder term is 100 × 576 ×
             // π/2 ≈ 90478, which gives about 391.7 gallons.
             double segment = (Math.PI * A * (3 * R - H) * H * H) / (3 * R);
-            double volume = (segment + (L * (Math.Sqrt((2 * R - H) * H) * (H - R) + (R * R * Math.Acos(1 - H / R))))) / 231;
+            double volume = (segment + (L * (Math.Sqrt((2 * R - H) * H) * (H - R) + (R * R * Math.Acos(1 - H / R))))) / CubicInchesPerGallon;
 
             // TankMeasureZero is added as an offset to the computed volume.
             return volume + this.TankMeasureZero;
@@ -221,7 +221,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.Inventory
             {
                 // 0.785398… is π/4, so this is the circular area per inch of height, in gallons.
                 // For example, D = 24 gives 452.4 / 231 ≈ 1.96 gallons per inch.
-                tankVolumeGallons = (0.7853981633974483 * this.Depth.Value * this.Depth.Value) / 231;
+                tankVolumeGallons = (0.7853981633974483 * this.Depth.Value * this.Depth.Value) / CubicInchesPerGallon;
             }
 
             double tankMeasureZero = this.TankMeasureZero.Value;
