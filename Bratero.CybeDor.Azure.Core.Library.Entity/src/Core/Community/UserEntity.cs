@@ -88,7 +88,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Entity.Core.Community
             // Non help desk users always get None whatever role id is passed; a help desk user
             // with no role id gets role 1.
             if (UserType == UserType.Helpdesk)
-                HelpDeskRole = (HelpDeskRole)(hDeskRoleID ?? 1);
+                HelpDeskRole = (HelpDeskRole)(hDeskRoleID ?? (int)HelpDeskRole.Agent);
             Status = (UserStatus)status;
             EmailAddress = emailAddress;
             Phone = phone;
@@ -128,7 +128,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Entity.Core.Community
         /// </summary>
         private static UnitsofMeasureSystem ConvertUnitsOfMeasureSystem(int? unitsOfMeasure)
         {
-            return (unitsOfMeasure ?? 0) != 2 ? UnitsofMeasureSystem.USCustomary : UnitsofMeasureSystem.Metric;
+            return (unitsOfMeasure ?? 0) != (int)UnitsofMeasureSystem.Metric ? UnitsofMeasureSystem.USCustomary : UnitsofMeasureSystem.Metric;
         }
     }
 }
