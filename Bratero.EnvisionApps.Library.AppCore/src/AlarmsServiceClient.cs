@@ -702,7 +702,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
             // The platform name, such as "Android" or "iOS", is sent so the version lookup is per
             // platform. No customHeaders are passed.
             var webResponse =
-                await this.Alarms.GetAlarmManagerAppCurrentVersionWithHttpMessagesAsync(Device.RuntimePlatform.ToString());
+                await this.Alarms.GetAlarmManagerAppCurrentVersionWithHttpMessagesAsync(Device.RuntimePlatform);
             //Performance
             if (webResponse != null && webResponse.Request != null && webResponse.Response != null)
             {
@@ -718,7 +718,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
             // Like the current-version lookup, this is keyed by the runtime platform name and
             // sends no customHeaders.
             var webResponse =
-                await this.Alarms.GetAlarmManagerAppForceUpdateVersionWithHttpMessagesAsync(Device.RuntimePlatform.ToString());
+                await this.Alarms.GetAlarmManagerAppForceUpdateVersionWithHttpMessagesAsync(Device.RuntimePlatform);
 
             //Performance
             if (webResponse != null && webResponse.Request != null && webResponse.Response != null)

@@ -256,7 +256,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.CustomControls
 
                 var originalSize = await Utilities.GetImageDimensions(file.Path);
 
-                var newSize = Utilities.ResizeImage(originalSize.Width, originalSize.Height, int.MaxValue, (int)270);
+                var newSize = Utilities.ResizeImage(originalSize.Width, originalSize.Height, int.MaxValue, 270);
 
                 var resizedImage = await Utilities.ResizeImage(Utilities.ConvertStreamToByteArray(file.GetStream()), newSize.Width, newSize.Height);
 
