@@ -231,7 +231,7 @@ namespace ControllerApp.Droid
                     var data = extras.Get("UrlSchemeData")?.ToString() ?? string.Empty;
                     // Unlike OnCreate, only UrlSchemeData is read and "://" is not stripped; a
                     // repeated key keeps its first value and a pair without "=" is skipped.
-                    var decodedContent = data.Substring(data.ToString().IndexOf("?") + 1);
+                    var decodedContent = data.Substring(data.IndexOf("?") + 1);
                     var queryPairs = ParseUrlSchemeQuery(decodedContent);
                     foreach (var item in urlScheme)
                     {

@@ -18,7 +18,7 @@ namespace ControllerApp.Droid.Dependencies
 
         public void SendEvent(string eventId, string paramName, string value)
         {
-            this.SendEvent(eventId, (IDictionary<string, string>)new Dictionary<string, string>()
+            this.SendEvent(eventId, new Dictionary<string, string>()
             {
                 {
                     paramName,
@@ -42,7 +42,7 @@ namespace ControllerApp.Droid.Dependencies
                 Bundle bundle = new Bundle();
                 // Each dictionary key becomes one string entry in the bundle, so no key appears
                 // twice.
-                foreach (KeyValuePair<string, string> parameter in (IEnumerable<KeyValuePair<string, string>>)parameters)
+                foreach (KeyValuePair<string, string> parameter in parameters)
                     bundle.PutString(parameter.Key, parameter.Value);
                 instance.LogEvent(eventId, bundle);
             }
