@@ -152,12 +152,11 @@ namespace Bratero.EnvisionApps.Library.AppCore
         private Dictionary<string, List<string>> CreateEncodingRequestHeader()
         {
             var package = DependencyService.Get<IPackageInformation>();
-            var serviceRequestDictionary = new Dictionary<string, List<string>>
+            return new Dictionary<string, List<string>>
             {
                 { "AppVersion", new List<string>() { package.GetAppVersion() } },
                 { "Accept-Encoding", new List<string> { "deflate" } }
             };
-            return serviceRequestDictionary;
 
         }
 

@@ -33,9 +33,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.Utility
             confirmConfig.SetOkText(yesText);
             
             // True only when the yes button is chosen.
-            bool confirmResult = await UserDialogs.Instance.ConfirmAsync(confirmConfig);
-
-            return confirmResult;
+            return await UserDialogs.Instance.ConfirmAsync(confirmConfig);
         }
 
         public static T ParseEnum<T>(string value)
