@@ -33,8 +33,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
                 var filePath = System.IO.Path.Combine(folderPath, fileName);
                 // Serialization and the write run inside the lock. Exceptions propagate, so true
                 // is returned only after a successful write.
-                var content = JsonConvert.SerializeObject(model);
-                File.WriteAllText(filePath, content);
+                File.WriteAllText(filePath, JsonConvert.SerializeObject(model));
                 return true;
             }
         }

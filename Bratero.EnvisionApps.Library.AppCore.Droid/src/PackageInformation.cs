@@ -150,8 +150,7 @@ namespace Bratero.EnvisionApps.Library.AppCore.Droid.Dependencies
                     var requiredData = webContentString.Substring(startIndex, endIndex-startIndex);
                     // Keeps only the last 5 characters of the span text. For example, "...>1.2.3"
                     // gives "1.2.3", so longer version strings are cut from the left.
-                    var versionString = requiredData.Substring(requiredData.Length - 5).Trim();
-                    return versionString;
+                    return requiredData.Substring(requiredData.Length - 5).Trim();
                 }
             }
             else
