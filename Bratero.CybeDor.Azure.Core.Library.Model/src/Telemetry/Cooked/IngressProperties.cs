@@ -394,8 +394,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.Telemetry.Cooked
         protected void SetDateTime(string name, DateTime value)
         {
             // Round-trip "o" format, e.g. 2020-01-02T03:04:05.0000000Z for a UTC value.
-            string str = value.ToString("o", CultureInfo.InvariantCulture);
-            SetValue(name, str);
+            SetValue(name, value.ToString("o", CultureInfo.InvariantCulture));
         }
 
         protected void SetNullableDateTime(string name, DateTime? value)
@@ -419,15 +418,13 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.Telemetry.Cooked
         protected void SetGuid(string name, Guid value)
         {
             // "D" format: 32 hex digits with hyphens, no braces.
-            string str = value.ToString("D");
-            SetValue(name, str);
+            SetValue(name, value.ToString("D"));
         }
 
         protected void SetLong(string name, long value)
         {
             // "N" is the grouped number format, so 1234567 becomes "1,234,567.00".
-            string str = value.ToString("N");
-            SetValue(name, str);
+            SetValue(name, value.ToString("N"));
         }
     }
 }
