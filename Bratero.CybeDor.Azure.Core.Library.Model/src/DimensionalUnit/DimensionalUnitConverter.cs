@@ -42,7 +42,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.DimensionalUnit
             }
 
             //// Creates the measurement type for the value being converted.
-            object value2 = Activator.CreateInstance(metricConverter, new object[] { value, fromMeasure });            
+            object measurement = Activator.CreateInstance(metricConverter, new object[] { value, fromMeasure });            
 
             //// Creates the measurement to convert to.
             object toMeasure = Enum.Parse(measure, toUnit);
@@ -52,7 +52,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.DimensionalUnit
             {
                 // Every indexed property is read and the last one wins. If the type has no
                 // indexer, the result stays 0.
-                result = (double)cal.GetValue(value2, new object[] { toMeasure });
+                result = (double)cal.GetValue(measurement, new object[] { toMeasure });
             }
 
             return result;
