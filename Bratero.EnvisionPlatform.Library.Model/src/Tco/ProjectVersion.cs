@@ -273,7 +273,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tco
                     // and are left alone.
                     if (blankRow != 0)
                     {
-                        this.SwapReading(tableRowReadings, finalTablePosition);
+                        this.MoveReadingValues(tableRowReadings, finalTablePosition);
                     }
 
                     // finalTablePosition is the index, in the sorted list, of the first slot not
@@ -296,7 +296,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tco
         /// readings. ParameterId, IsEnabled and every other field stay with the reading in each
         /// slot. position is a local copy, so the caller advances its own counter.
         /// </summary>
-        private void SwapReading(List<TcoParameterReading> tableRowReadings, int position)
+        private void MoveReadingValues(List<TcoParameterReading> tableRowReadings, int position)
         {
             foreach (var reading in tableRowReadings)
             {
