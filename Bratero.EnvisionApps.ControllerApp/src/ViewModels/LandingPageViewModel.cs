@@ -109,11 +109,11 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             mAlarmsViewModel = alarmsViewModelInstance;
             mUserProfileViewModel = userProfileViewModel;
             mControllersViewModel = controllersViewModel;
-            // The version is read before SetupLogingPageData runs, because LoadReleaseNotes
+            // The version is read before SetupLandingPageData runs, because LoadReleaseNotes
             // matches release notes against it.
             mVersion = DependencyService.Get<IDeviceInfo>().GetUserDeviceInfo().AppVersion;
             Title = "Landing Page";
-            SetupLogingPageData();
+            SetupLandingPageData();
 
             ContactUsButtonCommand = new DelegateCommand(ContactUsButton);
 
@@ -129,7 +129,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             });
         }
        
-        private void SetupLogingPageData()
+        private void SetupLandingPageData()
         {
             ObservableCollection<LandingPageDetails> lp = new ObservableCollection<LandingPageDetails>();
             lp.Add(new LandingPageDetails { Header = AppResources.txtLandingPageHeader1, Value = AppResources.txtLandingPageData1 });

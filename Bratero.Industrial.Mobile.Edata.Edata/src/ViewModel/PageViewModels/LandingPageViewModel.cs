@@ -217,7 +217,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
             mUserRepository = userRepository;
             mSitesRepository = sitesRepository;
             mNavigationService = navigationService;
-            SetupLogingPageData();
+            SetupLandingPageData();
 
             // Local tables must exist before any repository call; Load and sign-in both read users
             // and sites from this database.
@@ -471,7 +471,7 @@ namespace Bratero.Industrial.Mobile.Edata.Edata.ViewModel.PageViewModels
                 IsReleaseNotesVisisble = true;
             }
         }
-        private void SetupLogingPageData()
+        private void SetupLandingPageData()
         {
             var temp = new ObservableCollection<LandingPageDetails>
             {
