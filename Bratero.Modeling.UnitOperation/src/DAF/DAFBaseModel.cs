@@ -60,7 +60,7 @@ namespace Bratero.Modeling.UnitOperation.DAF
             // Output and messages from an earlier solve must not leak into this run, since control
             // loops may solve the unit many times.
             ClearOutput(); // Clearing the output of the past solves
-            ValidateSolveInputs(this as UnitModel, targetStreamIds, inStreams, targetStreamIds, -1, -1);
+            ValidateSolveInputs(this, targetStreamIds, inStreams, targetStreamIds, -1, -1);
 
             // The feed is cloned so that mixing and precipitation do not change the upstream
             // stream object. An empty inStreams would fail here with a null reference.

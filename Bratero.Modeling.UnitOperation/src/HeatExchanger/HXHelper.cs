@@ -83,7 +83,7 @@ namespace Bratero.Modeling.UnitOperation.HeatExchanger
         public static HeatTransferCoefficient UValue(HeatFlux heatFlux, TemperatureInterval lmtd, double correctionFactor = 1)
         {
             // U = q / (F * LMTD); a correction factor below 1 raises U for the same flux.
-            return (HeatTransferCoefficient)(heatFlux / (correctionFactor * lmtd));
+            return heatFlux / (correctionFactor * lmtd);
 
         }
 

@@ -265,9 +265,9 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 
             ISpecies balance;
             if (netCharge > 0)
-                balance = salt == ConductivityBalanceSalts.NaCl || salt == ConductivityBalanceSalts.KCl ? (ISpecies)Chloride.Zero : Sulfate.Zero;
+                balance = salt == ConductivityBalanceSalts.NaCl || salt == ConductivityBalanceSalts.KCl ? Chloride.Zero : Sulfate.Zero;
             else
-                balance = salt == ConductivityBalanceSalts.NaCl || salt == ConductivityBalanceSalts.NaSO4 ? (ISpecies)Sodium.Zero : Potassium.Zero;
+                balance = salt == ConductivityBalanceSalts.NaCl || salt == ConductivityBalanceSalts.NaSO4 ? Sodium.Zero : Potassium.Zero;
 
             var molar = new MolarConcentration(Math.Abs(netCharge) / Math.Abs(balance.Charge), MolarConcentration.Subunit.mole_per_liter);
             return balance.FromMolarConcentration(molar, st.Calculated.Density);

@@ -373,9 +373,9 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 
 			this.Output.TSSRemoval = tssRemovalPersentage;
 
-			var splits = this.GetSpeciesSplitFractions(inletStream, new double[] { (double)this.Output.FilterRecovery[Percentage.Subunit.ratio], 1 - (double)this.Output.FilterRecovery[Percentage.Subunit.ratio] }, tssRemovalPersentage, this.Output.FilterRecovery);
+			var splits = this.GetSpeciesSplitFractions(inletStream, new double[] { this.Output.FilterRecovery[Percentage.Subunit.ratio], 1 - this.Output.FilterRecovery[Percentage.Subunit.ratio] }, tssRemovalPersentage, this.Output.FilterRecovery);
 
-			var outstreams = UnitModel.ComponentSplitter(inletStream, new double[] { (double)this.Output.FilterRecovery[Percentage.Subunit.ratio], 1 - (double)this.Output.FilterRecovery[Percentage.Subunit.ratio] }, splits).ToList();
+			var outstreams = UnitModel.ComponentSplitter(inletStream, new double[] { this.Output.FilterRecovery[Percentage.Subunit.ratio], 1 - this.Output.FilterRecovery[Percentage.Subunit.ratio] }, splits).ToList();
 
 			return outstreams;
 		}

@@ -11,7 +11,7 @@ namespace Bratero.Modeling.UnitOperation.OTO
         /// <summary>
         /// NaN never equals itself, so callers must test for it with double.IsNaN, not ==.
         /// </summary>
-        public const double INVALID_RESULT_VALUE = (double)Double.NaN;
+        public const double INVALID_RESULT_VALUE = Double.NaN;
         #endregion
         #region Properties
         /// <summary>

@@ -119,7 +119,7 @@ namespace Bratero.Modeling.UnitOperation.Thermodynamics
         {
             // Ideal-gas law corrected by Z: rho = P / (Z R T). With Z = 1 this is the ideal-gas
             // density used as the starting guess.
-            return (MolarConcentration)(pressure / (compressibilityFactor * MolarHeatCapacity.UniversalGasConstant * temperature));
+            return pressure / (compressibilityFactor * MolarHeatCapacity.UniversalGasConstant * temperature);
         }
 
         /// <summary>

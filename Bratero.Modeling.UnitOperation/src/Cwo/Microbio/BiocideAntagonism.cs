@@ -76,12 +76,12 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
                     if (pHRounded >= PH_HIGH_WITH_CL)
                     {
                         numProblemsFound++;
-                        sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_HighPHwithCl, PH_HIGH_WITH_CL);
+                        sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_HighPHwithCl, PH_HIGH_WITH_CL);
                     }
                     if ((towerWater.Conventional.NH3 > NH3_LIMIT) || cwoData.AmmoniaOrAmineProducts)
                     {
                         numProblemsFound++;
-                        sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_NH3LowerEffect);
+                        sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_NH3LowerEffect);
                     }
                 }
                 else
@@ -90,13 +90,13 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
                     // leaves the result green.
                     if (pHRounded <= 8 && !cwoData.PresenceOfSlime && !cwoData.PresenceOfAlgae && !cwoData.EvidenceOfSulfateReducingBacteria && !cwoData.AmmoniaOrAmineProducts && towerWater.Conventional.NH3 <= NH3_LIMIT)
                     {
-                        sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_NoBromine);
+                        sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_NoBromine);
                     }
                 }
             }
             else if (products.Any((ProductInfo p) => { return p.ClO2EquivalenceFactor > 0; }))
             {
-                sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_RecClO2);
+                sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_RecClO2);
             }
             else if (towerWater.Nonconventional.BCDMH <= Bratero.Modeling.Species.BCDMH.Zero &&
                      towerWater.Nonconventional.TBR_991 <= Bratero.Modeling.Species.TBR_991.Zero &&
@@ -104,7 +104,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
                      towerWater.Nonconventional.DCCA <= Bratero.Modeling.Species.DCCA.Zero)
             {
                 numProblemsFound++;
-                sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_NoOxBiocide);
+                sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_NoOxBiocide);
                 has499BiocideProducts = false;
                 has899BiocideProducts = false;
             }
@@ -114,7 +114,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
             if (has499BiocideProducts && cwoData.SulfurSourProducts)
             {
                 numProblemsFound++;
-                sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_RedSulfurOx);
+                sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_RedSulfurOx);
             }
 
             // The isothiazolone, glutaraldehyde, DBNPA, quat and bronopol checks are independent,
@@ -124,13 +124,13 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
                 if (cwoData.SulfurSourProducts)
                 {
                     numProblemsFound++;
-                    sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_ReducedSulfur);
+                    sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_ReducedSulfur);
                 }
 
                 if (pHRounded > PH_HIGH_WITH_AZOLE)
                 {
                     numProblemsFound++;
-                    sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_HighPHwithAzole, PH_HIGH_WITH_AZOLE);
+                    sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_HighPHwithAzole, PH_HIGH_WITH_AZOLE);
                 }
             }
             if (towerWater.Nonconventional.Glutaraldehyde > Bratero.Modeling.Species.Glutaraldehyde.Zero)
@@ -138,12 +138,12 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
                 if (cwoData.AmmoniaOrAmineProducts || towerWater.Conventional.NH3 > NH3_LIMIT)
                 {
                     numProblemsFound++;
-                    sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_AmineDeact);
+                    sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_AmineDeact);
                 }
                 if (pHRounded > PH_HIGH_WITH_GLUT)
                 {
                     numProblemsFound++;
-                    sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_HighPHwithGlut, PH_HIGH_WITH_GLUT);
+                    sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_HighPHwithGlut, PH_HIGH_WITH_GLUT);
                 }
             }
             if (towerWater.Nonconventional.DBNPA > Bratero.Modeling.Species.DBNPA.Zero)
@@ -151,12 +151,12 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
                 if (cwoData.SulfurSourProducts)
                 {
                     numProblemsFound++;
-                    sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_SulfurDBNPA);
+                    sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_SulfurDBNPA);
                 }
                 if (pHRounded > PH_HIGH_WITH_DBNPA)
                 {
                     numProblemsFound++;
-                    sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_HighPHwithDBNPA, PH_HIGH_WITH_DBNPA);
+                    sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_HighPHwithDBNPA, PH_HIGH_WITH_DBNPA);
                 }
             }
             if (towerWater.Nonconventional.DABDMAC > Dialkylbenzyldimethylammonium.Zero || towerWater.Nonconventional.Polyquat > PolyDADMAC.Zero)
@@ -168,12 +168,12 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
                     || towerWater.Nonconventional.tagHCP > TagHCP.Zero)
                 {
                     numProblemsFound++;
-                    sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_QuantPrecip);
+                    sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_QuantPrecip);
                 }
                 if (pHRounded > PH_HIGH_WITH_QUAT)
                 {
                     numProblemsFound++;
-                    sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_HighPHwithQuat, PH_HIGH_WITH_QUAT);
+                    sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_HighPHwithQuat, PH_HIGH_WITH_QUAT);
                 }
             }
             if (towerWater.Nonconventional.Bronopol > Bronopol.Zero)
@@ -181,7 +181,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
                 if (pHRounded > PH_HIGH_WITH_BRONOPOL)
                 {
                     numProblemsFound++;
-                    sbComments.AppendFormat((IFormatProvider)ci, Resources.PM_BiocideAntagonism_HighPHwithBronopol, PH_HIGH_WITH_BRONOPOL);
+                    sbComments.AppendFormat(ci, Resources.PM_BiocideAntagonism_HighPHwithBronopol, PH_HIGH_WITH_BRONOPOL);
                 }
             }
             else if (!has899BiocideProducts)
@@ -195,7 +195,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
 
             // The problem-count text is the default recommendation and is replaced or extended
             // next according to the count.
-            metricResult.Recommendation = string.Format((IFormatProvider)ci, Resources.PM_BiocideAntagonism_ProblemCount, numProblemsFound);
+            metricResult.Recommendation = string.Format(ci, Resources.PM_BiocideAntagonism_ProblemCount, numProblemsFound);
 
             // With no problems, any purely advisory notes replace the count text; with one or
             // more, the rating is yellow whatever the count.
@@ -214,7 +214,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Microbio
                 metricResult.ResultValue = RESULT_YELLOW;
                 // The accumulated StringBuilder is passed as the format argument, so its text is
                 // inserted into the dosage message.
-                metricResult.Recommendation = metricResult.Recommendation + string.Format((IFormatProvider)ci, Resources.PM_BiocideAntagonism_IncDosage, sbComments);
+                metricResult.Recommendation = metricResult.Recommendation + string.Format(ci, Resources.PM_BiocideAntagonism_IncDosage, sbComments);
             }
 
             metricResult.ScaledResultValue = (double)metricResult.ResultValue / THRESH_HIGH;
