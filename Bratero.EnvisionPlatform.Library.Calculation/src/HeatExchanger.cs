@@ -59,7 +59,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                     if (productPricePerUnitMass != null && dailyProductionRateMass != null)
                     {
                         result = new MassRate(dailyProductionRateMass.Value, MassRate.Subunit.ton_per_day_metric)[MassRate.Subunit.ton_per_day_metric] *
-                                 new ReciprocalMass((double)productPricePerUnitMass.Value, ReciprocalMass.Subunit.reciprocal_ton_metric)[ReciprocalMass.Subunit.reciprocal_ton_metric];
+                                 new ReciprocalMass(productPricePerUnitMass.Value, ReciprocalMass.Subunit.reciprocal_ton_metric)[ReciprocalMass.Subunit.reciprocal_ton_metric];
                     }
                     break;
                 // case VolumeFlowBaseCase
@@ -67,7 +67,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                     if (productPricePerUnitVolume != null && dailyProductionRateVolume != null)
                     {
                         result = new VolumeRate(dailyProductionRateVolume.Value, VolumeRate.Subunit.liter_per_year)[VolumeRate.Subunit.liter_per_year] *
-                                 new ReciprocalVolume((double)productPricePerUnitVolume.Value, ReciprocalVolume.Subunit.reciprocal_gallon)[ReciprocalVolume.Subunit.reciprocal_gallon];
+                                 new ReciprocalVolume(productPricePerUnitVolume.Value, ReciprocalVolume.Subunit.reciprocal_gallon)[ReciprocalVolume.Subunit.reciprocal_gallon];
                     }
                     break;
                 // case PowerBaseCase
@@ -75,7 +75,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                     if (productPricePerUnitPower != null && dailyProductionRatePower != null)
                     {
                         result = new Power(dailyProductionRatePower.Value, Power.Subunit.watt)[Power.Subunit.watt] *
-                                 new ReciprocalEnergy((double)productPricePerUnitPower.Value, ReciprocalEnergy.Subunit.reciprocal_joule)[ReciprocalEnergy.Subunit.reciprocal_joule];
+                                 new ReciprocalEnergy(productPricePerUnitPower.Value, ReciprocalEnergy.Subunit.reciprocal_joule)[ReciprocalEnergy.Subunit.reciprocal_joule];
                     }
                     break;
             }
@@ -208,7 +208,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 case 1:
                     if (yearlyProductionMass != null && productPricePerUnitMass != null)
                     {
-                        result = new MassRate(yearlyProductionMass.Value, MassRate.Subunit.ton_per_day_metric)[MassRate.Subunit.ton_per_year_metric] * new ReciprocalMass((double)productPricePerUnitMass.Value, ReciprocalMass.Subunit.reciprocal_ton_metric)[ReciprocalMass.Subunit.reciprocal_ton_metric];
+                        result = new MassRate(yearlyProductionMass.Value, MassRate.Subunit.ton_per_day_metric)[MassRate.Subunit.ton_per_year_metric] * new ReciprocalMass(productPricePerUnitMass.Value, ReciprocalMass.Subunit.reciprocal_ton_metric)[ReciprocalMass.Subunit.reciprocal_ton_metric];
 
                     }
                     break;
@@ -216,7 +216,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 case 2:
                     if (yearlyProductionVolume != null && productPricePerUnitVolume != null)
                     {
-                        result = new VolumeRate(yearlyProductionVolume.Value, VolumeRate.Subunit.liter_per_year)[VolumeRate.Subunit.gallon_per_year] * new ReciprocalVolume((double)productPricePerUnitVolume.Value, ReciprocalVolume.Subunit.reciprocal_gallon)[ReciprocalVolume.Subunit.reciprocal_gallon];
+                        result = new VolumeRate(yearlyProductionVolume.Value, VolumeRate.Subunit.liter_per_year)[VolumeRate.Subunit.gallon_per_year] * new ReciprocalVolume(productPricePerUnitVolume.Value, ReciprocalVolume.Subunit.reciprocal_gallon)[ReciprocalVolume.Subunit.reciprocal_gallon];
 
                     }
                     break;
@@ -227,7 +227,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                         // The unit-converted product assigned here is discarded by the next line,
                         // so the returned revenue for the power case is always the raw product of
                         // yearly production and price, with no unit conversion applied.
-                        result = new Power(yearlyProductionPower.Value, Power.Subunit.watt)[Power.Subunit.ton_coal_equivalent_per_year] * new ReciprocalEnergy((double)productPricePerUnitPower.Value, ReciprocalEnergy.Subunit.reciprocal_joule)[ReciprocalEnergy.Subunit.reciprocal_ton_coal_equivalent];
+                        result = new Power(yearlyProductionPower.Value, Power.Subunit.watt)[Power.Subunit.ton_coal_equivalent_per_year] * new ReciprocalEnergy(productPricePerUnitPower.Value, ReciprocalEnergy.Subunit.reciprocal_joule)[ReciprocalEnergy.Subunit.reciprocal_ton_coal_equivalent];
                         
                         result = (yearlyProductionPower * productPricePerUnitPower);
                     }
@@ -264,8 +264,8 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             if (daysOfTurnaround != null && turnaroundCycle != null && grossRevenuePerDay != null)
             {
-                var double_Year_To_Year = new Time((double)daysOfTurnaround.Value, Time.Subunit.day)[Time.Subunit.day];
-                var double_Mass_Per_Year = new Time((double)turnaroundCycle.Value, Time.Subunit.day);
+                var double_Year_To_Year = new Time(daysOfTurnaround.Value, Time.Subunit.day)[Time.Subunit.day];
+                var double_Mass_Per_Year = new Time(turnaroundCycle.Value, Time.Subunit.day);
                 // Revenue lost over the turnaround days is spread over the cycle length in years.
                 // If the cycle is zero days, the double division yields infinity instead of
                 // throwing.
