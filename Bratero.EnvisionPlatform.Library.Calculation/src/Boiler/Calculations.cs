@@ -517,7 +517,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
                         new Bratero.Modeling.Graph.Connector(BOILER_BLOWDOWN_STREAM_ID, boilerMerged.Id, heatExchangerModel.Id),
                         new Bratero.Modeling.Graph.Connector(BOILER_STEAM_ID, boilerMerged.Id, makeupBlowdown.Id),
                         new Bratero.Modeling.Graph.Connector(CONDENSATE_RETURN_STREAM_ID, condensateModel.Id, cooledModel.Id),
-                        new Bratero.Modeling.Graph.Connector("9", heatExchangerModel.Id, sewermodel.Id)
+                        new Bratero.Modeling.Graph.Connector(SEWER_STREAM_ID, heatExchangerModel.Id, sewermodel.Id)
                     }
                 ),
 
