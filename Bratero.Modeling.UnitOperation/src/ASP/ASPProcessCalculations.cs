@@ -29,13 +29,10 @@ namespace Bratero.Modeling.UnitOperation.ASP
 
         #region Fields
 
-        // Unit correction #2.
         private readonly Temperature TEMPERATURE20C = new Temperature(20, Temperature.Subunit.Celsius);
 
-        // Unit correction #3.
         private readonly Temperature REFTEMPERATURE = new Temperature(12, Temperature.Subunit.Celsius);
 
-        // Unit correction #4.
         // Water density
         private readonly Density REFDENSITY = new Density(1e3, Density.Subunit.kilogram_per_cubic_meter);
 
@@ -306,7 +303,6 @@ namespace Bratero.Modeling.UnitOperation.ASP
             ReciprocalTime µOMax = this.mParameters.µm * Math.Pow(this.mParameters.θForµm, (feedStream.Temperature - TEMPERATURE20C)[TemperatureInterval.Subunit.kelvin]);
 
 
-            // Y. Unit correction #14.
             mS = (this.mParameters.HalfVelocityConstant) * (1.0 + this.RecommendedSRT * kdOrganic) / (this.RecommendedSRT * (µOMax - kdOrganic) - 1);
             // Biodegradable COD is taken as a fixed fraction of influent COD.
             this.mS0_or_bCOD = feedStream.Calculated.COD * mParameters.InfluentBCODByCOD[Percentage.Subunit.ratio];
@@ -438,7 +434,6 @@ namespace Bratero.Modeling.UnitOperation.ASP
         private void CalculateDetentionTime(Stream feedStream)
         {
             // Hydraulic Retention Time; step5.
-            // Unit corrunit #21.
             this.HRT = this.SelectedDesignAerationTankVolume / (feedStream.MassRate / feedStream.Calculated.Density);
         }
         #endregion Step5_Detention Time
@@ -491,11 +486,9 @@ namespace Bratero.Modeling.UnitOperation.ASP
             this.StandardOxygenTransferRate = oToDlMass_t[MassRate.Subunit.kilogram_per_second] * (DSP20C / (this.mParameters.Alphaα * this.mParameters.DiffuserFoulingFactor * (this.mParameters.Betaβ * DSP12C - this.mParameters.DissolvedOxygen[SpeciesSubunit.Ppm]))) *
                                   Math.Pow(1.024, 20 - feedStream.Temperature[Temperature.Subunit.Celsius]);
 
-            //Unit correction #15.
             double h = this.StandardOxygenTransferRate / ha[Length.Subunit.meter] * 100; //Standard Oxygen Transfer Rate/
 
             // Air.Volume.
-            // Unit correction #16.
             double
                 // Volume of oxygen per unit mass (molar volume / molar mass of O2).
                 ma = 1000d / 32 * 22.414,
@@ -524,7 +517,6 @@ namespace Bratero.Modeling.UnitOperation.ASP
             double volumetricAirFlow = (this.mTotalRequiredAirBlowerCapacity / this.mParameters.NumberOfDutyBlowers) * Bratero.Modeling.UnitOperation.ASP.ASPProcessCalculations.MASS_PER_LITER_OF_AIR_NORMAL_CONDITIONS / 3600;
 
             // Discharge pressure [kPa]:
-            // Unit correction #18.
             Pressure patmH = Pressure.ISAPressure;
             double P1_kPa = patmH[Pressure.Subunit.kilopascal];
             // Discharge pressure is atmospheric plus the water column (depth × g gives kPa per
