@@ -345,12 +345,11 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             double? savingsValue = null;
             if (currAnnualAmineLossGallons != null && propAnnualAmineLossGallons != null && currAnnualWaterLoss != null && propAnnualWaterLoss != null)
             {
-                // Despite their names, these two values are the amine saving and the water saving,
-                // current minus proposed. The result is their sum and is negative when the
-                // proposed losses are larger.
-                double? totalLossCurrent = currAnnualAmineLossGallons - propAnnualAmineLossGallons;
-                double? totalLossProposed = currAnnualWaterLoss - propAnnualWaterLoss;
-                savingsValue = totalLossCurrent + totalLossProposed;
+                // The amine saving and the water saving, current minus proposed. The result is
+                // their sum and is negative when the proposed losses are larger.
+                double? amineSaving = currAnnualAmineLossGallons - propAnnualAmineLossGallons;
+                double? waterSaving = currAnnualWaterLoss - propAnnualWaterLoss;
+                savingsValue = amineSaving + waterSaving;
             }
             List<double?> results = new List<double?>()
             {

@@ -37,13 +37,12 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             if (compressorCapacity.HasValue && percentageLoad.HasValue && headPressure.HasValue)
             {
                 double? inputHP= DimensionalUnitConverter.Convert(compressorCapacity, "Power", "", "horsepower_brake");
-                // The pressure is converted to psi before the lookup, whatever the variable name
-                // says.
-                double? headPressureBar = Pressure.Conversions.Convert(headPressure.Value, Pressure.Subunit.kilogram_force_per_square_centimeter, Pressure.Subunit.pound_per_square_inch);
+                // The pressure is converted to psi before the lookup.
+                double? headPressurePsi = Pressure.Conversions.Convert(headPressure.Value, Pressure.Subunit.kilogram_force_per_square_centimeter, Pressure.Subunit.pound_per_square_inch);
 
                 // The lookup takes a whole number. Math.Round rounds halves to even, so 12.5
                 // becomes 12 and 13.5 becomes 14.
-                double? pressure = AmmoniaEnergyLookup.GetPressureEnergyConsumption(Math.Round(headPressureBar.Value));
+                double? pressure = AmmoniaEnergyLookup.GetPressureEnergyConsumption(Math.Round(headPressurePsi.Value));
                 // This guard keeps the division below from running on a null or zero lookup value.
                 if (pressure.HasValue && pressure != 0)
                     return new List<double?>() { (inputHP * (percentageLoad / 100)) / pressure };

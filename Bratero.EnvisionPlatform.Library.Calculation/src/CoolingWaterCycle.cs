@@ -51,8 +51,8 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
       // Makeup is evaporation × cycles / (cycles - 1); with evaporation 10 and cycles 5 this gives
       // 50 / 4 = 12.5.
       double? evapartionxcycle = evaporationRate * cyclesOfConcentration;
-      double? evaporationMinusOne = cyclesOfConcentration - 1;
-      return new List<double?> { evapartionxcycle / evaporationMinusOne };
+      double? cyclesMinusOne = cyclesOfConcentration - 1;
+      return new List<double?> { evapartionxcycle / cyclesMinusOne };
     }
 
     public static List<double?> CalculateMakeUpAnnualized(double? makeUp, double? hoursPerDay, double? daysPerYear)

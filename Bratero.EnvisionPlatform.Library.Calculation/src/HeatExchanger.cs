@@ -131,11 +131,11 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             double? result = null;
             if (turnaroundCycleMaintanace != null && noOfHeatExchanger != null && cleaningCostMechChem != null)
             {
-                var double_Year_To_Year = new Time(turnaroundCycleMaintanace.Value, Time.Subunit.day);
+                var turnaroundInterval = new Time(turnaroundCycleMaintanace.Value, Time.Subunit.day);
                 // The combined cleaning cost for all exchangers is spread over the turnaround
                 // interval, which is entered in days and read back in years. A zero interval gives
                 // infinity.
-                result = (noOfHeatExchanger * cleaningCostMechChem) / double_Year_To_Year[Time.Subunit.year];
+                result = (noOfHeatExchanger * cleaningCostMechChem) / turnaroundInterval[Time.Subunit.year];
             }
 
             return new List<double?>
@@ -264,12 +264,12 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             if (daysOfTurnaround != null && turnaroundCycle != null && grossRevenuePerDay != null)
             {
-                var double_Year_To_Year = new Time(daysOfTurnaround.Value, Time.Subunit.day)[Time.Subunit.day];
-                var double_Mass_Per_Year = new Time(turnaroundCycle.Value, Time.Subunit.day);
+                var turnaroundDays = new Time(daysOfTurnaround.Value, Time.Subunit.day)[Time.Subunit.day];
+                var turnaroundCycleTime = new Time(turnaroundCycle.Value, Time.Subunit.day);
                 // Revenue lost over the turnaround days is spread over the cycle length in years.
                 // If the cycle is zero days, the double division yields infinity instead of
                 // throwing.
-                result = (double_Year_To_Year * grossRevenuePerDay) / double_Mass_Per_Year[Time.Subunit.year];
+                result = (turnaroundDays * grossRevenuePerDay) / turnaroundCycleTime[Time.Subunit.year];
             }
 
             return new List<double?>

@@ -137,8 +137,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
 
             var streams = diagram.UnitOperations.Where(u => u.OutputStreams != null).SelectMany(u => u.OutputStreams);
             var makeupStream = streams.First(s => s.Id == MAKEUP_STREAM_ID);
-            // This reads the condensate return inlet stream, whatever the variable name says.
-            var sewage = streams.FirstOrDefault(s => s.Id == CONDENSATE_RETURN_STREAM_ID);
+            var condensateStream = streams.FirstOrDefault(s => s.Id == CONDENSATE_RETURN_STREAM_ID);
             Stream blowdown = null;
             // With recovery, the blowdown that leaves the plant is the exchanger's cooled outlet
             // (stream 9). Without recovery, it is the raw boiler blowdown (stream 4).
@@ -157,13 +156,13 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
             var boilerSteam = streams.First(s => s.Id == BOILER_STEAM_ID);
             var boilerSteamSpecificEnthalpySI = boilerSteam.SpecificEnthalpy;
             var boilerSteamSpecificEnthalpy = boilerSteamSpecificEnthalpySI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound];
-            var condesateSpecificEnthalpySI = sewage.SpecificEnthalpy;
+            var condesateSpecificEnthalpySI = condensateStream.SpecificEnthalpy;
             var condesateSpecificEnthalpy = condesateSpecificEnthalpySI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound];
 
             var makeupMassRateSI = makeupStream.MassRate;
             var makeupMassRate = makeupMassRateSI[Velrirel.Numerics.SI.MassRate.Subunit.pound_per_hour];
 
-            var condensateMassRateSI = sewage.MassRate;
+            var condensateMassRateSI = condensateStream.MassRate;
             var condensateMassRate = condensateMassRateSI[Velrirel.Numerics.SI.MassRate.Subunit.pound_per_hour];
 
             var boilerFeed = streams.First(s => s.Id == BOILER_FEED_STREAM_ID);
@@ -183,25 +182,24 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
             var boilerBlowdownVoumeRateActual = blowdown.VolumeRateSTP();
             var boilerBlowdownVoumeRate = Common.Calculations.AnnualizeByDays(boilerBlowdownVoumeRateActual[Velrirel.Numerics.SI.VolumeRate.Subunit.gallon_per_day], operatingDays);
 
-            var boilerCondensateVoumeRateActual = sewage.VolumeRateSTP();
+            var boilerCondensateVoumeRateActual = condensateStream.VolumeRateSTP();
             var boilerCondensateVoumeRate = Common.Calculations.AnnualizeByDays(boilerCondensateVoumeRateActual[Velrirel.Numerics.SI.VolumeRate.Subunit.gallon_per_day], operatingDays);
 
-            // Despite its name, this value is the makeup stream's specific enthalpy. Callers use
-            // it as the makeup enthalpy in the savings formulas.
-            var boilerBlowdownTempSI = makeupStream.SpecificEnthalpy;
-            var boilerBlowdownTemp = boilerBlowdownTempSI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound];
+            // Callers use the makeup stream's specific enthalpy as the makeup enthalpy in the
+            // savings formulas.
+            var makeupSpecificEnthalpySI = makeupStream.SpecificEnthalpy;
+            var makeupSpecificEnthalpy = makeupSpecificEnthalpySI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound];
 
             // Fuel demand comes from the boiler unit itself, not from a stream.
             var fuelMassRate = ((BoilerModel)diagram.UnitOperations.FirstOrDefault(b => b is BoilerModel)).FuelNeeded;
             var boilerFuelNeeded = Common.Calculations.AnnualizeByDays(fuelMassRate[Velrirel.Numerics.SI.Power.Subunit.MillionBtu_IT_per_day], operatingDays);
 
-            // Despite its name, this value is the specific enthalpy of the outgoing blowdown
-            // stream.
-            var boilerBoilerStackHeatLost = blowdown.SpecificEnthalpy;
-            var boilerStackHeatLost = boilerBoilerStackHeatLost[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound];
+            // The specific enthalpy of the outgoing blowdown stream.
+            var blowdownSpecificEnthalpySI = blowdown.SpecificEnthalpy;
+            var blowdownSpecificEnthalpy = blowdownSpecificEnthalpySI[Velrirel.Numerics.SI.SpecificEnthalpy.Subunit.Btu_IT_per_pound];
 
             ret.Add(boilerSteamSpecificEnthalpy);
-            ret.Add(boilerStackHeatLost);
+            ret.Add(blowdownSpecificEnthalpy);
             ret.Add(makeupMassRate);
             ret.Add(condensateMassRate);
             ret.Add(boilerFeedMassRate);
@@ -211,7 +209,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
             ret.Add(boilerBlowdownVoumeRate);
             ret.Add(boilerFuelNeeded);
             ret.Add(condesateSpecificEnthalpy);
-            ret.Add(boilerBlowdownTemp);
+            ret.Add(makeupSpecificEnthalpy);
 
             return ret;
         }
@@ -231,8 +229,8 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
         /// </summary>
         private static Velrirel.Numerics.SI.Percentage CalculateCondensatePercent(Velrirel.Numerics.SI.MassRate steamRate, double boilerCycles, Velrirel.Numerics.SI.MassRate condensateReturnMassRate)
         {
-            Velrirel.Numerics.SI.MassRate boilerMakeupWaterMassRate = steamRate * boilerCycles / (boilerCycles - 1);
-            var ret = new Velrirel.Numerics.SI.Percentage(condensateReturnMassRate / boilerMakeupWaterMassRate, Velrirel.Numerics.SI.Percentage.Subunit.ratio);
+            Velrirel.Numerics.SI.MassRate boilerFeedMassRateSI = steamRate * boilerCycles / (boilerCycles - 1);
+            var ret = new Velrirel.Numerics.SI.Percentage(condensateReturnMassRate / boilerFeedMassRateSI, Velrirel.Numerics.SI.Percentage.Subunit.ratio);
             return ret;
         }
 
