@@ -114,9 +114,8 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             // The total is spread over a fixed five-year window. For example, a cleaning cost of
             // 2000 with 3 cleanings gives 1200 per year. A null in either input yields null.
             double? totalProduct = cleaningCost * numCleanings;
-            double cost_5Yrs = NUM_YEARS_FOR_CLEANING_COST;
 
-            result.Add(totalProduct / cost_5Yrs);
+            result.Add(totalProduct / NUM_YEARS_FOR_CLEANING_COST);
 
             return result;
         }
@@ -625,8 +624,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 // infinity or NaN.
                 result = (energyConsumptionCurrent - energyConsumptionProposed) / eneryCostCurrent[ReciprocalEnergy.Subunit.reciprocal_kilowatt_hour];
 
-                var result2 = new Power(result.Value, Power.Subunit.watt);
-                result = result2[Power.Subunit.watt];
+                result = new Power(result.Value, Power.Subunit.watt)[Power.Subunit.watt];
             }
 
             return new List<double?>

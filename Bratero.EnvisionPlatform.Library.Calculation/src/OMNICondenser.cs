@@ -122,9 +122,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             var cleaningPerYear = (cleaningCost * numCleanings);
             // The yearly figure is divided by NUM_YEARS_FOR_CLEANING_COST. Example: 20000 per
             // event times 2 per year gives 40000, which gives 8000.
-            var cleaningCostFiveYears = cleaningPerYear / NUM_YEARS_FOR_CLEANING_COST;
-
-            return new List<double?> { cleaningCostFiveYears };
+            return new List<double?> { cleaningPerYear / NUM_YEARS_FOR_CLEANING_COST };
         }
 
         /// <summary>
@@ -286,8 +284,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
             if (currentValue != null && proposedValue != null)
             {
-                var yearlyRetubeCost = currentValue - proposedValue;
-                potentialYearlyValue = yearlyRetubeCost;
+                potentialYearlyValue = currentValue - proposedValue;
             }
 
             if (potentialYearlyValue != null && probabilityFactor != null)

@@ -24,8 +24,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 			}
 			// The age is in seconds, measured against UTC now; Math.Abs turns a future service
 			// date into a positive age.
-			var test = DateTime.UtcNow.Subtract(serviceDate).TotalSeconds;
-			return new List<double?>(new double?[] { Math.Abs(test) });
+			return new List<double?>(new double?[] { Math.Abs(DateTime.UtcNow.Subtract(serviceDate).TotalSeconds) });
 
 		}
 

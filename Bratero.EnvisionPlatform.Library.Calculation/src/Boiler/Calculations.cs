@@ -220,8 +220,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
         /// </summary>
         private static Velrirel.Numerics.SI.MassRate CalculateCondensateMassRate(Velrirel.Numerics.SI.MassRate steamRate, double boilerCycles, Velrirel.Numerics.SI.Percentage condensateReturnPecentage)
         {
-            var ret = steamRate * boilerCycles / (boilerCycles - 1) * condensateReturnPecentage[Velrirel.Numerics.SI.Percentage.Subunit.ratio];
-            return ret;
+            return steamRate * boilerCycles / (boilerCycles - 1) * condensateReturnPecentage[Velrirel.Numerics.SI.Percentage.Subunit.ratio];
         }
 
         /// <summary>
@@ -230,8 +229,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
         private static Velrirel.Numerics.SI.Percentage CalculateCondensatePercent(Velrirel.Numerics.SI.MassRate steamRate, double boilerCycles, Velrirel.Numerics.SI.MassRate condensateReturnMassRate)
         {
             Velrirel.Numerics.SI.MassRate boilerFeedMassRateSI = steamRate * boilerCycles / (boilerCycles - 1);
-            var ret = new Velrirel.Numerics.SI.Percentage(condensateReturnMassRate / boilerFeedMassRateSI, Velrirel.Numerics.SI.Percentage.Subunit.ratio);
-            return ret;
+            return new Velrirel.Numerics.SI.Percentage(condensateReturnMassRate / boilerFeedMassRateSI, Velrirel.Numerics.SI.Percentage.Subunit.ratio);
         }
 
         /// <summary>
@@ -246,9 +244,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
             }
 
             var volume = proposedCondensateReturnFlowAnnualized - currentCondensateReturnFlowAnnualized;
-            var ret = Common.Calculations.CalculateWaterCost(volume, waterCost);
-
-            return ret;
+            return Common.Calculations.CalculateWaterCost(volume, waterCost);
         }
 
         /// <summary>
@@ -263,9 +259,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco.Boiler
             }
 
             var volume = currentBlowdownFlowAnnualized - proposedBlowdownFlowAnnualized;
-            var ret = Common.Calculations.CalculateWaterCost(volume, waterCost);
-
-            return ret;
+            return Common.Calculations.CalculateWaterCost(volume, waterCost);
         }
 
         /// <summary>
