@@ -15,8 +15,7 @@ namespace Bratero.CorePlatform.Library.UnitConversion
 
         public static object ConvertUnit(dynamic RawValue, string Unit, string SubUnit, ConversionSource ConversionSource)
         {
-            var mUnitConverter = EnsureUnitConverter(Unit, SubUnit, ConversionSource);
-            return mUnitConverter.DoConvert(RawValue);
+            return EnsureUnitConverter(Unit, SubUnit, ConversionSource).DoConvert(RawValue);
         }
 
         private static VelrirelSIUnitConverter EnsureUnitConverter(string Unit, string SubUnit, ConversionSource ConversionSource)

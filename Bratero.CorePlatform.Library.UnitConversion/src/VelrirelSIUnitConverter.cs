@@ -55,8 +55,7 @@ namespace Bratero.CorePlatform.Library.UnitConversion
         {
             // Uses the unit type's constructor taking (value, subunit); the result is indexed
             // dynamically, so the type must expose an indexer taking an int.
-            var SiValue = Activator.CreateInstance(m_unitType, RawValue, m_incomingUnit);
-            return SiValue[0];
+            return Activator.CreateInstance(m_unitType, RawValue, m_incomingUnit)[0];
         }
 
         public ConversionSource ConversionSource { get; set; }
