@@ -578,14 +578,14 @@ namespace Bratero.CorePlatform.Library.UnitConversion
 
                     if (unitArr.Length > 1)
                     {
-                        string subUnitType = unitArr[1];
+                        string designUnit = unitArr[1];
                         string conversionType = unitArr[0];
-                        List<DimensionalSubUnit> subUnits = LoadUnitsSymbol(subUnitType, conversionType);
+                        List<DimensionalSubUnit> subUnits = LoadUnitsSymbol(designUnit, conversionType);
                         // The list follows enum order, so the first entry is the zero-valued base
                         // subunit. An empty list throws here and the method returns 0.
                         var fromUnit = subUnits[0].UnitName;
 
-                        uM = Convert(value, subUnitType, fromUnit, subUnit, conversionType);
+                        uM = Convert(value, designUnit, fromUnit, subUnit, conversionType);
 
                     }
                     else
