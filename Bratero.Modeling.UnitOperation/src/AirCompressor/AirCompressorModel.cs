@@ -316,9 +316,9 @@ namespace Bratero.Modeling.UnitOperation.AirCompressor
         private void FixMissingPressuresAndTemps()
         {
             int numberOfStages = Parameters.Stages.Count;
-            // Despite the name, this is the per-stage ratio, the Nth root of the overall ratio.
+            // The per-stage ratio is the Nth root of the overall ratio.
             // For example, 100 kPa to 800 kPa over 3 stages gives 2 per stage.
-            double totalCompressionRatio = Math.Pow(Parameters.Stages[numberOfStages - 1].IntercoolerPressureOut / Parameters.Stages[0].CompressorPressureIn, 1 / (double)numberOfStages);
+            double stageCompressionRatio = Math.Pow(Parameters.Stages[numberOfStages - 1].IntercoolerPressureOut / Parameters.Stages[0].CompressorPressureIn, 1 / (double)numberOfStages);
 
             for (int i = 0; i < Parameters.Stages.Count; i++)
             {
@@ -327,7 +327,7 @@ namespace Bratero.Modeling.UnitOperation.AirCompressor
                 //Assume even pressure split if out pressure is missing
                 if (stage.CompressorPressureOut == Pressure.Zero)
                 {
-                    stage.CompressorPressureOut = stage.CompressorPressureIn * totalCompressionRatio;
+                    stage.CompressorPressureOut = stage.CompressorPressureIn * stageCompressionRatio;
                 }
 
                 if (stage.IntercoolerPressureOut == Pressure.Zero)
@@ -338,7 +338,7 @@ namespace Bratero.Modeling.UnitOperation.AirCompressor
                 //Use in values to determine out (compressor and intercooler out are identical)
                 if (stage.CompressorTemperatureOut == Temperature.Zero)
                 {
-                    stage.CompressorTemperatureOut = AirCompressorHelper.CalcOutTemperature(stage.CompressorPressureOut, stage.CompressorTemperatureIn, totalCompressionRatio,
+                    stage.CompressorTemperatureOut = AirCompressorHelper.CalcOutTemperature(stage.CompressorPressureOut, stage.CompressorTemperatureIn, stageCompressionRatio,
                                                                                             .001, Parameters.ThermoProcess, Parameters.PolytropicEfficiency);
                 }
 

@@ -14,22 +14,21 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 		public static DissolvedOxygen CalculateDO(Temperature temperature)
 		{
 			DissolvedOxygen retVal = DissolvedOxygen.Zero;
-			// The value is read in Celsius despite the variable name.
-			var tinF = temperature[Temperature.Subunit.Celsius];
+			var tinC = temperature[Temperature.Subunit.Celsius];
 
 			// Outside 10 to 98.89 °C the polynomial is replaced by fixed end values.
-			if (tinF < 10)
+			if (tinC < 10)
 			{
 				retVal = new DissolvedOxygen(11.2081, SpeciesSubunit.MilligramPerLiter);
 			}
-			else if (tinF > 98.89)
+			else if (tinC > 98.89)
 			{
 				retVal = new DissolvedOxygen(0.01, SpeciesSubunit.MilligramPerLiter);
 			}
 			else
 			{
 				// Cubic fit in Celsius; at 20 °C it gives about 9.3 mg/L.
-				double oxygenPPB = 13.933 - 0.309163 * tinF + 0.00388625 * Math.Pow(tinF, 2) - 0.0000219163 * Math.Pow(tinF, 3);
+				double oxygenPPB = 13.933 - 0.309163 * tinC + 0.00388625 * Math.Pow(tinC, 2) - 0.0000219163 * Math.Pow(tinC, 3);
 				retVal = new DissolvedOxygen(oxygenPPB, SpeciesSubunit.MilligramPerLiter);
 			}
 

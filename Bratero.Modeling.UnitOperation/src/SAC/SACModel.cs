@@ -262,11 +262,11 @@ namespace Bratero.Modeling.UnitOperation.SAC
             // meq, gives the feed cations as meq.
             var normFeedCation = GetTotalCation(feedStream) / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole];
             var treatedWaterStreamHMassRate = feedStream.Conventional.H * feedStream.MassRate;
-            // Although named for waste, this is taken from the treated stream, so the difference
-            // is the cations exchanged for hydrogen.
-            var normWasteCation = GetTotalCation(treatedWaterStream) / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole];
+            // Taken from the treated stream, so the difference is the cations exchanged for
+            // hydrogen.
+            var normTreatedCation = GetTotalCation(treatedWaterStream) / CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole];
             MassRate newTreatedWaterStreamHMassRate = treatedWaterStreamHMassRate + treatedWaterStream.MassRate *
-                (normFeedCation - normWasteCation) / (feedStream.Calculated.Density[Density.Subunit.kilogram_per_cubic_meter] * 1000);
+                (normFeedCation - normTreatedCation) / (feedStream.Calculated.Density[Density.Subunit.kilogram_per_cubic_meter] * 1000);
             treatedWaterStream.Conventional.H = new Hydrogen(newTreatedWaterStreamHMassRate / treatedWaterStream.MassRate, SpeciesSubunit.MassFraction);
             treatedWaterStream.SpeciateByH();
             wasteWaterStream.Conventional.H = new Hydrogen((treatedWaterStreamHMassRate - newTreatedWaterStreamHMassRate + HRegen) / wasteWaterStream.MassRate);

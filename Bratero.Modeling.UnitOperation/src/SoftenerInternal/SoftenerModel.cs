@@ -170,9 +170,8 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
             // 0.0308*20+0.9456 = 1.5616.
             double NaByTCCF = 0.0308 * NaPercentage + .9456;
 
-            // This is the backwash water volume, cross-section times rate times time, even though
-            // the name says slow rinse.
-            Volume SlowWaterRinse = CalculateCrossSectionalArea() * mParameters.BackWashRate * mParameters.BackWashTime;
+            // This is the backwash water volume, cross-section times rate times time.
+            Volume BackwashVolume = CalculateCrossSectionalArea() * mParameters.BackWashRate * mParameters.BackWashTime;
 
             Density RegenerantLevel = Density.Zero;
 
@@ -269,7 +268,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
             Volume FastRinseVolume = resinVolume * mParameters.FastRinse;
 
-            Volume TotalRinseVolume = SlowWaterRinse + NaClSaltUsage + SlowRinseVolume + FastRinseVolume;
+            Volume TotalRinseVolume = BackwashVolume + NaClSaltUsage + SlowRinseVolume + FastRinseVolume;
 
             // The slow rinse time is the slow rinse bed volumes divided by 8, in hours. For
             // example, 4 bed volumes give 0.5 h.
@@ -344,7 +343,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
             Output.OutletHardness = GetTotalHardness(treatedWaterStream);
 
             // May add a minimum-regenerant warning. It does not change the returned streams.
-            ValidateRegenerantLevel(messages, feedStream, treatedWaterStream.MassRate, outputSodium, softWaterNaContentKGPerHour, resinVolume, SlowWaterRinse, SlowRinseVolume, FastRinseVolume, flowrateCF, RinseTime);
+            ValidateRegenerantLevel(messages, feedStream, treatedWaterStream.MassRate, outputSodium, softWaterNaContentKGPerHour, resinVolume, BackwashVolume, SlowRinseVolume, FastRinseVolume, flowrateCF, RinseTime);
 
             IEnumerable<Stream> returnValue = new List<Stream> { treatedWaterStream, wasteWaterStream };
 
@@ -362,12 +361,12 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
         /// <param name="outputSodium"></param>
         /// <param name="SWNaFlowInKgPerHour"></param>
         /// <param name="resinVolume"></param>
-        /// <param name="SlowWaterRinse"></param>
+        /// <param name="BackwashVolume"></param>
         /// <param name="SlowRinseVolume"></param>
         /// <param name="FastRinseVolume"></param>
         /// <param name="NaCF"></param>
         /// <param name="totalRegenTime"></param>
-        private void ValidateRegenerantLevel(List<Message> messages, Stream feedStream, MassRate newFlow, Sodium outputSodium, MassRate SWNaFlowInKgPerHour, Volume resinVolume, Volume SlowWaterRinse, Volume SlowRinseVolume, Volume FastRinseVolume, double NaCF, Time totalRegenTime)
+        private void ValidateRegenerantLevel(List<Message> messages, Stream feedStream, MassRate newFlow, Sodium outputSodium, MassRate SWNaFlowInKgPerHour, Volume resinVolume, Volume BackwashVolume, Volume SlowRinseVolume, Volume FastRinseVolume, double NaCF, Time totalRegenTime)
         {
             MassRate feedSodiumRate = feedStream.Conventional.Na * newFlow;
 
@@ -418,7 +417,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
 
                     double grRegenActual = (ClMasterDosagePerResin * Sodium.FORMULA_WEIGHT) / CalciumCarbonate.EQUIVALENT_WEIGHT;
 
-                    Volume TotalRinseVolume = SlowWaterRinse + NaClSaltUsage + SlowRinseVolume + FastRinseVolume;
+                    Volume TotalRinseVolume = BackwashVolume + NaClSaltUsage + SlowRinseVolume + FastRinseVolume;
 
                     double NaByARPre180730 = (mParameters.ResinType == ResinType.Amberlite200Na ? 0.1930 * Math.Pow(updateRegenerantLevel[Density.Subunit.kilogram_per_cubic_meter], 0.3938) :
                     0.1789 * Math.Pow(updateRegenerantLevel[Density.Subunit.kilogram_per_cubic_meter], 0.399)) * (CalciumCarbonate.EQUIVALENT_WEIGHT[MolarMass.Subunit.gram_per_mole]);
