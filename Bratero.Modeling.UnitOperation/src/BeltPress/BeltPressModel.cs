@@ -56,8 +56,7 @@ namespace Bratero.Modeling.UnitOperation.BeltPress
         /// <returns></returns>
         protected internal override UnitModel DeepClone()
         {
-            var clone = new BeltPressModel(this);
-            return clone;
+            return new BeltPressModel(this);
         }
 
         /// <summary>

@@ -59,8 +59,7 @@ namespace Bratero.Modeling.UnitOperation.Caster
         /// <returns></returns>
         protected internal override UnitModel DeepClone()
         {
-            var clone = new CasterModel(this);
-            return clone;
+            return new CasterModel(this);
         }
 
         /// <summary>

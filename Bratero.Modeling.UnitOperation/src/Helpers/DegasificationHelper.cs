@@ -49,9 +49,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 			splits["SusCOD"] = new[] { 1d, 0d };
 			splits["FOG"] = new[] { 1d, 0d };
 
-			var outputStreams = UnitModel.ComponentSplitter(feedStream, new[] { 1 - waterLoss[Percentage.Subunit.ratio], waterLoss[Percentage.Subunit.ratio] }, splits);
-
-			return outputStreams;
+			return UnitModel.ComponentSplitter(feedStream, new[] { 1 - waterLoss[Percentage.Subunit.ratio], waterLoss[Percentage.Subunit.ratio] }, splits);
 		}
 	}
 }

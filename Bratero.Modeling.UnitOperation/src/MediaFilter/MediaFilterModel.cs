@@ -375,9 +375,7 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 
 			var splits = this.GetSpeciesSplitFractions(inletStream, new double[] { this.Output.FilterRecovery[Percentage.Subunit.ratio], 1 - this.Output.FilterRecovery[Percentage.Subunit.ratio] }, tssRemovalPersentage, this.Output.FilterRecovery);
 
-			var outstreams = UnitModel.ComponentSplitter(inletStream, new double[] { this.Output.FilterRecovery[Percentage.Subunit.ratio], 1 - this.Output.FilterRecovery[Percentage.Subunit.ratio] }, splits).ToList();
-
-			return outstreams;
+			return UnitModel.ComponentSplitter(inletStream, new double[] { this.Output.FilterRecovery[Percentage.Subunit.ratio], 1 - this.Output.FilterRecovery[Percentage.Subunit.ratio] }, splits).ToList();
 		}
 
 		private Dictionary<string, double[]> GetSpeciesSplitFractions(Stream stream, double[] defaultSplitFraction, Percentage solidsRemovalPercentage, Percentage recovery)

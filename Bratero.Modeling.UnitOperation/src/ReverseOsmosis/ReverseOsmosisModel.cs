@@ -366,9 +366,7 @@ namespace Bratero.Modeling.UnitOperation.ReverseOsmosis;
 
         var f = 0.069571 * Math.Pow(pH, 3) - 1.51827 * Math.Pow(pH, 2) + 11.17228 * pH - 26.70832;
 
-        var theSI = concentrate.Conventional.SiO2[Species.SpeciesSubunit.Ppm] * f / T;
-
-        return theSI;
+        return concentrate.Conventional.SiO2[Species.SpeciesSubunit.Ppm] * f / T;
     }
 
     private const double A_PREM = 1.46;

@@ -298,8 +298,7 @@ namespace Bratero.Modeling.UnitOperation.SAC
             // flow split in GetSpeciesSplitFractions.
             mHelper = new SACComponentSplitterHelper(flowSplitRatio, leakageFraction, calciumLeakageFraction, feedStream);
 
-            var dic = GetSpeciesSplitFractions(feedStream, new double[] { flowSplitRatio[Percentage.Subunit.ratio], 1 - flowSplitRatio[Percentage.Subunit.ratio] });
-            return dic;
+            return GetSpeciesSplitFractions(feedStream, new double[] { flowSplitRatio[Percentage.Subunit.ratio], 1 - flowSplitRatio[Percentage.Subunit.ratio] });
         }
 
         /// <summary>

@@ -345,9 +345,7 @@ namespace Bratero.Modeling.UnitOperation.SoftenerInternal
             // May add a minimum-regenerant warning. It does not change the returned streams.
             ValidateRegenerantLevel(messages, feedStream, treatedWaterStream.MassRate, outputSodium, softWaterNaContentKGPerHour, resinVolume, BackwashVolume, SlowRinseVolume, FastRinseVolume, flowrateCF, RinseTime);
 
-            IEnumerable<Stream> returnValue = new List<Stream> { treatedWaterStream, wasteWaterStream };
-
-            return returnValue;
+            return new List<Stream> { treatedWaterStream, wasteWaterStream };
 
         }
 

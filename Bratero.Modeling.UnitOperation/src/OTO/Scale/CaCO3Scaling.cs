@@ -416,9 +416,7 @@ namespace Bratero.Modeling.UnitOperation.OTO.Scale
             // value is 10 raised to this result, so it is always positive unless it is NaN.
             var ppowbinq56 = 12.8686170307903 + 0.864856814677956 * log4 + -0.046818308656515 * logP + -0.0028624303946725 * logNa + -0.0461261870644444 * temperature + -3298.90653386791 * r_temperature + 1.3481546653543 * logCalcite + 12.1125915949996 * (pHAt25C / treatedWaterAtTempSim.pH) + 8.55412622677876 * root + log4 * logP * -0.031272149569431 + log4 * temperature * 0.00663781027504136 + logP * logCalcite * 0.0486174571610289 + temperature * logCalcite * -0.00146016907789465 + log4 * (pHAt25C / treatedWaterAtTempSim.pH) * -2.88209851066749 + (pHAt25C / treatedWaterAtTempSim.pH) * root * -8.31504802596645;
 
-            var toReturn = Math.Pow(10, ppowbinq56);
-
-            return toReturn;
+            return Math.Pow(10, ppowbinq56);
         }
     }
 }
