@@ -380,7 +380,7 @@ namespace Bratero.EnvisionApps.ControllerApp
             // used when WebUser is null, so the language can be set before sign-in completes.
             var user = WebUser ?? LocalStorage.Load<User>("user.txt");
             if (user != null)
-                SetLanguageByLanguageId(((UserEntity)user).Culture);
+                SetLanguageByLanguageId(user.Culture);
 
             // Logging to the local file happens only when storage permission is already granted;
             // the permission is never requested here.

@@ -90,7 +90,7 @@ namespace Bratero.IndustrialApps.Edata.Droid
 
                             if (testAreaImage.Height > 0 && testAreaImage.Width > 0)
                             {
-                                var aspectRatio = ((double)testAreaImage.Width / (double)testAreaImage.Height);
+                                var aspectRatio = (testAreaImage.Width / (double)testAreaImage.Height);
                                 Extensions.LogCameraValues($"strip aspect ratio = {aspectRatio}");
                                 // A strip is expected to be 13 to 20 times wider than high; for
                                 // example 1645x100 gives 16.45.

@@ -25,7 +25,7 @@ namespace Bratero.CorePlatform.Library.Model.Spc
         /// </summary>
         public Double GetDensity(Int32 i)
         {
-            return Counts[i] / ((Double)DataPoints * Width);
+            return Counts[i] / (DataPoints * Width);
         }
 
         public Histogram(IEnumerable<Double> data)

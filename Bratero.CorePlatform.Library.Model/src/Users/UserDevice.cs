@@ -44,7 +44,7 @@ namespace Bratero.CorePlatform.Library.Model.Users
             {
                 // Case-insensitive parse; an unknown or null Application gives null instead of
                 // throwing.
-                return Enum.TryParse(Application, true, out ApplicationType appType) ? (ApplicationType?)appType : null;
+                return Enum.TryParse(Application, true, out ApplicationType appType) ? appType : null;
             }
         }
     }

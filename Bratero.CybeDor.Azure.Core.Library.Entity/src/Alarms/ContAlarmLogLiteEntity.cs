@@ -38,7 +38,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Entity.Alarms
             // A null criticality stays null instead of becoming the enum's zero value; a byte
             // outside the enum is kept unchecked.
             Criticality = criticality == null ?
-                (AlarmCriticality?)null : (AlarmCriticality?)criticality.GetValueOrDefault();
+                null : (AlarmCriticality?)criticality.GetValueOrDefault();
             ClearedOn = clearedOn;
         }
     }

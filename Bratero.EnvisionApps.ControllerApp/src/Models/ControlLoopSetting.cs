@@ -69,7 +69,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Models
             if (controlLoopSetting.ControlLoopType != null)
             {
                 //clones master setting with limited properties needed for product id and the tag names
-                ControlLoopType = new ControlLoopType((Bratero.EnvisionPlatform.Library.Model.LiteConfigurator.ControlLoopType)controlLoopSetting.ControlLoopType);
+                ControlLoopType = new ControlLoopType(controlLoopSetting.ControlLoopType);
                 if (controlLoopSetting.ControlLoopType.ProductDetail != null)
                 {
                     // This runs after the ControlLoopType constructor and replaces any

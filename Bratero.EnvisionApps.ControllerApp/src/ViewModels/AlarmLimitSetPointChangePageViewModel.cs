@@ -728,7 +728,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                             // captured result, and the returned true only means the call finished.
                             Func<bool> changeRequest = () =>
                             {
-                                result = App.WebApi.SaveAlarmLimitSetPointChange((int)((UserEntity)App.WebUser).UserId, mSelectedAlarmId,
+                                result = App.WebApi.SaveAlarmLimitSetPointChange((int)App.WebUser.UserId, mSelectedAlarmId,
                                                      (short)SelectedControllerParameter.ParameterId, mUpdatedSetPointLimit, alarmLimits, createdOn).Result;
                                 return true;
                             };
@@ -750,7 +750,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                                         JsonConvert.SerializeObject(new AlarmChangeRequestDetails
                                         {
                                             AlarmSetPointDetails = new AlarmSetPointChangeRequest {
-                                            UserId = (int)((UserEntity)App.WebUser).UserId,
+                                            UserId = (int)App.WebUser.UserId,
                                             ContAlarmLogId = mSelectedAlarmId,
                                             ChangedSetPointLimit = mUpdatedSetPointLimit,
                                             ParameterId = (short)SelectedControllerParameter.ParameterId,

@@ -285,7 +285,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 assignedChat.ChatId = chat.ResponseId;
                 // A response with no RespondedOn gets a null ReceivedAt rather than a formatted
                 // default date.
-                assignedChat.ReceivedAt = chat.RespondedOn.HasValue ? DisplayFormats.ToBrateroDateTimeFormat(chat.RespondedOn.GetValueOrDefault()) : (string)null;
+                assignedChat.ReceivedAt = chat.RespondedOn.HasValue ? DisplayFormats.ToBrateroDateTimeFormat(chat.RespondedOn.GetValueOrDefault()) : null;
             }
 
             return assignedChat;

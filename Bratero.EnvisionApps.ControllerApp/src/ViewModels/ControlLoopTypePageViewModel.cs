@@ -549,12 +549,12 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 				await AlarmsServiceClientHelper.PerformActionAsync(() =>
 					{
 						UserDialogs.Instance.ShowLoading(AppResources.txtValidatingRequests);
-						AlarmManagerRequests = App.WebApi.GetPendingRequests(mControllerId, (int)((UserEntity)App.WebUser).UserId).Result as List<AlarmManagerRequest>;
+						AlarmManagerRequests = App.WebApi.GetPendingRequests(mControllerId, (int)App.WebUser.UserId).Result as List<AlarmManagerRequest>;
 						if (AlarmManagerRequests != null && AlarmManagerRequests.Any())
 						{
 							// Only fetch requests made by the current user trigger the fetch
 							// prompt. Otherwise the user is offered a refresh.
-							var requests = AlarmManagerRequests.Where(c => c.RequestType == LiteConfigRequestType.GetControllerConfig && c.RequestedBy == ((UserEntity)App.WebUser).UserId).ToList();
+							var requests = AlarmManagerRequests.Where(c => c.RequestType == LiteConfigRequestType.GetControllerConfig && c.RequestedBy == App.WebUser.UserId).ToList();
 							if (requests != null && requests.Any())
 							{
 								// The loading dialog is hidden before any popup, so the prompt is
@@ -587,7 +587,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 						ServiceDetails = new Dictionary<string, string>
 						{
 							{ "controllerID", mControllerId.ToString() },
-							{ "userId", ((UserEntity)App.WebUser).UserId.ToString() }
+							{ "userId", App.WebUser.UserId.ToString() }
 						}
 					});
 			}
@@ -614,7 +614,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 						{
 							// The fetch request is only submitted here; the result is not read.
 							// The cached configuration is reloaded afterwards regardless.
-							App.WebApi.GetControllerConfiguration(mControllerId, (int)((UserEntity)App.WebUser).UserId, null);
+							App.WebApi.GetControllerConfiguration(mControllerId, (int)App.WebUser.UserId, null);
 							return true;
 						},
 						ex =>
@@ -628,7 +628,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 							ServiceDetails = new Dictionary<string, string>
 						{
 							{ "controllerId", mControllerId.ToString() },
-							{ "userId", ((UserEntity)App.WebUser).UserId.ToString() }
+							{ "userId", App.WebUser.UserId.ToString() }
 						}
 						});
 					PopulateCachedConfiguration();
@@ -738,7 +738,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 						if (ControllerConfiguration != null)
 						{
 							UserDialogs.Instance.ShowLoading(AppResources.txtValidatingRequests);
-							AlarmManagerRequests = App.WebApi.GetPendingRequests(mControllerId, (int)((UserEntity)App.WebUser).UserId).Result as List<AlarmManagerRequest>;
+							AlarmManagerRequests = App.WebApi.GetPendingRequests(mControllerId, (int)App.WebUser.UserId).Result as List<AlarmManagerRequest>;
 							if (AlarmManagerRequests != null && AlarmManagerRequests.Any())
 							{
 								// Pending save requests from any user block a new save. The user
@@ -791,7 +791,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 						ServiceDetails = new Dictionary<string, string>
 						{
 							{ "controllerID", mControllerId.ToString() },
-							{ "userId", ((UserEntity)App.WebUser).UserId.ToString() }
+							{ "userId", App.WebUser.UserId.ToString() }
 						}
 					});
 			}
@@ -810,7 +810,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 			Guid guid;
 			await AlarmsServiceClientHelper.PerformActionAsync(async () =>
 			{
-				var result = App.LiteConfiguratorWebApi.SaveControllerConfiguration(ControllerConfiguration as ControllerConfiguration, (int)((UserEntity)App.WebUser).UserId, null, null).Result;
+				var result = App.LiteConfiguratorWebApi.SaveControllerConfiguration(ControllerConfiguration, (int)App.WebUser.UserId, null, null).Result;
 				UserDialogs.Instance.HideLoading();
 				UserDialogs.Instance.ShowLoading(AppResources.txtLoading);
 				// The save returns a request id on success. Any other text is treated as a message
@@ -1001,7 +1001,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 		{
 			await AlarmsServiceClientHelper.PerformActionAsync(() =>
 				{
-					AlarmManagerRequests = App.WebApi.GetPendingRequests(mControllerId, (int)((UserEntity)App.WebUser).UserId).Result as List<AlarmManagerRequest>;
+					AlarmManagerRequests = App.WebApi.GetPendingRequests(mControllerId, (int)App.WebUser.UserId).Result as List<AlarmManagerRequest>;
 					if (AlarmManagerRequests != null && AlarmManagerRequests.Any())
 					{
 						var requests = AlarmManagerRequests.Where(c => c.RequestType == LiteConfigRequestType.SaveConfig).ToList();
@@ -1052,7 +1052,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 					ServiceDetails = new Dictionary<string, string>
 					{
 						{ "controllerID", mControllerId.ToString() },
-						{ "userId", ((UserEntity)App.WebUser).UserId.ToString() }
+						{ "userId", App.WebUser.UserId.ToString() }
 					}
 				});
 		}
@@ -1108,7 +1108,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 			UserDialogs.Instance.ShowLoading(AppResources.txtLoading);
 			await AlarmsServiceClientHelper.PerformActionAsync(() =>
 			{
-				var result = App.WebApi.GetCachedControllerConfiguration((int)((UserEntity)App.WebUser).UserId, mControllerId).Result;
+				var result = App.WebApi.GetCachedControllerConfiguration((int)App.WebUser.UserId, mControllerId).Result;
 				if (result != null)
 				{
 					ControllerConfiguration = new Models.ControllerConfiguration(result);
@@ -1137,7 +1137,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 						ServiceName = "GetCachedConfiguration",
 						ServiceDetails = new Dictionary<string, string>
 						{
-							{ "userId", ((UserEntity)App.WebUser).UserId.ToString() },
+							{ "userId", App.WebUser.UserId.ToString() },
 							{ "controllerID", mControllerId.ToString() }
 						}
 					}

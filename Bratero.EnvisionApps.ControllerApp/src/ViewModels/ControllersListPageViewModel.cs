@@ -931,7 +931,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                         // The new state sent is the opposite of the current one: 0 removes a
                         // favourite, 1 adds it.
                         bool? result = App.WebApi.UpdateFavoriteStatusByFacilityIdUserId(
-                            (int)((UserEntity)App.WebUser).UserId,
+                            (int)App.WebUser.UserId,
                             Convert.ToInt32(AppResources.ControllerFavoriteLevelTypeValue),
                             favoriteItem.ControllerID,
                             (Byte)(favoriteItem.IsAFavorite ? 0 : 1),
@@ -984,7 +984,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     }), new ServiceDiagnostics {
                         ServiceName = "UpdateFavoriteStatusByFacilityIdUserId",
                         ServiceDetails = new Dictionary<string, string> {
-                            {"userId", ((UserEntity)App.WebUser).UserId .ToString()  },
+                            {"userId", App.WebUser.UserId .ToString()  },
                             {"levelType", Convert.ToInt32(AppResources.ControllerFavoriteLevelTypeValue).ToString() }
                         }
                     });

@@ -572,7 +572,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                     // The removal filter in PopulateSelectedSlaveOutputDevices relies on this
                     // "{product} / {output}" name format.
                     productOutputDevice.ProductOutputDeviceName = string.Format("{0} / {1}", SelectedProductValue.Name, SelectedOutputValue.FriendlyName);
-                    productOutputDevice.Ratio = (double)OutPutRatio;
+                    productOutputDevice.Ratio = OutPutRatio;
 
                     // The new pair goes first, ahead of the saved ones, so the newest pair is
                     // listed on top.

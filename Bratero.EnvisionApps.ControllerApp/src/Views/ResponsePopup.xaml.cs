@@ -88,7 +88,7 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
                                 // Sends a new ControllerConfiguration with the RequestGUID and
                                 // discards the result, so the success toast shows whenever no
                                 // exception is thrown.
-                                _ = App.LiteConfiguratorWebApi.SaveControllerConfiguration(new Models.ControllerConfiguration(), (int)((UserEntity)App.WebUser).UserId, mNavigationParameters["RequestGUID"].ToString()).Result;
+                                _ = App.LiteConfiguratorWebApi.SaveControllerConfiguration(new Models.ControllerConfiguration(), (int)App.WebUser.UserId, mNavigationParameters["RequestGUID"].ToString()).Result;
                                 UserDialogs.Instance.HideLoading();
                                 DependencyService.Get<IToast>().ShowToastMessage(AppResources.txtSaveConfiguration);
                             }

@@ -80,8 +80,8 @@ namespace Bratero.EnvisionPlatform.Library.Entity.Hierarchy
         public ControllerForMgmtEntity(int controllerId, int facilityId,  string serialNo,  string modelNo,
                                         string systemName, short conTechId, bool? isNextGenController, byte? emailMethod,
                                         byte status, DateTime modifiedOn, DateTime? dataLastCall, DateTime? dataFileProcessedOn, string rep)
-            : base(controllerId, facilityId, string.Empty, serialNo, null, null, modelNo, systemName, conTechId, isNextGenController, (short?)null, 
-                  (byte?)1, (byte?)null, null) 
+            : base(controllerId, facilityId, string.Empty, serialNo, null, null, modelNo, systemName, conTechId, isNextGenController, null,
+                  1, null, null) 
         {
 
             // A null emailMethod leaves EmailMethod null instead of casting to the enum's zero

@@ -112,7 +112,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Alarms
             this.Badge = badge;
             this.ControllerTimeZoneName = controllerTimeZoneName;
             // A null response type stays null and is not mapped to a default member.
-            this.ResponseType = responseType == null ? (LiteConfigResponseType?)null : (LiteConfigResponseType)responseType;
+            this.ResponseType = responseType == null ? null : (LiteConfigResponseType)responseType;
             // Set again after the base constructor, which also received controllerPlatform.
             base.ControllerPlatform = controllerPlatform;
         }

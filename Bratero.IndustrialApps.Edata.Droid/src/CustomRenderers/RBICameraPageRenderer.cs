@@ -375,7 +375,7 @@ namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
                 matrix.PostScale(scale, scale, centerX, centerY);
                 // Rotation90 has value 1, giving 90 * (1 - 2) = -90 degrees; Rotation270 has value
                 // 3, giving +90.
-                matrix.PostRotate((float)(90 * (rotation - 2)), centerX, centerY);
+                matrix.PostRotate(90 * (rotation - 2), centerX, centerY);
             }
             else if ((int)SurfaceOrientation.Rotation180 == rotation)
             {
@@ -869,8 +869,8 @@ namespace Bratero.IndustrialApps.Edata.Droid.CustomRenderers
                 double heightDivisor = displayHeight / (mTappableMaxYPosition - mTappableMinYPosition);
                 // Throws, and so returns null, if the band reaches past the bitmap.
                 return Bitmap.CreateBitmap(mFullCameraView, 0,
-                    (int)((double)mFullCameraView.Height / yDivisor),
-                    mFullCameraView.Width, (int)((double)mFullCameraView.Height / heightDivisor + adjustedHeightForCrop));
+                    (int)(mFullCameraView.Height / yDivisor),
+                    mFullCameraView.Width, (int)(mFullCameraView.Height / heightDivisor + adjustedHeightForCrop));
             }
             catch (Exception ex)
             {

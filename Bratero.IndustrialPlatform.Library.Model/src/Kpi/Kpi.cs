@@ -60,7 +60,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Kpi
         /// <summary>
         /// A null order reaches the base as 0.
         /// </summary>
-        public Kpi(string displayName, long measurementId, int? stuiId, short? stuiTypeId, int? systemSubTypeId, int? assetSubTypeId, int? portSubTypeId, int? dataSource, short? order, int serviceKpiMapId, bool? isIncludedInAggregation, int kpiTypeId, int aggregationFrequency) : base(displayName, measurementId, stuiId, stuiTypeId, systemSubTypeId, assetSubTypeId, portSubTypeId, dataSource, (int)order.GetValueOrDefault(), isIncludedInAggregation, kpiTypeId, aggregationFrequency)
+        public Kpi(string displayName, long measurementId, int? stuiId, short? stuiTypeId, int? systemSubTypeId, int? assetSubTypeId, int? portSubTypeId, int? dataSource, short? order, int serviceKpiMapId, bool? isIncludedInAggregation, int kpiTypeId, int aggregationFrequency) : base(displayName, measurementId, stuiId, stuiTypeId, systemSubTypeId, assetSubTypeId, portSubTypeId, dataSource, order.GetValueOrDefault(), isIncludedInAggregation, kpiTypeId, aggregationFrequency)
         {
             ServiceKpiMapId = serviceKpiMapId;
         }
@@ -88,7 +88,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Kpi
         /// Same as the short-order overload, but also carries the subtype, asset and port names. A
         /// null order becomes 0.
         /// </summary>
-        public Kpi(string displayName, long measurementId, int? stuiId, short? stuiTypeId, int? systemSubTypeId, string systemSubTypeName, int? assetSubTypeId, string assetSubTypeName, int? portSubTypeId, string portName, int? dataSource, short? order, int serviceKpiMapId, bool? isIncludedInAggregation, int kpiTypeId, int aggregationFrequency) : base(displayName, measurementId, stuiId, stuiTypeId, systemSubTypeId, assetSubTypeId, portSubTypeId, dataSource, (int)order.GetValueOrDefault(), isIncludedInAggregation, kpiTypeId, aggregationFrequency)
+        public Kpi(string displayName, long measurementId, int? stuiId, short? stuiTypeId, int? systemSubTypeId, string systemSubTypeName, int? assetSubTypeId, string assetSubTypeName, int? portSubTypeId, string portName, int? dataSource, short? order, int serviceKpiMapId, bool? isIncludedInAggregation, int kpiTypeId, int aggregationFrequency) : base(displayName, measurementId, stuiId, stuiTypeId, systemSubTypeId, assetSubTypeId, portSubTypeId, dataSource, order.GetValueOrDefault(), isIncludedInAggregation, kpiTypeId, aggregationFrequency)
         {
             ServiceKpiMapId = serviceKpiMapId;
             SystemSubTypeName = systemSubTypeName;
@@ -100,7 +100,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Kpi
         /// Variant that also keeps the KPI id and a performance ratio.
         /// </summary>
         public Kpi(long kpiId, string displayName, long measurementId, int? stuiId, short? stuiTypeId, int? systemSubTypeId, string systemSubTypeName, int? assetSubTypeId, string assetSubTypeName, int? portSubTypeId, string portName, int? dataSource, short? order, int serviceKpiMapId, bool? isIncludedInAggregation, int kpiTypeId, int aggregationFrequency, double performanceRatio) 
-            : base(kpiId, displayName, measurementId, stuiId, stuiTypeId, systemSubTypeId, assetSubTypeId, portSubTypeId, dataSource, (int)order.GetValueOrDefault(), isIncludedInAggregation, kpiTypeId, aggregationFrequency)
+            : base(kpiId, displayName, measurementId, stuiId, stuiTypeId, systemSubTypeId, assetSubTypeId, portSubTypeId, dataSource, order.GetValueOrDefault(), isIncludedInAggregation, kpiTypeId, aggregationFrequency)
         {
             ServiceKpiMapId = serviceKpiMapId;
             SystemSubTypeName = systemSubTypeName;

@@ -280,7 +280,7 @@ namespace Bratero.CybeDor.Azure.Core.Library.Model.Telemetry.Cooked
                 if (sourceProp.Value == null)
                 {
                     if (!skipEmpty)
-                        SetValue(sourceProp.Key, (string)null);                // a little funky? we're making the  null object in the source a null string in the destination, for nice JSON by default
+                        SetValue(sourceProp.Key, null);                // a little funky? we're making the  null object in the source a null string in the destination, for nice JSON by default
                     continue;
                 }
                 string value = sourceProp.Value.ToString();

@@ -898,7 +898,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
                             // On reload the collection id is taken from the first reading, else
                             // the first annotation, so a later save updates that same collection
                             // rather than starting a new one.
-                            this.mCollectionId = !mPendingOrReloadReading.Any() ? !mPendingOrReloadAnnotations.Any() ? (Guid?)null : mPendingOrReloadAnnotations.FirstOrDefault().CollectionId : mPendingOrReloadReading.FirstOrDefault().CollectionId;
+                            this.mCollectionId = !mPendingOrReloadReading.Any() ? !mPendingOrReloadAnnotations.Any() ? null : mPendingOrReloadAnnotations.FirstOrDefault().CollectionId : mPendingOrReloadReading.FirstOrDefault().CollectionId;
                             this.EnableReload = false;
                         }
                         else

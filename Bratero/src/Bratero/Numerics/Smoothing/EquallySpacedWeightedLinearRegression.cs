@@ -69,7 +69,7 @@ namespace Bratero.Numerics.Smoothing
 			var sse = 0.0;
 			var sst = 0.0;
 			// x is now centred on xBar, so the sums below are the weighted U'U and U'V.
-			x = (double)xOffset - xBar;
+			x = xOffset - xBar;
 			for (var i = 0; i < n; ++i)
 			{
 				var w = weights.UnsafeGet(i);

@@ -13,7 +13,7 @@ namespace ControllerApp.Droid.Dependencies
         {
             // The cast selects the dictionary overload, and null logs the event with no
             // parameters.
-            this.SendEvent(eventId, (IDictionary<string, string>)null);
+            this.SendEvent(eventId, null);
         }
 
         public void SendEvent(string eventId, string paramName, string value)
@@ -35,7 +35,7 @@ namespace ControllerApp.Droid.Dependencies
             FirebaseAnalytics instance = FirebaseAnalytics.GetInstance(Forms.Context);
             if (parameters == null)
             {
-                instance.LogEvent(eventId, (Bundle)null);
+                instance.LogEvent(eventId, null);
             }
             else
             {
