@@ -42,10 +42,10 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 
                 // The lookup takes a whole number. Math.Round rounds halves to even, so 12.5
                 // becomes 12 and 13.5 becomes 14.
-                double? pressure = AmmoniaEnergyLookup.GetPressureEnergyConsumption(Math.Round(headPressurePsi.Value));
+                double? pressureEnergyConsumption = AmmoniaEnergyLookup.GetPressureEnergyConsumption(Math.Round(headPressurePsi.Value));
                 // This guard keeps the division below from running on a null or zero lookup value.
-                if (pressure.HasValue && pressure != 0)
-                    return new List<double?>() { (inputHP * (percentageLoad / 100)) / pressure };
+                if (pressureEnergyConsumption.HasValue && pressureEnergyConsumption != 0)
+                    return new List<double?>() { (inputHP * (percentageLoad / 100)) / pressureEnergyConsumption };
             }
             return new List<double?>() { null };
         }
@@ -86,19 +86,19 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 proposedHeadPressure = Pressure.Conversions.Convert(proposedHeadPressure.Value, Pressure.Subunit.kilogram_force_per_square_centimeter, Pressure.Subunit.pound_per_square_inch);
                 currentHeadPressure = Pressure.Conversions.Convert(currentHeadPressure.Value, Pressure.Subunit.kilogram_force_per_square_centimeter, Pressure.Subunit.pound_per_square_inch);
 
-                double? proposedPressure = AmmoniaEnergyLookup.GetPressureEnergyConsumption(Math.Round(proposedHeadPressure.Value));
-                double? currentPressure = AmmoniaEnergyLookup.GetPressureEnergyConsumption(Math.Round(currentHeadPressure.Value));
+                double? proposedEnergyConsumption = AmmoniaEnergyLookup.GetPressureEnergyConsumption(Math.Round(proposedHeadPressure.Value));
+                double? currentEnergyConsumption = AmmoniaEnergyLookup.GetPressureEnergyConsumption(Math.Round(currentHeadPressure.Value));
 
                 // The thickness needs both lookup values. If either is null, the result is [null].
-                if (currentPressure.HasValue && proposedPressure.HasValue)
+                if (currentEnergyConsumption.HasValue && proposedEnergyConsumption.HasValue)
                 {
                     // This is the relative excess of the current lookup over the proposed one.
                     // Current 1.1 and proposed 1.0 give 0.1. A current value lower than the
                     // proposed one gives a negative thickness.
-                    double? differenceInPressure = (currentPressure / proposedPressure) - 1;
+                    double? differenceInEnergyConsumption = (currentEnergyConsumption / proposedEnergyConsumption) - 1;
                     // The result is in thousandths of an inch. Example: 0.1*100/148.089 is about
                     // 0.0675, which is then converted to inches.
-                    double? estimatedScaleThickness = (differenceInPressure * 100) / 148.089;
+                    double? estimatedScaleThickness = (differenceInEnergyConsumption * 100) / 148.089;
                     return new List<double?>() { Length.Conversions.Convert(estimatedScaleThickness.Value, Length.Subunit.mil, Length.Subunit.inch) };
                 }
             }

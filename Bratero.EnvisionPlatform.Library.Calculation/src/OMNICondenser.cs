@@ -40,9 +40,9 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 // The hours value is wrapped as seconds and read back in days, so the unit library
                 // does the scaling before the division by NUM_HOURS.
                 var hrsPerDay = new Time((double)avgOPHrsPerDay, Time.Subunit.second);
-                var risk = new Percentage((double)capacityFactor, Percentage.Subunit.percent);
+                var capacityFactorPercentage = new Percentage((double)capacityFactor, Percentage.Subunit.percent);
                 var dailyProductionRateGeneric1 = steamTurbineOPCapacity * hrsPerDay[Time.Subunit.day] / NUM_HOURS;
-                dailyProductionRateGeneric = dailyProductionRateGeneric1 * risk[Percentage.Subunit.percent];
+                dailyProductionRateGeneric = dailyProductionRateGeneric1 * capacityFactorPercentage[Percentage.Subunit.percent];
             }
             return new List<double?> { dailyProductionRateGeneric };
         }
@@ -173,9 +173,9 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             {
                 var avghrsPerDay = new Time((double)avgOPHrsPerDay, Time.Subunit.second);
 
-                var mwLossPerTerminologies = new Energy((double)mwDerateCond, Energy.Subunit.joule);
+                var mwDerate = new Energy((double)mwDerateCond, Energy.Subunit.joule);
 
-                mwLossPerEvent = mwLossPerTerminologies[Energy.Subunit.joule] * avghrsPerDay[Time.Subunit.hour];
+                mwLossPerEvent = mwDerate[Energy.Subunit.joule] * avghrsPerDay[Time.Subunit.hour];
             }
 
             return new List<double?> { mwLossPerEvent };
