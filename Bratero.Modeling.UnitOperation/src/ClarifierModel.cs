@@ -89,10 +89,8 @@ namespace Bratero.Modeling.UnitOperation
 			}
 
 			//Create Clarifier Output Streams (Overflow/Underflow)
-			var conventionalSolidsUnderflowStream = inStream.DeepClone();
-			// Despite the names, this second clone becomes the solids-rich underflow. The first
-			// clone carries the overflow volume.
-			var nonConventionalSolidsUnderflowStream = inStream.DeepClone();
+			var overflowStream = inStream.DeepClone();
+			var underflowStream = inStream.DeepClone();
 
 			// ClearOutput runs after the inlet is resolved but before validation, so previous
 			// outputs are gone even if validation fails.
@@ -105,26 +103,26 @@ namespace Bratero.Modeling.UnitOperation
 			if (WaterLostToUnderflow > VolumeRate.Zero)
 			{
 				//Water Lost in Underflow			
-				conventionalSolidsUnderflowStream.VolumeRate = inStream.VolumeRate - WaterLostToUnderflow;
+				overflowStream.VolumeRate = inStream.VolumeRate - WaterLostToUnderflow;
 				// When a fixed underflow water loss is given, it takes priority over
 				// WaterRecovery, and the overflow is the feed minus that loss. For example, 100
 				// minus 5 gives 95.
-				conventionalSolidsUnderflowStream.MassRate = conventionalSolidsUnderflowStream.VolumeRate * conventionalSolidsUnderflowStream.Calculated.Density;
+				overflowStream.MassRate = overflowStream.VolumeRate * overflowStream.Calculated.Density;
 			}
 			else
 			{
 				//Water Lost in Underflow (By Percent of Flow)
-				conventionalSolidsUnderflowStream.VolumeRate = inStream.VolumeRate * WaterRecovery;
+				overflowStream.VolumeRate = inStream.VolumeRate * WaterRecovery;
 				// When no positive loss is given, WaterRecovery is the fraction of feed volume
 				// sent to overflow. For example, 0.9 of 100 gives 90.
-				conventionalSolidsUnderflowStream.MassRate = conventionalSolidsUnderflowStream.VolumeRate * conventionalSolidsUnderflowStream.Calculated.Density;
+				overflowStream.MassRate = overflowStream.VolumeRate * overflowStream.Calculated.Density;
 			}
 
 			//Calculate Overflow Volume Rate
-			nonConventionalSolidsUnderflowStream.VolumeRate = inStream.VolumeRate - conventionalSolidsUnderflowStream.VolumeRate;
+			underflowStream.VolumeRate = inStream.VolumeRate - overflowStream.VolumeRate;
 			// The underflow takes whatever volume remains, so the two outlet volumes always add up
 			// to the feed volume.
-			nonConventionalSolidsUnderflowStream.MassRate = nonConventionalSolidsUnderflowStream.VolumeRate * nonConventionalSolidsUnderflowStream.Calculated.Density;
+			underflowStream.MassRate = underflowStream.VolumeRate * underflowStream.Calculated.Density;
 
 			// The solids recovery is only calculated when it was not given.  We assert the input solids concentration based on historical data in the TSS field.
 			// The total input mass rate multiplied by the input TSS = total solids mass rate in inputs.
@@ -141,7 +139,7 @@ namespace Bratero.Modeling.UnitOperation
 				var totalInputSolidsMass = totalInputSolids * inStream.MassRate[MassRate.Subunit.pound_per_hour];
 
 				// The overflow mass rate multiplied by the overflow TSS will give us the total mass rate of solids in the overflow stream.
-				var totalOutputSolids = TSSInOverFlow[SpeciesSubunit.MassFraction] * (conventionalSolidsUnderflowStream.VolumeRate * conventionalSolidsUnderflowStream.Calculated.Density)[MassRate.Subunit.pound_per_hour];
+				var totalOutputSolids = TSSInOverFlow[SpeciesSubunit.MassFraction] * (overflowStream.VolumeRate * overflowStream.Calculated.Density)[MassRate.Subunit.pound_per_hour];
 
 				// If the feed carries no solids, this divides by zero. SolidsRecovery is a
 				// property, so a recovery calculated here is kept by DeepClone and by later
@@ -158,12 +156,12 @@ namespace Bratero.Modeling.UnitOperation
 				var underflow = massRate * SolidsRecovery;
 				// A zero underflow mass rate, which happens when WaterRecovery is 1, makes these
 				// concentrations divide by zero.
-				var underflowSpeciesConcentration = underflow / nonConventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.pound_per_hour];
-				nonConventionalSolidsUnderflowStream.Conventional.SetValueByName(specie.ShortName, underflowSpeciesConcentration);
+				var underflowSpeciesConcentration = underflow / underflowStream.MassRate[MassRate.Subunit.pound_per_hour];
+				underflowStream.Conventional.SetValueByName(specie.ShortName, underflowSpeciesConcentration);
 
-				var overflow = specie[SpeciesSubunit.MassFraction] * inStream.MassRate[MassRate.Subunit.pound_per_hour] - underflowSpeciesConcentration * nonConventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.pound_per_hour];
-				var overflowSpeciesConcentration = overflow / conventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.pound_per_hour];
-				conventionalSolidsUnderflowStream.Conventional.SetValueByName(specie.ShortName, overflowSpeciesConcentration);
+				var overflow = specie[SpeciesSubunit.MassFraction] * inStream.MassRate[MassRate.Subunit.pound_per_hour] - underflowSpeciesConcentration * underflowStream.MassRate[MassRate.Subunit.pound_per_hour];
+				var overflowSpeciesConcentration = overflow / overflowStream.MassRate[MassRate.Subunit.pound_per_hour];
+				overflowStream.Conventional.SetValueByName(specie.ShortName, overflowSpeciesConcentration);
 			}
 
 			// Nonconventional solids are split by the same recovery fraction as conventional
@@ -172,21 +170,21 @@ namespace Bratero.Modeling.UnitOperation
 			{
 				var massRate = specie[SpeciesSubunit.MassFraction] * inStream.MassRate[MassRate.Subunit.pound_per_hour];
 				var underflow = massRate * SolidsRecovery;
-				var underflowSpeciesConcentration = underflow / nonConventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.pound_per_hour];
-				nonConventionalSolidsUnderflowStream.Nonconventional.SetValueByName(specie.ShortName, underflowSpeciesConcentration);
+				var underflowSpeciesConcentration = underflow / underflowStream.MassRate[MassRate.Subunit.pound_per_hour];
+				underflowStream.Nonconventional.SetValueByName(specie.ShortName, underflowSpeciesConcentration);
 
-				var overflow = specie[SpeciesSubunit.MassFraction] * inStream.MassRate[MassRate.Subunit.pound_per_hour] - underflowSpeciesConcentration * nonConventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.pound_per_hour];
-				var overflowSpeciesConcentration = overflow / conventionalSolidsUnderflowStream.MassRate[MassRate.Subunit.pound_per_hour];
-				conventionalSolidsUnderflowStream.Nonconventional.SetValueByName(specie.ShortName, overflowSpeciesConcentration);
+				var overflow = specie[SpeciesSubunit.MassFraction] * inStream.MassRate[MassRate.Subunit.pound_per_hour] - underflowSpeciesConcentration * underflowStream.MassRate[MassRate.Subunit.pound_per_hour];
+				var overflowSpeciesConcentration = overflow / overflowStream.MassRate[MassRate.Subunit.pound_per_hour];
+				overflowStream.Nonconventional.SetValueByName(specie.ShortName, overflowSpeciesConcentration);
 			}
 
 			// Speciate streams
-			Helpers.StreamExt.SpeciateByH(nonConventionalSolidsUnderflowStream);
+			Helpers.StreamExt.SpeciateByH(underflowStream);
 			// Both outlets are re-speciated after their solids concentrations change.
-			Helpers.StreamExt.SpeciateByH(conventionalSolidsUnderflowStream);
+			Helpers.StreamExt.SpeciateByH(overflowStream);
 
 			//Output Results to UnitOperation Output Streams
-			OutputStreams = new List<Stream> { conventionalSolidsUnderflowStream, nonConventionalSolidsUnderflowStream };
+			OutputStreams = new List<Stream> { overflowStream, underflowStream };
 		}
 	}
 }

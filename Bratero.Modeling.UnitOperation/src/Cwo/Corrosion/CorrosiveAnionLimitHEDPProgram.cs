@@ -216,12 +216,12 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
 			double finalRes = res;
 			result.ResultValue = finalRes;
-			// Despite the names, a result at or below yellowLine (0.8 or 0.7) is green, up to 1.0
-			// is yellow, and above 1.0 is red.
-			double redLine = yellowLine;
-			double greenLine = VERY_HIGH_THRESHOLD;
-			result.ScaledResultValue = finalRes / greenLine;
-			if (finalRes <= redLine)
+			// A result at or below yellowLine (0.8 or 0.7) is green, up to 1.0 is yellow, and above
+			// 1.0 is red.
+			double greenLimit = yellowLine;
+			double yellowLimit = VERY_HIGH_THRESHOLD;
+			result.ScaledResultValue = finalRes / yellowLimit;
+			if (finalRes <= greenLimit)
 			{
 				result.ResultColor = MetricColor.Green;
 				result.Recommendation = excessMalkRes;
@@ -229,7 +229,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 				result.Recommendation += corrosionInhibitors;
 				result.Recommendation += hxMessage;
 			}
-			else if (finalRes <= greenLine)
+			else if (finalRes <= yellowLimit)
 			{
 				result.ResultColor = MetricColor.Yellow;
 				result.Recommendation = excessMalkRes;

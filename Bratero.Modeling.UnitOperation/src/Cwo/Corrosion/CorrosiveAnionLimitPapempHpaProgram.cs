@@ -165,19 +165,19 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
 			// The green limit is 0.8 x 3 = 2.4, or 0.7 x 3 = 2.1 with exchanger risk. Up to 3.0 is
 			// yellow, and above that is red. ScaledResultValue reaches 1.0 at the limit.
-			double redLine = yellowLine * RED_FACTOR;
-			double greenLine = RED_FACTOR;
+			double greenLimit = yellowLine * RED_FACTOR;
+			double yellowLimit = RED_FACTOR;
 			double finalRes = res;
 			result.ResultValue = finalRes;
-			result.ScaledResultValue = finalRes / greenLine;
-			if (finalRes <= redLine)
+			result.ScaledResultValue = finalRes / yellowLimit;
+			if (finalRes <= greenLimit)
 			{
 				result.ResultColor = MetricColor.Green;
 				result.Recommendation = string.Format(ci, Resources.PM_CALPAPEMPHPA_AboveMin, clSO4, string.Format(FormatSpecies(mAlkDisplayUnit, 0), mAlkOriginal));
 				result.Recommendation += corrosionInhibitors;
 				result.Recommendation += hxMessage;
 			}
-			else if (finalRes <= greenLine)
+			else if (finalRes <= yellowLimit)
 			{
 				result.ResultColor = MetricColor.Yellow;
 				result.Recommendation = string.Format(ci, Resources.PM_CALPAPEMPHPA_CloseToMin, clSO4, string.Format(FormatSpecies(mAlkDisplayUnit, 0), mAlkOriginal));

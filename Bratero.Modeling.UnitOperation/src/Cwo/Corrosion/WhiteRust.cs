@@ -64,15 +64,15 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
 
             PerformanceMetricResult result = new PerformanceMetricResult(MetricCategory.Corrosion, Names.WhiteRust, MetricModelID.WhiteRust, double.NaN);
             StringBuilder recommendation = new StringBuilder(DefaultStringBuilderCapacity);
-            // Despite its name, this holds the remaining score, not a count of problems. For
-            // example, high pH plus low Ca gives 1.0-0.4-0.2 = 0.4.
-            double numProblems = THRESH_WITH_NO_PROBLEMS;
+            // Each problem found takes its share off the score. For example, high pH plus low Ca
+            // gives 1.0-0.4-0.2 = 0.4.
+            double remainingScore = THRESH_WITH_NO_PROBLEMS;
             WhiteRustInhibitor whiteRustInhibitor = towerWater.Nonconventional.WhiteRustInh;
 
             if (RoundpH(towerWater.pH) > RoundpH(PH_MAX))
             {
                 recommendation.AppendFormat(ci, Properties.Resources.PM_WhiteRust_HighPH, PH_MAX);
-                numProblems -= 0.4;
+                remainingScore -= 0.4;
             }
 
             int figures;
@@ -82,7 +82,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 recommendation.AppendFormat(ci, Properties.Resources.PM_WhiteRust_LowCa
                                             , string.Format(ci, FormatSpeciesAsSigFig(CaSignificantFigures,
                                                                                      DISPLAY_UNITS[preferredUnit][typeof(Calcium)], 0), CA_MIN));
-                numProblems -= RESULT_REDUCTION_PER_PROBLEM;
+                remainingScore -= RESULT_REDUCTION_PER_PROBLEM;
             }
 
             // Either Cl or SO4 at or above 1000 mg/L counts once, for 0.4. The message quotes only
@@ -92,7 +92,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             {
                 recommendation.AppendFormat(ci, FormatResource(Properties.Resources.PM_WhiteRust_ClSO4VHigh
                                             , DISPLAY_UNITS[preferredUnit][typeof(Chloride)]), CHLORIDE_HIGH);
-                numProblems -= 0.4;
+                remainingScore -= 0.4;
             }
             else if ((RoundConcentration(towerWater.Conventional.Cl[SpeciesSubunit.MilligramPerLiter]) > RoundConcentration(CHLORIDE_LOW[SpeciesSubunit.MilligramPerLiter])) &&
                      (RoundConcentration(towerWater.Conventional.Cl[SpeciesSubunit.MilligramPerLiter]) < RoundConcentration(CHLORIDE_HIGH[SpeciesSubunit.MilligramPerLiter])) ||
@@ -101,23 +101,23 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
             {
                 recommendation.AppendFormat(ci, FormatResource(Properties.Resources.PM_WhiteRust_ClSO4High
                                             , DISPLAY_UNITS[preferredUnit][typeof(Chloride)]), CHLORIDE_LOW);
-                numProblems -= RESULT_REDUCTION_PER_PROBLEM;
+                remainingScore -= RESULT_REDUCTION_PER_PROBLEM;
             }
 
             if (RoundConcentration(cwoData.FreeResidualChlorine[SpeciesSubunit.MilligramPerLiter]) > RoundConcentration(FREEHALOGEN_MAX[SpeciesSubunit.MilligramPerLiter]))
             {
                 string dispUnitsFreeHalogen = DISPLAY_UNITS[preferredUnit][typeof(Chlorine)];
                 recommendation.AppendFormat(ci, FormatResource(Properties.Resources.PM_WhiteRust_HighFRC, dispUnitsFreeHalogen, dispUnitsFreeHalogen), cwoData.FreeResidualChlorine, FREEHALOGEN_MAX);
-                numProblems -= RESULT_REDUCTION_PER_PROBLEM;
+                remainingScore -= RESULT_REDUCTION_PER_PROBLEM;
             }
 
             // Result will be less than 1.0 if we determined a problem exists
-            if (numProblems < THRESH_WITH_NO_PROBLEMS)
+            if (remainingScore < THRESH_WITH_NO_PROBLEMS)
             {
                 // What is the ratio of actual operating inhibitor to the required inhibitor?
                 double towerActualDosageFraction = whiteRustInhibitor / REQUIRED_INH;
 
-                if (numProblems < THRESH_WITH_ONE_PROBLEM)
+                if (remainingScore < THRESH_WITH_ONE_PROBLEM)
                 {
                     if (towerActualDosageFraction < RECOMMENDED_DOSAGE_FRACTION)
                     {
@@ -164,7 +164,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Corrosion
                 result.Recommendation += Properties.Resources.PM_WhiteRust_Historical;
             }
 
-            result.ResultValue = numProblems;
+            result.ResultValue = remainingScore;
             // The divisor is 1.0, so the scaled value equals the score.
             result.ScaledResultValue = (double)result.ResultValue / THRESH_WITH_NO_PROBLEMS;
 
