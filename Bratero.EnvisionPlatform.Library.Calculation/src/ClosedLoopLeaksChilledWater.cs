@@ -214,12 +214,13 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
             energyLost = Power.Conversions.Convert(energyLost.Value, Power.Subunit.kilowatt, Power.Subunit.megawatt_hour_per_day);
 
             var greenhouseGasSavings = energyLost * 490;
-            // 908000 is an int, but the numerator is a nullable double, so the division below is
+            // An int, but the numerator is a nullable double, so the division below is
             // floating-point. For example, a converted value of 1852 gives 1852 * 490 / 908000 ≈
             // 0.999.
+            var tankCapacity = 908000;
             return new List<double?>()
             {
-                greenhouseGasSavings / 908000
+                greenhouseGasSavings /  tankCapacity
             };
         }
         /// <summary>
