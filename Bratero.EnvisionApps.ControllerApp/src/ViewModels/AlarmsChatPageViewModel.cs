@@ -257,7 +257,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
         }
 
         /// <summary>
-        /// Get and Set Chat from Service
+        /// Build a chat bubble from one message history row: its request, or its response
         /// </summary>
         /// <param name="chat"></param>
         /// <returns></returns>
