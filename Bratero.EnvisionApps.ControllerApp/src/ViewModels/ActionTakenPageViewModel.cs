@@ -94,7 +94,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             {
                 await ShowOwnersList();
             });
-            ShowPopUpCommand = new DelegateCommand(ShowPopUp);
+            ShowPopUpCommand = new DelegateCommand(ClosePopUp);
             ShowDatePickerCommand = new DelegateCommand<object>(ShowDatePicker);
             OnOwnerSelectedCommand = new Command<OipUser>((ItemTapped) => OnOwnerSelected(ItemTapped));
             DoneButtonCommand = new DelegateCommand(DoneButton);
@@ -488,7 +488,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             }
         }
 
-        private void ShowPopUp()
+        private void ClosePopUp()
         {
             IsPopUpOpen = false;
         }

@@ -551,7 +551,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             GetAssetsParameterCommand = new DelegateCommand(GetAssetsParameterData);
             ShowAssetPickerCommand = new DelegateCommand<object>(ShowAssetPicker);
             ShowOwnersListCommand = new DelegateCommand(async () => await ShowOwnersList());
-            ShowPopUpCommand = new DelegateCommand(ShowPopUp);
+            ShowPopUpCommand = new DelegateCommand(ClosePopUp);
             OnOwnerSelectedCommand = new Command<OipUser>((ItemTapped) => OnOwnerSelected(ItemTapped));
             ShowDatePickerCommand = new DelegateCommand<object>(ShowDatePicker);
             ShowActionTakenListCommand = new DelegateCommand(ShowActionTakenList);
@@ -911,7 +911,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             }
         }
 
-        private void ShowPopUp()
+        private void ClosePopUp()
         {
             IsPopUpOpen = false;
         }
