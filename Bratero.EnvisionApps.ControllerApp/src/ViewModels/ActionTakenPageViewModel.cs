@@ -958,8 +958,8 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             {
                 // An incomplete or unmatched owner always leads to the "not complete" dialog.
                 // Otherwise a changed entry gets "keep?" and an unchanged one leaves directly.
-                bool EditActiontaken = EditActiontakenDialog();
-                if (EditActiontaken)
+                bool isActionTakenIncomplete = IsActionTakenIncomplete();
+                if (isActionTakenIncomplete)
                 {
                     ActionTakenNotCompleteDialog();
                 }
@@ -970,8 +970,8 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             }
             else
             {
-                bool EditActiontaken = EditActiontakenDialog();
-                if (EditActiontaken)
+                bool isActionTakenIncomplete = IsActionTakenIncomplete();
+                if (isActionTakenIncomplete)
                 {
                     ActionTakenNotCompleteDialog();
                 }
@@ -983,7 +983,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             }
         }
 
-        private bool EditActiontakenDialog()
+        private bool IsActionTakenIncomplete()
         {
             // True when the entry cannot be saved: the notes or name are empty, or the name was
             // typed rather than picked.
