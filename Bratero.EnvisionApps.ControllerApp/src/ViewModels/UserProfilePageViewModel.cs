@@ -212,10 +212,8 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 confirmConfig.OkText = AppResources.txtLogoutOkText;
                 confirmConfig.CancelText = AppResources.txtLogoutCancelText;
 
-                // ConfirmAsync returns true when the user accepts, so despite its name isCancelled
-                // being true means the user chose to log out.
-                bool isCancelled = await UserDialogs.Instance.ConfirmAsync(confirmConfig);
-                if (isCancelled)
+                bool isLogoutConfirmed = await UserDialogs.Instance.ConfirmAsync(confirmConfig);
+                if (isLogoutConfirmed)
                 {
                     if (await App.IsDataConnected())
                     {                      
