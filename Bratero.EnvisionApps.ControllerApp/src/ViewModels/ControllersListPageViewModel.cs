@@ -410,7 +410,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             EllipsisMenuCommand = new DelegateCommand<Controller>(EllipsisMenu);
             ShowStatusPickerCommand = new DelegateCommand<object>(ShowStatusPicker);
             ShowRecommendationsCommand = new DelegateCommand(ShowRecommendations);
-            GeneratePasswordCommand = new DelegateCommand<Controller>(GeneratePassword);
+            GeneratePasswordCommand = new DelegateCommand<Controller>(ShowPasswordGeneratorPage);
             mfilterDescriptors = new ObservableCollection<FilterDescriptorBase>();
         }
 
@@ -1101,7 +1101,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
             }
         }
 
-        private void GeneratePassword(Controller controller)
+        private void ShowPasswordGeneratorPage(Controller controller)
         {
             if (controller != null)
             {

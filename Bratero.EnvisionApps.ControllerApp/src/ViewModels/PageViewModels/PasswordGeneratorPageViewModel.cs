@@ -197,7 +197,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels.PageViewModels
             #region Commands Initialization
 
             ShowDatePickerCommand = new DelegateCommand<object>(ShowDatePicker);
-            ShowPickerCommand = new DelegateCommand<object>(ShowSelectedReason);
+            ShowPickerCommand = new DelegateCommand<object>(ShowReasonPicker);
             GeneratePasswordCommand = new DelegateCommand(GeneratePassword);
             #endregion
 
@@ -254,7 +254,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels.PageViewModels
         ///  To show dropdown on selecting picker control
         /// </summary>
         /// <param name="obj"></param>
-        private void ShowSelectedReason(object obj)
+        private void ShowReasonPicker(object obj)
         {
             if (obj != null)
             {
