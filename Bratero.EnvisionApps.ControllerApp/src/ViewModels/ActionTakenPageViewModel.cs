@@ -418,8 +418,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
                 // been entered for validation and the discard prompts.
                 if (string.IsNullOrEmpty(CurrentDate))
                 {
-                    DateTime today = DateTime.Today.Date;
-                    CurrentDate = today.ToShortDateString();
+                    CurrentDate = DateTime.Today.Date.ToShortDateString();
                 }
                 // A handler is added on every open and never removed, so after n opens one date
                 // change runs n times. Each run sets the same value.

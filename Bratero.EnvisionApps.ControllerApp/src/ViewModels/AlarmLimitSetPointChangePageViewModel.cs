@@ -382,8 +382,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
         }
         private async void PopulateControllerParameters()
         {
-            bool value = await App.IsDataConnected();
-            if (value)
+            if (await App.IsDataConnected())
             {
                 ControllerParameters = new ObservableCollection<ControllerParameter>(mControllerViewModel.GetControllerParameterByControllerId(mSelectedControllerId));
 
@@ -690,8 +689,7 @@ namespace Bratero.EnvisionApps.ControllerApp.ViewModels
 
         private async Task SaveAlarmSetLimitChange()
         {
-            bool value = await App.IsDataConnected();
-            if (value)
+            if (await App.IsDataConnected())
             {
                 try
                 {
