@@ -23,8 +23,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
                 Stream stream = assembly.GetManifestResourceStream("Bratero.EnvisionApps.Library.AppCore.AppSettings.json");
                 using (var reader = new System.IO.StreamReader(stream))
                 {
-                    var result = reader.ReadToEnd();
-                    mSecrets = JObject.Parse(result);
+                    mSecrets = JObject.Parse(reader.ReadToEnd());
                 }
             }
             catch (Exception ex) { }
