@@ -171,7 +171,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 			double stiffDavisIndexMax = 2.0; // Some default value, because mathematical operations will fail if this is double.NaN. 
 			double inhibitorDosage = 0;
 			double requiredDosage = 0;
-			double defaultPAAFactor = 0;
+			double sdsiCeiling = 0;
 			string warningMessage = String.Empty;
 
 			// Polymer/PAA takes precedence: when it is dosed, any HEDP or PAA also present is
@@ -186,7 +186,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 				// Overrides the default of 2.0, so Polymer/PAA gets a yellow-or-red warning above
 				// an SDSI of 1.65; the other inhibitors keep 2.0.
 				stiffDavisIndexMax = 1.65;
-				defaultPAAFactor = 1.8; //Conservative recommendation for macro polymer.
+				sdsiCeiling = 1.8; //Conservative recommendation for macro polymer.
 				requiredDosage = this.GetRequiredDosage( typeof( PolyacrylicAcidQuad), stiffDavisSaturationIndex);
 			} else if ( paa > PolyacrylicAcid.Zero) {
 				// Check case where running blend.
@@ -199,31 +199,31 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 					// Always in (0, 1] here, because paa is above zero and so inhibitorDosage is
 					// above hedp.
 					double inhibRatioHEDPToBlend = hedp[SpeciesSubunit.Ppm] / inhibitorDosage;
-					double inhibRatioPAAToBlend = 0.0;
+					double paaWeighting = 0.0;
 					// Only a near-even blend (HEDP share strictly between 40% and 60%) gets the
 					// higher SDSI ceiling of 1.4 and the 1.1 PAA weighting.
 					if ( inhibRatioHEDPToBlend > 0.4 && inhibRatioHEDPToBlend < 0.6 ) {
-						defaultPAAFactor = 1.4;
-						inhibRatioPAAToBlend = 1.1;
+						sdsiCeiling = 1.4;
+						paaWeighting = 1.1;
 					}
 					else {
-						defaultPAAFactor = 1.3;
-						inhibRatioPAAToBlend = 1.0;
+						sdsiCeiling = 1.3;
+						paaWeighting = 1.0;
 					}
 					
 					double inhibRatioPAAToFinal = 1.0 - inhibRatioHEDPToBlend;
 					// Blend dose is a weighted harmonic mean of the single-inhibitor doses, the
-					// PAA share scaled by inhibRatioPAAToBlend. Example: HEDP 1 ppm and PAA 1 ppm
+					// PAA share scaled by paaWeighting. Example: HEDP 1 ppm and PAA 1 ppm
 					// give ratio 0.5, so the PAA share counts 1.1 times.
 					requiredDosage = 1.0 / (inhibRatioHEDPToBlend / this.GetRequiredDosage( typeof( HEDP), stiffDavisSaturationIndex)
-						+ inhibRatioPAAToFinal * inhibRatioPAAToBlend / this.GetRequiredDosage( typeof( PolyacrylicAcid), stiffDavisSaturationIndex));
+						+ inhibRatioPAAToFinal * paaWeighting / this.GetRequiredDosage( typeof( PolyacrylicAcid), stiffDavisSaturationIndex));
 				} else {
 					// Polyacrylic acid only.
 					metric.Recommendation += String.Format( ci,
 						Resources.PM_CaCO3SeaWater_PAA,
 						Formatter.FormatString( ci, paa, preferredUnit, "PAASeaWater"));
 					inhibitorDosage = paa[SpeciesSubunit.Ppm];
-					defaultPAAFactor = 1.3;
+					sdsiCeiling = 1.3;
 					requiredDosage = this.GetRequiredDosage( typeof( PolyacrylicAcid), stiffDavisSaturationIndex);
 				}
 			} else if ( hedp > HEDP.Zero) {
@@ -232,7 +232,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 					Resources.PM_CaCO3SeaWater_HEDP,
 					Formatter.FormatString( ci, hedp, preferredUnit, "HEDPSeaWater"));
 				inhibitorDosage = hedp[SpeciesSubunit.Ppm];
-				defaultPAAFactor = 1.3;
+				sdsiCeiling = 1.3;
 				requiredDosage = this.GetRequiredDosage( typeof( HEDP), stiffDavisSaturationIndex);
 			} else {
 				// No inhibitor found.
@@ -244,13 +244,12 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 			}
 
 			// Ratio of dosed to required inhibitor; 1.0 means exactly the safety-factored minimum.
-			// Despite the name, this is not a saturation index.
-			double stiffDavisIndex = inhibitorDosage / requiredDosage;
+			double dosageRatio = inhibitorDosage / requiredDosage;
 			// Uses the two-decimal dose values, so the displayed ratio matches the displayed
 			// required dose.
-			double stiffDavisIndexRounded = Math.Round( inhibitorDosage, 2, MidpointRounding.ToEven) / Math.Round( requiredDosage, 2, MidpointRounding.ToEven);
-			metric.ResultValue = stiffDavisIndex;
-			metric.ScaledResultValue = stiffDavisIndex;
+			double roundedDosageRatio = Math.Round( inhibitorDosage, 2, MidpointRounding.ToEven) / Math.Round( requiredDosage, 2, MidpointRounding.ToEven);
+			metric.ResultValue = dosageRatio;
+			metric.ScaledResultValue = dosageRatio;
 
 			// Check for unsupported run rates.
 			if ( paaQuad == PolyacrylicAcidQuad.Zero) {
@@ -260,25 +259,25 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 
 			// Run appropriate Severity messages.
 			// Systems with prohibitively high stiff-davis index.
-			if ( stiffDavisSaturationIndex  > defaultPAAFactor) {
+			if ( stiffDavisSaturationIndex  > sdsiCeiling) {
 				metric.ResultValue = 0;
 				metric.ScaledResultValue = RESULT_BAD;
 				metric.ResultColor = MetricColor.Red;
 				metric.Recommendation += String.Format( new SignificantFiguresFormatter( ci),
 					Resources.PM_CaCO3SeaWater_MaxSDSI,
-					defaultPAAFactor);
+					sdsiCeiling);
 				metric.Recommendation += warningMessage;
 			} else {
 				// Make a recommendation on inhibitor levels, this is reliable down to 0.1 SDSI.
 				metric.Recommendation += String.Format( ci,
 					Resources.PM_CaCO3SeaWater_InhibitorLevel,
 					requiredDosage,
-					stiffDavisIndexRounded);
+					roundedDosageRatio);
 
 				// Recommend based on inhibitor.
 				if (stiffDavisSaturationIndex > stiffDavisIndexMax) {
 					// It's too high for the specified inhibitor.
-					if (stiffDavisIndex > THRESHOLD_VERY_LOW ) {
+					if (dosageRatio > THRESHOLD_VERY_LOW ) {
 						metric.ResultColor = MetricColor.Yellow;
 						metric.Recommendation += String.Format( new SignificantFiguresFormatter( ci),
 							Resources.PM_CaCO3SeaWater_WarningSDSI,
@@ -289,11 +288,11 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 						metric.Recommendation += String.Format( ci, Resources.PM_CaCO3SeaWater_InhibitorVeryLow);
 						metric.Recommendation += warningMessage;
 					}
-				} else if ( stiffDavisIndex < THRESHOLD_VERY_LOW) {
+				} else if ( dosageRatio < THRESHOLD_VERY_LOW) {
 					metric.ResultColor = MetricColor.Red;
 					metric.Recommendation += String.Format( ci, Resources.PM_CaCO3SeaWater_InhibitorVeryLow);
 					metric.Recommendation += warningMessage;
-				} else if ( stiffDavisIndex < THRESHOLD_LOW) {
+				} else if ( dosageRatio < THRESHOLD_LOW) {
 					// Minimum inhibitor level.
 					metric.ResultColor = MetricColor.Yellow;
 					metric.Recommendation += String.Format( ci, Resources.PM_CaCO3SeaWater_InhibitorLow);
