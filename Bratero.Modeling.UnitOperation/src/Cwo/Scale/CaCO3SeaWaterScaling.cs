@@ -327,7 +327,7 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 			double hco3g_l = basin.Calculated.MAlkalinity[SpeciesSubunit.PpmAsCaCO3] * (Bicarbonate.EQUIVALENT_WEIGHT / CalciumCarbonate.EQUIVALENT_WEIGHT) / 1e6;
 
 			// Calculate ionic strength.
-			double ionicStrength1 = basin.Conventional.Na[SpeciesSubunit.MilligramPerLiter] / 1000
+			double majorIonsGramsPerLiter = basin.Conventional.Na[SpeciesSubunit.MilligramPerLiter] / 1000
 									 + basin.Conventional.Ca[SpeciesSubunit.MilligramPerLiter] / 1000
 									 + basin.Conventional.Mg[SpeciesSubunit.MilligramPerLiter] / 1000
 									 + basin.Conventional.Cl[SpeciesSubunit.MilligramPerLiter] / 1000
@@ -337,44 +337,44 @@ namespace Bratero.Modeling.UnitOperation.Cwo.Scale {
 
 			// Concentration correction factor from the summed g/L of the major ions; the sum must
 			// stay below 1 g/L. At exactly 1 this divides by zero, and above 1 it turns negative.
-			double ionicStrength3 = 1 / (1 - ionicStrength1) * 1000;
+			double concentrationFactor = 1 / (1 - majorIonsGramsPerLiter) * 1000;
 
 			// I = 0.5 * sum(z^2 * molality) over the major ions. Each term is g/L divided by the
 			// formula weight, times the correction factor.
 			return 0.5 * (Math.Pow(
 										   basin.Conventional.Na.Charge, 2)
 									    *basin.Conventional.Na[SpeciesSubunit.MilligramPerLiter] / 1000
-							            / Sodium.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *ionicStrength3
+							            / Sodium.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *concentrationFactor
 
 							           + Math.Pow(
 										   basin.Conventional.K.Charge, 2)
 									    *basin.Conventional.K[SpeciesSubunit.MilligramPerLiter] / 1000
-							            / Potassium.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *ionicStrength3
+							            / Potassium.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *concentrationFactor
 
 							           + Math.Pow(
 										   basin.Conventional.Ca.Charge, 2)
 									    *basin.Conventional.Ca[SpeciesSubunit.MilligramPerLiter] / 1000
-							            / Calcium.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *ionicStrength3
+							            / Calcium.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *concentrationFactor
 
 							           + Math.Pow(
 										   basin.Conventional.Mg.Charge, 2)
 									    *basin.Conventional.Mg[SpeciesSubunit.MilligramPerLiter] / 1000
-							            / Magnesium.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *ionicStrength3
+							            / Magnesium.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *concentrationFactor
 
 							           + Math.Pow(
 										   basin.Conventional.Cl.Charge, 2)
 									    *basin.Conventional.Cl[SpeciesSubunit.MilligramPerLiter] / 1000
-							            / Chloride.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *ionicStrength3
+							            / Chloride.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *concentrationFactor
 
 							           + Math.Pow(
 										   basin.Conventional.SO4.Charge, 2)
 									    *basin.Conventional.SO4[SpeciesSubunit.MilligramPerLiter] / 1000
-							            / Sulfate.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *ionicStrength3
+							            / Sulfate.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *concentrationFactor
 
 							           + Math.Pow(
 										   basin.Calculated.HCO3.Charge, 2)
 									    *hco3g_l
-										/ Bicarbonate.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *ionicStrength3);
+										/ Bicarbonate.FORMULA_WEIGHT[MolarMass.Subunit.gram_per_mole] *concentrationFactor);
 		}
 
 		/// <summary>
