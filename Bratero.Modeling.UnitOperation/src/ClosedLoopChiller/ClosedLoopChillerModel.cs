@@ -96,9 +96,9 @@ namespace Bratero.Modeling.UnitOperation.ClosedLoopChiller
 
             // This is the total heat flow of the inlet after products were added; the mode
             // calculations add HeatAdded to it.
-            Power energyDischarge = mixedCloneInStream.HeatRate();
+            Power energyInlet = mixedCloneInStream.HeatRate();
 
-            CalculateChillerOutput(mixedCloneInStream, energyDischarge);
+            CalculateChillerOutput(mixedCloneInStream, energyInlet);
             // The outlet state is found from the inlet pressure and the computed enthalpy, and the
             // water properties then set the outlet temperature.
             Steam97 steamProps = new Steam97(mixedCloneInStream.Pressure, Output.OutletEnthalpy);

@@ -137,8 +137,8 @@ namespace Bratero.Modeling.UnitOperation.CoolingTower
 
 		public static Power CalculateHeatRejection(VolumeRate recirculationRate, Temperature returnTemperature, Temperature basinTemperature)
 		{
-			Steam97 basinTemp = SteamHelper.GetSteamObject( Stream.STANDARD_PRESSURE, basinTemperature, 0d );
-			return CalculateHeatRejection( recirculationRate / basinTemp.SpecificVolume, returnTemperature, basinTemperature );
+			Steam97 basinWater = SteamHelper.GetSteamObject( Stream.STANDARD_PRESSURE, basinTemperature, 0d );
+			return CalculateHeatRejection( recirculationRate / basinWater.SpecificVolume, returnTemperature, basinTemperature );
 		}
 
         public static double GetEffectiveFRCFactor(double? oxidizingSlugs)

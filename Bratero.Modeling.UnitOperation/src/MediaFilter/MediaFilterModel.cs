@@ -101,11 +101,11 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 			treatedWater.Id = outputStreamIds[0];
 			treatedWater.SpeciateByH();
 
-			Stream backwashedMass = outstream.LastOrDefault();
-			backwashedMass.Id = outputStreamIds[1];
-			backwashedMass.SpeciateByH();
+			Stream backwashStream = outstream.LastOrDefault();
+			backwashStream.Id = outputStreamIds[1];
+			backwashStream.SpeciateByH();
 			
-			this.OutputStreams = new[] { treatedWater, backwashedMass };
+			this.OutputStreams = new[] { treatedWater, backwashStream };
 
 			this.Messages = messages;
 		}

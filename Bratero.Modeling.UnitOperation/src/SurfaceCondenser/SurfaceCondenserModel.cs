@@ -131,9 +131,9 @@ namespace Bratero.Modeling.UnitOperation.SurfaceCondenser
 
             // Saturated state at the steam pressure. The enthalpy difference below is the heat
             // given up per unit mass on condensing.
-            Steam97 backpressure = new Steam97(steamIn.Pressure, 0);
+            Steam97 saturatedLiquid = new Steam97(steamIn.Pressure, 0);
 
-            SpecificEnthalpy dh = steamIn.SpecificEnthalpy - backpressure.Enthalpy;
+            SpecificEnthalpy dh = steamIn.SpecificEnthalpy - saturatedLiquid.Enthalpy;
             Output.ActualHeatDuty = dh * steamIn.MassRate;
 
             Length tubewallthickness = GetTubeWallThickness();
