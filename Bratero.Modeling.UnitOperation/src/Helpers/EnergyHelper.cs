@@ -25,8 +25,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
         /// </summary>
         public static SpecificEnthalpy CalculateSpecificEnthalpy(Pressure p, double vaporFraction)
         {
-            var steam = new Steam97(p, vaporFraction);
-            return steam.Enthalpy;
+            return new Steam97(p, vaporFraction).Enthalpy;
         }
     }
 }

@@ -81,8 +81,7 @@ namespace Bratero.Modeling.UnitOperation.Helpers
 
         public static Temperature GetSaturationTemperature(Pressure p, double vaporFraction)
         {
-            var steam = new Steam97(p, vaporFraction);
-            return steam.SaturationTemperature;
+            return new Steam97(p, vaporFraction).SaturationTemperature;
         }
     }
 }

@@ -304,8 +304,7 @@ namespace Bratero.Modeling.UnitOperation.MediaFilter
 			var backwashFlowRate = inletStream.MassRate * 2;
 			var rinseFlowRate = inletStream.MassRate;
 
-			Mass totalBackwashMass = (backwashFlowRate * totalBackwashTime) + (rinseFlowRate * totalRinseTime);
-			return totalBackwashMass;
+			return (backwashFlowRate * totalBackwashTime) + (rinseFlowRate * totalRinseTime);
 		}
 
 		private List<Stream> MediaFilterSplitter(Stream inletStream, Mass totalBackwashMass, TotalSuspendedSolids treatedWaterTSS, Time estimatedRunLength, Time runLength, List<Message> messages)

@@ -235,8 +235,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
         private double GetWeightedRT1800And3600BasedDose()
         {
             double tempAdjustedRTInSeconds = GetTemperatureAdjustedRTInSeconds();
-            var weightedDose = ((RT_3600 - tempAdjustedRTInSeconds) / RT_1800 * GetDoseValueFromNewMiddleModelFor150SR(RT_1800)) + ((tempAdjustedRTInSeconds - RT_1800) / RT_1800 * GetDoseValueFromNewMiddleModelFor150SR(RT_3600));
-            return weightedDose;
+            return ((RT_3600 - tempAdjustedRTInSeconds) / RT_1800 * GetDoseValueFromNewMiddleModelFor150SR(RT_1800)) + ((tempAdjustedRTInSeconds - RT_1800) / RT_1800 * GetDoseValueFromNewMiddleModelFor150SR(RT_3600));
         }
 
         private double GetOldMidToNewMidConnectSR()

@@ -144,8 +144,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
         /// <returns></returns>
         public double GetCalcitePhosPolymerProductDoseWTSSDemand()
         {
-            double calciteProductDosage = Math.Min(GetPhosphonateAloneProductDoseCalcite(), GetTSSImpactedProductDosageForCalcite());
-            return calciteProductDosage;
+            return Math.Min(GetPhosphonateAloneProductDoseCalcite(), GetTSSImpactedProductDosageForCalcite());
         }
 
         /// <summary>
@@ -157,8 +156,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
         /// <returns></returns>
         public double GetGypsumPhosPolymerProductDoseWTSSDemand()
         {
-            double gypsumProductDosage = Math.Min(GetPhosphonateAloneProductDoseGypsum(), GetTSSImpactedProductDosageForGypsum());
-            return gypsumProductDosage;
+            return Math.Min(GetPhosphonateAloneProductDoseGypsum(), GetTSSImpactedProductDosageForGypsum());
         }
 
         /// <summary>

@@ -622,8 +622,7 @@ namespace Bratero.Modeling.UnitOperation.Mining
             double calciumConstant = Math.Log10(2.4973002644842555 * this.mPpmCa) - 0.4;
             double alkalinityConstant = Math.Log10(alkalinityAsPpmCaCO3);
 
-            double result = 9.3 + tdsConstant + temperatureConstant - calciumConstant - alkalinityConstant;
-            return result;
+            return 9.3 + tdsConstant + temperatureConstant - calciumConstant - alkalinityConstant;
         }
 
         /// <summary>

@@ -298,8 +298,7 @@ namespace Bratero.Modeling.UnitOperation.Solvers
             }
             else if (stream.VolumeRate > VolumeRate.Zero)
             {
-                Steam97 steam = new Steam97(stream.Pressure, stream.Temperature);
-                return stream.VolumeRate * (Density)steam.SpecificVolume;
+                return stream.VolumeRate * (Density)new Steam97(stream.Pressure, stream.Temperature).SpecificVolume;
             }
             else
             {

@@ -99,8 +99,7 @@ namespace Bratero.Modeling.UnitOperation.SteamTurbine
             // This initializes a throwaway clone, so the inlet stream itself is left unchanged.
             stageInletStream.DeepClone().Initialize(idealExhaustProps);
             // The result is mass rate times the isentropic enthalpy drop.
-            var idealPowerProduced = stageInletStream.MassRate * (stageInletProps.Enthalpy - idealExhaustProps.Enthalpy);
-            return idealPowerProduced;
+            return stageInletStream.MassRate * (stageInletProps.Enthalpy - idealExhaustProps.Enthalpy);
         }
     }
 }
