@@ -209,9 +209,9 @@ namespace Bratero.Modeling.UnitOperation.SteamTrap
                                                 Stream remainingSteam, TemperatureInterval inletSuperheat)
         {
             // Splits into the captured part first and the vent second, by the capture fraction.
-            var condensateProps = UnitModel.Split(remainingSteam, this.mParameters.LiquidCaptureFraction[0],
+            var splitStreams = UnitModel.Split(remainingSteam, this.mParameters.LiquidCaptureFraction[0],
                                                         1 - this.mParameters.LiquidCaptureFraction[0]);
-            var condensateOutletStream = condensateProps.ElementAt(0);
+            var condensateOutletStream = splitStreams.ElementAt(0);
             //as mentioned above the inlet superheat used to determine the splitting
             //need to make it saturated condensate
             if (inletSuperheat[TemperatureInterval.Subunit.Fahrenheit] >= -0.5)
@@ -219,7 +219,7 @@ namespace Bratero.Modeling.UnitOperation.SteamTrap
                 var condensateOutletProps = new Steam97(condensateOutletStream.Pressure, 0);
                 condensateOutletStream.InitializeStream(condensateOutletProps);
             }
-            ventSteam = condensateProps.ElementAt(1);
+            ventSteam = splitStreams.ElementAt(1);
             condensateStream = condensateOutletStream;
             // Flashes the captured liquid to the discharge pressure at constant enthalpy.
             var dischargeCondensateProps = new Steam97(this.mParameters.CondensateDischargePressure,
@@ -298,10 +298,10 @@ namespace Bratero.Modeling.UnitOperation.SteamTrap
             if (this.mParameters.BlowBy != Percentage.Zero)
             {
                 // The first split product is the remaining flow, the second is blow-by.
-                var ventSteamProps = UnitModel.Split(feedStream, 1 - this.mParameters.BlowBy[0],
+                var splitStreams = UnitModel.Split(feedStream, 1 - this.mParameters.BlowBy[0],
                                                                                     this.mParameters.BlowBy[0]).ToList();
-                remainingSteam = ventSteamProps[0];
-                blowByStream= ventSteamProps[1];
+                remainingSteam = splitStreams[0];
+                blowByStream= splitStreams[1];
             }
             else
             {
