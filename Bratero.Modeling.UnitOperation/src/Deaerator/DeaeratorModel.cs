@@ -169,20 +169,20 @@ namespace Bratero.Modeling.UnitOperation.Deaerator
             double CO3toCO2MolecularWeightRatio = TotalCarbonate.FORMULA_WEIGHT / CarbonDioxide.FORMULA_WEIGHT;
 
             MassRate inCO2Mrate = tempEnergy.Calculated.CO2 * tempEnergy.MassRate;
-            MassRate makeupCO2Mrate = tempCondensate.Calculated.CO2 * condensateStream.MassRate;
+            MassRate condensateCO2Mrate = tempCondensate.Calculated.CO2 * condensateStream.MassRate;
             MassRate tempMakeupCO2Mrate = OutMU.Calculated.CO2 * makeupStream.MassRate;
             MassRate lpSteamCO2Mrate = lpSteamStream.Calculated.CO2 * lpSteamStream.MassRate;
 
-            MassRate inTempOHmass = GetTempTICMassrate(makeupStream, CO3toCO2MolecularWeightRatio, tempMakeupCO2Mrate);
+            MassRate inMakeupTCO3 = GetTempTICMassrate(makeupStream, CO3toCO2MolecularWeightRatio, tempMakeupCO2Mrate);
             MassRate CO2CalcMassrate_mu = CO2_REMOVAL[Percentage.Subunit.ratio] * tempMakeupCO2Mrate * CO3toCO2MolecularWeightRatio;
 
-            MassRate inCondensateTCO3 = GetTempTICMassrate(condensateStream, CO3toCO2MolecularWeightRatio, makeupCO2Mrate);
-            MassRate CO2CalcMassrate_condensate = CO2_REMOVAL[Percentage.Subunit.ratio] * makeupCO2Mrate * CO3toCO2MolecularWeightRatio;
+            MassRate inCondensateTCO3 = GetTempTICMassrate(condensateStream, CO3toCO2MolecularWeightRatio, condensateCO2Mrate);
+            MassRate CO2CalcMassrate_condensate = CO2_REMOVAL[Percentage.Subunit.ratio] * condensateCO2Mrate * CO3toCO2MolecularWeightRatio;
 
             MassRate CO2CalcMassrate_lpSteam = CO2_REMOVAL[Percentage.Subunit.ratio] * lpSteamCO2Mrate * CO3toCO2MolecularWeightRatio;
             MassRate CO2CalcMassrate = CO2_REMOVAL[Percentage.Subunit.ratio] * inCO2Mrate * CO3toCO2MolecularWeightRatio;
             MassRate TICmassratecalc;
-            MassRate OHchange;
+            MassRate treatedTCO3MassRate;
             MassRate CO2CalcMassrate_feed;
             MassRate CO2calcRemoved;
             // An all-vapour vent takes exactly the stripped carbonate; otherwise the liquid in the
@@ -190,8 +190,8 @@ namespace Bratero.Modeling.UnitOperation.Deaerator
             if (vent.VaporFraction == 1.0)
             {
                 TICmassratecalc = CO2CalcMassrate_mu + CO2CalcMassrate_condensate + CO2CalcMassrate_lpSteam;
-                OHchange = energyAdjustedStream.Conventional.TotalCO3 * energyAdjustedStream.MassRate - TICmassratecalc;
-                treated.Conventional.TotalCO3 = new TotalCarbonate(OHchange / treated.MassRate);
+                treatedTCO3MassRate = energyAdjustedStream.Conventional.TotalCO3 * energyAdjustedStream.MassRate - TICmassratecalc;
+                treated.Conventional.TotalCO3 = new TotalCarbonate(treatedTCO3MassRate / treated.MassRate);
             }
             else
             {
@@ -204,7 +204,7 @@ namespace Bratero.Modeling.UnitOperation.Deaerator
                 do
                 {
                     priorNumeratorAndSuccessiveOutputs = numeratorAndSuccessiveOutputs;  // compare success
-                    numeratorAndSuccessiveOutputs = (inTempOHmass + inCondensateTCO3 + lpSteamStream.Conventional.TotalCO3 * lpSteamStream.MassRate - vent.MassRate * (1 - vent.VaporFraction) * priorNumeratorAndSuccessiveOutputs) / treated.MassRate;
+                    numeratorAndSuccessiveOutputs = (inMakeupTCO3 + inCondensateTCO3 + lpSteamStream.Conventional.TotalCO3 * lpSteamStream.MassRate - vent.MassRate * (1 - vent.VaporFraction) * priorNumeratorAndSuccessiveOutputs) / treated.MassRate;
 
                     // Tightens the stop tolerance to 0.1% of the estimate once the estimate falls
                     // below the current tolerance, so small concentrations still converge.
@@ -217,8 +217,8 @@ namespace Bratero.Modeling.UnitOperation.Deaerator
                 treated.Conventional.TotalCO3 = new TotalCarbonate(numeratorAndSuccessiveOutputs);
                 priorNumeratorAndSuccessiveOutputs = numeratorAndSuccessiveOutputs;
 
-                OHchange = priorNumeratorAndSuccessiveOutputs * treated.MassRate;
-                TICmassratecalc = energyAdjustedStream.Conventional.TotalCO3 * energyAdjustedStream.MassRate - OHchange;
+                treatedTCO3MassRate = priorNumeratorAndSuccessiveOutputs * treated.MassRate;
+                TICmassratecalc = energyAdjustedStream.Conventional.TotalCO3 * energyAdjustedStream.MassRate - treatedTCO3MassRate;
             }
 
             // Each stripped CO2 takes two hydrogens with it, scaled by the H to CO2 formula-weight
@@ -237,7 +237,7 @@ namespace Bratero.Modeling.UnitOperation.Deaerator
             treated.SpeciateByH();
 
             // Share of carbonate that leaves by the vent out of vent plus treated water.
-            return new Percentage(TICmassratecalc / (TICmassratecalc + OHchange));
+            return new Percentage(TICmassratecalc / (TICmassratecalc + treatedTCO3MassRate));
         }
 
         private MassRate GetTempTICMassrate(Stream StreamIn, double CO3toCO2MolecularWeightRatio, MassRate CO2MassrateIn)
