@@ -74,16 +74,14 @@ namespace Bratero.EnvisionPlatform.Library.Model.Tpa
             TotalCost.Value = totalCost;
             if (Volume.Value.HasValue)
             {
-                // Despite the name, this is the volume in the given subunit, not always cubic
-                // metres.
-                double totalM3 = Volume.Value.Value[subunit];
-                if (0 == totalM3)
+                double totalVolume = Volume.Value.Value[subunit];
+                if (0 == totalVolume)
                 {
                     CostPerUnit.Value = null;
                 }
                 else
                 {
-                    CostPerUnit.Value = totalCost / totalM3;
+                    CostPerUnit.Value = totalCost / totalVolume;
                 }
             }
         }

@@ -215,11 +215,11 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
             // the share of F1 in the total.
             processData.FirstIterationAB.ABRatio = f1TempA / f2TempB;
             processData.FirstIterationAB.AAB = f1TempA / (f1TempA + f2TempB);
-            // The name says log10 but Math.Exp takes a natural exponent; e.g. AAB 0.75 gives
-            // 19.64, and Exp of that is about 3.4e8.
-            var log10CFU = 18.55288 * processData.FirstIterationAB.AAB + 5.727;
+            // Math.Exp takes a natural exponent; e.g. AAB 0.75 gives 19.64, and Exp of that is
+            // about 3.4e8.
+            var lnCFU = 18.55288 * processData.FirstIterationAB.AAB + 5.727;
             // Truncate drops the fractional part; A + B = 0 gives infinity, 0 or NaN here.
-            processData.FirstIterationAB.CFUPerML = Math.Truncate(Math.Exp(log10CFU));
+            processData.FirstIterationAB.CFUPerML = Math.Truncate(Math.Exp(lnCFU));
         }
 
         private void CaptureParameterData(Vector<double> parametersCurrent, Vector<double> parametersNew, Vector<double> step, double chi2Current, double chi2New, int iterationCount, ref ProcessDataCollection processData)
