@@ -1031,7 +1031,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
             // Caching applies only when an input reading with id DeviceOperatingSystemType has
             // StringValue exactly "Android". Without that reading every call recomputes.
             bool isAndroidDevice = inputParameterReadings.FirstOrDefault(x => x.ParameterId == "DeviceOperatingSystemType")?.StringValue == "Android" ? true : false;
-            var energyPercentCalculationChanged = false;
+            var cachedInputsChanged = false;
             // This flag starts true and is cleared only on a cache miss. A recompute happens when
             // the device is not Android, when the cache has no entry, or when an input differs
             // from the cached snapshot.
@@ -1060,12 +1060,11 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         }
                         if (solveWithcondensateReturnPercent != null)
                         {
-                            // The same flag name serves all four boiler cases. It is true when any
-                            // tracked input differs from the cached snapshot.
-                            energyPercentCalculationChanged = IsSolveWithcondensateReturnPercentCalculationRequired(inputParameterReadings, solveWithcondensateReturnPercent);
+                            // True when any tracked input differs from the cached snapshot.
+                            cachedInputsChanged = IsSolveWithcondensateReturnPercentCalculationRequired(inputParameterReadings, solveWithcondensateReturnPercent);
 
                             // check the cache and assign the result, if cache object found on each input parameters.
-                            if (!energyPercentCalculationChanged)
+                            if (!cachedInputsChanged)
                             {
                                 // On a cache hit the stored results are written to the outputs and
                                 // the reflective call is skipped.
@@ -1078,7 +1077,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         }
                     }
 
-                    if (!isCalculateFromCache || energyPercentCalculationChanged || !isAndroidDevice)
+                    if (!isCalculateFromCache || cachedInputsChanged || !isAndroidDevice)
                     {
                         // perform the calculation via reflection.
                         var calculationResult = PerformCalculationViaReflection(calculation);
@@ -1086,22 +1085,22 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         // prepare the result object and set on calculation data.       
                         if (isAndroidDevice)
                         {
-                            var receipeDetails = new TcoBoilerSolveWithcondensateReturnPercent();
+                            var cacheEntry = new TcoBoilerSolveWithcondensateReturnPercent();
                             // The cached object holds both the input snapshot and the result, so
                             // the next call can compare the current inputs against that snapshot.
-                            PrepareSolveWithcondensateReturnPercentModel(receipeDetails, inputParameterReadings);
-                            receipeDetails.Result = calculationResult;
+                            PrepareSolveWithcondensateReturnPercentModel(cacheEntry, inputParameterReadings);
+                            cacheEntry.Result = calculationResult;
                             //Adding Cache here, we need to cache it in android only
                             if (isBoilerCurrentCalculation)
                             {
                                 // Cached entries expire after 25 minutes. If both Current and
                                 // Proposed inputs are present, the same object is stored under
                                 // both keys.
-                                CachingModel.Set(Convert.ToString(ProjectVersionId) + "-SolveWithcondensateReturnPercent-Current", receipeDetails, TimeSpan.FromMinutes(25));
+                                CachingModel.Set(Convert.ToString(ProjectVersionId) + "-SolveWithcondensateReturnPercent-Current", cacheEntry, TimeSpan.FromMinutes(25));
                             }
                             if (isBoilerProposeCalculation)
                             {
-                                CachingModel.Set(Convert.ToString(ProjectVersionId) + "-SolveWithcondensateReturnPercent-Proposed", receipeDetails, TimeSpan.FromMinutes(25));
+                                CachingModel.Set(Convert.ToString(ProjectVersionId) + "-SolveWithcondensateReturnPercent-Proposed", cacheEntry, TimeSpan.FromMinutes(25));
                             }
                         }
 
@@ -1117,10 +1116,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         totalEnergySavings = CachingModel.Get<TcoBoilerEnergySavingsByHeatRecoveryWithcondensateReturnPercent>(Convert.ToString(ProjectVersionId) + "-EnergySavingsByHeatRecoveryWithcondensateReturnPercent");
                         if (totalEnergySavings != null)
                         {
-                            energyPercentCalculationChanged = IsEnergyPercentCalculationRequired(inputParameterReadings, totalEnergySavings);
+                            cachedInputsChanged = IsEnergyPercentCalculationRequired(inputParameterReadings, totalEnergySavings);
 
                             // check the cache and assign the result, if cache object found on each input parameters.
-                            if (!energyPercentCalculationChanged)
+                            if (!cachedInputsChanged)
                             {
                                 SetCalculations(totalEnergySavings.Result, outputParameterReadings);
                             }
@@ -1131,7 +1130,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         }
                     }
 
-                    if (!isCalculateFromCache || energyPercentCalculationChanged || !isAndroidDevice)
+                    if (!isCalculateFromCache || cachedInputsChanged || !isAndroidDevice)
                     {
                         // perform the calculation via reflection.
                         var calculationResult = PerformCalculationViaReflection(calculation);
@@ -1139,11 +1138,11 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         // prepare the result object and set on calculation data.
                         if (isAndroidDevice)
                         {
-                            var receipeDetails = new TcoBoilerEnergySavingsByHeatRecoveryWithcondensateReturnPercent();
-                            PrepareEnergyPercentModel(receipeDetails, inputParameterReadings);
-                            receipeDetails.Result = calculationResult;
+                            var cacheEntry = new TcoBoilerEnergySavingsByHeatRecoveryWithcondensateReturnPercent();
+                            PrepareEnergyPercentModel(cacheEntry, inputParameterReadings);
+                            cacheEntry.Result = calculationResult;
                             //Added Cache here, we need to cache it in android only
-                            CachingModel.Set(Convert.ToString(ProjectVersionId) + "-EnergySavingsByHeatRecoveryWithcondensateReturnPercent", receipeDetails, TimeSpan.FromMinutes(25));
+                            CachingModel.Set(Convert.ToString(ProjectVersionId) + "-EnergySavingsByHeatRecoveryWithcondensateReturnPercent", cacheEntry, TimeSpan.FromMinutes(25));
                         }
 
                         SetCalculations(calculationResult, outputParameterReadings);
@@ -1158,10 +1157,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         solveWithcondensateReturnMassFlow = CachingModel.Get<TcoBoilerSolveWithcondensateReturnMassFlow>(Convert.ToString(ProjectVersionId) + "-SolveWithcondensateReturnMassFlow");
                         if (solveWithcondensateReturnMassFlow != null)
                         {
-                            energyPercentCalculationChanged = IsSolveWithcondensateReturnMassFlowCalculationRequired(inputParameterReadings, solveWithcondensateReturnMassFlow);
+                            cachedInputsChanged = IsSolveWithcondensateReturnMassFlowCalculationRequired(inputParameterReadings, solveWithcondensateReturnMassFlow);
 
                             // check the cache and assign the result, if cache object found on each input parameters.
-                            if (!energyPercentCalculationChanged)
+                            if (!cachedInputsChanged)
                             {
                                 SetCalculations(solveWithcondensateReturnMassFlow.Result, outputParameterReadings);
                             }
@@ -1172,7 +1171,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         }
                     }
 
-                    if (!isCalculateFromCache || energyPercentCalculationChanged || !isAndroidDevice)
+                    if (!isCalculateFromCache || cachedInputsChanged || !isAndroidDevice)
                     {
                         // perform the calculation via reflection.
                         var calculationResult = PerformCalculationViaReflection(calculation);
@@ -1180,11 +1179,11 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         // prepare the result object and set on calculation data.
                         if (isAndroidDevice)
                         {
-                            var receipeDetails = new TcoBoilerSolveWithcondensateReturnMassFlow();
-                            PrepareSolveWithcondensateReturnMassFlow(receipeDetails, inputParameterReadings);
-                            receipeDetails.Result = calculationResult;
+                            var cacheEntry = new TcoBoilerSolveWithcondensateReturnMassFlow();
+                            PrepareSolveWithcondensateReturnMassFlow(cacheEntry, inputParameterReadings);
+                            cacheEntry.Result = calculationResult;
                             //Added Cache here, we need to cache it in android only
-                            CachingModel.Set(Convert.ToString(ProjectVersionId) + "-SolveWithcondensateReturnMassFlow", receipeDetails, TimeSpan.FromMinutes(25));
+                            CachingModel.Set(Convert.ToString(ProjectVersionId) + "-SolveWithcondensateReturnMassFlow", cacheEntry, TimeSpan.FromMinutes(25));
                         }
 
                         SetCalculations(calculationResult, outputParameterReadings);
@@ -1198,10 +1197,10 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         totalMassFlowEnergySavings = CachingModel.Get<TcoBoilerEnergySavingsByHeatRecoveryWithcondensateReturnMassFlow>(Convert.ToString(ProjectVersionId) + "-EnergySavingsByHeatRecoveryWithcondensateReturnMassFlow");
                         if (totalMassFlowEnergySavings != null)
                         {
-                            energyPercentCalculationChanged = IsEnergyMassFlowCalculationRequired(inputParameterReadings, totalMassFlowEnergySavings);
+                            cachedInputsChanged = IsEnergyMassFlowCalculationRequired(inputParameterReadings, totalMassFlowEnergySavings);
 
                             // check the cache and assign the result, if cache object found on each input parameters.
-                            if (!energyPercentCalculationChanged)
+                            if (!cachedInputsChanged)
                             {
                                 SetCalculations(totalMassFlowEnergySavings.Result, outputParameterReadings);
                             }
@@ -1212,7 +1211,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         }
                     }
 
-                    if (!isCalculateFromCache || energyPercentCalculationChanged || !isAndroidDevice)
+                    if (!isCalculateFromCache || cachedInputsChanged || !isAndroidDevice)
                     {
                         // perform the calculation via reflection.
                         var calculationResult = PerformCalculationViaReflection(calculation);
@@ -1220,11 +1219,11 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                         // prepare the result object and set on calculation data.
                         if (isAndroidDevice)
                         {
-                            var receipeDetails = new TcoBoilerEnergySavingsByHeatRecoveryWithcondensateReturnMassFlow();
-                            PrepareEnergyMassFlowModel(receipeDetails, inputParameterReadings);
-                            receipeDetails.Result = calculationResult;
+                            var cacheEntry = new TcoBoilerEnergySavingsByHeatRecoveryWithcondensateReturnMassFlow();
+                            PrepareEnergyMassFlowModel(cacheEntry, inputParameterReadings);
+                            cacheEntry.Result = calculationResult;
                             //Added Cache here, we need to cache it in android only
-                            CachingModel.Set(Convert.ToString(ProjectVersionId) + "-EnergySavingsByHeatRecoveryWithcondensateReturnMassFlow", receipeDetails, TimeSpan.FromMinutes(25));
+                            CachingModel.Set(Convert.ToString(ProjectVersionId) + "-EnergySavingsByHeatRecoveryWithcondensateReturnMassFlow", cacheEntry, TimeSpan.FromMinutes(25));
                         }
 
                         SetCalculations(calculationResult, outputParameterReadings);
