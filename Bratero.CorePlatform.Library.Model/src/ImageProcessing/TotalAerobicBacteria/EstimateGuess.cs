@@ -132,7 +132,7 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
             int oneHalf = (int)System.Math.Round(width / xIntervals);
             double yMaxF2 = 0;
             int peakF2Pos = 0;
-            double tempPeak = 0;
+            double peakBackground = 0;
             // Starting at 3 sigma keeps i - 3 * oneHalf non-negative for the running-total
             // lookups.
             for (int i = 3 * oneHalf; i < peakF1Pos - peakWidth; i++)
@@ -156,13 +156,13 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                 {
                     peakF2Pos = i;
                     yMaxF2 = maxValue;
-                    tempPeak = background;
+                    peakBackground = background;
                 }
             }
 
             // Turns the winning flank sum into a per-sample level by dividing by its 2 * oneHalf
             // samples, then subtracts it from the height at that position.
-            yMaxF2 = TestStripData.ComputedYData[peakF2Pos].YData - (tempPeak / (2 * oneHalf));
+            yMaxF2 = TestStripData.ComputedYData[peakF2Pos].YData - (peakBackground / (2 * oneHalf));
 
             double yMaxF3 = 0;
             int peakF3Pos = 0;
@@ -182,11 +182,11 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                 {
                     peakF3Pos = i;
                     yMaxF3 = maxValue;
-                    tempPeak = background;
+                    peakBackground = background;
                 }
             }
 
-            yMaxF3 = TestStripData.ComputedYData[peakF3Pos].YData - (tempPeak / (2 * oneHalf));
+            yMaxF3 = TestStripData.ComputedYData[peakF3Pos].YData - (peakBackground / (2 * oneHalf));
             // Position 0 means no window beat a score of zero, so that side is treated as having
             // no peak.
             if (peakF2Pos == 0) { yMaxF2 = 0; }

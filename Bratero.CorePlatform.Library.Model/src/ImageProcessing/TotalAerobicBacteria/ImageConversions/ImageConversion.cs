@@ -126,8 +126,8 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                 // Second averaging and stdev calculation
                 double numerator = 0.0;
                 int denominator = 0;
-                double autocorr1 = 0.0;
-                int autocorr2 = 0;
+                double lagProductSum = 0.0;
+                int lagPairCount = 0;
                 double prev = 0.0;
                 bool noprev = true;
                 for (int j = 0; j < TestStripData.ImageHeigth; j++)
@@ -145,8 +145,8 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                         denominator++;
                         if (!noprev)
                         {
-                            autocorr1 += diff * prev;
-                            autocorr2++;
+                            lagProductSum += diff * prev;
+                            lagPairCount++;
                         }
                         noprev = false;
                         prev = diff;
@@ -155,9 +155,9 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
                 // The 0.25 floor keeps the variance from reaching zero on a flat column.
                 double q = System.Math.Max(numerator / denominator, 0.25);
                 double rho = 0.0;
-                if (autocorr2 > 0)
+                if (lagPairCount > 0)
                 {
-                    rho = autocorr1 / autocorr2 / q;
+                    rho = lagProductSum / lagPairCount / q;
                 }
                 // rho is capped at 0.5, so the inflation factor (1+rho)/(1-rho) is at
                 // most 3.
