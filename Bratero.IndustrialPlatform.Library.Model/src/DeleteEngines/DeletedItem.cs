@@ -25,8 +25,7 @@ public class DeletedItem
             {
                 // For a value not defined in DeleteReasonType, ToString returns the number as
                 // text, so both halves of the pair show the same number.
-                var item = new KeyValuePair<int, string>((int)itemType, itemType.ToString());
-                keyValuePairs.Add(item);
+                keyValuePairs.Add(new KeyValuePair<int, string>((int)itemType, itemType.ToString()));
             }
             return keyValuePairs;
         }

@@ -219,8 +219,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.DigiReceiver
         {
             // The round-trip "o" format keeps fractions of a second, so parsing it back gives the
             // same value.
-            string text = value.ToString("o", CultureInfo.InvariantCulture);
-            SetValue(name, text);
+            SetValue(name, value.ToString("o", CultureInfo.InvariantCulture));
         }
     }    
 }

@@ -747,8 +747,7 @@ namespace Bratero.CorePlatform.Library.Model.Common.Excel
         /// <returns>The Excel cell range.</returns>
         public string GetExcelCellRange(int rowIndex, int columnIndex)
         {
-            var excelColumn = GetExcelColumnName(columnIndex);
-            return $"{excelColumn}{rowIndex}";
+            return $"{GetExcelColumnName(columnIndex)}{rowIndex}";
         }
 
         /// <summary>

@@ -79,8 +79,7 @@ namespace Bratero.CorePlatform.Library.Model.ImageProcessing.TotalAerobicBacteri
         private double[] BaselineDerivatives(double x)
         {
             // The baseline is b0 + b1·x + b2·x², so its partial derivatives are 1, x and x².
-            double[] deriv = { 1, x, x * x };
-            return deriv;
+            return new double[] { 1, x, x * x };
         }
     }
 }

@@ -62,8 +62,7 @@ namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked
             EnsurePropertyBag();
             mPropertyBag![key] = value;
 
-            var json = JsonConvert.SerializeObject(mPropertyBag);
-            SetValue($"{PlatformArea.Ingress}.{PlatformProperty.PropertyBag}", json);
+            SetValue($"{PlatformArea.Ingress}.{PlatformProperty.PropertyBag}", JsonConvert.SerializeObject(mPropertyBag));
         }
 
         protected void EnsurePropertyBag()
@@ -672,8 +671,7 @@ namespace Bratero.CorePlatform.Library.Model.Telemetry.Cooked
         protected void SetGuid(string name, Guid value)
         {
             // "D" format: 32 hex digits in hyphenated groups, with no braces.
-            var valueAsString = value.ToString("D");
-            SetValue(name, valueAsString);
+            SetValue(name, value.ToString("D"));
         }
     }
 }

@@ -50,11 +50,9 @@ namespace Bratero.IndustrialPlatform.Library.Model.WaterServices.AdminPages.Safe
             ModifiedDate = modifiedDate.ToString("yyyy-MM-dd");
             ModifiedBy = modifiedBy;
             ServiceTypeId = serviceTypeId;
-            ServiceType srvType = (ServiceType)serviceTypeId;
-            ServiceTypeDescription = srvType.GetDescription<ServiceType>();
+            ServiceTypeDescription = ((ServiceType)serviceTypeId).GetDescription<ServiceType>();
             ServicePlanTypeId = servicePlanTypeId;
-            ServicePlanType spt = (ServicePlanType)servicePlanTypeId;
-            ServicePlanTypeDescription = spt.GetDescription<ServicePlanType>();
+            ServicePlanTypeDescription = ((ServicePlanType)servicePlanTypeId).GetDescription<ServicePlanType>();
             VersionNo = versionNo;
             DocumentDbInserted = documentDbInserted;
         }

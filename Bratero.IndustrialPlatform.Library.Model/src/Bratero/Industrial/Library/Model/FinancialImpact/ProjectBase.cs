@@ -133,8 +133,7 @@ namespace Bratero.Industrial.Library.Model.FinancialImpact
                 // Key is the fiscal year and Value is the fiscal quarter.
                 var quarter = GetFiscalYearQuarter(fiscalPeriodType, year, month);
 
-                var financialBreakOut = new FinancialBreakOut(dataSourceCpId, eroiValueType, item, quarter.Key, quarter.Value, month, monthlyAmount, monthlyValue);
-                financialBreakOuts.Add(financialBreakOut);
+                financialBreakOuts.Add(new FinancialBreakOut(dataSourceCpId, eroiValueType, item, quarter.Key, quarter.Value, month, monthlyAmount, monthlyValue));
             }
             return financialBreakOuts;
         }
