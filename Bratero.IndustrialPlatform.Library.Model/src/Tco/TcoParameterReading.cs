@@ -650,7 +650,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
             {
                 // An existing sub-unit is kept if it is valid for this key. Otherwise the default
                 // for the chosen measurement system is used.
-                SubUnitSelected = usageKey.SubUnits.Any(s => s.UnitName == SubUnitSelected?.UnitName) ? SubUnitSelected : SetUnit(unitOfMeasure, usageKey);
+                SubUnitSelected = usageKey.SubUnits.Any(s => s.UnitName == SubUnitSelected?.UnitName) ? SubUnitSelected : GetDefaultSubUnit(unitOfMeasure, usageKey);
 
                 ConversionSource = usageKey.ConversionSource;
             }
@@ -663,7 +663,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
             Currency = parameter.HasCurrency ? currency : null;
         }
 
-        private DimensionalSubUnit SetUnit(UnitsOfMeasureType unitOfMeasure, Bratero.CorePlatform.Library.Model.AssetTree.DimensionalUsageKeys key)
+        private DimensionalSubUnit GetDefaultSubUnit(UnitsOfMeasureType unitOfMeasure, Bratero.CorePlatform.Library.Model.AssetTree.DimensionalUsageKeys key)
         {
             // USStandard picks the US default sub-unit, and every other system picks the metric
             // one. The result is null when the default name is not among the key's sub-units.
