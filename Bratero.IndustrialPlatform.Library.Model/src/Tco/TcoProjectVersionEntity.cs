@@ -368,7 +368,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                 .ThenBy(s => s.ParameterId.Split('_').Last()).ToList();
 
             //Initialization
-            int index = 0, countUntilFirstEmptyRow = 0;
+            int index = 0, lastEmptyRow = 0;
 
             //Iterate through all indexes to find which readings are empty and where rows are empty
             for (int i = 1; i <= 16; i++)
@@ -380,7 +380,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                 if (tableRowReadings.Any(x => x.NumericValue != null || x.StringValue != null))
                 {
                     //Checks to see if there are empty  rows before readings on current row
-                    if (countUntilFirstEmptyRow != 0)
+                    if (lastEmptyRow != 0)
                     {
                         // Reached only after an empty row has been seen. The filled row's values
                         // are copied into the slots starting at index. For example, with two
@@ -400,7 +400,7 @@ namespace Bratero.IndustrialPlatform.Library.Model.Tco
                     // Only whether the marker is non-zero matters. i starts at 1, so one empty row
                     // switches on moving for every later filled row. A row emptied by a move is
                     // not visited again, and by then the marker is already set.
-                    countUntilFirstEmptyRow = i;
+                    lastEmptyRow = i;
                 }
             }
         }
