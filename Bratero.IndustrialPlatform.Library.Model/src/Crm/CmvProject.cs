@@ -370,16 +370,16 @@ namespace Bratero.IndustrialPlatform.Library.Model.Crm
             if (projectVersion.EroiQualityProductReadings != null && projectVersion.EroiQualityProductReadings.Any())
             {
                 // Quality product readings map to the QualityFinished category.
-                CmvProjectFinancial qualityProductReadings = new CmvProjectFinancial(projectVersion.EroiQualityProductReadings, CmvProjectFinancialType.ProductQuality);
+                CmvProjectFinancial qualityProductObj = new CmvProjectFinancial(projectVersion.EroiQualityProductReadings, CmvProjectFinancialType.ProductQuality);
                 if (cmvProjectFiancialGuids != null && cmvProjectFiancialGuids.Any() && cmvProjectFiancialGuids.ContainsKey(CmvProjectFinancialType.ProductQuality))
                 {
-                    Guid qualityProductReadingsGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.ProductQuality];
-                    if (qualityProductReadingsGuid != Guid.Empty)
+                    Guid qualityProductGuid = cmvProjectFiancialGuids[CmvProjectFinancialType.ProductQuality];
+                    if (qualityProductGuid != Guid.Empty)
                     {
-                        qualityProductReadings.Id = qualityProductReadingsGuid;
+                        qualityProductObj.Id = qualityProductGuid;
                     }
                 }
-                CmvProjectFinancial.Add(qualityProductReadings);
+                CmvProjectFinancial.Add(qualityProductObj);
             }
 
             if (projectVersion.EroiProductivityRawMaterialsReadings != null && projectVersion.EroiProductivityRawMaterialsReadings.Any())
