@@ -318,7 +318,7 @@ namespace Bratero.Modeling.Graph
 
                     // Ancestors are worked out only after the tear list is final, and only for
                     // torn connectors.
-                    GetAncestorNodes(connectors, tears);
+                    AssignAncestorNodes(connectors, tears);
 
                     connectors.ConnectionTears = tears;
 
@@ -335,7 +335,7 @@ namespace Bratero.Modeling.Graph
         /// Solution filtering for cpu/power savings
         /// any connector ids not found results in an argumenet exception
         /// </param>
-        private static void GetAncestorNodes(Connectors connectors, IEnumerable<string> connectorIds)
+        private static void AssignAncestorNodes(Connectors connectors, IEnumerable<string> connectorIds)
         {
             if (connectorIds.Any(id => !connectors.Any(conn => conn.Id == id)))
             {
