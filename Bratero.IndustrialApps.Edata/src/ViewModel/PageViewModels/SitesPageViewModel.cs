@@ -556,8 +556,8 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
 
                         // Any site with a pending measurement instance sets the page-wide flag.
                         // Logout checks this flag.
-                        List<Guid> measurementInstancesID = await mMeasurementInstanceRepository.HasPendingSubmissionsAsync(site.SiteId);
-                        if (measurementInstancesID != null && measurementInstancesID.Count() > 0)
+                        List<Guid> pendingSubConfigIds = await mMeasurementInstanceRepository.HasPendingSubmissionsAsync(site.SiteId);
+                        if (pendingSubConfigIds != null && pendingSubConfigIds.Count() > 0)
                         {
                             siteModel.HasPendingSubmissions = true;
                             if (HasPendingSubmissions == false)
