@@ -743,10 +743,8 @@ namespace Bratero.IndustrialApps.Edata
                         {
                             EdataLogEventDBHelper.Instance.WriteEdataLogEvent(ApplicationFunctionalAreaType.Sync.ToString(), "Exception while syncing RBIImages - " + siteId.ToString() + "Exception: " + ex.Message, ex.StackTrace);
                             // try compressing the file and retry.
-                            var compressedContent = DependencyService.Get<IFileSystem>().CompressedImage(filePath);
-                            rapidBioImage.ImageBytes = compressedContent;
-                            var apiSuccessStatus =  await App.EdataService.SaveRapidBioImageAsync(rapidBioImage, SaveImagesToBlobOnRetry);
-                            result = apiSuccessStatus; //Api will get called only once when this set else capture the result from catch block.
+                            rapidBioImage.ImageBytes = DependencyService.Get<IFileSystem>().CompressedImage(filePath);
+                            result = await App.EdataService.SaveRapidBioImageAsync(rapidBioImage, SaveImagesToBlobOnRetry); //Api will get called only once when this set else capture the result from catch block.
                         }
                         finally
                         {

@@ -262,8 +262,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
                                 // Sorted by name, so the list order does not depend on the order
                                 // storage returns.
                                 listSubConfiguration = listSubConfiguration.OrderBy(c => c.SubConfigName).ToList();
-                                var listUiSubConfig = listSubConfiguration.ToUIModel();
-                                this.SubConfigurations = new ObservableCollection<ConfigurationDetails>(listUiSubConfig);
+                                this.SubConfigurations = new ObservableCollection<ConfigurationDetails>(listSubConfiguration.ToUIModel());
 
                                 // Pending flags are applied after the collection is assigned,
                                 // because the update iterates the current SubConfigurations.

@@ -387,9 +387,7 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
             }
 
             //Load Logs
-            List<EdataLogEvent> tempLogEvents = await EdataLogEventDBHelper.Instance.EdataLogEvents.OrderByDescending(t => t.Timestamp).ToListAsync();
-
-            AllEdataSyncLogs = tempLogEvents;
+            AllEdataSyncLogs = await EdataLogEventDBHelper.Instance.EdataLogEvents.OrderByDescending(t => t.Timestamp).ToListAsync();
 
             var tempOneDaySyncLogs = new List<EdataLogEvent>();
             if (AllEdataSyncLogs != null)
