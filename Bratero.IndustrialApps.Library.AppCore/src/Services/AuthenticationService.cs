@@ -94,11 +94,9 @@ namespace Bratero.IndustrialApps.Library.AppCore.Services
                 {
                     try
                     {
-                        authResult = await (mPublicClientApplication.AcquireTokenInteractive(mIndustrialAppsADOptions.Scopes)
+                        return await (mPublicClientApplication.AcquireTokenInteractive(mIndustrialAppsADOptions.Scopes)
                                             .WithUseEmbeddedWebView(true)
                                                 .WithParentActivityOrWindow(RootViewController)).ExecuteAsync();
-
-                        return authResult;
                     }
                     catch (MsalException)
                     {

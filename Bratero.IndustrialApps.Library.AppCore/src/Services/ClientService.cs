@@ -68,8 +68,7 @@ namespace Bratero.IndustrialApps.Library.AppCore.Services
         private Task SetClient(string host)
         {
 
-            CustomHttpFactory factory = new CustomHttpFactory();
-            mHttpClient = factory.GetHttpClient();
+            mHttpClient = new CustomHttpFactory().GetHttpClient();
 
             if (!string.IsNullOrEmpty(host))
             {
