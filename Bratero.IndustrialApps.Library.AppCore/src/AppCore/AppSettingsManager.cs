@@ -60,8 +60,8 @@ namespace AppCore
             {
                 try
                 {
-                    var pools = name.Split(':');
-                    return mSecrets[pools[0]].ToString();
+                    var keyParts = name.Split(':');
+                    return mSecrets[keyParts[0]].ToString();
 
                 }
                 catch (Exception)
