@@ -263,8 +263,8 @@ namespace Bratero.IndustrialApps.Edata.ViewModel
                                 // a ratio of 0.1234 becomes 1234 and the name ends "_ratio_1234".
                                 // The cast truncates rather than rounds, and D4 only pads up to
                                 // four digits, so a ratio of 1.5 gives "15000".
-                                int result = (int)((decimal)objRapidBioImage.AABRatio.Value * 10000);
-                                fileName += "_ratio_" + String.Format("{0:D4}",result);
+                                int ratioInTenThousandths = (int)((decimal)objRapidBioImage.AABRatio.Value * 10000);
+                                fileName += "_ratio_" + String.Format("{0:D4}",ratioInTenThousandths);
                             }
                             else
                                 fileName += "_ratio_NaN";

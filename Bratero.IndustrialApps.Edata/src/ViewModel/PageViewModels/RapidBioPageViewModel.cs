@@ -486,10 +486,10 @@ namespace Bratero.IndustrialApps.Edata.ViewModel.PageViewModels
                         string path = App.CameraCaptureResponse.Image4;
                         // The file extension is dropped. For example,
                         // "/a/img.jpg" becomes "/a/img_250.jpg" for a count of 250.
-                        string part1 = path.Substring(0, path.Length - Path.GetExtension(path).Length);
+                        string pathWithoutExtension = path.Substring(0, path.Length - Path.GetExtension(path).Length);
                         string part2 = "_";
                         string extension = ".jpg";
-                        string newImageName = part1 + part2 + aerobicCount + extension;
+                        string newImageName = pathWithoutExtension + part2 + aerobicCount + extension;
                         // Image4 is updated after the move so later storing uses the renamed file.
                         DependencyService.Get<IFileSystem>().MoveFile(path, newImageName);
                         App.CameraCaptureResponse.Image4 = newImageName;
