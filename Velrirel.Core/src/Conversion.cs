@@ -312,15 +312,15 @@ namespace Velrirel.Numerics
                     throw new FormatException(Resources.SubunitDetailsOutOfRange);
                 }
 
-                int tmp;
+                int significantFigures;
                 // "SigFig3" selects 3 significant digits; if the text after "SigFig" is not an
                 // int, the whole field is used as an ordinary numeric format.
                 if (split[0].StartsWith("SigFig", StringComparison.CurrentCulture)
-                    && int.TryParse(split[0].Replace("SigFig", ""), out tmp)
+                    && int.TryParse(split[0].Replace("SigFig", ""), out significantFigures)
                     )
                 {
                     // A provider that is not a CultureInfo reaches ToSigFigString as null.
-                    sb.Append(FromBase(value, subunit).ToSigFigString(tmp, provider as CultureInfo));
+                    sb.Append(FromBase(value, subunit).ToSigFigString(significantFigures, provider as CultureInfo));
                 }
                 else
                 {

@@ -30,12 +30,12 @@ namespace Velrirel.Core
             if (arg != null && NumberFormatter.IsNumericType(arg.GetType()) && (!string.IsNullOrWhiteSpace(format)) && format.Contains(KEY))
             {
                 double value = Convert.ToDouble(arg);
-                int num;
+                int significantFigures;
                 // Only the single character after the key is read: "SigFig3" means 3, and
                 // "SigFig12" means 1. A key at the end of the format throws from Substring.
-                if (Int32.TryParse(format.Substring(format.IndexOf(KEY) + KEY.Length, 1), out num))
+                if (Int32.TryParse(format.Substring(format.IndexOf(KEY) + KEY.Length, 1), out significantFigures))
                 {
-                    return SignificantFiguresExt.ToSigFigString(value, num, mDisplayCulture);
+                    return SignificantFiguresExt.ToSigFigString(value, significantFigures, mDisplayCulture);
                 }
             }
 
