@@ -18,10 +18,10 @@ namespace Bratero.CorePlatform.Library.Base.Redis
         [Description("MeasureInstances:changed:*")]
         MeasureInstanceChannel = 1,
 
-        [Description("ActiveMappedPortMeasureInstances:changed:*")]
+        [Description("ActiveMappedMeasureInstances:changed:*")]
         ActiveMappedMeasureInstanceChannel =2,
 
-        [Description("ActiveMappedMeasureInstances:changed:*")]
+        [Description("ActiveMappedPortMeasureInstances:changed:*")]
         ActiveMappedPortMeasureInstanceChannel = 3
     }
 }
