@@ -10,6 +10,15 @@ namespace Core.Tests
     public class IngressPropertiesTests
     {
         [Fact]
+        public void WeatherRecord_KeepsItsSpecificHumidity()
+        {
+            var measures = Newtonsoft.Json.JsonConvert.DeserializeObject<Bratero.Industrial.Library.Model.Ingestion.WeatherMeasures>("{\"relHumAvg\":61.5,\"spcHumAvg\":7.25}");
+
+            Assert.Equal(61.5, measures.humidity_relative_2m_pct);
+            Assert.Equal(7.25, measures.humidity_specific_2m_gpkg);
+        }
+
+        [Fact]
         public void PropertyBag_IsStoredAsJsonUnderAreaKeyAndReadBack()
         {
             var message = new Dictionary<string, object>();

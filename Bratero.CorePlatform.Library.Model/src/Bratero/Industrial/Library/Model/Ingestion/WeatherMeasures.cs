@@ -36,11 +36,7 @@ namespace Bratero.Industrial.Library.Model.Ingestion
         [DataMember(Name = "relHumAvg")]
         public double? humidity_relative_2m_pct { get; set; }
 
-        /// <summary>
-        /// The key carries a trailing space, so only an input key with that exact space binds to
-        /// this member.
-        /// </summary>
-        [DataMember(Name = "spcHumAvg ")]
+        [DataMember(Name = "spcHumAvg")]
         public double? humidity_specific_2m_gpkg { get; set; }
 
         [DataMember(Name = "Pressure")]
