@@ -44,6 +44,19 @@ namespace Core.Tests
             Assert.Equal(EventStateType.Alarm, e.GetAlarmDetectionCounterState(EventStateType.Alarm, crossedInWindow, TwoReadings));
         }
 
+        // From Normal, an alert looks back AlertCount readings and an alarm AlarmCount, below as above.
+        [Theory]
+        [InlineData(EventCode.AlertBelow, 5, 12, 1, 3)]
+        [InlineData(EventCode.AlarmBelow, 5, 12, 3, 1)]
+        [InlineData(EventCode.AlertAbove, 15, 8, 1, 3)]
+        [InlineData(EventCode.AlarmAbove, 15, 8, 3, 1)]
+        public void CounterWindow_FromNormalUsesTheEventsOwnCount(EventCode code, double crossing, double ok, int alertCount, int alarmCount)
+        {
+            var settings = new AlarmSettings { AlertCount = alertCount, AlarmCount = alarmCount };
+
+            Assert.Equal(EventStateType.Normal, Event(code).GetAlarmDetectionCounterState(EventStateType.Normal, new double?[] { crossing, crossing, ok }, settings));
+        }
+
         [Fact]
         public void CounterWindow_AlarmBelowHeldWhileWholeWindowAtOrAboveMaxLimit()
         {

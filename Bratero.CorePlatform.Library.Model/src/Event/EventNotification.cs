@@ -71,11 +71,11 @@ namespace Bratero.CorePlatform.Library.Model.Event
                         // order. For example, readings 1,2,3,4,5 with N=3 give 3,4,5. A null
                         // reading never compares as crossing, and an empty window gives true, so
                         // Normal is kept.
-                        result = !measurements.Reverse().Take(alarmCount).Reverse().Any(number => number < limitValue);
+                        result = !measurements.Reverse().Take(alertCount).Reverse().Any(number => number < limitValue);
                     }
                     else if (EventId == (int)EventCode.AlarmBelow)
                     {
-                        result = !measurements.Reverse().Take(alertCount).Reverse().Any(number => number < limitValue);
+                        result = !measurements.Reverse().Take(alarmCount).Reverse().Any(number => number < limitValue);
                     }
                     else if (EventId == (int)EventCode.AlertAbove)
                     {
