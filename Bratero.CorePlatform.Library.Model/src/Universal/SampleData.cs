@@ -10,7 +10,7 @@ namespace Bratero.CorePlatform.Library.Model.Universal
         public int AssetSubtypeId { get; set; }
         public string PortType { get; set; } 
         public int PortSubtypeId { get; set; }
-        public int AssetName { get; set; } 
+        public string AssetName { get; set; } 
         public string PortName { get; set; } 
 
     }
