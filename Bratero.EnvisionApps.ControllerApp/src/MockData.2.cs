@@ -14,10 +14,10 @@ namespace Bratero.EnvisionApps.ControllerApp
     {
         /// <summary>
         /// Builds two loop types, each with its own full parameter list. It then wraps them as
-        /// channels in a ControllerConfiguration and serializes that to JSON. Nothing is returned,
-        /// and there is no branching, so every call produces the same string.
+        /// channels in a ControllerConfiguration and serializes that to JSON and returns it. There
+        /// is no branching, so every call produces the same string.
         /// </summary>
-        public void GetAPTControllerConfiguration()
+        public string GetAPTControllerConfiguration()
         {
             // The id and the name are both "Modbus". ProductDetail is given an empty instance, so
             // it is an object rather than null when this loop type is serialized.
@@ -215,7 +215,7 @@ namespace Bratero.EnvisionApps.ControllerApp
             // The whole configuration is turned into one JSON string here. Json.NET writes list
             // elements in insertion order, so the channel order set below and the parameter order
             // in each list are kept as-is in the output.
-            string controllerData = JsonConvert.SerializeObject(new ControllerConfiguration(1, "APT", "NXC", Channels));
+            return JsonConvert.SerializeObject(new ControllerConfiguration(1, "APT", "NXC", Channels));
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Bratero.EnvisionApps.ControllerApp
         /// loop, add it to all five in the same position, so a screen that walks the lists by key
         /// or by index sees the same shape for every method.
         /// </summary>
-        public void GetNGCWasteWaterControllerConfiguration()
+        public string GetNGCWasteWaterControllerConfiguration()
         {
             #region Acid Base - OnOff
             // Acid/Base On/Off. All three Acid/Base loops share the ControlLoopTypeId "AcidBase",
@@ -487,7 +487,7 @@ namespace Bratero.EnvisionApps.ControllerApp
 
             // Convert the Object into JSON string
 
-            JsonConvert.SerializeObject(new ControllerConfiguration(1, "Waste Water", "NGC", lstControlLoopSettings, default(DateTime), RequestStatus.Starting));
+            return JsonConvert.SerializeObject(new ControllerConfiguration(1, "Waste Water", "NGC", lstControlLoopSettings, default(DateTime), RequestStatus.Starting));
         }
     }
 }
