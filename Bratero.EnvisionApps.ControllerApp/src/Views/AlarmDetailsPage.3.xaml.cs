@@ -181,13 +181,14 @@ namespace Bratero.EnvisionApps.ControllerApp.Views
         /// <param name="controllerInfoDetails">Details of the controller</param>
         /// <param name="customerDisplayName">Display name of the customer</param>
         public AlarmDetailsPage(Models.Alarm.AlarmDashboard alarm, ControllerInfo controllerInfoDetails, string customerDisplayName)
+            : this()
         {
-            InitializeComponent();
-            // The view model has to be created before it becomes the BindingContext, and
-            // InitializeComponent has to run first so the XAML elements exist when the bindings
-            // resolve.
+            // The view model has to be created before it becomes the BindingContext, and this()
+            // runs InitializeComponent first so the XAML elements exist when the bindings
+            // resolve. It reads BindingContext before it is set, so the chart's field is set here.
             ViewModel = new AlarmDetailsPageViewModel(alarm, controllerInfoDetails, customerDisplayName);
             BindingContext = ViewModel;
+            alarmDetailsBindingContext = ViewModel;
         }
         #endregion
     }
