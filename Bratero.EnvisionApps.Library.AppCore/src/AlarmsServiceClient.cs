@@ -276,7 +276,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         /// </summary>
         public async Task<IList<UserEnabledFeatures>> GetUserEnabledFeatures()
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
 
             var webResponse =
                 await this.Foundation.GetUserFeaturesWithHttpMessagesAsync(customHeaders: ServiceHeaders);
@@ -292,7 +292,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<IList<AlarmCollection>> GetActiveAlarmsAndFacilities()
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
 
             // Only active alarms from the last NUM_DAYS_OF_ACTIVE_ALARMS days are requested. A
             // setting of 0 sends a zero-day window.
@@ -310,7 +310,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         }
         public async Task<IList<ControllerFacility>> GetFacilities(string searchTerm = null)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
 
             // The same NUM_DAYS_OF_FACILITY window is used by every facility and
             // controller-by-facility query, so changing that setting affects all of them together.
@@ -327,7 +327,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<IList<ControllerFacility>> GetFavoriteFacilitiesAsync()
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.GetFavoriteFacilitiesWithHttpMessagesAsync(NUM_DAYS_OF_FACILITY, customHeaders: ServiceHeaders);
             //Performance
@@ -340,7 +340,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         }
         public async Task<IList<Bratero.CybeDor.Azure.Core.Library.Model.Telemetry.ControllerLite>> GetControllersByFacilityId(int facilityId)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.GetControllersByFacilityIdWithHttpMessagesAsync(facilityId, NUM_DAYS_OF_FACILITY, customHeaders: ServiceHeaders);
             //Performance
@@ -353,7 +353,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         }
         public async Task<IList<AlarmDetails>> GetActiveAlarmsByControllerId(int controllerId, int controllerTechnologyId, bool isNextGenController)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
 
             // This uses the NUM_DAYS_OF_ALARMS_BY_CONTROLLERS window, which is separate from the
             // history window used by GetAlarmsHistoryByControllerId.
@@ -370,7 +370,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<IList<AlarmDetails>> GetAlarmsHistoryByControllerId(int controllerId, int conTechId, bool isNextGenController)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
 
             var webResponse =
                 await this.Alarms.GetAlarmsHistoryByControllerIdWithHttpMessagesAsync(controllerId, conTechId, isNextGenController, NUM_DAYS_OF_ALARM_HISTORY, customHeaders: ServiceHeaders);
@@ -384,7 +384,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         }
         public async Task<AlarmGraphDetailsandRecommendations> GetGraphDetailsAndSacRecommendations(int controllerId, IList<int?> parameterIds, int contAlarmLogId, int conTechId, bool isNextGenController)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             // The graph window comes from NUM_DAYS_ALARM_GRAPH_DATA, the same setting that
             // GetGraphDetails uses.
             var webResponse =
@@ -399,7 +399,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         }
         public async Task<AlarmGraphDetails> GetGraphDetails(int controllerId, IList<int?> parameterIds)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.GetGraphDetailsWithHttpMessagesAsync(controllerId, parameterIds, NUM_DAYS_ALARM_GRAPH_DATA, customHeaders: ServiceHeaders);
             //Performance
@@ -418,7 +418,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
             // seconds with expiry createdOn + 2h. The multiplication is done in int, so inputs
             // above 596523 hours wrap around in an unchecked context.
             int totalTime = snoozeExpireTime * 60 * 60;
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             // This request passes no customHeaders, so AppVersion, Accept-Encoding and the
             // correlation headers are not attached here.
             var webResponse =
@@ -436,7 +436,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<bool?> UpdateFavoriteStatusByFacilityIdUserId(int userId, int levelType, int facilityOrControllerId, byte isFavorite, DateTime createdOn)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             // This request passes no customHeaders, so only the client's own default headers go
             // out with it.
             var webResponse =
@@ -452,7 +452,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<IList<ControllerParameterInfo>> GetControllerParameters(int controllerId, int controllerTechnologyId, bool isNextGenController)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.GetParametersWithHttpMessagesAsync(controllerId, controllerTechnologyId, isNextGenController, customHeaders: ServiceHeaders);
             //Performance
@@ -466,7 +466,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<bool?> SaveAlarmLimitSetPointChange(int userId, int alarmId, short parameterId, double? changedSetPointLimit, List<AlarmLimitChangeRequestLite> alarmLimits, DateTime createdOn)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             // ModifiedOn is stamped from the device clock in UTC at send time, while CreatedOn is
             // taken from the caller as given. The set-point change and the limit list travel in a
             // single request.
@@ -484,7 +484,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<bool?> SaveActionAlarmManuaRelay(IList<ControllerRelayControlActions> controllerRelayControlActions)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.SaveControllerRelayControlActionsWithHttpMessagesAsync(controllerRelayControlActions, customHeaders: ServiceHeaders);
 
@@ -499,7 +499,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<bool?> SaveAlarmAcknowledgement(int contAlarmLogId, int userId)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.UpdateAlarmAcknowledgementByUserIdWithHttpMessagesAsync(contAlarmLogId, userId, customHeaders: ServiceHeaders);
 
@@ -514,7 +514,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<UserProfile> GetUserProfileAndNotificationSettings(int userId)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.GetUserProfileAndNotificationSettingsWithHttpMessagesAsync(userId, customHeaders: ServiceHeaders);
 
@@ -529,7 +529,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<IList<ControllerFacility>> GetFacilitiesByIds(List<int?> facilityIds)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.GetFacilitiesByIdsWithHttpMessagesAsync(NUM_DAYS_OF_FACILITY, facilityIds, customHeaders: ServiceHeaders);
             if (webResponse != null && webResponse.Request != null && webResponse.Response != null)
@@ -542,7 +542,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<IList<ActionLog>> GetActionLogByAlarmId(int alarmId)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.GetActionLogByAlarmWithHttpMessagesAsync(alarmId, customHeaders: ServiceHeaders);
 
@@ -557,7 +557,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<IList<SACAlarmMessageHistory>> GetChatsByAlarmId(int alarmId)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.GetChatHistoryByAlarmWithHttpMessagesAsync(alarmId, customHeaders: ServiceHeaders);
 
@@ -572,7 +572,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<bool?> SaveChatDetails(SACAlarmMessageHistory chatHistory)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.SaveChatDetailsWithHttpMessagesAsync(chatHistory, customHeaders: ServiceHeaders);
 
@@ -587,7 +587,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<IList<UserNotifications>> GetNotifications()
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.GetNotificationsWithHttpMessagesAsync(customHeaders: ServiceHeaders);
 
@@ -602,7 +602,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<int?> GetNotificationsCount()
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.GetNotificationsCountWithHttpMessagesAsync(customHeaders: ServiceHeaders);
 
@@ -617,7 +617,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<bool?> AcknowledgeNotification(int controllerId, int contAlarmLogId, int notificationType)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.AcknowledgeUserAlarmNotificationsWithHttpMessagesAsync(controllerId, contAlarmLogId, notificationType, customHeaders: ServiceHeaders);
 
@@ -632,7 +632,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<bool?> SaveUserNotificationSetting(int userId, bool receiveSuperCriticalAlarms, bool receiveCriticalAlarms, bool receiveNonCriticalAlarms, bool receiveEmailNotifications, DateTime createdOn)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             // Only the four flags and the user id are sent. This request carries no customHeaders.
             var webResponse =
                 await this.Alarms.SaveUserNotificationSettingsWithHttpMessagesAsync(new Bratero.CybeDor.Azure.Core.Library.Model.Core.Community.UserAlarmPreferences() { ReceiveCriticalAlarms = receiveCriticalAlarms, ReceiveEmailNotifications = receiveEmailNotifications, ReceiveNonCriticalAlarms = receiveNonCriticalAlarms, ReceiveSuperCriticalAlarms = receiveSuperCriticalAlarms, UserId = userId });
@@ -648,7 +648,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<IList<string>> GetManualRelaysByControllerId(int controllerId, int controllerTechnologyId, bool isNextGenController, string controllerSerialNumber)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.Alarms.GetManualRelaysWithHttpMessagesAsync(controllerId, controllerTechnologyId, isNextGenController, controllerSerialNumber, customHeaders: ServiceHeaders);
 
@@ -663,7 +663,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<bool?> SaveUserMobileDetails(UserMobileDevice userMobileDeviceDetails, Guid oldDeviceUUID, int oldUserId)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
 
             // The old device UUID and old user id are sent along with the new details so the
             // service can tell which earlier registration they refer to. No customHeaders are
@@ -681,7 +681,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<bool?> AcknowledgeAllAlarmNotifications()
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             // Acknowledges every notification in one request, with no ids sent. No customHeaders
             // are passed.
             var webResponse =
@@ -698,7 +698,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<string> GetAlarmManagerAppCurrentVersion()
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             // The platform name, such as "Android" or "iOS", is sent so the version lookup is per
             // platform. No customHeaders are passed.
             var webResponse =
@@ -714,7 +714,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<string> GetAlarmManagerAppForceUpdateVersion()
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             // Like the current-version lookup, this is keyed by the runtime platform name and
             // sends no customHeaders.
             var webResponse =
@@ -731,7 +731,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<bool?> SetControllerToMaintenanceMode(ControllerMaintenanceModeRequests controllerMaintenanceMode, int? contAlarmLogId)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             // contAlarmLogId may be null. No customHeaders are passed.
             var webResponse =
                 await this.Alarms.SetControllerToMaintenanceModeWithHttpMessagesAsync(controllerMaintenanceMode, contAlarmLogId);
@@ -747,7 +747,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<ControllerConfiguration> GetCachedControllerConfiguration(int userId, int controllerID)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             // The configuration calls go through MultiConfig without customHeaders, so AppVersion
             // and the correlation headers are not sent on them.
             var webResponse =
@@ -770,7 +770,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         {
             // The body is returned as the raw JSON string and is not deserialized here. ipAddress
             // is optional and passed through as null when omitted.
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.MultiConfig.GetControllerConfigurationWithHttpMessagesAsync(controllerId, userId, ipAddress);
             //Performance
@@ -784,7 +784,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<IList<AlarmManagerRequest>> GetPendingRequests(int controllerID, int userId)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.MultiConfig.GetPendingRequestsWithHttpMessagesAsync(controllerID, userId);
             //Performance
@@ -798,7 +798,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<ControllerConfiguration> GetConfigurationByRequestId(Guid requestGuid)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.MultiConfig.GetConfigurationByRequestIdWithHttpMessagesAsync(requestGuid);
             //Performance
@@ -815,7 +815,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         /// </summary>
         public async Task<IList<OipAsset>> GetAssets(string soldTo, string shipTo, int duration)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             // Named arguments are used because this call takes customHeaders ahead of the filters.
             // The duration is passed through unchanged.
             var webResponse =
@@ -832,7 +832,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         }
         public async Task<IList<OipAsset>> GetAssetsOfSiteByControllerId(int controllerId, int duration)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.OIP.GetAssetsOfSiteByControllerIdWithHttpMessagesAsync(customHeaders: ServiceHeaders, controllerId: controllerId, duration: duration);
 
@@ -849,7 +849,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         /// </summary>
         public async Task<IDictionary<string, IList<OipAsset>>> GetAssetsByController(string soldTo, string shipTo, IList<string> serialNo, int duration)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.OIP.GetAssetsByControllerWithHttpMessagesAsync(customHeaders: ServiceHeaders, soldTo: soldTo, shipTo: shipTo, serialNo: serialNo, duration: duration);
 
@@ -863,7 +863,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         }
         public async Task<IDictionary<string, IList<OipAsset>>> GetAssetsByControllerId(int controllerId, int duration)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.OIP.GetAssetsByControllerIdWithHttpMessagesAsync(customHeaders: ServiceHeaders, controllerId: controllerId, duration: duration);
 
@@ -879,7 +879,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         /// </summary>
         public async Task<IList<OipUser>> GetUserDetails(string soldTo, string shipTo, string searchKeyWord)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.OIP.GetUserDetailsWithHttpMessagesAsync(soldTo, shipTo, searchKeyWord, customHeaders: ServiceHeaders);
 
@@ -897,7 +897,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         /// </summary>
         public async Task<RecommendationSet> GetRecommendations(string soldTo, string shipTo, DateTime startDate, DateTime endDate, ActionStatusType actionStatusType)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.OIP.GetRecommendationsWithHttpMessagesAsync(customHeaders: ServiceHeaders, soldTo: soldTo, shipTo: shipTo, startDate: startDate, endDate: endDate, actionStatusType: actionStatusType);
 
@@ -912,7 +912,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<RecommendationInstance> SaveRecommendations(string soldTo, string shipTo, RecommendationInstance recommendationInstance)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.OIP.SaveRecommendationsWithHttpMessagesAsync(customHeaders: ServiceHeaders, soldTo: soldTo, shipTo: shipTo, recommendationInstance: recommendationInstance);
 
@@ -927,7 +927,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<OipUser> GetUserByEmailAddress()
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
             var webResponse =
                 await this.OIP.GetUserByEmailAddressWithHttpMessagesAsync(customHeaders: ServiceHeaders);
 
@@ -942,7 +942,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
 
         public async Task<IList<AlarmCollection>> GetActiveAlarmsAndFacilitiesByIds(List<int?> facilityIds)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
 
             // Same active-alarm window as GetActiveAlarmsAndFacilities, limited to the given
             // facility ids.
@@ -964,7 +964,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         /// </summary>
         public async Task<PasswordOfTheDay> GetPasswordOfTheDay(string passwordDate, int passwordReason,string serialNo,bool isStandAlone)
         {
-            ValidateAndRefreshToken();
+            await ValidateAndRefreshToken();
 
             // The date is passed as a string, so its format must match what the service expects.
             // It is not parsed or checked here.
@@ -990,7 +990,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
         /// is still sent as is. When LoginResult is null, for example before any sign-in or after
         /// an offline Authenticate, the call goes out with whatever Credentials are already set.
         /// </summary>
-        private void ValidateAndRefreshToken()
+        private async Task ValidateAndRefreshToken()
         {
             UpdateHeaders();
             // ExpiresOn is a DateTimeOffset, so the comparison works independently of the device
@@ -999,7 +999,7 @@ namespace Bratero.EnvisionApps.Library.AppCore
             {
                 // Authenticate already assigns LoginResult. Assigning it again here keeps the same
                 // value.
-                LoginResult = this.Authenticate(true).Result;
+                LoginResult = await this.Authenticate(true);
             }
         }
 

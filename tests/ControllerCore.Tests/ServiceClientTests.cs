@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Concurrent;
+using System.Threading;
 using System.Threading.Tasks;
 using Bratero.EnvisionApps.Library.AppCore;
 using Microsoft.Rest;
@@ -86,6 +88,39 @@ namespace ControllerCore.Tests
 
             Assert.Equal(expectedLogins, mLogin.Logins.Count);
             Assert.Equal(expectedAuthorization, mServer.Authorization);
+        }
+
+        [Fact]
+        public void ExpiredTokenIsRenewedWithoutBlockingTheUiThread()
+        {
+            var client = NewClient();
+            mLogin.Results.Enqueue(RecordingLoginProvider.Token("t-1", DateTimeOffset.UtcNow.AddHours(-1)));
+            mLogin.Results.Enqueue(RecordingLoginProvider.Token("t-2", DateTimeOffset.UtcNow.AddHours(1)));
+            client.Authenticate(true).GetAwaiter().GetResult();
+            mLogin.AnswersOnTheCallersThread = true;
+            var ui = new Thread(() =>
+            {
+                var posted = new BlockingCollection<(SendOrPostCallback, object)>();
+                SynchronizationContext.SetSynchronizationContext(new QueueContext(posted));
+                var call = client.GetUserEnabledFeatures();
+                while (!call.IsCompleted)
+                {
+                    if (posted.TryTake(out var work, 100)) work.Item1(work.Item2);
+                }
+            }) { IsBackground = true };
+
+            ui.Start();
+
+            Assert.True(ui.Join(TimeSpan.FromSeconds(30)));
+            Assert.Equal("Bearer t-2", mServer.Authorization);
+        }
+
+        /// <summary>A UI thread's context: posted work runs only when that thread takes it from its queue.</summary>
+        private sealed class QueueContext : SynchronizationContext
+        {
+            private readonly BlockingCollection<(SendOrPostCallback, object)> mPosted;
+            public QueueContext(BlockingCollection<(SendOrPostCallback, object)> posted) { mPosted = posted; }
+            public override void Post(SendOrPostCallback d, object state) => mPosted.Add((d, state));
         }
 
         [Fact]

@@ -38,10 +38,17 @@ namespace ControllerCore.Tests
         public readonly List<string[]> Logins = new List<string[]>();
         public readonly List<AuthenticationResult> Stored = new List<AuthenticationResult>();
 
-        public Task<AuthenticationResult> DoLogin(string authority, string resource, string clientId, string returnUri)
+        /// <summary>When set, the sign-in answers later, on the caller's thread, as an interactive sign-in page does.</summary>
+        public bool AnswersOnTheCallersThread;
+
+        public async Task<AuthenticationResult> DoLogin(string authority, string resource, string clientId, string returnUri)
         {
             Logins.Add(new[] { authority, resource, clientId, returnUri });
-            return Task.FromResult(Results.Dequeue());
+            if (AnswersOnTheCallersThread)
+            {
+                await Task.Yield();
+            }
+            return Results.Dequeue();
         }
 
         public Task<TokenCredentials> RetrieveTokenFromSecureStore() => Task.FromResult<TokenCredentials>(null);
