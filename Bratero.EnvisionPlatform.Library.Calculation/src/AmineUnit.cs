@@ -258,11 +258,9 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 VolumeRate dailyNGLProductionVal = new VolumeRate((double)dailyNGLProduction, VolumeRate.Subunit.cubic_meter_per_second);
                 ReciprocalVolume nglPriceVal = new ReciprocalVolume((double)nglPrice, ReciprocalVolume.Subunit.reciprocal_cubic_meter);
 
-                // Lost production is reported in days; multiplying the hourly rate by days and
-                // dividing by NUM_HOURS applies the hourly flow over that period. The gas term is
-                // priced per thousand standard cubic feet and the NGL term per gallon, while the
-                // volumes stay in normal cubic metres per hour and cubic metres per hour.
-                annualCurrCostOfProdLoss = ((dailyGasProcessedVal[NormalizedVolumeRate.Subunit.normal_cubic_meter_per_hour] * currLostProductionVal[Time.Subunit.day] / NUM_HOURS * gasPriceVal[ReciprocalNormalizedVolume.Subunit.reciprocal_thousand_standard_cubic_foot_68F_1atm_dry]) + (dailyNGLProductionVal[VolumeRate.Subunit.cubic_meter_per_hour] * currLostProductionVal[Time.Subunit.day] / NUM_HOURS * nglPriceVal[ReciprocalVolume.Subunit.reciprocal_gallon]));
+                // The lost volumes are each rate over the lost production time, priced in the
+                // units the rates and prices were given in.
+                annualCurrCostOfProdLoss = ((dailyGasProcessedVal[NormalizedVolumeRate.Subunit.normal_cubic_meter_per_day_20C_1atm_dry] * currLostProductionVal[Time.Subunit.day] * gasPriceVal[ReciprocalNormalizedVolume.Subunit.reciprocal_normal_cubic_meter_20C_1atm_dry]) + (dailyNGLProductionVal[VolumeRate.Subunit.cubic_meter_per_hour] * currLostProductionVal[Time.Subunit.hour] * nglPriceVal[ReciprocalVolume.Subunit.reciprocal_cubic_meter]));
             }
             // The proposed case shares the daily gas and NGL rates and prices with the current
             // case; only the lost production time differs.
@@ -274,7 +272,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 VolumeRate dailyNGLProductionVal = new VolumeRate((double)dailyNGLProduction, VolumeRate.Subunit.cubic_meter_per_second);
                 ReciprocalVolume nglPriceVal = new ReciprocalVolume((double)nglPrice, ReciprocalVolume.Subunit.reciprocal_cubic_meter);
 
-                annualPropCostOfProdLoss = ((dailyGasProcessedVal[NormalizedVolumeRate.Subunit.normal_cubic_meter_per_hour] * propLostProductionVal[Time.Subunit.day] / NUM_HOURS * gasPriceVal[ReciprocalNormalizedVolume.Subunit.reciprocal_thousand_standard_cubic_foot_68F_1atm_dry]) + (dailyNGLProductionVal[VolumeRate.Subunit.cubic_meter_per_hour] * propLostProductionVal[Time.Subunit.day] / NUM_HOURS * nglPriceVal[ReciprocalVolume.Subunit.reciprocal_gallon]));
+                annualPropCostOfProdLoss = ((dailyGasProcessedVal[NormalizedVolumeRate.Subunit.normal_cubic_meter_per_day_20C_1atm_dry] * propLostProductionVal[Time.Subunit.day] * gasPriceVal[ReciprocalNormalizedVolume.Subunit.reciprocal_normal_cubic_meter_20C_1atm_dry]) + (dailyNGLProductionVal[VolumeRate.Subunit.cubic_meter_per_hour] * propLostProductionVal[Time.Subunit.hour] * nglPriceVal[ReciprocalVolume.Subunit.reciprocal_cubic_meter]));
             }
             if (currFrequency != null && currLostProduction != null && dailyGasProcessed != null && gasPrice != null)
             {
@@ -282,11 +280,12 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 ReciprocalNormalizedVolume gasPriceVal = new ReciprocalNormalizedVolume((double)gasPrice, ReciprocalNormalizedVolume.Subunit.reciprocal_normal_cubic_meter_20C_1atm_dry);
                 NormalizedVolumeRate dailyGasProcessedVal = new NormalizedVolumeRate((double)dailyGasProcessed, NormalizedVolumeRate.Subunit.normal_cubic_meter_per_day_20C_1atm_dry);
                 Time currLostProductionVal = new Time((double)currLostProduction, Time.Subunit.second);
-                // The emissions figure uses NUM_DAYS divided by the interval in years as the
+                // The emissions figure takes the lost gas in MMscf (scf / 1E6), uses NUM_DAYS
+                // divided by the interval in years as the
                 // number of change-outs per year, multiplies by 117.11 lb CO2 per MMBtu and 1050
                 // MMBtu per MMscf, and divides by 2000 to get US tons. gasPrice is required by the
                 // null check but does not enter this result.
-                currAnnualCostCarbonTradingEmissions = dailyGasProcessedVal[NormalizedVolumeRate.Subunit.normal_cubic_meter_per_hour] * currLostProductionVal[Time.Subunit.day] / NUM_HOURS * (NUM_DAYS / currFrequencyVal[Time.Subunit.year]) * CO2_EMISSION_COEFFICIENT_FOR_NATURAL_GAS * MMBtu_MMscf / lb_to_US_tons;
+                currAnnualCostCarbonTradingEmissions = dailyGasProcessedVal[NormalizedVolumeRate.Subunit.standard_cubic_foot_per_hour_68F_1atm] * currLostProductionVal[Time.Subunit.hour] / 1E6 * (NUM_DAYS / currFrequencyVal[Time.Subunit.year]) * CO2_EMISSION_COEFFICIENT_FOR_NATURAL_GAS * MMBtu_MMscf / lb_to_US_tons;
             }
             if (propFrequency != null && propLostProduction != null && dailyGasProcessed != null && gasPrice != null)
             {
@@ -294,7 +293,7 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 ReciprocalNormalizedVolume gasPriceVal = new ReciprocalNormalizedVolume((double)gasPrice, ReciprocalNormalizedVolume.Subunit.reciprocal_normal_cubic_meter_20C_1atm_dry);
                 NormalizedVolumeRate dailyGasProcessedVal = new NormalizedVolumeRate((double)dailyGasProcessed, NormalizedVolumeRate.Subunit.normal_cubic_meter_per_day_20C_1atm_dry);
                 Time propLostProductionVal = new Time((double)propLostProduction, Time.Subunit.second);
-                propAnnualCostCarbonTradingEmissions = dailyGasProcessedVal[NormalizedVolumeRate.Subunit.normal_cubic_meter_per_hour] * propLostProductionVal[Time.Subunit.day] / NUM_HOURS * (NUM_DAYS / propFrequencyVal[Time.Subunit.year]) * CO2_EMISSION_COEFFICIENT_FOR_NATURAL_GAS * MMBtu_MMscf / lb_to_US_tons;
+                propAnnualCostCarbonTradingEmissions = dailyGasProcessedVal[NormalizedVolumeRate.Subunit.standard_cubic_foot_per_hour_68F_1atm] * propLostProductionVal[Time.Subunit.hour] / 1E6 * (NUM_DAYS / propFrequencyVal[Time.Subunit.year]) * CO2_EMISSION_COEFFICIENT_FOR_NATURAL_GAS * MMBtu_MMscf / lb_to_US_tons;
             }
             List<double?> results = new List<double?>()
             {

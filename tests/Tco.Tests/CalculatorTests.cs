@@ -109,6 +109,17 @@ namespace Tco.Tests
             Assert.Equal(210 * 365 / Time.Conversions.Convert(month, Time.Subunit.second, Time.Subunit.year), r[0].Value, 6);
             Assert.Null(r[1]);
         }
+
+        [Fact]
+        public void ProductionLoss_IsEachRateOverTheLostTimeAtItsPrice()
+        {
+            var day = Time.Conversions.Convert(1, Time.Subunit.day, Time.Subunit.second);
+            var year = Time.Conversions.Convert(1, Time.Subunit.year, Time.Subunit.second);
+            // 1 MMscf/day of gas (in Nm³/day) at 0.5 per Nm³ and 0.001 m³/s of NGL at 2 per m³, one day lost once a year
+            var r = AmineUnit.CalculateProductionLossAndReducedEmissions(year, null, day, null, 28316.846592, 0.5, 0.001, 2);
+            Assert.Equal(28316.846592 * 0.5 + 86.4 * 2, r[0].Value, 3);
+            Assert.Equal(365 * 117.11 * 1050 / 2000.0, r[1].Value, 1);
+        }
     }
 
     public class HeatExchangerTests
