@@ -48,15 +48,14 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
 		}
 
 		/// <summary>
-		/// The thickness must match a table value exactly, since lookup is by double equality; e.g.
-		/// 0.0010 with "High Iron" gives 3.9. The type match is ordinal and case-sensitive.
+		/// The thickness must match a table value to within 0.01 µm, so a thickness converted from
+		/// inches (3/64 in is 0.001190625 m) finds its row; e.g. 0.0010 with "High Iron" gives 3.9.
+		/// The type match is ordinal and case-sensitive.
 		/// </summary>
 		public static double GetFuelLoss(double scaleThinkness, string scaleType)
 		{
-			// With no match, Find returns null and reading Item3 throws NullReferenceException. A
-			// null scaleType throws the same way when the lambda calls Equals on the first entry's
-			// type string.
-			return ScaleTicknessFuelLoss.Find(t => t.Item1 == scaleThinkness && t.Item2.Equals(scaleType)).Item3;
+			// With no match, Find returns null and reading Item3 throws NullReferenceException.
+			return ScaleTicknessFuelLoss.Find(t => Math.Abs(t.Item1 - scaleThinkness) < 1E-8 && t.Item2.Equals(scaleType)).Item3;
 		}
     }
 }

@@ -179,6 +179,7 @@ namespace Tco.Tests
         public void ScaleThicknessFuelLoss_ByThicknessAndType()
         {
             Assert.Equal(3.9, ScaleThicknessToFuelLossLookup.GetFuelLoss(0.0010, "High Iron"));
+            Assert.Equal(4.7, ScaleThicknessToFuelLossLookup.GetFuelLoss(Length.Conversions.Convert(3.0 / 64, Length.Subunit.inch, Length.Subunit.meter), "High Iron"));
         }
     }
 }
