@@ -48,6 +48,7 @@ namespace Bratero.EnvisionPlatform.Library.Model.Mde
         /// <param name="BaseUnit">The Base Unit</param>
         public InventoryReading(System.DateTime ReadingDate, double ReadingValue, string BaseUnit) : base(ReadingDate, ReadingValue)
         {
+            this.BaseUnit = BaseUnit;
         }
 
         /// <summary>
