@@ -18,7 +18,6 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
         /// high; changing it shifts all the loss and waste results.
         /// </summary>
         private const double PI = 3.1428;
-        private const double NUM_HOURS = 24;
         private const double NUM_DAYS = 365;
         private const double CO2_EMISSION_COEFFICIENT_FOR_NATURAL_GAS = 117.11; //lbs CO2 per MMBtu HHV (high heating value)
         private const double MMBtu_MMscf = 1050; // MMBtu HHV = MMscf for natural gas
@@ -281,10 +280,10 @@ namespace Bratero.EnvisionPlatform.Library.Calculation.Tco
                 NormalizedVolumeRate dailyGasProcessedVal = new NormalizedVolumeRate((double)dailyGasProcessed, NormalizedVolumeRate.Subunit.normal_cubic_meter_per_day_20C_1atm_dry);
                 Time currLostProductionVal = new Time((double)currLostProduction, Time.Subunit.second);
                 // The emissions figure takes the lost gas in MMscf (scf / 1E6), uses NUM_DAYS
-                // divided by the interval in years as the
-                // number of change-outs per year, multiplies by 117.11 lb CO2 per MMBtu and 1050
-                // MMBtu per MMscf, and divides by 2000 to get US tons. gasPrice is required by the
-                // null check but does not enter this result.
+                // divided by the interval in years as the number of change-outs per year,
+                // multiplies by 117.11 lb CO2 per MMBtu and 1050 MMBtu per MMscf, and divides by
+                // 2000 to get US tons. gasPrice is required by the null check but does not enter
+                // this result.
                 currAnnualCostCarbonTradingEmissions = dailyGasProcessedVal[NormalizedVolumeRate.Subunit.standard_cubic_foot_per_hour_68F_1atm] * currLostProductionVal[Time.Subunit.hour] / 1E6 * (NUM_DAYS / currFrequencyVal[Time.Subunit.year]) * CO2_EMISSION_COEFFICIENT_FOR_NATURAL_GAS * MMBtu_MMscf / lb_to_US_tons;
             }
             if (propFrequency != null && propLostProduction != null && dailyGasProcessed != null && gasPrice != null)
