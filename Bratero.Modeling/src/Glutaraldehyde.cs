@@ -29,7 +29,7 @@ namespace Bratero.Modeling.Species
 		{
 			get
 			{
-				return new MolarMass( 112.12832, MolarMass.Subunit.gram_per_mole );
+				return new MolarMass( 100.11582, MolarMass.Subunit.gram_per_mole );
 			}
 		}
 
@@ -37,7 +37,7 @@ namespace Bratero.Modeling.Species
 		{
 			get
 			{
-				return new MolarMass( 112.12832, MolarMass.Subunit.gram_per_mole );
+				return new MolarMass( 100.11582, MolarMass.Subunit.gram_per_mole );
 			}
 		}
 
@@ -305,7 +305,7 @@ namespace Bratero.Modeling.Species
 		public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>( Abbreviations.ResourceManager, Descriptions.ResourceManager,
 			1D, 1E-2D, 1E-6D, 1E-9D, 1E-6D, 1E-9D );
 
-		private static readonly MolarMass mWeight = new MolarMass( 112.12832, MolarMass.Subunit.gram_per_mole );
+		private static readonly MolarMass mWeight = new MolarMass( 100.11582, MolarMass.Subunit.gram_per_mole );
 
 		public static readonly Glutaraldehyde Zero = new Glutaraldehyde( 0.0 );
 	}

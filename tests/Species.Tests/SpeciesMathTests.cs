@@ -23,6 +23,9 @@ namespace Species.Tests
             // The same molarity in a denser liquid is a smaller mass fraction.
             var back = Calcium.FromMolarConcentration(mc, new Density(1250, Density.Subunit.kilogram_per_cubic_meter));
             Assert.Equal(40.078 / 1.25, back[SpeciesSubunit.Ppm], 6);
+
+            // Glutaraldehyde, C5H8O2, is 100.116 g/mol.
+            Assert.Equal(1e-3, new Glutaraldehyde(100.116, SpeciesSubunit.MilligramPerLiter).ToMolarConcentration(Water)[MolarConcentration.Subunit.mole_per_liter], 6);
         }
 
         [Theory]
