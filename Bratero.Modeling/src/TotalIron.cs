@@ -63,7 +63,7 @@ namespace Bratero.Modeling.Species
 
 		internal static MolarMass FORMULA_WEIGHT
 		{
-			get { return new MolarMass( 1d, MolarMass.Subunit.gram_per_mole ); }
+			get { return new MolarMass( 55.845, MolarMass.Subunit.gram_per_mole ); }
 		}
 
 		#endregion Constants
@@ -350,7 +350,7 @@ namespace Bratero.Modeling.Species
 				9.765625e-07
 			} );
 
-		private static readonly MolarMass mWeight = new MolarMass( 1d, MolarMass.Subunit.gram_per_mole );
+		private static readonly MolarMass mWeight = new MolarMass( 55.845, MolarMass.Subunit.gram_per_mole );
 
 		/// <summary>	A TotalIron of zero.	</summary>
 		public static readonly TotalIron Zero = new TotalIron( 0d );

@@ -43,6 +43,8 @@ namespace Species.Tests
         {
             var fe = new FerrousIron(2, SpeciesSubunit.Ppm) + new FerricIron(3, SpeciesSubunit.Ppm);
             Assert.Equal(5, fe[SpeciesSubunit.Ppm], 9);
+            // Total iron is counted as Fe, 55.845 g/mol.
+            Assert.Equal(5 / 55.845 * 1e-3, fe.ToMolarConcentration(Water)[MolarConcentration.Subunit.mole_per_liter], 9);
         }
 
         [Fact]
