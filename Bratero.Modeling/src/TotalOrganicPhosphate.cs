@@ -29,10 +29,10 @@ namespace Bratero.Modeling.Species
         /// </summary>
         public static readonly Conversion<Subunit> Conversions = new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager,
             1.00 // MassFraction
-            , 1.00 // PpmAsPO4
-            , Orthophosphate.FORMULA_WEIGHT / Phosphorus.FORMULA_WEIGHT // PpmAsP
-            , Orthophosphate.FORMULA_WEIGHT / Phosphorus.FORMULA_WEIGHT // MilligramPerLiterAsP
-            , 1.00 // MilligramPerLiterAsPO4
+            , 1e-6 // PpmAsPO4
+            , Orthophosphate.FORMULA_WEIGHT / Phosphorus.FORMULA_WEIGHT * 1e-6 // PpmAsP
+            , Orthophosphate.FORMULA_WEIGHT / Phosphorus.FORMULA_WEIGHT * 1e-6 // MilligramPerLiterAsP
+            , 1e-6 // MilligramPerLiterAsPO4
             );
 
         /// <summary>

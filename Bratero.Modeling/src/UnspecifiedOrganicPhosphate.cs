@@ -119,10 +119,10 @@ namespace Bratero.Modeling.Species {
     
     public static readonly Conversion<Subunit> Conversions =
       new ProportionalConversion<Subunit>(Abbreviations.ResourceManager, Descriptions.ResourceManager,
-      1.0, 1.0, 
-      Orthophosphate.FORMULA_WEIGHT / Phosphorus.FORMULA_WEIGHT, 
-      Orthophosphate.FORMULA_WEIGHT / Phosphorus.FORMULA_WEIGHT,
-      1.0);
+      1.0, 1e-6, 
+      Orthophosphate.FORMULA_WEIGHT / Phosphorus.FORMULA_WEIGHT * 1e-6, 
+      Orthophosphate.FORMULA_WEIGHT / Phosphorus.FORMULA_WEIGHT * 1e-6,
+      1e-6);
     
     /// <summary>Indexer for accessing the instance by any subunit</summary>
     public double this[SpeciesSubunit subunit] {

@@ -48,6 +48,11 @@ namespace Species.Tests
             var s = new Stream();
             s.Nonconventional.HMDTMP = new HMDTMP(484.17004, SpeciesSubunit.Ppm);
             Assert.Equal(4 * Orthophosphate.Zero.Weight[MolarMass.Subunit.gram_per_mole], s.Calculated.TotalOrganicPO4[SpeciesSubunit.PpmAsPO4], 6);
+            Assert.Equal(4 * Orthophosphate.Zero.Weight[MolarMass.Subunit.gram_per_mole] * 1e-6, s.Calculated.TotalOrganicPO4[SpeciesSubunit.MassFraction], 9);
+
+            // Unspecified organic phosphate is set by name as a mass fraction and read in ppm as PO4.
+            s.Nonconventional.SetValueByName("uOrgPO4", 2e-6);
+            Assert.Equal(2, s.Nonconventional.uOrgPO4[SpeciesSubunit.PpmAsPO4], 9);
         }
 
         [Fact]
